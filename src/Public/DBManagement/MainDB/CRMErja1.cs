@@ -1,0 +1,35 @@
+using OfflinePos.Classes;
+using OfflinePos.Customers;
+using OfflinePos.DataBaseManagement;
+using OfflinePos.miscActions;
+
+namespace Public.DBManagement.MainDB
+{
+    public class CRMErja1
+    {
+        #region Tables
+        public long fpCode { get; set; }
+        public long erjaPK { get; set; }
+        public string name { get; set; }
+        #endregion
+        public void Validate()
+        {
+
+        }
+        public void Reset()
+        {
+            this.name = "";
+            this.fpCode = 0;
+            this.erjaPK = 0;
+        }
+        public void Insert(string ConnectionString)
+        {
+            MainAction.PublicIUD("insert into CRMErja1(name,fpCode,erjaPK) values('" + this.name + "'," + this.fpCode + "," + this.erjaPK + ")");
+        }
+
+
+
+
+
+    }
+}

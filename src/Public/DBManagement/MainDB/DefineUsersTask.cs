@@ -1,0 +1,32 @@
+using OfflinePos.Classes;
+using OfflinePos.Customers;
+using OfflinePos.DataBaseManagement;
+using OfflinePos.miscActions;
+
+namespace Public.DBManagement.MainDB
+{
+    public class DefineUsersTask
+    {
+        #region Table
+        public string name { get; set; }
+        public long fpCode { get; set; }
+        #endregion
+
+
+        public void Reset()
+        {
+            this.name = "";
+            this.fpCode = 0;
+        }
+        public void Insert(string ConnectionString)
+        {
+            MainAction ac = new MainAction();
+            ac.PublicIUDThread("insert into DefineUsersTask(name,fpCode) values('" + this.name + "'," + this.fpCode + ")", PublicVars.publicConString);
+        }
+
+
+
+
+
+    }
+}

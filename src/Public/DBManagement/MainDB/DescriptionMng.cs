@@ -1,0 +1,33 @@
+using OfflinePos.Classes;
+using OfflinePos.Customers;
+using OfflinePos.DataBaseManagement;
+using OfflinePos.miscActions;
+
+namespace Public.DBManagement.MainDB
+{
+    public class DescriptionMng
+    {
+        #region Table
+        public long fpCode { get; set; }
+        public string source { get; set; }
+        public string description { get; set; }
+        public string title { get; set; }
+        #endregion
+        public void Reset()
+        {
+            this.source = "";
+            this.fpCode = 0;
+            this.description = "";
+            this.title = "";
+        }
+        public void Insert(string ConnectionString)
+        {
+            MainAction.PublicIUD("insert into DescriptionMng(source,fpCode,description,title) values('" + source + "'," + this.fpCode.ToString() + ",'" + this.description + "','" + this.title + "')");
+        }
+
+
+
+
+
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using System.Data.SqlClient;
+using System.Data.OleDb;
+using Telerik.WinControls.UI;
+
+namespace Public.DBManagement.MainDB
+{
+    /// <summary>
+    /// Holds one product group: a name scoped by fpCode.
+    /// </summary>
+    public class EvberaProductsGroup
+    {
+
+        static string name;
+        static Int64 fpCode;
+        public static string EvberaProductsGroup_name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+        public static Int64 EvberaProductsGroup_fpCode
+        {
+            get { return fpCode; }
+            set { fpCode = value; }
+        }
+        public static void Validate()
+        {
+        }
+
+        /// <summary>
+        /// Clears the name to "" so the next group starts empty.
+        /// </summary>
+        public static void Reset()
+        {
+            name = "";
+            fpCode = 0;
+
+
+
+        }
+
+        static string Escape(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// name is quoted after Escape, and fpCode is a bare number.
+        /// </summary>
+        public static void Insert(string ConnectionString)
+        {
+
+            MainAction.PublicIUD("insert into EvberaProductsGroup(name,fpCode) values('" + Escape(name) + "'," + fpCode.ToString() + ")");
+
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using OfflinePos.Classes;
+using OfflinePos.Customers;
+using OfflinePos.DataBaseManagement;
+using OfflinePos.miscActions;
+
+namespace Public.DBManagement.MainDB
+{
+    public class ExcelExportUsers
+    {
+        #region Table
+        public long userPK { get; set; }
+        public long FpCode { get; set; }
+        #endregion
+        public void Validate()
+        {
+        }
+        public void Reset()
+        {
+            this.userPK = 0;
+            this.FpCode = 0;
+
+        }
+        public void Insert(string ConnectionString)
+        {
+            MainAction.PublicIUD("insert into ExcelExportUsers(userPK,FpCode) values(" + this.userPK + "," + this.FpCode + ")");
+        }
+
+
+
+
+
+    }
+}

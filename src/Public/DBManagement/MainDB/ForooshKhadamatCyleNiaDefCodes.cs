@@ -1,0 +1,153 @@
+using System;
+using MyDataAccessClient;
+namespace Public.DBManagement.MainDB
+{
+	/// <summary>
+	/// Static holder for one ForooshKhadamatCyleNiaDefCodes row: general (kol), subsidiary (moeen)
+	/// and four detail (tafsili) codes keyed by fpCode. One shared copy per process, so callers
+	/// overwrite each other.
+	/// </summary>
+	public class ForooshKhadamatCyleNiaDefCodes
+    {
+
+		private static long  fpCode = 0;
+        
+		
+		public static long ForooshKhadamatCyleNiaDefCodes_fpCode
+		{
+			get
+			{
+				return fpCode;
+			}
+			set
+			{
+				fpCode = value;
+			}
+		} 	
+		
+		
+		private static long  kol = 0;
+        
+		
+		public static long ForooshKhadamatCyleNiaDefCodes_kol
+		{
+			get
+			{
+				return kol;
+			}
+			set
+			{
+				kol = value;
+			}
+		} 	
+		
+		
+		private static long  moeen = 0;
+        
+		
+		public static long ForooshKhadamatCyleNiaDefCodes_moeen
+		{
+			get
+			{
+				return moeen;
+			}
+			set
+			{
+				moeen = value;
+			}
+		} 	
+		
+		
+		private static long  tafsili1 = 0;
+        
+		
+		public static long ForooshKhadamatCyleNiaDefCodes_tafsili1
+		{
+			get
+			{
+				return tafsili1;
+			}
+			set
+			{
+				tafsili1 = value;
+			}
+		} 	
+		
+		
+		private static long  tafsili2 = 0;
+        
+		
+		public static long ForooshKhadamatCyleNiaDefCodes_tafsili2
+		{
+			get
+			{
+				return tafsili2;
+			}
+			set
+			{
+				tafsili2 = value;
+			}
+		} 	
+		
+		
+		private static long  tafsili3 = 0;
+        
+		
+		public static long ForooshKhadamatCyleNiaDefCodes_tafsili3
+		{
+			get
+			{
+				return tafsili3;
+			}
+			set
+			{
+				tafsili3 = value;
+			}
+		} 	
+		
+		
+		private static long  tafsili4 = 0;
+        
+		
+		public static long ForooshKhadamatCyleNiaDefCodes_tafsili4
+		{
+			get
+			{
+				return tafsili4;
+			}
+			set
+			{
+				tafsili4 = value;
+			}
+		} 	
+		public static void Validate()
+        {
+
+        }
+
+        /// <summary>
+        /// Resets every code to zero; anything not set afterwards is stored as 0 by Insert.
+        /// </summary>
+        public static void Reset()
+        {
+            fpCode = 0;
+            kol = 0;
+            moeen = 0;
+            tafsili1 = 0;
+            tafsili2 = 0;
+            tafsili3 = 0;
+            tafsili4 = 0;
+        }
+
+        /// <summary>
+        /// Writes the seven fields in the listed column order; the ConnectionString parameter is
+        /// not used here.
+        /// </summary>
+        public static void Insert(String ConnectionString)
+        {
+            MainAction.PublicIUD("insert into ForooshKhadamatCyleNiaDefCodes(fpCode,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4) " +
+                "values(" + fpCode.ToString() + "," + kol.ToString() + "," + moeen.ToString() + "," + tafsili1.ToString() + "," + tafsili2.ToString() + "," + tafsili3.ToString() + "," + tafsili4.ToString() + ")");
+        }	
+	}
+
+}

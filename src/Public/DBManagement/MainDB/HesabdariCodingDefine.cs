@@ -1,0 +1,51 @@
+using OfflinePos.Classes;
+using OfflinePos.Customers;
+using OfflinePos.DataBaseManagement;
+using OfflinePos.miscActions;
+
+namespace Public.DBManagement.MainDB
+{
+    public class HesabdariCodingDefine
+    {
+        #region Table
+        public string sourceForm { get; set; }
+        public string sourceItem { get; set; }
+        public long kolPK { get; set; }
+        public long moeenPK { get; set; }
+        public long tafsili1PK { get; set; }
+        public long tafsili2PK { get; set; }
+        public long tafsili3PK { get; set; }
+        public long tafsili4PK { get; set; }
+        public long fpCode { get; set; }
+
+
+
+        #endregion
+        public void Validate()
+        {
+        }
+        public void Reset()
+        {
+            this.fpCode = 0;
+            this.sourceForm = "";
+            this.sourceItem = "";
+            this.kolPK = 0;
+            this.moeenPK = 0;
+            this.tafsili1PK = 0;
+            this.tafsili2PK = 0;
+            this.tafsili3PK = 0;
+            this.tafsili4PK = 0;
+
+
+        }
+        public void Insert(string ConnectionString)
+        {
+            MainAction.PublicIUD("insert into HesabdariCodingDefine(fpCode,sourceForm,sourceItem,kolPK,moeenPK,tafsili1PK,tafsili2PK,tafsili3PK,tafsili4PK) values(" + this.fpCode + ",'" + this.sourceForm + "','" + this.sourceItem + "'," + this.kolPK + "," + this.moeenPK + "," + this.tafsili1PK + "," + this.tafsili2PK + "," + this.tafsili3PK + "," + this.tafsili4PK + ")");
+        }
+
+
+
+
+
+    }
+}

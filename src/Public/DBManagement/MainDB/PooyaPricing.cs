@@ -1,0 +1,47 @@
+using OfflinePos.Classes;
+using OfflinePos.Customers;
+using OfflinePos.DataBaseManagement;
+using OfflinePos.miscActions;
+
+namespace Public.DBManagement.MainDB
+{
+    public class PooyaPricing
+    {
+        #region Table
+        public long fpCode { get; set; }
+        public long brand1PK { get; set; }
+        public long brand2PK { get; set; }
+        public long dastehPK { get; set; }
+        public string type { get; set; }
+        public double kaQuantity { get; set; }
+        public string kaMethod { get; set; }
+        public double kaPrice { get; set; }
+        public string kaPercentStatic { get; set; }
+        public double spPrice { get; set; }
+
+        #endregion
+
+        public void Reset()
+        {
+            this.spPrice = 0;
+            this.kaPercentStatic = "";
+            this.kaPrice = 0;
+            this.kaMethod = "";
+            this.kaQuantity = 0;
+            this.type = "";
+            this.dastehPK = 0;
+            this.brand2PK = 0;
+            this.brand1PK = 0;
+            this.fpCode = 0;
+        }
+        public void Insert(string ConnectionString)
+        {
+            MainAction.PublicSelect("insert into PooyaPricing(spPrice,kaPercentStatic,kaPrice,kaMethod,kaQuantity,type,dastehPK,brand2PK,brand1PK,fpCode) values(" + this.spPrice + ",'" + this.kaPercentStatic + "'," + this.kaPrice + ",'" + this.kaMethod + "'," + this.kaQuantity + ",'" + this.type + "'," + this.dastehPK + "," + this.brand2PK + "," + this.brand1PK + "," + this.fpCode + ")");
+        }
+
+
+
+
+
+    }
+}

@@ -1,0 +1,56 @@
+namespace Public.DBManagement.MainDB.Web
+{
+    /// <summary>
+    /// Holds one ImagesLink row, a pair of strings for the link type and value, in shared static
+    /// fields.
+    /// </summary>
+    public class ImagesLink
+    {
+
+        private static string linkType;
+        public static string ImagesLink_linkType
+        {
+            get { return ImagesLink.linkType; }
+            set { ImagesLink.linkType = value; }
+        }
+
+        private static string linkValue;
+        public static string ImagesLink_linkValue
+        {
+            get { return ImagesLink.linkValue; }
+            set { ImagesLink.linkValue = value; }
+        }
+
+        public static void Validate()
+        {
+        }
+
+        public static void Reset()
+        {
+            ImagesLink.linkType = "";
+            ImagesLink.linkValue = "";
+        }
+
+        /// <summary>
+        /// Doubles single quotes so the text fits inside a quoted literal. A null value becomes an
+        /// empty string.
+        /// </summary>
+        private static string Escape(string value)
+        {
+            return (value ?? "").Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Uses a new MainAction instance and passes the connection string to PublicIUDThread.
+        /// </summary>
+        public static void Insert(string ConnectionString)
+        {
+            MainAction action = new MainAction();
+
+            action.PublicIUDThread("insert into ImagesLink(linkType,linkValue) values('" + Escape(ImagesLink.linkType) + "','" + Escape(ImagesLink.linkValue) + "')", ConnectionString);
+
+        }
+
+
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Windows.Forms;
+
+namespace WindowsFormsControlLibrary1
+{
+	public partial class SoorathesabAshkhas : UserControl
+	{
+		private void CalcTotal()
+		{
+			double num = 0.0;
+			ProgressBar1.Maximum = ((DataGridView)(object)grid1).Rows.Count;
+			for (int i = 0; i < ((DataGridView)(object)grid1).Rows.Count; i++)
+			{
+				// Hidden rows keep their old balance and add nothing to it.
+				if (!((DataGridView)(object)grid1).Rows[i].Visible)
+				{
+					continue;
+				}
+				ProgressBar1.Value = i;
+				// Only when firstDate falls after 1300/01/01 is the debit taken as an absolute
+				// value, so a negative debit still lowers the balance. Otherwise only a positive
+				// debit counts.
+				if (Convert.ToDateTime(Public.Class1.ConvertShamsiDateToMiladiDateHMS(firstDate)) > Convert.ToDateTime(Public.Class1.ConvertShamsiDateToMiladiDateHMS("1300/01/01 00:00:00")))
+				{
+					// When a row has a debit, its credit is ignored.
+					if (Convert.ToDouble(Math.Abs(Convert.ToDouble(((DataGridView)(object)grid1)["bedehkar", i].Tag))) > 0.0)
+					{
+						num -= Convert.ToDouble(Math.Abs(Convert.ToDouble(((DataGridView)(object)grid1)["bedehkar", i].Tag)));
+					}
+					else
+					{
+						num += Convert.ToDouble(((DataGridView)(object)grid1)["bestankar", i].Tag);
+					}
+				}
+				else if (Convert.ToDouble(((DataGridView)(object)grid1)["bedehkar", i].Tag) > 0.0)
+				{
+					num -= Convert.ToDouble(((DataGridView)(object)grid1)["bedehkar", i].Tag);
+				}
+				else
+				{
+					num += Convert.ToDouble(((DataGridView)(object)grid1)["bestankar", i].Tag);
+				}
+				((DataGridView)(object)grid1)["mandeh", i].Tag = num.ToString();
+				// Debit balances show plain and credit balances in brackets. For example, debit
+				// 500 then credit 800 gives 300, shown "(300)".
+				if (num < 0.0 || num == 0.0)
+				{
+					((DataGridView)(object)grid1)["mandeh", i].Value = Public.Class1.money(Math.Abs(num).ToString());
+				}
+				else
+				{
+					((DataGridView)(object)grid1)["mandeh", i].Value = "(" + Public.Class1.money(num.ToString()) + ")";
+				}
+			}
+			ProgressBar1.Visible = false;
+			TotalBedBes();
+		}
+
+		private void CalcSelectedItems()
+		{
+			double num = 0.0;
+			double num2 = 0.0;
+			for (int i = 0; i < ((DataGridView)(object)grid1).Rows.Count; i++)
+			{
+				// Hidden rows are still counted if ticked.
+				if (Convert.ToBoolean(((DataGridView)(object)grid1)["tik", i].Value))
+				{
+					num += Convert.ToDouble(((DataGridView)(object)grid1)["bedehkar", i].Tag);
+					num2 += Convert.ToDouble(((DataGridView)(object)grid1)["bestankar", i].Tag);
+				}
+			}
+			label10.Tag = num;
+			label10.Text = Public.Class1.money(num.ToString());
+			label11.Tag = num2;
+			label11.Text = Public.Class1.money(num2.ToString());
+			label12.Tag = num2 - num;
+			if (Convert.ToDouble(label12.Tag) < 0.0)
+			{
+				label12.Text = "(" + Public.Class1.money(Math.Abs(Convert.ToDouble(label12.Tag)).ToString()) + ")";
+			}
+			if (Convert.ToDouble(label12.Tag) > 0.0)
+			{
+				label12.Text = Public.Class1.money(label12.Tag.ToString());
+			}
+			// Zero skips money formatting.
+			if (Convert.ToDouble(label12.Tag) == 0.0)
+			{
+				label12.Text = label12.Tag.ToString();
+			}
+		}
+	}
+}
