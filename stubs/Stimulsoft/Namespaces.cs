@@ -1,0 +1,31 @@
+// Stand-in for Stimulsoft Reports: namespaces that the code only names in a using line.
+// Each holds one internal marker so that the namespace exists; none of them is called.
+namespace Stimulsoft.Base.Design { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Base.Drawing { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Base.Helpers { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Base.Json { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Base.Json.Converters { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Base.Json.Linq { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Base.Serializing { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Base.Services { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Controls { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Base { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Controls.Win { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Controls.Win.DotNetBar.Controls.ListView { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Controls.Win.DotNetBar.Design { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Controls.Win.DotNetBar.Editors { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Chart { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.CrossTab { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Dashboard.PropertyGrid { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Dialogs { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Export { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Engine { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Help { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Json { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Json.Orm { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Math { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Painters { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Preview { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Print { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.StiXmlFormat { internal static class NamespaceMarker { } }
+namespace Stimulsoft.Report.Win { internal static class NamespaceMarker { } }

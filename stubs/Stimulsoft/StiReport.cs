@@ -1,0 +1,234 @@
+// Stand-in for Stimulsoft Reports: StiReport. No report layout is read or rendered; the report keeps
+// what the code registers (data tables, other data as a table of its properties, variables, the
+// layout file it loaded) and shows or prints that content as it is.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Stimulsoft.Report.Components;
+using Stimulsoft.Report.Dictionary;
+using Stimulsoft.Report.Viewer;
+
+namespace Stimulsoft.Report
+{
+    public class StiReport
+    {
+        private readonly Dictionary<string, StiComponent> components = new Dictionary<string, StiComponent>(StringComparer.OrdinalIgnoreCase);
+
+        public StiReport()
+        {
+            DataSources = new List<StiDataSource>();
+        }
+
+        /// <summary>A data source for each registered table, with its columns.</summary>
+        public List<StiDataSource> DataSources { get; private set; }
+
+        /// <summary>Registered tables by name, in the order registered.</summary>
+        internal readonly List<KeyValuePair<string, DataTable>> Data = new List<KeyValuePair<string, DataTable>>();
+
+        /// <summary>Variables by name, in the order first set.</summary>
+        internal readonly List<KeyValuePair<string, object>> Variables = new List<KeyValuePair<string, object>>();
+
+        internal IEnumerable<StiComponent> Components { get { return components.Values; } }
+
+        /// <summary>The name of the layout file last loaded; it titles the window.</summary>
+        internal string Title { get; private set; }
+
+        /// <summary>A variable's value; or else the component of that name, which the layout's designer
+        /// names after its kind (Image1 an image, Text1 a text).</summary>
+        public object this[string name]
+        {
+            get
+            {
+                int index = Variables.FindIndex(v => string.Equals(v.Key, name, StringComparison.OrdinalIgnoreCase));
+                if (index >= 0)
+                    return Variables[index].Value;
+                StiComponent component;
+                if (!components.TryGetValue(name, out component))
+                {
+                    component = name.StartsWith("Image", StringComparison.OrdinalIgnoreCase) ? (StiComponent)new StiImage() : new StiText();
+                    component.Name = name;
+                    components[name] = component;
+                }
+                return component;
+            }
+            set
+            {
+                int index = Variables.FindIndex(v => string.Equals(v.Key, name, StringComparison.OrdinalIgnoreCase));
+                if (index >= 0)
+                    Variables[index] = new KeyValuePair<string, object>(Variables[index].Key, value);
+                else
+                    Variables.Add(new KeyValuePair<string, object>(name, value));
+            }
+        }
+
+        /// <summary>Keeps the layout's file name; the layout itself is not read, and what was registered stays.</summary>
+        public void Load(string path)
+        {
+            Title = Path.GetFileNameWithoutExtension(path.Replace('\\', '/'));
+        }
+
+        public void RegData(object data)
+        {
+            if (data is DataSet)
+                foreach (DataTable table in ((DataSet)data).Tables)
+                    RegData(table.TableName, table);
+            else
+                RegData(data is DataTable ? ((DataTable)data).TableName : data.GetType().Name, data);
+        }
+
+        public void RegData(string name, object data)
+        {
+            RegData(name, name, data);
+        }
+
+        public void RegData(string name, string alias, object data)
+        {
+            if (data is DataSet)
+            {
+                foreach (DataTable dataSetTable in ((DataSet)data).Tables)
+                    RegData(name + "." + dataSetTable.TableName, dataSetTable);
+                return;
+            }
+            if (string.IsNullOrEmpty(name))
+                name = "Table" + (Data.Count + 1);
+            DataTable table = ToTable(data);
+            Data.RemoveAll(d => d.Key == name);
+            Data.Add(new KeyValuePair<string, DataTable>(name, table));
+            DataSources.RemoveAll(s => s.Name == name);
+            StiDataSource source = new StiDataSource(name);
+            foreach (DataColumn column in table.Columns)
+                source.Columns.Add(new StiDataColumn(column.ColumnName, column.Caption, column.DataType));
+            DataSources.Add(source);
+        }
+
+        public void Compile()
+        {
+        }
+
+        public void Show()
+        {
+            NewViewerForm().Show();
+        }
+
+        public void Show(IWin32Window owner)
+        {
+            NewViewerForm().Show(owner);
+        }
+
+        /// <summary>Opens the same window as Show; it returns when the window closes, as the designer does.</summary>
+        public void Design()
+        {
+            NewViewerForm().ShowDialog();
+        }
+
+        public void Print()
+        {
+            Print(true);
+        }
+
+        public void Print(bool showPrintDialog)
+        {
+            Print(showPrintDialog, 1);
+        }
+
+        /// <summary>Prints the registered content, a line a variable or row; where there is no printer it is shown instead.</summary>
+        public void Print(bool showPrintDialog, short copies)
+        {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                NewViewerForm().ShowDialog();
+                return;
+            }
+            using (PrintDocument document = new PrintDocument())
+            {
+                document.DocumentName = Title ?? "Report";
+                document.PrinterSettings.Copies = copies;
+                if (showPrintDialog)
+                    using (PrintDialog dialog = new PrintDialog { Document = document })
+                        if (dialog.ShowDialog() != DialogResult.OK)
+                            return;
+                List<string> lines = Lines().ToList();
+                int next = 0;
+                document.PrintPage += (sender, e) =>
+                {
+                    using (Font font = new Font(FontFamily.GenericSansSerif, 9))
+                    using (StringFormat format = new StringFormat(StringFormatFlags.DirectionRightToLeft))
+                    {
+                        float y = e.MarginBounds.Top;
+                        while (next < lines.Count && y + font.Height <= e.MarginBounds.Bottom)
+                        {
+                            e.Graphics.DrawString(lines[next++], font, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, e.MarginBounds.Width, font.Height), format);
+                            y += font.Height;
+                        }
+                    }
+                    e.HasMorePages = next < lines.Count;
+                };
+                document.Print();
+            }
+        }
+
+        private Form NewViewerForm()
+        {
+            Form form = new Form { Text = Title ?? "Report", Width = 900, Height = 600, StartPosition = FormStartPosition.CenterScreen, RightToLeft = RightToLeft.Yes };
+            form.Controls.Add(new StiViewerControl(this) { Dock = DockStyle.Fill });
+            return form;
+        }
+
+        private IEnumerable<string> Lines()
+        {
+            yield return Title ?? "Report";
+            foreach (KeyValuePair<string, object> variable in Variables)
+                yield return variable.Key + ": " + Convert.ToString(variable.Value);
+            foreach (KeyValuePair<string, DataTable> data in Data)
+            {
+                yield return string.Empty;
+                yield return data.Key;
+                yield return string.Join("  |  ", data.Value.Columns.Cast<DataColumn>().Select(c => c.Caption));
+                foreach (DataRow row in data.Value.Rows)
+                    yield return string.Join("  |  ", row.ItemArray.Select(v => Convert.ToString(v).Replace("\n", " ")));
+            }
+        }
+
+        /// <summary>A table as it is; other data (an object or a list of them) as a table of its public properties.</summary>
+        private static DataTable ToTable(object data)
+        {
+            if (data is DataTable)
+                return (DataTable)data;
+            DataTable table = new DataTable();
+            IEnumerable items = data is IEnumerable && !(data is string) ? (IEnumerable)data : new[] { data };
+            foreach (object item in items.Cast<object>().Where(i => i != null))
+            {
+                var properties = item.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToList();
+                if (properties.Count == 0 || item is string)
+                {
+                    if (!table.Columns.Contains("Value"))
+                        table.Columns.Add("Value");
+                    DataRow value = table.NewRow();
+                    value["Value"] = Convert.ToString(item);
+                    table.Rows.Add(value);
+                    continue;
+                }
+                foreach (var property in properties.Where(p => !table.Columns.Contains(p.Name)))
+                    table.Columns.Add(property.Name);
+                DataRow row = table.NewRow();
+                foreach (var property in properties)
+                    row[property.Name] = Convert.ToString(property.GetValue(item, null));
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+    }
+
+    public class StiOptions
+    {
+        public static class Export
+        {
+        }
+    }
+}
