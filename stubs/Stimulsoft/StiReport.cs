@@ -175,7 +175,7 @@ namespace Stimulsoft.Report
 
         private Form NewViewerForm()
         {
-            Form form = new Form { Text = Title ?? "Report", Width = 900, Height = 600, StartPosition = FormStartPosition.CenterScreen, RightToLeft = RightToLeft.Yes };
+            Form form = new Form { Text = Title ?? "Report", Width = 900, Height = 600, StartPosition = FormStartPosition.CenterScreen };
             form.Controls.Add(new StiViewerControl(this) { Dock = DockStyle.Fill });
             return form;
         }

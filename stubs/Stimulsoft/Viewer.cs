@@ -1,7 +1,7 @@
 // Stand-in for Stimulsoft Reports: the viewer and designer controls. No report is rendered and no
 // designer is rebuilt: each control shows its report's registered content, a tab per registered
-// table in a grid, a tab of the variables and their values, and a tab per picture the code set on
-// an image component.
+// table in a grid (and a tab per picture the code set on an image component) above a list of the
+// variables and their values.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,11 +14,15 @@ namespace Stimulsoft.Report.Viewer
     public class StiViewerControl : UserControl
     {
         private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        private readonly ListView variables = new ListView { Dock = DockStyle.Bottom, Height = 160, View = View.Details, FullRowSelect = true };
         private StiReport report;
 
         public StiViewerControl()
         {
+            variables.Columns.Add("Variable", 200);
+            variables.Columns.Add("Value", 500);
             Controls.Add(tabs);
+            Controls.Add(variables);
         }
 
         public StiViewerControl(StiReport report)
@@ -47,6 +51,7 @@ namespace Stimulsoft.Report.Viewer
         private void Fill()
         {
             tabs.TabPages.Clear();
+            variables.Items.Clear();
             if (report == null)
                 return;
             foreach (KeyValuePair<string, System.Data.DataTable> data in report.Data)
@@ -59,14 +64,8 @@ namespace Stimulsoft.Report.Viewer
                 });
                 tabs.TabPages.Add(page);
             }
-            ListView variables = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
-            variables.Columns.Add("Variable", 200);
-            variables.Columns.Add("Value", 500);
             foreach (KeyValuePair<string, object> variable in report.Variables)
                 variables.Items.Add(new ListViewItem(new[] { variable.Key, Convert.ToString(variable.Value) }));
-            TabPage variablesPage = new TabPage("Variables");
-            variablesPage.Controls.Add(variables);
-            tabs.TabPages.Add(variablesPage);
             foreach (StiImage image in report.Components.OfType<StiImage>().Where(i => i.Enabled && File.Exists(i.File)))
             {
                 TabPage page = new TabPage(image.Name);
