@@ -14,7 +14,6 @@ namespace Stimulsoft.Report.Components
 
     public class StiText : StiComponent
     {
-        public string Text { get; set; }
     }
 
     /// <summary>The viewer shows the picture of an enabled image whose File is set.</summary>

@@ -1,6 +1,5 @@
 // Stand-in for Stimulsoft Reports: the data sources that a report makes from the data the code
 // registers, one a registered table, with a column for each of its columns.
-using System;
 using System.Collections.Generic;
 
 namespace Stimulsoft.Report.Dictionary
@@ -19,15 +18,13 @@ namespace Stimulsoft.Report.Dictionary
 
     public class StiDataColumn
     {
-        public StiDataColumn(string name, string alias, Type type)
+        public StiDataColumn(string name, string alias)
         {
             Name = name;
             Alias = alias;
-            Type = type;
         }
 
         public string Name { get; private set; }
         public string Alias { get; private set; }
-        public Type Type { get; private set; }
     }
 }

@@ -1,8 +1,7 @@
 // Stand-in for Stimulsoft Reports: StiReport. No report layout is read or rendered; the report keeps
-// what the code registers (data tables, other data as a table of its properties, variables, the
-// layout file it loaded) and shows or prints that content as it is.
+// what the code registers (data tables, variables, the layout file it loaded) and shows or prints
+// that content as it is.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -73,37 +72,24 @@ namespace Stimulsoft.Report
             Title = Path.GetFileNameWithoutExtension(path.Replace('\\', '/'));
         }
 
+        /// <summary>Registers a table (the code registers only tables) under its own name.</summary>
         public void RegData(object data)
         {
-            if (data is DataSet)
-                foreach (DataTable table in ((DataSet)data).Tables)
-                    RegData(table.TableName, table);
-            else
-                RegData(data is DataTable ? ((DataTable)data).TableName : data.GetType().Name, data);
+            RegData(((DataTable)data).TableName, data);
         }
 
+        /// <summary>Registers a table under the name given, with a data source made from its columns.</summary>
         public void RegData(string name, object data)
         {
-            RegData(name, name, data);
-        }
-
-        public void RegData(string name, string alias, object data)
-        {
-            if (data is DataSet)
-            {
-                foreach (DataTable dataSetTable in ((DataSet)data).Tables)
-                    RegData(name + "." + dataSetTable.TableName, dataSetTable);
-                return;
-            }
+            DataTable table = (DataTable)data;
             if (string.IsNullOrEmpty(name))
                 name = "Table" + (Data.Count + 1);
-            DataTable table = ToTable(data);
             Data.RemoveAll(d => d.Key == name);
             Data.Add(new KeyValuePair<string, DataTable>(name, table));
             DataSources.RemoveAll(s => s.Name == name);
             StiDataSource source = new StiDataSource(name);
             foreach (DataColumn column in table.Columns)
-                source.Columns.Add(new StiDataColumn(column.ColumnName, column.Caption, column.DataType));
+                source.Columns.Add(new StiDataColumn(column.ColumnName, column.Caption));
             DataSources.Add(source);
         }
 
@@ -193,35 +179,6 @@ namespace Stimulsoft.Report
                 foreach (DataRow row in data.Value.Rows)
                     yield return string.Join("  |  ", row.ItemArray.Select(v => Convert.ToString(v).Replace("\n", " ")));
             }
-        }
-
-        /// <summary>A table as it is; other data (an object or a list of them) as a table of its public properties.</summary>
-        private static DataTable ToTable(object data)
-        {
-            if (data is DataTable)
-                return (DataTable)data;
-            DataTable table = new DataTable();
-            IEnumerable items = data is IEnumerable && !(data is string) ? (IEnumerable)data : new[] { data };
-            foreach (object item in items.Cast<object>().Where(i => i != null))
-            {
-                var properties = item.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToList();
-                if (properties.Count == 0 || item is string)
-                {
-                    if (!table.Columns.Contains("Value"))
-                        table.Columns.Add("Value");
-                    DataRow value = table.NewRow();
-                    value["Value"] = Convert.ToString(item);
-                    table.Rows.Add(value);
-                    continue;
-                }
-                foreach (var property in properties.Where(p => !table.Columns.Contains(p.Name)))
-                    table.Columns.Add(property.Name);
-                DataRow row = table.NewRow();
-                foreach (var property in properties)
-                    row[property.Name] = Convert.ToString(property.GetValue(item, null));
-                table.Rows.Add(row);
-            }
-            return table;
         }
     }
 
