@@ -10,7 +10,7 @@ using ExcelDataReader;
 
 namespace System.Data.OleDb
 {
-    public class OleDbConnection : IDisposable
+    public class OleDbConnection
     {
         public OleDbConnection(string connectionString)
         {
@@ -19,7 +19,7 @@ namespace System.Data.OleDb
 
         public string ConnectionString { get; set; }
 
-        // The sheets of the open workbook, by name (without the "$"), in workbook order.
+        // The sheets of the open workbook, by name (without the "$").
         internal Dictionary<string, DataTable> Sheets { get; private set; }
 
         public void Open()
@@ -50,11 +50,6 @@ namespace System.Data.OleDb
         public void Close()
         {
             Sheets = null;
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
 
         // Tables: one row a sheet, its TABLE_NAME "Name$" (quoted as 'Name$' when the name has other
