@@ -1,24 +1,6 @@
 namespace Public.DBManagement.MainDB
 {
     /// <summary>
-    /// Shared text helper for the insert builders in this file. Every string field goes through
-    /// Escape before it is placed between quotes in a statement.
-    /// </summary>
-    internal static class SqlText
-    {
-        /// <summary>
-        /// Doubles each single quote so the value can sit inside a quoted SQL string literal. For
-        /// example, O'Neil becomes O''Neil. A null value becomes an empty string rather than
-        /// throwing, so a field never set, or never reset, is written as '' and not as the text
-        /// null.
-        /// </summary>
-        public static string Escape(string value)
-        {
-            return (value ?? "").Replace("'", "''");
-        }
-    }
-
-    /// <summary>
     /// Holds one set of account codes in static fields, so the whole process shares a single
     /// pending record. Set the properties, call Insert, then call Reset before building the next
     /// one. Without the Reset, leftover values carry into the next insert.

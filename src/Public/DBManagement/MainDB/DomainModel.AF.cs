@@ -6,18 +6,6 @@ using static NumericTextBox.CustomTextBox;
 using Telerik.WinControls;
 namespace Public.DBManagement.MainDB
 {
-    internal static class SqlLiteral
-    {
-        public static string Escape(string value)
-        {
-            // Doubles each single quote so the value can sit inside a '...' SQL literal; for
-            // example O'Neil becomes O''Neil. A null value becomes an empty string, so a null name
-            // is stored as '' and never as NULL. Every string column in this file passes through
-            // here before concatenation.
-            return value == null ? "" : value.Replace("'", "''");
-        }
-    }
-
     /// <summary>
     /// Instance-based record, unlike the static Evbera, Setting* and SHBody classes, so several
     /// products can be prepared at once.

@@ -4,22 +4,6 @@ using System.Data.SqlClient;
 namespace Public.DBManagement.MainDB
 {
     /// <summary>
-    /// Shared helper for building SQL text by string concatenation in every Insert below.
-    /// </summary>
-    internal static class SqlText
-    {
-        /// <summary>
-        /// Doubles each single quote so the value stays inside one quoted SQL literal, e.g. it's
-        /// becomes it''s. A null value comes back as an empty string, so a null field and an empty
-        /// field are stored the same way.
-        /// </summary>
-        public static string Escape(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-    }
-
-    /// <summary>
     /// Holds one text-message settings record in static fields, so there is a single copy for the
     /// whole process, shared by every caller. Callers set the properties, then call Insert to write
     /// them as one row.

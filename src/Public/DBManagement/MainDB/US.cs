@@ -4,14 +4,6 @@ using System.Management;
 
 namespace Public.DBManagement.MainDB
 {
-    internal static class SqlText
-    {
-        public static string Escape(string value)
-        {
-            return value?.Replace("'", "''");
-        }
-    }
-
     public  class US
     {
         static string name;
