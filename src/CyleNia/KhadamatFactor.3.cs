@@ -16,7 +16,6 @@ using System.Data.SqlClient;
 using Newtonsoft.Json;
 using System.Net.Http;
 using PosInterface;
-using AsterNET;
 using PosProDriver.Main_bank;
 using PosInterface.FanapForm;
 using System.Text.Json.Serialization.Metadata;

@@ -3,7 +3,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.ColorPickers;
 using DevComponents.DotNetBar.Metro;
 using Selletra;
-using MyComPort;
 using Newtonsoft.Json.Linq;
 using Public;
 using Public.DBManagement;

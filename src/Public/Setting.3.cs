@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Management;
 using System.Windows.Forms;
-using AsterNET.FastAGI;
-using AxMSPOSBANLib;
 using DevComponents.DotNetBar;
 using NumericTextBox;
 using Stimulsoft.Report;

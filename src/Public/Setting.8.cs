@@ -14,7 +14,6 @@ using Public;
 using Accounting;
 using DevComponents.DotNetBar.Metro;
 using Telerik.WinControls.UI;
-using AxMSPOSBANLib;
 using Newtonsoft.Json;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.Schedule;

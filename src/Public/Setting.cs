@@ -1,4 +1,3 @@
-using AsterNET.ARI.Models;
 using Company.Interface;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.Validator;

@@ -1,5 +1,3 @@
-using AsterNET.Manager;
-using AsterNET.Manager.Event;
 using Ionic.Zip;
 using Newtonsoft.Json;
 using PosInterface;

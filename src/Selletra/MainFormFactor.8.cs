@@ -5,7 +5,6 @@ using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar;
 using Selletra.AnbarVariz;
 using Stimulsoft.Controls;
-using AsterNET;
 using GalriVik.FechDalil;
 using System.ServiceProcess;
 using Stimulsoft.Base;

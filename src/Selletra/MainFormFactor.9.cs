@@ -1,5 +1,3 @@
-using AsterNET.FastAGI;
-using AxMSPOSBANLib;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using FenbeNex.Models;

@@ -21,7 +21,6 @@ using System.Data.OleDb;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
 using Public.DBManagement;
-using AxMSPOSBAN;
 using Public;
 
 namespace Tolid

@@ -16,7 +16,6 @@ using DevComponents.DotNetBar;
 using Public;
 using Selletra;
 using Public.DBManagement;
-using AxMSPOSBAN;
 
 namespace MainForm.ButtonForm
 {
