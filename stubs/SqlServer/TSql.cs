@@ -6,11 +6,12 @@
 //   a, * FROM t1 JOIN t2                  -> a, t1.*, t2.* FROM ... (a bare * after other columns)
 //   SUBSTRING(s, 0, n)                    -> SUBSTRING(s, 1, n - 1) (SQL Server counts from 0 here)
 //   IDENTITY (1, 1)                       -> AUTO_INCREMENT PRIMARY KEY
-//   nvarchar(MAX), varchar(MAX)           -> longtext
+//   nvarchar(MAX), varchar(MAX)           -> longtext; varbinary(MAX) -> longblob
+//   float                                 -> double (SQL Server's float has 8 bytes)
+//   show, ssl, lock, read (column names)  -> `show`, ... (reserved words in MariaDB only)
 //   information_schema.tables / .columns  -> limited to the current database, as in SQL Server
 //   sysobjects, master.dbo.sysdatabases   -> the same rows from information_schema
 using System.Collections.Generic;
-using System.Globalization;
 using System.Text;
 
 namespace System.Data.SqlClient
@@ -26,6 +27,9 @@ namespace System.Data.SqlClient
             public Tok(Kind kind, string text) { Kind = kind; Text = text; }
             public bool Is(string word) => Kind == Kind.Word && string.Equals(Text, word, StringComparison.OrdinalIgnoreCase);
         }
+
+        /// <summary>Column names of the program that MariaDB reserves and SQL Server does not.</summary>
+        private static readonly HashSet<string> Reserved = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "show", "ssl", "lock", "read" };
 
         private static readonly HashSet<string> NotAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         { "on", "inner", "left", "right", "full", "outer", "cross", "join", "where", "group", "order", "having", "union", "with", "as" };
@@ -57,8 +61,12 @@ namespace System.Data.SqlClient
                     k.Text = "||";
                 else if (k.Is("identity") && n >= 0 && t[n].Text == "(")
                     Replace(t, i, Close(t, n), "AUTO_INCREMENT PRIMARY KEY");
-                else if ((k.Is("nvarchar") || k.Is("varchar")) && n >= 0 && t[n].Text == "(" && Next(t, n) >= 0 && t[Next(t, n)].Is("max"))
-                    Replace(t, i, Close(t, n), "longtext");
+                else if ((k.Is("nvarchar") || k.Is("varchar") || k.Is("varbinary")) && n >= 0 && t[n].Text == "(" && Next(t, n) >= 0 && t[Next(t, n)].Is("max"))
+                    Replace(t, i, Close(t, n), k.Is("varbinary") ? "longblob" : "longtext");
+                else if (k.Is("float") && (n < 0 || t[n].Text != "("))
+                    k.Text = "double";
+                else if (k.Kind == Kind.Word && Reserved.Contains(k.Text))
+                    k.Text = "`" + k.Text + "`";
                 else if (p >= 0 && (t[p].Is("from") || t[p].Is("join")))
                 {
                     string table = Dotted(t, i, out int last).ToLowerInvariant();
