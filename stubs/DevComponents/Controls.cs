@@ -1,0 +1,311 @@
+// Stand-in for DevComponents DotNetBar: DevComponents.DotNetBar.Controls (DataGridViewX, ComboBoxEx, TextBoxX,
+// RichTextBoxEx, Line, ReflectionLabel, ProgressBarX, AnalogClockControl, ...), each on the nearest Windows Forms control.
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar.Controls
+{
+    public class DataGridViewX : DataGridView
+    {
+        public void BeginInit() { ((System.ComponentModel.ISupportInitialize)this).BeginInit(); }
+        public void EndInit() { ((System.ComponentModel.ISupportInitialize)this).EndInit(); }
+        public bool PaintEnhancedSelection { get; set; } = true;
+        public bool SelectAllSignVisible { get; set; } = true;
+        public bool HighlightSelectedColumnHeaders { get; set; } = true;
+        public bool UseCustomBackgroundColor { get; set; }
+    }
+
+    public class ComboBoxEx : ComboBox
+    {
+        public eDotNetBarStyle Style { get; set; }
+        public string WatermarkText { get; set; } = "";
+        public Font WatermarkFont { get; set; }
+        public bool WatermarkEnabled { get; set; } = true;
+
+        // ComboItem entries are drawn with their own colours when the list is drawn by the owner.
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (DrawMode == DrawMode.Normal || e.Index < 0 || e.Index >= Items.Count) { base.OnDrawItem(e); return; }
+            object item = Items[e.Index];
+            e.DrawBackground();
+            Color fore = e.ForeColor;
+            if (item is Editors.ComboItem ci && !ci.ForeColor.IsEmpty && (e.State & DrawItemState.Selected) == 0) fore = ci.ForeColor;
+            var flags = TextFormatFlags.VerticalCenter;
+            if (RightToLeft == RightToLeft.Yes) flags |= TextFormatFlags.Right | TextFormatFlags.RightToLeft;
+            TextRenderer.DrawText(e.Graphics, GetItemText(item), e.Font ?? Font, e.Bounds, fore, flags);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
+    }
+
+    public class TextBoxX : TextBox
+    {
+        public ElementStyle Border { get; } = new ElementStyle();
+        public string WatermarkText { get; set; } = "";
+        public Color WatermarkColor { get; set; }
+        public Font WatermarkFont { get; set; }
+        public bool WatermarkEnabled { get; set; } = true;
+        public bool FocusHighlightEnabled { get; set; }
+        public Color FocusHighlightColor { get; set; }
+        public Color DisabledBackColor { get; set; }
+        public bool PreventEnterBeep { get; set; }
+    }
+
+    public class RichTextBoxEx : RichTextBox
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+    }
+
+    // A horizontal or vertical line drawn in the fore colour.
+    public class Line : Control
+    {
+        bool vertical;
+        int thickness = 1;
+        public Line() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true); TabStop = false; }
+        public bool VerticalLine { get { return vertical; } set { vertical = value; Invalidate(); } }
+        public int Thickness { get { return thickness; } set { thickness = value; Invalidate(); } }
+        public float DashOffset { get; set; }
+        public DashStyle DashStyle { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var p = new Pen(ForeColor, thickness) { DashStyle = DashStyle, DashOffset = DashOffset })
+            {
+                if (vertical) e.Graphics.DrawLine(p, Width / 2, 0, Width / 2, Height);
+                else e.Graphics.DrawLine(p, 0, Height / 2, Width, Height / 2);
+            }
+        }
+    }
+
+    public class ReflectionLabel : Label
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public bool ReflectionEnabled { get; set; }
+    }
+
+    public class ProgressBarX : ProgressBar
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public Color ChunkColor { get; set; }
+        public Color ChunkColor2 { get; set; }
+        public eProgressBarItemColor ColorTable { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+        public bool TextVisible { get; set; }
+        public int ChunkGradientAngle { get; set; }
+    }
+
+    // A DataGridView column whose cells edit dates with a DateTimePicker.
+    public class DataGridViewDateTimePickerColumn : DataGridViewColumn
+    {
+        public DataGridViewDateTimePickerColumn() : base(new DataGridViewDateTimePickerCell()) { }
+        public string CustomFormat { get; set; }
+        public DateTimePickerFormat Format { get; set; } = DateTimePickerFormat.Short;
+    }
+
+    public class DataGridViewDateTimePickerCell : DataGridViewTextBoxCell
+    {
+        public override Type EditType { get { return typeof(DateTimePickerEditingControl); } }
+        public override Type ValueType { get { return typeof(DateTime); } }
+        public override object DefaultNewRowValue { get { return DateTime.Now; } }
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle style)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, style);
+            var c = (DateTimePickerEditingControl)DataGridView.EditingControl;
+            c.Value = Value is DateTime d ? d : DateTime.Now;
+        }
+    }
+
+    class DateTimePickerEditingControl : DateTimePicker, IDataGridViewEditingControl
+    {
+        public DataGridView EditingControlDataGridView { get; set; }
+        public object EditingControlFormattedValue { get { return Value.ToShortDateString(); } set { if (value is string s && DateTime.TryParse(s, out DateTime d)) Value = d; } }
+        public int EditingControlRowIndex { get; set; }
+        public bool EditingControlValueChanged { get; set; }
+        public Cursor EditingPanelCursor { get { return Cursor; } }
+        public bool RepositionEditingControlOnValueChange { get { return false; } }
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle s) { Font = s.Font; }
+        public bool EditingControlWantsInputKey(Keys key, bool dataGridViewWantsInputKey)
+        {
+            switch (key & Keys.KeyCode)
+            {
+                case Keys.Left: case Keys.Up: case Keys.Down: case Keys.Right: case Keys.Home: case Keys.End: return true;
+                default: return !dataGridViewWantsInputKey;
+            }
+        }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return EditingControlFormattedValue; }
+        public void PrepareEditingControlForEdit(bool selectAll) { }
+        protected override void OnValueChanged(EventArgs e)
+        {
+            EditingControlValueChanged = true;
+            EditingControlDataGridView?.NotifyCurrentCellDirty(true);
+            base.OnValueChanged(e);
+        }
+    }
+
+    // Clock styling kept as plain data.
+    public class ColorData
+    {
+        public ColorData() { }
+        public ColorData(eBrushTypes brushType, Color color1, Color color2, Color borderColor, float borderWidth)
+        { BrushType = brushType; Color1 = color1; Color2 = color2; BorderColor = borderColor; BorderWidth = borderWidth; }
+        public ColorData(eBrushTypes brushType, Color color1, Color color2, Color borderColor, float borderWidth, float brushAngle)
+            : this(brushType, color1, color2, borderColor, borderWidth) { BrushAngle = brushAngle; }
+        public ColorData(eBrushTypes brushType, Color color1, Color color2, Color borderColor, float borderWidth, float brushSBSFocus, float brushSBSScale)
+            : this(brushType, color1, color2, borderColor, borderWidth) { BrushSBSScale = brushSBSScale; }
+        public eBrushTypes BrushType { get; set; }
+        public Color Color1 { get; set; }
+        public Color Color2 { get; set; }
+        public Color BorderColor { get; set; }
+        public float BorderWidth { get; set; }
+        public float BrushAngle { get; set; }
+        public float BrushSBSScale { get; set; }
+    }
+
+    public class ClockHandStyleData
+    {
+        public bool DrawOverCap { get; set; }
+        public ColorData HandColor { get; set; } = new ColorData();
+        public eHandStyles HandStyle { get; set; }
+        public float Length { get; set; } = 0.8f;
+        public float Width { get; set; } = 0.02f;
+    }
+
+    public class ClockStyleData
+    {
+        public ColorData BezelColor { get; set; } = new ColorData();
+        public ColorData CapColor { get; set; } = new ColorData();
+        public float CapSize { get; set; }
+        public ColorData FaceColor { get; set; } = new ColorData();
+        public int GlassAngle { get; set; }
+        public ClockHandStyleData HourHandStyle { get; set; } = new ClockHandStyleData();
+        public ColorData LargeTickColor { get; set; } = new ColorData();
+        public float LargeTickWidth { get; set; }
+        public ClockHandStyleData MinuteHandStyle { get; set; } = new ClockHandStyleData();
+        public Color NumberColor { get; set; } = Color.Black;
+        public Font NumberFont { get; set; }
+        public ClockHandStyleData SecondHandStyle { get; set; } = new ClockHandStyleData();
+        public ColorData SmallTickColor { get; set; } = new ColorData();
+        public float SmallTickLength { get; set; }
+        public float SmallTickWidth { get; set; }
+        public eClockStyles Style { get; set; }
+    }
+
+    // An analog clock; in AutomaticMode it follows the time of the machine (or of TimeZone).
+    public class AnalogClockControl : Control
+    {
+        readonly Timer timer = new Timer { Interval = 1000 };
+        DateTime value = DateTime.Now;
+
+        public AnalogClockControl()
+        {
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.SupportsTransparentBackColor, true);
+            timer.Tick += (s, e) => { if (AutomaticMode) Value = Now(); };
+        }
+
+        public eClockStyles ClockStyle { get; set; }
+        public ClockStyleData ClockStyleData { get; set; } = new ClockStyleData();
+        public eClockIndicatorStyles IndicatorStyle { get; set; }
+        public string TimeZone { get; set; } = "";
+        public bool AutomaticMode { get { return timer.Enabled; } set { timer.Enabled = value; if (value) this.value = Now(); } }
+        public DateTime Value
+        {
+            get { return value; }
+            set { this.value = value; Invalidate(); ValueChanged?.Invoke(this, EventArgs.Empty); }
+        }
+        public event EventHandler ValueChanged;
+
+        DateTime Now()
+        {
+            if (string.IsNullOrEmpty(TimeZone)) return DateTime.Now;
+            try { return TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.FindSystemTimeZoneById(TimeZone)); }
+            catch (Exception) { return DateTime.Now; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            g.SmoothingMode = SmoothingMode.AntiAlias;
+            float r = Math.Min(Width, Height) / 2f - 2, cx = Width / 2f, cy = Height / 2f;
+            if (r <= 0) return;
+            using (var face = new SolidBrush(Color.White)) g.FillEllipse(face, cx - r, cy - r, 2 * r, 2 * r);
+            using (var p = new Pen(Color.DimGray, 2)) g.DrawEllipse(p, cx - r, cy - r, 2 * r, 2 * r);
+            void Hand(double turns, float len, float w, Color c)
+            {
+                double a = turns * 2 * Math.PI;
+                using (var p = new Pen(c, w)) g.DrawLine(p, cx, cy, cx + (float)(Math.Sin(a) * r * len), cy - (float)(Math.Cos(a) * r * len));
+            }
+            Hand((value.Hour % 12 + value.Minute / 60.0) / 12, 0.5f, 3, Color.Black);
+            Hand((value.Minute + value.Second / 60.0) / 60, 0.75f, 2, Color.Black);
+            Hand(value.Second / 60.0, 0.85f, 1, Color.Red);
+        }
+
+        protected override void Dispose(bool disposing) { if (disposing) timer.Dispose(); base.Dispose(disposing); }
+    }
+}
+
+namespace DevComponents.DotNetBar
+{
+    public class LabelX : Label
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public eDotNetBarStyle Style { get; set; }
+        public string Symbol { get; set; } = "";
+        public Color SymbolColor { get; set; }
+        public bool WordWrap { get { return !AutoSize; } set { AutoSize = !value; } }
+    }
+}
+
+namespace DevComponents.DotNetBar.ColorPickers
+{
+    // Picks a colour: a grid of colour swatches; clicking one sets SelectedColor.
+    public class ColorCombControl : Control
+    {
+        static readonly Color[] Colors =
+        {
+            Color.White, Color.Silver, Color.Gray, Color.Black, Color.Red, Color.Maroon, Color.Yellow, Color.Olive,
+            Color.Lime, Color.Green, Color.Aqua, Color.Teal, Color.Blue, Color.Navy, Color.Fuchsia, Color.Purple,
+            Color.Orange, Color.Brown, Color.Pink, Color.LightBlue, Color.LightGreen, Color.Gold, Color.WhiteSmoke, Color.SteelBlue
+        };
+        const int Columns = 6;
+        Color selected = Color.Empty;
+
+        public ColorCombControl() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true); }
+
+        public Color SelectedColor
+        {
+            get { return selected; }
+            set { selected = value; Invalidate(); SelectedColorChanged?.Invoke(this, EventArgs.Empty); }
+        }
+        public event EventHandler SelectedColorChanged;
+
+        Rectangle Cell(int i)
+        {
+            int rows = (Colors.Length + Columns - 1) / Columns;
+            int w = Width / Columns, h = Height / rows;
+            return new Rectangle(i % Columns * w, i / Columns * h, w, h);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            for (int i = 0; i < Colors.Length; i++)
+            {
+                Rectangle r = Cell(i);
+                using (var b = new SolidBrush(Colors[i])) e.Graphics.FillRectangle(b, r);
+                e.Graphics.DrawRectangle(Colors[i] == selected ? Pens.Red : Pens.Gray, r.X, r.Y, r.Width - 1, r.Height - 1);
+            }
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            for (int i = 0; i < Colors.Length; i++)
+                if (Cell(i).Contains(e.Location)) { SelectedColor = Colors[i]; return; }
+        }
+    }
+}

@@ -1,0 +1,404 @@
+// Stand-in for DevComponents DotNetBar: items (BaseItem, ButtonItem, LabelItem, ItemContainer, ...) and their
+// collection. Items are not controls; the bars that hold them show each one as a ToolStrip item.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public delegate void ClickEventHandler(object sender, ClickEventArgs e);
+
+    public class ClickEventArgs : EventArgs
+    {
+        public ClickEventArgs(BaseItem item) { Item = item; }
+        public ClickEventArgs(BaseItem item, MouseEventArgs e) { Item = item; MouseEventArgs = e; }
+        public BaseItem Item { get; }
+        public MouseEventArgs MouseEventArgs { get; }
+    }
+
+    public class BaseItem : Component
+    {
+        string text = "";
+        bool visible = true, enabled = true;
+        internal ToolStripItem View;
+
+        public BaseItem() { SubItems = new SubItemsCollection(this); }
+        public BaseItem(string name) : this() { Name = name; }
+        public BaseItem(string name, string text) : this() { Name = name; Text = text; }
+
+        public string Name { get; set; } = "";
+        public virtual string Text { get { return text; } set { text = value ?? ""; UpdateView(); } }
+        public virtual bool Visible { get { return visible; } set { visible = value; UpdateView(); } }
+        public bool Enabled { get { return enabled; } set { enabled = value; UpdateView(); } }
+        public object Tag { get; set; }
+        public string Tooltip { get; set; } = "";
+        public bool GlobalItem { get; set; }
+        public bool BeginGroup { get; set; }
+        public bool Stretch { get; set; }
+        public bool AutoCollapseOnClick { get; set; } = true;
+        public bool CanCustomize { get; set; } = true;
+        public string Category { get; set; } = "";
+        public string Description { get; set; } = "";
+        public string GlobalName { get; set; } = "";
+        public string KeyTips { get; set; } = "";
+        public eItemAlignment ItemAlignment { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+        public eDesignMarkerOrientation DesignMarkerOrientation { get; set; }
+        public List<eShortcut> Shortcuts { get; } = new List<eShortcut>();
+        public SubItemsCollection SubItems { get; }
+        public BaseItem Parent { get; internal set; }
+        // The control (bar, panel, ...) that shows this item.
+        public Control ContainerControl { get; internal set; }
+        public bool Focused { get { return View != null && View.Selected; } }
+        public bool Expanded { get; set; }
+
+        public event EventHandler Click;
+        public event EventHandler TextChanged;
+        public event EventHandler VisibleChanged;
+
+        public void RaiseClick() { OnClick(); }
+        protected virtual void OnClick() { Click?.Invoke(this, EventArgs.Empty); }
+
+        internal void Show(ToolStripItemCollection target, Control host)
+        {
+            ContainerControl = host;
+            AddViews(target, host);
+        }
+
+        // Adds the ToolStrip items that show this item.
+        protected virtual void AddViews(ToolStripItemCollection target, Control host)
+        {
+            if (BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
+            View = CreateView();
+            if (View == null) return;
+            View.RightToLeft = RightToLeft.Inherit;
+            View.Click += (s, e) => { if (SubItems.Count == 0 || !(View is ToolStripDropDownItem)) OnClick(); };
+            if (View is ToolStripDropDownItem dd)
+                foreach (BaseItem sub in SubItems) sub.Show(dd.DropDownItems, host);
+            UpdateView();
+            target.Add(View);
+        }
+
+        protected virtual ToolStripItem CreateView()
+        {
+            return SubItems.Count > 0 ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+        }
+
+        internal virtual void UpdateView()
+        {
+            if (View == null) return;
+            View.Text = text;
+            View.Visible = visible;
+            View.Enabled = enabled;
+            View.ToolTipText = Tooltip;
+        }
+
+        protected void OnTextChanged() { TextChanged?.Invoke(this, EventArgs.Empty); }
+        protected void OnVisibleChanged() { VisibleChanged?.Invoke(this, EventArgs.Empty); }
+
+        // The sub items changed: the control that shows the item shows them again.
+        internal virtual void OnSubItemsChanged()
+        {
+            if (View is ToolStripDropDownItem dd)
+            {
+                dd.DropDownItems.Clear();
+                foreach (BaseItem sub in SubItems) sub.Show(dd.DropDownItems, ContainerControl);
+            }
+            else (ContainerControl as IItemHost)?.RefreshItems();
+        }
+
+        public virtual void Refresh() { UpdateView(); }
+        public void Focus() { View?.Select(); }
+        public virtual BaseItem Copy() { return (BaseItem)MemberwiseClone(); }
+        public override string ToString() { return Text; }
+    }
+
+    internal interface IItemHost { void RefreshItems(); }
+
+    public class SubItemsCollection : CollectionBase
+    {
+        internal readonly object Owner;
+        internal SubItemsCollection(object owner) { Owner = owner; }
+
+        public BaseItem this[int index] { get { return (BaseItem)List[index]; } }
+        public BaseItem this[string name]
+        {
+            get { foreach (BaseItem i in List) if (i.Name == name) return i; return null; }
+        }
+        public int Add(BaseItem item) { return List.Add(item); }
+        public void Insert(int index, BaseItem item) { List.Insert(index, item); }
+        public void AddRange(BaseItem[] items)
+        {
+            suspend = true;
+            try { foreach (BaseItem i in items) List.Add(i); }
+            finally { suspend = false; Changed(); }
+        }
+        public void Remove(BaseItem item) { List.Remove(item); }
+        public void Remove(string name) { BaseItem i = this[name]; if (i != null) List.Remove(i); }
+        public bool Contains(BaseItem item) { return List.Contains(item); }
+        public bool Contains(string name) { return this[name] != null; }
+        public int IndexOf(BaseItem item) { return List.IndexOf(item); }
+
+        bool suspend;
+        protected override void OnInsertComplete(int index, object value)
+        {
+            ((BaseItem)value).Parent = Owner as BaseItem;
+            Changed();
+        }
+        protected override void OnRemoveComplete(int index, object value) { ((BaseItem)value).Parent = null; Changed(); }
+        protected override void OnClearComplete() { Changed(); }
+
+        void Changed()
+        {
+            if (suspend) return;
+            if (Owner is BaseItem b) b.OnSubItemsChanged();
+            else if (Owner is IItemHost h) h.RefreshItems();
+        }
+    }
+
+    public class PopupItem : BaseItem
+    {
+        public ePopupSide PopupSide { get; set; }
+        public bool AutoExpandOnClick { get; set; }
+        public event EventHandler PopupOpen;
+        public event EventHandler PopupClose;
+        public event EventHandler PopupShowing;
+        public event EventHandler ExpandChange;
+    }
+
+    public class ImageItem : PopupItem { }
+
+    public class ButtonItem : ImageItem
+    {
+        Image image;
+        bool isChecked;
+        public ButtonItem() { }
+        public ButtonItem(string name) : base() { Name = name; }
+        public ButtonItem(string name, string text) : base() { Name = name; Text = text; }
+
+        public Image Image { get { return image; } set { image = value; UpdateView(); } }
+        public bool Checked
+        {
+            get { return isChecked; }
+            set { if (isChecked == value) return; isChecked = value; UpdateView(); CheckedChanged?.Invoke(this, EventArgs.Empty); }
+        }
+        public event EventHandler CheckedChanged;
+        public bool AutoCheckOnClick { get; set; }
+        public string OptionGroup { get; set; } = "";
+        public eButtonStyle ButtonStyle { get; set; }
+        public eImagePosition ImagePosition { get; set; }
+        public Size ImageFixedSize { get; set; }
+        public int ImagePaddingHorizontal { get; set; }
+        public int ImagePaddingVertical { get; set; }
+        public eButtonImageListSelection ImageListSizeSelection { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public Image HoverImage { get; set; }
+        public Image PressedImage { get; set; }
+        public Image DisabledImage { get; set; }
+        public eButtonColor ColorTable { get; set; }
+        public eButtonTextAlignment TextAlignment { get; set; }
+        Color foreColor = Color.Empty;
+        public Color ForeColor { get { return foreColor; } set { foreColor = value; UpdateView(); } }
+        public Size FixedSize { get; set; }
+        public bool FontBold { get; set; }
+        public bool RibbonWordWrap { get; set; } = true;
+        public int PopupWidth { get; set; }
+        public bool SplitButton { get; set; }
+        public bool HotTrackingStyle { get; set; }
+        public bool ThemeAware { get; set; }
+        public bool ShowSubItems { get; set; } = true;
+        public string Symbol { get; set; } = "";
+        public Color SymbolColor { get; set; }
+        public float SymbolSize { get; set; }
+        public eSymbolSet SymbolSet { get; set; }
+        public int SubItemsExpandWidth { get; set; }
+        public Command Command { get; set; }
+
+        public void PerformClick() { OnClick(); }
+
+        protected override void OnClick()
+        {
+            if (AutoCheckOnClick) Checked = !Checked;
+            base.OnClick();
+            Command?.RaiseExecuted(this);
+        }
+
+        protected override ToolStripItem CreateView()
+        {
+            ToolStripItem v = base.CreateView();
+            if (ImagePosition == eImagePosition.Top) v.TextImageRelation = TextImageRelation.ImageAboveText;
+            else if (ImagePosition == eImagePosition.Bottom) v.TextImageRelation = TextImageRelation.TextAboveImage;
+            return v;
+        }
+
+        internal override void UpdateView()
+        {
+            base.UpdateView();
+            if (View == null) return;
+            View.Image = image;
+            if (!ImageFixedSize.IsEmpty) View.ImageScaling = ToolStripItemImageScaling.None;
+            if (!foreColor.IsEmpty) View.ForeColor = foreColor;
+            if (FontBold && View.Font != null) View.Font = new Font(View.Font, FontStyle.Bold);
+            if (View is ToolStripButton b) b.Checked = isChecked;
+            else if (View is ToolStripMenuItem m) m.Checked = isChecked;
+        }
+    }
+
+    public class Command : Component
+    {
+        public event EventHandler Executed;
+        public string Text { get; set; } = "";
+        internal void RaiseExecuted(object sender) { Executed?.Invoke(sender, EventArgs.Empty); }
+    }
+
+    public class LabelItem : BaseItem
+    {
+        public LabelItem() { }
+        public LabelItem(string name, string text) { Name = name; Text = text; }
+        public Color BackColor { get; set; } = Color.Empty;
+        public Color ForeColor { get; set; } = Color.Empty;
+        public Image Image { get; set; }
+        public int ImageTextSpacing { get; set; }
+        public int PaddingBottom { get; set; }
+        public int PaddingLeft { get; set; }
+        public int PaddingRight { get; set; }
+        public int PaddingTop { get; set; }
+        public StringAlignment TextAlignment { get; set; }
+        public StringAlignment TextLineAlignment { get; set; }
+        public eBorderType BorderType { get; set; }
+        public Color BorderSide { get; set; }
+        public bool SingleLineColor { get; set; }
+        public string Symbol { get; set; } = "";
+        public Color SymbolColor { get; set; }
+        public eSymbolSet SymbolSet { get; set; }
+        public int Width { get; set; }
+        public int Height { get; set; }
+
+        protected override ToolStripItem CreateView() { return new ToolStripLabel(); }
+        internal override void UpdateView()
+        {
+            base.UpdateView();
+            if (View == null) return;
+            if (!ForeColor.IsEmpty) View.ForeColor = ForeColor;
+            if (!BackColor.IsEmpty) View.BackColor = BackColor;
+            View.Image = Image;
+        }
+    }
+
+    public class TextBoxItem : BaseItem
+    {
+        public TextBoxItem() { }
+        public TextBoxItem(string name) { Name = name; }
+        public Color WatermarkColor { get; set; }
+        public string WatermarkText { get; set; } = "";
+        public int TextBoxWidth { get; set; } = 64;
+        public TextBox TextBox { get { return (View as ToolStripTextBox)?.TextBox; } }
+
+        public override string Text
+        {
+            get { return View is ToolStripTextBox t ? t.Text : base.Text; }
+            set { base.Text = value; }
+        }
+        protected override ToolStripItem CreateView()
+        {
+            var t = new ToolStripTextBox { Width = TextBoxWidth };
+            t.TextChanged += (s, e) => { if (base.Text != t.Text) { base.Text = t.Text; OnTextChanged(); } };
+            return t;
+        }
+        protected override void AddViews(ToolStripItemCollection target, Control host)
+        {
+            base.AddViews(target, host);
+        }
+    }
+
+    // A group of items laid out together; shown by adding its sub items in its place.
+    public class ItemContainer : ImageItem
+    {
+        public ItemContainer() { }
+        public eOrientation LayoutOrientation { get; set; }
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public ElementStyle TitleStyle { get; } = new ElementStyle();
+        public ElementStyle TitleMouseOverStyle { get; } = new ElementStyle();
+        public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
+        public eVerticalItemsAlignment VerticalItemAlignment { get; set; }
+        public int ItemSpacing { get; set; }
+        public bool MultiLine { get; set; }
+        public bool ResizeItemsToFit { get; set; }
+        public string TitleText { get; set; } = "";
+        public eTitlePosition TitlePosition { get; set; }
+        public Size MinimumSize { get; set; }
+        public Size FixedSize { get; set; }
+
+        readonly List<ToolStripItem> shown = new List<ToolStripItem>();
+        ToolStripItemCollection target;
+
+        protected override void AddViews(ToolStripItemCollection target, Control host)
+        {
+            this.target = target;
+            shown.Clear();
+            int before = target.Count;
+            foreach (BaseItem sub in SubItems) sub.Show(target, host);
+            for (int i = before; i < target.Count; i++) shown.Add(target[i]);
+            UpdateView();
+        }
+
+        internal override void UpdateView()
+        {
+            foreach (ToolStripItem v in shown)
+                if (!Visible) v.Visible = false;
+            if (Visible) foreach (BaseItem sub in SubItems) sub.UpdateView();
+        }
+
+    }
+
+    public class Separator : BaseItem
+    {
+        public eDesignMarkerOrientation SeparatorOrientation { get; set; }
+        public Size FixedSize { get; set; }
+        public ElementPadding Padding { get; } = new ElementPadding();
+        protected override ToolStripItem CreateView() { return new ToolStripSeparator(); }
+    }
+
+    public class ControlContainerItem : BaseItem
+    {
+        public Control Control { get; set; }
+        public bool AllowItemResize { get; set; }
+        public eMenuVisibility MenuVisibility { get; set; }
+        protected override ToolStripItem CreateView() { return Control != null ? new ToolStripControlHost(Control) : null; }
+    }
+
+    public class ElementPadding
+    {
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+    }
+
+    public enum eMenuVisibility { VisibleAlways, VisibleIfRecentlyUsed }
+
+    // Shows the items of a control as a ToolStrip filling it; rebuilt when its items change.
+    internal class ItemStrip : ToolStrip
+    {
+        public ItemStrip()
+        {
+            Dock = DockStyle.Fill;
+            GripStyle = ToolStripGripStyle.Hidden;
+            LayoutStyle = ToolStripLayoutStyle.Flow;
+            RenderMode = ToolStripRenderMode.System;
+            CanOverflow = false;
+            AutoSize = false;
+        }
+
+        public void Show(SubItemsCollection items, Control host)
+        {
+            SuspendLayout();
+            Items.Clear();
+            foreach (BaseItem i in items) i.Show(Items, host);
+            ResumeLayout(true);
+        }
+    }
+}

@@ -1,0 +1,133 @@
+// Stand-in for DevComponents DotNetBar: SuperTooltip (shown with a ToolTip), StyleManager, the forms
+// (Office2007Form, MetroForm on Form), AdvTree's ColumnHeader and the few SuperGrid types the files name.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public class SuperTooltipInfo
+    {
+        public SuperTooltipInfo() { }
+        public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color)
+        {
+            HeaderText = headerText; FooterText = footerText; BodyText = bodyText;
+            BodyImage = bodyImage; FooterImage = footerImage; Color = color;
+        }
+        public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color, bool headerVisible, bool footerVisible, Size customSize)
+            : this(headerText, footerText, bodyText, bodyImage, footerImage, color)
+        { HeaderVisible = headerVisible; FooterVisible = footerVisible; CustomSize = customSize; }
+        public bool HeaderVisible { get; set; } = true;
+        public bool FooterVisible { get; set; } = true;
+        public Size CustomSize { get; set; }
+        public string HeaderText { get; set; } = "";
+        public string FooterText { get; set; } = "";
+        public string BodyText { get; set; } = "";
+        public Image BodyImage { get; set; }
+        public Image FooterImage { get; set; }
+        public eTooltipColor Color { get; set; }
+    }
+
+    // Shows each control's SuperTooltipInfo as a tooltip: the header as title, the body as text.
+    public class SuperTooltip : Component
+    {
+        readonly ToolTip tip = new ToolTip();
+        readonly Dictionary<object, SuperTooltipInfo> infos = new Dictionary<object, SuperTooltipInfo>();
+
+        public SuperTooltip() { }
+        public SuperTooltip(IContainer container) { container?.Add(this); }
+
+        public Font DefaultFont { get; set; }
+        public SuperTooltipInfo DefaultTooltipSettings { get; set; } = new SuperTooltipInfo();
+        public int DelayTooltipHideDuration { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
+        public int TooltipDuration { get; set; }
+        public bool MinimumTooltipSize { get; set; }
+
+        public void SetSuperTooltip(object target, SuperTooltipInfo info)
+        {
+            if (info == null) infos.Remove(target); else infos[target] = info;
+            if (target is Control c)
+            {
+                tip.ToolTipTitle = info?.HeaderText ?? "";
+                tip.SetToolTip(c, info == null ? null : info.BodyText);
+            }
+            else if (target is BaseItem item) item.Tooltip = info?.BodyText ?? "";
+        }
+
+        public SuperTooltipInfo GetSuperTooltip(object target)
+        {
+            return infos.TryGetValue(target, out SuperTooltipInfo i) ? i : null;
+        }
+
+        protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
+    }
+
+    public class StyleManager : Component
+    {
+        public StyleManager() { }
+        public StyleManager(IContainer container) { container?.Add(this); }
+        public eStyle ManagerStyle { get; set; }
+        public Color ManagerColorTint { get; set; }
+        public Metro.ColorTables.MetroColorGeneratorParameters MetroColorParameters { get; set; }
+        public static eStyle Style { get; set; }
+    }
+
+    public class Office2007Form : Form
+    {
+        public bool EnableGlass { get; set; }
+        public bool CaptionVisible { get; set; } = true;
+    }
+
+    public class Office2007RibbonForm : Office2007Form { }
+}
+
+namespace DevComponents.DotNetBar.Metro
+{
+    public class MetroForm : Form
+    {
+        public bool CloseBoxVisible { get { return ControlBox; } set { ControlBox = value; } }
+        public bool RenderFormIcon { get; set; }
+        public bool RenderFormText { get; set; } = true;
+    }
+}
+
+namespace DevComponents.DotNetBar.Metro.ColorTables
+{
+    public struct MetroColorGeneratorParameters
+    {
+        public MetroColorGeneratorParameters(Color canvasColor, Color baseColor) { CanvasColor = canvasColor; BaseColor = baseColor; }
+        public Color CanvasColor { get; }
+        public Color BaseColor { get; }
+    }
+}
+
+namespace DevComponents.AdvTree
+{
+    public class ColumnWidth
+    {
+        public int Absolute { get; set; }
+        public int Relative { get; set; }
+    }
+
+    public class ColumnHeader : Component
+    {
+        public string Name { get; set; } = "";
+        public string Text { get; set; } = "";
+        public ColumnWidth Width { get; } = new ColumnWidth();
+    }
+}
+
+namespace DevComponents.DotNetBar.SuperGrid
+{
+    // Named by `using` aliases only.
+    public class GridColumn { }
+    public class ColumnHeader { }
+    public class MouseClickCellEventArgs : EventArgs { }
+}
+
+namespace DevComponents.DotNetBar.SuperGrid.Style
+{
+    public class CheckBox { }
+}
