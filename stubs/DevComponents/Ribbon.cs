@@ -57,6 +57,7 @@ namespace DevComponents.DotNetBar
             Items = new SubItemsCollection(this);
             QuickToolbarItems = new SubItemsCollection(new QuickItemsHost(this));
             Controls.Add(quickStrip);
+            AddHeader();
         }
 
         class QuickItemsHost : IItemHost
@@ -153,7 +154,7 @@ namespace DevComponents.DotNetBar.Controls
 
     public class SideNav : TabHostControl, IItemHost
     {
-        public SideNav() : base(true) { Items = new SubItemsCollection(this); }
+        public SideNav() : base(true) { Items = new SubItemsCollection(this); AddHeader(); }
         public SubItemsCollection Items { get; }
         public bool EnableClose { get; set; }
         public bool EnableMaximize { get; set; }

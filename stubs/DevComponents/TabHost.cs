@@ -31,8 +31,10 @@ namespace DevComponents.DotNetBar
         {
             this.vertical = vertical;
             if (vertical) Header.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
-            Controls.Add(Header);
         }
+
+        // Called at the end of the derived constructors, once their tab collections exist.
+        protected void AddHeader() { Controls.Add(Header); }
 
         internal abstract IEnumerable<ITabEntry> Entries { get; }
         internal virtual bool HeaderVisible { get { return true; } }
@@ -55,15 +57,18 @@ namespace DevComponents.DotNetBar
                 if (first == null && e.Visible) first = e;
             }
             Header.ResumeLayout(true);
+            // A tab index set before the tabs were added selects its tab once that tab is there.
             bool known = false;
-            foreach (ITabEntry e in Entries) if (e == Selected) known = true;
-            if (!known)
+            int k = 0;
+            ITabEntry pending = null, isChecked = null;
+            foreach (ITabEntry e in Entries)
             {
-                int k = 0;
-                foreach (ITabEntry e in Entries)
-                    if (k++ == PendingIndex || (e is ButtonItem b && b.Checked)) { first = e; break; }
-                SelectEntry(first, false);
+                if (e == Selected) known = true;
+                if (k++ == PendingIndex) pending = e;
+                if (isChecked == null && e is ButtonItem b && b.Checked) isChecked = e;
             }
+            if (pending != null) { PendingIndex = -1; SelectEntry(pending, false); }
+            else if (!known) SelectEntry(isChecked ?? first, false);
             else ShowSelected();
         }
 
@@ -80,6 +85,7 @@ namespace DevComponents.DotNetBar
 
         internal bool SelectEntry(ITabEntry e, bool byUser)
         {
+            if (byUser) PendingIndex = -1;
             if (e == Selected) { ShowSelected(); return true; }
             ITabEntry old = Selected;
             if (!OnSelecting(old, e, byUser)) return false;
@@ -112,6 +118,7 @@ namespace DevComponents.DotNetBar
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
+            if (Header.Parent != this) return;
             Rectangle r = DisplayRectangle;
             Control extra = ExtraHeader;
             if (extra != null && extra.Parent == this && extra.Visible)

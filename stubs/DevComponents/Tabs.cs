@@ -88,7 +88,7 @@ namespace DevComponents.DotNetBar
 
     public class TabControl : TabHostControl
     {
-        public TabControl() { Tabs = new TabsCollection(this); Size = new Size(200, 100); }
+        public TabControl() { Tabs = new TabsCollection(this); Size = new Size(200, 100); AddHeader(); }
 
         public TabsCollection Tabs { get; }
         internal override IEnumerable<ITabEntry> Entries { get { foreach (TabItem t in Tabs) yield return t; } }
@@ -97,14 +97,14 @@ namespace DevComponents.DotNetBar
         public TabItem SelectedTab
         {
             get { return Selected as TabItem; }
-            set { if (value != null && Tabs.Contains(value)) SelectEntry(value, false); }
+            set { if (value != null && Tabs.Contains(value)) { PendingIndex = -1; SelectEntry(value, false); } }
         }
         public int SelectedTabIndex
         {
             get { return Selected is TabItem t ? Tabs.IndexOf(t) : PendingIndex; }
             set
             {
-                if (value >= 0 && value < Tabs.Count) SelectEntry(Tabs[value], false);
+                if (value >= 0 && value < Tabs.Count) { PendingIndex = -1; SelectEntry(Tabs[value], false); }
                 else PendingIndex = value;
             }
         }
@@ -221,7 +221,7 @@ namespace DevComponents.DotNetBar
 
     public class SuperTabControl : TabHostControl, IItemHost
     {
-        public SuperTabControl() { Tabs = new SubItemsCollection(this); Size = new Size(200, 100); }
+        public SuperTabControl() { Tabs = new SubItemsCollection(this); Size = new Size(200, 100); AddHeader(); }
 
         public SubItemsCollection Tabs { get; }
         internal override IEnumerable<ITabEntry> Entries
@@ -237,14 +237,14 @@ namespace DevComponents.DotNetBar
         public SuperTabItem SelectedTab
         {
             get { return Selected as SuperTabItem; }
-            set { if (value != null && Tabs.Contains(value)) SelectEntry(value, false); }
+            set { if (value != null && Tabs.Contains(value)) { PendingIndex = -1; SelectEntry(value, false); } }
         }
         public int SelectedTabIndex
         {
             get { return Selected is BaseItem t ? Tabs.IndexOf(t) : PendingIndex; }
             set
             {
-                if (value >= 0 && value < Tabs.Count && Tabs[value] is ITabEntry e) SelectEntry(e, false);
+                if (value >= 0 && value < Tabs.Count && Tabs[value] is ITabEntry e) { PendingIndex = -1; SelectEntry(e, false); }
                 else PendingIndex = value;
             }
         }
