@@ -181,8 +181,10 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class RadListControl : ListBox
+    public class RadListControl : ListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public RadListControl() { Items = new RadListDataItemCollection(this, base.Items); }
         public new RadListDataItemCollection Items { get; }
         public bool AutoSizeItems { get; set; }

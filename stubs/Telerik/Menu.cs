@@ -18,8 +18,10 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class RadMenu : MenuStrip
+    public class RadMenu : MenuStrip, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public string ThemeName { get; set; }
     }
 

@@ -155,7 +155,7 @@ namespace Telerik.WinControls.UI
 
     public delegate void TreeNodeCheckedEventHandler(object sender, TreeNodeCheckedEventArgs e);
 
-    public class RadTreeView : TreeView
+    public class RadTreeView : TreeView, System.ComponentModel.ISupportInitialize
     {
         public delegate void RadTreeViewEventHandler(object sender, RadTreeViewEventArgs e);
 
@@ -164,6 +164,9 @@ namespace Telerik.WinControls.UI
         public new RadTreeNodeCollection Nodes { get; }
         public new RadTreeNode SelectedNode { get => base.SelectedNode as RadTreeNode; set => base.SelectedNode = value; }
         public int SpacingBetweenNodes { get; set; }
+        public int TreeIndent { get => Indent; set => Indent = value; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public bool KeyboardSearchEnabled { get; set; }
         public string ThemeName { get; set; }
 
