@@ -82,7 +82,6 @@ namespace Telerik.WinControls.UI
         public RadDropDownList()
         {
             Items = new RadListDataItemCollection(this, base.Items);
-            base.DropDownStyle = ComboBoxStyle.DropDownList;
         }
 
         public new RadListDataItemCollection Items { get; }
@@ -101,12 +100,6 @@ namespace Telerik.WinControls.UI
         {
             get => SelectedItem?.Value;
             set => SelectedItem = Items.FirstOrDefault(i => Equals(i.Value, value));
-        }
-
-        public new RadDropDownStyle DropDownStyle
-        {
-            get => base.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown;
-            set => base.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
         }
 
         public new event PositionChangedEventHandler SelectedIndexChanged;
@@ -129,15 +122,25 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public enum RadDropDownStyle { DropDown, DropDownList }
-
     /// <summary>A drop-down whose items carry check marks: picking an item turns its mark on or off, and the
-    /// box shows the checked items' texts.</summary>
+    /// box shows the checked items' texts, which are also its Text ("a;b;").</summary>
     public class RadCheckedDropDownList : RadDropDownList
     {
         public RadCheckedDropDownList()
         {
             DrawMode = DrawMode.OwnerDrawFixed;
+            base.DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+
+        public override string Text
+        {
+            get => Items == null ? "" : string.Concat(CheckedItems.Select(i => i.Text + ";"));
+            set
+            {
+                if (value == null || Items == null || Items.Count == 0) return;
+                string[] texts = value.Split(';');
+                foreach (RadListDataItem item in Items) item.Checked = texts.Contains(item.Text);
+            }
         }
 
         public event RadCheckedListDataItemEventHandler ItemCheckedChanged;
