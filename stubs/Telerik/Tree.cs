@@ -38,10 +38,11 @@ namespace Telerik.WinControls.UI
             set { if (value) Expand(); else Collapse(); }
         }
 
+        bool indeterminate;
         public ToggleState CheckState
         {
-            get => Checked ? ToggleState.On : ToggleState.Off;
-            set => Checked = value != ToggleState.Off;
+            get => Checked ? ToggleState.On : indeterminate ? ToggleState.Indeterminate : ToggleState.Off;
+            set { indeterminate = value == ToggleState.Indeterminate; Checked = value == ToggleState.On; }
         }
 
         public bool Visible
