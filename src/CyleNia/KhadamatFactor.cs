@@ -1,6 +1,4 @@
-using LanbevoMakerPro;
 using DevComponents.DotNetBar;
-using FarsiLibrary;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections;

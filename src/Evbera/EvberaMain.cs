@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Public;
 using Public.DBManagement;
 using System.Data.SqlClient;
-using PosInterface;
 using WindowsFormsControlLibrary1;
 using Telerik.WinControls.UI;
 using System.Management;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Public;
 using Public.DBManagement;
-using PublicInterfaces;
 
 namespace Khazaneh
 {

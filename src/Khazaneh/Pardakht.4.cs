@@ -26,10 +26,6 @@ using DevComponents.DotNetBar.Charting;
 using DevComponents.DotNetBar.Charting.Defaults;
 using DevComponents.DotNetBar.Charting.EventArgs;
 using DevComponents.DotNetBar.Charting.MetroColors;
-using Public.DBManagement.Connection;
-using Public.DBManagement.DataAccessLayer;
-using Public.DBManagement.DataAccessLayer.DatabaseTables;
-using Public.DBManagement.DataAccessLayer.Repositories;
 using DevComponents.DotNetBar.Controls;
 
 namespace Khazaneh

@@ -1,12 +1,11 @@
 using MainForm;
 using Public;
-using Public.DAL;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static Public.DBManagement;
+using Public.DBManagement;
 using static Public.PublicVars;
 namespace Khazaneh
 {

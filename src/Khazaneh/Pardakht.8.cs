@@ -1,4 +1,3 @@
-using Khazaneh.SourceForms;
 using NumericTextBox;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Export;

@@ -1,6 +1,5 @@
 using CyleNia.CarDossiers;
 using Dossiers.Contacts;
-using Khadamat;
 using Khazaneh;
 using Selletra;
 using Public;

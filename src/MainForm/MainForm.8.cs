@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Timers;
 using Stimulsoft.Report;
-using ExactReg;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -14,7 +13,6 @@ using System.Configuration;
 using System.Net.NetworkInformation;
 using CyleNia;
 using System.Management;
-using PosInterface;
 using Newtonsoft.Json.Linq;
 
 namespace MainForm

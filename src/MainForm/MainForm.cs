@@ -6,7 +6,6 @@ using Selletra;
 using Newtonsoft.Json.Linq;
 using Public;
 using Public.DBManagement;
-using Public.ReportBuilder;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using System;

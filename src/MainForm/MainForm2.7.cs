@@ -1,26 +1,8 @@
-using AmeenDowreGozareshiNameSpace;
-using BankInterface;
-using CodeComponentsNameSpace;
-using DataControlClass;
-using DataControlCommon;
-using DataProcess;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
-using EzPosInterface;
-using FormControlClass;
-using MainForm.Chat;
-using MainForm.Common;
-using MainForm.Hesab;
-using MainForm.Report_Groups.FactorMoghayeratGrid;
-using MainForm.Report_Groups.HesabdariReport;
-using MainForm.Report_Groups.Khazanehdari;
-using MainForm.Report_Groups.KharidVaForush;
-using MainForm.Setting;
-using MainForm.Setting.Setting_ProductsFlow;
 using Microsoft.Win32;
 using Newtonsoft.Json;
-using ShoppingStoreProject;
 using Stimulsoft.Report.Chart;
 using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Report.Print;
@@ -39,10 +21,6 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Enumerations;
 using DevComponents.DotNetBar.Rendering;
-using MainForm.Hesab.Spot.SpotTag;
-using MainForm.Report_Groups.MarkazeTolid;
-using MainForm.Setting.CRM;
-using MainForm.Setting.Serials;
 
 namespace MainForm
 {

@@ -16,7 +16,6 @@ using Point = System.Drawing.Point;
 using Ionic.Zip;
 using Point2 = DevComponents.DotNetBar.Charting.Point;
 using DevComponents.DotNetBar.Charting.Style;
-using PosInterface;
 using DevComponents.DotNetBar.Super;
 
 

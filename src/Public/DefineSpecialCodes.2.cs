@@ -4,10 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
-using Public.Classes;
-using PosInterface;
 using DevComponents.DotNetBar;
-using ClassLibrary8;
 using Public.DBManagement;
 
 namespace Public

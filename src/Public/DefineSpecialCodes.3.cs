@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Public.DBManagement;
-using Public.Faktors;
 using Public;
 
 namespace Public

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Public.DBManagement;
-using Public.MainForm;
 
 namespace Public
 {

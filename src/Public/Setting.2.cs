@@ -11,7 +11,6 @@ using DevComponents.DotNetBar;
 using DevComponents.Editors.DateTimeAdv;
 using System.IO.Ports;
 using Microsoft.Office.Interop.Excel;
-using Message = System.TimerCallback;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using Telerik.WinControls;

@@ -1,7 +1,5 @@
 using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
-using POS;
-using Public.Headers;
 using Stimulsoft.Report;
 using System;
 using System.Configuration;

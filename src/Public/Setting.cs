@@ -1,13 +1,10 @@
-using Company.Interface;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.Validator;
-using Intro;
 using Stimulsoft.Controls.Win.DotNetBar.Controls.ListView;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using WindowsFormsControlLibrary1;
-using static Public.InformationSharh;
 
 namespace Public
 {

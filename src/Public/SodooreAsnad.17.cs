@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Stimulsoft.Base;
 using Ionic.Zip;
 using Newtonsoft.Json.Linq;
-using PosInterface;
 using Public;
 using Public.DBManagement;
 using Public.DBManagement.MainDB;

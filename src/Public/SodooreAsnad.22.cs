@@ -1,5 +1,4 @@
 using Public.DBManagement;
-using Public.DBManagement.MainDBTableAdapters;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms;
-using NumericTextBoxControl;
 using Public.DBManagement;
 
 namespace Public

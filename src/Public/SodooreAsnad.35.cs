@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using DevComponents.DotNetBar.SuperGrid;
 using Public.DBManagement;
-using Public.DBManagement.mainDataSetTableAdapters;
 using Telerik.WinControls.UI;
 
 namespace Public

@@ -1,7 +1,5 @@
 using Ionic.Zip;
 using Newtonsoft.Json;
-using PosInterface;
-using PosInterface.Tables;
 using Public.DBManagement;
 using System;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using Class;
 using Public.DBManagement;
 using DB = Public.DBManagement.MainDB;
 namespace Public

@@ -21,8 +21,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.UI.Localization;
-using static Public.DBManagement.MainDB;
-using static Public.DBManagement.TitrDB;
+using Public.DBManagement.MainDB;
 
 namespace Public
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using static Public.DBManagement;
+using Public.DBManagement;
 
 namespace Public
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using NumericTextBoxLib;
 using Public.DBManagement;
 using DevComponents.DotNetBar;
 using Stimulsoft.Report;

@@ -5,9 +5,7 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using PosInterface;
 using Telerik.WinControls;
-using KFC;
 using System.Xml.Serialization;
 
 namespace Selletra

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
-using PosInterface;
 using System.Drawing.Printing;
 using System.Globalization;
 

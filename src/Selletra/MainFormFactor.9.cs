@@ -1,8 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using FenbeNex.Models;
-using Selletra.Classes;
-using Selletra.Model;
 using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

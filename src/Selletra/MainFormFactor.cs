@@ -1,10 +1,6 @@
 using DevComponents.DotNetBar.Controls;
-using Selletra.Depo;
-using Selletra.Public;
-using Selletra.UsersLogIn;
 using Microsoft.Office.Interop.Excel;
 using NumericTextBox;
-using PosInterface;
 using Stimulsoft.Report;
 using System;
 using System.Collections;

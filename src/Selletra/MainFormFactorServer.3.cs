@@ -11,7 +11,6 @@ using DevComponents.DotNetBar.Data;
 using DevComponents.DotNetBar.SuperGrid;
 using WindowsFormsControlLibrary1;
 using Public.DBManagement;
-using helper;
 
 namespace Selletra
 {

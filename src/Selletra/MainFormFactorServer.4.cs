@@ -7,9 +7,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using NumericTextBox;
-using Public.Classes.uclasses;
 using Public.DBManagement;
-using structPublic;
 using WindowsFormsControlLibrary1;
 
 

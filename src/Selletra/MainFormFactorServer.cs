@@ -9,19 +9,12 @@ using DevComponents.AdvTree;
 
 using Public;
 using Public.DBManagement;
-using Public.PublicVars;
 
-using PosControls.PosPrints;
-using PosControls.UFrmImportBillInput;
-using PosControls.PosControlsSource;
-using PosControls.PosInvoice;
 using Telerik.WinControls.UI;
 using WindowsFormsControlLibrary1;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Stimulsoft.Controls.Win.DotNetBar.Design;
-using PosControls.UFrmPoorsant;
-using PosControls.UFrmPoorsantPurchase;
 
 namespace Selletra
 {

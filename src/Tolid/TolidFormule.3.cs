@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using Microsoft.Office.Interop.Excel;
 using Public.DBManagement;
-using CALVONO;
 using Telerik.WinControls.UI;
 using Stimulsoft.Report;
 using DevComponents.DotNetBar.Controls;

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using Public;
-using Public.Classes;
-using Public.DataSet1TableAdapters;
 using Public.DBManagement;
 using Stimulsoft.Base.Serializing;
 using Stimulsoft.Report;

@@ -8,7 +8,6 @@ using System.Linq;
 using Public;
 using Public.DBManagement;
 using System.Windows.Forms.DataVisualization.Charting;
-using PosInterface;
 using Newtonsoft.Json;
 using DataTable = System.Data.DataTable;
 using Excel = Microsoft.Office.Interop.Excel;

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using static Public.DBManagement.MainAction;
-using static Public.DBManagement.MainDB;
+using Public.DBManagement.MainDB;
 
 namespace Tolid
 {

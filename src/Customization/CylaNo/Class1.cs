@@ -4,15 +4,7 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.WinForms.Drawing;
 using Microsoft.Office.Interop.Excel;
-using Public.AtaDataTable;
 using Public.DBManagement;
-using Public.Json;
-using Public.My;
-using Public.PublicClass;
-using Public.PublicControls;
-using Public.PublicForms;
-using Public.PublicVars;
-using Public.UDT;
 using Stimulsoft.Base.Json;
 using Stimulsoft.Base.Services;
 using Stimulsoft.Report;
@@ -26,7 +18,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using User_Managment.User_Managment;
 
 namespace Customization.CylaNo
 {

@@ -1,4 +1,3 @@
-using Customization.CylaNo.CRM;
 using System;
 using System.Collections;
 using System.Data;

@@ -18,23 +18,11 @@ using DevComponents.DotNetBar.SuperGrid;
 using Excel = Microsoft.Office.Interop.Excel;
 using DevComponents.Editors;
 using System.Runtime.Remoting.Contexts;
-using Potential.Consultancy.Dossiers;
 using Stimulsoft.Report.Dictionary;
-using Potential.Consultancy.Programs.Start;
 using Stimulsoft.Base.Serializing;
-using Potential.Consultancy.Programs.Kharid;
-using Potential.Consultancy.Programs.Setting;
-using Potential.Consultancy.Programs.Depo;
-using Potential.Consultancy.Programs.MainFormFinance;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
-using Potential.Consultancy.Dossiers.Tanksilo;
-using PosInterface;
-using Potential.Consultancy.Dossiers.Bascule.TirgeBascule;
-using Potential.Consultancy.Dossiers.Bascule.Truck;
 
-using Potential.Consultancy.Report.Panel;
-using Potential.Consultancy.Dossiers.Bascule;
 
 namespace Customization.CylaNo
 {

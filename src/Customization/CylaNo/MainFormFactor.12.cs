@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.Linq;
 using TelerikIcons = Telerik.WinControls.RenderObjects.TelerikIcons;
-using Public.WindowsFormsControlLibrary1;
 
 namespace Customization.CylaNo
 {

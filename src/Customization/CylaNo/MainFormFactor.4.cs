@@ -13,8 +13,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using Telerik.WinControls.UI;
 using Stimulsoft.Controls.Win.DotNetBar.Controls;
-using PosInterface;
-using PosInterface.Interface;
 using Public;
 namespace Customization.CylaNo
 {

@@ -13,7 +13,6 @@ using System.Data.SqlClient;
 using Excel = Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using PosInterface;
 
 namespace Customization.CylaNo
 {

@@ -7,7 +7,6 @@ using Public.DBManagement;
 using Public;
 using DevComponents.DotNetBar;
 using Stimulsoft.Report;
-using Payroll;
 
 namespace Customization.CylaNo
 {

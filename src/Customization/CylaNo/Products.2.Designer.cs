@@ -11,7 +11,6 @@ using Stimulsoft.Controls.Win;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Dictionary;
-using Public.Helper;
 using Telerik.WinControls.UI;
 using System.Collections;
 using Telerik.WinControls;
@@ -23,7 +22,6 @@ using Telerik.WinControls.UI.Docking;
 using System.Drawing.Printing;
 using Newtonsoft.Json;
 using Public.DBManagement;
-using OperativeProject;
 
 namespace Customization.CylaNo
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using PosInterface;
 
 namespace Customization.CylaNo
 {

@@ -13,14 +13,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using System.Windows.Forms.DataVisualization.Charting;
-using DGVPrinterHelper;
 using System.Runtime.InteropServices;
 using Telerik.WinControls.Data;
 using DevComponents.DotNetBar;
 using NumericTextBox;
-using static Public.DGImagesEnum;
 using Public.DBManagement;
-using Customization.MainForm;
 using Public;
 using Telerik.WinControls.Elements;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Public;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using PosInterface;
 using NumericTextBox;
 using DevComponents.DotNetBar.SuperGrid;
 using Telerik.WinControls.UI;

@@ -1,10 +1,6 @@
 namespace CyleNia.CarDossiers
 {
     using Excel = Microsoft.Office.Interop.Excel;
-    using CyleNia.Public;
-    using CyleNia.Public.StimoseReport;
-    using CyleNia.Public.DBManagement;
-    using CyleNia.Public.LayoutManager;
     using Microsoft.Office.Interop.Excel;
     using Stimulsoft.Base.Json.Linq;
     using Telerik.WinControls.UI;

@@ -1,6 +1,4 @@
-using BandarInterface;
 using NumericTextBox;
-using SahabCalendder;
 using System;
 using System.Data.SqlClient;
 using System.Drawing;

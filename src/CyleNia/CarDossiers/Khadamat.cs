@@ -2,14 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Post_BanSDK;
 using WindowsFormsControlLibrary1;
 using System.Resources;
 using Public.DBManagement;
 using Ionic.Zip;
-using static Public.classes;
 using Public;
-using static CyleNia.ShenaseGhabz;
 
 namespace CyleNia.CarDossiers
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevComponents.DotNetBar.Controls;
 using Stimulsoft.Report;
-using CyleNia.Public;
 
 namespace CyleNia.Reports1
 {

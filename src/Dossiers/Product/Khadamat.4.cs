@@ -9,7 +9,6 @@ namespace Dossiers.Product
 {
     using Dossiers;
 
-    using Dossiers.Useful;
 
     using Microsoft.Office.Interop.Excel;
 
@@ -19,15 +18,10 @@ namespace Dossiers.Product
 
     using NumericTextBox;
 
-    using Public.Client;
     using Public.DBManagement;
     using Public.DBManagement.MainDB;
 
-    using PublicAExternal1;
-    using Public.Report;
-    using Public.Report.FormPrint;
 
-    using PublicDossier;
 
     using Stimulsoft.Base.Json.Linq;
     using Telerik.WinControls.UI;

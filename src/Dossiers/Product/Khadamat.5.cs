@@ -1,6 +1,4 @@
-using Dossiers.Loger;
 using Dossiers.Product;
-using HidenPrint;
 using Newtonsoft.Json;
 using NumericTextBox;
 using Public;

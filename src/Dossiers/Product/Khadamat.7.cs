@@ -1,7 +1,3 @@
-using Dossiers.Core.Categories;
-using Dossiers.Core.Products;
-using Dossiers.Properties;
-using Dossiers.Report;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;

@@ -13,7 +13,6 @@ using DevComponents.DotNetBar.Charting;
 using System.Windows.Forms.DataVisualization.Charting;
 using Excel = Microsoft.Office.Interop.Excel;
 using Telerik.WinControls.UI;
-using Dossiers.Reports;
 using Stimulsoft.Report;
 using System.Data.OleDb;
 using Telerik.WinControls.UI.Docking;

@@ -1,4 +1,3 @@
-using Dossiers.Public.DBManagement;
 using NumericTextBox;
 using System;
 using System.Collections;

@@ -9,7 +9,6 @@ using NumericTextBox;
 using Telerik.WinControls.UI;
 using System.Resources;
 using System.Security.Cryptography;
-using PosInterface;
 
 namespace MainForm.ButtonForm
 {

@@ -4,12 +4,7 @@ using System.Data;
 using Public.DBManagement;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using PosInterface.TclForms;
-using PosInterface.Global;
-using RalneRel.TclBaseClasses;
-using PosInterface.TclClasses;
 using DevComponents.DotNetBar.SuperGrid;
-using RalneRel.TclClasses;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 

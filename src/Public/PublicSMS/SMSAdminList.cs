@@ -1,5 +1,4 @@
 using Public.DBManagement;
-using Public.Static_Functions;
 using System;
 using System.Data;
 using System.Windows.Forms;

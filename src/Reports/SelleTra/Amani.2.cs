@@ -1,4 +1,3 @@
-using PosInterface;
 using Public;
 using Public.DBManagement;
 using System;

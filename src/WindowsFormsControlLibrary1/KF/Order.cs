@@ -8,11 +8,9 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DevComponents.Instrumentation;
-using CalvonoFactor.FractionControl;
 using NumericTextBox;
 using Public;
 using Reports.Cardex;
-using WindowsFormsControlLibrary1.DB;
 
 namespace WindowsFormsControlLibrary1.KF;
 

@@ -6,16 +6,6 @@ using System.Management;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using Public;
-using Public.DbNews;
-using Public.ElectronicSns;
-using Public.Hooshmand;
-using WindowsFormsControlLibrary1.CRM;
-using WindowsFormsControlLibrary1.Maskan;
-using WindowsFormsControlLibrary1.Sanaworking;
-using WindowsFormsControlLibrary1.Sanaworking.Others;
-using WindowsFormsControlLibrary1.Sanaworking.Werehousing.FinalAccounting;
-using WindowsFormsControlLibrary1.TaminAjtemaei;
-using static Public.ElectronicSns.ElectronicSnsClasses;
 
 
 namespace WindowsFormsControlLibrary1.KF

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using DevComponents.DotNetBar;
 using Telerik.WinControls.UI.Localization;
-using Public.Download;
 using Public.DBManagement;
 
 namespace WindowsFormsControlLibrary1.KF

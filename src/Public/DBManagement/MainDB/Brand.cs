@@ -1,5 +1,4 @@
 using System;
-using zalrinixCarMainPKGLibrary;
 
 namespace Public.DBManagement.MainDB
 {

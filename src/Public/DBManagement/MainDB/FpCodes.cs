@@ -1,6 +1,3 @@
-using OfflinePos.Customers;
-using OfflinePos.DataBaseManagement;
-using OfflinePos.miscActions;
 
 namespace Public.DBManagement.MainDB
 {

@@ -1,5 +1,4 @@
 using System;
-using MyDataAccessClient;
 namespace Public.DBManagement.MainDB
 {
 	/// <summary>

@@ -1,4 +1,3 @@
-using zalrinixCarMainPKGLibrary;
 
 
 namespace Public.DBManagement.MainDB

@@ -1,7 +1,3 @@
-using OfflinePos.Classes;
-using OfflinePos.Customers;
-using OfflinePos.DataBaseManagement;
-using OfflinePos.miscActions;
 
 
 namespace Public.DBManagement.MainDB

@@ -1,5 +1,3 @@
-using Public.GeneralClass;
-using PosInterface;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 
