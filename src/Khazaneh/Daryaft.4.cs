@@ -8,19 +8,15 @@ namespace Khazaneh
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using Hesabdari.Class;
-    using KhazanehControlLibrary;
     using Public;
     using Public.DBManagement.MainDB;
     using Reports;
-    using Reports.DataSet;
     using Stimulsoft.Controls;
     using Stimulsoft.Report;
     using Stimulsoft.Report.Components;
     using Stimulsoft.Report.Dictionary;
     using Stimulsoft.Report.Viewer;
     using WindowsFormsControlLibrary1;
-    using Reports.FastReports;
     using Hesabdari.CytaRo;
     using System.Net.Http;
     #endregion

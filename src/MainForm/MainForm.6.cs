@@ -14,8 +14,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Reports.SelleTra;
-using BandOrderFinalize;
-using Khazaneh.BalanceSheet;
 using UserManagement;
 
 

@@ -8,9 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI.Data;
-using ToolBars;
 using Dossiers.Contacts;
-using Dossiers.Product.DPrice;
 using Reports;
 using Reports.khazaneh;
 
