@@ -34,9 +34,9 @@ namespace WindowsFormsControlLibrary1.KF
         private Label label1;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList1;
         private Label label2;
-        private KF.Calendar calendar2;
+        private WindowsFormsControlLibrary1.Calendar calendar2;
         private Label label4;
-        private KF.Calendar calendar1;
+        private WindowsFormsControlLibrary1.Calendar calendar1;
         private StatusStrip statusStrip1;
         private ToolStripProgressBar progressBar1;
         private DataGridViewTextBoxColumn factorType;
@@ -370,9 +370,9 @@ namespace WindowsFormsControlLibrary1.KF
             this.statusStrip1 = new StatusStrip();
             this.progressBar1 = new ToolStripProgressBar();
             this.panelEx4 = new DevComponents.DotNetBar.PanelEx();
-            this.calendar2 = new KF.Calendar();
+            this.calendar2 = new WindowsFormsControlLibrary1.Calendar();
             this.label4 = new Label();
-            this.calendar1 = new KF.Calendar();
+            this.calendar1 = new WindowsFormsControlLibrary1.Calendar();
             this.label2 = new Label();
             this.radDropDownList1 = new Telerik.WinControls.UI.RadDropDownList();
             this.label1 = new Label();
