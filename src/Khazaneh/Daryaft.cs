@@ -32,6 +32,7 @@ namespace Khazaneh
         /// </summary>
         public static bool autoClose = false;
         public static long daryaftListPK = 0;
+        public static bool hasPermitToDeleteFactor = false;
         System.Collections.ArrayList deletedCheques = new System.Collections.ArrayList();
 
         string chequeStatus;

@@ -29,12 +29,12 @@ namespace Khazaneh
                     {
                         GetPassword getPassword = new GetPassword("pardakht", 0);
                         getPassword.ShowDialog();
-                        if (PublicVars.hasPermitToDeleteFactor == true)
+                        if (hasPermitToDeleteFactor == true)
                         {
                             // The permission flag is cleared straight away so that it covers this
                             // one deletion only; the next deletion has to pass the password dialog
                             // again.
-                            PublicVars.hasPermitToDeleteFactor = false;
+                            hasPermitToDeleteFactor = false;
                             // This runs before the cheque prompt below, so it happens even if that
                             // prompt is answered No.
                             Class1.SendSMSDeletePardakht(pardakhtPK);

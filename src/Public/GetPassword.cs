@@ -1,0 +1,106 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace Public
+{
+    /// <summary>
+    /// Asks for the password of a manager (an admin user of the current fiscal period) before an
+    /// edit or delete goes ahead. A right password sets the permission flag of the screen named by
+    /// wichForm, or, for ChequeHistory, deletes the cheque with all of its history.
+    /// </summary>
+    public partial class GetPassword : Form
+    {
+        private string wichForm = string.Empty;
+        private long pk;
+
+        public GetPassword(string wichForm, long pk)
+        {
+            this.wichForm = wichForm;
+            this.pk = pk;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Passwords are kept as the hash code of their text, as UserManagement.ChangePassword
+        /// writes them.
+        /// </summary>
+        private bool PasswordIsRight(string password)
+        {
+            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
+            using (SqlCommand cmd = new SqlCommand("select count(*) from users where admin = 1 and active = 1 and fpCode = @fpCode and password = @password", con))
+            {
+                cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                cmd.Parameters.AddWithValue("@password", password.GetHashCode().ToString());
+                con.Open();
+                return Convert.ToInt64(cmd.ExecuteScalar()) > 0;
+            }
+        }
+
+        private void DeleteCheque()
+        {
+            string[] tables = { "chequeToHesab", "bargashtChequeCustomer", "bargashtChequeUs", "daryaftCheque", "pardakhtChequeCustomer", "pardakhtChequeUS", "naqdChequeCustomer", "naqdChequeUS", "vosooleChequeCustomer", "vosooleChequeUS" };
+            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
+            {
+                con.Open();
+                foreach (string table in tables)
+                {
+                    using (SqlCommand cmd = new SqlCommand("delete from " + table + " where chequePK = @pk", con))
+                    {
+                        cmd.Parameters.AddWithValue("@pk", pk);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                using (SqlCommand cmd = new SqlCommand("delete from cheque where pk = @pk and fpCode = @fpCode", con))
+                {
+                    cmd.Parameters.AddWithValue("@pk", pk);
+                    cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            MessageBox.Show("چک با تمام سوابق آن حذف شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+        }
+
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            if (!PasswordIsRight(textBox1.Text.Trim()))
+            {
+                MessageBox.Show("رمز عبور اشتباه است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                textBox1.SelectAll();
+                textBox1.Focus();
+                return;
+            }
+            switch (wichForm.ToLower())
+            {
+                case "editfactor":
+                    Selletra.MainFormFactor.hasPermitToEditFactor = true;
+                    break;
+                case "sooratnew":
+                    EstelamKala.hasPermitToEditFactor = true;
+                    break;
+                case "pishfactorquickedit":
+                    WindowsFormsControlLibrary1.KF.PishFactorQuick.hasPermitToEditFactor = true;
+                    break;
+                case "cylanomainformfactor":
+                    Customization.CylaNo.MainFormFactor.hasPermitToDeleteFactor = true;
+                    break;
+                case "pardakht":
+                    Khazaneh.Pardakht.hasPermitToDeleteFactor = true;
+                    break;
+                case "daryaft":
+                    Khazaneh.Daryaft.hasPermitToDeleteFactor = true;
+                    break;
+                case "chequehistory":
+                    DeleteCheque();
+                    break;
+            }
+            Close();
+        }
+
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
