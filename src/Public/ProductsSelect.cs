@@ -1,0 +1,120 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace Public
+{
+    /// <summary>
+    /// Lists the goods of the current fiscal period with a tick column. The ticked products (or
+    /// all of them) go, as a table of pk, code and name, to the screen that wichForm names.
+    /// </summary>
+    public partial class ProductsSelect : Form
+    {
+        private string wichForm = string.Empty;
+
+        public ProductsSelect(string wichForm)
+        {
+            this.wichForm = wichForm;
+            InitializeComponent();
+        }
+
+        private void grid1_Refresh()
+        {
+            grid1.Rows.Clear();
+            DataTable dt = new DataTable();
+            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
+            using (SqlCommand cmd = new SqlCommand("select pk, code, name from products where type = 1 and fpCode = @fpCode order by name", con))
+            {
+                cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                new SqlDataAdapter(cmd).Fill(dt);
+            }
+            foreach (DataRow row in dt.Rows)
+            {
+                grid1.Rows.Add(false, row["code"].ToString(), row["name"].ToString(), row["pk"].ToString());
+            }
+        }
+
+        private DataTable SelectedProducts()
+        {
+            DataTable products = new DataTable();
+            products.Columns.Add("pk", typeof(long));
+            products.Columns.Add("code", typeof(string));
+            products.Columns.Add("name", typeof(string));
+            for (int i = 0; i < grid1.Rows.Count; i++)
+            {
+                if (checkBoxAll.Checked || Convert.ToBoolean(grid1["tik", i].Value))
+                {
+                    products.Rows.Add(Convert.ToInt64(grid1["pk", i].Value), grid1["code", i].Value.ToString(), grid1["name", i].Value.ToString());
+                }
+            }
+            return products;
+        }
+
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            grid1.EndEdit();
+            DataTable products = SelectedProducts();
+            if (products.Rows.Count == 0)
+            {
+                MessageBox.Show("کالایی انتخاب نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return;
+            }
+            Form frm = null;
+            switch (wichForm.ToLower())
+            {
+                case "minpricecp":
+                    frm = new Dossiers.Products.MinPriceCP(products, checkBoxAll.Checked);
+                    break;
+                case "changepricecparzi":
+                    frm = new Dossiers.Products.ChangePriceCPArzi(products, checkBoxAll.Checked);
+                    break;
+                case "productsreport":
+                    frm = new Reports.ProductsReportCP(products);
+                    break;
+                case "productsnogardesh":
+                    frm = new Reports.SelleTra.ProductsNoGardesh(products);
+                    break;
+            }
+            if (frm != null)
+            {
+                frm.ShowDialog();
+            }
+            this.Close();
+        }
+
+        private void ProductsSelect_Load(object sender, EventArgs e)
+        {
+            this.Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
+            grid1_Refresh();
+            textBox1.Focus();
+        }
+
+        private void textBox1_TextChanged(object sender, EventArgs e)
+        {
+            string filter = textBox1.Text.Trim().Replace("ی", "ي");
+            for (int i = 0; i < grid1.Rows.Count; i++)
+            {
+                grid1.Rows[i].Visible = filter == string.Empty
+                    || grid1["name", i].Value.ToString().Replace("ی", "ي").Contains(filter)
+                    || grid1["code", i].Value.ToString().Contains(filter);
+            }
+        }
+
+        private void checkBoxAll_CheckedChanged(object sender, EventArgs e)
+        {
+            for (int i = 0; i < grid1.Rows.Count; i++)
+            {
+                grid1["tik", i].Value = checkBoxAll.Checked;
+            }
+        }
+
+        private void ProductsSelect_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                this.Close();
+            }
+        }
+    }
+}
