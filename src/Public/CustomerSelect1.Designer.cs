@@ -35,6 +35,7 @@ namespace Public
             this.textBox1.Size = new System.Drawing.Size(516, 21);
             this.textBox1.TabIndex = 0;
             this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            // 
             // buttonOK
             // 
             this.buttonOK.Location = new System.Drawing.Point(523, 4);
