@@ -1,0 +1,98 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Public;
+
+namespace WindowsFormsControlLibrary1
+{
+    /// <summary>
+    /// Lists the databases on the server and switches the program to the one picked. On the login
+    /// screen the pick only changes the database the login reads; in a main window the user must
+    /// log in again, so the window closes and a new login opens on the database picked.
+    /// </summary>
+    public partial class DBSelect : UserControl
+    {
+        public bool isFromMainForm = false;
+
+        /// <summary>
+        /// Raised after the program has been switched to another database.
+        /// </summary>
+        public event EventHandler DatabaseChanged;
+
+        private Form mainForm;
+        private bool loading = false;
+
+        public DBSelect()
+        {
+            InitializeComponent();
+        }
+
+        public void SetMainForm(Form form)
+        {
+            mainForm = form;
+        }
+
+        public void SetButtonMain(Form form)
+        {
+            mainForm = form;
+        }
+
+        /// <summary>
+        /// Fills the list with the user databases, as the other screens list them (dbid above 4
+        /// skips the system databases, sgback.mdf is the backup's own), and marks the current one.
+        /// </summary>
+        public void StartLoadInfo()
+        {
+            loading = true;
+            listBox1.Items.Clear();
+            DataTable dt = new DataTable();
+            dt = Public.DBManagement.MainAction.PublicSelect("select name FROM master.dbo.sysdatabases WHERE dbid > 4 order by name");
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                if (dt.Rows[i]["name"].ToString().ToLower() != "sgback.mdf")
+                {
+                    listBox1.Items.Add(dt.Rows[i]["name"].ToString());
+                }
+            }
+            listBox1.SelectedIndex = listBox1.Items.IndexOf(PublicVars.publicDBName ?? "");
+            dt.Dispose();
+            loading = false;
+        }
+
+        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (loading || listBox1.SelectedIndex < 0)
+                return;
+            string dbName = listBox1.SelectedItem.ToString();
+            if (dbName == PublicVars.publicDBName)
+                return;
+            if (isFromMainForm)
+            {
+                if (MessageBox.Show("برای کار با بانک اطلاعاتی " + dbName + " باید دوباره وارد شوید. ادامه می دهید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                {
+                    loading = true;
+                    listBox1.SelectedIndex = listBox1.Items.IndexOf(PublicVars.publicDBName ?? "");
+                    loading = false;
+                    return;
+                }
+            }
+
+            // The connection string is built as the other screens build one for a database on
+            // the server.
+            PublicVars.setPublicConString(
+                "password = " + PublicVars.serverPassword + " ;" +
+                "User ID=" + PublicVars.serverUserName + ";" +
+                "database= " + dbName + ";" +
+                "server=" + PublicVars.serverName);
+            PublicVars.setPublicDbName(dbName);
+            DatabaseChanged?.Invoke(this, EventArgs.Empty);
+
+            if (isFromMainForm && mainForm != null)
+            {
+                LogInSystem login = new LogInSystem();
+                login.Show();
+                mainForm.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,125 @@
+extern alias Enterprise;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Sql = Enterprise::System.Data.SqlClient;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Stands for the main window while MainForm is out of the build; the test's App.config names
+    /// it as the window the login opens.
+    /// </summary>
+    public class MainWindowStandIn : Form
+    {
+    }
+
+    // The login (Public.LogInSystem) on a fresh database with one company, one fiscal period and
+    // its first user, whose password is stored by Security.HashPassword.
+    public class LoginTests : IDisposable
+    {
+        private const string Server = "Data Source=127.0.0.1,13306;User ID=root;Password=;Initial Catalog=";
+        private readonly string db = "logintest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+        private readonly List<string> messages = new List<string>();
+
+        public LoginTests()
+        {
+            Execute(Server + "master", "create database " + db);
+            Execute(Server + db,
+                "create table company (pk bigint, name nvarchar(200))",
+                "create table companyFP (code bigint, companyId bigint, dateStart nvarchar(10), dateEnd nvarchar(10), name nvarchar(100), active bigint)",
+                "create table users (pk bigint, fpCode bigint, name nvarchar(100), family nvarchar(100), UserName nvarchar(100), password nvarchar(200), passwordText nvarchar(100), admin int, active bigint, code bigint)",
+                "insert into company (pk, name) values (1, N'شرکت نمونه')",
+                "insert into companyFP (code, companyId, dateStart, dateEnd, name, active) values (1, 1, '1405/01/01', '1405/12/29', N'سال ۱۴۰۵', 1)",
+                "insert into users (pk, fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, 1, N'مدیر', N'سیستم', 'admin', '"
+                    + new Security.HashPassword().GetHash("1234") + "', '', 1, 1, 1)");
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = Server + db;
+            Public.PublicVars.publicDBName = db;
+            Public.PublicVars.userPK = null;
+            Public.PublicVars.fpCode = 0;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Close();
+            Execute(Server + "master", "drop database " + db);
+        }
+
+        private static void Execute(string connectionString, params string[] statements)
+        {
+            using (var connection = new Sql.SqlConnection(connectionString))
+            {
+                connection.Open();
+                foreach (string statement in statements)
+                {
+                    using (var command = new Sql.SqlCommand(statement, connection))
+                        command.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the user and password boxes and presses the login button; message boxes that the
+        /// login shows are noted and closed.
+        /// </summary>
+        private Public.LogInSystem LogIn(string user, string password)
+        {
+            var login = new Public.LogInSystem();
+            login.Show();
+            Application.DoEvents();
+            login.Controls.Find("textBox1", true)[0].Text = user;
+            login.Controls.Find("textBox2", true)[0].Text = password;
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form != login && form.Modal)
+                    {
+                        messages.Add(form.Text);
+                        form.Close();
+                    }
+                }
+            };
+            closer.Start();
+            ((Button)login.Controls.Find("button1", true)[0]).PerformClick();
+            closer.Stop();
+            Application.DoEvents();
+            return login;
+        }
+
+        [Fact]
+        public void A_good_password_sets_the_session_and_opens_the_main_window()
+        {
+            var login = LogIn("admin", "1234");
+
+            Assert.Empty(messages);
+            Assert.True(login.IsDisposed);
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is MainWindowStandIn && f.Visible);
+            Assert.Equal("1", Public.PublicVars.userPK);
+            Assert.Equal("مدیر سیستم", Public.PublicVars.userName);
+            Assert.True(Public.PublicVars.userIsAdmin);
+            Assert.Equal(1, Public.PublicVars.fpCode);
+            Assert.Equal("سال ۱۴۰۵", Public.PublicVars.fpName);
+            Assert.Equal("1405/01/01", Public.PublicVars.fpStartDate);
+            Assert.Equal("1405/12/29", Public.PublicVars.fpEndDate);
+            Assert.Equal("شرکت نمونه", Public.PublicVars.companyName);
+        }
+
+        [Fact]
+        public void A_wrong_password_is_refused()
+        {
+            var login = LogIn("admin", "4321");
+
+            Assert.Single(messages);
+            Assert.False(login.IsDisposed);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is MainWindowStandIn);
+            Assert.Null(Public.PublicVars.userPK);
+            Assert.Equal(0, Public.PublicVars.fpCode);
+        }
+    }
+}
