@@ -18,6 +18,7 @@ namespace Enterprise.Tests
 
     // The login (Public.LogInSystem) on a fresh database with one company, one fiscal period and
     // its first user, whose password is stored by Security.HashPassword.
+    [Collection("PublicVars")]
     public class LoginTests : IDisposable
     {
         private const string Server = "Data Source=127.0.0.1,13306;User ID=root;Password=;Initial Catalog=";
@@ -40,6 +41,7 @@ namespace Enterprise.Tests
             Public.PublicVars.publicDBName = db;
             Public.PublicVars.userPK = null;
             Public.PublicVars.fpCode = 0;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
         }
 
         public void Dispose()
@@ -120,6 +122,22 @@ namespace Enterprise.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is MainWindowStandIn);
             Assert.Null(Public.PublicVars.userPK);
             Assert.Equal(0, Public.PublicVars.fpCode);
+        }
+
+        [Fact]
+        public void A_user_enters_with_the_password_ChangePassword_stored()
+        {
+            // ChangePassword stores the new password as its GetHashCode.
+            Execute(Server + db, "insert into users (pk, fpCode, name, family, UserName, password, passwordText, admin, active, code) values (2, 1, N'علی', N'رضایی', 'ali', '"
+                + "5678".GetHashCode() + "', '5678', 0, 1, 2)");
+            Public.PublicVars.multiUserOrSingleUser = "multiuser";
+
+            LogIn("ali", "5678");
+
+            Assert.Empty(messages);
+            Assert.Equal("2", Public.PublicVars.userPK);
+            Assert.Equal("علی رضایی", Public.PublicVars.userName);
+            Assert.False(Public.PublicVars.userIsAdmin);
         }
     }
 }
