@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+
+namespace Dossiers.Contacts
+{
+    /// <summary>The second-level groups of contacts (ContactsGroups2), each under a first-level group.</summary>
+    public class Group2 : Public.TableEditForm
+    {
+        public Group2()
+            : base("ContactsGroups2", "زیر گروه اشخاص", new[] { "group1PK", "name", "hidden" }, new[] { "گروه", "نام زیر گروه", "مخفی" })
+        {
+        }
+
+        protected override DataGridViewColumn CreateColumn(string column)
+        {
+            if (column != "group1PK")
+                return base.CreateColumn(column);
+            DataGridViewComboBoxColumn col = new DataGridViewComboBoxColumn();
+            col.DataSource = Public.ParamSql.Select("select pk, name from ContactsGroups1 where fpCode = @p0", Public.PublicVars.fpCode);
+            col.ValueMember = "pk";
+            col.DisplayMember = "name";
+            return col;
+        }
+    }
+}

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Public
+{
+    /// <summary>
+    /// A definition screen for one table of the current fiscal period: its rows in a grid, where
+    /// rows are added, changed and deleted, and written back with Save. Units, the contact and
+    /// account groups and the CRM levels are screens of this kind.
+    /// </summary>
+    public class TableEditForm : Form
+    {
+        private readonly string table;
+        private readonly string[] columns;
+        private readonly string[] headers;
+        protected DataGridView grid1;
+        protected Button saveBtn;
+        protected Button deleteBtn;
+        private DataTable data;
+
+        public TableEditForm(string table, string title, string[] columns, string[] headers)
+        {
+            this.table = table;
+            this.columns = columns;
+            this.headers = headers;
+            this.Text = title;
+            this.RightToLeft = RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Size = new Size(640, 480);
+
+            grid1 = new DataGridView();
+            grid1.Dock = DockStyle.Fill;
+            grid1.AutoGenerateColumns = false;
+            grid1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            grid1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            // A row whose list value (a group, a work plan) is not in the list shows blank.
+            grid1.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+
+            FlowLayoutPanel buttons = new FlowLayoutPanel();
+            buttons.Dock = DockStyle.Bottom;
+            buttons.Height = 40;
+            saveBtn = new Button();
+            saveBtn.Text = "ثبت";
+            saveBtn.Click += new EventHandler(saveBtn_Click);
+            deleteBtn = new Button();
+            deleteBtn.Text = "حذف";
+            deleteBtn.Click += new EventHandler(deleteBtn_Click);
+            buttons.Controls.Add(saveBtn);
+            buttons.Controls.Add(deleteBtn);
+
+            this.Controls.Add(grid1);
+            this.Controls.Add(buttons);
+            this.Load += new EventHandler(TableEditForm_Load);
+        }
+
+        /// <summary>The grid column of one table column: a text box unless a screen picks a list.</summary>
+        protected virtual DataGridViewColumn CreateColumn(string column)
+        {
+            return new DataGridViewTextBoxColumn();
+        }
+
+        private void TableEditForm_Load(object sender, EventArgs e)
+        {
+            for (int i = 0; i < columns.Length; i++)
+            {
+                DataGridViewColumn col = CreateColumn(columns[i]);
+                col.Name = columns[i];
+                col.DataPropertyName = columns[i];
+                col.HeaderText = headers[i];
+                grid1.Columns.Add(col);
+            }
+            LoadRows();
+        }
+
+        private void LoadRows()
+        {
+            data = ParamSql.Select("select pk," + string.Join(",", columns) + " from " + table + " where fpCode = @p0 order by pk", PublicVars.fpCode);
+            foreach (DataColumn c in data.Columns)
+            {
+                if (c.ColumnName == "pk")
+                    continue;
+                c.AllowDBNull = true;
+                c.DefaultValue = c.DataType == typeof(string) ? (object)string.Empty : Convert.ChangeType(0, c.DataType);
+            }
+            grid1.DataSource = data;
+        }
+
+        private void deleteBtn_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in grid1.SelectedRows)
+            {
+                if (!row.IsNewRow)
+                    grid1.Rows.Remove(row);
+            }
+        }
+
+        private void saveBtn_Click(object sender, EventArgs e)
+        {
+            grid1.EndEdit();
+            try
+            {
+                foreach (DataRow row in data.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted)
+                    {
+                        ParamSql.Execute("delete from " + table + " where pk = @p0 and fpCode = @p1", row["pk", DataRowVersion.Original], PublicVars.fpCode);
+                        continue;
+                    }
+                    List<object> values = new List<object>();
+                    foreach (string c in columns)
+                        values.Add(row[c]);
+                    if (row.RowState == DataRowState.Added)
+                    {
+                        List<string> names = new List<string>();
+                        for (int i = 0; i <= columns.Length; i++)
+                            names.Add("@p" + i);
+                        values.Add(PublicVars.fpCode);
+                        ParamSql.Execute("insert into " + table + "(" + string.Join(",", columns) + ",fpCode) values(" + string.Join(",", names) + ")", values.ToArray());
+                    }
+                    else if (row.RowState == DataRowState.Modified)
+                    {
+                        List<string> sets = new List<string>();
+                        for (int i = 0; i < columns.Length; i++)
+                            sets.Add(columns[i] + " = @p" + i);
+                        values.Add(row["pk"]);
+                        ParamSql.Execute("update " + table + " set " + string.Join(",", sets) + " where pk = @p" + columns.Length, values.ToArray());
+                    }
+                }
+                LoadRows();
+                Class1.SuccessMessage();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
