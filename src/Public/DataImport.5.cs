@@ -21,7 +21,7 @@ namespace Public
                 // Only Yes continues. RightAlign matches the right-to-left text of the prompt.
                 if (MessageBox.Show("آیا مطمئن هستید", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                 {
-                    Functions.Functions Functions1 = new Functions.Functions();
+                    Class1 Functions1 = new Class1();
                     DBManagement.MainAction MainAction = new DBManagement.MainAction();
                     DataTable settingDT = new DataTable();
                     // The settings are read once per click, before any branch, and apply to every
@@ -83,7 +83,7 @@ namespace Public
                         // The rows are cleared after the pass, so the same rows cannot be
                         // submitted twice from this grid.
                         grid1.Rows.Clear();
-                        Functions.Functions.SuccessMessage();
+                        Class1.SuccessMessage();
                     }
                     if (source == "khadamat")
                     {
@@ -126,7 +126,7 @@ namespace Public
                         }
                         progressBar1.Visible = false;
                         grid1.Rows.Clear();
-                        Functions.Functions.SuccessMessage();
+                        Class1.SuccessMessage();
                     }
                     if (source == "depoplace")
                     {
@@ -186,11 +186,11 @@ namespace Public
                                                             // product, depot and fpCode, so a second import
                                                             // overwrites it. The product is found from its code
                                                             // column, and that lookup is done again below.
-                                                            DBManagement.MainAction.PublicIUD("delete from ProductToPlaceText where productPK = " + Functions.Functions.GetProductPK(Convert.ToInt64(GetColValue("code", i)), PublicVars.fpCode).ToString() + " and depoPK = " + DataTable1.Rows[j]["pk"].ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                                            DBManagement.MainAction.PublicIUD("delete from ProductToPlaceText where productPK = " + Class1.GetProductPK(Convert.ToInt64(GetColValue("code", i)), PublicVars.fpCode).ToString() + " and depoPK = " + DataTable1.Rows[j]["pk"].ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                                             DBManagement.MainDB.ProductToPlaceText ProductToPlaceText1 = new DBManagement.MainDB.ProductToPlaceText();
                                                             ProductToPlaceText1.depoPK = Convert.ToInt64(DataTable1.Rows[j]["pk"]);
                                                             ProductToPlaceText1.fpCode = PublicVars.fpCode;
-                                                            ProductToPlaceText1.productPK = Functions.Functions.GetProductPK(Convert.ToInt64(GetColValue("code", i)), PublicVars.fpCode);
+                                                            ProductToPlaceText1.productPK = Class1.GetProductPK(Convert.ToInt64(GetColValue("code", i)), PublicVars.fpCode);
                                                             ProductToPlaceText1.place = GetColValue(DataTable1.Rows[j]["pk"].ToString() + "-text", i);
                                                             ProductToPlaceText1.Insert(PublicVars.publicConString);
                                                         }
@@ -208,7 +208,7 @@ namespace Public
                         }
                         progressBar1.Visible = false;
                         grid1.Rows.Clear();
-                        Functions.Functions.SuccessMessage();
+                        Class1.SuccessMessage();
                     }
                     if (source == "barcode")
                     {
@@ -254,7 +254,7 @@ namespace Public
                                             // inside the SQL string literal. For example, 12-3'4
                                             // is written as '12%3''4'. A blank or null barcode
                                             // cell leaves the product's barcode unchanged.
-                                            MainAction.PublicIUDThread("update products set barcode = '" + grid1["barcode", i].Value.ToString().Replace("-", "%").Replace("'", "''") + "' where pk = " + Functions.Functions.GetProductPK(Convert.ToInt64(GetColValue("code", i)), PublicVars.fpCode).ToString(), PublicVars.publicConString);
+                                            MainAction.PublicIUDThread("update products set barcode = '" + grid1["barcode", i].Value.ToString().Replace("-", "%").Replace("'", "''") + "' where pk = " + Class1.GetProductPK(Convert.ToInt64(GetColValue("code", i)), PublicVars.fpCode).ToString(), PublicVars.publicConString);
                                         }
                                     }
                                 }
@@ -266,7 +266,7 @@ namespace Public
                         }
                         progressBar1.Visible = false;
                         grid1.Rows.Clear();
-                        Functions.Functions.SuccessMessage();
+                        Class1.SuccessMessage();
                     }
                     if (source == "products")
                     {
@@ -411,7 +411,7 @@ namespace Public
                                                         AvaleDoreQuantityHistory.Reset();
                                                         // The value is stored as the date, a space, then the
                                                         // time.
-                                                        AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_date = Functions.Functions.GetCurrentDate() + " " + Functions.Functions.GetCurrentTime();
+                                                        AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_date = Class1.GetCurrentDate() + " " + Class1.GetCurrentTime();
                                                         AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_depoPK = Convert.ToInt64(DataTable1.Rows[j]["pk"]);
                                                         AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_description = "ورودی از اکسل";
                                                         AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_fpCode = PublicVars.fpCode;
@@ -447,10 +447,10 @@ namespace Public
                             }
                         }
                         // This runs once after all ticked rows, not once per product.
-                        Functions.Functions.CreateAvaleDoreFactor();
+                        Class1.CreateAvaleDoreFactor();
                         progressBar1.Visible = false;
                         grid1.Rows.Clear();
-                        Functions.Functions.SuccessMessage();
+                        Class1.SuccessMessage();
                     }
                     if (source == "lead")
                     {
@@ -497,9 +497,9 @@ namespace Public
                             // This branch imports every grid row, since it has no tik check. The
                             // history row is written before the contact itself.
                             UsersHistory.Reset();
-                            UsersHistory.UsersHistory_date = Functions.Functions.GetCurrentDate();
+                            UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
                             UsersHistory.UsersHistory_description = " ورود سرنخ از اکسل | " + (GetColValue("haname", i) + " " + GetColValue("haFamily", i) + " " + GetColValue("honame", i) + " " + GetColValue("hamobile", i) + " " + GetColValue("haworktel", i)).Trim();
-                            UsersHistory.UsersHistory_time = Functions.Functions.GetCurrentTime();
+                            UsersHistory.UsersHistory_time = Class1.GetCurrentTime();
                             UsersHistory.UsersHistory_userName = PublicVars.userName;
                             UsersHistory.UsersHistory_userPK = Convert.ToInt64(PublicVars.userPK);
                             UsersHistory.UsersHistory_fpCode = PublicVars.fpCode;
@@ -531,7 +531,7 @@ namespace Public
                             // Every row from this branch is stored with type "lead".
                             Contacts1.type = "lead";
                             Contacts1.createUserPK = Convert.ToInt64(PublicVars.userPK);
-                            Contacts1.createDate = Functions.Functions.GetCurrentDate() + " " + Functions.Functions.GetCurrentTime();
+                            Contacts1.createDate = Class1.GetCurrentDate() + " " + Class1.GetCurrentTime();
                             Contacts1.Insert(PublicVars.publicConString);
 
                             // As with products, maxNumberWithoutFPCode minus one is taken as the
@@ -553,7 +553,7 @@ namespace Public
                         }
                         progressBar1.Visible = false;
                         grid1.Rows.Clear();
-                        Functions.Functions.SuccessMessage();
+                        Class1.SuccessMessage();
                     }
                     if (source == "factor")
                     {
@@ -885,7 +885,7 @@ namespace Public
 
                                 // haBirthDate, haNationalCode and haMostar are each passed in two
                                 // argument positions.
-                                Functions.Functions.CreateContact(group1PK, group2PK, newCode, GetColValue("haName", i),
+                                Class1.CreateContact(group1PK, group2PK, newCode, GetColValue("haName", i),
                                     GetColValue("haFamily", i), GetColValue("hoName", i), GetColValue("haHomeTel", i),
                                     GetColValue("haHomeAddress", i), GetColValue("haNationalCode", i), GetColValue("hoEqtesadiCode", i),
                                     GetColValue("haMobile", i), GetColValue("haEmail", i), GetColValue("hesabNo", i),
@@ -913,7 +913,7 @@ namespace Public
                         }
                         progressBar1.Visible = false;
                         grid1.Rows.Clear();
-                        Functions.Functions.SuccessMessage();
+                        Class1.SuccessMessage();
                         // Contacts and opening stock close the form after success. The other
                         // import branches leave it open with an empty grid.
                         this.Close();
@@ -966,7 +966,7 @@ namespace Public
                                 {
                                     // The product pk is looked up for every row, before the tik
                                     // check. A null code cell converts to 0.
-                                    long productPK = Functions.Functions.GetProductPK(Convert.ToInt64(grid1["code", j].Value), PublicVars.fpCode);
+                                    long productPK = Class1.GetProductPK(Convert.ToInt64(grid1["code", j].Value), PublicVars.fpCode);
                                     if (Convert.ToBoolean(grid1["tik", j].Value))
                                     {
                                         if (ColumnExist(depoes.Rows[i]["pk"].ToString() + "-quantity"))
@@ -1038,8 +1038,8 @@ namespace Public
                                                         .ToString() + "-uniqPriceArzi", j].Value), true, changeForooshPriceArziAutoRound);
                                                 }
                                                 AvaleDoreQuantityHistory.Reset();
-                                                AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_date = Functions.Functions.GetCurrentDate() + " "
-                                                    + Functions.Functions.GetCurrentTime();
+                                                AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_date = Class1.GetCurrentDate() + " "
+                                                    + Class1.GetCurrentTime();
                                                 AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_depoPK = Convert.ToInt64(depoes.Rows[i
                                                     ]["pk"]);
                                                 AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_description = "ورودی از اکسل";
@@ -1058,11 +1058,11 @@ namespace Public
                             }
                             // This is called once after all depots, and only when at least one
                             // depot exists.
-                            Functions.Functions.CreateAvaleDoreFactor();
+                            Class1.CreateAvaleDoreFactor();
                         }
                         progressBar1.Visible = false;
                         grid1.Rows.Clear();
-                        Functions.Functions.SuccessMessage();
+                        Class1.SuccessMessage();
                         this.Close();
                     }
                 }

@@ -26,7 +26,7 @@ namespace WindowsFormsControlLibrary1
             {        
                 if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "cylenia")
                 {
-                    if (PublicFunctions.HasAccess("khadamatFactor"))
+                    if (Class1.HasAccess("khadamatFactor"))
                     {
                         // Saved before the dialog opens because StartGetInfo rebuilds the rows and
                         // the selection is lost. gotoCurrentPosition finds the row again by this
@@ -53,7 +53,7 @@ namespace WindowsFormsControlLibrary1
                 }
                 if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "hesabdari")
                 {
-                    if (PublicFunctions.HasAccess("SanadHesabdari"))
+                    if (Class1.HasAccess("SanadHesabdari"))
                     {
                         currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                         refresh = true;
@@ -71,7 +71,7 @@ namespace WindowsFormsControlLibrary1
                 }
                 if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "hesabtohesab")
                 {
-                    if (PublicFunctions.HasAccess("hesabToHesab"))
+                    if (Class1.HasAccess("hesabToHesab"))
                     {
                         currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                         refresh = true;
@@ -92,7 +92,7 @@ namespace WindowsFormsControlLibrary1
                 }
                 if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "foroosh")
                 {
-                    if (PublicFunctions.HasAccess("MainFormforoosh"))
+                    if (Class1.HasAccess("MainFormforoosh"))
                     {
                         currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                         refresh = true;
@@ -121,7 +121,7 @@ namespace WindowsFormsControlLibrary1
                 }
                 if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "pishfactorforoosh")
                 {
-                    if (PublicFunctions.HasAccess("MainFormpishfactorforoosh"))
+                    if (Class1.HasAccess("MainFormpishfactorforoosh"))
                     {
                         currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                         refresh = true;
@@ -148,7 +148,7 @@ namespace WindowsFormsControlLibrary1
                 {
                     // Quick quotes share the permission key of regular sales quotes, so one right
                     // covers both.
-                    if (PublicFunctions.HasAccess("MainFormpishfactorforoosh"))
+                    if (Class1.HasAccess("MainFormpishfactorforoosh"))
                     {
                         currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                         refresh = true;
@@ -179,7 +179,7 @@ namespace WindowsFormsControlLibrary1
                 {
                     if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "evbera")
                     {
-                        if (PublicFunctions.HasAccess("evbera"))
+                        if (Class1.HasAccess("evbera"))
                         {
                             currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                             refresh = true;
@@ -199,7 +199,7 @@ namespace WindowsFormsControlLibrary1
                     }
                     if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "kharid")
                     {
-                        if (PublicFunctions.HasAccess("MainFormkharid"))
+                        if (Class1.HasAccess("MainFormkharid"))
                         {
                             currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                             refresh = true;
@@ -224,7 +224,7 @@ namespace WindowsFormsControlLibrary1
                     }
                     if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "bforoosh")
                     {
-                        if (PublicFunctions.HasAccess("MainFormbforoosh"))
+                        if (Class1.HasAccess("MainFormbforoosh"))
                         {
                             currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                             refresh = true;
@@ -251,7 +251,7 @@ namespace WindowsFormsControlLibrary1
                     // form.
                     if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "bkhadamatcarfix")
                     {
-                        if (PublicFunctions.HasAccess("MainFormbKhadamatCylenia"))
+                        if (Class1.HasAccess("MainFormbKhadamatCylenia"))
                         {
                             currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                             refresh = true;
@@ -268,7 +268,7 @@ namespace WindowsFormsControlLibrary1
                     }
                     if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "bkharid")
                     {
-                        if (PublicFunctions.HasAccess("MainFormbkharid"))
+                        if (Class1.HasAccess("MainFormbkharid"))
                         {
                             currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                             refresh = true;
@@ -293,7 +293,7 @@ namespace WindowsFormsControlLibrary1
                     }
                     if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "pamani")
                     {
-                        if (PublicFunctions.HasAccess("MainFormpamani"))
+                        if (Class1.HasAccess("MainFormpamani"))
                         {
                             currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                             refresh = true;
@@ -318,7 +318,7 @@ namespace WindowsFormsControlLibrary1
                     }
                     if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "damani")
                     {
-                        if (PublicFunctions.HasAccess("MainFormdamani"))
+                        if (Class1.HasAccess("MainFormdamani"))
                         {
                             currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                             refresh = true;
@@ -343,7 +343,7 @@ namespace WindowsFormsControlLibrary1
                     }
                     if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "daryaft")
                     {
-                        if (PublicFunctions.HasAccess("Daryaft"))
+                        if (Class1.HasAccess("Daryaft"))
                         {
                             currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                             refresh = true;
@@ -360,7 +360,7 @@ namespace WindowsFormsControlLibrary1
                     }
                     if (grid1["source", grid1.CurrentCell.RowIndex].Value.ToString() == "pardakht")
                     {
-                        if (PublicFunctions.HasAccess("Pardakht"))
+                        if (Class1.HasAccess("Pardakht"))
                         {
                             currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                             refresh = true;
@@ -410,8 +410,8 @@ namespace WindowsFormsControlLibrary1
         private void دریافتToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // This instance is only needed for GetCustomerName.
-            PublicFunctions c = new PublicFunctions();
-            if (PublicFunctions.HasAccess("Daryaft"))
+            Class1 c = new Class1();
+            if (Class1.HasAccess("Daryaft"))
             { 
                 refresh = true;
                 Khazaneh.Daryaft daryaft1 = new Khazaneh.Daryaft();
@@ -435,8 +435,8 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void پرداختToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PublicFunctions c = new PublicFunctions();
-            if (PublicFunctions.HasAccess("Pardakht"))
+            Class1 c = new Class1();
+            if (Class1.HasAccess("Pardakht"))
             { 
                 refresh = true;
                 Khazaneh.Pardakht pardakht1 = new Khazaneh.Pardakht();
@@ -460,7 +460,7 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void خریدToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PublicFunctions.HasAccess("MainFormkharid"))
+            if (Class1.HasAccess("MainFormkharid"))
             { 
                 refresh = true;
                 // The standard invoice form is used here even under the CylaNo customization,
@@ -481,7 +481,7 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void فروشToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PublicFunctions.HasAccess("MainFormforoosh"))
+            if (Class1.HasAccess("MainFormforoosh"))
             { 
                 refresh = true;
                 Selletra.MainFormFactor kharidfacrot1 = new Selletra.MainFormFactor("foroosh", "advance");
@@ -500,7 +500,7 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void برگشتازخریدToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PublicFunctions.HasAccess("MainFormbkharid"))
+            if (Class1.HasAccess("MainFormbkharid"))
             {
                 refresh = true;
                 Selletra.MainFormFactor kharidfacrot1 = new Selletra.MainFormFactor("bkharid", "advance");
@@ -519,7 +519,7 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void برگشتازفروشToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PublicFunctions.HasAccess("MainFormbforoosh"))
+            if (Class1.HasAccess("MainFormbforoosh"))
             {
                 refresh = true;
                 Selletra.MainFormFactor kharidfacrot1 = new Selletra.MainFormFactor("bforoosh", "advance");
@@ -539,7 +539,7 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void ثبتهزینهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PublicFunctions.HasAccess("Hazineh"))
+            if (Class1.HasAccess("Hazineh"))
             {
                 refresh = true;
                 Khazaneh.Hazineh Frm_79 = new Khazaneh.Hazineh();
@@ -560,7 +560,7 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void سایردرآمدهاToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PublicFunctions.HasAccess("sayerDaramadha"))
+            if (Class1.HasAccess("sayerDaramadha"))
             {
                 refresh = true;
                 Khazaneh.Daramad frm_84 = new Khazaneh.Daramad();
@@ -579,7 +579,7 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void واریزسودبانکیToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PublicFunctions.HasAccess("VarizSoodeBanki"))
+            if (Class1.HasAccess("VarizSoodeBanki"))
             {
                 refresh = true;
                 Khazaneh.VarizSoodeBanki Frm_85 = new Khazaneh.VarizSoodeBanki();
@@ -598,7 +598,7 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void جابجاییبینصندوقوبانکToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PublicFunctions.HasAccess("VarizNaqdi"))
+            if (Class1.HasAccess("VarizNaqdi"))
             {
                 refresh = true;
                 Khazaneh.VarizNaqdi Frm_90 = new Khazaneh.VarizNaqdi();
@@ -617,7 +617,7 @@ namespace WindowsFormsControlLibrary1
         /// </summary>
         private void سندحسابداریToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (PublicFunctions.HasAccess("SanadHesabdari"))
+            if (Class1.HasAccess("SanadHesabdari"))
             {
                 refresh = true;
                 Hesabdari.SanadHesabdari frm_23 = new Hesabdari.SanadHesabdari();

@@ -52,7 +52,7 @@ namespace Reports.Cardex
             dt.Columns.Add("uniqPriceArzi", typeof(double));
 
 
-            Functions f = new Functions();
+            Class1 f = new Class1();
 
             Hashtable htContactNames = new Hashtable();
             htContactNames = f.GetAllContactsName(fpCode);
@@ -741,7 +741,7 @@ namespace Reports.Cardex
                         newrow["depo"] = Convert.ToInt64(dtDepos.Rows[i]["pk"]);
                         newrow["customerPK"] = 0;
                         newrow["customerName"] = 0;
-                        newrow["description"] = "انتقال به انبار " + dtDepos.Rows[i]["name"].ToString() + " از انبار " + Functions.GetDepoName(Convert.ToInt64(mainRow["depoSource"]));
+                        newrow["description"] = "انتقال به انبار " + dtDepos.Rows[i]["name"].ToString() + " از انبار " + Class1.GetDepoName(Convert.ToInt64(mainRow["depoSource"]));
                         newrow["product"] = Convert.ToInt64(mainRow["productPK"]);
                         newrow["quantity"] = Convert.ToDouble(mainRow["quantity"]);
                         newrow["uniqPrice"] = Convert.ToDouble(mainRow["uniqPrice"]);
@@ -784,7 +784,7 @@ namespace Reports.Cardex
                         newrow["depo"] = Convert.ToInt64(dtDepos.Rows[i]["pk"]);
                         newrow["customerPK"] = 0;
                         newrow["customerName"] = 0;
-                        newrow["description"] = "انتقال از انبار " + dtDepos.Rows[i]["name"].ToString() + " به انبار " + Functions.GetDepoName(Convert.ToInt64(mainRow["depoDestination"]));
+                        newrow["description"] = "انتقال از انبار " + dtDepos.Rows[i]["name"].ToString() + " به انبار " + Class1.GetDepoName(Convert.ToInt64(mainRow["depoDestination"]));
                         newrow["product"] = Convert.ToInt64(mainRow["productPK"]);
                         newrow["quantity"] = Convert.ToDouble(mainRow["quantity"]);
                         newrow["uniqPrice"] = Convert.ToDouble(mainRow["uniqPrice"]);
