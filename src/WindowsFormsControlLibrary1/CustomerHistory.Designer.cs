@@ -17,6 +17,7 @@ namespace WindowsFormsControlLibrary1
 
         private void InitializeComponent()
         {
+            this.panel3 = new System.Windows.Forms.Panel();
             this.buttonNew = new System.Windows.Forms.Button();
             this.grid1 = new System.Windows.Forms.DataGridView();
             this.date = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -24,11 +25,20 @@ namespace WindowsFormsControlLibrary1
             this.user = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.description = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.grid1)).BeginInit();
+            this.panel3.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // panel3
+            // 
+            this.panel3.Controls.Add(this.buttonNew);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(400, 28);
+            this.panel3.TabIndex = 0;
             // 
             // buttonNew
             // 
-            this.buttonNew.Dock = System.Windows.Forms.DockStyle.Top;
+            this.buttonNew.Dock = System.Windows.Forms.DockStyle.Fill;
             this.buttonNew.Name = "buttonNew";
             this.buttonNew.Size = new System.Drawing.Size(400, 28);
             this.buttonNew.TabIndex = 0;
@@ -80,15 +90,17 @@ namespace WindowsFormsControlLibrary1
             // CustomerHistory
             // 
             this.Controls.Add(this.grid1);
-            this.Controls.Add(this.buttonNew);
+            this.Controls.Add(this.panel3);
             this.Name = "CustomerHistory";
             this.Size = new System.Drawing.Size(400, 250);
             ((System.ComponentModel.ISupportInitialize)(this.grid1)).EndInit();
+            this.panel3.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
         #endregion
 
+        private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Button buttonNew;
         private System.Windows.Forms.DataGridView grid1;
         private System.Windows.Forms.DataGridViewTextBoxColumn date;

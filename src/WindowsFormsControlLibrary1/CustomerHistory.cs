@@ -54,6 +54,14 @@ namespace WindowsFormsControlLibrary1
             }
         }
 
+        /// <summary>
+        /// Hides the panel with the new-entry button, for hosts that show the history read-only.
+        /// </summary>
+        public void HidePanel3()
+        {
+            panel3.Visible = false;
+        }
+
         private void buttonNew_Click(object sender, EventArgs e)
         {
             if (customerPK == 0)
