@@ -212,7 +212,7 @@ namespace MainForm.ButtonForm
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ButtonMain_FormClosing);
             this.panelEx8.ResumeLayout(false);
             this.ResumeLayout(false);
-
+            this.InitializeComponentPart2();
         }
 
         #endregion

@@ -248,17 +248,5 @@ namespace MainForm.ButtonForm
             OpenForm(x);
             x.ShowDialog();
         }
-
-        /// <summary>
-        /// Disposes the designer's components before the base form releases its own resources.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }
