@@ -8,7 +8,6 @@ using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Report.Print;
 using Stimulsoft.Report.Viewer;
 using Stimulsoft.Report;
-using StimulsoftCommon.ReportForms;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

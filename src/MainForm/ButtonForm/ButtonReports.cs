@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using MainForm.Reports;
+using Reports;
 using Public;
-using MainForm.Reports.SelleTra;
-using MainForm.Reports.khazaneh;
+using Reports.SelleTra;
+using Reports.khazaneh;
 
 namespace MainForm.ButtonForm
 {
@@ -101,7 +101,7 @@ namespace MainForm.ButtonForm
             {
                 // Show() is called without an owner. The report stays open after this menu closes,
                 // and repeated clicks open further copies.
-                MainForm.Reports.Hazineh frm = new Hazineh();
+                Khazaneh.Hazineh frm = new Khazaneh.Hazineh();
                 frm.Show();
             }
             else
@@ -115,7 +115,7 @@ namespace MainForm.ButtonForm
             // opened with Show() can be open several times beside the menu.
             if (Class1.HasAccess("AsnadDaryaftani"))
             {
-                MainForm.Reports.khazaneh.AsnadDaryaftani frm = new AsnadDaryaftani();
+                Reports.khazaneh.AsnadDaryaftani frm = new AsnadDaryaftani();
                 frm.Show();
             }
             else
@@ -127,7 +127,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("AsnadPardakhtaniUS"))
             {
-                MainForm.Reports.khazaneh.AsnadPardakhtaniUS frm = new AsnadPardakhtaniUS();
+                Reports.khazaneh.AsnadPardakhtaniUS frm = new AsnadPardakhtaniUS();
                 frm.Show();
             }
             else
@@ -139,7 +139,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("DarJaryanVosool"))
             {
-                MainForm.Reports.khazaneh.DarJaryanVosool frm = new DarJaryanVosool();
+                Reports.khazaneh.DarJaryanVosool frm = new DarJaryanVosool();
                 frm.Show();
             }
             else
@@ -151,7 +151,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("VagozarShodehCustomer"))
             {
-                MainForm.Reports.khazaneh.VagozarShodehCustomer frm = new VagozarShodehCustomer();
+                Reports.khazaneh.VagozarShodehCustomer frm = new VagozarShodehCustomer();
                 frm.Show();
             }
             else
@@ -163,7 +163,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("VosoolShodeh"))
             {
-                MainForm.Reports.khazaneh.VosoolShodeh frm = new VosoolShodeh();
+                Reports.khazaneh.VosoolShodeh frm = new VosoolShodeh();
                 frm.Show();
             }
             else
@@ -177,7 +177,7 @@ namespace MainForm.ButtonForm
             // one. The key is passed exactly as written.
             if (Class1.HasAccess("vosoolShodehUS"))
             {
-                MainForm.Reports.khazaneh.VosoolShodehUS frm = new VosoolShodehUS();
+                Reports.khazaneh.VosoolShodehUS frm = new VosoolShodehUS();
                 frm.Show();
             }
             else
@@ -189,7 +189,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("naqdShodehCustomer"))
             {
-                MainForm.Reports.khazaneh.NaqdShodehCustomer frm = new NaqdShodehCustomer();
+                Reports.khazaneh.NaqdShodehCustomer frm = new NaqdShodehCustomer();
                 // This report and the next two (NaqdShodehUS, BargashtiCustomer) open modally,
                 // unlike the other cheque reports, so the menu is blocked while they are open.
                 frm.ShowDialog();
@@ -203,7 +203,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("naqdShodehUS"))
             {
-                MainForm.Reports.khazaneh.NaqdShodehUS frm = new NaqdShodehUS();
+                Reports.khazaneh.NaqdShodehUS frm = new NaqdShodehUS();
                 frm.ShowDialog();
             }
             else
@@ -215,7 +215,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("BargashtiCustomer"))
             {
-                MainForm.Reports.khazaneh.BargashtiCustomer frm = new BargashtiCustomer();
+                Reports.khazaneh.BargashtiCustomer frm = new BargashtiCustomer();
                 frm.ShowDialog();
             }
             else
@@ -227,7 +227,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("BargashtiUS"))
             {
-                MainForm.Reports.khazaneh.BargashtiUS frm = new BargashtiUS();
+                Reports.khazaneh.BargashtiUS frm = new BargashtiUS();
                 // BargashtiUS opens modeless, unlike BargashtiCustomer just above.
                 frm.Show();
             }
@@ -240,7 +240,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("DaftarTotalCheques"))
             {
-                MainForm.Reports.khazaneh.DaftarTotalCheques frm = new DaftarTotalCheques();
+                Reports.khazaneh.DaftarTotalCheques frm = new DaftarTotalCheques();
                 frm.Show();
             }
             else
@@ -252,7 +252,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("ChequeHistory"))
             {
-                MainForm.Reports.khazaneh.ChequeHistory frm = new ChequeHistory();
+                Reports.khazaneh.ChequeHistory frm = new ChequeHistory();
                 frm.Show();
             }
             else
@@ -264,7 +264,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("MojoodiBank"))
             {
-                MainForm.Reports.khazaneh.MojoodiBank frm = new MojoodiBank();
+                Reports.khazaneh.MojoodiBank frm = new MojoodiBank();
                 frm.Show();
             }
             else
@@ -276,7 +276,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("MojoodiEvbera"))
             {
-                MainForm.Reports.khazaneh.MojoodiEvbera frm = new MojoodiEvbera();
+                Reports.khazaneh.MojoodiEvbera frm = new MojoodiEvbera();
                 frm.Show();
             }
             else
@@ -290,7 +290,7 @@ namespace MainForm.ButtonForm
             {
                 // BedBesDate is one form for both debtors and creditors. The string "bedehkaran"
                 // or "bestankaran" selects the side, and each side has its own permission key.
-                MainForm.Reports.BedBesDate frm = new BedBesDate("bedehkaran");
+                Reports.BedBesDate frm = new BedBesDate("bedehkaran");
                 frm.ShowDialog();
             }
             else
@@ -301,7 +301,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("Bestankaran"))
             {
-                MainForm.Reports.BedBesDate frm = new BedBesDate("bestankaran");
+                Reports.BedBesDate frm = new BedBesDate("bestankaran");
                 frm.ShowDialog();
             }
             else
@@ -312,7 +312,7 @@ namespace MainForm.ButtonForm
         {
             if (Class1.HasAccess("SoorathesabeAshkhas"))
             {
-                MainForm.Reports.SoorathesabeAshkhas frm = new SoorathesabeAshkhas();
+                Reports.SoorathesabeAshkhas frm = new SoorathesabeAshkhas();
                 frm.Show();
             }
             else
@@ -879,7 +879,7 @@ namespace MainForm.ButtonForm
         {
             // The "Other" button opens a second button menu modally. This menu stays blocked until
             // that one closes.
-            MainForm.ButtonForm.ButtonReportsSayer br = new ButtonForm.ButtonReportsSayer();
+            ButtonForm.ButtonReportsSayer br = new ButtonForm.ButtonReportsSayer();
             br.ShowDialog();
         }
 
@@ -980,7 +980,7 @@ namespace MainForm.ButtonForm
             // The management report opens modally, under the key "ManagementReport1".
             if (Class1.HasAccess("ManagementReport1"))
             {
-                MainForm.Reports.ManagementReport1 frm = new ManagementReport1();
+                Reports.ManagementReport1 frm = new ManagementReport1();
                 frm.ShowDialog();
             }
             else
