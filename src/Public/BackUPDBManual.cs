@@ -55,20 +55,27 @@ namespace Public
             return PublicVars.publicDBName + "-" + pc.GetYear(now) + pc.GetMonth(now).ToString("00") + pc.GetDayOfMonth(now).ToString("00") + "-" + now.Hour + now.Minute + now.Second;
         }
 
-        /// <summary>Writes every table of the current database, with its schema, to the file.</summary>
-        public static void Backup(string fileName)
+        /// <summary>Writes every table of the database of conString, with its schema, to the file.</summary>
+        public static void Backup(string fileName, string conString)
         {
-            string dbName = new SqlConnection(PublicVars.publicConString).Database;
-            DataTable tables = ParamSql.Select("select table_name from information_schema.tables where table_type = 'BASE TABLE' and (table_schema = @p0 or table_catalog = @p0)", dbName);
-            DataSet ds = new DataSet(dbName);
-            foreach (DataRow r in tables.Rows)
+            using (SqlConnection cnn = new SqlConnection(conString))
             {
-                string name = r[0].ToString();
-                DataTable t = ParamSql.Select("select * from [" + name + "]");
-                t.TableName = name;
-                ds.Tables.Add(t);
+                cnn.Open();
+                SqlCommand cmd = new SqlCommand("select table_name from information_schema.tables where table_type = 'BASE TABLE' and (table_schema = @p0 or table_catalog = @p0)", cnn);
+                cmd.Parameters.AddWithValue("@p0", cnn.Database);
+                DataTable tables = new DataTable();
+                using (SqlDataReader reader = cmd.ExecuteReader())
+                    tables.Load(reader);
+                DataSet ds = new DataSet(cnn.Database);
+                foreach (DataRow r in tables.Rows)
+                {
+                    DataTable t = new DataTable(r[0].ToString());
+                    using (SqlDataReader reader = new SqlCommand("select * from [" + t.TableName + "]", cnn).ExecuteReader())
+                        t.Load(reader);
+                    ds.Tables.Add(t);
+                }
+                ds.WriteXml(fileName, XmlWriteMode.WriteSchema);
             }
-            ds.WriteXml(fileName, XmlWriteMode.WriteSchema);
         }
 
         private void browseBtn_Click(object sender, EventArgs e)
@@ -85,7 +92,7 @@ namespace Public
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                Backup(textBox1.Text);
+                Backup(textBox1.Text, PublicVars.publicConString);
                 this.Cursor = Cursors.Default;
                 Class1.SuccessMessage();
                 this.Close();

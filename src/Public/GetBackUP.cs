@@ -37,7 +37,7 @@ namespace Public
             this.Refresh();
             try
             {
-                BackUPDBManual.Backup(Path.Combine(path, fileName + ".bak"));
+                BackUPDBManual.Backup(Path.Combine(path, fileName + ".bak"), PublicVars.publicConString);
             }
             catch (Exception ex)
             {

@@ -62,7 +62,7 @@ namespace Public
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                BackUPDBManual.Backup(Path.Combine(textBox1.Text, fileName + ".bak"));
+                BackUPDBManual.Backup(Path.Combine(textBox1.Text, fileName + ".bak"), PublicVars.publicConString);
                 this.Cursor = Cursors.Default;
                 Class1.SuccessMessage();
                 this.DialogResult = DialogResult.OK;

@@ -46,12 +46,12 @@ namespace Public
             this.Controls.AddRange(new Control[] { label1, textBox1, browseBtn, restoreBtn });
         }
 
-        /// <summary>Replaces the rows of every table held in the file with the file's rows.</summary>
-        public static void Restore(string fileName)
+        /// <summary>Replaces the rows of every table held in the file with the file's rows, in the database of conString.</summary>
+        public static void Restore(string fileName, string conString)
         {
             DataSet ds = new DataSet();
             ds.ReadXml(fileName, XmlReadMode.ReadSchema);
-            using (SqlConnection cnn = new SqlConnection(PublicVars.publicConString))
+            using (SqlConnection cnn = new SqlConnection(conString))
             {
                 cnn.Open();
                 foreach (DataTable t in ds.Tables)
@@ -92,7 +92,7 @@ namespace Public
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                Restore(textBox1.Text);
+                Restore(textBox1.Text, PublicVars.publicConString);
                 this.Cursor = Cursors.Default;
                 Class1.SuccessMessage();
                 this.Close();
