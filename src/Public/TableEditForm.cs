@@ -63,6 +63,16 @@ namespace Public
             return new DataGridViewTextBoxColumn();
         }
 
+        /// <summary>A list column holding the pk of a row of table (of this fiscal period), showing its display column.</summary>
+        protected static DataGridViewColumn LookupColumn(string table, string display)
+        {
+            DataGridViewComboBoxColumn col = new DataGridViewComboBoxColumn();
+            col.DataSource = ParamSql.Select("select pk, " + display + " from " + table + " where fpCode = @p0", PublicVars.fpCode);
+            col.ValueMember = "pk";
+            col.DisplayMember = display;
+            return col;
+        }
+
         private void TableEditForm_Load(object sender, EventArgs e)
         {
             for (int i = 0; i < columns.Length; i++)

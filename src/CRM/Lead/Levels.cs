@@ -15,11 +15,7 @@ namespace CRM.Lead
         {
             if (column != "tarhKarPK")
                 return base.CreateColumn(column);
-            DataGridViewComboBoxColumn col = new DataGridViewComboBoxColumn();
-            col.DataSource = Public.ParamSql.Select("select pk, name from CRMTarhKar where fpCode = @p0", Public.PublicVars.fpCode);
-            col.ValueMember = "pk";
-            col.DisplayMember = "name";
-            return col;
+            return LookupColumn("CRMTarhKar", "name");
         }
     }
 }

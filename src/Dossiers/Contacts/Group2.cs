@@ -14,11 +14,7 @@ namespace Dossiers.Contacts
         {
             if (column != "group1PK")
                 return base.CreateColumn(column);
-            DataGridViewComboBoxColumn col = new DataGridViewComboBoxColumn();
-            col.DataSource = Public.ParamSql.Select("select pk, name from ContactsGroups1 where fpCode = @p0", Public.PublicVars.fpCode);
-            col.ValueMember = "pk";
-            col.DisplayMember = "name";
-            return col;
+            return LookupColumn("ContactsGroups1", "name");
         }
     }
 }
