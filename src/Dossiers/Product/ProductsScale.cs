@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+
+namespace Dossiers.Product
+{
+    /// <summary>The unit scales of products (ProductsScale): a big, a little and a third unit, and how many of each make the next.</summary>
+    public class ProductsScale : Public.TableEditForm
+    {
+        /// <summary>Set by Public.DoSave when the user chooses to save.</summary>
+        public static bool doSave;
+
+        public ProductsScale()
+            : base("ProductsScale", "مقیاس واحدها", new[] { "bigUnit", "bigScale", "littleUnit", "littleScale", "thirdUnit", "thirdScale" }, new[] { "واحد بزرگ", "مقدار", "واحد کوچک", "مقدار", "واحد سوم", "مقدار" })
+        {
+        }
+
+        protected override DataGridViewColumn CreateColumn(string column)
+        {
+            if (column == "bigUnit" || column == "littleUnit" || column == "thirdUnit")
+                return LookupColumn("ProductsUnits", "name");
+            return base.CreateColumn(column);
+        }
+    }
+}
