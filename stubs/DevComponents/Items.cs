@@ -25,7 +25,7 @@ namespace DevComponents.DotNetBar
         bool visible = true, enabled = true;
         internal ToolStripItem View;
 
-        public BaseItem() { SubItems = new SubItemsCollection(this); }
+        public BaseItem() { SubItems = new SubItemsCollection(this); Shortcuts = new ShortcutsCollection(this); }
         public BaseItem(string name) : this() { Name = name; }
         public BaseItem(string name, string text) : this() { Name = name; Text = text; }
 
@@ -47,7 +47,7 @@ namespace DevComponents.DotNetBar
         public eItemAlignment ItemAlignment { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public eDesignMarkerOrientation DesignMarkerOrientation { get; set; }
-        public List<eShortcut> Shortcuts { get; } = new List<eShortcut>();
+        public ShortcutsCollection Shortcuts { get; }
         public SubItemsCollection SubItems { get; }
         public BaseItem Parent { get; internal set; }
         // The control (bar, panel, ...) that shows this item.
@@ -117,6 +117,42 @@ namespace DevComponents.DotNetBar
     }
 
     internal interface IItemHost { void RefreshItems(); }
+
+    // The shortcut keys of an item: pressed anywhere in the form that shows the item, they click it.
+    public class ShortcutsCollection : List<eShortcut>
+    {
+        readonly BaseItem owner;
+        internal ShortcutsCollection(BaseItem owner) { this.owner = owner; }
+        public new void Add(eShortcut key) { base.Add(key); ShortcutFilter.Register(owner); }
+    }
+
+    internal class ShortcutFilter : IMessageFilter
+    {
+        static readonly List<BaseItem> items = new List<BaseItem>();
+        static ShortcutFilter filter;
+
+        internal static void Register(BaseItem item)
+        {
+            if (!items.Contains(item)) items.Add(item);
+            if (filter == null) Application.AddMessageFilter(filter = new ShortcutFilter());
+        }
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            if (m.Msg != 0x100 && m.Msg != 0x104) return false; // WM_KEYDOWN, WM_SYSKEYDOWN
+            var key = (eShortcut)((int)m.WParam.ToInt64() & 0xFFFF | (int)Control.ModifierKeys);
+            Form form = Control.FromHandle(m.HWnd)?.FindForm();
+            if (form == null) return false;
+            foreach (BaseItem i in items.ToArray())
+            {
+                Control host = i.ContainerControl;
+                if (host == null || host.IsDisposed || host.FindForm() != form || !i.Visible || !i.Enabled || !i.Shortcuts.Contains(key)) continue;
+                i.RaiseClick();
+                return true;
+            }
+            return false;
+        }
+    }
 
     public class SubItemsCollection : CollectionBase
     {
