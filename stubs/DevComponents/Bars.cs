@@ -27,7 +27,6 @@ namespace DevComponents.DotNetBar
         public bool DragDropSupport { get; set; }
         public bool AntiAlias { get; set; }
         public bool Stretch { get; set; }
-        public bool ThemeAware { get; set; }
         public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
         public eVerticalItemsAlignment VerticalItemAlignment { get; set; }
         public eOrientation LayoutOrientation
@@ -43,7 +42,6 @@ namespace DevComponents.DotNetBar
             Strip.Show(Items, this);
         }
 
-        public void RecalcLayout() { RefreshItems(); }
 
         protected override void OnHandleCreated(EventArgs e)
         {
@@ -51,18 +49,6 @@ namespace DevComponents.DotNetBar
             if (!shown) RefreshItems();
         }
 
-        public BaseItem GetItem(string name) { return Find(Items, name); }
-
-        static BaseItem Find(SubItemsCollection items, string name)
-        {
-            foreach (BaseItem i in items)
-            {
-                if (i.Name == name) return i;
-                BaseItem s = Find(i.SubItems, name);
-                if (s != null) return s;
-            }
-            return null;
-        }
     }
 
     // A titled group of items on a ribbon panel.
@@ -79,16 +65,12 @@ namespace DevComponents.DotNetBar
         public ElementStyle TitleStyle { get; } = new ElementStyle();
         public ElementStyle TitleStyleMouseOver { get; } = new ElementStyle();
         public bool TitleVisible { get { return title.Visible; } set { title.Visible = value; } }
-        public bool OverflowButtonVisible { get; set; }
-        public bool ResizeItemsToFit { get; set; }
-        public Image OverflowButtonImage { get; set; }
     }
 
     public class ItemPanel : ItemControl
     {
         public bool ReserveLeftSpace { get; set; }
         public bool MultiLine { get; set; }
-        public bool EnableDragDrop { get; set; }
     }
 
     public class Bar : ItemControl
@@ -101,18 +83,6 @@ namespace DevComponents.DotNetBar
     {
         public ContextMenuBar() { Visible = false; }
 
-        public void SetContextMenuEx(Control control, BaseItem menu)
-        {
-            if (menu == null) { control.ContextMenuStrip = null; return; }
-            var strip = new ContextMenuStrip { RightToLeft = control.RightToLeft };
-            strip.Opening += (s, e) =>
-            {
-                strip.Items.Clear();
-                foreach (BaseItem i in menu.SubItems) i.Show(strip.Items, control);
-            };
-            strip.Items.Add(new ToolStripSeparator());
-            control.ContextMenuStrip = strip;
-        }
     }
 
     // BubbleBar: tabs of large image buttons that raise Click.
@@ -202,12 +172,10 @@ namespace DevComponents.DotNetBar
         public ElementStyle ButtonBackAreaStyle { get; } = new ElementStyle();
         public int ButtonSpacing { get; set; }
         public Size ImageSizeNormal { get { return strip.ImageScalingSize; } set { strip.ImageScalingSize = value; } }
-        public Size ImageSizeLarge { get; set; }
         public TabColors MouseOverTabColors { get; } = new TabColors();
         public TabColors SelectedTabColors { get; } = new TabColors();
         public bool TabsVisible { get; set; }
         public Font TooltipFont { get; set; }
-        public bool EnableOverlay { get; set; }
 
         internal void RefreshButtons()
         {

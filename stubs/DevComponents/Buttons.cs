@@ -94,23 +94,12 @@ namespace DevComponents.DotNetBar
             set { if (isChecked == value) return; isChecked = value; Invalidate(); CheckedChanged?.Invoke(this, EventArgs.Empty); }
         }
         public event EventHandler CheckedChanged;
-        public bool AutoCheckOnClick { get; set; }
-        public string OptionGroup { get; set; } = "";
         public string Symbol { get; set; } = "";
         public Color SymbolColor { get; set; }
         public float SymbolSize { get; set; }
         public eSymbolSet SymbolSet { get; set; }
-        public bool FocusCuesEnabled { get; set; } = true;
         public bool SplitButton { get; set; }
-        public bool ThemeAware { get; set; }
-        public bool HotTrackingStyle { get; set; }
         public bool AntiAlias { get; set; }
-
-        protected override void OnClick(EventArgs e)
-        {
-            if (AutoCheckOnClick) Checked = !Checked;
-            base.OnClick(e);
-        }
 
         protected override void OnPaint(PaintEventArgs pevent)
         {

@@ -11,16 +11,11 @@ namespace DevComponents.DotNetBar.Controls
     {
         public void BeginInit() { ((System.ComponentModel.ISupportInitialize)this).BeginInit(); }
         public void EndInit() { ((System.ComponentModel.ISupportInitialize)this).EndInit(); }
-        public bool PaintEnhancedSelection { get; set; } = true;
-        public bool SelectAllSignVisible { get; set; } = true;
-        public bool HighlightSelectedColumnHeaders { get; set; } = true;
-        public bool UseCustomBackgroundColor { get; set; }
     }
 
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
-        public string WatermarkText { get; set; } = "";
         public Font WatermarkFont { get; set; }
         public bool WatermarkEnabled { get; set; } = true;
 
@@ -43,14 +38,10 @@ namespace DevComponents.DotNetBar.Controls
     public class TextBoxX : TextBox
     {
         public ElementStyle Border { get; } = new ElementStyle();
-        public string WatermarkText { get; set; } = "";
         public Color WatermarkColor { get; set; }
         public Font WatermarkFont { get; set; }
         public bool WatermarkEnabled { get; set; } = true;
-        public bool FocusHighlightEnabled { get; set; }
-        public Color FocusHighlightColor { get; set; }
         public Color DisabledBackColor { get; set; }
-        public bool PreventEnterBeep { get; set; }
     }
 
     public class RichTextBoxEx : RichTextBox
@@ -67,12 +58,11 @@ namespace DevComponents.DotNetBar.Controls
         public bool VerticalLine { get { return vertical; } set { vertical = value; Invalidate(); } }
         public int Thickness { get { return thickness; } set { thickness = value; Invalidate(); } }
         public float DashOffset { get; set; }
-        public DashStyle DashStyle { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (var p = new Pen(ForeColor, thickness) { DashStyle = DashStyle, DashOffset = DashOffset })
+            using (var p = new Pen(ForeColor, thickness) { DashOffset = DashOffset })
             {
                 if (vertical) e.Graphics.DrawLine(p, Width / 2, 0, Width / 2, Height);
                 else e.Graphics.DrawLine(p, 0, Height / 2, Width, Height / 2);
@@ -94,14 +84,12 @@ namespace DevComponents.DotNetBar.Controls
         public eProgressBarItemColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public bool TextVisible { get; set; }
-        public int ChunkGradientAngle { get; set; }
     }
 
     // A DataGridView column whose cells edit dates with a DateTimePicker.
     public class DataGridViewDateTimePickerColumn : DataGridViewColumn
     {
         public DataGridViewDateTimePickerColumn() : base(new DataGridViewDateTimePickerCell()) { }
-        public string CustomFormat { get; set; }
         public DateTimePickerFormat Format { get; set; } = DateTimePickerFormat.Short;
     }
 

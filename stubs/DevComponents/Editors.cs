@@ -20,9 +20,7 @@ namespace DevComponents.Editors
         eHorizontalAlignment alignment;
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
-        public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
         public eDotNetBarStyle Style { get; set; }
-        public string WatermarkText { get; set; } = "";
         public bool AutoOverwrite { get; set; }
         public eHorizontalAlignment InputHorizontalAlignment
         {
@@ -47,8 +45,6 @@ namespace DevComponents.Editors
         public int MinValue { get; set; } = int.MinValue;
         public int MaxValue { get; set; } = int.MaxValue;
         public bool ShowUpDown { get; set; }
-        public int Increment { get; set; } = 1;
-        public string DisplayFormat { get; set; } = "";
 
         public int Value
         {
@@ -57,7 +53,7 @@ namespace DevComponents.Editors
             {
                 int v = Math.Max(MinValue, Math.Min(MaxValue, value));
                 setting = true;
-                Text = v.ToString(DisplayFormat, CultureInfo.CurrentCulture);
+                Text = v.ToString(CultureInfo.CurrentCulture);
                 setting = false;
                 SetValue(v);
             }
@@ -83,8 +79,8 @@ namespace DevComponents.Editors
         {
             base.OnKeyDown(e);
             if (e.Handled || !ShowUpDown) return;
-            if (e.KeyCode == Keys.Up) { Value = (int)Math.Min((long)MaxValue, (long)value + Increment); e.Handled = true; }
-            else if (e.KeyCode == Keys.Down) { Value = (int)Math.Max((long)MinValue, (long)value - Increment); e.Handled = true; }
+            if (e.KeyCode == Keys.Up) { Value = (int)Math.Min((long)MaxValue, (long)value + 1); e.Handled = true; }
+            else if (e.KeyCode == Keys.Down) { Value = (int)Math.Max((long)MinValue, (long)value - 1); e.Handled = true; }
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -137,7 +133,6 @@ namespace DevComponents.Editors
         public Font FontStyle { get; set; }
         public StringAlignment TextAlignment { get; set; }
         public StringAlignment TextLineAlignment { get; set; }
-        public bool IsFontItem { get; set; }
         public override string ToString() { return Text; }
     }
 }

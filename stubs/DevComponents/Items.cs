@@ -38,15 +38,9 @@ namespace DevComponents.DotNetBar
         public bool GlobalItem { get; set; }
         public bool BeginGroup { get; set; }
         public bool Stretch { get; set; }
-        public bool AutoCollapseOnClick { get; set; } = true;
-        public bool CanCustomize { get; set; } = true;
-        public string Category { get; set; } = "";
         public string Description { get; set; } = "";
-        public string GlobalName { get; set; } = "";
-        public string KeyTips { get; set; } = "";
         public eItemAlignment ItemAlignment { get; set; }
         public eDotNetBarStyle Style { get; set; }
-        public eDesignMarkerOrientation DesignMarkerOrientation { get; set; }
         public ShortcutsCollection Shortcuts { get; }
         public SubItemsCollection SubItems { get; }
         public BaseItem Parent { get; internal set; }
@@ -222,8 +216,6 @@ namespace DevComponents.DotNetBar
             set { if (isChecked == value) return; isChecked = value; UpdateView(); CheckedChanged?.Invoke(this, EventArgs.Empty); }
         }
         public event EventHandler CheckedChanged;
-        public bool AutoCheckOnClick { get; set; }
-        public string OptionGroup { get; set; } = "";
         public eButtonStyle ButtonStyle { get; set; }
         public eImagePosition ImagePosition { get; set; }
         public Size ImageFixedSize { get; set; }
@@ -231,9 +223,6 @@ namespace DevComponents.DotNetBar
         public int ImagePaddingVertical { get; set; }
         public eButtonImageListSelection ImageListSizeSelection { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public Image HoverImage { get; set; }
-        public Image PressedImage { get; set; }
-        public Image DisabledImage { get; set; }
         public eButtonColor ColorTable { get; set; }
         public eButtonTextAlignment TextAlignment { get; set; }
         Color foreColor = Color.Empty;
@@ -243,24 +232,13 @@ namespace DevComponents.DotNetBar
         public bool RibbonWordWrap { get; set; } = true;
         public int PopupWidth { get; set; }
         public bool SplitButton { get; set; }
-        public bool HotTrackingStyle { get; set; }
-        public bool ThemeAware { get; set; }
-        public bool ShowSubItems { get; set; } = true;
         public string Symbol { get; set; } = "";
         public Color SymbolColor { get; set; }
         public float SymbolSize { get; set; }
         public eSymbolSet SymbolSet { get; set; }
         public int SubItemsExpandWidth { get; set; }
-        public Command Command { get; set; }
 
         public void PerformClick() { OnClick(); }
-
-        protected override void OnClick()
-        {
-            if (AutoCheckOnClick) Checked = !Checked;
-            base.OnClick();
-            Command?.RaiseExecuted(this);
-        }
 
         protected override ToolStripItem CreateView()
         {
@@ -283,13 +261,6 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class Command : Component
-    {
-        public event EventHandler Executed;
-        public string Text { get; set; } = "";
-        internal void RaiseExecuted(object sender) { Executed?.Invoke(sender, EventArgs.Empty); }
-    }
-
     public class LabelItem : BaseItem
     {
         public LabelItem() { }
@@ -304,9 +275,7 @@ namespace DevComponents.DotNetBar
         public int PaddingTop { get; set; }
         public StringAlignment TextAlignment { get; set; }
         public StringAlignment TextLineAlignment { get; set; }
-        public eBorderType BorderType { get; set; }
         public Color BorderSide { get; set; }
-        public bool SingleLineColor { get; set; }
         public string Symbol { get; set; } = "";
         public Color SymbolColor { get; set; }
         public eSymbolSet SymbolSet { get; set; }
@@ -329,8 +298,6 @@ namespace DevComponents.DotNetBar
         public TextBoxItem() { }
         public TextBoxItem(string name) { Name = name; }
         public Color WatermarkColor { get; set; }
-        public string WatermarkText { get; set; } = "";
-        public int TextBoxWidth { get; set; } = 64;
         public TextBox TextBox { get { return (View as ToolStripTextBox)?.TextBox; } }
 
         public override string Text
@@ -340,7 +307,7 @@ namespace DevComponents.DotNetBar
         }
         protected override ToolStripItem CreateView()
         {
-            var t = new ToolStripTextBox { Width = TextBoxWidth };
+            var t = new ToolStripTextBox { Width = 64 };
             t.TextChanged += (s, e) => { if (base.Text != t.Text) { base.Text = t.Text; OnTextChanged(); } };
             return t;
         }
@@ -360,9 +327,7 @@ namespace DevComponents.DotNetBar
         public ElementStyle TitleMouseOverStyle { get; } = new ElementStyle();
         public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
         public eVerticalItemsAlignment VerticalItemAlignment { get; set; }
-        public int ItemSpacing { get; set; }
         public bool MultiLine { get; set; }
-        public bool ResizeItemsToFit { get; set; }
         public string TitleText { get; set; } = "";
         public eTitlePosition TitlePosition { get; set; }
         public Size MinimumSize { get; set; }
@@ -398,14 +363,6 @@ namespace DevComponents.DotNetBar
         protected override ToolStripItem CreateView() { return new ToolStripSeparator(); }
     }
 
-    public class ControlContainerItem : BaseItem
-    {
-        public Control Control { get; set; }
-        public bool AllowItemResize { get; set; }
-        public eMenuVisibility MenuVisibility { get; set; }
-        protected override ToolStripItem CreateView() { return Control != null ? new ToolStripControlHost(Control) : null; }
-    }
-
     public class ElementPadding
     {
         public int Left { get; set; }
@@ -413,8 +370,6 @@ namespace DevComponents.DotNetBar
         public int Top { get; set; }
         public int Bottom { get; set; }
     }
-
-    public enum eMenuVisibility { VisibleAlways, VisibleIfRecentlyUsed }
 
     // Shows the items of a control as a ToolStrip filling it; rebuilt when its items change.
     internal class ItemStrip : ToolStrip

@@ -1,5 +1,5 @@
 // Stand-in for DevComponents DotNetBar: SuperTooltip (shown with a ToolTip), StyleManager, the forms
-// (Office2007Form, MetroForm on Form), AdvTree's ColumnHeader and the few SuperGrid types the files name.
+// AdvTree's ColumnHeader and the few SuperGrid types the files name.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -34,7 +34,6 @@ namespace DevComponents.DotNetBar
     public class SuperTooltip : Component
     {
         readonly ToolTip tip = new ToolTip();
-        readonly Dictionary<object, SuperTooltipInfo> infos = new Dictionary<object, SuperTooltipInfo>();
 
         public SuperTooltip() { }
         public SuperTooltip(IContainer container) { container?.Add(this); }
@@ -43,22 +42,15 @@ namespace DevComponents.DotNetBar
         public SuperTooltipInfo DefaultTooltipSettings { get; set; } = new SuperTooltipInfo();
         public int DelayTooltipHideDuration { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
         public int TooltipDuration { get; set; }
-        public bool MinimumTooltipSize { get; set; }
 
         public void SetSuperTooltip(object target, SuperTooltipInfo info)
         {
-            if (info == null) infos.Remove(target); else infos[target] = info;
             if (target is Control c)
             {
                 tip.ToolTipTitle = info?.HeaderText ?? "";
                 tip.SetToolTip(c, info == null ? null : info.BodyText);
             }
             else if (target is BaseItem item) item.Tooltip = info?.BodyText ?? "";
-        }
-
-        public SuperTooltipInfo GetSuperTooltip(object target)
-        {
-            return infos.TryGetValue(target, out SuperTooltipInfo i) ? i : null;
         }
 
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
@@ -74,23 +66,6 @@ namespace DevComponents.DotNetBar
         public static eStyle Style { get; set; }
     }
 
-    public class Office2007Form : Form
-    {
-        public bool EnableGlass { get; set; }
-        public bool CaptionVisible { get; set; } = true;
-    }
-
-    public class Office2007RibbonForm : Office2007Form { }
-}
-
-namespace DevComponents.DotNetBar.Metro
-{
-    public class MetroForm : Form
-    {
-        public bool CloseBoxVisible { get { return ControlBox; } set { ControlBox = value; } }
-        public bool RenderFormIcon { get; set; }
-        public bool RenderFormText { get; set; } = true;
-    }
 }
 
 namespace DevComponents.DotNetBar.Metro.ColorTables
@@ -108,7 +83,6 @@ namespace DevComponents.AdvTree
     public class ColumnWidth
     {
         public int Absolute { get; set; }
-        public int Relative { get; set; }
     }
 
     public class ColumnHeader : Component

@@ -17,14 +17,7 @@ namespace DevComponents.DotNetBar
         public Color DisabledBackColor { get; set; }
         public eCornerType CornerTypeBottomLeft { get; set; }
         public eCornerType CornerTypeBottomRight { get; set; }
-        public eCornerType CornerTypeTopLeft { get; set; }
-        public eCornerType CornerTypeTopRight { get; set; }
         public bool AntiAlias { get; set; }
-        public bool ThemeAware { get; set; }
-        public bool MarkupUsesStyleAlignment { get; set; }
-        public bool TextDockConstrained { get; set; }
-        public bool ShowFocusRectangle { get; set; }
-        public bool TabStopFocus { get; set; }
 
         [System.ComponentModel.Browsable(true)]
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
@@ -70,7 +63,6 @@ namespace DevComponents.DotNetBar
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public Color DisabledBackColor { get; set; }
         public bool AntiAlias { get; set; }
-        public bool ShowFocusRectangle { get; set; }
 
         [System.ComponentModel.Browsable(true)]
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
@@ -89,9 +81,7 @@ namespace DevComponents.DotNetBar.Controls
     public class GroupPanel : PanelControl
     {
         const int TitleHeight = 20;
-        public bool DrawTitleBox { get; set; } = true;
         public ElementStyle TitleStyle { get; } = new ElementStyle();
-        public bool IsShadowEnabled { get; set; }
 
         public override Rectangle DisplayRectangle
         {

@@ -16,10 +16,8 @@ namespace DevComponents.DotNetBar
         internal TabHostControl Owner;
         public RibbonPanel Panel { get { return panel; } set { panel = value; } }
         Control ITabEntry.AttachedPanel { get { return panel; } }
-        public override string Text { get { return base.Text; } set { base.Text = value; Owner?.UpdateEntry(this); } }
-        public override bool Visible { get { return base.Visible; } set { base.Visible = value; Owner?.UpdateEntry(this); } }
+        internal override void UpdateView() { base.UpdateView(); Owner?.UpdateEntry(this); }
         public int PaddingHorizontal { get; set; }
-        public eRibbonTabColor ColorTable2 { get; set; }
 
         public void Select() { Owner?.SelectEntry(this, false); }
     }
@@ -101,10 +99,7 @@ namespace DevComponents.DotNetBar
         public int TabGroupHeight { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public bool Expanded { get; set; } = true;
-        public bool AutoExpand { get; set; } = true;
-        public bool CanCustomize { get; set; }
         public bool TabGroupsVisible { get; set; }
-        public bool MdiSystemItemVisible { get; set; }
 
         // The title shows in the caption of the form holding the ribbon.
         public string TitleText
@@ -145,8 +140,7 @@ namespace DevComponents.DotNetBar.Controls
         internal TabHostControl Owner;
         public SideNavPanel Panel { get; set; }
         Control ITabEntry.AttachedPanel { get { return Panel; } }
-        public override string Text { get { return base.Text; } set { base.Text = value; Owner?.UpdateEntry(this); } }
-        public override bool Visible { get { return base.Visible; } set { base.Visible = value; Owner?.UpdateEntry(this); } }
+        internal override void UpdateView() { base.UpdateView(); Owner?.UpdateEntry(this); }
         public bool IsSystemMenu { get; set; }
         public Color[] BackColors { get; set; }
         public Color[] BorderColors { get; set; }
@@ -157,8 +151,6 @@ namespace DevComponents.DotNetBar.Controls
         public SideNav() : base(true) { Items = new SubItemsCollection(this); AddHeader(); }
         public SubItemsCollection Items { get; }
         public bool EnableClose { get; set; }
-        public bool EnableMaximize { get; set; }
-        public bool EnableSplitter { get; set; }
         internal override IEnumerable<ITabEntry> Entries
         {
             get { foreach (BaseItem i in Items) if (i is SideNavItem s && !s.IsSystemMenu) yield return s; }

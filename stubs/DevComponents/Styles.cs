@@ -37,7 +37,6 @@ namespace DevComponents.DotNetBar
         public Font Font { get; set; }
         public bool WordWrap { get; set; }
         public Image BackgroundImage { get; set; }
-        public int BackgroundImageAlpha { get; set; } = 255;
         public eBackgroundImagePosition BackgroundImagePosition { get; set; }
     }
 
@@ -67,8 +66,6 @@ namespace DevComponents.DotNetBar
         public eCornerType CornerType { get; set; }
         public eCornerType CornerTypeBottomLeft { get; set; }
         public eCornerType CornerTypeBottomRight { get; set; }
-        public eCornerType CornerTypeTopLeft { get; set; }
-        public eCornerType CornerTypeTopRight { get; set; }
         public eStyleTextAlignment TextAlignment { get; set; }
         public eStyleTextAlignment TextLineAlignment { get; set; }
         public eStyleTextTrimming TextTrimming { get; set; }

@@ -11,6 +11,7 @@ namespace DevComponents.DotNetBar
     {
         string Text { get; }
         bool Visible { get; }
+        bool Enabled { get; }
         Control AttachedPanel { get; }
     }
 
@@ -51,7 +52,7 @@ namespace DevComponents.DotNetBar
             foreach (ITabEntry e in Entries)
             {
                 ITabEntry entry = e;
-                var b = new ToolStripButton(e.Text) { Tag = e, Visible = e.Visible, Checked = e == Selected };
+                var b = new ToolStripButton(e.Text) { Tag = e, Visible = e.Visible, Enabled = e.Enabled, Checked = e == Selected };
                 b.Click += (s, a) => SelectEntry(entry, true);
                 Header.Items.Add(b);
                 if (first == null && e.Visible) first = e;
@@ -75,7 +76,7 @@ namespace DevComponents.DotNetBar
         internal void UpdateEntry(ITabEntry e)
         {
             foreach (ToolStripItem b in Header.Items)
-                if (b.Tag == e) { b.Text = e.Text; b.Visible = e.Visible; }
+                if (b.Tag == e) { b.Text = e.Text; b.Visible = e.Visible; b.Enabled = e.Enabled; }
             if (e == Selected && !e.Visible)
             {
                 foreach (ITabEntry o in Entries) if (o.Visible) { SelectEntry(o, false); return; }

@@ -20,18 +20,7 @@ namespace DevComponents.DotNetBar
         public eEventSource EventSource { get; }
     }
 
-    public class TabStripTabChangingEventArgs : EventArgs
-    {
-        public TabStripTabChangingEventArgs(TabItem oldTab, TabItem newTab, eEventSource source)
-        { OldTab = oldTab; NewTab = newTab; EventSource = source; }
-        public TabItem OldTab { get; }
-        public TabItem NewTab { get; }
-        public eEventSource EventSource { get; }
-        public bool Cancel { get; set; }
-    }
-
     public delegate void TabStripTabChangedEventHandler(object sender, TabStripTabChangedEventArgs e);
-    public delegate void TabStripTabChangingEventHandler(object sender, TabStripTabChangingEventArgs e);
 
     public class TabItem : Component, ITabEntry
     {
@@ -52,6 +41,7 @@ namespace DevComponents.DotNetBar
             set { attached = value; if (value is TabControlPanel p && p.TabItem != this) p.TabItem = this; }
         }
         Control ITabEntry.AttachedPanel { get { return attached; } }
+        bool ITabEntry.Enabled { get { return true; } }
         public object Tag { get; set; }
         public Image Image { get; set; }
         public Icon Icon { get; set; }
@@ -114,23 +104,9 @@ namespace DevComponents.DotNetBar
         public Font SelectedTabFont { get; set; }
         public eTabStripStyle Style { get; set; }
         public eTabLayoutType TabLayoutType { get; set; }
-        public eTabStripAlignment TabAlignment { get; set; }
-        public bool AutoCloseTabs { get; set; }
-        public bool CloseButtonVisible { get; set; }
-        public bool ThemeAware { get; set; }
-        public Color ColorScheme { get; set; }
         public ImageList ImageList { get; set; }
-        public int FixedTabSize { get; set; }
 
         public event TabStripTabChangedEventHandler SelectedTabChanged;
-        public event TabStripTabChangingEventHandler SelectedTabChanging;
-
-        internal override bool OnSelecting(ITabEntry oldTab, ITabEntry newTab, bool byUser)
-        {
-            var e = new TabStripTabChangingEventArgs(oldTab as TabItem, newTab as TabItem, byUser ? eEventSource.Mouse : eEventSource.Code);
-            SelectedTabChanging?.Invoke(this, e);
-            return !e.Cancel;
-        }
 
         internal override void OnSelected(ITabEntry oldTab, ITabEntry newTab, bool byUser)
         {
@@ -138,28 +114,7 @@ namespace DevComponents.DotNetBar
             SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(oldTab as TabItem, newTab as TabItem, byUser ? eEventSource.Mouse : eEventSource.Code));
         }
 
-        public TabItem CreateTab(string text)
-        {
-            var panel = new TabControlPanel { Dock = DockStyle.Fill };
-            var tab = new TabItem { Text = text, AttachedControl = panel };
-            Controls.Add(panel);
-            Tabs.Add(tab);
-            return tab;
-        }
-
-        public void SelectNextTab()
-        {
-            int i = SelectedTabIndex;
-            for (int k = i + 1; k < Tabs.Count; k++) if (Tabs[k].Visible) { SelectedTab = Tabs[k]; return; }
-        }
-        public void SelectPreviousTab()
-        {
-            int i = SelectedTabIndex;
-            for (int k = i - 1; k >= 0; k--) if (Tabs[k].Visible) { SelectedTab = Tabs[k]; return; }
-        }
     }
-
-    public enum eTabStripAlignment { Top, Bottom, Left, Right }
 
     public class TabControlPanel : PanelEx
     {
@@ -169,25 +124,6 @@ namespace DevComponents.DotNetBar
             get { return tabItem; }
             set { tabItem = value; if (value != null && value.AttachedControl != this) value.AttachedControl = this; }
         }
-    }
-
-    // SuperTabControl: its tabs are items (SuperTabItem) of its Tabs collection.
-    public class SuperTabStripSelectedTabChangedEventArgs : EventArgs
-    {
-        public SuperTabStripSelectedTabChangedEventArgs(BaseItem oldValue, BaseItem newValue, eEventSource source)
-        { OldValue = oldValue; NewValue = newValue; EventSource = source; }
-        public BaseItem OldValue { get; }
-        public BaseItem NewValue { get; }
-        public eEventSource EventSource { get; }
-    }
-
-    public class SuperTabStripSelectedTabChangingEventArgs : CancelEventArgs
-    {
-        public SuperTabStripSelectedTabChangingEventArgs(BaseItem oldValue, BaseItem newValue, eEventSource source)
-        { OldValue = oldValue; NewValue = newValue; EventSource = source; }
-        public BaseItem OldValue { get; }
-        public BaseItem NewValue { get; }
-        public eEventSource EventSource { get; }
     }
 
     public class SuperTabItem : BaseItem, ITabEntry
@@ -200,12 +136,10 @@ namespace DevComponents.DotNetBar
             set { attached = value; if (value is SuperTabControlPanel p && p.TabItem != this) p.TabItem = this; }
         }
         Control ITabEntry.AttachedPanel { get { return attached; } }
-        public override string Text { get { return base.Text; } set { base.Text = value; Owner?.UpdateEntry(this); } }
-        public override bool Visible { get { return base.Visible; } set { base.Visible = value; Owner?.UpdateEntry(this); } }
+        internal override void UpdateView() { base.UpdateView(); Owner?.UpdateEntry(this); }
         public Image Image { get; set; }
         public bool IsSelected { get { return Owner != null && Owner.SelectedTab == this; } }
         public eTabItemColor PredefinedColor { get; set; }
-        public bool CloseButtonVisible { get; set; }
         public Color TextColor { get; set; }
     }
 
@@ -249,37 +183,12 @@ namespace DevComponents.DotNetBar
             }
         }
         public Font SelectedTabFont { get; set; }
-        public Font TabFont { get; set; }
-        public eTabStripStyle TabStyle { get; set; }
-        public eTabStripAlignment TabAlignment { get; set; }
-        public bool ReorderTabsEnabled { get; set; }
-        public bool CloseButtonOnTabsVisible { get; set; }
         public ElementStyle ControlBox { get; } = new ElementStyle();
-        public ElementStyle TabStripBackground { get; } = new ElementStyle();
-
-        public event EventHandler<SuperTabStripSelectedTabChangedEventArgs> SelectedTabChanged;
-        public event EventHandler<SuperTabStripSelectedTabChangingEventArgs> SelectedTabChanging;
-
-        internal override bool OnSelecting(ITabEntry oldTab, ITabEntry newTab, bool byUser)
-        {
-            var e = new SuperTabStripSelectedTabChangingEventArgs(oldTab as BaseItem, newTab as BaseItem, byUser ? eEventSource.Mouse : eEventSource.Code);
-            SelectedTabChanging?.Invoke(this, e);
-            return !e.Cancel;
-        }
 
         internal override void OnSelected(ITabEntry oldTab, ITabEntry newTab, bool byUser)
         {
             if (byUser) (newTab as BaseItem)?.RaiseClick();
-            SelectedTabChanged?.Invoke(this, new SuperTabStripSelectedTabChangedEventArgs(oldTab as BaseItem, newTab as BaseItem, byUser ? eEventSource.Mouse : eEventSource.Code));
         }
 
-        public SuperTabItem CreateTab(string text)
-        {
-            var panel = new SuperTabControlPanel { Dock = DockStyle.Fill };
-            var tab = new SuperTabItem { Text = text, AttachedControl = panel };
-            Controls.Add(panel);
-            Tabs.Add(tab);
-            return tab;
-        }
     }
 }
