@@ -105,3 +105,9 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
 {
     public class CheckBox { }
 }
+
+namespace DevComponents.SuperGrid
+{
+    // Named by a `using` alias only.
+    public class Region { }
+}
