@@ -45,7 +45,8 @@ namespace DevComponents.DotNetBar
         public SubItemsCollection SubItems { get; }
         public BaseItem Parent { get; internal set; }
         // The control (bar, panel, ...) that shows this item.
-        public Control ContainerControl { get; internal set; }
+        Control container;
+        public Control ContainerControl { get { return container ?? Parent?.ContainerControl; } internal set { container = value; } }
         public bool Focused { get { return View != null && View.Selected; } }
         public bool Expanded { get; set; }
 
@@ -176,6 +177,7 @@ namespace DevComponents.DotNetBar
         protected override void OnInsertComplete(int index, object value)
         {
             ((BaseItem)value).Parent = Owner as BaseItem;
+            if (Owner is Control c) ((BaseItem)value).ContainerControl = c;
             Changed();
         }
         protected override void OnRemoveComplete(int index, object value) { ((BaseItem)value).Parent = null; Changed(); }

@@ -14,6 +14,7 @@ namespace DevComponents.DotNetBar
     {
         RibbonPanel panel;
         internal TabHostControl Owner;
+        public RibbonTabItem() { CheckedChanged += (s, e) => { if (Checked) Select(); }; }
         public RibbonPanel Panel { get { return panel; } set { panel = value; } }
         Control ITabEntry.AttachedPanel { get { return panel; } }
         internal override void UpdateView() { base.UpdateView(); Owner?.UpdateEntry(this); }
@@ -138,6 +139,7 @@ namespace DevComponents.DotNetBar.Controls
     public class SideNavItem : ButtonItem, ITabEntry
     {
         internal TabHostControl Owner;
+        public SideNavItem() { CheckedChanged += (s, e) => { if (Checked) Owner?.SelectEntry(this, false); }; }
         public SideNavPanel Panel { get; set; }
         Control ITabEntry.AttachedPanel { get { return Panel; } }
         internal override void UpdateView() { base.UpdateView(); Owner?.UpdateEntry(this); }

@@ -108,6 +108,10 @@ namespace DevComponents.DotNetBar
                 Control p = e.AttachedPanel;
                 if (p != null && p.Parent == this) p.Visible = e == Selected;
             }
+            Selected?.AttachedPanel?.BringToFront();
+            // Tabs that are items show as checked while selected.
+            foreach (ITabEntry e in Entries)
+                if (e is ButtonItem b) b.Checked = e == Selected;
             PerformLayout();
         }
 
