@@ -30,10 +30,34 @@ namespace DevComponents.DotNetBar
             menu.Show(this, new Point(0, Height));
         }
 
+        // With sub items and no AutoExpandOnClick, an arrow at the side opens them and the rest clicks the button.
+        bool arrowPressed;
+        Rectangle ArrowRect
+        {
+            get { return RightToLeft == RightToLeft.Yes ? new Rectangle(0, 0, 16, Height) : new Rectangle(Width - 16, 0, 16, Height); }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            arrowPressed = SubItems.Count > 0 && !AutoExpandOnClick && ArrowRect.Contains(e.Location);
+            base.OnMouseDown(e);
+            if (arrowPressed) ShowSubItems();
+        }
+
         protected override void OnClick(EventArgs e)
         {
+            if (arrowPressed) { arrowPressed = false; return; }
             base.OnClick(e);
             if (SubItems.Count > 0 && AutoExpandOnClick) ShowSubItems();
+        }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            base.OnPaint(pevent);
+            if (SubItems.Count == 0 || AutoExpandOnClick) return;
+            Rectangle r = ArrowRect;
+            int x = r.X + r.Width / 2, y = r.Y + r.Height / 2;
+            pevent.Graphics.FillPolygon(SystemBrushes.ControlText, new[] { new Point(x - 4, y - 2), new Point(x + 4, y - 2), new Point(x, y + 2) });
         }
 
         public new void PerformClick() { OnClick(EventArgs.Empty); }

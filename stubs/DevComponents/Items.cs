@@ -77,9 +77,21 @@ namespace DevComponents.DotNetBar
             target.Add(View);
         }
 
+        // Inside a drop-down an item shows as a menu item; on a bar as a button, with an arrow when it has sub items.
+        internal bool InMenu
+        {
+            get
+            {
+                BaseItem p = Parent;
+                while (p is ItemContainer) p = p.Parent;
+                return p != null ? p is ButtonItem : ContainerControl is PopupItemControl;
+            }
+        }
+
         protected virtual ToolStripItem CreateView()
         {
-            return SubItems.Count > 0 ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+            if (InMenu) return new ToolStripMenuItem();
+            return SubItems.Count > 0 ? (ToolStripItem)new ToolStripDropDownButton() : new ToolStripButton();
         }
 
         internal virtual void UpdateView()
