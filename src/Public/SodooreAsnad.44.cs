@@ -1,9 +1,5 @@
-using AsterNET.Manager;
-using AsterNET.Manager.Event;
 using Ionic.Zip;
 using Newtonsoft.Json;
-using PosInterface;
-using PosInterface.Tables;
 using Public.DBManagement;
 using System;
 using System.Data;
