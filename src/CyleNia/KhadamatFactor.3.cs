@@ -19,7 +19,6 @@ using System.Text.Json.Serialization.Metadata;
 using Stimulsoft.Report.Painters;
 using Stimulsoft.Report.Export;
 using System.Net.Http.Headers;
-using DBManagement = Public.DBManagement;
 using PublicVars = Public.PublicVars;
 
 namespace CyleNia

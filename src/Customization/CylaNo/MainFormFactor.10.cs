@@ -16,7 +16,6 @@ using ButtonItem = DevComponents.DotNetBar.ButtonItem;
 using ComboBox = System.Windows.Forms.ComboBox;
 using Control = System.Windows.Forms.Control;
 using DataGridViewColumn = System.Windows.Forms.DataGridViewColumn;
-using DBManagement = Public.DBManagement;
 using Exception = System.Exception;
 using Font = System.Drawing.Font;
 using Label = System.Windows.Forms.Label;
