@@ -15,6 +15,8 @@ namespace Public
         private const string LdfFile = @"C:\JalvabexDatabase\sg_log.ldf";
         private const string backMdfFile = @"C:\JalvabexDatabase\SGBack.mdf";
         private const string backLdfFile = @"C:\JalvabexDatabase\sgback_log.LDF";
+        // The program's schema, shipped beside it: a database that can't be attached is made from it.
+        private static readonly string SchemaFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql");
 
         /// <summary>
         /// Returns false only when an exception escapes the outer try, chiefly when opening the
@@ -24,17 +26,17 @@ namespace Public
         {
             try
             {
-                // A missing file only shows a message and does not stop the method; the attach is
-                // still attempted and its error is swallowed.
-                if (!File.Exists(MdfFile))
+                // A missing file shows a message only when there is no schema to make the database
+                // from; it does not stop the method, and the attach is still attempted.
+                if (!File.Exists(MdfFile) && !File.Exists(SchemaFile))
                     System.Windows.Forms.MessageBox.Show("فایل MDF پیدا نشد.");
 
-                if (!File.Exists(LdfFile))
+                if (!File.Exists(LdfFile) && !File.Exists(SchemaFile))
                     System.Windows.Forms.MessageBox.Show("فایل LDF پیدا نشد.");
-                if (!File.Exists(backMdfFile))
+                if (!File.Exists(backMdfFile) && !File.Exists(SchemaFile))
                     System.Windows.Forms.MessageBox.Show("فایل MDF پیدا نشد.");
 
-                if (!File.Exists(backLdfFile))
+                if (!File.Exists(backLdfFile) && !File.Exists(SchemaFile))
                     System.Windows.Forms.MessageBox.Show("فایل LDF پیدا نشد.");
                 string connStr =
                     $"Server={ServerName};Database=master;Integrated Security=True;TrustServerCertificate=True;";
@@ -51,7 +53,7 @@ namespace Public
                     {
                         // Each attach runs in its own try so a failure here, such as the database
                         // already being attached or a file missing, does not stop the backup
-                        // attach below.
+                        // attach below; a database that is missing is then made from the schema.
                         string attachQuery = $@"
                         CREATE DATABASE [{DatabaseName}]
                         ON
@@ -73,6 +75,7 @@ namespace Public
                     }
                     catch
                     {
+                        CreateFromSchema(conn, DatabaseName);
                     }
 
                     // ---------- اتصال دیتابیس بکاپ ----------
@@ -97,16 +100,40 @@ namespace Public
                     }
                     catch
                     {
+                        CreateFromSchema(conn, backDatabaseName);
                     }
                 }
 
-                // Reached only when the connection to master opened; attach failures were
-                // swallowed above, so true means the server was reachable, not that either
-                // database is attached.
+                // Reached only when the connection to master opened and each database was
+                // attached, was there already or was made from the schema.
                 return true;
             }
             catch (Exception)
             {  return false; 
+            }
+        }
+
+        /// <summary>
+        /// When the attach failed and the server has no database of that name (a first start, with
+        /// no file to attach), creates it and runs the schema in it. A database that is there
+        /// already is left as it is.
+        /// </summary>
+        private static void CreateFromSchema(SqlConnection conn, string name)
+        {
+            using (SqlCommand cmd = new SqlCommand("select name from master.dbo.sysdatabases where name = @name", conn))
+            {
+                cmd.Parameters.AddWithValue("@name", name);
+                if (cmd.ExecuteScalar() != null || !File.Exists(SchemaFile))
+                    return;
+            }
+            using (SqlCommand cmd = new SqlCommand($"CREATE DATABASE [{name}]", conn))
+                cmd.ExecuteNonQuery();
+            using (SqlConnection db = new SqlConnection($"Server={ServerName};Database={name};Integrated Security=True;TrustServerCertificate=True;"))
+            using (SqlCommand cmd = new SqlCommand(File.ReadAllText(SchemaFile), db))
+            {
+                db.Open();
+                cmd.CommandTimeout = 0;
+                cmd.ExecuteNonQuery();
             }
         }
     }
