@@ -1,6 +1,7 @@
 extern alias Enterprise;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -16,29 +17,51 @@ namespace Enterprise.Tests
     {
     }
 
-    // The login (Public.LogInSystem) on a fresh database with one company, one fiscal period and
-    // its first user, whose password is stored by Security.HashPassword.
-    [Collection("PublicVars")]
-    public class LoginTests : IDisposable
+    /// <summary>
+    /// A fresh database made from the program's schema (Schema.sql, shipped beside the program) as
+    /// AttachDatabase makes one: one company, one fiscal period and its first user, admin.
+    /// </summary>
+    public class FreshDatabase : IDisposable
     {
-        private const string Server = "Data Source=127.0.0.1,13306;User ID=root;Password=;Initial Catalog=";
-        private readonly string db = "logintest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+        public const string Server = "Data Source=127.0.0.1,13306;User ID=root;Password=;Initial Catalog=";
+        public readonly string Name = "logintest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        public FreshDatabase()
+        {
+            Execute(Server + "master", "create database " + Name);
+            Execute(Server + Name, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema.sql")));
+        }
+
+        public void Dispose()
+        {
+            Execute(Server + "master", "drop database " + Name);
+        }
+
+        public static void Execute(string connectionString, string statement)
+        {
+            using (var connection = new Sql.SqlConnection(connectionString))
+            using (var command = new Sql.SqlCommand(statement, connection))
+            {
+                connection.Open();
+                command.CommandTimeout = 0;
+                command.ExecuteNonQuery();
+            }
+        }
+    }
+
+    // The login (Public.LogInSystem) on a fresh database.
+    [Collection("PublicVars")]
+    public class LoginTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly FreshDatabase db;
         private readonly List<string> messages = new List<string>();
 
-        public LoginTests()
+        public LoginTests(FreshDatabase db)
         {
-            Execute(Server + "master", "create database " + db);
-            Execute(Server + db,
-                "create table company (pk bigint, name nvarchar(200))",
-                "create table companyFP (code bigint, companyId bigint, dateStart nvarchar(10), dateEnd nvarchar(10), name nvarchar(100), active bigint)",
-                "create table users (pk bigint, fpCode bigint, name nvarchar(100), family nvarchar(100), UserName nvarchar(100), password nvarchar(200), passwordText nvarchar(100), admin int, active bigint, code bigint)",
-                "insert into company (pk, name) values (1, N'شرکت نمونه')",
-                "insert into companyFP (code, companyId, dateStart, dateEnd, name, active) values (1, 1, '1405/01/01', '1405/12/29', N'سال ۱۴۰۵', 1)",
-                "insert into users (pk, fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, 1, N'مدیر', N'سیستم', 'admin', '"
-                    + new Security.HashPassword().GetHash("1234") + "', '', 1, 1, 1)");
+            this.db = db;
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
-            Public.PublicVars.publicConString = Server + db;
-            Public.PublicVars.publicDBName = db;
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
             Public.PublicVars.userPK = null;
             Public.PublicVars.fpCode = 0;
             Public.PublicVars.multiUserOrSingleUser = "singleuser";
@@ -48,20 +71,6 @@ namespace Enterprise.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Close();
-            Execute(Server + "master", "drop database " + db);
-        }
-
-        private static void Execute(string connectionString, params string[] statements)
-        {
-            using (var connection = new Sql.SqlConnection(connectionString))
-            {
-                connection.Open();
-                foreach (string statement in statements)
-                {
-                    using (var command = new Sql.SqlCommand(statement, connection))
-                        command.ExecuteNonQuery();
-                }
-            }
         }
 
         /// <summary>
@@ -97,7 +106,7 @@ namespace Enterprise.Tests
         [Fact]
         public void A_good_password_sets_the_session_and_opens_the_main_window()
         {
-            var login = LogIn("admin", "1234");
+            var login = LogIn("admin", "admin");
 
             Assert.Empty(messages);
             Assert.True(login.IsDisposed);
@@ -106,16 +115,16 @@ namespace Enterprise.Tests
             Assert.Equal("مدیر سیستم", Public.PublicVars.userName);
             Assert.True(Public.PublicVars.userIsAdmin);
             Assert.Equal(1, Public.PublicVars.fpCode);
-            Assert.Equal("سال ۱۴۰۵", Public.PublicVars.fpName);
+            Assert.Equal("1405", Public.PublicVars.fpName);
             Assert.Equal("1405/01/01", Public.PublicVars.fpStartDate);
             Assert.Equal("1405/12/29", Public.PublicVars.fpEndDate);
-            Assert.Equal("شرکت نمونه", Public.PublicVars.companyName);
+            Assert.Equal("شرکت", Public.PublicVars.companyName);
         }
 
         [Fact]
         public void A_wrong_password_is_refused()
         {
-            var login = LogIn("admin", "4321");
+            var login = LogIn("admin", "nimda");
 
             Assert.Single(messages);
             Assert.False(login.IsDisposed);
@@ -128,7 +137,7 @@ namespace Enterprise.Tests
         public void A_user_enters_with_the_password_ChangePassword_stored()
         {
             // ChangePassword stores the new password as its GetHashCode.
-            Execute(Server + db, "insert into users (pk, fpCode, name, family, UserName, password, passwordText, admin, active, code) values (2, 1, N'علی', N'رضایی', 'ali', '"
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, "insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'علی', N'رضایی', 'ali', '"
                 + "5678".GetHashCode() + "', '5678', 0, 1, 2)");
             Public.PublicVars.multiUserOrSingleUser = "multiuser";
 
