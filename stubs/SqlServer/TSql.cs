@@ -4,6 +4,7 @@
 //   SELECT TOP n ...                      -> SELECT ... LIMIT n
 //   a + 'text', 'text' + a                -> a || 'text' (string concatenation)
 //   a, * FROM t1 JOIN t2                  -> a, t1.*, t2.* FROM ... (a bare * after other columns)
+//   a > = b, a < = b                      -> a >= b, a <= b
 //   SUBSTRING(s, 0, n)                    -> SUBSTRING(s, 1, n - 1) (SQL Server counts from 0 here)
 //   IDENTITY (1, 1)                       -> AUTO_INCREMENT PRIMARY KEY
 //   nvarchar(MAX), varchar(MAX)           -> longtext; varbinary(MAX) -> longblob
@@ -63,6 +64,8 @@ namespace System.Data.SqlClient
                     Replace(t, i, Close(t, n), "AUTO_INCREMENT PRIMARY KEY");
                 else if ((k.Is("nvarchar") || k.Is("varchar") || k.Is("varbinary")) && n >= 0 && t[n].Text == "(" && Next(t, n) >= 0 && t[Next(t, n)].Is("max"))
                     Replace(t, i, Close(t, n), k.Is("varbinary") ? "longblob" : "longtext");
+                else if ((k.Text == "<" || k.Text == ">" || k.Text == "!") && k.Kind == Kind.Sym && n > i + 1 && t[n].Text == "=")
+                    t.RemoveRange(i + 1, n - i - 1);
                 else if (k.Is("float") && (n < 0 || t[n].Text != "("))
                     k.Text = "double";
                 else if (k.Kind == Kind.Word && Reserved.Contains(k.Text))

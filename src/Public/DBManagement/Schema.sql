@@ -802,6 +802,7 @@ CREATE TABLE [carreception] (
     [pelakIran2] nvarchar(max) NULL,
     [pelakIran3] nvarchar(max) NULL,
     [pelakIran4] nvarchar(max) NULL,
+    [year] nvarchar(max) NULL,
     [description] nvarchar(max) NULL,
     [tahvilDate] nvarchar(max) NULL,
     [tahvilTime] nvarchar(max) NULL,
@@ -1055,7 +1056,8 @@ CREATE TABLE [ColsOrder] (
     [colName] nvarchar(max) NULL,
     [gridName] nvarchar(max) NULL,
     [userPK] bigint NULL DEFAULT 0,
-    [fpCode] bigint NULL DEFAULT 0
+    [fpCode] bigint NULL DEFAULT 0,
+    [order] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [colsVisible] (
@@ -1791,7 +1793,8 @@ CREATE TABLE [cylaNoLength] (
     [productPK] bigint NULL DEFAULT 0,
     [fpCode] bigint NULL DEFAULT 0,
     [lengthNum] float NULL DEFAULT 0,
-    [length] nvarchar(max) NULL
+    [length] nvarchar(max) NULL,
+    [order] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [cylanoProducts] (
@@ -1844,7 +1847,8 @@ CREATE TABLE [CylaNoProductsOrders] (
     [length] float NULL DEFAULT 0,
     [width] float NULL DEFAULT 0,
     [else1] float NULL DEFAULT 0,
-    [people] float NULL DEFAULT 0
+    [people] float NULL DEFAULT 0,
+    [day] float NULL DEFAULT 0
 );
 
 CREATE TABLE [cylanoProductsTab] (
@@ -1880,7 +1884,8 @@ CREATE TABLE [cylaNoWidth] (
     [productPK] bigint NULL DEFAULT 0,
     [fpCode] bigint NULL DEFAULT 0,
     [widthNum] float NULL DEFAULT 0,
-    [width] nvarchar(max) NULL
+    [width] nvarchar(max) NULL,
+    [order] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [cylaNoZarayeb] (
@@ -1958,7 +1963,8 @@ CREATE TABLE [CyleniaKhadamatPrice] (
 CREATE TABLE [CyleniaMonitorOrder] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [fpCode] bigint NULL DEFAULT 0,
-    [picPK] bigint NULL DEFAULT 0
+    [picPK] bigint NULL DEFAULT 0,
+    [order] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [cyleniaNobatdehi] (
@@ -1983,6 +1989,7 @@ CREATE TABLE [cyleniaNobatdehi] (
     [pelakIran3] nvarchar(max) NULL,
     [pelakIran4] nvarchar(max) NULL,
     [pelakSayer] nvarchar(max) NULL,
+    [year] nvarchar(max) NULL,
     [nobatType] nvarchar(max) NULL,
     [description] nvarchar(max) NULL,
     [sectionPK] bigint NULL DEFAULT 0,
@@ -2230,6 +2237,7 @@ CREATE TABLE [dibatslength] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [fpCode] bigint NULL DEFAULT 0,
     [productPK] bigint NULL DEFAULT 0,
+    [order] bigint NULL DEFAULT 0,
     [length] float NULL DEFAULT 0
 );
 
@@ -2237,6 +2245,7 @@ CREATE TABLE [dibatswidth] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [fpCode] bigint NULL DEFAULT 0,
     [productPK] bigint NULL DEFAULT 0,
+    [order] bigint NULL DEFAULT 0,
     [width] float NULL DEFAULT 0
 );
 
@@ -3600,6 +3609,7 @@ CREATE TABLE [phoneBookGroups] (
 CREATE TABLE [phrase] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [author] nvarchar(max) NULL,
+    [phrase] nvarchar(max) NULL,
     [code] bigint NULL DEFAULT 0
 );
 
@@ -3782,6 +3792,7 @@ CREATE TABLE [products] (
     [minForooshPriceArz] float NULL DEFAULT 0,
     [minForooshPrice] float NULL DEFAULT 0,
     [barcode] nvarchar(max) NULL,
+    [group] bigint NULL DEFAULT 0,
     [publicCode] bigint NULL DEFAULT 0,
     [af] bigint NULL DEFAULT 0,
     [maliatCode] bigint NULL DEFAULT 0,
@@ -4870,6 +4881,7 @@ CREATE TABLE [SMSTimeSetting] (
     [fpcode] bigint NULL DEFAULT 0,
     [source] nvarchar(max) NULL,
     [state] nvarchar(max) NULL,
+    [day] bigint NULL DEFAULT 0,
     [hour] bigint NULL DEFAULT 0,
     [minute] bigint NULL DEFAULT 0
 );
