@@ -1,12 +1,11 @@
 using MainForm;
 using Public;
-using Public.DAL;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static Public.DBManagement;
+using Public.DBManagement;
 using static Public.PublicVars;
 namespace Khazaneh
 {
@@ -29,12 +28,12 @@ namespace Khazaneh
                     {
                         GetPassword getPassword = new GetPassword("pardakht", 0);
                         getPassword.ShowDialog();
-                        if (PublicVars.hasPermitToDeleteFactor == true)
+                        if (hasPermitToDeleteFactor == true)
                         {
                             // The permission flag is cleared straight away so that it covers this
                             // one deletion only; the next deletion has to pass the password dialog
                             // again.
-                            PublicVars.hasPermitToDeleteFactor = false;
+                            hasPermitToDeleteFactor = false;
                             // This runs before the cheque prompt below, so it happens even if that
                             // prompt is answered No.
                             Class1.SendSMSDeletePardakht(pardakhtPK);
