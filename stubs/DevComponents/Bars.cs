@@ -15,6 +15,7 @@ namespace DevComponents.DotNetBar
 
         public ItemControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Items = new SubItemsCollection(this);
             Controls.Add(Strip);
         }
@@ -162,7 +163,7 @@ namespace DevComponents.DotNetBar
         readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, AutoSize = false, RenderMode = ToolStripRenderMode.System, ImageScalingSize = new Size(32, 32) };
         BubbleBarTab selected;
 
-        public BubbleBar() { Tabs = new BubbleBarTabCollection(this); Controls.Add(strip); }
+        public BubbleBar() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); Tabs = new BubbleBarTabCollection(this); Controls.Add(strip); }
 
         public BubbleBarTabCollection Tabs { get; }
         public BubbleBarTab SelectedTab { get { return selected; } set { selected = value; RefreshButtons(); } }

@@ -262,7 +262,7 @@ namespace DevComponents.DotNetBar.ColorPickers
         const int Columns = 6;
         Color selected = Color.Empty;
 
-        public ColorCombControl() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true); }
+        public ColorCombControl() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.SupportsTransparentBackColor, true); }
 
         public Color SelectedColor
         {

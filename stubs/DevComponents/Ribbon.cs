@@ -21,6 +21,9 @@ namespace DevComponents.DotNetBar
         public int PaddingHorizontal { get; set; }
 
         public void Select() { Owner?.SelectEntry(this, false); }
+
+        // Clicking the tab (or pressing its shortcut) selects it.
+        protected override void OnClick() { Select(); base.OnClick(); }
     }
 
     public enum eRibbonTabColor { Default, Blue, Orange, Green, Magenta }

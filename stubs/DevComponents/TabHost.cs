@@ -31,6 +31,7 @@ namespace DevComponents.DotNetBar
         protected TabHostControl(bool vertical = false)
         {
             this.vertical = vertical;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             if (vertical) Header.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
         }
 
