@@ -65,7 +65,6 @@ namespace DevComponents.DotNetBar
         public bool AutoSizeItems { get; set; } = true;
         public ElementStyle TitleStyle { get; } = new ElementStyle();
         public ElementStyle TitleStyleMouseOver { get; } = new ElementStyle();
-        public bool TitleVisible { get { return title.Visible; } set { title.Visible = value; } }
     }
 
     public class ItemPanel : ItemControl

@@ -1,5 +1,5 @@
-// Stand-in for DevComponents DotNetBar: SuperTooltip (shown with a ToolTip), StyleManager, the forms
-// AdvTree's ColumnHeader and the few SuperGrid types the files name.
+// Stand-in for DevComponents DotNetBar: SuperTooltip (shown with a ToolTip), StyleManager, AdvTree's ColumnHeader
+// and the few SuperGrid types the files name.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -8,7 +8,6 @@ namespace DevComponents.DotNetBar
     {
         public Color Color { get; set; } = Color.Empty;
         public eColorSchemePart ColorSchemePart { get; set; }
-        public int Alpha { get; set; } = 255;
     }
 
     // The style of PanelEx and TabControlPanel.
@@ -78,9 +77,7 @@ namespace DevComponents.DotNetBar
         public int PaddingRight { get; set; }
         public int PaddingTop { get; set; }
         public Image BackgroundImage { get; set; }
-        public eStyleBackgroundImage BackgroundImagePosition { get; set; }
     }
 
-    public enum eStyleBackgroundImage { Stretch, Center, Tile, TopLeft, TopRight, BottomLeft, BottomRight }
     public enum eBackgroundImagePosition { Stretch, Center, Tile, TopLeft, TopRight, BottomLeft, BottomRight }
 }
