@@ -8,8 +8,11 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public class ItemControl : ContainerControl, IItemHost
+    public class ItemControl : ContainerControl, IItemHost, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         internal readonly ItemStrip Strip = new ItemStrip();
         bool shown;
 

@@ -15,8 +15,11 @@ namespace DevComponents.Editors
         public string Text { get; set; } = "";
     }
 
-    public abstract class VisualInputBase : TextBox
+    public abstract class VisualInputBase : TextBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         eHorizontalAlignment alignment;
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();

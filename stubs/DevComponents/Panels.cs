@@ -53,8 +53,11 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public PanelControl() { SetStyle(ControlStyles.ResizeRedraw, true); }
         public ElementStyle Style { get; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();

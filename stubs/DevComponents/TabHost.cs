@@ -15,7 +15,7 @@ namespace DevComponents.DotNetBar
         Control AttachedPanel { get; }
     }
 
-    public abstract class TabHostControl : ContainerControl
+    public abstract class TabHostControl : ContainerControl, System.ComponentModel.ISupportInitialize
     {
         internal readonly ToolStrip Header = new ToolStrip
         {
@@ -44,9 +44,14 @@ namespace DevComponents.DotNetBar
 
         // The tab list changed: build the strip again.
         internal int PendingIndex = -1;
+        bool initializing;
+
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; RefreshTabs(); }
 
         internal void RefreshTabs()
         {
+            if (initializing) return;
             Header.SuspendLayout();
             Header.Items.Clear();
             ITabEntry first = null;
@@ -55,6 +60,8 @@ namespace DevComponents.DotNetBar
                 ITabEntry entry = e;
                 var b = new ToolStripButton(e.Text) { Tag = e, Visible = e.Visible, Enabled = e.Enabled, Checked = e == Selected };
                 b.Click += (s, a) => SelectEntry(entry, true);
+                // Right-to-left forms list their tabs from the right edge.
+                if (!vertical && RightToLeft == RightToLeft.Yes) b.Alignment = ToolStripItemAlignment.Right;
                 Header.Items.Add(b);
                 if (first == null && e.Visible) first = e;
             }
