@@ -39,7 +39,9 @@ namespace DevComponents.DotNetBar
             set { Strip.LayoutStyle = value == eOrientation.Vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.Flow; }
         }
 
-        public void RefreshItems()
+        void IItemHost.RefreshItems() { RefreshItems(); }
+
+        internal void RefreshItems()
         {
             if (!IsHandleCreated) return;
             shown = true;
@@ -73,7 +75,6 @@ namespace DevComponents.DotNetBar
     public class ItemPanel : ItemControl
     {
         public bool ReserveLeftSpace { get; set; }
-        public bool MultiLine { get; set; }
     }
 
     public class Bar : ItemControl
@@ -91,23 +92,21 @@ namespace DevComponents.DotNetBar
     // BubbleBar: tabs of large image buttons that raise Click.
     public class BubbleButton : Component
     {
-        bool visible = true, enabled = true;
+        bool visible = true;
         internal ToolStripButton View;
 
         public string Name { get; set; } = "";
         public string TooltipText { get; set; } = "";
         public Image Image { get; set; }
         public Image ImageLarge { get; set; }
-        public object Tag { get; set; }
         public bool Visible { get { return visible; } set { visible = value; if (View != null) View.Visible = value; } }
-        public bool Enabled { get { return enabled; } set { enabled = value; if (View != null) View.Enabled = value; } }
         public event ClickEventHandler Click;
 
-        public void PerformClick() { Click?.Invoke(this, new ClickEventArgs(null)); }
+        internal void PerformClick() { Click?.Invoke(this, new ClickEventArgs(null)); }
 
         internal ToolStripButton CreateView()
         {
-            View = new ToolStripButton(TooltipText, Image) { DisplayStyle = Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text, ToolTipText = TooltipText, Visible = visible, Enabled = enabled };
+            View = new ToolStripButton(TooltipText, Image) { DisplayStyle = Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text, ToolTipText = TooltipText, Visible = visible };
             View.Click += (s, e) => PerformClick();
             return View;
         }
@@ -117,11 +116,7 @@ namespace DevComponents.DotNetBar
     {
         readonly BubbleBarTab owner;
         internal BubbleButtonCollection(BubbleBarTab owner) { this.owner = owner; }
-        public BubbleButton this[int index] { get { return (BubbleButton)List[index]; } }
-        public int Add(BubbleButton b) { return List.Add(b); }
         public void AddRange(BubbleButton[] buttons) { foreach (BubbleButton b in buttons) List.Add(b); }
-        public void Remove(BubbleButton b) { List.Remove(b); }
-        public bool Contains(BubbleButton b) { return List.Contains(b); }
         protected override void OnInsertComplete(int index, object value) { owner.Owner?.RefreshButtons(); }
         protected override void OnRemoveComplete(int index, object value) { owner.Owner?.RefreshButtons(); }
     }
@@ -134,7 +129,6 @@ namespace DevComponents.DotNetBar
         public BubbleButtonCollection Buttons { get; }
         public string Name { get; set; } = "";
         public string Text { get; set; } = "";
-        public bool Visible { get; set; } = true;
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Color DarkBorderColor { get; set; }
@@ -156,8 +150,6 @@ namespace DevComponents.DotNetBar
     public class TabColors
     {
         public Color BorderColor { get; set; }
-        public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
     }
 
     public class BubbleBar : ContainerControl, ISupportInitialize

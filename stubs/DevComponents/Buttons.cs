@@ -12,10 +12,7 @@ namespace DevComponents.DotNetBar
         public PopupItemControl() { SubItems = new SubItemsCollection(this); }
 
         public SubItemsCollection SubItems { get; }
-        public bool AutoExpandOnClick { get; set; }
-        public ePopupSide PopupSide { get; set; }
         public eDotNetBarStyle Style { get; set; }
-        public bool Expanded { get { return menu != null && menu.Visible; } set { if (value) ShowSubItems(); else menu?.Close(); } }
 
         void IItemHost.RefreshItems() { menu = null; }
 
@@ -30,7 +27,7 @@ namespace DevComponents.DotNetBar
             menu.Show(this, new Point(0, Height));
         }
 
-        // With sub items and no AutoExpandOnClick, an arrow at the side opens them and the rest clicks the button.
+        // With sub items, an arrow at the side opens them and the rest clicks the button.
         bool arrowPressed;
         Rectangle ArrowRect
         {
@@ -39,7 +36,7 @@ namespace DevComponents.DotNetBar
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            arrowPressed = SubItems.Count > 0 && !AutoExpandOnClick && ArrowRect.Contains(e.Location);
+            arrowPressed = SubItems.Count > 0 && ArrowRect.Contains(e.Location);
             base.OnMouseDown(e);
             if (arrowPressed) ShowSubItems();
         }
@@ -48,13 +45,12 @@ namespace DevComponents.DotNetBar
         {
             if (arrowPressed) { arrowPressed = false; return; }
             base.OnClick(e);
-            if (SubItems.Count > 0 && AutoExpandOnClick) ShowSubItems();
         }
 
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);
-            if (SubItems.Count == 0 || AutoExpandOnClick) return;
+            if (SubItems.Count == 0) return;
             Rectangle r = ArrowRect;
             int x = r.X + r.Width / 2, y = r.Y + r.Height / 2;
             pevent.Graphics.FillPolygon(SystemBrushes.ControlText, new[] { new Point(x - 4, y - 2), new Point(x + 4, y - 2), new Point(x, y + 2) });
@@ -66,7 +62,6 @@ namespace DevComponents.DotNetBar
     public class ButtonX : PopupItemControl
     {
         eImagePosition imagePosition;
-        bool isChecked;
 
         public ButtonX() { UseVisualStyleBackColor = true; }
 
@@ -112,24 +107,5 @@ namespace DevComponents.DotNetBar
             }
         }
         public Color TextColor { get { return ForeColor; } set { ForeColor = value; } }
-        public bool Checked
-        {
-            get { return isChecked; }
-            set { if (isChecked == value) return; isChecked = value; Invalidate(); CheckedChanged?.Invoke(this, EventArgs.Empty); }
-        }
-        public event EventHandler CheckedChanged;
-        public string Symbol { get; set; } = "";
-        public Color SymbolColor { get; set; }
-        public float SymbolSize { get; set; }
-        public eSymbolSet SymbolSet { get; set; }
-        public bool SplitButton { get; set; }
-        public bool AntiAlias { get; set; }
-
-        protected override void OnPaint(PaintEventArgs pevent)
-        {
-            base.OnPaint(pevent);
-            if (isChecked)
-                using (var p = new Pen(SystemColors.Highlight, 2)) pevent.Graphics.DrawRectangle(p, 1, 1, Width - 3, Height - 3);
-        }
     }
 }

@@ -19,14 +19,13 @@ namespace DevComponents.DotNetBar.Controls
         public Font WatermarkFont { get; set; }
         public bool WatermarkEnabled { get; set; } = true;
 
-        // ComboItem entries are drawn with their own colours when the list is drawn by the owner.
+        // With an owner-drawn list the control draws its entries itself.
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             if (DrawMode == DrawMode.Normal || e.Index < 0 || e.Index >= Items.Count) { base.OnDrawItem(e); return; }
             object item = Items[e.Index];
             e.DrawBackground();
             Color fore = e.ForeColor;
-            if (item is Editors.ComboItem ci && !ci.ForeColor.IsEmpty && (e.State & DrawItemState.Selected) == 0) fore = ci.ForeColor;
             var flags = TextFormatFlags.VerticalCenter;
             if (RightToLeft == RightToLeft.Yes) flags |= TextFormatFlags.Right | TextFormatFlags.RightToLeft;
             TextRenderer.DrawText(e.Graphics, GetItemText(item), e.Font ?? Font, e.Bounds, fore, flags);
@@ -35,14 +34,8 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class TextBoxX : TextBox
-    {
-        public ElementStyle Border { get; } = new ElementStyle();
-        public Color WatermarkColor { get; set; }
-        public Font WatermarkFont { get; set; }
-        public bool WatermarkEnabled { get; set; } = true;
-        public Color DisabledBackColor { get; set; }
-    }
+
+    public class TextBoxX : TextBox { }
 
     public class RichTextBoxEx : RichTextBox
     {
@@ -86,64 +79,13 @@ namespace DevComponents.DotNetBar.Controls
         public bool TextVisible { get; set; }
     }
 
-    // A DataGridView column whose cells edit dates with a DateTimePicker.
-    public class DataGridViewDateTimePickerColumn : DataGridViewColumn
-    {
-        public DataGridViewDateTimePickerColumn() : base(new DataGridViewDateTimePickerCell()) { }
-        public DateTimePickerFormat Format { get; set; } = DateTimePickerFormat.Short;
-    }
 
-    public class DataGridViewDateTimePickerCell : DataGridViewTextBoxCell
-    {
-        public override Type EditType { get { return typeof(DateTimePickerEditingControl); } }
-        public override Type ValueType { get { return typeof(DateTime); } }
-        public override object DefaultNewRowValue { get { return DateTime.Now; } }
-
-        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle style)
-        {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, style);
-            var c = (DateTimePickerEditingControl)DataGridView.EditingControl;
-            c.Value = Value is DateTime d ? d : DateTime.Now;
-        }
-    }
-
-    class DateTimePickerEditingControl : DateTimePicker, IDataGridViewEditingControl
-    {
-        public DataGridView EditingControlDataGridView { get; set; }
-        public object EditingControlFormattedValue { get { return Value.ToShortDateString(); } set { if (value is string s && DateTime.TryParse(s, out DateTime d)) Value = d; } }
-        public int EditingControlRowIndex { get; set; }
-        public bool EditingControlValueChanged { get; set; }
-        public Cursor EditingPanelCursor { get { return Cursor; } }
-        public bool RepositionEditingControlOnValueChange { get { return false; } }
-        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle s) { Font = s.Font; }
-        public bool EditingControlWantsInputKey(Keys key, bool dataGridViewWantsInputKey)
-        {
-            switch (key & Keys.KeyCode)
-            {
-                case Keys.Left: case Keys.Up: case Keys.Down: case Keys.Right: case Keys.Home: case Keys.End: return true;
-                default: return !dataGridViewWantsInputKey;
-            }
-        }
-        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return EditingControlFormattedValue; }
-        public void PrepareEditingControlForEdit(bool selectAll) { }
-        protected override void OnValueChanged(EventArgs e)
-        {
-            EditingControlValueChanged = true;
-            EditingControlDataGridView?.NotifyCurrentCellDirty(true);
-            base.OnValueChanged(e);
-        }
-    }
+    // Named by a `using` alias only.
+    public class DataGridViewDateTimePickerColumn : DataGridViewColumn { }
 
     // Clock styling kept as plain data.
     public class ColorData
     {
-        public ColorData() { }
-        public ColorData(eBrushTypes brushType, Color color1, Color color2, Color borderColor, float borderWidth)
-        { BrushType = brushType; Color1 = color1; Color2 = color2; BorderColor = borderColor; BorderWidth = borderWidth; }
-        public ColorData(eBrushTypes brushType, Color color1, Color color2, Color borderColor, float borderWidth, float brushAngle)
-            : this(brushType, color1, color2, borderColor, borderWidth) { BrushAngle = brushAngle; }
-        public ColorData(eBrushTypes brushType, Color color1, Color color2, Color borderColor, float borderWidth, float brushSBSFocus, float brushSBSScale)
-            : this(brushType, color1, color2, borderColor, borderWidth) { BrushSBSScale = brushSBSScale; }
         public eBrushTypes BrushType { get; set; }
         public Color Color1 { get; set; }
         public Color Color2 { get; set; }
@@ -238,14 +180,7 @@ namespace DevComponents.DotNetBar.Controls
 
 namespace DevComponents.DotNetBar
 {
-    public class LabelX : Label
-    {
-        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
-        public eDotNetBarStyle Style { get; set; }
-        public string Symbol { get; set; } = "";
-        public Color SymbolColor { get; set; }
-        public bool WordWrap { get { return !AutoSize; } set { AutoSize = !value; } }
-    }
+    public class LabelX : Label { }
 }
 
 namespace DevComponents.DotNetBar.ColorPickers

@@ -11,8 +11,6 @@ namespace DevComponents.Editors
     public class InputButtonSettings
     {
         public eShortcut Shortcut { get; set; }
-        public bool Visible { get; set; }
-        public string Text { get; set; } = "";
     }
 
     public abstract class VisualInputBase : TextBox, System.ComponentModel.ISupportInitialize
@@ -37,7 +35,7 @@ namespace DevComponents.Editors
         }
     }
 
-    // An editor of a whole number, kept between MinValue and MaxValue.
+    // An editor of a whole number: only digits (and a leading minus) can be typed; the text is checked on leaving.
     public class IntegerInput : VisualInputBase
     {
         int value;
@@ -45,8 +43,6 @@ namespace DevComponents.Editors
 
         public IntegerInput() { Text = "0"; }
 
-        public int MinValue { get; set; } = int.MinValue;
-        public int MaxValue { get; set; } = int.MaxValue;
         public bool ShowUpDown { get; set; }
 
         public int Value
@@ -54,7 +50,7 @@ namespace DevComponents.Editors
             get { return value; }
             set
             {
-                int v = Math.Max(MinValue, Math.Min(MaxValue, value));
+                int v = value;
                 setting = true;
                 Text = v.ToString(CultureInfo.CurrentCulture);
                 setting = false;
@@ -73,7 +69,7 @@ namespace DevComponents.Editors
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && !(e.KeyChar == '-' && MinValue < 0 && SelectionStart == 0))
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && !(e.KeyChar == '-' && SelectionStart == 0))
                 e.Handled = true;
             base.OnKeyPress(e);
         }
@@ -82,8 +78,8 @@ namespace DevComponents.Editors
         {
             base.OnKeyDown(e);
             if (e.Handled || !ShowUpDown) return;
-            if (e.KeyCode == Keys.Up) { Value = (int)Math.Min((long)MaxValue, (long)value + 1); e.Handled = true; }
-            else if (e.KeyCode == Keys.Down) { Value = (int)Math.Max((long)MinValue, (long)value - 1); e.Handled = true; }
+            if (e.KeyCode == Keys.Up) { Value = (int)Math.Min(int.MaxValue, (long)value + 1); e.Handled = true; }
+            else if (e.KeyCode == Keys.Down) { Value = (int)Math.Max(int.MinValue, (long)value - 1); e.Handled = true; }
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -92,7 +88,7 @@ namespace DevComponents.Editors
             if (setting) return;
             if (int.TryParse(Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out int v)
                 || int.TryParse(Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out v))
-                SetValue(Math.Max(MinValue, Math.Min(MaxValue, v)));
+                SetValue(v);
             else if (Text.Trim().Length == 0) SetValue(0);
         }
 
@@ -106,12 +102,6 @@ namespace DevComponents.Editors
     // An editor of an IPv4 address: four numbers 0-255 separated by dots.
     public class IpAddressInput : VisualInputBase
     {
-        public string Value
-        {
-            get { return System.Net.IPAddress.TryParse(Text.Trim(), out _) ? Text.Trim() : null; }
-            set { Text = value ?? ""; }
-        }
-
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.') e.Handled = true;
@@ -123,26 +113,16 @@ namespace DevComponents.Editors
     public class ComboItem
     {
         public ComboItem() { }
-        public ComboItem(string text) { Text = text; }
-        public ComboItem(string text, Color textColor) { Text = text; ForeColor = textColor; }
         public string Text { get; set; } = "";
-        public object Value { get; set; }
-        public object Tag { get; set; }
-        public string Name { get; set; } = "";
         public Color BackColor { get; set; }
-        public Color ForeColor { get; set; }
-        public Image Image { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public Font FontStyle { get; set; }
         public StringAlignment TextAlignment { get; set; }
-        public StringAlignment TextLineAlignment { get; set; }
         public override string ToString() { return Text; }
     }
 }
 
 namespace DevComponents.Editors.DateTimeAdv
 {
-    // The month calendar of DateTimeAdv: a MonthCalendar whose DisplayMonth and FirstDayOfWeek are kept.
+    // The month calendar of DateTimeAdv, shown as a MonthCalendar at its DisplayMonth and FirstDayOfWeek.
     public class MonthCalendarItem : BaseItem
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
@@ -150,14 +130,11 @@ namespace DevComponents.Editors.DateTimeAdv
         public ElementStyle NavigationBackgroundStyle { get; } = new ElementStyle();
         public DateTime DisplayMonth { get; set; } = DateTime.Today;
         public DayOfWeek FirstDayOfWeek { get; set; }
-        public DateTime SelectedDate { get; set; } = DateTime.Today;
-        public event EventHandler DateChanged;
 
         protected override ToolStripItem CreateView()
         {
-            var cal = new MonthCalendar { MaxSelectionCount = 1 };
-            cal.SetDate(SelectedDate);
-            cal.DateSelected += (s, e) => { SelectedDate = e.Start; DateChanged?.Invoke(this, EventArgs.Empty); };
+            var cal = new MonthCalendar { MaxSelectionCount = 1, FirstDayOfWeek = (Day)(((int)FirstDayOfWeek + 6) % 7) };
+            cal.SetDate(DisplayMonth);
             return new ToolStripControlHost(cal);
         }
     }

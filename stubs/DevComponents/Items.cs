@@ -14,9 +14,7 @@ namespace DevComponents.DotNetBar
     public class ClickEventArgs : EventArgs
     {
         public ClickEventArgs(BaseItem item) { Item = item; }
-        public ClickEventArgs(BaseItem item, MouseEventArgs e) { Item = item; MouseEventArgs = e; }
         public BaseItem Item { get; }
-        public MouseEventArgs MouseEventArgs { get; }
     }
 
     public class BaseItem : Component
@@ -26,33 +24,24 @@ namespace DevComponents.DotNetBar
         internal ToolStripItem View;
 
         public BaseItem() { SubItems = new SubItemsCollection(this); Shortcuts = new ShortcutsCollection(this); }
-        public BaseItem(string name) : this() { Name = name; }
-        public BaseItem(string name, string text) : this() { Name = name; Text = text; }
 
         public string Name { get; set; } = "";
         public virtual string Text { get { return text; } set { text = value ?? ""; UpdateView(); } }
         public virtual bool Visible { get { return visible; } set { visible = value; UpdateView(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; UpdateView(); } }
-        public object Tag { get; set; }
         public string Tooltip { get; set; } = "";
         public bool GlobalItem { get; set; }
         public bool BeginGroup { get; set; }
-        public bool Stretch { get; set; }
         public string Description { get; set; } = "";
         public eItemAlignment ItemAlignment { get; set; }
-        public eDotNetBarStyle Style { get; set; }
         public ShortcutsCollection Shortcuts { get; }
         public SubItemsCollection SubItems { get; }
-        public BaseItem Parent { get; internal set; }
+        internal BaseItem Parent { get; set; }
         // The control (bar, panel, ...) that shows this item.
         Control container;
-        public Control ContainerControl { get { return container ?? Parent?.ContainerControl; } internal set { container = value; } }
-        public bool Focused { get { return View != null && View.Selected; } }
-        public bool Expanded { get; set; }
+        internal Control ContainerControl { get { return container ?? Parent?.ContainerControl; } set { container = value; } }
 
         public event EventHandler Click;
-        public event EventHandler TextChanged;
-        public event EventHandler VisibleChanged;
 
         public void RaiseClick() { OnClick(); }
         protected virtual void OnClick() { Click?.Invoke(this, EventArgs.Empty); }
@@ -103,8 +92,6 @@ namespace DevComponents.DotNetBar
             View.ToolTipText = Tooltip;
         }
 
-        protected void OnTextChanged() { TextChanged?.Invoke(this, EventArgs.Empty); }
-        protected void OnVisibleChanged() { VisibleChanged?.Invoke(this, EventArgs.Empty); }
 
         // The sub items changed: the control that shows the item shows them again.
         internal virtual void OnSubItemsChanged()
@@ -117,9 +104,6 @@ namespace DevComponents.DotNetBar
             else (ContainerControl as IItemHost)?.RefreshItems();
         }
 
-        public virtual void Refresh() { UpdateView(); }
-        public void Focus() { View?.Select(); }
-        public virtual BaseItem Copy() { return (BaseItem)MemberwiseClone(); }
         public override string ToString() { return Text; }
     }
 
@@ -172,17 +156,13 @@ namespace DevComponents.DotNetBar
             get { foreach (BaseItem i in List) if (i.Name == name) return i; return null; }
         }
         public int Add(BaseItem item) { return List.Add(item); }
-        public void Insert(int index, BaseItem item) { List.Insert(index, item); }
         public void AddRange(BaseItem[] items)
         {
             suspend = true;
             try { foreach (BaseItem i in items) List.Add(i); }
             finally { suspend = false; Changed(); }
         }
-        public void Remove(BaseItem item) { List.Remove(item); }
-        public void Remove(string name) { BaseItem i = this[name]; if (i != null) List.Remove(i); }
         public bool Contains(BaseItem item) { return List.Contains(item); }
-        public bool Contains(string name) { return this[name] != null; }
         public int IndexOf(BaseItem item) { return List.IndexOf(item); }
 
         bool suspend;
@@ -207,21 +187,13 @@ namespace DevComponents.DotNetBar
     {
         public ePopupSide PopupSide { get; set; }
         public bool AutoExpandOnClick { get; set; }
-        public event EventHandler PopupOpen;
-        public event EventHandler PopupClose;
-        public event EventHandler PopupShowing;
-        public event EventHandler ExpandChange;
     }
 
-    public class ImageItem : PopupItem { }
-
-    public class ButtonItem : ImageItem
+    public class ButtonItem : PopupItem
     {
         Image image;
         bool isChecked;
         public ButtonItem() { }
-        public ButtonItem(string name) : base() { Name = name; }
-        public ButtonItem(string name, string text) : base() { Name = name; Text = text; }
 
         public Image Image { get { return image; } set { image = value; UpdateView(); } }
         public bool Checked
@@ -236,9 +208,7 @@ namespace DevComponents.DotNetBar
         public int ImagePaddingHorizontal { get; set; }
         public int ImagePaddingVertical { get; set; }
         public eButtonImageListSelection ImageListSizeSelection { get; set; }
-        public int ImageIndex { get; set; } = -1;
         public eButtonColor ColorTable { get; set; }
-        public eButtonTextAlignment TextAlignment { get; set; }
         Color foreColor = Color.Empty;
         public Color ForeColor { get { return foreColor; } set { foreColor = value; UpdateView(); } }
         public Size FixedSize { get; set; }
@@ -251,8 +221,6 @@ namespace DevComponents.DotNetBar
         public float SymbolSize { get; set; }
         public eSymbolSet SymbolSet { get; set; }
         public int SubItemsExpandWidth { get; set; }
-
-        public void PerformClick() { OnClick(); }
 
         protected override ToolStripItem CreateView()
         {
@@ -277,24 +245,16 @@ namespace DevComponents.DotNetBar
 
     public class LabelItem : BaseItem
     {
-        public LabelItem() { }
-        public LabelItem(string name, string text) { Name = name; Text = text; }
         public Color BackColor { get; set; } = Color.Empty;
         public Color ForeColor { get; set; } = Color.Empty;
-        public Image Image { get; set; }
         public int ImageTextSpacing { get; set; }
         public int PaddingBottom { get; set; }
         public int PaddingLeft { get; set; }
-        public int PaddingRight { get; set; }
         public int PaddingTop { get; set; }
         public StringAlignment TextAlignment { get; set; }
-        public StringAlignment TextLineAlignment { get; set; }
-        public Color BorderSide { get; set; }
         public string Symbol { get; set; } = "";
         public Color SymbolColor { get; set; }
         public eSymbolSet SymbolSet { get; set; }
-        public int Width { get; set; }
-        public int Height { get; set; }
 
         protected override ToolStripItem CreateView() { return new ToolStripLabel(); }
         internal override void UpdateView()
@@ -303,16 +263,13 @@ namespace DevComponents.DotNetBar
             if (View == null) return;
             if (!ForeColor.IsEmpty) View.ForeColor = ForeColor;
             if (!BackColor.IsEmpty) View.BackColor = BackColor;
-            View.Image = Image;
         }
     }
 
     public class TextBoxItem : BaseItem
     {
         public TextBoxItem() { }
-        public TextBoxItem(string name) { Name = name; }
         public Color WatermarkColor { get; set; }
-        public TextBox TextBox { get { return (View as ToolStripTextBox)?.TextBox; } }
 
         public override string Text
         {
@@ -322,7 +279,7 @@ namespace DevComponents.DotNetBar
         protected override ToolStripItem CreateView()
         {
             var t = new ToolStripTextBox { Width = 64 };
-            t.TextChanged += (s, e) => { if (base.Text != t.Text) { base.Text = t.Text; OnTextChanged(); } };
+            t.TextChanged += (s, e) => { if (base.Text != t.Text) base.Text = t.Text; };
             return t;
         }
         protected override void AddViews(ToolStripItemCollection target, Control host)
@@ -332,7 +289,7 @@ namespace DevComponents.DotNetBar
     }
 
     // A group of items laid out together; shown by adding its sub items in its place.
-    public class ItemContainer : ImageItem
+    public class ItemContainer : BaseItem
     {
         public ItemContainer() { }
         public eOrientation LayoutOrientation { get; set; }
@@ -341,7 +298,6 @@ namespace DevComponents.DotNetBar
         public ElementStyle TitleMouseOverStyle { get; } = new ElementStyle();
         public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
         public eVerticalItemsAlignment VerticalItemAlignment { get; set; }
-        public bool MultiLine { get; set; }
         public string TitleText { get; set; } = "";
         public eTitlePosition TitlePosition { get; set; }
         public Size MinimumSize { get; set; }

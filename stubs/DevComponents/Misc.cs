@@ -13,21 +13,12 @@ namespace DevComponents.DotNetBar
         public SuperTooltipInfo() { }
         public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color)
         {
-            HeaderText = headerText; FooterText = footerText; BodyText = bodyText;
-            BodyImage = bodyImage; FooterImage = footerImage; Color = color;
+            HeaderText = headerText ?? ""; BodyText = bodyText ?? "";
         }
         public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color, bool headerVisible, bool footerVisible, Size customSize)
-            : this(headerText, footerText, bodyText, bodyImage, footerImage, color)
-        { HeaderVisible = headerVisible; FooterVisible = footerVisible; CustomSize = customSize; }
-        public bool HeaderVisible { get; set; } = true;
-        public bool FooterVisible { get; set; } = true;
-        public Size CustomSize { get; set; }
-        public string HeaderText { get; set; } = "";
-        public string FooterText { get; set; } = "";
-        public string BodyText { get; set; } = "";
-        public Image BodyImage { get; set; }
-        public Image FooterImage { get; set; }
-        public eTooltipColor Color { get; set; }
+            : this(headerText, footerText, bodyText, bodyImage, footerImage, color) { }
+        internal string HeaderText { get; } = "";
+        internal string BodyText { get; } = "";
     }
 
     // Shows each control's SuperTooltipInfo as a tooltip: the header as title, the body as text.
@@ -36,7 +27,6 @@ namespace DevComponents.DotNetBar
         readonly ToolTip tip = new ToolTip();
 
         public SuperTooltip() { }
-        public SuperTooltip(IContainer container) { container?.Add(this); }
 
         public Font DefaultFont { get; set; }
         public SuperTooltipInfo DefaultTooltipSettings { get; set; } = new SuperTooltipInfo();
@@ -58,12 +48,10 @@ namespace DevComponents.DotNetBar
 
     public class StyleManager : Component
     {
-        public StyleManager() { }
         public StyleManager(IContainer container) { container?.Add(this); }
         public eStyle ManagerStyle { get; set; }
         public Color ManagerColorTint { get; set; }
         public Metro.ColorTables.MetroColorGeneratorParameters MetroColorParameters { get; set; }
-        public static eStyle Style { get; set; }
     }
 
 }
@@ -72,9 +60,7 @@ namespace DevComponents.DotNetBar.Metro.ColorTables
 {
     public struct MetroColorGeneratorParameters
     {
-        public MetroColorGeneratorParameters(Color canvasColor, Color baseColor) { CanvasColor = canvasColor; BaseColor = baseColor; }
-        public Color CanvasColor { get; }
-        public Color BaseColor { get; }
+        public MetroColorGeneratorParameters(Color canvasColor, Color baseColor) { }
     }
 }
 

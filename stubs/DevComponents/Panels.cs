@@ -10,14 +10,11 @@ namespace DevComponents.DotNetBar
         public PanelEx() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true); }
 
         public ItemStyle Style { get; } = new ItemStyle();
-        public ItemStyle StyleMouseDown { get; } = new ItemStyle();
-        public ItemStyle StyleMouseOver { get; } = new ItemStyle();
         public Color CanvasColor { get; set; }
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public Color DisabledBackColor { get; set; }
         public eCornerType CornerTypeBottomLeft { get; set; }
         public eCornerType CornerTypeBottomRight { get; set; }
-        public bool AntiAlias { get; set; }
 
         [System.ComponentModel.Browsable(true)]
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
@@ -48,7 +45,7 @@ namespace DevComponents.DotNetBar
             using (var b = new SolidBrush(fore))
             {
                 if (RightToLeft == RightToLeft.Yes) f.FormatFlags |= StringFormatFlags.DirectionRightToLeft;
-                e.Graphics.DrawString(Text, Style.Font ?? Font, b, ClientRectangle, f);
+                e.Graphics.DrawString(Text, Font, b, ClientRectangle, f);
             }
         }
     }
@@ -65,7 +62,6 @@ namespace DevComponents.DotNetBar
         public Color CanvasColor { get; set; }
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public Color DisabledBackColor { get; set; }
-        public bool AntiAlias { get; set; }
 
         [System.ComponentModel.Browsable(true)]
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
@@ -84,7 +80,6 @@ namespace DevComponents.DotNetBar.Controls
     public class GroupPanel : PanelControl
     {
         const int TitleHeight = 20;
-        public ElementStyle TitleStyle { get; } = new ElementStyle();
 
         public override Rectangle DisplayRectangle
         {

@@ -26,8 +26,6 @@ namespace DevComponents.DotNetBar
         protected override void OnClick() { Select(); base.OnClick(); }
     }
 
-    public enum eRibbonTabColor { Default, Blue, Orange, Green, Magenta }
-
     public class QatCustomizeItem : ButtonItem { }
 
     public class RibbonLocalization
@@ -89,12 +87,6 @@ namespace DevComponents.DotNetBar
             PerformLayout();
         }
 
-        public RibbonTabItem SelectedRibbonTabItem
-        {
-            get { return Selected as RibbonTabItem; }
-            set { if (value != null) SelectEntry(value, false); }
-        }
-
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Font CaptionFont { get; set; }
         public bool CaptionVisible { get; set; }
@@ -102,7 +94,6 @@ namespace DevComponents.DotNetBar
         public RibbonLocalization SystemText { get; } = new RibbonLocalization();
         public int TabGroupHeight { get; set; }
         public eDotNetBarStyle Style { get; set; }
-        public bool Expanded { get; set; } = true;
         public bool TabGroupsVisible { get; set; }
 
         // The title shows in the caption of the form holding the ribbon.
@@ -126,11 +117,9 @@ namespace DevComponents.DotNetBar
             quickStrip.Show(QuickToolbarItems, this);
         }
 
-        public event EventHandler SelectedRibbonTabChanged;
         internal override void OnSelected(ITabEntry oldTab, ITabEntry newTab, bool byUser)
         {
             if (byUser) (newTab as BaseItem)?.RaiseClick();
-            SelectedRibbonTabChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }
@@ -164,11 +153,6 @@ namespace DevComponents.DotNetBar.Controls
         {
             foreach (BaseItem i in Items) if (i is SideNavItem s) s.Owner = this;
             RefreshTabs();
-        }
-        public SideNavItem SelectedItem
-        {
-            get { return Selected as SideNavItem; }
-            set { if (value != null) SelectEntry(value, false); }
         }
     }
 }

@@ -21,7 +21,6 @@ namespace DevComponents.DotNetBar
         public ColorEx ForeColor { get; } = new ColorEx();
         public eBorderType Border { get; set; }
         public eBorderSide BorderSide { get; set; }
-        public int BorderWidth { get; set; } = 1;
         public int GradientAngle { get; set; }
         public int BackColorGradientAngle { get { return GradientAngle; } set { GradientAngle = value; } }
         public eColorSchemePart BackColor2SchemePart { get { return BackColor2.ColorSchemePart; } set { BackColor2.ColorSchemePart = value; } }
@@ -33,8 +32,6 @@ namespace DevComponents.DotNetBar
         public StringAlignment TextLineAlignment { get { return LineAlignment; } set { LineAlignment = value; } }
         public int CornerDiameter { get; set; }
         public eCornerType CornerType { get; set; }
-        public Font Font { get; set; }
-        public bool WordWrap { get; set; }
         public Image BackgroundImage { get; set; }
         public eBackgroundImagePosition BackgroundImagePosition { get; set; }
     }
@@ -49,12 +46,10 @@ namespace DevComponents.DotNetBar
         public int BackColorGradientAngle { get; set; }
         public eColorSchemePart BackColorSchemePart { get; set; }
         public eColorSchemePart BackColor2SchemePart { get; set; }
-        public eStyleBorderType Border { get; set; }
         public eStyleBorderType BorderBottom { get; set; }
         public eStyleBorderType BorderLeft { get; set; }
         public eStyleBorderType BorderRight { get; set; }
         public eStyleBorderType BorderTop { get; set; }
-        public int BorderWidth { get; set; }
         public int BorderBottomWidth { get; set; }
         public int BorderLeftWidth { get; set; }
         public int BorderRightWidth { get; set; }
@@ -63,8 +58,6 @@ namespace DevComponents.DotNetBar
         public eColorSchemePart BorderColorSchemePart { get; set; }
         public int CornerDiameter { get; set; }
         public eCornerType CornerType { get; set; }
-        public eCornerType CornerTypeBottomLeft { get; set; }
-        public eCornerType CornerTypeBottomRight { get; set; }
         public eStyleTextAlignment TextAlignment { get; set; }
         public eStyleTextAlignment TextLineAlignment { get; set; }
         public eStyleTextTrimming TextTrimming { get; set; }

@@ -9,15 +9,11 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public enum eEventSource { Code, Mouse, Keyboard }
-
     public class TabStripTabChangedEventArgs : EventArgs
     {
-        public TabStripTabChangedEventArgs(TabItem oldTab, TabItem newTab, eEventSource source)
-        { OldTab = oldTab; NewTab = newTab; EventSource = source; }
+        public TabStripTabChangedEventArgs(TabItem oldTab, TabItem newTab) { OldTab = oldTab; NewTab = newTab; }
         public TabItem OldTab { get; }
         public TabItem NewTab { get; }
-        public eEventSource EventSource { get; }
     }
 
     public delegate void TabStripTabChangedEventHandler(object sender, TabStripTabChangedEventArgs e);
@@ -29,7 +25,6 @@ namespace DevComponents.DotNetBar
         Control attached;
         internal TabControl Owner;
 
-        public TabItem() { }
         public TabItem(IContainer container) { container?.Add(this); }
 
         public string Name { get; set; } = "";
@@ -42,19 +37,10 @@ namespace DevComponents.DotNetBar
         }
         Control ITabEntry.AttachedPanel { get { return attached; } }
         bool ITabEntry.Enabled { get { return true; } }
-        public object Tag { get; set; }
         public Image Image { get; set; }
-        public Icon Icon { get; set; }
-        public string Tooltip { get; set; } = "";
-        public eTabItemColor PredefinedColor { get; set; }
-        public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
         public Color TextColor { get; set; }
         public Color LightBorderColor { get; set; }
-        public Color DarkBorderColor { get; set; }
-        public Color BorderColor { get; set; }
         public bool IsSelected { get { return Owner != null && Owner.SelectedTab == this; } }
-        public TabControl Parent { get { return Owner; } }
         public event EventHandler Click;
         internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
         public override string ToString() { return text; }
@@ -65,10 +51,7 @@ namespace DevComponents.DotNetBar
         readonly TabControl owner;
         internal TabsCollection(TabControl owner) { this.owner = owner; }
         public TabItem this[int index] { get { return (TabItem)List[index]; } }
-        public TabItem this[string name] { get { foreach (TabItem t in List) if (t.Name == name) return t; return null; } }
         public int Add(TabItem tab) { return List.Add(tab); }
-        public void Insert(int index, TabItem tab) { List.Insert(index, tab); }
-        public void Remove(TabItem tab) { List.Remove(tab); }
         public bool Contains(TabItem tab) { return List.Contains(tab); }
         public int IndexOf(TabItem tab) { return List.IndexOf(tab); }
         protected override void OnInsertComplete(int index, object value) { ((TabItem)value).Owner = owner; owner.RefreshTabs(); }
@@ -104,14 +87,13 @@ namespace DevComponents.DotNetBar
         public Font SelectedTabFont { get; set; }
         public eTabStripStyle Style { get; set; }
         public eTabLayoutType TabLayoutType { get; set; }
-        public ImageList ImageList { get; set; }
 
         public event TabStripTabChangedEventHandler SelectedTabChanged;
 
         internal override void OnSelected(ITabEntry oldTab, ITabEntry newTab, bool byUser)
         {
             if (byUser) (newTab as TabItem)?.RaiseClick();
-            SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(oldTab as TabItem, newTab as TabItem, byUser ? eEventSource.Mouse : eEventSource.Code));
+            SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(oldTab as TabItem, newTab as TabItem));
         }
 
     }
@@ -137,10 +119,6 @@ namespace DevComponents.DotNetBar
         }
         Control ITabEntry.AttachedPanel { get { return attached; } }
         internal override void UpdateView() { base.UpdateView(); Owner?.UpdateEntry(this); }
-        public Image Image { get; set; }
-        public bool IsSelected { get { return Owner != null && Owner.SelectedTab == this; } }
-        public eTabItemColor PredefinedColor { get; set; }
-        public Color TextColor { get; set; }
     }
 
     public class SuperTabControlPanel : PanelEx
@@ -182,13 +160,10 @@ namespace DevComponents.DotNetBar
                 else PendingIndex = value;
             }
         }
-        public Font SelectedTabFont { get; set; }
-        public ElementStyle ControlBox { get; } = new ElementStyle();
 
         internal override void OnSelected(ITabEntry oldTab, ITabEntry newTab, bool byUser)
         {
             if (byUser) (newTab as BaseItem)?.RaiseClick();
         }
-
     }
 }
