@@ -86,8 +86,11 @@ namespace DevComponents.Editors
         {
             base.OnTextChanged(e);
             if (setting) return;
-            if (int.TryParse(Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out int v)
-                || int.TryParse(Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out v))
+            // Persian and Arabic-Indic digits typed on a Persian keyboard count as digits.
+            var digits = new System.Text.StringBuilder(Text.Length);
+            foreach (char c in Text)
+                digits.Append(c >= '\u06F0' && c <= '\u06F9' ? (char)('0' + c - '\u06F0') : c >= '\u0660' && c <= '\u0669' ? (char)('0' + c - '\u0660') : c);
+            if (int.TryParse(digits.ToString(), NumberStyles.Integer, CultureInfo.InvariantCulture, out int v))
                 SetValue(v);
             else if (Text.Trim().Length == 0) SetValue(0);
         }
