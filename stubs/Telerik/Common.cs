@@ -4,11 +4,8 @@ using System.Windows.Forms;
 namespace Telerik.WinControls
 {
     /// <summary>An item of a Telerik menu; here a Windows Forms menu item, so menus hold RadItems directly.</summary>
-    public class RadItem : ToolStripMenuItem
-    {
-        public RadItem() { }
-        public RadItem(string text) : base(text) { }
-    }
+    public class RadItem : ToolStripMenuItem { }
+
 
     public enum GradientStyles { Solid, Linear, Radial, Glass, OfficeGlass, OfficeGlassRect, Gel, Vista }
 }

@@ -14,17 +14,12 @@ namespace Telerik.WinControls.UI
 {
     public class RadListDataItem
     {
-        public RadListDataItem() { }
-        public RadListDataItem(string text) { Text = text; }
-        public RadListDataItem(string text, object value) { Text = text; Value = value; }
-
         internal Control Owner;
         public string Text { get; set; } = "";
         public object Value { get; set; }
         public object Tag { get; set; }
         public Font Font { get; set; }
         public int Height { get; set; }
-        public Image Image { get; set; }
         public Color ForeColor { get; set; }
         public override string ToString() => Text;
 
@@ -38,9 +33,6 @@ namespace Telerik.WinControls.UI
 
     public class RadCheckedListDataItem : RadListDataItem
     {
-        public RadCheckedListDataItem() { }
-        public RadCheckedListDataItem(string text) : base(text) { }
-        public RadCheckedListDataItem(string text, bool isChecked) : base(text) { Checked = isChecked; }
     }
 
     public class RadCheckedListDataItemEventArgs : EventArgs
@@ -59,17 +51,11 @@ namespace Telerik.WinControls.UI
         internal RadListDataItemCollection(Control owner, IList list) { this.owner = owner; this.list = list; }
 
         public int Count => list.Count;
-        public RadListDataItem this[int index] { get => (RadListDataItem)list[index]; set { value.Owner = owner; list[index] = value; } }
+        public RadListDataItem this[int index] => (RadListDataItem)list[index];
+
         public void Add(RadListDataItem item) { item.Owner = owner; list.Add(item); }
-        public RadListDataItem Add(string text) { var item = new RadListDataItem(text); Add(item); return item; }
         public void AddRange(params RadListDataItem[] items) { foreach (RadListDataItem item in items) Add(item); }
-        public void AddRange(IEnumerable<RadListDataItem> items) { foreach (RadListDataItem item in items) Add(item); }
-        public void Insert(int index, RadListDataItem item) { item.Owner = owner; list.Insert(index, item); }
-        public bool Remove(RadListDataItem item) { bool had = list.Contains(item); list.Remove(item); return had; }
-        public void RemoveAt(int index) => list.RemoveAt(index);
         public void Clear() => list.Clear();
-        public bool Contains(RadListDataItem item) => list.Contains(item);
-        public int IndexOf(RadListDataItem item) => list.IndexOf(item);
         public IEnumerator<RadListDataItem> GetEnumerator() { foreach (object o in list) yield return (RadListDataItem)o; }
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -87,8 +73,6 @@ namespace Telerik.WinControls.UI
         public new RadListDataItemCollection Items { get; }
         public bool AutoSizeItems { get; set; }
         public Size DropDownMinSize { get; set; }
-        public string ThemeName { get; set; }
-        public string NullText { get; set; }
         public Size DropDownMaxSize { get; set; }
         public SortStyle SortStyle { get => Sorted ? SortStyle.Ascending : SortStyle.None; set => Sorted = value != SortStyle.None; }
         public IList<RadListDataItem> SelectedItems => (SelectedItem == null ? new RadListDataItem[0] : new[] { SelectedItem }).ToList().AsReadOnly();
@@ -96,11 +80,6 @@ namespace Telerik.WinControls.UI
         public void EndInit() { }
 
         public new RadListDataItem SelectedItem { get => base.SelectedItem as RadListDataItem; set => base.SelectedItem = value; }
-        public new object SelectedValue
-        {
-            get => SelectedItem?.Value;
-            set => SelectedItem = Items.FirstOrDefault(i => Equals(i.Value, value));
-        }
 
         public new event PositionChangedEventHandler SelectedIndexChanged;
         public event PositionChangingEventHandler SelectedIndexChanging;
@@ -191,7 +170,6 @@ namespace Telerik.WinControls.UI
         public RadListControl() { Items = new RadListDataItemCollection(this, base.Items); }
         public new RadListDataItemCollection Items { get; }
         public bool AutoSizeItems { get; set; }
-        public new RadListDataItem SelectedItem { get => base.SelectedItem as RadListDataItem; set => base.SelectedItem = value; }
         public new event PositionChangedEventHandler SelectedIndexChanged;
         protected override void OnSelectedIndexChanged(EventArgs e)
         {

@@ -8,8 +8,6 @@ namespace Telerik.WinControls.UI
 {
     public class RadMenuItem : RadItem
     {
-        public RadMenuItem() { }
-        public RadMenuItem(string text) : base(text) { }
         public ToolStripItemCollection Items => DropDownItems;
         public new bool RightToLeft
         {
@@ -22,13 +20,11 @@ namespace Telerik.WinControls.UI
     {
         public void BeginInit() { }
         public void EndInit() { }
-        public string ThemeName { get; set; }
     }
 
     public class RadContextMenu : ContextMenuStrip
     {
         public RadContextMenu() { }
         public RadContextMenu(IContainer container) : base(container) { }
-        public string ThemeName { get; set; }
     }
 }

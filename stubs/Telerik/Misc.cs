@@ -12,14 +12,10 @@ namespace Telerik.WinControls.UI
     public class RadToggleSwitch : CheckBox
     {
         public RadToggleSwitch() { Appearance = Appearance.Button; TextAlign = ContentAlignment.MiddleCenter; UpdateText(); }
-        public string OnText { get => onText; set { onText = value; UpdateText(); } }
-        public string OffText { get => offText; set { offText = value; UpdateText(); } }
-        string onText = "ON", offText = "OFF";
         public bool Value { get => Checked; set => Checked = value; }
         public event EventHandler ValueChanged;
         protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); UpdateText(); ValueChanged?.Invoke(this, e); }
-        void UpdateText() => Text = Checked ? onText : offText;
-        public string ThemeName { get; set; }
+        void UpdateText() => Text = Checked ? "ON" : "OFF";
     }
 
     public class RadCalendarDay
@@ -67,10 +63,7 @@ namespace Telerik.WinControls.UI
     public class ListViewDataItem : IDisposable
     {
         public ListViewDataItem() { }
-        public ListViewDataItem(string text) { Text = text; }
         public string Text { get; set; } = "";
-        public object Value { get; set; }
-        public object Tag { get; set; }
         public Image Image { get; set; }
         public ContentAlignment ImageAlignment { get; set; }
         public override string ToString() => Text;
@@ -84,9 +77,6 @@ namespace Telerik.WinControls.UI
         public int Count => list.Count;
         public ListViewDataItem this[int index] => (ListViewDataItem)list[index];
         public void Add(ListViewDataItem item) => list.Add(item);
-        public ListViewDataItem Add(string text) { var item = new ListViewDataItem(text); list.Add(item); return item; }
-        public void Remove(ListViewDataItem item) => list.Remove(item);
-        public void RemoveAt(int index) => list.RemoveAt(index);
         public void Clear() => list.Clear();
         public IEnumerator<ListViewDataItem> GetEnumerator() { foreach (object o in list) yield return (ListViewDataItem)o; }
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -101,10 +91,8 @@ namespace Telerik.WinControls.UI
         }
 
         public new ListViewDataItemCollection Items { get; }
-        public new ListViewDataItem SelectedItem { get => base.SelectedItem as ListViewDataItem; set => base.SelectedItem = value; }
         public Size ItemSize { get => new Size(ClientSize.Width, ItemHeight); set => ItemHeight = Math.Min(255, value.Height); }
         public event EventHandler SelectedItemChanged;
-        public string ThemeName { get; set; }
 
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); SelectedItemChanged?.Invoke(this, e); }
 

@@ -75,7 +75,7 @@ namespace Telerik.WinControls.UI
     }
 
     /// <summary>The children of a node or of the tree, in order, hidden ones included.</summary>
-    public class RadTreeNodeCollection : IList<RadTreeNode>
+    public class RadTreeNodeCollection : IEnumerable<RadTreeNode>
     {
         readonly List<RadTreeNode> nodes = new List<RadTreeNode>();
         internal readonly RadTreeNode OwnerNode;
@@ -102,12 +102,9 @@ namespace Telerik.WinControls.UI
         }
 
         public int Count => nodes.Count;
-        public bool IsReadOnly => false;
-        public RadTreeNode this[int index] { get => nodes[index]; set { RemoveAt(index); Insert(index, value); } }
-        public RadTreeNode this[string name] => nodes.Find(n => n.Name == name);
+        public RadTreeNode this[int index] => nodes[index];
 
         public void Add(RadTreeNode node) => Insert(nodes.Count, node);
-        public RadTreeNode Add(string text) { var node = new RadTreeNode(text); Add(node); return node; }
         public void AddRange(params RadTreeNode[] items) { foreach (RadTreeNode n in items) Add(n); }
         public void AddRange(IEnumerable<RadTreeNode> items) { foreach (RadTreeNode n in items) Add(n); }
 
@@ -138,7 +135,6 @@ namespace Telerik.WinControls.UI
 
         public bool Contains(RadTreeNode node) => nodes.Contains(node);
         public int IndexOf(RadTreeNode node) => nodes.IndexOf(node);
-        public void CopyTo(RadTreeNode[] array, int index) => nodes.CopyTo(array, index);
         public IEnumerator<RadTreeNode> GetEnumerator() => new List<RadTreeNode>(nodes).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -169,10 +165,8 @@ namespace Telerik.WinControls.UI
         public void BeginInit() { }
         public void EndInit() { }
         public bool KeyboardSearchEnabled { get; set; }
-        public string ThemeName { get; set; }
 
         public new RadTreeNode GetNodeAt(Point pt) => base.GetNodeAt(pt) as RadTreeNode;
-        public new RadTreeNode GetNodeAt(int x, int y) => base.GetNodeAt(x, y) as RadTreeNode;
 
         public event RadTreeViewEventHandler SelectedNodeChanged;
         public event TreeNodeCheckedEventHandler NodeCheckedChanged;
