@@ -6,8 +6,7 @@ using System.ComponentModel;
 
 namespace Telerik.WinControls.Data
 {
-    /// <summary>A sort the designer sets on a grid. The stand-in grid keeps its rows in the order of their
-    /// data, as Telerik's grid keeps its Rows (the code reads rows by that index), so it does not sort them.</summary>
+    /// <summary>A sort the designer sets on a grid; the stand-in grid keeps its rows in data order (see RadGridView).</summary>
     public class SortDescriptor
     {
         public string PropertyName { get; set; }
