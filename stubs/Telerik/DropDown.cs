@@ -135,7 +135,10 @@ namespace Telerik.WinControls.UI
         protected override void OnSelectionChangeCommitted(EventArgs e)
         {
             base.OnSelectionChangeCommitted(e);
-            if (SelectedItem is RadListDataItem item) item.Checked = !item.Checked;
+            if (!(SelectedItem is RadListDataItem item)) return;
+            item.Checked = !item.Checked;
+            // Picking the same item again must turn it back, so the pick does not stay selected.
+            if (IsHandleCreated) BeginInvoke((MethodInvoker)(() => base.SelectedIndex = -1));
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
