@@ -59,7 +59,7 @@ namespace Telerik.WinControls.UI
             {
                 Name = Name, Tag = Tag, ImageIndex = ImageIndex, SelectedImageIndex = SelectedImageIndex, NodeFont = NodeFont,
                 ForeColor = ForeColor, BackColor = BackColor, Checked = Checked, CheckType = CheckType, TextAlignment = TextAlignment,
-                GradientStyle = GradientStyle, GradientPercentage = GradientPercentage, BackColor2 = BackColor2, GradientPercentage2 = GradientPercentage2, ContextMenuStrip = ContextMenuStrip, Value = Value, visible = visible, ToolTipText = ToolTipText,
+                GradientStyle = GradientStyle, GradientPercentage = GradientPercentage, BackColor2 = BackColor2, GradientPercentage2 = GradientPercentage2, ContextMenuStrip = ContextMenuStrip, Value = Value, visible = visible, indeterminate = indeterminate, ToolTipText = ToolTipText,
             };
             foreach (RadTreeNode child in Nodes) copy.Nodes.Add((RadTreeNode)child.Clone());
             if (IsExpanded) copy.Expand();
@@ -106,9 +106,8 @@ namespace Telerik.WinControls.UI
 
         public void Add(RadTreeNode node) => Insert(nodes.Count, node);
         public void AddRange(params RadTreeNode[] items) { foreach (RadTreeNode n in items) Add(n); }
-        public void AddRange(IEnumerable<RadTreeNode> items) { foreach (RadTreeNode n in items) Add(n); }
 
-        public void Insert(int index, RadTreeNode node)
+        void Insert(int index, RadTreeNode node)
         {
             node.OwnerCollection?.Remove(node);
             nodes.Insert(index, node);
@@ -124,8 +123,6 @@ namespace Telerik.WinControls.UI
             return true;
         }
 
-        public void RemoveAt(int index) => Remove(nodes[index]);
-
         public void Clear()
         {
             foreach (RadTreeNode n in nodes) n.OwnerCollection = null;
@@ -133,8 +130,6 @@ namespace Telerik.WinControls.UI
             Shown.Clear();
         }
 
-        public bool Contains(RadTreeNode node) => nodes.Contains(node);
-        public int IndexOf(RadTreeNode node) => nodes.IndexOf(node);
         public IEnumerator<RadTreeNode> GetEnumerator() => new List<RadTreeNode>(nodes).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
