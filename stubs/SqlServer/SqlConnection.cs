@@ -79,6 +79,8 @@ namespace System.Data.SqlClient
         /// </summary>
         public override void Open()
         {
+            if (connectionString.Trim() == "")
+                throw new InvalidOperationException("The ConnectionString property has not been initialized.");
             Inner.Open();
             using (var cmd = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')", Inner))
                 cmd.ExecuteNonQuery();
