@@ -15,15 +15,10 @@ using System.Linq;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using System.Net.Http;
-using PosInterface;
-using AsterNET;
-using PosProDriver.Main_bank;
-using PosInterface.FanapForm;
 using System.Text.Json.Serialization.Metadata;
 using Stimulsoft.Report.Painters;
 using Stimulsoft.Report.Export;
 using System.Net.Http.Headers;
-using DBManagement = Public.DBManagement;
 using PublicVars = Public.PublicVars;
 
 namespace CyleNia
