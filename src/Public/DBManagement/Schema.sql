@@ -6,8 +6,8 @@
 CREATE TABLE [AccessBankUsers] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [fpCode] bigint NULL DEFAULT 0,
-    [bankPK] bigint NULL DEFAULT 0,
-    [userPK] bigint NULL DEFAULT 0
+    [userPK] bigint NULL DEFAULT 0,
+    [bankPK] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [AccessCustomers] (
@@ -29,21 +29,21 @@ CREATE TABLE [accessdepoUsers] (
 CREATE TABLE [AccessForms] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [groupPK] bigint NULL DEFAULT 0,
-    [form] nvarchar(max) NULL,
-    [fpCode] bigint NULL DEFAULT 0
+    [fpCode] bigint NULL DEFAULT 0,
+    [form] nvarchar(max) NULL
 );
 
 CREATE TABLE [AccessIUD] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [groupPK] bigint NULL DEFAULT 0,
-    [name] nvarchar(max) NULL,
-    [fpCode] bigint NULL DEFAULT 0
+    [fpCode] bigint NULL DEFAULT 0,
+    [name] nvarchar(max) NULL
 );
 
 CREATE TABLE [AccessSHLevel] (
     [pk] bigint NOT NULL IDENTITY(1,1),
-    [groupPK] bigint NULL DEFAULT 0,
     [level] bigint NULL DEFAULT 0,
+    [groupPK] bigint NULL DEFAULT 0,
     [fpCode] bigint NULL DEFAULT 0
 );
 
@@ -2112,8 +2112,8 @@ CREATE TABLE [DarkhastKharidCols] (
 
 CREATE TABLE [DarkhastKharidManager] (
     [pk] bigint NOT NULL IDENTITY(1,1),
-    [fpCode] bigint NULL DEFAULT 0,
-    [userPK] bigint NULL DEFAULT 0
+    [userPK] bigint NULL DEFAULT 0,
+    [fpCode] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [daryaft] (
@@ -2198,12 +2198,18 @@ CREATE TABLE [depo] (
     [fpCode] bigint NULL DEFAULT 0,
     [code] bigint NULL DEFAULT 0,
     [name] nvarchar(max) NULL,
-    [store] bigint NULL DEFAULT 0,
     [address] nvarchar(max) NULL,
+    [tel] nvarchar(max) NULL,
+    [fax] nvarchar(max) NULL,
+    [store] bigint NULL DEFAULT 0,
     [priority] bigint NULL DEFAULT 0,
     [zayeat] bigint NULL DEFAULT 0,
-    [fax] nvarchar(max) NULL,
-    [tel] nvarchar(max) NULL
+    [family] nvarchar(max) NULL,
+    [HAName] nvarchar(max) NULL,
+    [HAFamily] nvarchar(max) NULL,
+    [HOName] nvarchar(max) NULL,
+    [HAHomeTel] nvarchar(max) NULL,
+    [HAWorkTel] nvarchar(max) NULL
 );
 
 CREATE TABLE [DepoPrinters] (
@@ -2709,7 +2715,9 @@ CREATE TABLE [factorRH] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [rhPK] bigint NULL DEFAULT 0,
     [factorPK] bigint NULL DEFAULT 0,
-    [fpCode] bigint NULL DEFAULT 0
+    [fpCode] bigint NULL DEFAULT 0,
+    [code] bigint NULL DEFAULT 0,
+    [factorType] nvarchar(max) NULL
 );
 
 CREATE TABLE [FactorTaxHistory] (
@@ -3536,8 +3544,8 @@ CREATE TABLE [Ostan] (
 
 CREATE TABLE [OtherAccesses] (
     [pk] bigint NOT NULL IDENTITY(1,1),
-    [fpCode] bigint NULL DEFAULT 0,
     [groupPK] bigint NULL DEFAULT 0,
+    [fpCode] bigint NULL DEFAULT 0,
     [kharidPrice] bigint NULL DEFAULT 0,
     [usersCanSubmitFactorKharid] bigint NULL DEFAULT 0,
     [setTakhfif] bigint NULL DEFAULT 0,
@@ -3985,8 +3993,8 @@ CREATE TABLE [ReportsDescription] (
 
 CREATE TABLE [RHUsers] (
     [pk] bigint NOT NULL IDENTITY(1,1),
-    [fpCode] bigint NULL DEFAULT 0,
-    [userPK] bigint NULL DEFAULT 0
+    [userPK] bigint NULL DEFAULT 0,
+    [fpCode] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [SaleMBBackFactor] (
@@ -4117,9 +4125,9 @@ CREATE TABLE [SettingCallerID] (
 CREATE TABLE [SettingCRM] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [fpCode] bigint NULL DEFAULT 0,
-    [sarparastPK] bigint NULL DEFAULT 0,
     [foriTime] bigint NULL DEFAULT 0,
     [foriType] nvarchar(max) NULL,
+    [sarparastPK] bigint NULL DEFAULT 0,
     [type] bigint NULL DEFAULT 0,
     [hamobile] nvarchar(max) NULL,
     [code] bigint NULL DEFAULT 0,
@@ -4312,6 +4320,7 @@ CREATE TABLE [SettingPrintWaterMark] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [source] nvarchar(max) NULL,
     [printCode] nvarchar(max) NULL,
+    [fpCode] bigint NULL DEFAULT 0,
     [text] nvarchar(max) NULL,
     [angle] nvarchar(max) NULL,
     [fontName] nvarchar(max) NULL,
@@ -4325,7 +4334,6 @@ CREATE TABLE [SettingPrintWaterMark] (
     [colorB] bigint NULL DEFAULT 0,
     [blend] bigint NULL DEFAULT 0,
     [rightToLeft] bigint NULL DEFAULT 0,
-    [fpCode] bigint NULL DEFAULT 0,
     [active] bigint NULL DEFAULT 0
 );
 
@@ -4597,6 +4605,7 @@ CREATE TABLE [shbody] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [tafsili4] bigint NULL DEFAULT 0,
     [fpCode] bigint NULL DEFAULT 0,
+    [tafsili3] bigint NULL DEFAULT 0,
     [bedehkar] float NULL DEFAULT 0,
     [headerPK] bigint NULL DEFAULT 0,
     [type] bigint NULL DEFAULT 0,
@@ -4610,7 +4619,6 @@ CREATE TABLE [shbody] (
     [bedBes] bigint NULL DEFAULT 0,
     [tafsili1] bigint NULL DEFAULT 0,
     [tafsili2] bigint NULL DEFAULT 0,
-    [tafsili3] bigint NULL DEFAULT 0,
     [description] nvarchar(max) NULL,
     [bestankar] float NULL DEFAULT 0,
     [sourcepk] bigint NULL DEFAULT 0,
@@ -5342,13 +5350,13 @@ CREATE TABLE [users] (
     [family] nvarchar(max) NULL,
     [fpCode] bigint NULL DEFAULT 0,
     [active] bigint NULL DEFAULT 0,
-    [customerPK] bigint NULL DEFAULT 0,
     [admin] bigint NULL DEFAULT 0,
-    [UserName] nvarchar(max) NULL,
     [password] nvarchar(max) NULL,
-    [gender] bigint NULL DEFAULT 0,
-    [code] bigint NULL DEFAULT 0,
+    [customerPK] bigint NULL DEFAULT 0,
     [mobile] nvarchar(max) NULL,
+    [code] bigint NULL DEFAULT 0,
+    [UserName] nvarchar(max) NULL,
+    [gender] bigint NULL DEFAULT 0,
     [passwordText] nvarchar(max) NULL,
     [userImage] nvarchar(max) NULL,
     [publicCode] bigint NULL DEFAULT 0,
@@ -5371,21 +5379,30 @@ CREATE TABLE [UsersHistory] (
 
 CREATE TABLE [UsersMinForooshPrice] (
     [pk] bigint NOT NULL IDENTITY(1,1),
-    [fpCode] bigint NULL DEFAULT 0,
-    [userPK] bigint NULL DEFAULT 0
+    [userPK] bigint NULL DEFAULT 0,
+    [fpCode] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [usersToGroup] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [fpCode] bigint NULL DEFAULT 0,
-    [userPK] bigint NULL DEFAULT 0,
-    [groupPK] bigint NULL DEFAULT 0
+    [groupPK] bigint NULL DEFAULT 0,
+    [userPK] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [UsersToGroups] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [userPK] bigint NULL DEFAULT 0,
     [groupPK] bigint NULL DEFAULT 0,
+    [fpCode] bigint NULL DEFAULT 0
+);
+
+CREATE TABLE [UsersValidity] (
+    [pk] bigint NOT NULL IDENTITY(1,1),
+    [form] nvarchar(max) NULL,
+    [fieldName] nvarchar(max) NULL,
+    [required] nvarchar(max) NULL,
+    [lenght] bigint NULL DEFAULT 0,
     [fpCode] bigint NULL DEFAULT 0
 );
 
