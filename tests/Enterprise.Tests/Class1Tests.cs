@@ -26,7 +26,14 @@ namespace Enterprise.Tests
                 "insert into users (pk, name, family, admin, fpCode) values (1, N'مدیر', N'سیستم', 1, 1), (2, N'علی', N'رضایی', 0, 1), (3, N'مریم', N'احمدی', 0, 1)",
                 "insert into usersToGroup (userPK, groupPK, fpCode) values (2, 10, 1), (3, 11, 1)",
                 "insert into AccessForms (groupPK, form, fpCode) values (10, 'codingKolMoeen', 1), (11, 'Groups', 1)",
-                "insert into AccessIUD (groupPK, name, fpCode) values (10, 'hazinehnew', 1)");
+                "insert into AccessIUD (groupPK, name, fpCode) values (10, 'hazinehnew', 1)",
+                "create table contacts (pk bigint primary key, fpCode bigint, kol bigint, moeen bigint, tafsili1 bigint, tafsili2 bigint, tafsili3 bigint, tafsili4 bigint)",
+                "create table shHeader (pk bigint primary key, date nvarchar(20), fpCode bigint)",
+                "create table shBody (pk bigint identity(1,1) primary key, headerPK bigint, kol bigint, moeen bigint, tafsili1 bigint, tafsili2 bigint, tafsili3 bigint, tafsili4 bigint, bedehkar float, bestankar float, fpCode bigint)",
+                "insert into contacts values (5, 1, 1, 2, 7, 0, 0, 0), (6, 1, 1, 2, 8, 0, 0, 0)",
+                "insert into shHeader values (100, '1403/01/05', 1), (101, '1403/02/10', 1)",
+                "insert into shBody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, bedehkar, bestankar, fpCode) values" +
+                " (100, 1, 2, 7, 0, 0, 0, 500000, 0, 1), (101, 1, 2, 7, 0, 0, 0, 0, 200000, 1), (100, 1, 2, 8, 0, 0, 0, 0, 90000, 1), (100, 4, 1, 0, 0, 0, 0, 0, 500000, 1)");
             PublicVars.fpCode = 1;
         }
 
@@ -65,6 +72,26 @@ namespace Enterprise.Tests
             PublicVars.userPK = "99";
             Assert.False(Class1.ISAdmin());
             Assert.False(Class1.HasAccess("Groups"));
+        }
+    }
+
+    public class Class1BalanceTests
+    {
+        static Class1BalanceTests()
+        {
+            new Class1AccessTests();
+        }
+
+        [Fact]
+        public void A_contact_balance_reads_its_own_account_lines_up_to_the_date()
+        {
+            Assert.Equal(-300000, Class1.BedBesStatus("5", "1300/01/01", "1450/01/01", 1));
+            Assert.Equal(-500000, Class1.BedBesStatus("5", "1300/01/01", "1403/01/31", 1));
+            Assert.Equal(90000, Class1.BedBesStatus("6", "1300/01/01", "1450/01/01", 1));
+
+            var balances = new Class1().BedBesQuickFromRoot(0, 1, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 23:59:59");
+            Assert.Equal(300000.0, System.Convert.ToDouble(balances[5L]));
+            Assert.Equal(-90000.0, System.Convert.ToDouble(balances[6L]));
         }
     }
 

@@ -1,0 +1,179 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Public
+{
+    /// <summary>
+    /// Balances of accounts and contacts, and the prices of products in past invoices. Balances
+    /// read the voucher lines (shBody) of the account path, dated by their voucher (shHeader);
+    /// prices read invoice lines (factorBody) of their invoice (factorHeader) by type.
+    /// </summary>
+    public partial class Class1
+    {
+        #region Balances
+
+        private const string contactLines = " from contacts inner join shBody on shBody.kol = contacts.kol and shBody.moeen = contacts.moeen" +
+            " and shBody.tafsili1 = contacts.tafsili1 and shBody.tafsili2 = contacts.tafsili2 and shBody.tafsili3 = contacts.tafsili3 and shBody.tafsili4 = contacts.tafsili4" +
+            " and shBody.fpCode = contacts.fpCode inner join shHeader on shHeader.pk = shBody.headerPK";
+
+        /// <summary>
+        /// A contact's balance between two Shamsi dates: credit less debit, so a debtor's balance
+        /// is below 0.
+        /// </summary>
+        public static double BedBesStatus(string contactPK, string date1, string date2, long fpCode)
+        {
+            object balance = Scalar("select sum(shBody.bestankar) - sum(shBody.bedehkar)" + contactLines +
+                " where contacts.pk = @p0 and contacts.fpCode = @p1 and shHeader.date >= @p2 and shHeader.date <= @p3",
+                Convert.ToInt64(contactPK), fpCode, date1, date2);
+            return balance == null ? 0 : Convert.ToDouble(balance);
+        }
+
+        /// <summary>
+        /// The balance of every contact (or of one, when contactPK is not 0) between two dates,
+        /// by contact key: debit less credit, so a debtor's balance is above 0. A contact with no
+        /// line is missing from the table.
+        /// </summary>
+        public Hashtable BedBesQuickFromRoot(long contactPK, long fpCode, string conString, string date1, string date2)
+        {
+            Hashtable balances = new Hashtable();
+            DataTable dt = new DataTable();
+            using (SqlConnection cnn = new SqlConnection(conString))
+            using (SqlCommand cmd = new SqlCommand("select contacts.pk as pk, sum(shBody.bedehkar) - sum(shBody.bestankar) as mandeh" + contactLines +
+                " where contacts.fpCode = @p0 and shHeader.date >= @p1 and shHeader.date <= @p2" + (contactPK != 0 ? " and contacts.pk = @p3" : "") + " group by contacts.pk", cnn))
+            {
+                cmd.Parameters.AddWithValue("@p0", fpCode);
+                cmd.Parameters.AddWithValue("@p1", date1);
+                cmd.Parameters.AddWithValue("@p2", date2);
+                if (contactPK != 0)
+                    cmd.Parameters.AddWithValue("@p3", contactPK);
+                cnn.Open();
+                using (SqlDataReader reader = cmd.ExecuteReader())
+                    dt.Load(reader);
+            }
+            foreach (DataRow row in dt.Rows)
+                balances[Convert.ToInt64(row["pk"])] = row["mandeh"] == DBNull.Value ? 0.0 : Convert.ToDouble(row["mandeh"]);
+            return balances;
+        }
+
+        /// <summary>
+        /// The balance of one account path (debit less credit) in the current fiscal period.
+        /// </summary>
+        public static double BedBesStatusWithCodes(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4)
+        {
+            object balance = Scalar("select sum(bedehkar) - sum(bestankar) from shBody where kol = @p0 and moeen = @p1 and tafsili1 = @p2 and tafsili2 = @p3 and tafsili3 = @p4 and tafsili4 = @p5 and fpCode = @p6",
+                kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, PublicVars.fpCode);
+            return balance == null ? 0 : Convert.ToDouble(balance);
+        }
+
+        #endregion Balances
+
+        #region Invoice prices
+
+        /// <summary>
+        /// The invoice total: the sum of its lines' final prices.
+        /// </summary>
+        public static double GetFactorPrice(long factorPK)
+        {
+            object total = Scalar("select sum(totalPrice3) from factorBody where headerCode = @p0", factorPK);
+            return total == null ? 0 : Convert.ToDouble(total);
+        }
+
+        /// <summary>
+        /// The unit price and date of the product's last line in an invoice of the type, dated
+        /// up to the date given: { price, date }, or { "0", "" } when it has none.
+        /// </summary>
+        private static string[] LastPrice(string factorType, long productPK, string date, long fpCode)
+        {
+            DataTable dt = Select("select factorBody.uniqPrice, factorHeader.date from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode" +
+                " where factorHeader.factorType = @p0 and factorBody.productPK = @p1 and factorHeader.date <= @p2" + (fpCode != 0 ? " and factorHeader.fpCode = @p3" : "") +
+                " order by factorHeader.date desc, factorHeader.time desc, factorBody.pk desc", factorType, productPK, date, fpCode);
+            if (dt.Rows.Count == 0)
+                return new[] { "0", "" };
+            return new[] { dt.Rows[0]["uniqPrice"].ToString(), dt.Rows[0]["date"].ToString() };
+        }
+
+        /// <summary>
+        /// The product's last purchase price up to the date: { price, date }.
+        /// </summary>
+        public static string[] GetPriceLastKharid(long productPK, string date)
+        {
+            return LastPrice("kharid", productPK, date.Length == 10 ? date + " 23:59:59" : date, 0);
+        }
+
+        /// <summary>
+        /// The product's last sale price in the fiscal period: { price, date }.
+        /// </summary>
+        public static string[] GetPriceLastForoosh(long productPK, long fpCode)
+        {
+            return LastPrice("foroosh", productPK, "1450/01/01", fpCode);
+        }
+
+        public static double GetPriceLastForooshUntilDate(long productPK, long fpCode, string date)
+        {
+            return Convert.ToDouble(LastPrice("foroosh", productPK, date.Length == 10 ? date + " 23:59:59" : date, fpCode)[0]);
+        }
+
+        /// <summary>
+        /// The product's last purchase price in a currency, up to the date: { price in the
+        /// currency, currency key, date }. A currency of 0 takes the last purchase in any currency;
+        /// with none, the currency key is null.
+        /// </summary>
+        public static string[] GetPriceLastKharidArzi(long productPK, string date, long arzPK)
+        {
+            DataTable dt = Select("select factorBody.uniqPriceArzi, factorBody.arzPK, factorHeader.date from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode" +
+                " where factorHeader.factorType = 'kharid' and factorBody.productPK = @p0 and factorHeader.date <= @p1 and factorBody.arzPK <> 0" + (arzPK != 0 ? " and factorBody.arzPK = @p2" : "") +
+                " order by factorHeader.date desc, factorHeader.time desc, factorBody.pk desc", productPK, date.Length == 10 ? date + " 23:59:59" : date, arzPK);
+            if (dt.Rows.Count == 0)
+                return new string[] { "0", null, "" };
+            return new[] { dt.Rows[0]["uniqPriceArzi"].ToString(), dt.Rows[0]["arzPK"].ToString(), dt.Rows[0]["date"].ToString() };
+        }
+
+        /// <summary>
+        /// The name of the supplier of the product's last purchase up to the date.
+        /// </summary>
+        public static string GetLastKharidCustomer(long productPK, string date)
+        {
+            object contactPK = Scalar("select factorHeader.customerPK from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode" +
+                " where factorHeader.factorType = 'kharid' and factorBody.productPK = @p0 and factorHeader.date <= @p1 order by factorHeader.date desc, factorHeader.time desc",
+                productPK, date.Length == 10 ? date + " 23:59:59" : date);
+            return contactPK == null ? "" : new Class1().GetCustomerName(Convert.ToInt64(contactPK), PublicVars.publicConString);
+        }
+
+        /// <summary>
+        /// The days since the product's last sale in the fiscal period, up to the date given;
+        /// -1 when it was never sold.
+        /// </summary>
+        public static long GetLastForooshTime(long productPK, string date, long fpCode)
+        {
+            string last = LastPrice("foroosh", productPK, date.Length == 10 ? date + " 23:59:59" : date, fpCode)[1];
+            if (last == "")
+                return -1;
+            return (long)(ShamsiToDateTime(date) - ShamsiToDateTime(last)).TotalDays;
+        }
+
+        /// <summary>
+        /// The product's average purchase price between two dates: total paid over quantity
+        /// bought, net of purchase returns when withReturns is set; depoPK 0 takes every depo.
+        /// </summary>
+        public static double GetAveragePriceKharid(bool withReturns, long depoPK, long productPK, string date1, string date2, long fpCode)
+        {
+            string types = withReturns ? "'kharid','bkharid'" : "'kharid'";
+            DataTable dt = Select("select factorHeader.factorType, sum(factorBody.totalPrice1) as price, sum(factorBody.quantity) as quantity from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode" +
+                " where factorHeader.factorType in (" + types + ") and factorBody.productPK = @p0 and factorHeader.date >= @p1 and factorHeader.date <= @p2 and factorHeader.fpCode = @p3" +
+                (depoPK != 0 ? " and factorBody.depoPK = @p4" : "") + " group by factorHeader.factorType",
+                productPK, date1, date2.Length == 10 ? date2 + " 23:59:59" : date2, fpCode, depoPK);
+            double price = 0, quantity = 0;
+            foreach (DataRow row in dt.Rows)
+            {
+                double sign = row["factorType"].ToString() == "bkharid" ? -1 : 1;
+                price += sign * (row["price"] == DBNull.Value ? 0 : Convert.ToDouble(row["price"]));
+                quantity += sign * (row["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(row["quantity"]));
+            }
+            return quantity == 0 ? 0 : price / quantity;
+        }
+
+        #endregion Invoice prices
+    }
+}
