@@ -144,6 +144,30 @@ namespace Public
             return text.Trim();
         }
 
+        /// <summary>
+        /// The names of the repair-shop discount schemes (CarTakhfifat) whose keys a invoice's
+        /// takhfifat text holds, joined by " - ".
+        /// </summary>
+        public static string GetCyleniaTakhfifatNames(string takhfifatText)
+        {
+            string names = "";
+            foreach (System.Text.RegularExpressions.Match key in System.Text.RegularExpressions.Regex.Matches(takhfifatText ?? "", "[0-9]+"))
+            {
+                string name = Column("select name from CarTakhfifat where pk = @p0", Convert.ToInt64(key.Value));
+                if (name != "")
+                    names += (names == "" ? "" : " - ") + name;
+            }
+            return names;
+        }
+
+        /// <summary>
+        /// All the discount scheme names of an invoice, as its history keeps them.
+        /// </summary>
+        public static string GetCyleniaTakhfifatNameTotal(string takhfifatText)
+        {
+            return GetCyleniaTakhfifatNames(takhfifatText);
+        }
+
         #endregion Products
 
         #region Accounts
