@@ -146,6 +146,11 @@ namespace Public
             return Column("select code from moeen where pk = @p0 and fpCode = @p1", moeenPK, fpCode);
         }
 
+        public static string GetMoeenDescription(long moeenPK, long fpCode)
+        {
+            return Column("select name from moeen where pk = @p0 and fpCode = @p1", moeenPK, fpCode);
+        }
+
         public static string GetMoeenDescription(long moeenPK, long kolPK, long fpCode)
         {
             return Column("select name from moeen where pk = @p0 and kolPK = @p1 and fpCode = @p2", moeenPK, kolPK, fpCode);
@@ -283,9 +288,9 @@ namespace Public
         /// <summary>
         /// The keys of the current fiscal period's depos.
         /// </summary>
-        public ArrayList GetAllDepoPKs(bool all)
+        public List<long> GetAllDepoPKs(bool all)
         {
-            ArrayList list = new ArrayList();
+            List<long> list = new List<long>();
             foreach (DataRow row in Select("select pk from depo where fpCode = @p0 order by code", PublicVars.fpCode).Rows)
                 list.Add(Convert.ToInt64(row["pk"]));
             return list;
@@ -294,9 +299,9 @@ namespace Public
         /// <summary>
         /// The keys of the current fiscal period's products.
         /// </summary>
-        public ArrayList GetAllProductsPKs(bool all)
+        public List<long> GetAllProductsPKs(bool all)
         {
-            ArrayList list = new ArrayList();
+            List<long> list = new List<long>();
             foreach (DataRow row in Select("select pk from products where fpCode = @p0 order by code", PublicVars.fpCode).Rows)
                 list.Add(Convert.ToInt64(row["pk"]));
             return list;
@@ -474,11 +479,11 @@ namespace Public
         }
 
         /// <summary>
-        /// The contact's key in each fiscal period, by fiscal period code.
+        /// Fills the table given with the contact's key in each fiscal period, by fiscal period
+        /// code, and returns it.
         /// </summary>
-        public static Hashtable GetCustomerPKsInSomeFpCodes(long publicCode, long contactPK)
+        public static Hashtable GetCustomerPKsInSomeFpCodes(long publicCode, long contactPK, Hashtable list)
         {
-            Hashtable list = new Hashtable();
             if (publicCode == 0)
             {
                 list[PublicVars.fpCode] = contactPK;

@@ -140,7 +140,7 @@ namespace Public
         /// Asks where to save a file, offering the name given; the path chosen, or "" when the
         /// user cancels.
         /// </summary>
-        public static string SaveFileDialog(string fileName)
+        public static string SaveFileDialog(string fileName = "")
         {
             using (SaveFileDialog dialog = new SaveFileDialog())
             {

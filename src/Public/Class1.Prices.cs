@@ -58,12 +58,15 @@ namespace Public
         }
 
         /// <summary>
-        /// The balance of one account path (debit less credit) in the current fiscal period.
+        /// The balance of one account path between two Shamsi dates in the current fiscal
+        /// period: credit less debit, so a debit balance is below 0.
         /// </summary>
-        public static double BedBesStatusWithCodes(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4)
+        public static double BedBesStatusWithCodes(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, string date1, string date2)
         {
-            object balance = Scalar("select sum(bedehkar) - sum(bestankar) from shBody where kol = @p0 and moeen = @p1 and tafsili1 = @p2 and tafsili2 = @p3 and tafsili3 = @p4 and tafsili4 = @p5 and fpCode = @p6",
-                kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, PublicVars.fpCode);
+            object balance = Scalar("select sum(shBody.bestankar) - sum(shBody.bedehkar) from shBody inner join shHeader on shHeader.pk = shBody.headerPK" +
+                " where shBody.kol = @p0 and shBody.moeen = @p1 and shBody.tafsili1 = @p2 and shBody.tafsili2 = @p3 and shBody.tafsili3 = @p4 and shBody.tafsili4 = @p5" +
+                " and shBody.fpCode = @p6 and shHeader.date >= @p7 and shHeader.date <= @p8",
+                kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, PublicVars.fpCode, date1, date2);
             return balance == null ? 0 : Convert.ToDouble(balance);
         }
 
