@@ -106,11 +106,12 @@ namespace Public
         }
 
         /// <summary>
-        /// The next warehouse receipt or issue number of one type, in the current fiscal period.
+        /// The next warehouse receipt or issue number of one type ("residcarfix", "havalehcarfix",
+        /// ...), kept in factorHeader like the invoices, in the current fiscal period.
         /// </summary>
         public static long maxNumberRH(string factorType)
         {
-            return NextNumber(PublicVars.publicConString, "select max(code) from FactorRH where factorType = @p0 and fpCode = @p1", factorType, PublicVars.fpCode);
+            return maxNumberFactor(factorType, PublicVars.fpCode);
         }
 
         /// <summary>
