@@ -28,7 +28,7 @@ namespace Public
             }
             if (dt.Rows.Count == 0 || dt.Rows[0][0] == DBNull.Value)
                 return 1;
-            return Convert.ToInt64(dt.Rows[0][0]) + 1;
+            return Long(dt.Rows[0][0]) + 1;
         }
 
         /// <summary>
@@ -275,13 +275,13 @@ namespace Public
             depo.Reset();
             if (dt.Rows.Count > 0)
             {
-                depo.pk = Convert.ToInt64(dt.Rows[0]["pk"]);
-                depo.code = Convert.ToInt64(dt.Rows[0]["code"]);
+                depo.pk = Long(dt.Rows[0]["pk"]);
+                depo.code = Long(dt.Rows[0]["code"]);
                 depo.name = dt.Rows[0]["name"].ToString();
                 depo.address = dt.Rows[0]["address"].ToString();
                 depo.tel = dt.Rows[0]["tel"].ToString();
                 depo.fax = dt.Rows[0]["fax"].ToString();
-                depo.fpCode = Convert.ToInt64(dt.Rows[0]["fpCode"]);
+                depo.fpCode = Long(dt.Rows[0]["fpCode"]);
             }
             return depo;
         }
@@ -293,7 +293,7 @@ namespace Public
         {
             List<long> list = new List<long>();
             foreach (DataRow row in Select("select pk from depo where fpCode = @p0 order by code", PublicVars.fpCode).Rows)
-                list.Add(Convert.ToInt64(row["pk"]));
+                list.Add(Long(row["pk"]));
             return list;
         }
 
@@ -304,7 +304,7 @@ namespace Public
         {
             List<long> list = new List<long>();
             foreach (DataRow row in Select("select pk from products where fpCode = @p0 order by code", PublicVars.fpCode).Rows)
-                list.Add(Convert.ToInt64(row["pk"]));
+                list.Add(Long(row["pk"]));
             return list;
         }
 
@@ -315,7 +315,7 @@ namespace Public
         {
             PublicVars.depoTbl.Clear();
             foreach (DataRow row in Select("select pk from depo where fpCode = @p0 order by code", fpCode).Rows)
-                PublicVars.depoTbl.Add(GetDepoInfo(Convert.ToInt64(row["pk"]), 0, fpCode));
+                PublicVars.depoTbl.Add(GetDepoInfo(Long(row["pk"]), 0, fpCode));
         }
 
         /// <summary>
@@ -329,18 +329,18 @@ namespace Public
             foreach (DataRow row in dt.Rows)
             {
                 DBManagement.MainDB.Contacts contact = new DBManagement.MainDB.Contacts();
-                contact.pk = Convert.ToInt64(row["pk"]);
-                contact.Code = Convert.ToInt64(row["code"]);
+                contact.pk = Long(row["pk"]);
+                contact.Code = Long(row["code"]);
                 contact.HAName = row["HAName"].ToString();
                 contact.HAFamily = row["HAFamily"].ToString();
                 contact.HOName = row["HOName"].ToString();
                 contact.HAMobile = row["HAMobile"].ToString();
-                contact.kol = Convert.ToInt64(row["kol"]);
-                contact.moeen = Convert.ToInt64(row["moeen"]);
-                contact.tafsili1 = Convert.ToInt64(row["tafsili1"]);
-                contact.tafsili2 = Convert.ToInt64(row["tafsili2"]);
-                contact.tafsili3 = Convert.ToInt64(row["tafsili3"]);
-                contact.tafsili4 = Convert.ToInt64(row["tafsili4"]);
+                contact.kol = Long(row["kol"]);
+                contact.moeen = Long(row["moeen"]);
+                contact.tafsili1 = Long(row["tafsili1"]);
+                contact.tafsili2 = Long(row["tafsili2"]);
+                contact.tafsili3 = Long(row["tafsili3"]);
+                contact.tafsili4 = Long(row["tafsili4"]);
                 PublicVars.contactTbl.Add(contact);
             }
         }
@@ -491,7 +491,7 @@ namespace Public
                 return list;
             }
             foreach (DataRow row in Select("select pk, fpCode from contacts where publicCode = @p0", publicCode).Rows)
-                list[Convert.ToInt64(row["fpCode"])] = Convert.ToInt64(row["pk"]);
+                list[Long(row["fpCode"])] = Long(row["pk"]);
             return list;
         }
 

@@ -36,7 +36,7 @@ namespace Public
             DataTable dt = Select("select width, height, maximize from FormSize where source = @p0 and userPK = @p1 and fpCode = @p2", name, userPK, fpCode);
             if (dt.Rows.Count == 0)
                 return;
-            if (Convert.ToInt64(dt.Rows[0]["maximize"]) == 1)
+            if (Long(dt.Rows[0]["maximize"]) == 1)
             {
                 form.WindowState = FormWindowState.Maximized;
             }

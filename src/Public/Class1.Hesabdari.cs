@@ -148,7 +148,7 @@ namespace Public
             foreach (DataRow row in shenavar.Rows)
             {
                 Execute("insert into ShenavarToSH(fpCode,shenavarGroup,shenavarPK,shBodyPK,shHeaderPK,sanadType,titleEnglish,titleFarsi) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)",
-                    fpCode == null ? PublicVars.fpCode : Convert.ToInt64(fpCode), row["group"].ToString(), Convert.ToInt64(row["pk"]), shBodyPK, shHeaderPK, sanadType, titleEnglish, titleFarsi);
+                    fpCode == null ? PublicVars.fpCode : Convert.ToInt64(fpCode), row["group"].ToString(), Long(row["pk"]), shBodyPK, shHeaderPK, sanadType, titleEnglish, titleFarsi);
             }
         }
 

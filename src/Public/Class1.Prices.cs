@@ -53,7 +53,7 @@ namespace Public
                     dt.Load(reader);
             }
             foreach (DataRow row in dt.Rows)
-                balances[Convert.ToInt64(row["pk"])] = row["mandeh"] == DBNull.Value ? 0.0 : Convert.ToDouble(row["mandeh"]);
+                balances[Long(row["pk"])] = row["mandeh"] == DBNull.Value ? 0.0 : Convert.ToDouble(row["mandeh"]);
             return balances;
         }
 
