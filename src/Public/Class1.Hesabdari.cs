@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 
 namespace Public
 {
@@ -231,5 +232,118 @@ namespace Public
         }
 
         #endregion Chart of accounts
+
+        #region Account tree
+
+        /// <summary>
+        /// The table of each level of the chart of accounts, its parent column, and the table
+        /// that links a tafsili to its parent.
+        /// </summary>
+        private static readonly string[] hesabTables = { "groups", "kol", "moeen", "tafsili1", "tafsili2", "tafsili3", "tafsili4" };
+        private static readonly string[] hesabParents = { "", "groupPK", "kolPK", "", "tafsili1PK", "tafsili2PK", "tafsili3PK" };
+        private static readonly string[] relatedParents = { "", "", "", "moeenPK", "tafsili1PK", "tafsili2PK", "tafsili3PK" };
+
+        /// <summary>
+        /// Adds an account at a level, under its parent, in the current fiscal period; its key.
+        /// </summary>
+        private static long CreateHesab(int level, long code, string name, long parentPK)
+        {
+            string table = hesabTables[level];
+            if (level == 0)
+                Execute("insert into groups(code,name,fpCode) values(@p0,@p1,@p2)", code, name, PublicVars.fpCode);
+            else if (hesabParents[level] == "")
+                Execute("insert into " + table + "(code,name,fpCode,systemic,source,sourcePK) values(@p0,@p1,@p2,0,'',0)", code, name, PublicVars.fpCode);
+            else
+                Execute("insert into " + table + "(code,name," + hesabParents[level] + ",fpCode,systemic,source,sourcePK) values(@p0,@p1,@p2,@p3,0,'',0)", code, name, parentPK, PublicVars.fpCode);
+            long pk = Long(Scalar("select max(pk) from " + table + " where code = @p0 and fpCode = @p1", code, PublicVars.fpCode));
+            if (relatedParents[level] != "")
+                Execute("insert into " + table + "Related(" + table + "PK," + relatedParents[level] + ",fpCode) values(@p0,@p1,@p2)", pk, parentPK, PublicVars.fpCode);
+            return pk;
+        }
+
+        public long CreateHesabGroup(long code, string name) { return CreateHesab(0, code, name, 0); }
+        public long CreateHesabKol(long code, string name, long groupPK) { return CreateHesab(1, code, name, groupPK); }
+        public long CreateHesabMoeen(long code, string name, long kolPK) { return CreateHesab(2, code, name, kolPK); }
+        public long CreateHesabTafsili1(long code, string name, long moeenPK) { return CreateHesab(3, code, name, moeenPK); }
+        public long CreateHesabTafsili2(long code, string name, long tafsili1PK) { return CreateHesab(4, code, name, tafsili1PK); }
+        public long CreateHesabTafsili3(long code, string name, long tafsili2PK) { return CreateHesab(5, code, name, tafsili2PK); }
+        public long CreateHesabTafsili4(long code, string name, long tafsili3PK) { return CreateHesab(6, code, name, tafsili3PK); }
+
+        private static void EditHesab(int level, long pk, long code, string name)
+        {
+            Execute("update " + hesabTables[level] + " set code = @p0, name = @p1 where pk = @p2", code, name, pk);
+        }
+
+        public void EditHesabGroup(long pk, long code, string name) { EditHesab(0, pk, code, name); }
+        public void EditHesabKol(long pk, long code, string name) { EditHesab(1, pk, code, name); }
+        public void EditHesabMoeen(long pk, long code, string name) { EditHesab(2, pk, code, name); }
+        public void EditHesabTafsili1(long pk, long code, string name) { EditHesab(3, pk, code, name); }
+        public void EditHesabTafsili2(long pk, long code, string name) { EditHesab(4, pk, code, name); }
+        public void EditHesabTafsili3(long pk, long code, string name) { EditHesab(5, pk, code, name); }
+        public void EditHesabTafsili4(long pk, long code, string name) { EditHesab(6, pk, code, name); }
+
+        /// <summary>
+        /// An account as the tree shows it, "code - name".
+        /// </summary>
+        private static string HesabCodeName(int level, long pk, long fpCode)
+        {
+            DataTable dt = Select("select code, name from " + hesabTables[level] + " where pk = @p0 and fpCode = @p1", pk, fpCode);
+            return dt.Rows.Count == 0 ? "" : dt.Rows[0]["code"] + " - " + dt.Rows[0]["name"];
+        }
+
+        public string GetGroupHesabCodeName(long pk, long fpCode) { return HesabCodeName(0, pk, fpCode); }
+        public string GetHesabKolCodeName(long pk, long fpCode) { return HesabCodeName(1, pk, fpCode); }
+        public string GetHesabMoeenCodeName(long pk, long fpCode) { return HesabCodeName(2, pk, fpCode); }
+        public string GetHesabTafsili1CodeName(long pk, long fpCode) { return HesabCodeName(3, pk, fpCode); }
+        public string GetHesabTafsili2CodeName(long pk, long fpCode) { return HesabCodeName(4, pk, fpCode); }
+        public string GetHesabTafsili3CodeName(long pk, long fpCode) { return HesabCodeName(5, pk, fpCode); }
+        public string GetHesabTafsili4CodeName(long pk, long fpCode) { return HesabCodeName(6, pk, fpCode); }
+
+        /// <summary>
+        /// Deletes an account that has no account under it and no voucher line; an account made
+        /// by the program (systemic), one with accounts under it or one used in a voucher is
+        /// kept and the user is told why. True when it was deleted.
+        /// </summary>
+        private static bool DeleteHesab(int level, long pk)
+        {
+            string table = hesabTables[level];
+            string reason = "";
+            if (level > 0 && Column("select systemic from " + table + " where pk = @p0", pk) == "1")
+                reason = "این حساب توسط سیستم ساخته شده و قابل حذف نیست";
+            else if (level < 6 && Long(Scalar(level == 2
+                    ? "select count(*) from tafsili1Related where moeenPK = @p0"
+                    : "select count(*) from " + hesabTables[level + 1] + (level >= 3 ? "Related" : "") + " where " + (level >= 3 ? relatedParents[level + 1] : hesabParents[level + 1]) + " = @p0", pk)) > 0)
+                reason = "این حساب دارای زیر حساب است";
+            else if (level > 0 && Long(Scalar("select count(*) from shBody where " + table + " = @p0", pk)) > 0)
+                reason = "این حساب در اسناد حسابداری استفاده شده است";
+            if (reason != "")
+            {
+                MessageBox.Show("کاربر گرامی ، " + reason, "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return false;
+            }
+            if (relatedParents[level] != "")
+                Execute("delete from " + table + "Related where " + table + "PK = @p0", pk);
+            Execute("delete from " + table + " where pk = @p0", pk);
+            return true;
+        }
+
+        public bool DeleteHesabGroup(long pk) { return DeleteHesab(0, pk); }
+        public bool DeleteHesabKol(long pk) { return DeleteHesab(1, pk); }
+        public bool DeleteHesabMoeen(long pk) { return DeleteHesab(2, pk); }
+        public bool DeleteHesabTafsili1(long pk) { return DeleteHesab(3, pk); }
+        public bool DeleteHesabTafsili2(long pk) { return DeleteHesab(4, pk); }
+        public bool DeleteHesabTafsili3(long pk) { return DeleteHesab(5, pk); }
+        public bool DeleteHesabTafsili4(long pk) { return DeleteHesab(6, pk); }
+
+        /// <summary>
+        /// Whether the kol has a moeen under it.
+        /// </summary>
+        public bool KolHasMoeen(long kolPK)
+        {
+            return Long(Scalar("select count(*) from moeen where kolPK = @p0", kolPK)) > 0;
+        }
+
+        #endregion Account tree
+
     }
 }
