@@ -1,0 +1,261 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+
+namespace Public
+{
+    /// <summary>
+    /// Lookups on invoices, contacts, cash boxes, banks and the repair shop's receptions.
+    /// </summary>
+    public partial class Class1
+    {
+        #region Invoices and vouchers
+
+        /// <summary>
+        /// Whether an invoice of the type already has the code in the fiscal period.
+        /// </summary>
+        public bool CheckFactorExist(string factorType, long code, long fpCode)
+        {
+            return Long(Scalar("select count(*) from factorHeader where factorType = @p0 and code = @p1 and fpCode = @p2", factorType, code, fpCode)) > 0;
+        }
+
+        /// <summary>
+        /// The name of the invoice's contact.
+        /// </summary>
+        public string GetFactorCustomerName(long factorPK)
+        {
+            return GetCustomerName(Long(Scalar("select customerPK from factorHeader where pk = @p0", factorPK)), PublicVars.publicConString);
+        }
+
+        /// <summary>
+        /// The code of an accounting voucher.
+        /// </summary>
+        public long GetSanadHesabdariCode(long sanadPK)
+        {
+            return Long(Scalar("select code from shHeader where pk = @p0", sanadPK));
+        }
+
+        /// <summary>
+        /// Whether the fiscal period holds warehouse receipts or issues.
+        /// </summary>
+        public bool HasRH(long fpCode)
+        {
+            return Long(Scalar("select count(*) from factorRH where fpCode = @p0", fpCode)) > 0;
+        }
+
+        /// <summary>
+        /// Whether the fiscal period holds transfers between depos.
+        /// </summary>
+        public bool HasAnbarToAnbar(long fpCode)
+        {
+            return Long(Scalar("select count(*) from AnbarToAnbar where fpCode = @p0", fpCode)) > 0;
+        }
+
+        /// <summary>
+        /// Whether the fiscal period holds production orders.
+        /// </summary>
+        public bool HasTolid(long fpCode)
+        {
+            return Long(Scalar("select count(*) from TolidDastoorHeader where fpCode = @p0", fpCode)) > 0;
+        }
+
+        /// <summary>
+        /// The number of production orders in the current fiscal period.
+        /// </summary>
+        public long TolidRowsCount()
+        {
+            return Long(Scalar("select count(*) from TolidDastoorHeader where fpCode = @p0", PublicVars.fpCode));
+        }
+
+        /// <summary>
+        /// The total of the expenses (Hazineh) dated between two Shamsi dates in the current
+        /// fiscal period.
+        /// </summary>
+        public double GetTotalHazineh(string date1, string date2)
+        {
+            object total = Scalar("select sum(Price) from Hazineh where fpCode = @p0 and date >= @p1 and date <= @p2", PublicVars.fpCode, date1, date2.Length == 10 ? date2 + " 23:59:59" : date2);
+            return total == null ? 0 : Convert.ToDouble(total);
+        }
+
+        /// <summary>
+        /// A Shamsi date and time typed in a cell as "1403/01/05 14:30:00": a missing time gives
+        /// midnight and one-digit parts are padded. "" when the text is not a valid date.
+        /// </summary>
+        public string ValidateDateTime(string text)
+        {
+            try
+            {
+                string[] parts = (text ?? "").Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] date = parts[0].Split('/', '-');
+                DateTime miladi = persianCalendar.ToDateTime(Convert.ToInt32(date[0]), Convert.ToInt32(date[1]), Convert.ToInt32(date[2]), 0, 0, 0, 0);
+                if (parts.Length > 1)
+                    miladi = miladi.Add(TimeSpan.Parse(parts[1], CultureInfo.InvariantCulture));
+                return ConvertMiladiDatetoShamsiDateWithHMS(miladi);
+            }
+            catch (Exception)
+            {
+                return string.Empty;
+            }
+        }
+
+        #endregion Invoices and vouchers
+
+        #region Contacts and users
+
+        /// <summary>
+        /// The contact's key in the fiscal period: the contact there with the same public code.
+        /// </summary>
+        public long GetContactPKInCurrentFpCodeByPublicCode(long contactPK, long fpCode)
+        {
+            long publicCode = GetPublicCode(contactPK);
+            if (publicCode == 0)
+                return contactPK;
+            object pk = Scalar("select pk from contacts where publicCode = @p0 and fpCode = @p1", publicCode, fpCode);
+            return pk == null ? contactPK : Convert.ToInt64(pk);
+        }
+
+        /// <summary>
+        /// Every contact's name in the fiscal period, by contact key.
+        /// </summary>
+        public Hashtable GetAllContactsName(long fpCode)
+        {
+            Hashtable names = new Hashtable();
+            foreach (DataRow row in Select("select pk, HAName, HAFamily, HOName from contacts where fpCode = @p0", fpCode).Rows)
+            {
+                string name = (row["HAName"] + " " + row["HAFamily"]).Trim();
+                names[Long(row["pk"])] = name != "" ? name : row["HOName"].ToString().Trim();
+            }
+            return names;
+        }
+
+        /// <summary>
+        /// The keys of the user in each fiscal period, found by the user's public code.
+        /// </summary>
+        public long[] GetUsersPKsByPublicCode(long publicCode)
+        {
+            DataTable dt = Select("select pk from users where publicCode = @p0", publicCode);
+            long[] keys = new long[dt.Rows.Count];
+            for (int i = 0; i < keys.Length; i++)
+                keys[i] = Long(dt.Rows[i]["pk"]);
+            return keys;
+        }
+
+        private string LastInvoiceDate(long contactPK, string factorType)
+        {
+            return Column("select max(date) from factorHeader where customerPK = @p0 and factorType = @p1", contactPK, factorType);
+        }
+
+        /// <summary>
+        /// The date of the contact's last purchase invoice, "" when none.
+        /// </summary>
+        public string GetCustomerLastKharidTime(long contactPK)
+        {
+            return LastInvoiceDate(contactPK, "kharid");
+        }
+
+        /// <summary>
+        /// The date of the contact's last sale invoice, "" when none.
+        /// </summary>
+        public string GetCustomerLastForooshTime(long contactPK)
+        {
+            return LastInvoiceDate(contactPK, "foroosh");
+        }
+
+        /// <summary>
+        /// Whether the user is one of the CRM users with priority (CRMPriorityUsers).
+        /// </summary>
+        public bool CRMUserHasPriorityAccess(long userPK)
+        {
+            return Long(Scalar("select count(*) from CRMPriorityUsers where userPK = @p0 and fpCode = @p1", userPK, PublicVars.fpCode)) > 0;
+        }
+
+        #endregion Contacts and users
+
+        #region Cash boxes, banks and depos
+
+        /// <summary>
+        /// The balance (debit less credit) of the account path of a cash box or bank account.
+        /// </summary>
+        private static double AccountBalance(string table, long pk, long fpCode, string conString)
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection cnn = new SqlConnection(conString))
+            using (SqlCommand cmd = new SqlCommand("select sum(shBody.bedehkar) - sum(shBody.bestankar) from " + table + " inner join shBody on shBody.kol = " + table + ".kol and shBody.moeen = " + table + ".moeen" +
+                " and shBody.tafsili1 = " + table + ".tafsili1 and shBody.tafsili2 = " + table + ".tafsili2 and shBody.tafsili3 = " + table + ".tafsili3 and shBody.tafsili4 = " + table + ".tafsili4" +
+                " and shBody.fpCode = " + table + ".fpCode where " + table + ".pk = @p0 and " + table + ".fpCode = @p1", cnn))
+            {
+                cmd.Parameters.AddWithValue("@p0", pk);
+                cmd.Parameters.AddWithValue("@p1", fpCode);
+                cnn.Open();
+                using (SqlDataReader reader = cmd.ExecuteReader())
+                    dt.Load(reader);
+            }
+            return dt.Rows.Count == 0 || dt.Rows[0][0] == DBNull.Value ? 0 : Convert.ToDouble(dt.Rows[0][0]);
+        }
+
+        /// <summary>
+        /// The money in a cash box (evbera) in the fiscal period.
+        /// </summary>
+        public static double GetEvberaMojoodiWithFPCode(long evberaPK, long fpCode, string conString)
+        {
+            return AccountBalance("evbera", evberaPK, fpCode, conString);
+        }
+
+        /// <summary>
+        /// The money in one of our bank accounts (bank1) in the fiscal period.
+        /// </summary>
+        public static double GetBank1MojoodiWithFPCode(long bankPK, long fpCode, string conString)
+        {
+            return AccountBalance("bank1", bankPK, fpCode, conString);
+        }
+
+        /// <summary>
+        /// The current fiscal period's depos: pk, code and name.
+        /// </summary>
+        public DataTable GetAllDepos()
+        {
+            return Select("select pk, code, name from depo where fpCode = @p0 order by code", PublicVars.fpCode);
+        }
+
+        #endregion Cash boxes, banks and depos
+
+        #region Repair shop receptions
+
+        /// <summary>
+        /// The code of a car reception.
+        /// </summary>
+        public static string GetReceptionCode(long receptionPK, long fpCode)
+        {
+            return Column("select pcode from CarReception where pk = @p0 and fpCode = @p1", receptionPK, fpCode);
+        }
+
+        /// <summary>
+        /// Whether the car of the reception has left the shop (CarOut).
+        /// </summary>
+        public static bool GetReceptionHasCarOut(long receptionPK)
+        {
+            return Long(Scalar("select count(*) from CarOut where receptionPK = @p0", receptionPK)) > 0;
+        }
+
+        /// <summary>
+        /// Whether the reception has passed quality control (CarQC).
+        /// </summary>
+        public static bool GetReceptionHasQC(long receptionPK)
+        {
+            return Long(Scalar("select count(*) from CarQC where receptionPK = @p0", receptionPK)) > 0;
+        }
+
+        /// <summary>
+        /// The colour of the car of the reception with the code given.
+        /// </summary>
+        public static string GetCyleniaColorNameFromReceptionCode(long receptionCode, long fpCode)
+        {
+            return Column("select CarColor.description from CarReception inner join CarColor on CarColor.pk = CarReception.colorPK where CarReception.pcode = @p0 and CarReception.fpCode = @p1",
+                receptionCode, fpCode);
+        }
+
+        #endregion Repair shop receptions
+    }
+}
