@@ -343,6 +343,137 @@ namespace Public
             return Long(Scalar("select count(*) from moeen where kolPK = @p0", kolPK)) > 0;
         }
 
+        /// <summary>
+        /// How GetLastLevelHesab orders the accounts.
+        /// </summary>
+        public enum LastLevelHesabOrder
+        {
+            name,
+            code
+        }
+
+        private static readonly string[] levelNames = { "گروه", "کل", "معین", "تفصیلی 1", "تفصیلی 2", "تفصیلی 3", "تفصیلی 4" };
+
+        /// <summary>
+        /// Whether the account at a level has an account under it.
+        /// </summary>
+        private static bool HasChildren(int level, long pk)
+        {
+            if (level == 6)
+                return false;
+            if (level == 2)
+                return Long(Scalar("select count(*) from tafsili1Related where moeenPK = @p0", pk)) > 0;
+            if (level >= 3)
+                return Long(Scalar("select count(*) from " + hesabTables[level + 1] + "Related where " + relatedParents[level + 1] + " = @p0", pk)) > 0;
+            return Long(Scalar("select count(*) from " + hesabTables[level + 1] + " where " + hesabParents[level + 1] + " = @p0", pk)) > 0;
+        }
+
+        /// <summary>
+        /// Whether a voucher line's account path can be posted: kol given, no level skipped, and
+        /// the deepest account given has no account under it.
+        /// </summary>
+        public static bool CheckCodesAreOK(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4)
+        {
+            long[] path = { kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4 };
+            int deepest = -1;
+            for (int i = 0; i < path.Length; i++)
+            {
+                if (path[i] == 0)
+                    break;
+                deepest = i;
+            }
+            if (deepest < 0)
+                return false;
+            for (int i = deepest + 1; i < path.Length; i++)
+            {
+                if (path[i] != 0)
+                    return false;
+            }
+            return !HasChildren(deepest + 1, path[deepest]);
+        }
+
+        /// <summary>
+        /// The deepest account of a path: { level ("kol" to "tafsili4"), code, name }.
+        /// </summary>
+        public static string[] GetHesabLastLevel(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, long fpCode)
+        {
+            string level = GetMaliCodesLastLevel(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4);
+            long pk = level == "tafsili4" ? tafsili4 : level == "tafsili3" ? tafsili3 : level == "tafsili2" ? tafsili2 : level == "tafsili1" ? tafsili1 : level == "moeen" ? moeen : kol;
+            DataTable dt = Select("select code, name from " + level + " where pk = @p0 and fpCode = @p1", pk, fpCode);
+            return dt.Rows.Count == 0 ? new[] { level, "", "" } : new[] { level, dt.Rows[0]["code"].ToString(), dt.Rows[0]["name"].ToString() };
+        }
+
+        /// <summary>
+        /// The accounts of the current fiscal period with no account under them whose code or
+        /// name holds the text: pk, code, name, level (Persian) and levelEn.
+        /// </summary>
+        public DataTable GetLastLevelHesab(LastLevelHesabOrder order, string search)
+        {
+            DataTable accounts = new DataTable();
+            accounts.Columns.Add("pk", typeof(long));
+            accounts.Columns.Add("code", typeof(string));
+            accounts.Columns.Add("name", typeof(string));
+            accounts.Columns.Add("level", typeof(string));
+            accounts.Columns.Add("levelEn", typeof(string));
+            for (int level = 1; level < hesabTables.Length; level++)
+            {
+                foreach (DataRow row in Select("select pk, code, name from " + hesabTables[level] + " where fpCode = @p0", PublicVars.fpCode).Rows)
+                {
+                    if ((row["name"].ToString().Contains(search ?? "") || row["code"].ToString().Contains(search ?? "")) && !HasChildren(level, Long(row["pk"])))
+                        accounts.Rows.Add(Long(row["pk"]), row["code"].ToString(), row["name"].ToString(), levelNames[level], hesabTables[level]);
+                }
+            }
+            accounts.DefaultView.Sort = order == LastLevelHesabOrder.code ? "code" : "name";
+            return accounts.DefaultView.ToTable();
+        }
+
+        /// <summary>
+        /// Every account path that ends at the account: rows of kolPK, moeenPK and tafsili1PK to
+        /// tafsili4PK, 0 below the account's own level.
+        /// </summary>
+        public DataTable GetLastLevelHesabLines(long pk, string levelEn)
+        {
+            DataTable lines = new DataTable();
+            foreach (string level in pathLevels)
+                lines.Columns.Add(level + "PK", typeof(long));
+            int depth = Array.IndexOf(hesabTables, levelEn);
+            foreach (long[] path in PathsTo(depth, pk))
+            {
+                DataRow row = lines.NewRow();
+                for (int i = 0; i < pathLevels.Length; i++)
+                    row[i] = i < path.Length ? path[i] : 0;
+                lines.Rows.Add(row);
+            }
+            return lines;
+        }
+
+        /// <summary>
+        /// The paths from a kol down to the account at a level (1 kol ... 6 tafsili4).
+        /// </summary>
+        private static System.Collections.Generic.List<long[]> PathsTo(int level, long pk)
+        {
+            System.Collections.Generic.List<long[]> paths = new System.Collections.Generic.List<long[]>();
+            if (level == 1)
+            {
+                paths.Add(new[] { pk });
+                return paths;
+            }
+            DataTable parents = level == 2
+                ? Select("select kolPK as parent from moeen where pk = @p0", pk)
+                : Select("select " + relatedParents[level] + " as parent from " + hesabTables[level] + "Related where " + hesabTables[level] + "PK = @p0", pk);
+            foreach (DataRow parent in parents.Rows)
+            {
+                foreach (long[] above in PathsTo(level - 1, Long(parent["parent"])))
+                {
+                    long[] path = new long[above.Length + 1];
+                    above.CopyTo(path, 0);
+                    path[above.Length] = pk;
+                    paths.Add(path);
+                }
+            }
+            return paths;
+        }
+
         #endregion Account tree
 
     }

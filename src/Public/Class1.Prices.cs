@@ -70,6 +70,27 @@ namespace Public
             return balance == null ? 0 : Convert.ToDouble(balance);
         }
 
+        /// <summary>
+        /// The average due date of cheques (rows of date and price), weighted by their amounts,
+        /// counted in days from the reference date: a Shamsi date.
+        /// </summary>
+        public static string GetRasCheque(DataTable cheques, string referenceDate)
+        {
+            DateTime reference = ShamsiToDateTime(referenceDate);
+            double total = 0, weighted = 0;
+            foreach (DataRow row in cheques.Rows)
+            {
+                if (row["date"] == DBNull.Value || row["date"].ToString() == "" || row["price"] == DBNull.Value)
+                    continue;
+                double price = Convert.ToDouble(row["price"]);
+                total += price;
+                weighted += price * (ShamsiToDateTime(row["date"].ToString()) - reference).TotalDays;
+            }
+            if (total == 0)
+                return ConvertMiladiDatetoShamsiDate(reference);
+            return ConvertMiladiDatetoShamsiDate(reference.AddDays(Math.Round(weighted / total)));
+        }
+
         #endregion Balances
 
         #region Invoice prices

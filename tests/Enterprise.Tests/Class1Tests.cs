@@ -128,6 +128,20 @@ namespace Enterprise.Tests
         }
     }
 
+    public class Class1ChequeTests
+    {
+        [Fact]
+        public void The_average_due_date_of_cheques_is_weighted_by_their_amounts()
+        {
+            var cheques = new System.Data.DataTable();
+            cheques.Columns.Add("date", typeof(string));
+            cheques.Columns.Add("price", typeof(double));
+            cheques.Rows.Add("1403/01/11", 1000000.0);
+            cheques.Rows.Add("1403/01/31", 3000000.0);
+            Assert.Equal("1403/01/26", Class1.GetRasCheque(cheques, "1403/01/01"));
+        }
+    }
+
     public class Class1LockTests
     {
         [Fact]
