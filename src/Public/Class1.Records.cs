@@ -221,6 +221,59 @@ namespace Public
 
         #endregion Cash boxes, banks and depos
 
+        #region History and CRM
+
+        /// <summary>
+        /// The record as the users' history keeps it: its columns and values, "name: value",
+        /// joined by " | ". The table is the source named ("pardakht", "contacts", ...).
+        /// </summary>
+        public static string HistorySubmit(string source, long pk, string mode)
+        {
+            DataTable dt = Select("select * from " + source + " where pk = @p0", pk);
+            if (dt.Rows.Count == 0)
+                return "";
+            string text = "";
+            foreach (DataColumn column in dt.Columns)
+            {
+                object value = dt.Rows[0][column];
+                if (value == DBNull.Value || value is byte[] || value.ToString() == "" || column.ColumnName.ToLower() == "pk")
+                    continue;
+                text += (text == "" ? "" : " | ") + column.ColumnName + ": " + value;
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// The last level of a CRM plan (the one of the highest priority): { level key, name }.
+        /// </summary>
+        public string[] GetCRMLastLevelOfTarhkarInfo(long tarhKarPK)
+        {
+            DataTable dt = Select("select pk, name from CRMLevels where tarhKarPK = @p0 order by priority desc, pk desc", tarhKarPK);
+            return dt.Rows.Count == 0 ? new[] { "0", "" } : new[] { dt.Rows[0]["pk"].ToString(), dt.Rows[0]["name"].ToString() };
+        }
+
+        /// <summary>
+        /// The visitors of an invoice line, kept as "userPK-calcType-priceType-price" items
+        /// joined by "%": one row each.
+        /// </summary>
+        public static DataTable GetVisitorsInfo(string visitors)
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("userPK", typeof(string));
+            table.Columns.Add("visitorCalcType", typeof(string));
+            table.Columns.Add("visitorPriceType", typeof(string));
+            table.Columns.Add("visitorPrice", typeof(string));
+            foreach (string item in (visitors ?? "").Split(new[] { '%' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = item.Split('-');
+                if (parts.Length >= 4 && parts[0].Trim() != "")
+                    table.Rows.Add(parts[0].Trim(), parts[1].Trim(), parts[2].Trim(), string.Join("-", parts, 3, parts.Length - 3).Trim());
+            }
+            return table;
+        }
+
+        #endregion History and CRM
+
         #region Repair shop receptions
 
         /// <summary>
