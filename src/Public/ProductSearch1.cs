@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -9,7 +10,7 @@ namespace Public
     /// <summary>
     /// Picker for the products of the given types in the current fiscal period, with a search
     /// box. The chosen product is written to static fields of the calling screen named by
-    /// wichForm, or opened in the report that screen asked for.
+    /// wichForm, or opened in the report that screen asked for (DKProduct, CardexOneProduct).
     /// </summary>
     public partial class ProductSearch1 : Form
     {
@@ -168,6 +169,21 @@ namespace Public
                     break;
                 case "dkproduct":
                     new Reports.SelleTra.DKProduct(pk).ShowDialog();
+                    return;
+                case "cardexoneproduct":
+                    ArrayList contacts = new ArrayList();
+                    using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
+                    using (SqlCommand cmd = new SqlCommand("select pk from contacts where fpCode = @fpCode", con))
+                    {
+                        cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                        DataTable dt = new DataTable();
+                        new SqlDataAdapter(cmd).Fill(dt);
+                        foreach (DataRow row in dt.Rows)
+                        {
+                            contacts.Add(row["pk"].ToString());
+                        }
+                    }
+                    new Reports.SelleTra.CardexOneProductGrid(pk, "1300/01/01", "1450/01/01", contacts, true, new DataTable(), true).ShowDialog();
                     return;
             }
             this.Close();
