@@ -21,10 +21,15 @@ namespace WindowsFormsControlLibrary1
             InitializeComponent();
         }
 
-        public void SetPublicCode(long code)
+        /// <summary>
+        /// Shows the code of a loaded record; description is the record's key in the form its
+        /// screen passes to SavePublicCode ("name%serial", ...).
+        /// </summary>
+        public void SetPublicCode(long code, string description)
         {
             publicCode = code;
             textBox1.Text = code.ToString();
+            toolTip1.SetToolTip(textBox1, description);
         }
 
         public long GetPublicCode()
@@ -69,7 +74,7 @@ namespace WindowsFormsControlLibrary1
                     object found = cmd.ExecuteScalar();
                     if (found != null && found != DBNull.Value)
                     {
-                        SetPublicCode(Convert.ToInt64(found));
+                        SetPublicCode(Convert.ToInt64(found), description);
                         return publicCode;
                     }
                 }
@@ -85,7 +90,7 @@ namespace WindowsFormsControlLibrary1
                 row.description = description;
                 row.type = type;
                 row.Insert(conString);
-                SetPublicCode(next);
+                SetPublicCode(next, description);
                 return publicCode;
             }
         }
