@@ -25,6 +25,13 @@ namespace Public
         private List<int> types;
         private string firstChar = string.Empty;
         private Form caller;
+        private bool choosingFeature;
+
+        /// <summary>
+        /// Set by the sale invoice: a product that has features (ProductFeatures rows) is followed
+        /// by a choice of one of them, handed back in MainFormFactor.featurePK.
+        /// </summary>
+        public bool useFeatures;
 
         public ProductSearch1(string wichForm, List<int> types)
         {
@@ -186,7 +193,40 @@ namespace Public
                     new Reports.SelleTra.CardexOneProductGrid(pk, "1300/01/01", "1450/01/01", contacts, true, new DataTable(), true).ShowDialog();
                     return;
             }
+            if (useFeatures && ShowFeatures(pk))
+            {
+                return;
+            }
             this.Close();
+        }
+
+        /// <summary>
+        /// Lists the active features of the product in the grid in place of the products; false
+        /// when it has none.
+        /// </summary>
+        private bool ShowFeatures(long productPK)
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
+            using (SqlCommand cmd = new SqlCommand("select pk, featurePK, minForooshPrice from ProductFeatures where productPK = @productPK and active = 1 and fpCode = @fpCode", con))
+            {
+                cmd.Parameters.AddWithValue("@productPK", productPK);
+                cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                new SqlDataAdapter(cmd).Fill(dt);
+            }
+            if (dt.Rows.Count == 0)
+            {
+                return false;
+            }
+            choosingFeature = true;
+            grid1.Rows.Clear();
+            foreach (DataRow row in dt.Rows)
+            {
+                grid1.Rows.Add(row["pk"].ToString(), row["featurePK"].ToString(), row["minForooshPrice"].ToString(), row["pk"].ToString());
+            }
+            textBox1.Text = string.Empty;
+            grid1.Focus();
+            return true;
         }
 
         private void ReturnCurrentRow()
@@ -196,6 +236,12 @@ namespace Public
                 return;
             }
             int row = grid1.CurrentCell.RowIndex;
+            if (choosingFeature)
+            {
+                Selletra.MainFormFactor.featurePK = grid1["pk", row].Value.ToString();
+                this.Close();
+                return;
+            }
             returnForm(Convert.ToInt64(grid1["pk", row].Value), grid1["code", row].Value.ToString(), grid1["name", row].Value.ToString(), grid1["serialNo", row].Value.ToString());
         }
 

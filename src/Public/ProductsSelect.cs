@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -11,6 +12,10 @@ namespace Public
     /// </summary>
     public partial class ProductsSelect : Form
     {
+        /// <summary>
+        /// Products ticked when the list opens.
+        /// </summary>
+        public List<long> defProductsPK = new List<long>();
         private string wichForm = string.Empty;
 
         public ProductsSelect(string wichForm)
@@ -31,7 +36,7 @@ namespace Public
             }
             foreach (DataRow row in dt.Rows)
             {
-                grid1.Rows.Add(false, row["code"].ToString(), row["name"].ToString(), row["pk"].ToString());
+                grid1.Rows.Add(defProductsPK.Contains(Convert.ToInt64(row["pk"])), row["code"].ToString(), row["name"].ToString(), row["pk"].ToString());
             }
         }
 

@@ -42,6 +42,36 @@ namespace WindowsFormsControlLibrary1
             textBoxSecond.Text = parts.Length > 2 ? parts[2] : string.Empty;
         }
 
+        public string GetHour()
+        {
+            return textBoxHour.Text.Trim();
+        }
+
+        public void SetHour(string hour)
+        {
+            textBoxHour.Text = hour;
+        }
+
+        public string GetMinute()
+        {
+            return textBoxMinute.Text.Trim();
+        }
+
+        public void SetMinute(string minute)
+        {
+            textBoxMinute.Text = minute;
+        }
+
+        public string GetSecond()
+        {
+            return textBoxSecond.Text.Trim();
+        }
+
+        public void SetSecond(string second)
+        {
+            textBoxSecond.Text = second;
+        }
+
         public void ClearTime()
         {
             textBoxHour.Text = string.Empty;
