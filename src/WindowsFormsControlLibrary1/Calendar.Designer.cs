@@ -23,7 +23,6 @@ namespace WindowsFormsControlLibrary1
             this.textBoxDay = new System.Windows.Forms.TextBox();
             this.textBoxMonth = new System.Windows.Forms.TextBox();
             this.textBoxYear = new System.Windows.Forms.TextBox();
-            this.buttonSelect = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // labelDay
@@ -89,16 +88,6 @@ namespace WindowsFormsControlLibrary1
             this.textBoxYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);
             this.textBoxYear.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyUp);
             // 
-            // buttonSelect
-            // 
-            this.buttonSelect.Location = new System.Drawing.Point(4, 19);
-            this.buttonSelect.Name = "buttonSelect";
-            this.buttonSelect.Size = new System.Drawing.Size(24, 23);
-            this.buttonSelect.TabIndex = 3;
-            this.buttonSelect.TabStop = false;
-            this.buttonSelect.Text = "...";
-            this.buttonSelect.Click += new System.EventHandler(this.buttonSelect_Click);
-            // 
             // Calendar
             // 
             this.Controls.Add(this.labelDay);
@@ -107,7 +96,6 @@ namespace WindowsFormsControlLibrary1
             this.Controls.Add(this.textBoxDay);
             this.Controls.Add(this.textBoxMonth);
             this.Controls.Add(this.textBoxYear);
-            this.Controls.Add(this.buttonSelect);
             this.Name = "Calendar";
             this.Size = new System.Drawing.Size(160, 46);
             this.ResumeLayout(false);
@@ -122,6 +110,5 @@ namespace WindowsFormsControlLibrary1
         private System.Windows.Forms.TextBox textBoxDay;
         private System.Windows.Forms.TextBox textBoxMonth;
         private System.Windows.Forms.TextBox textBoxYear;
-        private System.Windows.Forms.Button buttonSelect;
     }
 }

@@ -6,18 +6,17 @@ namespace WindowsFormsControlLibrary1
 {
     /// <summary>
     /// Persian (Shamsi) date box: day, month and year boxes that read and write a date as
-    /// "yyyy/MM/dd". The button beside them opens Public.DateTimeCP, which hands its choice back
-    /// through calendarDate and calendarTime; the chosen time is kept in Tag.
+    /// "yyyy/MM/dd". The picker button (Calendar.Picker.cs) opens Public.DateTimeCP.
     /// </summary>
     public partial class Calendar : UserControl
     {
-        public static string calendarDate = string.Empty;
-        public static string calendarTime = string.Empty;
-
         public Calendar()
         {
             InitializeComponent();
+            AddPicker();
         }
+
+        partial void AddPicker();
 
         /// <summary>
         /// The date as "yyyy/MM/dd", or an empty string when the boxes are empty or do not hold
@@ -140,22 +139,6 @@ namespace WindowsFormsControlLibrary1
             {
                 textBoxYear.Focus();
                 textBoxYear.SelectAll();
-            }
-        }
-
-        private void buttonSelect_Click(object sender, EventArgs e)
-        {
-            calendarDate = string.Empty;
-            calendarTime = string.Empty;
-            Public.DateTimeCP frm = new Public.DateTimeCP("PublicCalendar", GetDate(), Tag == null ? string.Empty : Tag.ToString());
-            frm.ShowDialog();
-            if (calendarDate != string.Empty)
-            {
-                SetDate(calendarDate);
-            }
-            if (calendarTime != string.Empty)
-            {
-                Tag = calendarTime;
             }
         }
     }
