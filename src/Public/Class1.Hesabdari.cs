@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 
 namespace Public
 {
@@ -148,7 +149,7 @@ namespace Public
             foreach (DataRow row in shenavar.Rows)
             {
                 Execute("insert into ShenavarToSH(fpCode,shenavarGroup,shenavarPK,shBodyPK,shHeaderPK,sanadType,titleEnglish,titleFarsi) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)",
-                    fpCode == null ? PublicVars.fpCode : Convert.ToInt64(fpCode), row["group"].ToString(), Convert.ToInt64(row["pk"]), shBodyPK, shHeaderPK, sanadType, titleEnglish, titleFarsi);
+                    fpCode == null ? PublicVars.fpCode : Convert.ToInt64(fpCode), row["group"].ToString(), Long(row["pk"]), shBodyPK, shHeaderPK, sanadType, titleEnglish, titleFarsi);
             }
         }
 
@@ -231,5 +232,249 @@ namespace Public
         }
 
         #endregion Chart of accounts
+
+        #region Account tree
+
+        /// <summary>
+        /// The table of each level of the chart of accounts, its parent column, and the table
+        /// that links a tafsili to its parent.
+        /// </summary>
+        private static readonly string[] hesabTables = { "groups", "kol", "moeen", "tafsili1", "tafsili2", "tafsili3", "tafsili4" };
+        private static readonly string[] hesabParents = { "", "groupPK", "kolPK", "", "tafsili1PK", "tafsili2PK", "tafsili3PK" };
+        private static readonly string[] relatedParents = { "", "", "", "moeenPK", "tafsili1PK", "tafsili2PK", "tafsili3PK" };
+
+        /// <summary>
+        /// Adds an account at a level, under its parent, in the current fiscal period; its key.
+        /// </summary>
+        private static long CreateHesab(int level, long code, string name, long parentPK)
+        {
+            string table = hesabTables[level];
+            if (level == 0)
+                Execute("insert into groups(code,name,fpCode) values(@p0,@p1,@p2)", code, name, PublicVars.fpCode);
+            else if (hesabParents[level] == "")
+                Execute("insert into " + table + "(code,name,fpCode,systemic,source,sourcePK) values(@p0,@p1,@p2,0,'',0)", code, name, PublicVars.fpCode);
+            else
+                Execute("insert into " + table + "(code,name," + hesabParents[level] + ",fpCode,systemic,source,sourcePK) values(@p0,@p1,@p2,@p3,0,'',0)", code, name, parentPK, PublicVars.fpCode);
+            long pk = Long(Scalar("select max(pk) from " + table + " where code = @p0 and fpCode = @p1", code, PublicVars.fpCode));
+            if (relatedParents[level] != "")
+                Execute("insert into " + table + "Related(" + table + "PK," + relatedParents[level] + ",fpCode) values(@p0,@p1,@p2)", pk, parentPK, PublicVars.fpCode);
+            return pk;
+        }
+
+        public long CreateHesabGroup(long code, string name) { return CreateHesab(0, code, name, 0); }
+        public long CreateHesabKol(long code, string name, long groupPK) { return CreateHesab(1, code, name, groupPK); }
+        public long CreateHesabMoeen(long code, string name, long kolPK) { return CreateHesab(2, code, name, kolPK); }
+        public long CreateHesabTafsili1(long code, string name, long moeenPK) { return CreateHesab(3, code, name, moeenPK); }
+        public long CreateHesabTafsili2(long code, string name, long tafsili1PK) { return CreateHesab(4, code, name, tafsili1PK); }
+        public long CreateHesabTafsili3(long code, string name, long tafsili2PK) { return CreateHesab(5, code, name, tafsili2PK); }
+        public long CreateHesabTafsili4(long code, string name, long tafsili3PK) { return CreateHesab(6, code, name, tafsili3PK); }
+
+        private static void EditHesab(int level, long pk, long code, string name)
+        {
+            Execute("update " + hesabTables[level] + " set code = @p0, name = @p1 where pk = @p2", code, name, pk);
+        }
+
+        public void EditHesabGroup(long pk, long code, string name) { EditHesab(0, pk, code, name); }
+        public void EditHesabKol(long pk, long code, string name) { EditHesab(1, pk, code, name); }
+        public void EditHesabMoeen(long pk, long code, string name) { EditHesab(2, pk, code, name); }
+        public void EditHesabTafsili1(long pk, long code, string name) { EditHesab(3, pk, code, name); }
+        public void EditHesabTafsili2(long pk, long code, string name) { EditHesab(4, pk, code, name); }
+        public void EditHesabTafsili3(long pk, long code, string name) { EditHesab(5, pk, code, name); }
+        public void EditHesabTafsili4(long pk, long code, string name) { EditHesab(6, pk, code, name); }
+
+        /// <summary>
+        /// An account as the tree shows it, "code - name".
+        /// </summary>
+        private static string HesabCodeName(int level, long pk, long fpCode)
+        {
+            DataTable dt = Select("select code, name from " + hesabTables[level] + " where pk = @p0 and fpCode = @p1", pk, fpCode);
+            return dt.Rows.Count == 0 ? "" : dt.Rows[0]["code"] + " - " + dt.Rows[0]["name"];
+        }
+
+        public string GetGroupHesabCodeName(long pk, long fpCode) { return HesabCodeName(0, pk, fpCode); }
+        public string GetHesabKolCodeName(long pk, long fpCode) { return HesabCodeName(1, pk, fpCode); }
+        public string GetHesabMoeenCodeName(long pk, long fpCode) { return HesabCodeName(2, pk, fpCode); }
+        public string GetHesabTafsili1CodeName(long pk, long fpCode) { return HesabCodeName(3, pk, fpCode); }
+        public string GetHesabTafsili2CodeName(long pk, long fpCode) { return HesabCodeName(4, pk, fpCode); }
+        public string GetHesabTafsili3CodeName(long pk, long fpCode) { return HesabCodeName(5, pk, fpCode); }
+        public string GetHesabTafsili4CodeName(long pk, long fpCode) { return HesabCodeName(6, pk, fpCode); }
+
+        /// <summary>
+        /// Deletes an account that has no account under it and no voucher line; an account made
+        /// by the program (systemic), one with accounts under it or one used in a voucher is
+        /// kept and the user is told why. True when it was deleted.
+        /// </summary>
+        private static bool DeleteHesab(int level, long pk)
+        {
+            string table = hesabTables[level];
+            string reason = "";
+            if (level > 0 && Column("select systemic from " + table + " where pk = @p0", pk) == "1")
+                reason = "این حساب توسط سیستم ساخته شده و قابل حذف نیست";
+            else if (level < 6 && Long(Scalar(level == 2
+                    ? "select count(*) from tafsili1Related where moeenPK = @p0"
+                    : "select count(*) from " + hesabTables[level + 1] + (level >= 3 ? "Related" : "") + " where " + (level >= 3 ? relatedParents[level + 1] : hesabParents[level + 1]) + " = @p0", pk)) > 0)
+                reason = "این حساب دارای زیر حساب است";
+            else if (level > 0 && Long(Scalar("select count(*) from shBody where " + table + " = @p0", pk)) > 0)
+                reason = "این حساب در اسناد حسابداری استفاده شده است";
+            if (reason != "")
+            {
+                MessageBox.Show("کاربر گرامی ، " + reason, "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return false;
+            }
+            if (relatedParents[level] != "")
+                Execute("delete from " + table + "Related where " + table + "PK = @p0", pk);
+            Execute("delete from " + table + " where pk = @p0", pk);
+            return true;
+        }
+
+        public bool DeleteHesabGroup(long pk) { return DeleteHesab(0, pk); }
+        public bool DeleteHesabKol(long pk) { return DeleteHesab(1, pk); }
+        public bool DeleteHesabMoeen(long pk) { return DeleteHesab(2, pk); }
+        public bool DeleteHesabTafsili1(long pk) { return DeleteHesab(3, pk); }
+        public bool DeleteHesabTafsili2(long pk) { return DeleteHesab(4, pk); }
+        public bool DeleteHesabTafsili3(long pk) { return DeleteHesab(5, pk); }
+        public bool DeleteHesabTafsili4(long pk) { return DeleteHesab(6, pk); }
+
+        /// <summary>
+        /// Whether the kol has a moeen under it.
+        /// </summary>
+        public bool KolHasMoeen(long kolPK)
+        {
+            return Long(Scalar("select count(*) from moeen where kolPK = @p0", kolPK)) > 0;
+        }
+
+        /// <summary>
+        /// How GetLastLevelHesab orders the accounts.
+        /// </summary>
+        public enum LastLevelHesabOrder
+        {
+            name,
+            code
+        }
+
+        private static readonly string[] levelNames = { "گروه", "کل", "معین", "تفصیلی 1", "تفصیلی 2", "تفصیلی 3", "تفصیلی 4" };
+
+        /// <summary>
+        /// Whether the account at a level has an account under it.
+        /// </summary>
+        private static bool HasChildren(int level, long pk)
+        {
+            if (level == 6)
+                return false;
+            if (level == 2)
+                return Long(Scalar("select count(*) from tafsili1Related where moeenPK = @p0", pk)) > 0;
+            if (level >= 3)
+                return Long(Scalar("select count(*) from " + hesabTables[level + 1] + "Related where " + relatedParents[level + 1] + " = @p0", pk)) > 0;
+            return Long(Scalar("select count(*) from " + hesabTables[level + 1] + " where " + hesabParents[level + 1] + " = @p0", pk)) > 0;
+        }
+
+        /// <summary>
+        /// Whether a voucher line's account path can be posted: kol given, no level skipped, and
+        /// the deepest account given has no account under it.
+        /// </summary>
+        public static bool CheckCodesAreOK(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4)
+        {
+            long[] path = { kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4 };
+            int deepest = -1;
+            for (int i = 0; i < path.Length; i++)
+            {
+                if (path[i] == 0)
+                    break;
+                deepest = i;
+            }
+            if (deepest < 0)
+                return false;
+            for (int i = deepest + 1; i < path.Length; i++)
+            {
+                if (path[i] != 0)
+                    return false;
+            }
+            return !HasChildren(deepest + 1, path[deepest]);
+        }
+
+        /// <summary>
+        /// The deepest account of a path: { level ("kol" to "tafsili4"), code, name }.
+        /// </summary>
+        public static string[] GetHesabLastLevel(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, long fpCode)
+        {
+            string level = GetMaliCodesLastLevel(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4);
+            long pk = level == "tafsili4" ? tafsili4 : level == "tafsili3" ? tafsili3 : level == "tafsili2" ? tafsili2 : level == "tafsili1" ? tafsili1 : level == "moeen" ? moeen : kol;
+            DataTable dt = Select("select code, name from " + level + " where pk = @p0 and fpCode = @p1", pk, fpCode);
+            return dt.Rows.Count == 0 ? new[] { level, "", "" } : new[] { level, dt.Rows[0]["code"].ToString(), dt.Rows[0]["name"].ToString() };
+        }
+
+        /// <summary>
+        /// The accounts of the current fiscal period with no account under them whose code or
+        /// name holds the text: pk, code, name, level (Persian) and levelEn.
+        /// </summary>
+        public DataTable GetLastLevelHesab(LastLevelHesabOrder order, string search)
+        {
+            DataTable accounts = new DataTable();
+            accounts.Columns.Add("pk", typeof(long));
+            accounts.Columns.Add("code", typeof(string));
+            accounts.Columns.Add("name", typeof(string));
+            accounts.Columns.Add("level", typeof(string));
+            accounts.Columns.Add("levelEn", typeof(string));
+            for (int level = 1; level < hesabTables.Length; level++)
+            {
+                foreach (DataRow row in Select("select pk, code, name from " + hesabTables[level] + " where fpCode = @p0", PublicVars.fpCode).Rows)
+                {
+                    if ((row["name"].ToString().Contains(search ?? "") || row["code"].ToString().Contains(search ?? "")) && !HasChildren(level, Long(row["pk"])))
+                        accounts.Rows.Add(Long(row["pk"]), row["code"].ToString(), row["name"].ToString(), levelNames[level], hesabTables[level]);
+                }
+            }
+            accounts.DefaultView.Sort = order == LastLevelHesabOrder.code ? "code" : "name";
+            return accounts.DefaultView.ToTable();
+        }
+
+        /// <summary>
+        /// Every account path that ends at the account: rows of kolPK, moeenPK and tafsili1PK to
+        /// tafsili4PK, 0 below the account's own level.
+        /// </summary>
+        public DataTable GetLastLevelHesabLines(long pk, string levelEn)
+        {
+            DataTable lines = new DataTable();
+            foreach (string level in pathLevels)
+                lines.Columns.Add(level + "PK", typeof(long));
+            int depth = Array.IndexOf(hesabTables, levelEn);
+            foreach (long[] path in PathsTo(depth, pk))
+            {
+                DataRow row = lines.NewRow();
+                for (int i = 0; i < pathLevels.Length; i++)
+                    row[i] = i < path.Length ? path[i] : 0;
+                lines.Rows.Add(row);
+            }
+            return lines;
+        }
+
+        /// <summary>
+        /// The paths from a kol down to the account at a level (1 kol ... 6 tafsili4).
+        /// </summary>
+        private static System.Collections.Generic.List<long[]> PathsTo(int level, long pk)
+        {
+            System.Collections.Generic.List<long[]> paths = new System.Collections.Generic.List<long[]>();
+            if (level == 1)
+            {
+                paths.Add(new[] { pk });
+                return paths;
+            }
+            DataTable parents = level == 2
+                ? Select("select kolPK as parent from moeen where pk = @p0", pk)
+                : Select("select " + relatedParents[level] + " as parent from " + hesabTables[level] + "Related where " + hesabTables[level] + "PK = @p0", pk);
+            foreach (DataRow parent in parents.Rows)
+            {
+                foreach (long[] above in PathsTo(level - 1, Long(parent["parent"])))
+                {
+                    long[] path = new long[above.Length + 1];
+                    above.CopyTo(path, 0);
+                    path[above.Length] = pk;
+                    paths.Add(path);
+                }
+            }
+            return paths;
+        }
+
+        #endregion Account tree
+
     }
 }
