@@ -10,9 +10,9 @@ using System.Windows.Forms;
 
 namespace NumericTextBox
 {
-    public class NTextBox : TextBox
+    public class NTextBox : DevComponents.DotNetBar.Controls.TextBoxX
     {
-        public enum TextBoxMode { Normal, Integer, Number, OnlyDigit, Decimal, DecimalNumber, Numeric }
+        public enum TextBoxMode { Normal, String, GeneralText, Integer, IntegerPositive, Number, OnlyDigit, Decimal, DecimalNumber, Numeric, Double, Money, Currency, PriceA }
 
         static readonly Regex number = new Regex(@"^-?\d+(\.\d*)?$");
         bool formatting;
@@ -27,17 +27,22 @@ namespace NumericTextBox
         [Browsable(false)]
         public string SimpleText
         {
-            get { return Mode == TextBoxMode.Normal ? Text : Text.Replace(",", ""); }
+            get { return IsText ? Text : Text.Replace(",", ""); }
+        }
+
+        bool IsText
+        {
+            get { return Mode == TextBoxMode.Normal || Mode == TextBoxMode.String || Mode == TextBoxMode.GeneralText; }
         }
 
         bool AllowsPoint
         {
-            get { return Mode == TextBoxMode.Decimal || Mode == TextBoxMode.DecimalNumber || Mode == TextBoxMode.Numeric; }
+            get { return Mode == TextBoxMode.Decimal || Mode == TextBoxMode.DecimalNumber || Mode == TextBoxMode.Numeric || Mode == TextBoxMode.Double; }
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            if (Mode != TextBoxMode.Normal && !char.IsControl(e.KeyChar))
+            if (!IsText && !char.IsControl(e.KeyChar))
             {
                 char c = e.KeyChar;
                 if (c >= '\u06F0' && c <= '\u06F9') c = (char)('0' + (c - '\u06F0'));
@@ -45,7 +50,7 @@ namespace NumericTextBox
                 e.KeyChar = c;
                 bool ok = char.IsDigit(c)
                     || (c == '.' && AllowsPoint && !SimpleText.Contains("."))
-                    || (c == '-' && Mode != TextBoxMode.OnlyDigit && SelectionStart == 0 && !Text.StartsWith("-"));
+                    || (c == '-' && Mode != TextBoxMode.OnlyDigit && Mode != TextBoxMode.IntegerPositive && SelectionStart == 0 && !Text.StartsWith("-"));
                 if (!ok) e.Handled = true;
             }
             base.OnKeyPress(e);
@@ -53,7 +58,7 @@ namespace NumericTextBox
 
         protected override void OnTextChanged(EventArgs e)
         {
-            if (!formatting && DigitGroup && Mode != TextBoxMode.Normal && Mode != TextBoxMode.OnlyDigit)
+            if (!formatting && DigitGroup && !IsText && Mode != TextBoxMode.OnlyDigit)
             {
                 string plain = Text.Replace(",", "");
                 if (number.IsMatch(plain))
