@@ -173,6 +173,8 @@ namespace Telerik.WinControls.UI
         public RadListControl() { Items = new RadListDataItemCollection(this, base.Items); }
         public new RadListDataItemCollection Items { get; }
         public bool AutoSizeItems { get; set; }
+        /// <summary>Telerik takes any item height; Windows Forms' ListBox stops at 255.</summary>
+        public new int ItemHeight { get { return base.ItemHeight; } set { base.ItemHeight = Math.Min(value, 255); } }
         public new event PositionChangedEventHandler SelectedIndexChanged;
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
