@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -9,7 +10,7 @@ namespace Public
     /// <summary>
     /// Picker for the products of the given types in the current fiscal period, with a search
     /// box. The chosen product is written to static fields of the calling screen named by
-    /// wichForm, or opened in the report that screen asked for.
+    /// wichForm, or opened in the report that screen asked for (DKProduct, CardexOneProduct).
     /// </summary>
     public partial class ProductSearch1 : Form
     {
@@ -24,6 +25,13 @@ namespace Public
         private List<int> types;
         private string firstChar = string.Empty;
         private Form caller;
+        private bool choosingFeature;
+
+        /// <summary>
+        /// Set by the sale invoice: a product that has features (ProductFeatures rows) is followed
+        /// by a choice of one of them, handed back in MainFormFactor.featurePK.
+        /// </summary>
+        public bool useFeatures;
 
         public ProductSearch1(string wichForm, List<int> types)
         {
@@ -169,8 +177,56 @@ namespace Public
                 case "dkproduct":
                     new Reports.SelleTra.DKProduct(pk).ShowDialog();
                     return;
+                case "cardexoneproduct":
+                    ArrayList contacts = new ArrayList();
+                    using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
+                    using (SqlCommand cmd = new SqlCommand("select pk from contacts where fpCode = @fpCode", con))
+                    {
+                        cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                        DataTable dt = new DataTable();
+                        new SqlDataAdapter(cmd).Fill(dt);
+                        foreach (DataRow row in dt.Rows)
+                        {
+                            contacts.Add(row["pk"].ToString());
+                        }
+                    }
+                    new Reports.SelleTra.CardexOneProductGrid(pk, "1300/01/01", "1450/01/01", contacts, true, new DataTable(), true).ShowDialog();
+                    return;
+            }
+            if (useFeatures && ShowFeatures(pk))
+            {
+                return;
             }
             this.Close();
+        }
+
+        /// <summary>
+        /// Lists the active features of the product in the grid in place of the products; false
+        /// when it has none.
+        /// </summary>
+        private bool ShowFeatures(long productPK)
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
+            using (SqlCommand cmd = new SqlCommand("select pk, featurePK, minForooshPrice from ProductFeatures where productPK = @productPK and active = 1 and fpCode = @fpCode", con))
+            {
+                cmd.Parameters.AddWithValue("@productPK", productPK);
+                cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                new SqlDataAdapter(cmd).Fill(dt);
+            }
+            if (dt.Rows.Count == 0)
+            {
+                return false;
+            }
+            choosingFeature = true;
+            grid1.Rows.Clear();
+            foreach (DataRow row in dt.Rows)
+            {
+                grid1.Rows.Add(row["pk"].ToString(), row["featurePK"].ToString(), row["minForooshPrice"].ToString(), row["pk"].ToString());
+            }
+            textBox1.Text = string.Empty;
+            grid1.Focus();
+            return true;
         }
 
         private void ReturnCurrentRow()
@@ -180,6 +236,12 @@ namespace Public
                 return;
             }
             int row = grid1.CurrentCell.RowIndex;
+            if (choosingFeature)
+            {
+                Selletra.MainFormFactor.featurePK = grid1["pk", row].Value.ToString();
+                this.Close();
+                return;
+            }
             returnForm(Convert.ToInt64(grid1["pk", row].Value), grid1["code", row].Value.ToString(), grid1["name", row].Value.ToString(), grid1["serialNo", row].Value.ToString());
         }
 

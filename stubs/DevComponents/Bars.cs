@@ -8,13 +8,17 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public class ItemControl : ContainerControl, IItemHost
+    public class ItemControl : ContainerControl, IItemHost, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         internal readonly ItemStrip Strip = new ItemStrip();
         bool shown;
 
         public ItemControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Items = new SubItemsCollection(this);
             Controls.Add(Strip);
         }
@@ -27,7 +31,6 @@ namespace DevComponents.DotNetBar
         public bool DragDropSupport { get; set; }
         public bool AntiAlias { get; set; }
         public bool Stretch { get; set; }
-        public bool ThemeAware { get; set; }
         public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
         public eVerticalItemsAlignment VerticalItemAlignment { get; set; }
         public eOrientation LayoutOrientation
@@ -36,14 +39,15 @@ namespace DevComponents.DotNetBar
             set { Strip.LayoutStyle = value == eOrientation.Vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.Flow; }
         }
 
-        public void RefreshItems()
+        void IItemHost.RefreshItems() { RefreshItems(); }
+
+        internal void RefreshItems()
         {
             if (!IsHandleCreated) return;
             shown = true;
             Strip.Show(Items, this);
         }
 
-        public void RecalcLayout() { RefreshItems(); }
 
         protected override void OnHandleCreated(EventArgs e)
         {
@@ -51,18 +55,6 @@ namespace DevComponents.DotNetBar
             if (!shown) RefreshItems();
         }
 
-        public BaseItem GetItem(string name) { return Find(Items, name); }
-
-        static BaseItem Find(SubItemsCollection items, string name)
-        {
-            foreach (BaseItem i in items)
-            {
-                if (i.Name == name) return i;
-                BaseItem s = Find(i.SubItems, name);
-                if (s != null) return s;
-            }
-            return null;
-        }
     }
 
     // A titled group of items on a ribbon panel.
@@ -78,17 +70,11 @@ namespace DevComponents.DotNetBar
         public bool AutoSizeItems { get; set; } = true;
         public ElementStyle TitleStyle { get; } = new ElementStyle();
         public ElementStyle TitleStyleMouseOver { get; } = new ElementStyle();
-        public bool TitleVisible { get { return title.Visible; } set { title.Visible = value; } }
-        public bool OverflowButtonVisible { get; set; }
-        public bool ResizeItemsToFit { get; set; }
-        public Image OverflowButtonImage { get; set; }
     }
 
     public class ItemPanel : ItemControl
     {
         public bool ReserveLeftSpace { get; set; }
-        public bool MultiLine { get; set; }
-        public bool EnableDragDrop { get; set; }
     }
 
     public class Bar : ItemControl
@@ -101,40 +87,26 @@ namespace DevComponents.DotNetBar
     {
         public ContextMenuBar() { Visible = false; }
 
-        public void SetContextMenuEx(Control control, BaseItem menu)
-        {
-            if (menu == null) { control.ContextMenuStrip = null; return; }
-            var strip = new ContextMenuStrip { RightToLeft = control.RightToLeft };
-            strip.Opening += (s, e) =>
-            {
-                strip.Items.Clear();
-                foreach (BaseItem i in menu.SubItems) i.Show(strip.Items, control);
-            };
-            strip.Items.Add(new ToolStripSeparator());
-            control.ContextMenuStrip = strip;
-        }
     }
 
     // BubbleBar: tabs of large image buttons that raise Click.
     public class BubbleButton : Component
     {
-        bool visible = true, enabled = true;
+        bool visible = true;
         internal ToolStripButton View;
 
         public string Name { get; set; } = "";
         public string TooltipText { get; set; } = "";
         public Image Image { get; set; }
         public Image ImageLarge { get; set; }
-        public object Tag { get; set; }
         public bool Visible { get { return visible; } set { visible = value; if (View != null) View.Visible = value; } }
-        public bool Enabled { get { return enabled; } set { enabled = value; if (View != null) View.Enabled = value; } }
         public event ClickEventHandler Click;
 
-        public void PerformClick() { Click?.Invoke(this, new ClickEventArgs(null)); }
+        internal void PerformClick() { Click?.Invoke(this, new ClickEventArgs(null)); }
 
         internal ToolStripButton CreateView()
         {
-            View = new ToolStripButton(TooltipText, Image) { DisplayStyle = Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text, ToolTipText = TooltipText, Visible = visible, Enabled = enabled };
+            View = new ToolStripButton(TooltipText, Image) { DisplayStyle = Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text, ToolTipText = TooltipText, Visible = visible };
             View.Click += (s, e) => PerformClick();
             return View;
         }
@@ -144,11 +116,7 @@ namespace DevComponents.DotNetBar
     {
         readonly BubbleBarTab owner;
         internal BubbleButtonCollection(BubbleBarTab owner) { this.owner = owner; }
-        public BubbleButton this[int index] { get { return (BubbleButton)List[index]; } }
-        public int Add(BubbleButton b) { return List.Add(b); }
         public void AddRange(BubbleButton[] buttons) { foreach (BubbleButton b in buttons) List.Add(b); }
-        public void Remove(BubbleButton b) { List.Remove(b); }
-        public bool Contains(BubbleButton b) { return List.Contains(b); }
         protected override void OnInsertComplete(int index, object value) { owner.Owner?.RefreshButtons(); }
         protected override void OnRemoveComplete(int index, object value) { owner.Owner?.RefreshButtons(); }
     }
@@ -161,7 +129,6 @@ namespace DevComponents.DotNetBar
         public BubbleButtonCollection Buttons { get; }
         public string Name { get; set; } = "";
         public string Text { get; set; } = "";
-        public bool Visible { get; set; } = true;
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Color DarkBorderColor { get; set; }
@@ -183,8 +150,6 @@ namespace DevComponents.DotNetBar
     public class TabColors
     {
         public Color BorderColor { get; set; }
-        public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
     }
 
     public class BubbleBar : ContainerControl, ISupportInitialize
@@ -192,7 +157,7 @@ namespace DevComponents.DotNetBar
         readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, AutoSize = false, RenderMode = ToolStripRenderMode.System, ImageScalingSize = new Size(32, 32) };
         BubbleBarTab selected;
 
-        public BubbleBar() { Tabs = new BubbleBarTabCollection(this); Controls.Add(strip); }
+        public BubbleBar() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); Tabs = new BubbleBarTabCollection(this); Controls.Add(strip); }
 
         public BubbleBarTabCollection Tabs { get; }
         public BubbleBarTab SelectedTab { get { return selected; } set { selected = value; RefreshButtons(); } }
@@ -202,12 +167,10 @@ namespace DevComponents.DotNetBar
         public ElementStyle ButtonBackAreaStyle { get; } = new ElementStyle();
         public int ButtonSpacing { get; set; }
         public Size ImageSizeNormal { get { return strip.ImageScalingSize; } set { strip.ImageScalingSize = value; } }
-        public Size ImageSizeLarge { get; set; }
         public TabColors MouseOverTabColors { get; } = new TabColors();
         public TabColors SelectedTabColors { get; } = new TabColors();
         public bool TabsVisible { get; set; }
         public Font TooltipFont { get; set; }
-        public bool EnableOverlay { get; set; }
 
         internal void RefreshButtons()
         {

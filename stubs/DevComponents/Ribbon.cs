@@ -14,17 +14,17 @@ namespace DevComponents.DotNetBar
     {
         RibbonPanel panel;
         internal TabHostControl Owner;
+        public RibbonTabItem() { CheckedChanged += (s, e) => { if (Checked) Select(); }; }
         public RibbonPanel Panel { get { return panel; } set { panel = value; } }
         Control ITabEntry.AttachedPanel { get { return panel; } }
-        public override string Text { get { return base.Text; } set { base.Text = value; Owner?.UpdateEntry(this); } }
-        public override bool Visible { get { return base.Visible; } set { base.Visible = value; Owner?.UpdateEntry(this); } }
+        internal override void UpdateView() { base.UpdateView(); Owner?.UpdateEntry(this); }
         public int PaddingHorizontal { get; set; }
-        public eRibbonTabColor ColorTable2 { get; set; }
 
         public void Select() { Owner?.SelectEntry(this, false); }
-    }
 
-    public enum eRibbonTabColor { Default, Blue, Orange, Green, Magenta }
+        // Clicking the tab (or pressing its shortcut) selects it.
+        protected override void OnClick() { Select(); base.OnClick(); }
+    }
 
     public class QatCustomizeItem : ButtonItem { }
 
@@ -87,12 +87,6 @@ namespace DevComponents.DotNetBar
             PerformLayout();
         }
 
-        public RibbonTabItem SelectedRibbonTabItem
-        {
-            get { return Selected as RibbonTabItem; }
-            set { if (value != null) SelectEntry(value, false); }
-        }
-
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Font CaptionFont { get; set; }
         public bool CaptionVisible { get; set; }
@@ -100,11 +94,7 @@ namespace DevComponents.DotNetBar
         public RibbonLocalization SystemText { get; } = new RibbonLocalization();
         public int TabGroupHeight { get; set; }
         public eDotNetBarStyle Style { get; set; }
-        public bool Expanded { get; set; } = true;
-        public bool AutoExpand { get; set; } = true;
-        public bool CanCustomize { get; set; }
         public bool TabGroupsVisible { get; set; }
-        public bool MdiSystemItemVisible { get; set; }
 
         // The title shows in the caption of the form holding the ribbon.
         public string TitleText
@@ -127,11 +117,9 @@ namespace DevComponents.DotNetBar
             quickStrip.Show(QuickToolbarItems, this);
         }
 
-        public event EventHandler SelectedRibbonTabChanged;
         internal override void OnSelected(ITabEntry oldTab, ITabEntry newTab, bool byUser)
         {
             if (byUser) (newTab as BaseItem)?.RaiseClick();
-            SelectedRibbonTabChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }
@@ -143,10 +131,10 @@ namespace DevComponents.DotNetBar.Controls
     public class SideNavItem : ButtonItem, ITabEntry
     {
         internal TabHostControl Owner;
+        public SideNavItem() { CheckedChanged += (s, e) => { if (Checked) Owner?.SelectEntry(this, false); }; }
         public SideNavPanel Panel { get; set; }
         Control ITabEntry.AttachedPanel { get { return Panel; } }
-        public override string Text { get { return base.Text; } set { base.Text = value; Owner?.UpdateEntry(this); } }
-        public override bool Visible { get { return base.Visible; } set { base.Visible = value; Owner?.UpdateEntry(this); } }
+        internal override void UpdateView() { base.UpdateView(); Owner?.UpdateEntry(this); }
         public bool IsSystemMenu { get; set; }
         public Color[] BackColors { get; set; }
         public Color[] BorderColors { get; set; }
@@ -157,8 +145,6 @@ namespace DevComponents.DotNetBar.Controls
         public SideNav() : base(true) { Items = new SubItemsCollection(this); AddHeader(); }
         public SubItemsCollection Items { get; }
         public bool EnableClose { get; set; }
-        public bool EnableMaximize { get; set; }
-        public bool EnableSplitter { get; set; }
         internal override IEnumerable<ITabEntry> Entries
         {
             get { foreach (BaseItem i in Items) if (i is SideNavItem s && !s.IsSystemMenu) yield return s; }
@@ -167,11 +153,6 @@ namespace DevComponents.DotNetBar.Controls
         {
             foreach (BaseItem i in Items) if (i is SideNavItem s) s.Owner = this;
             RefreshTabs();
-        }
-        public SideNavItem SelectedItem
-        {
-            get { return Selected as SideNavItem; }
-            set { if (value != null) SelectEntry(value, false); }
         }
     }
 }
