@@ -20,6 +20,16 @@ namespace Public
         protected Button saveBtn;
         protected Button deleteBtn;
         private DataTable data;
+        private readonly string parentColumn;
+        private readonly long parentPK;
+
+        /// <summary>The rows of table under one row of another: those whose parentColumn holds parentPK.</summary>
+        public TableEditForm(string table, string title, string[] columns, string[] headers, string parentColumn, long parentPK)
+            : this(table, title, columns, headers)
+        {
+            this.parentColumn = parentColumn;
+            this.parentPK = parentPK;
+        }
 
         public TableEditForm(string table, string title, string[] columns, string[] headers)
         {
@@ -88,7 +98,9 @@ namespace Public
 
         private void LoadRows()
         {
-            data = ParamSql.Select("select pk," + string.Join(",", columns) + " from " + table + " where fpCode = @p0 order by pk", PublicVars.fpCode);
+            data = parentColumn == null
+                ? ParamSql.Select("select pk," + string.Join(",", columns) + " from " + table + " where fpCode = @p0 order by pk", PublicVars.fpCode)
+                : ParamSql.Select("select pk," + string.Join(",", columns) + " from " + table + " where fpCode = @p0 and " + parentColumn + " = @p1 order by pk", PublicVars.fpCode, parentPK);
             foreach (DataColumn c in data.Columns)
             {
                 if (c.ColumnName == "pk")
@@ -125,11 +137,18 @@ namespace Public
                         values.Add(row[c]);
                     if (row.RowState == DataRowState.Added)
                     {
-                        List<string> names = new List<string>();
-                        for (int i = 0; i <= columns.Length; i++)
-                            names.Add("@p" + i);
+                        List<string> insertColumns = new List<string>(columns);
+                        insertColumns.Add("fpCode");
                         values.Add(PublicVars.fpCode);
-                        ParamSql.Execute("insert into " + table + "(" + string.Join(",", columns) + ",fpCode) values(" + string.Join(",", names) + ")", values.ToArray());
+                        if (parentColumn != null)
+                        {
+                            insertColumns.Add(parentColumn);
+                            values.Add(parentPK);
+                        }
+                        List<string> names = new List<string>();
+                        for (int i = 0; i < values.Count; i++)
+                            names.Add("@p" + i);
+                        ParamSql.Execute("insert into " + table + "(" + string.Join(",", insertColumns) + ") values(" + string.Join(",", names) + ")", values.ToArray());
                     }
                     else if (row.RowState == DataRowState.Modified)
                     {
