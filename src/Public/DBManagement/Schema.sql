@@ -668,9 +668,9 @@ CREATE TABLE [CarMotoriSubmit] (
 
 CREATE TABLE [CarOut] (
     [pk] bigint NOT NULL IDENTITY(1,1),
+    [receptionPK] bigint NULL DEFAULT 0,
     [fpCode] bigint NULL DEFAULT 0,
     [outTime] nvarchar(max) NULL,
-    [receptionPK] bigint NULL DEFAULT 0,
     [userPKCreate] bigint NULL DEFAULT 0
 );
 
@@ -683,6 +683,7 @@ CREATE TABLE [CarPartsProblem] (
 
 CREATE TABLE [CarQC] (
     [pk] bigint NOT NULL IDENTITY(1,1),
+    [receptionPK] bigint NULL DEFAULT 0,
     [QCManager] bigint NULL DEFAULT 0,
     [CallCustomerRespUser] bigint NULL DEFAULT 0,
     [callCustomerDate] nvarchar(max) NULL,
@@ -719,7 +720,6 @@ CREATE TABLE [CarQC] (
     [tahvilDate] nvarchar(max) NULL,
     [tahvilTime] nvarchar(max) NULL,
     [tahvilKarkard] bigint NULL DEFAULT 0,
-    [receptionPK] bigint NULL DEFAULT 0,
     [fpCode] bigint NULL DEFAULT 0,
     [changeTahvilDate] nvarchar(max) NULL,
     [changeTahvilTime] nvarchar(max) NULL
@@ -780,6 +780,7 @@ CREATE TABLE [carreception] (
     [brandPK] bigint NULL DEFAULT 0,
     [modelPk] bigint NULL DEFAULT 0,
     [customerPK] bigint NULL DEFAULT 0,
+    [colorPK] bigint NULL DEFAULT 0,
     [pTime] nvarchar(max) NULL,
     [name] nvarchar(max) NULL,
     [tel] nvarchar(max) NULL,
@@ -790,7 +791,6 @@ CREATE TABLE [carreception] (
     [tipPK] bigint NULL DEFAULT 0,
     [shasiNo] nvarchar(max) NULL,
     [motorNo] nvarchar(max) NULL,
-    [colorPK] bigint NULL DEFAULT 0,
     [karkardNow] bigint NULL DEFAULT 0,
     [guaranteeNo] nvarchar(max) NULL,
     [guaranteeTypePK] bigint NULL DEFAULT 0,
@@ -947,8 +947,8 @@ CREATE TABLE [CarTableLT] (
 
 CREATE TABLE [CarTakhfifat] (
     [pk] bigint NOT NULL IDENTITY(1,1),
-    [fpCode] bigint NULL DEFAULT 0,
     [name] nvarchar(max) NULL,
+    [fpCode] bigint NULL DEFAULT 0,
     [brandPK] bigint NULL DEFAULT 0,
     [date1] nvarchar(max) NULL,
     [date2] nvarchar(max) NULL
@@ -1097,10 +1097,10 @@ CREATE TABLE [ColsWidth] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [source] nvarchar(max) NULL,
     [gridName] nvarchar(max) NULL,
-    [colName] nvarchar(max) NULL,
-    [size] bigint NULL DEFAULT 0,
+    [userPK] bigint NULL DEFAULT 0,
     [fpCode] bigint NULL DEFAULT 0,
-    [userPK] bigint NULL DEFAULT 0
+    [colName] nvarchar(max) NULL,
+    [size] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [company] (
@@ -1497,10 +1497,10 @@ CREATE TABLE [CRMEtmam] (
 CREATE TABLE [CRMLevels] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [name] nvarchar(max) NULL,
-    [FpCode] bigint NULL DEFAULT 0,
-    [active] bigint NULL DEFAULT 0,
     [tarhKarPK] bigint NULL DEFAULT 0,
     [priority] bigint NULL DEFAULT 0,
+    [FpCode] bigint NULL DEFAULT 0,
+    [active] bigint NULL DEFAULT 0,
     [deadTimeDays] bigint NULL DEFAULT 0,
     [shortcuts] nvarchar(max) NULL
 );
@@ -1647,6 +1647,16 @@ CREATE TABLE [CRMTasksShenavar] (
     [createDateTime] nvarchar(max) NULL,
     [fpCode] bigint NULL DEFAULT 0,
     [priority] bigint NULL DEFAULT 0
+);
+
+CREATE TABLE [CustomerHistory] (
+    [pk] bigint NOT NULL IDENTITY(1,1),
+    [customerPK] bigint NULL DEFAULT 0,
+    [date] nvarchar(max) NULL,
+    [time] nvarchar(max) NULL,
+    [description] nvarchar(max) NULL,
+    [userPK] bigint NULL DEFAULT 0,
+    [fpCode] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [CustomerHistoryKeywordAssign] (
@@ -2715,9 +2725,7 @@ CREATE TABLE [factorRH] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [rhPK] bigint NULL DEFAULT 0,
     [factorPK] bigint NULL DEFAULT 0,
-    [fpCode] bigint NULL DEFAULT 0,
-    [code] bigint NULL DEFAULT 0,
-    [factorType] nvarchar(max) NULL
+    [fpCode] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [FactorTaxHistory] (
@@ -3752,12 +3760,12 @@ CREATE TABLE [priority] (
 CREATE TABLE [productFeatures] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [productPk] bigint NULL DEFAULT 0,
-    [active] bigint NULL DEFAULT 0,
+    [featurePK] nvarchar(max) NULL,
     [minForooshPrice] float NULL DEFAULT 0,
-    [arzPrice] float NULL DEFAULT 0,
-    [arzPK] bigint NULL DEFAULT 0,
+    [active] bigint NULL DEFAULT 0,
     [fpCode] bigint NULL DEFAULT 0,
-    [featurePK] nvarchar(max) NULL
+    [arzPrice] float NULL DEFAULT 0,
+    [arzPK] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [productGroupLevel] (
@@ -3778,12 +3786,12 @@ CREATE TABLE [ProductIdentification] (
     [productTypeCode] bigint NULL DEFAULT 0
 );
 
-CREATE TABLE [productPlaceGroupLevel] (
+CREATE TABLE [ProductPlaceGroupLevel] (
     [pk] bigint NOT NULL IDENTITY(1,1),
-    [fpCode] bigint NULL DEFAULT 0,
-    [depopk] bigint NULL DEFAULT 0,
-    [name] nvarchar(max) NULL,
     [parent] bigint NULL DEFAULT 0,
+    [name] nvarchar(max) NULL,
+    [depoPK] bigint NULL DEFAULT 0,
+    [fpCode] bigint NULL DEFAULT 0,
     [idCode] bigint NULL DEFAULT 0,
     [description] nvarchar(max) NULL
 );
@@ -3890,12 +3898,12 @@ CREATE TABLE [productsUnits] (
     [code] bigint NULL DEFAULT 0
 );
 
-CREATE TABLE [productToPlace] (
+CREATE TABLE [ProductToPlace] (
     [pk] bigint NOT NULL IDENTITY(1,1),
-    [fpCode] bigint NULL DEFAULT 0,
-    [depoPK] bigint NULL DEFAULT 0,
     [productPK] bigint NULL DEFAULT 0,
-    [placePK] bigint NULL DEFAULT 0
+    [depoPK] bigint NULL DEFAULT 0,
+    [placePK] bigint NULL DEFAULT 0,
+    [fpCode] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [ProductToPlaceText] (
@@ -4367,6 +4375,8 @@ CREATE TABLE [SettingPublic1] (
     [brandCharacter] nvarchar(max) NULL,
     [customization] bigint NULL DEFAULT 0,
     [customizationName] nvarchar(max) NULL,
+    [vahedPooli] nvarchar(max) NULL,
+    [decimalPrice] bigint NULL DEFAULT 0,
     [printLogo] varbinary(max) NULL,
     [serverIP] nvarchar(max) NULL,
     [serverDB] nvarchar(max) NULL,
@@ -4376,8 +4386,6 @@ CREATE TABLE [SettingPublic1] (
     [averageCalcType] nvarchar(max) NULL,
     [showStatusInSoorathesab] bigint NULL DEFAULT 0,
     [posMethod] nvarchar(max) NULL,
-    [vahedPooli] nvarchar(max) NULL,
-    [decimalPrice] bigint NULL DEFAULT 0,
     [tolidSanadHesabdaryType] bigint NULL DEFAULT 0,
     [tolidSanadHesabdariType] nvarchar(max) NULL
 );
@@ -5354,12 +5362,12 @@ CREATE TABLE [users] (
     [password] nvarchar(max) NULL,
     [customerPK] bigint NULL DEFAULT 0,
     [mobile] nvarchar(max) NULL,
+    [publicCode] bigint NULL DEFAULT 0,
     [code] bigint NULL DEFAULT 0,
     [UserName] nvarchar(max) NULL,
     [gender] bigint NULL DEFAULT 0,
     [passwordText] nvarchar(max) NULL,
     [userImage] nvarchar(max) NULL,
-    [publicCode] bigint NULL DEFAULT 0,
     [telegramID] nvarchar(max) NULL
 );
 
