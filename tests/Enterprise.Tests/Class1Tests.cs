@@ -12,13 +12,13 @@ namespace Enterprise.Tests
     public class Class1AccessTests
     {
         const string Db = "enterprise_tests_class1";
+        internal const string ConString = "Data Source=.;Initial Catalog=" + Db + ";Integrated Security=True";
 
         static Class1AccessTests()
         {
             Run("Data Source=.;Initial Catalog=master;Integrated Security=True",
                 "drop database if exists " + Db, "create database " + Db);
-            PublicVars.publicConString = "Data Source=.;Initial Catalog=" + Db + ";Integrated Security=True";
-            Run(PublicVars.publicConString,
+            Run(ConString,
                 "create table users (pk bigint primary key, name nvarchar(50), family nvarchar(50), admin int, fpCode bigint)",
                 "create table usersToGroup (pk bigint identity(1,1) primary key, userPK bigint, groupPK bigint, fpCode bigint)",
                 "create table AccessForms (pk bigint identity(1,1) primary key, groupPK bigint, form nvarchar(100), fpCode bigint)",
@@ -47,6 +47,7 @@ namespace Enterprise.Tests
         [Fact]
         public void A_user_opens_only_the_forms_of_his_groups_in_this_fiscal_period()
         {
+            PublicVars.publicConString = ConString;
             PublicVars.userPK = "2";
             PublicVars.fpCode = 1;
             Assert.True(Class1.HasAccess("codingKolMoeen"));
@@ -63,6 +64,7 @@ namespace Enterprise.Tests
         [Fact]
         public void The_administrator_opens_every_form_and_an_unknown_user_none()
         {
+            PublicVars.publicConString = ConString;
             PublicVars.fpCode = 1;
             PublicVars.userPK = "1";
             Assert.True(Class1.ISAdmin());
@@ -85,11 +87,12 @@ namespace Enterprise.Tests
         [Fact]
         public void A_contact_balance_reads_its_own_account_lines_up_to_the_date()
         {
+            PublicVars.publicConString = Class1AccessTests.ConString;
             Assert.Equal(-300000, Class1.BedBesStatus("5", "1300/01/01", "1450/01/01", 1));
             Assert.Equal(-500000, Class1.BedBesStatus("5", "1300/01/01", "1403/01/31", 1));
             Assert.Equal(90000, Class1.BedBesStatus("6", "1300/01/01", "1450/01/01", 1));
 
-            var balances = new Class1().BedBesQuickFromRoot(0, 1, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 23:59:59");
+            var balances = new Class1().BedBesQuickFromRoot(0, 1, Class1AccessTests.ConString, "1300/01/01 00:00:00", "1450/01/01 23:59:59");
             Assert.Equal(300000.0, System.Convert.ToDouble(balances[5L]));
             Assert.Equal(-90000.0, System.Convert.ToDouble(balances[6L]));
         }
