@@ -38,20 +38,15 @@ namespace DevComponents.DotNetBar
         public bool GlobalItem { get; set; }
         public bool BeginGroup { get; set; }
         public bool Stretch { get; set; }
-        public bool AutoCollapseOnClick { get; set; } = true;
-        public bool CanCustomize { get; set; } = true;
-        public string Category { get; set; } = "";
         public string Description { get; set; } = "";
-        public string GlobalName { get; set; } = "";
-        public string KeyTips { get; set; } = "";
         public eItemAlignment ItemAlignment { get; set; }
         public eDotNetBarStyle Style { get; set; }
-        public eDesignMarkerOrientation DesignMarkerOrientation { get; set; }
         public ShortcutsCollection Shortcuts { get; }
         public SubItemsCollection SubItems { get; }
         public BaseItem Parent { get; internal set; }
         // The control (bar, panel, ...) that shows this item.
-        public Control ContainerControl { get; internal set; }
+        Control container;
+        public Control ContainerControl { get { return container ?? Parent?.ContainerControl; } internal set { container = value; } }
         public bool Focused { get { return View != null && View.Selected; } }
         public bool Expanded { get; set; }
 
@@ -82,9 +77,21 @@ namespace DevComponents.DotNetBar
             target.Add(View);
         }
 
+        // Inside a drop-down an item shows as a menu item; on a bar as a button, with an arrow when it has sub items.
+        internal bool InMenu
+        {
+            get
+            {
+                BaseItem p = Parent;
+                while (p is ItemContainer) p = p.Parent;
+                return p != null ? p is ButtonItem : ContainerControl is PopupItemControl;
+            }
+        }
+
         protected virtual ToolStripItem CreateView()
         {
-            return SubItems.Count > 0 ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+            if (InMenu) return new ToolStripMenuItem();
+            return SubItems.Count > 0 ? (ToolStripItem)new ToolStripDropDownButton() : new ToolStripButton();
         }
 
         internal virtual void UpdateView()
@@ -182,6 +189,7 @@ namespace DevComponents.DotNetBar
         protected override void OnInsertComplete(int index, object value)
         {
             ((BaseItem)value).Parent = Owner as BaseItem;
+            if (Owner is Control c) ((BaseItem)value).ContainerControl = c;
             Changed();
         }
         protected override void OnRemoveComplete(int index, object value) { ((BaseItem)value).Parent = null; Changed(); }
@@ -222,8 +230,6 @@ namespace DevComponents.DotNetBar
             set { if (isChecked == value) return; isChecked = value; UpdateView(); CheckedChanged?.Invoke(this, EventArgs.Empty); }
         }
         public event EventHandler CheckedChanged;
-        public bool AutoCheckOnClick { get; set; }
-        public string OptionGroup { get; set; } = "";
         public eButtonStyle ButtonStyle { get; set; }
         public eImagePosition ImagePosition { get; set; }
         public Size ImageFixedSize { get; set; }
@@ -231,9 +237,6 @@ namespace DevComponents.DotNetBar
         public int ImagePaddingVertical { get; set; }
         public eButtonImageListSelection ImageListSizeSelection { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public Image HoverImage { get; set; }
-        public Image PressedImage { get; set; }
-        public Image DisabledImage { get; set; }
         public eButtonColor ColorTable { get; set; }
         public eButtonTextAlignment TextAlignment { get; set; }
         Color foreColor = Color.Empty;
@@ -243,24 +246,13 @@ namespace DevComponents.DotNetBar
         public bool RibbonWordWrap { get; set; } = true;
         public int PopupWidth { get; set; }
         public bool SplitButton { get; set; }
-        public bool HotTrackingStyle { get; set; }
-        public bool ThemeAware { get; set; }
-        public bool ShowSubItems { get; set; } = true;
         public string Symbol { get; set; } = "";
         public Color SymbolColor { get; set; }
         public float SymbolSize { get; set; }
         public eSymbolSet SymbolSet { get; set; }
         public int SubItemsExpandWidth { get; set; }
-        public Command Command { get; set; }
 
         public void PerformClick() { OnClick(); }
-
-        protected override void OnClick()
-        {
-            if (AutoCheckOnClick) Checked = !Checked;
-            base.OnClick();
-            Command?.RaiseExecuted(this);
-        }
 
         protected override ToolStripItem CreateView()
         {
@@ -283,13 +275,6 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class Command : Component
-    {
-        public event EventHandler Executed;
-        public string Text { get; set; } = "";
-        internal void RaiseExecuted(object sender) { Executed?.Invoke(sender, EventArgs.Empty); }
-    }
-
     public class LabelItem : BaseItem
     {
         public LabelItem() { }
@@ -304,9 +289,7 @@ namespace DevComponents.DotNetBar
         public int PaddingTop { get; set; }
         public StringAlignment TextAlignment { get; set; }
         public StringAlignment TextLineAlignment { get; set; }
-        public eBorderType BorderType { get; set; }
         public Color BorderSide { get; set; }
-        public bool SingleLineColor { get; set; }
         public string Symbol { get; set; } = "";
         public Color SymbolColor { get; set; }
         public eSymbolSet SymbolSet { get; set; }
@@ -329,8 +312,6 @@ namespace DevComponents.DotNetBar
         public TextBoxItem() { }
         public TextBoxItem(string name) { Name = name; }
         public Color WatermarkColor { get; set; }
-        public string WatermarkText { get; set; } = "";
-        public int TextBoxWidth { get; set; } = 64;
         public TextBox TextBox { get { return (View as ToolStripTextBox)?.TextBox; } }
 
         public override string Text
@@ -340,7 +321,7 @@ namespace DevComponents.DotNetBar
         }
         protected override ToolStripItem CreateView()
         {
-            var t = new ToolStripTextBox { Width = TextBoxWidth };
+            var t = new ToolStripTextBox { Width = 64 };
             t.TextChanged += (s, e) => { if (base.Text != t.Text) { base.Text = t.Text; OnTextChanged(); } };
             return t;
         }
@@ -360,9 +341,7 @@ namespace DevComponents.DotNetBar
         public ElementStyle TitleMouseOverStyle { get; } = new ElementStyle();
         public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
         public eVerticalItemsAlignment VerticalItemAlignment { get; set; }
-        public int ItemSpacing { get; set; }
         public bool MultiLine { get; set; }
-        public bool ResizeItemsToFit { get; set; }
         public string TitleText { get; set; } = "";
         public eTitlePosition TitlePosition { get; set; }
         public Size MinimumSize { get; set; }
@@ -398,14 +377,6 @@ namespace DevComponents.DotNetBar
         protected override ToolStripItem CreateView() { return new ToolStripSeparator(); }
     }
 
-    public class ControlContainerItem : BaseItem
-    {
-        public Control Control { get; set; }
-        public bool AllowItemResize { get; set; }
-        public eMenuVisibility MenuVisibility { get; set; }
-        protected override ToolStripItem CreateView() { return Control != null ? new ToolStripControlHost(Control) : null; }
-    }
-
     public class ElementPadding
     {
         public int Left { get; set; }
@@ -413,8 +384,6 @@ namespace DevComponents.DotNetBar
         public int Top { get; set; }
         public int Bottom { get; set; }
     }
-
-    public enum eMenuVisibility { VisibleAlways, VisibleIfRecentlyUsed }
 
     // Shows the items of a control as a ToolStrip filling it; rebuilt when its items change.
     internal class ItemStrip : ToolStrip

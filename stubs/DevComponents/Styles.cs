@@ -8,7 +8,6 @@ namespace DevComponents.DotNetBar
     {
         public Color Color { get; set; } = Color.Empty;
         public eColorSchemePart ColorSchemePart { get; set; }
-        public int Alpha { get; set; } = 255;
     }
 
     // The style of PanelEx and TabControlPanel.
@@ -37,7 +36,6 @@ namespace DevComponents.DotNetBar
         public Font Font { get; set; }
         public bool WordWrap { get; set; }
         public Image BackgroundImage { get; set; }
-        public int BackgroundImageAlpha { get; set; } = 255;
         public eBackgroundImagePosition BackgroundImagePosition { get; set; }
     }
 
@@ -67,8 +65,6 @@ namespace DevComponents.DotNetBar
         public eCornerType CornerType { get; set; }
         public eCornerType CornerTypeBottomLeft { get; set; }
         public eCornerType CornerTypeBottomRight { get; set; }
-        public eCornerType CornerTypeTopLeft { get; set; }
-        public eCornerType CornerTypeTopRight { get; set; }
         public eStyleTextAlignment TextAlignment { get; set; }
         public eStyleTextAlignment TextLineAlignment { get; set; }
         public eStyleTextTrimming TextTrimming { get; set; }
@@ -81,9 +77,7 @@ namespace DevComponents.DotNetBar
         public int PaddingRight { get; set; }
         public int PaddingTop { get; set; }
         public Image BackgroundImage { get; set; }
-        public eStyleBackgroundImage BackgroundImagePosition { get; set; }
     }
 
-    public enum eStyleBackgroundImage { Stretch, Center, Tile, TopLeft, TopRight, BottomLeft, BottomRight }
     public enum eBackgroundImagePosition { Stretch, Center, Tile, TopLeft, TopRight, BottomLeft, BottomRight }
 }
