@@ -480,19 +480,24 @@ namespace Public
         }
 
         /// <summary>
-        /// Fills the table given with the contact's key in each fiscal period, by fiscal period
-        /// code, and returns it.
+        /// The contact's keys in every fiscal period, found by its public code, as a list
+        /// "12,40,77"; the table given is filled with each key by fiscal period code. A contact
+        /// with no public code gives its own key.
         /// </summary>
-        public static Hashtable GetCustomerPKsInSomeFpCodes(long publicCode, long contactPK, Hashtable list)
+        public static string GetCustomerPKsInSomeFpCodes(long publicCode, long contactPK, Hashtable list)
         {
             if (publicCode == 0)
             {
                 list[PublicVars.fpCode] = contactPK;
-                return list;
+                return contactPK.ToString();
             }
+            string keys = "";
             foreach (DataRow row in Select("select pk, fpCode from contacts where publicCode = @p0", publicCode).Rows)
+            {
                 list[Long(row["fpCode"])] = Long(row["pk"]);
-            return list;
+                keys += (keys == "" ? "" : ",") + Long(row["pk"]);
+            }
+            return keys == "" ? contactPK.ToString() : keys;
         }
 
         public static string GetBankName(long bankPK)
