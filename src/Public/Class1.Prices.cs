@@ -198,6 +198,41 @@ namespace Public
             return quantity == 0 ? 0 : price / quantity;
         }
 
+        /// <summary>
+        /// The product's sale price for a contact at a date and time: the price the contact last
+        /// paid for it when settingSelleTra.lastPrice is set, else the product's latest sale
+        /// price (ProductsSalePriceHistory) up to that time, else its salePrice. isMinimum tells
+        /// whether that price is at the product's minimum sale price. 0 when it has no price.
+        /// </summary>
+        public double GetProductForooshPrice(long productPK, long contactPK, ref bool isMinimum, string dateTime, string factorType, long arzPK, long fpCode, string conString)
+        {
+            double price = 0;
+            if (contactPK != 0 && Column("select lastPrice from settingSelleTra where fpCode = @p0", fpCode) == "1")
+            {
+                object last = Scalar("select factorBody.uniqPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode" +
+                    " where factorHeader.factorType = @p0 and factorHeader.customerPK = @p1 and factorBody.productPK = @p2 and factorHeader.date <= @p3 and factorHeader.fpCode = @p4" +
+                    " order by factorHeader.date desc, factorHeader.time desc", factorType, contactPK, productPK, dateTime, fpCode);
+                price = last == null ? 0 : Convert.ToDouble(last);
+            }
+            if (price == 0)
+            {
+                object history = Scalar("select price from ProductsSalePriceHistory where productPK = @p0 and fpCode = @p1 and (date < @p2 or (date = @p2 and time <= @p3))" +
+                    " order by date desc, time desc", productPK, fpCode, dateTime.Length >= 10 ? dateTime.Substring(0, 10) : dateTime, dateTime.Length > 11 ? dateTime.Substring(11) : "23:59:59");
+                price = history == null ? 0 : Convert.ToDouble(history);
+            }
+            DataTable product = Select("select salePrice, minForooshPrice from products where pk = @p0", productPK);
+            double minimum = 0;
+            if (product.Rows.Count > 0)
+            {
+                if (price == 0 && product.Rows[0]["salePrice"] != DBNull.Value)
+                    price = Convert.ToDouble(product.Rows[0]["salePrice"]);
+                if (product.Rows[0]["minForooshPrice"] != DBNull.Value)
+                    minimum = Convert.ToDouble(product.Rows[0]["minForooshPrice"]);
+            }
+            isMinimum = minimum > 0 && price <= minimum;
+            return price;
+        }
+
         #endregion Invoice prices
     }
 }
