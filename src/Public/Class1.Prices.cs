@@ -233,6 +233,33 @@ namespace Public
             return price;
         }
 
+        /// <summary>
+        /// The profit (loss below 0) of one sale line: its amount less the quantity at the
+        /// product's average purchase price up to the line's date; a sale return reverses it.
+        /// </summary>
+        public static double SZCalc(bool withReturns, long depoPK, long productPK, double quantity, double totalPrice, string date, string factorType)
+        {
+            double cost = quantity * GetAveragePriceKharid(withReturns, depoPK, productPK, "1300/01/01", date, PublicVars.fpCode);
+            double profit = totalPrice - cost;
+            return factorType == "bforoosh" ? -profit : profit;
+        }
+
+        /// <summary>
+        /// The profit the contact's sale invoices (and returns) gave in the current fiscal period.
+        /// </summary>
+        public static double SZCustomer(long contactPK)
+        {
+            double total = 0;
+            foreach (DataRow row in Select("select factorBody.depoPK, factorBody.productPK, factorBody.quantity, factorBody.totalPrice2, factorHeader.date, factorHeader.factorType" +
+                " from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorHeader.customerPK = @p0 and factorHeader.fpCode = @p1" +
+                " and factorHeader.factorType in ('foroosh','bforoosh')", contactPK, PublicVars.fpCode).Rows)
+            {
+                total += SZCalc(false, Long(row["depoPK"]), Long(row["productPK"]), row["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(row["quantity"]),
+                    row["totalPrice2"] == DBNull.Value ? 0 : Convert.ToDouble(row["totalPrice2"]), row["date"].ToString(), row["factorType"].ToString());
+            }
+            return total;
+        }
+
         #endregion Invoice prices
     }
 }
