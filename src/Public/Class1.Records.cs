@@ -274,6 +274,71 @@ namespace Public
 
         #endregion History and CRM
 
+        #region Cheques and products
+
+        private static readonly string[] chequeTables = { "bargashtChequeCustomer", "BargashtChequeUs", "chequeToHesab", "daryaftCheque", "naqdChequeCustomer", "naqdChequeUS",
+            "pardakhtChequeCustomer", "pardakhtChequeUS", "vosooleChequeCustomer", "vosooleChequeUS" };
+
+        /// <summary>
+        /// Removes every step a cheque went through (received, paid, cashed, collected,
+        /// returned, ...) in the fiscal period; the caller then deletes the cheque itself.
+        /// </summary>
+        public static void DeleteChequeCompletely(long chequePK, long fpCode)
+        {
+            foreach (string table in chequeTables)
+                Execute("delete from " + table + " where chequePK = @p0 and fpCode = @p1", chequePK, fpCode);
+        }
+
+        /// <summary>
+        /// Deletes a product that no invoice line, transfer or production order uses; true when
+        /// it was deleted.
+        /// </summary>
+        public static bool DeleteProduct(long productPK)
+        {
+            if (Long(Scalar("select count(*) from factorBody where productPK = @p0", productPK)) > 0 ||
+                Long(Scalar("select count(*) from AnbarToAnbar where productPK = @p0", productPK)) > 0 ||
+                Long(Scalar("select count(*) from TolidDastoorHeader where productPK = @p0", productPK)) > 0)
+                return false;
+            Execute("delete from ProductToPlace where productPK = @p0", productPK);
+            Execute("delete from ProductToPlaceText where productPK = @p0", productPK);
+            Execute("delete from products where pk = @p0", productPK);
+            return true;
+        }
+
+        /// <summary>
+        /// The product's minimum sale price, 0 when none is set.
+        /// </summary>
+        public double GetProductMinForooshPrice(long productPK, long fpCode)
+        {
+            object price = Scalar("select minForooshPrice from products where pk = @p0 and fpCode = @p1", productPK, fpCode);
+            return price == null ? 0 : Convert.ToDouble(price);
+        }
+
+        /// <summary>
+        /// A currency's latest rate: { date, rate }, { "", "" } when it has none.
+        /// </summary>
+        public string[] GetArzNewestPrice(long arzPK)
+        {
+            DataTable dt = Select("select date, price from arzPrice where arzPK = @p0 order by date desc, pk desc", arzPK);
+            return dt.Rows.Count == 0 ? new[] { "", "" } : new[] { dt.Rows[0]["date"].ToString(), dt.Rows[0]["price"].ToString() };
+        }
+
+        /// <summary>
+        /// The product's average purchase price in its currency between two dates, weighted by
+        /// quantity; 0 when it was not bought in a currency.
+        /// </summary>
+        public static double GetAveragePriceKharidArzi(long productPK, string date1, string date2, long fpCode)
+        {
+            DataTable dt = Select("select sum(factorBody.uniqPriceArzi * factorBody.quantity) as price, sum(factorBody.quantity) as quantity from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode" +
+                " where factorHeader.factorType = 'kharid' and factorBody.productPK = @p0 and factorBody.arzPK <> 0 and factorHeader.date >= @p1 and factorHeader.date <= @p2 and factorHeader.fpCode = @p3",
+                productPK, date1, date2.Length == 10 ? date2 + " 23:59:59" : date2, fpCode);
+            if (dt.Rows.Count == 0 || dt.Rows[0]["quantity"] == DBNull.Value || Convert.ToDouble(dt.Rows[0]["quantity"]) == 0)
+                return 0;
+            return Convert.ToDouble(dt.Rows[0]["price"]) / Convert.ToDouble(dt.Rows[0]["quantity"]);
+        }
+
+        #endregion Cheques and products
+
         #region Repair shop receptions
 
         /// <summary>
