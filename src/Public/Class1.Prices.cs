@@ -91,6 +91,19 @@ namespace Public
             return ConvertMiladiDatetoShamsiDate(reference.AddDays(Math.Round(weighted / total)));
         }
 
+        /// <summary>
+        /// The balance of an account path in the fiscal period as a trial-balance row: { the
+        /// deepest account's name, its debit balance, its credit balance }, one of them 0.
+        /// </summary>
+        public Tuple<string, double, double> CalcHesabdariCodesBedBes(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, long fpCode)
+        {
+            object value = Scalar("select sum(bedehkar) - sum(bestankar) from shBody where kol = @p0 and moeen = @p1 and tafsili1 = @p2 and tafsili2 = @p3 and tafsili3 = @p4 and tafsili4 = @p5 and fpCode = @p6",
+                kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, fpCode);
+            double balance = value == null ? 0 : Convert.ToDouble(value);
+            string name = GetHesabLastLevel(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, fpCode)[2];
+            return Tuple.Create(name, balance > 0 ? balance : 0, balance < 0 ? -balance : 0);
+        }
+
         #endregion Balances
 
         #region Invoice prices
@@ -258,6 +271,16 @@ namespace Public
                     row["totalPrice2"] == DBNull.Value ? 0 : Convert.ToDouble(row["totalPrice2"]), row["date"].ToString(), row["factorType"].ToString());
             }
             return total;
+        }
+
+        /// <summary>
+        /// The products of the current fiscal period that have moved: bought, sold, moved between
+        /// depos or made (one pk a row).
+        /// </summary>
+        public DataTable GardeshProducts()
+        {
+            return Select("select pk from products where fpCode = @p0 and (pk in (select productPK from factorBody where fpCode = @p0)" +
+                " or pk in (select productPK from AnbarToAnbar where fpCode = @p0) or pk in (select productPK from TolidDastoorHeader where fpCode = @p0))", PublicVars.fpCode);
         }
 
         #endregion Invoice prices
