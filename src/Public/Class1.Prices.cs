@@ -104,6 +104,22 @@ namespace Public
             return Tuple.Create(name, balance > 0 ? balance : 0, balance < 0 ? -balance : 0);
         }
 
+        /// <summary>
+        /// BedBesStatusWithCodes for a bank account, called from the screens' worker threads.
+        /// </summary>
+        public double BedBesStatusWithCodesBankThread(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, string date1, string date2)
+        {
+            return BedBesStatusWithCodes(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, date1, date2);
+        }
+
+        /// <summary>
+        /// BedBesStatusWithCodes for a cash box, called from the screens' worker threads.
+        /// </summary>
+        public double BedBesStatusWithCodesEvberaThread(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, string date1, string date2)
+        {
+            return BedBesStatusWithCodes(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, date1, date2);
+        }
+
         #endregion Balances
 
         #region Invoice prices
