@@ -1,5 +1,6 @@
 using NumericTextBox;
 using DevComponents.DotNetBar.Controls;
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
