@@ -107,13 +107,6 @@ namespace Khazaneh
                 }
             }
         }
-        public static long relatedFactorPK;
-        public static string date;
-        public static DataTable imageTbl;
-        /// <summary>
-        /// جدول زیر برای اینکه فرم چشمگیر از یه لحظه به بعد سیلولت نره تصمیم گرفته شده که استفاده بشه
-        /// </summary>
-        public static DataTable hesabListTbl;
         private void Pardakht_Load(object sender, EventArgs e)
         {
 

@@ -32,8 +32,6 @@ namespace Khazaneh
 {
     public partial class Pardakht : Form
     {
-        public static System.Data.DataTable imageTbl;
-        public static System.Data.DataTable hesabListTbl;
 
         private void fillData()
         {

@@ -37,7 +37,7 @@ namespace Khazaneh
         // hold the payee's opening balance, which textBox5_TextChanged sets.
         if (!(this.status == "new"))
           return;
-        if (this.customerPK == 0L)
+        if (customerPK == 0L)
           return;
         // The signed balance in label23.Tag maps to the caption: above zero is بدهکار, exactly
         // zero is تسویه, below zero is بستانکار. The amount is shown as an absolute value, so
@@ -64,12 +64,12 @@ namespace Khazaneh
 
     private void textBox5_TextChanged(object sender, EventArgs e)
     {
-      if (!(this.status == "new") || this.customerPK == 0L)
+      if (!(this.status == "new") || customerPK == 0L)
         return;
       // The fixed bounds on both sides ask for the payee's balance over every date between them,
       // so the opening balance covers the whole history within this fpCode.
-      Hashtable bedBesQuickFromRoot = new Public.Class1().BedBesQuickFromRoot(this.customerPK, PublicVars.fpCode, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
-      this.label23.Tag = bedBesQuickFromRoot[(object) this.customerPK];
+      Hashtable bedBesQuickFromRoot = new Public.Class1().BedBesQuickFromRoot(customerPK, PublicVars.fpCode, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
+      this.label23.Tag = bedBesQuickFromRoot[(object) customerPK];
       // bedBesStatus keeps this opening figure so that nTextBox8_TextChanged can build the running
       // balance on top of it instead of on an already adjusted tag.
       this.bedBesStatus = Convert.ToDouble(this.label23.Tag);
@@ -255,7 +255,7 @@ namespace Khazaneh
       string[] strArray;
       // A voucher opened from the expense source may only pick expense accounts. Otherwise
       // customers, partners and expense accounts are all offered.
-      if (this.source == "hazineh")
+      if (source == "hazineh")
       {
         strArray = new string[1];
         strArray[0] = "hazineh";
@@ -438,7 +438,7 @@ namespace Khazaneh
         {
           // The static tbl is pointed at this form's imageTbl before RefreshData, so the dialog
           // shows this voucher's images. Statuses other than "new" and "edit" open nothing.
-          Public.ImageList.tbl = this.imageTbl;
+          Public.ImageList.tbl = imageTbl;
           imageList.RefreshData();
           int num = (int) imageList.ShowDialog();
         }
@@ -447,7 +447,7 @@ namespace Khazaneh
         return;
       using (Public.ImageList imageList = new Public.ImageList("pardakht"))
       {
-        Public.ImageList.tbl = this.imageTbl;
+        Public.ImageList.tbl = imageTbl;
         imageList.RefreshData();
         int num = (int) imageList.ShowDialog();
       }

@@ -15,14 +15,6 @@ namespace Khazaneh
 {
     public partial class Pardakht : Form
     {
-        /// <summary>
-        /// These static fields are shared by every open instance and by the dialogs this form
-        /// opens.
-        /// </summary>
-        public static string relatedFactorSource;
-        public static long relatedFactorPK;
-        public static string date;
-        public static DataTable hesabListTbl;
 
         private void buttonX15_Click(object sender, EventArgs e)
         {

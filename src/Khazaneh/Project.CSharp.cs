@@ -217,6 +217,7 @@ namespace Khazaneh
                                     {
                                         bankpk = combo2PK[comboBox2.SelectedIndex];
                                     }
+                                    DBManagement.MainDB.Daryaft.Daryaft_bankBank = bankpk;
                                     DBManagement.MainDB.Daryaft.Daryaft_customerPK = Convert.ToInt64(textBox5.Tag);
                                     DBManagement.MainDB.Daryaft.Daryaft_bankPrice = Convert.ToDouble(nTextBox3.SimpleText);
                                     DBManagement.MainDB.Daryaft.Daryaft_code = Convert.ToInt64(nTextBox5.SimpleText);
