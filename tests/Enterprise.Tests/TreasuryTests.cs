@@ -1,0 +1,67 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The treasury's reports on a fresh database: cheques listed by state and bank balances.
+    [Collection("PublicVars")]
+    public class TreasuryTests : IClassFixture<FreshDatabase>
+    {
+        private readonly FreshDatabase db;
+
+        public TreasuryTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+        }
+
+        private void Sql(string statement)
+        {
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
+        }
+
+        [Fact]
+        public void The_cheque_lists_show_the_cheques_of_their_state()
+        {
+            Sql("insert into contacts (fpCode, HAName, HAFamily, type, code) values (1, N'علی', N'رضایی', 'customer', 1)");
+            Sql("insert into bank2 (fpCode, name, code) values (1, N'ملت', 1)");
+            Sql("insert into cheque (price, state, dahandeh, girandeh, number, sarresidDate, fpCode, source, bank, date) values" +
+                " (1000000, 7, 1, 0, '111', '1405/02/01', 1, 'daryaft', 1, '1405/01/10'), (250000, 2, 1, 0, '222', '1405/03/01', 1, 'daryaft', 1, '1405/01/11')," +
+                " (400000, 7, 1, 0, '333', '1405/04/01', 2, 'daryaft', 1, '1405/01/12')");
+
+            var bounced = new Reports.khazaneh.BargashtiCustomer();
+            bounced.GetInfo();
+            var grid = (DataGridView)bounced.Controls.Find("grid1", true)[0];
+            Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+            Assert.Equal("111", grid["number", 0].Value);
+            Assert.Equal("ملت", grid["bank", 0].Value);
+            Assert.Equal("رضایی علی", grid["dahandeh", 0].Value);
+
+            var all = new Reports.khazaneh.DaftarTotalCheques();
+            all.GetInfo();
+            Assert.Equal(2, ((DataGridView)all.Controls.Find("grid1", true)[0]).Rows.Count);
+        }
+
+        [Fact]
+        public void The_bank_balances_are_their_accounts_debit_less_credit()
+        {
+            Sql("insert into bank1 (fpCode, name, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, priority) values" +
+                " (1, N'ملت مرکزی', 1, 3, 5, 0, 0, 0, 1), (1, N'صادرات', 1, 3, 6, 0, 0, 0, 2)");
+            Sql("insert into shHeader (pk, date, fpcode, code, type) values (900, '1405/01/05', 1, 1, 1)");
+            Sql("insert into shBody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, bedehkar, bestankar, fpCode) values" +
+                " (900, 1, 3, 5, 0, 0, 0, 700000, 0, 1), (900, 1, 3, 5, 0, 0, 0, 0, 200000, 1), (900, 1, 3, 6, 0, 0, 0, 50000, 0, 1)");
+
+            var balances = new Reports.khazaneh.MojoodiBank();
+            balances.GetInfo();
+            var grid = (DataGridView)balances.Controls.Find("grid1", true)[0];
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("ملت مرکزی", grid["name", 0].Value);
+            Assert.Equal(500000.0, (double)grid.Rows[0].Tag);
+            Assert.Equal(50000.0, (double)grid.Rows[1].Tag);
+            Assert.Equal(550000.0, (double)balances.Controls.Find("label1", true)[0].Tag);
+        }
+    }
+}
