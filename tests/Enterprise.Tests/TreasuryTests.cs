@@ -6,9 +6,12 @@ namespace Enterprise.Tests
 {
     // The treasury's reports on a fresh database: cheques listed by state and bank balances.
     [Collection("PublicVars")]
-    public class TreasuryTests : IClassFixture<FreshDatabase>
+    public class TreasuryTests : IClassFixture<FreshDatabase>, System.IDisposable
     {
         private readonly FreshDatabase db;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK;
+        private readonly long fpCode = Public.PublicVars.fpCode;
 
         public TreasuryTests(FreshDatabase db)
         {
@@ -16,6 +19,13 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
+        }
+
+        public void Dispose()
+        {
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.fpCode = fpCode;
         }
 
         private void Sql(string statement)
