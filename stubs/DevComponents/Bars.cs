@@ -8,13 +8,17 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public class ItemControl : ContainerControl, IItemHost
+    public class ItemControl : ContainerControl, IItemHost, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         internal readonly ItemStrip Strip = new ItemStrip();
         bool shown;
 
         public ItemControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Items = new SubItemsCollection(this);
             Controls.Add(Strip);
         }
@@ -27,7 +31,6 @@ namespace DevComponents.DotNetBar
         public bool DragDropSupport { get; set; }
         public bool AntiAlias { get; set; }
         public bool Stretch { get; set; }
-        public bool ThemeAware { get; set; }
         public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
         public eVerticalItemsAlignment VerticalItemAlignment { get; set; }
         public eOrientation LayoutOrientation
@@ -43,7 +46,6 @@ namespace DevComponents.DotNetBar
             Strip.Show(Items, this);
         }
 
-        public void RecalcLayout() { RefreshItems(); }
 
         protected override void OnHandleCreated(EventArgs e)
         {
@@ -51,18 +53,6 @@ namespace DevComponents.DotNetBar
             if (!shown) RefreshItems();
         }
 
-        public BaseItem GetItem(string name) { return Find(Items, name); }
-
-        static BaseItem Find(SubItemsCollection items, string name)
-        {
-            foreach (BaseItem i in items)
-            {
-                if (i.Name == name) return i;
-                BaseItem s = Find(i.SubItems, name);
-                if (s != null) return s;
-            }
-            return null;
-        }
     }
 
     // A titled group of items on a ribbon panel.
@@ -78,17 +68,12 @@ namespace DevComponents.DotNetBar
         public bool AutoSizeItems { get; set; } = true;
         public ElementStyle TitleStyle { get; } = new ElementStyle();
         public ElementStyle TitleStyleMouseOver { get; } = new ElementStyle();
-        public bool TitleVisible { get { return title.Visible; } set { title.Visible = value; } }
-        public bool OverflowButtonVisible { get; set; }
-        public bool ResizeItemsToFit { get; set; }
-        public Image OverflowButtonImage { get; set; }
     }
 
     public class ItemPanel : ItemControl
     {
         public bool ReserveLeftSpace { get; set; }
         public bool MultiLine { get; set; }
-        public bool EnableDragDrop { get; set; }
     }
 
     public class Bar : ItemControl
@@ -101,18 +86,6 @@ namespace DevComponents.DotNetBar
     {
         public ContextMenuBar() { Visible = false; }
 
-        public void SetContextMenuEx(Control control, BaseItem menu)
-        {
-            if (menu == null) { control.ContextMenuStrip = null; return; }
-            var strip = new ContextMenuStrip { RightToLeft = control.RightToLeft };
-            strip.Opening += (s, e) =>
-            {
-                strip.Items.Clear();
-                foreach (BaseItem i in menu.SubItems) i.Show(strip.Items, control);
-            };
-            strip.Items.Add(new ToolStripSeparator());
-            control.ContextMenuStrip = strip;
-        }
     }
 
     // BubbleBar: tabs of large image buttons that raise Click.
@@ -192,7 +165,7 @@ namespace DevComponents.DotNetBar
         readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, AutoSize = false, RenderMode = ToolStripRenderMode.System, ImageScalingSize = new Size(32, 32) };
         BubbleBarTab selected;
 
-        public BubbleBar() { Tabs = new BubbleBarTabCollection(this); Controls.Add(strip); }
+        public BubbleBar() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); Tabs = new BubbleBarTabCollection(this); Controls.Add(strip); }
 
         public BubbleBarTabCollection Tabs { get; }
         public BubbleBarTab SelectedTab { get { return selected; } set { selected = value; RefreshButtons(); } }
@@ -202,12 +175,10 @@ namespace DevComponents.DotNetBar
         public ElementStyle ButtonBackAreaStyle { get; } = new ElementStyle();
         public int ButtonSpacing { get; set; }
         public Size ImageSizeNormal { get { return strip.ImageScalingSize; } set { strip.ImageScalingSize = value; } }
-        public Size ImageSizeLarge { get; set; }
         public TabColors MouseOverTabColors { get; } = new TabColors();
         public TabColors SelectedTabColors { get; } = new TabColors();
         public bool TabsVisible { get; set; }
         public Font TooltipFont { get; set; }
-        public bool EnableOverlay { get; set; }
 
         internal void RefreshButtons()
         {

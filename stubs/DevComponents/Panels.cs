@@ -17,14 +17,7 @@ namespace DevComponents.DotNetBar
         public Color DisabledBackColor { get; set; }
         public eCornerType CornerTypeBottomLeft { get; set; }
         public eCornerType CornerTypeBottomRight { get; set; }
-        public eCornerType CornerTypeTopLeft { get; set; }
-        public eCornerType CornerTypeTopRight { get; set; }
         public bool AntiAlias { get; set; }
-        public bool ThemeAware { get; set; }
-        public bool MarkupUsesStyleAlignment { get; set; }
-        public bool TextDockConstrained { get; set; }
-        public bool ShowFocusRectangle { get; set; }
-        public bool TabStopFocus { get; set; }
 
         [System.ComponentModel.Browsable(true)]
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
@@ -60,8 +53,11 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public PanelControl() { SetStyle(ControlStyles.ResizeRedraw, true); }
         public ElementStyle Style { get; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
@@ -70,7 +66,6 @@ namespace DevComponents.DotNetBar
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public Color DisabledBackColor { get; set; }
         public bool AntiAlias { get; set; }
-        public bool ShowFocusRectangle { get; set; }
 
         [System.ComponentModel.Browsable(true)]
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
@@ -89,9 +84,7 @@ namespace DevComponents.DotNetBar.Controls
     public class GroupPanel : PanelControl
     {
         const int TitleHeight = 20;
-        public bool DrawTitleBox { get; set; } = true;
         public ElementStyle TitleStyle { get; } = new ElementStyle();
-        public bool IsShadowEnabled { get; set; }
 
         public override Rectangle DisplayRectangle
         {

@@ -11,10 +11,11 @@ namespace DevComponents.DotNetBar
     {
         string Text { get; }
         bool Visible { get; }
+        bool Enabled { get; }
         Control AttachedPanel { get; }
     }
 
-    public abstract class TabHostControl : ContainerControl
+    public abstract class TabHostControl : ContainerControl, System.ComponentModel.ISupportInitialize
     {
         internal readonly ToolStrip Header = new ToolStrip
         {
@@ -30,6 +31,7 @@ namespace DevComponents.DotNetBar
         protected TabHostControl(bool vertical = false)
         {
             this.vertical = vertical;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             if (vertical) Header.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
         }
 
@@ -42,17 +44,24 @@ namespace DevComponents.DotNetBar
 
         // The tab list changed: build the strip again.
         internal int PendingIndex = -1;
+        bool initializing;
+
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; RefreshTabs(); }
 
         internal void RefreshTabs()
         {
+            if (initializing) return;
             Header.SuspendLayout();
             Header.Items.Clear();
             ITabEntry first = null;
             foreach (ITabEntry e in Entries)
             {
                 ITabEntry entry = e;
-                var b = new ToolStripButton(e.Text) { Tag = e, Visible = e.Visible, Checked = e == Selected };
+                var b = new ToolStripButton(e.Text) { Tag = e, Visible = e.Visible, Enabled = e.Enabled, Checked = e == Selected };
                 b.Click += (s, a) => SelectEntry(entry, true);
+                // Right-to-left forms list their tabs from the right edge.
+                if (!vertical && RightToLeft == RightToLeft.Yes) b.Alignment = ToolStripItemAlignment.Right;
                 Header.Items.Add(b);
                 if (first == null && e.Visible) first = e;
             }
@@ -75,7 +84,7 @@ namespace DevComponents.DotNetBar
         internal void UpdateEntry(ITabEntry e)
         {
             foreach (ToolStripItem b in Header.Items)
-                if (b.Tag == e) { b.Text = e.Text; b.Visible = e.Visible; }
+                if (b.Tag == e) { b.Text = e.Text; b.Visible = e.Visible; b.Enabled = e.Enabled; }
             if (e == Selected && !e.Visible)
             {
                 foreach (ITabEntry o in Entries) if (o.Visible) { SelectEntry(o, false); return; }
@@ -107,6 +116,10 @@ namespace DevComponents.DotNetBar
                 Control p = e.AttachedPanel;
                 if (p != null && p.Parent == this) p.Visible = e == Selected;
             }
+            Selected?.AttachedPanel?.BringToFront();
+            // Tabs that are items show as checked while selected.
+            foreach (ITabEntry e in Entries)
+                if (e is ButtonItem b) b.Checked = e == Selected;
             PerformLayout();
         }
 

@@ -28,8 +28,9 @@ namespace Reports.khazaneh
             double total = 0;
             foreach (DataRow row in dt.Rows)
             {
-                double mandeh = Class1.BedBesStatusWithCodes(Convert.ToInt64(row["kol"]), Convert.ToInt64(row["moeen"]), Convert.ToInt64(row["tafsili1"]),
-                    Convert.ToInt64(row["tafsili2"]), Convert.ToInt64(row["tafsili3"]), Convert.ToInt64(row["tafsili4"]));
+                // BedBesStatusWithCodes gives credit less debit; money in the bank is a debit balance.
+                double mandeh = 0 - Class1.BedBesStatusWithCodes(Convert.ToInt64(row["kol"]), Convert.ToInt64(row["moeen"]), Convert.ToInt64(row["tafsili1"]),
+                    Convert.ToInt64(row["tafsili2"]), Convert.ToInt64(row["tafsili3"]), Convert.ToInt64(row["tafsili4"]), "1300/01/01", "1450/01/01");
                 int i = grid1.Rows.Add();
                 grid1.Rows[i].Tag = mandeh;
                 grid1["name", i].Value = row["name"].ToString();
