@@ -657,7 +657,7 @@ public class ChequeHistory : Form
 		arrayList2.Add("8");
 		arrayList2.Add("9");
 		arrayList2.Add("10");
-		Public.ChequeSelect chequeSelect = new Public.ChequeSelect(arrayList, arrayList2, "ChequeHistory", transplatedChequeBack: false, "1300/01/01", "1450/01/01", 1);
+		Public.ChequeSelect chequeSelect = new Public.ChequeSelect(arrayList, arrayList2, "ChequeHistory", multiSelect: false, "1300/01/01", "1450/01/01", 1);
 		chequeSelect.ShowDialog();
 	}
 
