@@ -46,6 +46,11 @@ namespace Public
         private void buttonSave_Click(object sender, EventArgs e)
         {
             long code;
+            if (path[0] == 0)
+            {
+                MessageBox.Show("لطفا ابتدا کدهای پیش فرض را تعریف نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             if (nameTxt.Text.Trim() == string.Empty || !long.TryParse(codeTxt.Text.Trim(), out code))
             {
                 MessageBox.Show("لطفا کد و نام را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
