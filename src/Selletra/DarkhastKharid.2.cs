@@ -11,16 +11,6 @@ namespace Selletra
 {
     public partial class DarkhastKharid : Form
     {
-        public static string productCode;
-        public static string productName;
-        public static string productPK;
-        public static string serialNo;
-        /// <summary>
-        /// Source table for FillFromCTDT. It must hold productCode, productName, serialNo,
-        /// productPK, littleUnitQuantity, bigUnitQuantity, description, quantity, unitName,
-        /// unitCode and unitPK.
-        /// </summary>
-        public static DataTable ctdt;
 
         /// <summary>
         /// Turns a cell value into a numeric SQL literal or the word NULL. " 12.5 " gives "12.5";

@@ -15,24 +15,6 @@ namespace Selletra
 
     public partial class DarkhastKharid : Form
     {
-        /// <summary>
-        /// These statics pass picks from other forms into this one and are read in
-        /// ResidHavaleh_Activated.
-        /// </summary>
-        public static string productCode;
-        public static string productName;
-        public static string productPK;
-        public static string serialNo;
-        public static string depoCode;
-        public static string depoName;
-        public static long tamirkarPK;
-        public static string tamirkarName;
-        public static long receptionPK;
-        public static long receptionCode;
-        public static long depoPk;
-        public static long dPK;
-        public static DataTable taminCustomers;
-        public static DataTable ctdt;
 
         /// <summary>
         /// Picker forms leave their choices in the static fields. Each choice is applied here once

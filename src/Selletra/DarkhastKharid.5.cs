@@ -9,10 +9,6 @@ namespace Selletra
 {
     public partial class DarkhastKharid : Form
     {
-        /// <summary>
-        /// Static, so one value is shared by every open instance of this form.
-        /// </summary>
-        public static string productPK;
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
@@ -496,15 +492,6 @@ namespace Selletra
                     grid1.Rows[i].Visible = false;
                 }
             }
-        }
-
-        /// <summary>
-        /// Parses and prints a number with the invariant culture, so the decimal point in SQL text
-        /// is always a period. For example, 1234.5 becomes "1234.5".
-        /// </summary>
-        private static string SqlNumber(object value)
-        {
-            return Convert.ToDouble(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -267,12 +267,6 @@ namespace Selletra
 
             return base.ProcessCmdKey(ref msg, keyData);
         }
-        /// <summary>
-        /// These static fields, like customerPK, are shared by every open instance of this form.
-        /// GetInfoReception reads receptionPK.
-        /// </summary>
-        public static long receptionPK;
-        public static long receptionCode;
         private void nTextBox1_Enter(object sender, EventArgs e)
         {
             nTextBox1.BackColor = Color.Yellow;

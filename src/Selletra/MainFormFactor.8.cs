@@ -23,7 +23,6 @@ using Newtonsoft.Json;
 using System.ComponentModel;
 using Stimulsoft.Report.Export;
 using DevComponents.DotNetBar.TabStrip;
-using Selletra.AccPrereshtes.StimulsoftReports;
 using DevComponents.Schedule.Model;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using Microsoft.VisualBasic;

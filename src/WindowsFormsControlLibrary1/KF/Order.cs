@@ -30,8 +30,6 @@ public partial class Order : UserControl
 
     public string date1;
 
-    public long residHavalehPK1;
-
     public string sourceForm;
 
     private bool goAgain1;
@@ -267,8 +265,6 @@ public partial class Order : UserControl
     private ToolStripMenuItem فاکتورفروشToolStripMenuItem;
 
     private ToolStripSeparator toolStripSeparator8;
-
-    public static string productSerial;
 
     public Order()
     {
