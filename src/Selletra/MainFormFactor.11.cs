@@ -1071,7 +1071,7 @@ namespace Selletra
             // F5 opens the customer picker. The same key event is also checked for Return below.
             if (e.KeyCode == Keys.F5)
             {
-                CustomerSelect x = new CustomerSelect("CylaNoMainFormFactor", new string[] { "customer" });
+                CustomerSelect x = new CustomerSelect("mainformfactor", new string[] { "customer" });
                 x.ShowDialog();
             }
             // دکمه اینتر
@@ -1704,7 +1704,7 @@ namespace Selletra
             // Only the hasPermitToDeleteFactor field decides whether to go on. The dialog's own
             // result is not read. The field is set back to false at the end of a completed run, so
             // the next delete has to pass this check again.
-            GetPassword gp = new GetPassword("CylaNoMainFormFactor", 0);
+            GetPassword gp = new GetPassword("MainFormFactor", 0);
             gp.ShowDialog();
             if (!hasPermitToDeleteFactor)
                 return;
@@ -2013,23 +2013,10 @@ namespace Selletra
             TablesRec.factorHeaderRec(headerPK, "delete", PublicVars.fpCode);
             SendSMSDelete(headerPK);
 
-            DataTable factorBodies = new DataTable();
-            // The body pk values are read again because dibatsfactorBody rows are keyed by bodyPK.
-            // They have to be deleted before the factorBody rows that supply those keys.
-            factorBodies = MainAction.PublicSelect("select PK from factorBody where headerCode = " + headerPK + " and fpCode = " + PublicVars.fpCode);
-            for (int i = 0; i < factorBodies.Rows.Count; i++)
-            {
-                MainAction.PublicIUD("delete from dibatsfactorBody where bodyPK = " + factorBodies.Rows[i]["pk"] +
-                                     " and fpCode =" + PublicVars.fpCode);
-            }
-            // The delete order runs from dependent rows to the header: extra items, then body
-            // rows, then the factorHeader row, then the cylanoFactorHeader row.
-            MainAction.PublicIUD("delete from CylaNoFactorExtraItems where factorPK = " + headerPK + " and fpCode= " + PublicVars.fpCode);
             DBManagement.MainAction.PublicIUD("delete from factorBody where headerCode = " + headerPK + " and fpCode= " + PublicVars.fpCode);
             // The factorType condition means only a header of the current type can be removed. A
             // pk that belongs to another type is left in place.
             DBManagement.MainAction.PublicIUD("delete from factorHeader where factortype = '" + factorType + "' and fpcode = " + PublicVars.fpCode + " and pk = " + headerPK);
-            MainAction.PublicIUD("delete from cylanoFactorHeader where fpCode = " + PublicVars.fpCode.ToString() + " and headerPK = " + headerPK.ToString());
             string factor = string.Empty;
             // The list is rebuilt for the current type only. Each query joins to Contacts on
             // customerPK, so headers without a matching contact do not appear. Rows are sorted by
@@ -2160,21 +2147,11 @@ namespace Selletra
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // When customizeName is "CylaNo", this namespace's contacts form is opened.
-            // Otherwise the shared contacts form opens in customer mode. Both open modelessly.
+            // The shared contacts form opens modelessly in customer mode.
             if (Public.Class1.HasAccess("ContactsSimple1"))
             {
-                if (Public.PublicVars.customizeName == "CylaNo")
-                {
-                    ContactsSimple1 tanakh = new ContactsSimple1();
-                    tanakh.Show();
-                }
-                else
-                {
-                    Dossiers.Contacts.ContactsSimple1 db3 = new Dossiers.Contacts.ContactsSimple1("customer");
-                    db3.Show();
-                }
-
+                Dossiers.Contacts.ContactsSimple1 db3 = new Dossiers.Contacts.ContactsSimple1("customer");
+                db3.Show();
             }
             else
                 MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -2331,7 +2308,7 @@ namespace Selletra
             // access-denied message is shown.
             if (Public.Class1.HasAccess("Products"))
             {
-                Products g1 = new Products();
+                Dossiers.Product.Products g1 = new Dossiers.Product.Products();
                 g1.ShowDialog();
             }
             else
@@ -2725,7 +2702,7 @@ namespace Selletra
             {
                 if (Convert.ToInt64(dt.Rows[0]["printcustomizePK"]) == 0)
                 {
-                    Public.PrintCustomize.PCMain a = new Public.PrintCustomize.PCMain("CylaNoFactor", factorPK);
+                    Public.PrintCustomize.PCMain a = new Public.PrintCustomize.PCMain("publicFactor", factorPK);
                     a.ShowDialog();
                 }
                 else
@@ -2761,7 +2738,7 @@ namespace Selletra
                     else
                     {
                         Public.Class1.ConvertByteToFile(Application.StartupPath + "\\temp\\", dt2.Rows[0]["filename"].ToString(), (byte[])dt2.Rows[0]["ReportFile"]);
-                        Public.Class1.PrintCustomize(factorPK, printType, PublicVars.fpCode, "CylaNoFactor", 1, Application.StartupPath + "\\temp\\" + dt2.Rows[0]["fileName"].ToString(), fileType);
+                        Public.Class1.PrintCustomize(factorPK, printType, PublicVars.fpCode, "publicFactor", 1, Application.StartupPath + "\\temp\\" + dt2.Rows[0]["fileName"].ToString(), fileType);
                         File.Delete(Application.StartupPath + "\\temp\\" + dt2.Rows[0]["fileName"].ToString());
                     }
                     dt2.Dispose();

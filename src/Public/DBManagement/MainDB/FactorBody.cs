@@ -50,7 +50,7 @@ namespace Public.DBManagement.MainDB
         public double kharidPrice;
         public double sood;
         public long canSaveZeroPrice;
-        public string tahvil;
+        public long tahvil;
         public string edited;
         public string editedDate;
         public long daghi;
@@ -70,7 +70,7 @@ namespace Public.DBManagement.MainDB
             totalPrice25 = 0; takhfifPrice = 0; takhfifType = 0; takhfifat = 0; takhfifatPercent = string.Empty; afPrice = 0;
             afPercent = 0; afPart1Percent = 0; afPart2Percent = 0; af = 0; radif = 0; unitPK = 0; littleUnitQuantity = 0;
             bigUnitquantity = 0; cyleNiaUserPK = 0; cyleNiaSherkatPercent = 0; cyleNiaTamirkarPercent = 0; userPK = 0;
-            kharidPrice = 0; sood = 0; canSaveZeroPrice = 0; tahvil = string.Empty; edited = string.Empty;
+            kharidPrice = 0; sood = 0; canSaveZeroPrice = 0; tahvil = 0; edited = string.Empty;
             editedDate = string.Empty; daghi = 0; visitors = string.Empty; created = string.Empty; createdDate = string.Empty;
             hazineh = 0; minForooshPrice = 0; mojoodi = 0; featurePK = 0;
         }
