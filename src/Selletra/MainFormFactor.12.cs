@@ -1184,7 +1184,10 @@ namespace Selletra
             form.ShowDialog();
             if (tasviyehDays > 0 && calendar2.GetDate() != string.Empty)
             {
-                calendar1.SetDate(Public.Class1.ConvertMiladiDatetoShamsiDate(Public.Class1.ConvertShamsiDatetoMiladiDate(calendar2.GetDate()).AddDays(tasviyehDays)));
+                string[] d = calendar2.GetDate().Substring(0, 10).Split('/');
+                System.Globalization.PersianCalendar pc = new System.Globalization.PersianCalendar();
+                DateTime invoiceDay = pc.ToDateTime(Convert.ToInt32(d[0]), Convert.ToInt32(d[1]), Convert.ToInt32(d[2]), 0, 0, 0, 0);
+                calendar1.SetDate(Public.Class1.ConvertMiladiDatetoShamsiDate(invoiceDay.AddDays(tasviyehDays)));
                 tasviyehDays = 0;
             }
         }
