@@ -53,7 +53,7 @@ namespace Public
                     dt.Load(reader);
             }
             foreach (DataRow row in dt.Rows)
-                balances[Convert.ToInt64(row["pk"])] = row["mandeh"] == DBNull.Value ? 0.0 : Convert.ToDouble(row["mandeh"]);
+                balances[Long(row["pk"])] = row["mandeh"] == DBNull.Value ? 0.0 : Convert.ToDouble(row["mandeh"]);
             return balances;
         }
 
@@ -68,6 +68,27 @@ namespace Public
                 " and shBody.fpCode = @p6 and shHeader.date >= @p7 and shHeader.date <= @p8",
                 kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, PublicVars.fpCode, date1, date2);
             return balance == null ? 0 : Convert.ToDouble(balance);
+        }
+
+        /// <summary>
+        /// The average due date of cheques (rows of date and price), weighted by their amounts,
+        /// counted in days from the reference date: a Shamsi date.
+        /// </summary>
+        public static string GetRasCheque(DataTable cheques, string referenceDate)
+        {
+            DateTime reference = ShamsiToDateTime(referenceDate);
+            double total = 0, weighted = 0;
+            foreach (DataRow row in cheques.Rows)
+            {
+                if (row["date"] == DBNull.Value || row["date"].ToString() == "" || row["price"] == DBNull.Value)
+                    continue;
+                double price = Convert.ToDouble(row["price"]);
+                total += price;
+                weighted += price * (ShamsiToDateTime(row["date"].ToString()) - reference).TotalDays;
+            }
+            if (total == 0)
+                return ConvertMiladiDatetoShamsiDate(reference);
+            return ConvertMiladiDatetoShamsiDate(reference.AddDays(Math.Round(weighted / total)));
         }
 
         #endregion Balances

@@ -14,9 +14,7 @@ namespace DevComponents.DotNetBar
     public class ClickEventArgs : EventArgs
     {
         public ClickEventArgs(BaseItem item) { Item = item; }
-        public ClickEventArgs(BaseItem item, MouseEventArgs e) { Item = item; MouseEventArgs = e; }
         public BaseItem Item { get; }
-        public MouseEventArgs MouseEventArgs { get; }
     }
 
     public class BaseItem : Component
@@ -26,38 +24,24 @@ namespace DevComponents.DotNetBar
         internal ToolStripItem View;
 
         public BaseItem() { SubItems = new SubItemsCollection(this); Shortcuts = new ShortcutsCollection(this); }
-        public BaseItem(string name) : this() { Name = name; }
-        public BaseItem(string name, string text) : this() { Name = name; Text = text; }
 
         public string Name { get; set; } = "";
         public virtual string Text { get { return text; } set { text = value ?? ""; UpdateView(); } }
         public virtual bool Visible { get { return visible; } set { visible = value; UpdateView(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; UpdateView(); } }
-        public object Tag { get; set; }
         public string Tooltip { get; set; } = "";
         public bool GlobalItem { get; set; }
         public bool BeginGroup { get; set; }
-        public bool Stretch { get; set; }
-        public bool AutoCollapseOnClick { get; set; } = true;
-        public bool CanCustomize { get; set; } = true;
-        public string Category { get; set; } = "";
         public string Description { get; set; } = "";
-        public string GlobalName { get; set; } = "";
-        public string KeyTips { get; set; } = "";
         public eItemAlignment ItemAlignment { get; set; }
-        public eDotNetBarStyle Style { get; set; }
-        public eDesignMarkerOrientation DesignMarkerOrientation { get; set; }
         public ShortcutsCollection Shortcuts { get; }
         public SubItemsCollection SubItems { get; }
-        public BaseItem Parent { get; internal set; }
+        internal BaseItem Parent { get; set; }
         // The control (bar, panel, ...) that shows this item.
-        public Control ContainerControl { get; internal set; }
-        public bool Focused { get { return View != null && View.Selected; } }
-        public bool Expanded { get; set; }
+        Control container;
+        internal Control ContainerControl { get { return container ?? Parent?.ContainerControl; } set { container = value; } }
 
         public event EventHandler Click;
-        public event EventHandler TextChanged;
-        public event EventHandler VisibleChanged;
 
         public void RaiseClick() { OnClick(); }
         protected virtual void OnClick() { Click?.Invoke(this, EventArgs.Empty); }
@@ -82,9 +66,21 @@ namespace DevComponents.DotNetBar
             target.Add(View);
         }
 
+        // Inside a drop-down an item shows as a menu item; on a bar as a button, with an arrow when it has sub items.
+        internal bool InMenu
+        {
+            get
+            {
+                BaseItem p = Parent;
+                while (p is ItemContainer) p = p.Parent;
+                return p != null ? p is ButtonItem : ContainerControl is PopupItemControl;
+            }
+        }
+
         protected virtual ToolStripItem CreateView()
         {
-            return SubItems.Count > 0 ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+            if (InMenu) return new ToolStripMenuItem();
+            return SubItems.Count > 0 ? (ToolStripItem)new ToolStripDropDownButton() : new ToolStripButton();
         }
 
         internal virtual void UpdateView()
@@ -96,8 +92,6 @@ namespace DevComponents.DotNetBar
             View.ToolTipText = Tooltip;
         }
 
-        protected void OnTextChanged() { TextChanged?.Invoke(this, EventArgs.Empty); }
-        protected void OnVisibleChanged() { VisibleChanged?.Invoke(this, EventArgs.Empty); }
 
         // The sub items changed: the control that shows the item shows them again.
         internal virtual void OnSubItemsChanged()
@@ -110,9 +104,6 @@ namespace DevComponents.DotNetBar
             else (ContainerControl as IItemHost)?.RefreshItems();
         }
 
-        public virtual void Refresh() { UpdateView(); }
-        public void Focus() { View?.Select(); }
-        public virtual BaseItem Copy() { return (BaseItem)MemberwiseClone(); }
         public override string ToString() { return Text; }
     }
 
@@ -165,23 +156,20 @@ namespace DevComponents.DotNetBar
             get { foreach (BaseItem i in List) if (i.Name == name) return i; return null; }
         }
         public int Add(BaseItem item) { return List.Add(item); }
-        public void Insert(int index, BaseItem item) { List.Insert(index, item); }
         public void AddRange(BaseItem[] items)
         {
             suspend = true;
             try { foreach (BaseItem i in items) List.Add(i); }
             finally { suspend = false; Changed(); }
         }
-        public void Remove(BaseItem item) { List.Remove(item); }
-        public void Remove(string name) { BaseItem i = this[name]; if (i != null) List.Remove(i); }
         public bool Contains(BaseItem item) { return List.Contains(item); }
-        public bool Contains(string name) { return this[name] != null; }
         public int IndexOf(BaseItem item) { return List.IndexOf(item); }
 
         bool suspend;
         protected override void OnInsertComplete(int index, object value)
         {
             ((BaseItem)value).Parent = Owner as BaseItem;
+            if (Owner is Control c) ((BaseItem)value).ContainerControl = c;
             Changed();
         }
         protected override void OnRemoveComplete(int index, object value) { ((BaseItem)value).Parent = null; Changed(); }
@@ -199,21 +187,13 @@ namespace DevComponents.DotNetBar
     {
         public ePopupSide PopupSide { get; set; }
         public bool AutoExpandOnClick { get; set; }
-        public event EventHandler PopupOpen;
-        public event EventHandler PopupClose;
-        public event EventHandler PopupShowing;
-        public event EventHandler ExpandChange;
     }
 
-    public class ImageItem : PopupItem { }
-
-    public class ButtonItem : ImageItem
+    public class ButtonItem : PopupItem
     {
         Image image;
         bool isChecked;
         public ButtonItem() { }
-        public ButtonItem(string name) : base() { Name = name; }
-        public ButtonItem(string name, string text) : base() { Name = name; Text = text; }
 
         public Image Image { get { return image; } set { image = value; UpdateView(); } }
         public bool Checked
@@ -222,20 +202,13 @@ namespace DevComponents.DotNetBar
             set { if (isChecked == value) return; isChecked = value; UpdateView(); CheckedChanged?.Invoke(this, EventArgs.Empty); }
         }
         public event EventHandler CheckedChanged;
-        public bool AutoCheckOnClick { get; set; }
-        public string OptionGroup { get; set; } = "";
         public eButtonStyle ButtonStyle { get; set; }
         public eImagePosition ImagePosition { get; set; }
         public Size ImageFixedSize { get; set; }
         public int ImagePaddingHorizontal { get; set; }
         public int ImagePaddingVertical { get; set; }
         public eButtonImageListSelection ImageListSizeSelection { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public Image HoverImage { get; set; }
-        public Image PressedImage { get; set; }
-        public Image DisabledImage { get; set; }
         public eButtonColor ColorTable { get; set; }
-        public eButtonTextAlignment TextAlignment { get; set; }
         Color foreColor = Color.Empty;
         public Color ForeColor { get { return foreColor; } set { foreColor = value; UpdateView(); } }
         public Size FixedSize { get; set; }
@@ -243,24 +216,11 @@ namespace DevComponents.DotNetBar
         public bool RibbonWordWrap { get; set; } = true;
         public int PopupWidth { get; set; }
         public bool SplitButton { get; set; }
-        public bool HotTrackingStyle { get; set; }
-        public bool ThemeAware { get; set; }
-        public bool ShowSubItems { get; set; } = true;
         public string Symbol { get; set; } = "";
         public Color SymbolColor { get; set; }
         public float SymbolSize { get; set; }
         public eSymbolSet SymbolSet { get; set; }
         public int SubItemsExpandWidth { get; set; }
-        public Command Command { get; set; }
-
-        public void PerformClick() { OnClick(); }
-
-        protected override void OnClick()
-        {
-            if (AutoCheckOnClick) Checked = !Checked;
-            base.OnClick();
-            Command?.RaiseExecuted(this);
-        }
 
         protected override ToolStripItem CreateView()
         {
@@ -283,35 +243,18 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class Command : Component
-    {
-        public event EventHandler Executed;
-        public string Text { get; set; } = "";
-        internal void RaiseExecuted(object sender) { Executed?.Invoke(sender, EventArgs.Empty); }
-    }
-
     public class LabelItem : BaseItem
     {
-        public LabelItem() { }
-        public LabelItem(string name, string text) { Name = name; Text = text; }
         public Color BackColor { get; set; } = Color.Empty;
         public Color ForeColor { get; set; } = Color.Empty;
-        public Image Image { get; set; }
         public int ImageTextSpacing { get; set; }
         public int PaddingBottom { get; set; }
         public int PaddingLeft { get; set; }
-        public int PaddingRight { get; set; }
         public int PaddingTop { get; set; }
         public StringAlignment TextAlignment { get; set; }
-        public StringAlignment TextLineAlignment { get; set; }
-        public eBorderType BorderType { get; set; }
-        public Color BorderSide { get; set; }
-        public bool SingleLineColor { get; set; }
         public string Symbol { get; set; } = "";
         public Color SymbolColor { get; set; }
         public eSymbolSet SymbolSet { get; set; }
-        public int Width { get; set; }
-        public int Height { get; set; }
 
         protected override ToolStripItem CreateView() { return new ToolStripLabel(); }
         internal override void UpdateView()
@@ -320,18 +263,13 @@ namespace DevComponents.DotNetBar
             if (View == null) return;
             if (!ForeColor.IsEmpty) View.ForeColor = ForeColor;
             if (!BackColor.IsEmpty) View.BackColor = BackColor;
-            View.Image = Image;
         }
     }
 
     public class TextBoxItem : BaseItem
     {
         public TextBoxItem() { }
-        public TextBoxItem(string name) { Name = name; }
         public Color WatermarkColor { get; set; }
-        public string WatermarkText { get; set; } = "";
-        public int TextBoxWidth { get; set; } = 64;
-        public TextBox TextBox { get { return (View as ToolStripTextBox)?.TextBox; } }
 
         public override string Text
         {
@@ -340,8 +278,8 @@ namespace DevComponents.DotNetBar
         }
         protected override ToolStripItem CreateView()
         {
-            var t = new ToolStripTextBox { Width = TextBoxWidth };
-            t.TextChanged += (s, e) => { if (base.Text != t.Text) { base.Text = t.Text; OnTextChanged(); } };
+            var t = new ToolStripTextBox { Width = 64 };
+            t.TextChanged += (s, e) => { if (base.Text != t.Text) base.Text = t.Text; };
             return t;
         }
         protected override void AddViews(ToolStripItemCollection target, Control host)
@@ -351,7 +289,7 @@ namespace DevComponents.DotNetBar
     }
 
     // A group of items laid out together; shown by adding its sub items in its place.
-    public class ItemContainer : ImageItem
+    public class ItemContainer : BaseItem
     {
         public ItemContainer() { }
         public eOrientation LayoutOrientation { get; set; }
@@ -360,9 +298,6 @@ namespace DevComponents.DotNetBar
         public ElementStyle TitleMouseOverStyle { get; } = new ElementStyle();
         public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
         public eVerticalItemsAlignment VerticalItemAlignment { get; set; }
-        public int ItemSpacing { get; set; }
-        public bool MultiLine { get; set; }
-        public bool ResizeItemsToFit { get; set; }
         public string TitleText { get; set; } = "";
         public eTitlePosition TitlePosition { get; set; }
         public Size MinimumSize { get; set; }
@@ -398,14 +333,6 @@ namespace DevComponents.DotNetBar
         protected override ToolStripItem CreateView() { return new ToolStripSeparator(); }
     }
 
-    public class ControlContainerItem : BaseItem
-    {
-        public Control Control { get; set; }
-        public bool AllowItemResize { get; set; }
-        public eMenuVisibility MenuVisibility { get; set; }
-        protected override ToolStripItem CreateView() { return Control != null ? new ToolStripControlHost(Control) : null; }
-    }
-
     public class ElementPadding
     {
         public int Left { get; set; }
@@ -413,8 +340,6 @@ namespace DevComponents.DotNetBar
         public int Top { get; set; }
         public int Bottom { get; set; }
     }
-
-    public enum eMenuVisibility { VisibleAlways, VisibleIfRecentlyUsed }
 
     // Shows the items of a control as a ToolStrip filling it; rebuilt when its items change.
     internal class ItemStrip : ToolStrip
