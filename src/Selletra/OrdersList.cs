@@ -77,7 +77,7 @@ namespace Selletra
             // Dates and the document type are quoted with single quotes doubled, and exPK and the
             // customer keys are numbers, so none of them can close a literal. A null date turns
             // into an empty '' literal, not SQL NULL.
-            dt = ma.PublicSelectThread("select factorHeader.pk as orderPK,factorHeader.date as orderDate,factorHeader.code as orderCode,* from factorHeader inner join contacts on contacts.pk = factorHeader.customerPK where factorType ='order' and factorHeader.date >= '" + SqlText(date1) + "' and factorHeader.extype = '" + SqlText(exType) + "' and factorHeader.expk = " + exPK.ToString() + " and factorHeader.date <= '" + SqlText(date2) + "' " + customerCode, PublicVars.publicConString);
+            dt = ma.PublicSelectThread("select factorHeader.pk as orderPK,factorHeader.date as orderDate,factorHeader.code as orderCode,* from factorHeader inner join contacts on contacts.pk = factorHeader.customerPK where factorType ='order' and factorHeader.date >= '" + SqlText(date1) + "' and factorHeader.extype = '" + SqlText(exType) + "' and factorHeader.expk = " + exPK.ToString() + " and factorHeader.date <= '" + SqlText(date2) + "' " + customerCode, Public.PublicVars.publicConString);
 
             if (dt.Rows.Count > 0)
             {
