@@ -74,9 +74,9 @@ namespace Dossiers.Mali
             //------------------
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                grid1["Code", i].Value = dt.Rows[i]["kolcode"].ToString();
+                grid1["code", i].Value = dt.Rows[i]["kolcode"].ToString();
                 grid1["name", i].Value = dt.Rows[i]["kolname"].ToString();
-                grid1["PK", i].Value = dt.Rows[i]["kolPK"].ToString();
+                grid1["pk", i].Value = dt.Rows[i]["kolPK"].ToString();
                 grid1["groupName", i].Value = dt.Rows[i]["groupscode"].ToString() + " " + dt.Rows[i]["groupsNAME"].ToString();
             }
             //------------------
