@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Hesabdari.Intrfaces;
 using Public.DBManagement;
-using Public.ModalityManagement;
 using Telerik.WinControls.UI;
 using Application = System.Windows.Forms.Application;
 using Button = DevComponents.DotNetBar.ButtonX;
@@ -16,7 +14,6 @@ using DataGridView = DevComponents.DotNetBar.Controls.DataGridViewX;
 using DataGridViewAutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode;
 using DataGridViewCell = System.Windows.Forms.DataGridViewCell;
 using System.Data;
-using static Public.ModalityManagement.InstallPlugin;
 
 namespace Hesabdari
 {
