@@ -16,12 +16,6 @@ namespace Tolid
     public partial class TolidFormule : Form
     {
 
-        bool d;
-        /// <summary>
-        /// Gates the product search dialogs. While it is false, unmatched product entries raise no
-        /// dialog.
-        /// </summary>
-        bool focusToGrid2 = false;
 
 
         /// <summary>
@@ -430,41 +424,6 @@ namespace Tolid
         }
 
 
-        /// <summary>
-        /// These hold the name of the column that should receive focus after a dialog closes. Each
-        /// branch above sets one before showing its dialog.
-        /// </summary>
-        string wichFocus;
-        string wichFocus2;
-
-        private DevComponents.DotNetBar.Controls.DataGridViewX grid2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn code;
-        private System.Windows.Forms.DataGridViewTextBoxColumn depo;
-        private System.Windows.Forms.DataGridViewTextBoxColumn pk;
-        private System.Windows.Forms.DataGridViewTextBoxColumn code2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn product2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn serial2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn depo2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn unit2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn  bigUnitQuantity2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn littleUnitQuantity2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn quan2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn description2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn kalaPK2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn anbarPK2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn unitPK2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn unitScale2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn unitType2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn edited2;
-        /// <summary>
-        /// Starts false, so product lookups in the grid stay off until something sets it.
-        /// </summary>
-        private bool showProductsListOnGrid = false;
-        private bool rowDeleted2 = false;
-        /// <summary>
-        /// Static, so one value is shared by every instance of this form.
-        /// </summary>
-        public static string serialNo;
 
     }
 }

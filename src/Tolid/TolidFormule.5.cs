@@ -262,13 +262,13 @@ namespace Tolid
         {
             // sanadPK acts as a one-shot load request; it is copied to sanadPK1 and reset to 0 so
             // later activations do not reload and discard edits.
-            if (this.sanadPK != 0)
+            if (sanadPK != 0)
             {
                 GetInfo();
                 sanadPK1 = sanadPK;
                 sanadPK = 0;
             }
-            if (this.unitPK1 != 0)
+            if (unitPK1 != 0)
             {
                 if (wichFocus == "unit")
                 {
@@ -290,7 +290,7 @@ namespace Tolid
                     unitScale1 = 0;
                 }
             }
-            if (this.unitPK2_2 != 0)
+            if (unitPK2_2 != 0)
             {
                 if (wichFocus2 == "unit2")
                 {

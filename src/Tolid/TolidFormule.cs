@@ -24,15 +24,6 @@ namespace Tolid
     //فرم مواد تشکیل دهنده و محصول نهایی
     public partial class TolidFormule : Form
     {
-        //تعریف متغیرهای پابلیک برای انتخاب محصول نهایی
-        public static string productCode;
-        /// <summary>
-        /// These fields are static, so every open instance of this form shares the selected
-        /// product's code, name, pk and depo name.
-        /// </summary>
-        public static string productName;
-        public static string productPK;
-        public static string depoName;
         #region Class Members
         //فراخوانی کلاس های فرزند(جدول تشکیل و جدول جایگزین)
         private List<Public.DBManagement.MainDB.TolidFormuleBody> tolidFormuleBody = new List<Public.DBManagement.MainDB.TolidFormuleBody>();

@@ -1,6 +1,5 @@
-using Dossiers.MainForm;
-using Dossiers.Public;
-using Dossiers.Public.DBManagement;
+using Public;
+using Public.DBManagement;
 using System.Data;
 using System;
 using System.Windows.Forms;
