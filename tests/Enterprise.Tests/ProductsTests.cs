@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The product file's screens (Dossiers.Product, Dossiers.Products) on a fresh database.
+    [Collection("PublicVars")]
+    public class ProductsTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly FreshDatabase db;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public ProductsTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+        }
+
+        public void Dispose()
+        {
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.databaseType = databaseType;
+        }
+
+        private void Sql(string statement)
+        {
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
+        }
+
+        private static DataTable Select(string query)
+        {
+            return Public.DBManagement.MainAction.PublicSelect(query);
+        }
+
+        private static void Call(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>
+        /// Runs the action, answering every message box it shows with the given button; their
+        /// texts are returned.
+        /// </summary>
+        private static List<string> Answering(DialogResult answer, Action action)
+        {
+            var messages = new List<string>();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                    {
+                        messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        form.DialogResult = answer;
+                    }
+            };
+            closer.Start();
+            action();
+            closer.Stop();
+            return messages;
+        }
+
+        [Fact]
+        public void Foreign_currency_prices_rise_by_the_percent_given_on_the_ticked_products()
+        {
+            Sql("insert into arz (name, fpCode) values (N'دلار', 1)");
+            Sql("insert into products (pk, code, name, type, fpCode, arzPK, minForooshPriceArz) values (501, 1, N'پیچ', 1, 1, 1, 200), (502, 2, N'مهره', 1, 1, 1, 50)");
+
+            var form = new Dossiers.Products.ChangePriceCPArzi(null, true);
+            form.Show();
+            Application.DoEvents();
+            var grid = Field<Telerik.WinControls.UI.RadGridView>(form, "grid1");
+            Assert.Equal(2, grid.Rows.Count);
+            var screw = grid.Rows.First(r => r.Cells["name"].Value.ToString() == "پیچ");
+            screw.Cells["tik"].Value = true;
+            Field<TextBox>(form, "textBox1").Text = "10";
+            Call(form, "buttonX1_Click");
+            Answering(DialogResult.Yes, () => Call(form, "buttonX2_Click"));
+            form.Close();
+
+            DataTable prices = Select("select pk, minForooshPriceArz from products order by pk");
+            Assert.Equal(220.0, Convert.ToDouble(prices.Rows[0]["minForooshPriceArz"]));
+            Assert.Equal(50.0, Convert.ToDouble(prices.Rows[1]["minForooshPriceArz"]));
+            Assert.Single(Select("select * from usersHistory where source = 'products'").Rows);
+        }
+    }
+}
