@@ -6,7 +6,6 @@ namespace Dossiers.Product
 {
     public partial class Khadamat : System.Windows.Forms.Form
     {
-        public static long arzPK = 0;
 
         /// <summary>
         /// Loads the service selected in grid1 into every editor on the form and switches it to

@@ -246,7 +246,7 @@ namespace Dossiers.Product
                         Class1 f = new Class1();
                         long p = f.maxNumber("code", "products", Public.fpCode, Public.publicConString);
                         this.nTextBox1.Text = p.ToString();
-                        Products o = new Products();
+                        global::Public.DBManagement.MainDB.Products o = new global::Public.DBManagement.MainDB.Products();
                         o.code = p;
                         o.group = this.groupCode;
                         o.name = this.textBox1.Text.Trim();

@@ -9,12 +9,6 @@ namespace Dossiers.Product
 {
     public partial class Products : Form
     {
-        /// <summary>
-        /// Filled in from outside this form and read right after an ArzSelect dialog closes. They
-        /// are shared by every Products instance.
-        /// </summary>
-        public static long arzPK;
-        public static string arzName;
 
         /// <summary>
         /// Runs after any grid3 cell is validated. The regions run in order, and all but the last

@@ -12,16 +12,6 @@ namespace Dossiers.Product
 {
     public partial class Products : Form
     {
-        /// <summary>
-        /// Set from outside this form; Products_Activated consumes it once, resetting it before
-        /// triggering the save so a re-activation during the save does not save twice.
-        /// </summary>
-        public static bool doSave = false;
-        /// <summary>
-        /// Primary key of a product chosen elsewhere to be linked as similar; zero means nothing
-        /// pending. Products_Activated adds it to grid6 and always resets it to zero.
-        /// </summary>
-        public static Int64 productMoshabehPK = 0;
 
         /// <summary>
         /// Runs every time the form regains focus, so it acts as the hand-off point for values

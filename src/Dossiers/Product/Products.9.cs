@@ -15,7 +15,6 @@ namespace Dossiers.Product
 {
 	public partial class Products : Form
 	{
-		public static long productMoshabehPK;
 
 		private void buttonX7_Click(object sender, EventArgs e)
 		{

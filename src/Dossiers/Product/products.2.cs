@@ -1,4 +1,5 @@
 using NumericTextBox;
+using Public.DBManagement;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,7 +14,6 @@ namespace Dossiers.Product
 {
 	public partial class Products : Form
 	{
-		public static long arzPK;
 
 		/// <summary>
 		/// An empty query falls back to the default list: types 1 and 3 for the current fpCode,
