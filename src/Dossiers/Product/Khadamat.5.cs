@@ -291,7 +291,7 @@ namespace Dossiers.Product
         }
         private void buttonX21_Click(object sender, EventArgs e)
         {
-            ProductsPlaces ps = new ProductsPlaces();
+            Dossiers.Products.ProductsPlace ps = new Dossiers.Products.ProductsPlace();
             ps.ShowDialog();
         }
         private void buttonX22_Click(object sender, EventArgs e)

@@ -285,7 +285,7 @@ MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.Righ
 
         private void buttonX21_Click(object sender, EventArgs e)
         {
-            Public.ProductsPlaces pp = new Public.ProductsPlaces();
+            Dossiers.Products.ProductsPlace pp = new Dossiers.Products.ProductsPlace();
             pp.ShowDialog();
         }
 
