@@ -301,30 +301,30 @@ namespace Evbera
                         // The accounting entries already posted for this invoice are removed
                         // before its records are replaced. Posting again below then does not add a
                         // second set on top of them.
-                        SodooreAsnad.Delete(this.headerPK, 4, PublicVars.fpCode);
-                        SodooreAsnad.Delete(this.headerPK, 8, PublicVars.fpCode);
-                        SodooreAsnad.Delete(this.headerPK, 12, PublicVars.fpCode);
-                        SodooreAsnad.Delete(this.headerPK, 0x10, PublicVars.fpCode);
-                        SodooreAsnad.Delete(this.headerPK, 20, PublicVars.fpCode);
-                        SodooreAsnad.Delete(this.headerPK, 0x2e, PublicVars.fpCode);
-                        SodooreAsnad.Delete(this.headerPK, 0x2f, PublicVars.fpCode);
-                        tbl = DBManagement.MainAction.PublicSelect("select code from factorHeader where pk = " + this.headerPK + " and fpCode = " + PublicVars.fpCode);
+                        SodooreAsnad.Delete(headerPK, 4, PublicVars.fpCode);
+                        SodooreAsnad.Delete(headerPK, 8, PublicVars.fpCode);
+                        SodooreAsnad.Delete(headerPK, 12, PublicVars.fpCode);
+                        SodooreAsnad.Delete(headerPK, 0x10, PublicVars.fpCode);
+                        SodooreAsnad.Delete(headerPK, 20, PublicVars.fpCode);
+                        SodooreAsnad.Delete(headerPK, 0x2e, PublicVars.fpCode);
+                        SodooreAsnad.Delete(headerPK, 0x2f, PublicVars.fpCode);
+                        tbl = DBManagement.MainAction.PublicSelect("select code from factorHeader where pk = " + headerPK + " and fpCode = " + PublicVars.fpCode);
                         // The invoice number is read before the old header is deleted. This lets
                         // the replacement header keep the same code instead of taking a new one
                         // from maxNumberFactor.
                         long factorCode = Convert.ToInt64(tbl.Rows[0]["code"]);
-                        tbl = DBManagement.MainAction.PublicSelect("select pk from factorbody where headerCode = " + this.headerPK + " and fpCode = " + PublicVars.fpCode);
+                        tbl = DBManagement.MainAction.PublicSelect("select pk from factorbody where headerCode = " + headerPK + " and fpCode = " + PublicVars.fpCode);
                         // The old body lines and header are deleted only when the header has at
                         // least one body row.
                         if (tbl.Rows.Count >= 1)
                         {
-                            DBManagement.MainAction.PublicIUD("delete from factorbody where headerCode = " + this.headerPK + " and fpCode  = " + PublicVars.fpCode);
-                            DBManagement.MainAction.PublicIUD("delete from factorheader where pk = " + this.headerPK + " and fpCode  = " + PublicVars.fpCode);
+                            DBManagement.MainAction.PublicIUD("delete from factorbody where headerCode = " + headerPK + " and fpCode  = " + PublicVars.fpCode);
+                            DBManagement.MainAction.PublicIUD("delete from factorheader where pk = " + headerPK + " and fpCode  = " + PublicVars.fpCode);
                         }
                         // The old receipt is found by relatedFactorSource 'evbera' and headerPK.
                         // Only the first match is removed, with its bank rows deleted before the
                         // receipt itself.
-                        tbl = DBManagement.MainAction.PublicSelect("select * from daryaft where relatedFactorSource = 'evbera' and relatedFactorPK = " + this.headerPK + " and fpCode = " + PublicVars.fpCode);
+                        tbl = DBManagement.MainAction.PublicSelect("select * from daryaft where relatedFactorSource = 'evbera' and relatedFactorPK = " + headerPK + " and fpCode = " + PublicVars.fpCode);
                         if (tbl.Rows.Count >= 1)
                         {
                             DBManagement.MainAction.PublicIUD("delete from DaryaftBank where daryaftPK = " + tbl.Rows[0]["pk"]?.ToString() + " and fpCode  = " + PublicVars.fpCode);
@@ -474,7 +474,7 @@ namespace Evbera
                             DBManagement.MainDB.Daryaft.Daryaft_fpCode = PublicVars.fpCode;
                             DBManagement.MainDB.Daryaft.Daryaft_naqd = Convert.ToDouble(this.naqdPriceTXT.SimpleText);
                             DBManagement.MainDB.Daryaft.Daryaft_naqdDescription = "سند دریافت صندوق فروشگاهی";
-                            DBManagement.MainDB.Daryaft.Daryaft_relatedFactorPK = this.headerPK;
+                            DBManagement.MainDB.Daryaft.Daryaft_relatedFactorPK = headerPK;
                             DBManagement.MainDB.Daryaft.Daryaft_relatedFactorSource = "evbera";
                             DBManagement.MainDB.Daryaft.Daryaft_evberaPK = Convert.ToInt64(this.radDropDownList5.SelectedItem.Tag);
                             DBManagement.MainDB.Daryaft.Daryaft_shenavar = "";
