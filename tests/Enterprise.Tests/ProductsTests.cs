@@ -24,6 +24,9 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
+            // The tests of this class share one database: each starts with no products.
+            Sql("delete from products");
+            Sql("delete from usersHistory");
         }
 
         public void Dispose()
@@ -100,6 +103,31 @@ namespace Enterprise.Tests
             Assert.Equal(220.0, Convert.ToDouble(prices.Rows[0]["minForooshPriceArz"]));
             Assert.Equal(50.0, Convert.ToDouble(prices.Rows[1]["minForooshPriceArz"]));
             Assert.Single(Select("select * from usersHistory where source = 'products'").Rows);
+        }
+            [Fact]
+        public void Minimum_sale_prices_of_the_products_handed_over_fall_by_the_percent_given()
+        {
+            Sql("insert into products (pk, code, name, type, fpCode, minForooshPrice) values (601, 11, N'لوله', 1, 1, 1000), (602, 12, N'زانو', 1, 1, 500), (603, 13, N'شیر', 1, 1, 300)");
+            var chosen = new DataTable();
+            chosen.Columns.Add("pk", typeof(long));
+            chosen.Rows.Add(601L);
+            chosen.Rows.Add(602L);
+
+            var form = new Dossiers.Products.MinPriceCP(chosen, false);
+            form.Show();
+            Application.DoEvents();
+            var grid = Field<Telerik.WinControls.UI.RadGridView>(form, "Grid1");
+            Assert.Equal(2, grid.Rows.Count);
+            foreach (var row in grid.Rows)
+                row.Cells["tik"].Value = true;
+            Field<RadioButton>(form, "radioButton2").Checked = true;
+            Field<TextBox>(form, "textBox1").Text = "10";
+            Call(form, "buttonX1_Click");
+            Answering(DialogResult.Yes, () => Call(form, "buttonX2_Click"));
+            form.Close();
+
+            DataTable prices = Select("select minForooshPrice from products order by pk");
+            Assert.Equal(new[] { 900.0, 450.0, 300.0 }, prices.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["minForooshPrice"])));
         }
     }
 }
