@@ -1,0 +1,103 @@
+extern alias Enterprise;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Users' access (UserManagement.DefineAccesses) on a fresh database, and what
+    // Class1.HasAccess then answers for a user of the group.
+    [Collection("PublicVars")]
+    public class UserManagementTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly FreshDatabase db;
+        private readonly List<string> messages = new List<string>();
+
+        public UserManagementTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Close();
+        }
+
+        private void Execute(string statement)
+        {
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
+        }
+
+        /// <summary>
+        /// Clicks the button; message boxes it shows are noted and closed.
+        /// </summary>
+        private void Click(Form owner, string button)
+        {
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form != owner && form.Modal)
+                    {
+                        messages.Add(form.Text);
+                        form.Close();
+                    }
+                }
+            };
+            closer.Start();
+            ((Button)owner.Controls.Find(button, true)[0]).PerformClick();
+            closer.Stop();
+            Application.DoEvents();
+        }
+
+        private static RadTreeNode Node(RadTreeNodeCollection nodes, string tag)
+        {
+            foreach (RadTreeNode node in nodes)
+            {
+                if (node.Tag as string == tag)
+                    return node;
+                RadTreeNode found = Node(node.Nodes, tag);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void A_form_granted_to_a_group_opens_for_its_user_and_not_once_withdrawn()
+        {
+            Execute("insert into users (fpCode, name, family, UserName, password, admin, active, code) values (1, N'علی', N'رضایی', 'ali', '1', 0, 1, 2)");
+            Execute("insert into userGroups (fpCode, name) values (1, N'فروش')");
+            Execute("insert into usersToGroup (fpCode, groupPK, userPK) values (1, 1, 2)");
+
+            var screen = new UserManagement.DefineAccesses();
+            screen.Show();
+            Application.DoEvents();
+            ((ComboBox)screen.Controls.Find("comboBox1", true)[0]).SelectedValue = 1L;
+            RadTreeNode changePassword = Node(((RadTreeView)screen.Controls.Find("radTreeView1", true)[0]).Nodes, "changePassword");
+            changePassword.Checked = true;
+            Click(screen, "buttonX1");
+
+            Public.PublicVars.userPK = "2";
+            Assert.True(Public.Class1.HasAccess("ChangePassword"));
+            Assert.False(Public.Class1.HasAccess("Users"));
+
+            Public.PublicVars.userPK = "1";
+            changePassword.Checked = false;
+            Click(screen, "buttonX1");
+            Public.PublicVars.userPK = "2";
+            Assert.False(Public.Class1.HasAccess("ChangePassword"));
+            Assert.Equal(2, messages.Count);
+        }
+    }
+}
