@@ -91,6 +91,35 @@ namespace Public
             return ConvertMiladiDatetoShamsiDate(reference.AddDays(Math.Round(weighted / total)));
         }
 
+        /// <summary>
+        /// The balance of an account path in the fiscal period as a trial-balance row: { the
+        /// deepest account's name, its debit balance, its credit balance }, one of them 0.
+        /// </summary>
+        public Tuple<string, double, double> CalcHesabdariCodesBedBes(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, long fpCode)
+        {
+            object value = Scalar("select sum(bedehkar) - sum(bestankar) from shBody where kol = @p0 and moeen = @p1 and tafsili1 = @p2 and tafsili2 = @p3 and tafsili3 = @p4 and tafsili4 = @p5 and fpCode = @p6",
+                kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, fpCode);
+            double balance = value == null ? 0 : Convert.ToDouble(value);
+            string name = GetHesabLastLevel(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, fpCode)[2];
+            return Tuple.Create(name, balance > 0 ? balance : 0, balance < 0 ? -balance : 0);
+        }
+
+        /// <summary>
+        /// BedBesStatusWithCodes for a bank account, called from the screens' worker threads.
+        /// </summary>
+        public double BedBesStatusWithCodesBankThread(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, string date1, string date2)
+        {
+            return BedBesStatusWithCodes(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, date1, date2);
+        }
+
+        /// <summary>
+        /// BedBesStatusWithCodes for a cash box, called from the screens' worker threads.
+        /// </summary>
+        public double BedBesStatusWithCodesEvberaThread(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, string date1, string date2)
+        {
+            return BedBesStatusWithCodes(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, date1, date2);
+        }
+
         #endregion Balances
 
         #region Invoice prices
@@ -196,6 +225,78 @@ namespace Public
                 quantity += sign * (row["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(row["quantity"]));
             }
             return quantity == 0 ? 0 : price / quantity;
+        }
+
+        /// <summary>
+        /// The product's sale price for a contact at a date and time: the price the contact last
+        /// paid for it when settingSelleTra.lastPrice is set, else the product's latest sale
+        /// price (ProductsSalePriceHistory) up to that time, else its salePrice. isMinimum tells
+        /// whether that price is at the product's minimum sale price. 0 when it has no price.
+        /// </summary>
+        public double GetProductForooshPrice(long productPK, long contactPK, ref bool isMinimum, string dateTime, string factorType, long arzPK, long fpCode, string conString)
+        {
+            double price = 0;
+            if (contactPK != 0 && Column("select lastPrice from settingSelleTra where fpCode = @p0", fpCode) == "1")
+            {
+                object last = Scalar("select factorBody.uniqPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode" +
+                    " where factorHeader.factorType = @p0 and factorHeader.customerPK = @p1 and factorBody.productPK = @p2 and factorHeader.date <= @p3 and factorHeader.fpCode = @p4" +
+                    " order by factorHeader.date desc, factorHeader.time desc", factorType, contactPK, productPK, dateTime, fpCode);
+                price = last == null ? 0 : Convert.ToDouble(last);
+            }
+            if (price == 0)
+            {
+                object history = Scalar("select price from ProductsSalePriceHistory where productPK = @p0 and fpCode = @p1 and (date < @p2 or (date = @p2 and time <= @p3))" +
+                    " order by date desc, time desc", productPK, fpCode, dateTime.Length >= 10 ? dateTime.Substring(0, 10) : dateTime, dateTime.Length > 11 ? dateTime.Substring(11) : "23:59:59");
+                price = history == null ? 0 : Convert.ToDouble(history);
+            }
+            DataTable product = Select("select salePrice, minForooshPrice from products where pk = @p0", productPK);
+            double minimum = 0;
+            if (product.Rows.Count > 0)
+            {
+                if (price == 0 && product.Rows[0]["salePrice"] != DBNull.Value)
+                    price = Convert.ToDouble(product.Rows[0]["salePrice"]);
+                if (product.Rows[0]["minForooshPrice"] != DBNull.Value)
+                    minimum = Convert.ToDouble(product.Rows[0]["minForooshPrice"]);
+            }
+            isMinimum = minimum > 0 && price <= minimum;
+            return price;
+        }
+
+        /// <summary>
+        /// The profit (loss below 0) of one sale line: its amount less the quantity at the
+        /// product's average purchase price up to the line's date; a sale return reverses it.
+        /// </summary>
+        public static double SZCalc(bool withReturns, long depoPK, long productPK, double quantity, double totalPrice, string date, string factorType)
+        {
+            double cost = quantity * GetAveragePriceKharid(withReturns, depoPK, productPK, "1300/01/01", date, PublicVars.fpCode);
+            double profit = totalPrice - cost;
+            return factorType == "bforoosh" ? -profit : profit;
+        }
+
+        /// <summary>
+        /// The profit the contact's sale invoices (and returns) gave in the current fiscal period.
+        /// </summary>
+        public static double SZCustomer(long contactPK)
+        {
+            double total = 0;
+            foreach (DataRow row in Select("select factorBody.depoPK, factorBody.productPK, factorBody.quantity, factorBody.totalPrice2, factorHeader.date, factorHeader.factorType" +
+                " from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorHeader.customerPK = @p0 and factorHeader.fpCode = @p1" +
+                " and factorHeader.factorType in ('foroosh','bforoosh')", contactPK, PublicVars.fpCode).Rows)
+            {
+                total += SZCalc(false, Long(row["depoPK"]), Long(row["productPK"]), row["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(row["quantity"]),
+                    row["totalPrice2"] == DBNull.Value ? 0 : Convert.ToDouble(row["totalPrice2"]), row["date"].ToString(), row["factorType"].ToString());
+            }
+            return total;
+        }
+
+        /// <summary>
+        /// The products of the current fiscal period that have moved: bought, sold, moved between
+        /// depos or made (one pk a row).
+        /// </summary>
+        public DataTable GardeshProducts()
+        {
+            return Select("select pk from products where fpCode = @p0 and (pk in (select productPK from factorBody where fpCode = @p0)" +
+                " or pk in (select productPK from AnbarToAnbar where fpCode = @p0) or pk in (select productPK from TolidDastoorHeader where fpCode = @p0))", PublicVars.fpCode);
         }
 
         #endregion Invoice prices
