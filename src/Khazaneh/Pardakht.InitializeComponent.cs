@@ -62,7 +62,7 @@ namespace Khazaneh
             this.calendar1 = new WindowsFormsControlLibrary1.Calendar();
             this.nTextBox5 = new NumericTextBox.NTextBox();
             this.label10 = new Label();
-            this.asnad1 = new TabItem();
+            this.asnad1 = new DevComponents.DotNetBar.TabItem(this.components);
             this.tabControlPanel2 = new TabControlPanel();
             this.textBox2 = new TextBox();
             this.label6 = new Label();
@@ -81,10 +81,10 @@ namespace Khazaneh
             this.textBox1 = new TextBox();
             this.tabControl1 = new DevComponents.DotNetBar.TabControl();
             this.tabControlPanel1 = new TabControlPanel();
-            this.naqd = new TabItem();
+            this.naqd = new DevComponents.DotNetBar.TabItem(this.components);
             this.tabControlPanel3 = new TabControlPanel();
             this.comboBox2 = new System.Windows.Forms.ComboBox();
-            this.bank = new TabItem();
+            this.bank = new DevComponents.DotNetBar.TabItem(this.components);
             this.groupPanel2 = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.groupPanel3 = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.groupPanel1 = new DevComponents.DotNetBar.Controls.GroupPanel();
@@ -101,7 +101,7 @@ namespace Khazaneh
             this.label17 = new Label();
             this.label18 = new Label();
             this.calendar3 = new WindowsFormsControlLibrary1.Calendar();
-            this.asnad2 = new TabItem();
+            this.asnad2 = new DevComponents.DotNetBar.TabItem(this.components);
             this.nTextBox8 = new NumericTextBox.NTextBox();
             this.label19 = new Label();
             this.comboBox4 = new System.Windows.Forms.ComboBox();
@@ -118,7 +118,7 @@ namespace Khazaneh
             this.toolStripButton13 = new ToolStripButton();
             this.label8 = new Label();
             this.tabControlPanel5 = new TabControlPanel();
-            this.takhfif = new TabItem();
+            this.takhfif = new DevComponents.DotNetBar.TabItem(this.components);
             this.groupPanel7 = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.nTextBox4 = new NumericTextBox.NTextBox();
             this.label22 = new Label();
@@ -309,6 +309,16 @@ namespace Khazaneh
             this.karmozd3.Name = "karmozd3";
             this.karmozd3.HeaderText = "karmozd3";
             this.grid3.Columns.Add(this.karmozd3);
+            this.tabControl1.Tabs.Add(this.asnad1);
+            this.asnad1.Name = "asnad1";
+            this.tabControl1.Tabs.Add(this.naqd);
+            this.naqd.Name = "naqd";
+            this.tabControl1.Tabs.Add(this.bank);
+            this.bank.Name = "bank";
+            this.tabControl1.Tabs.Add(this.asnad2);
+            this.asnad2.Name = "asnad2";
+            this.tabControl1.Tabs.Add(this.takhfif);
+            this.takhfif.Name = "takhfif";
             this.toolStrip1.Items.Add(this.toolStripButton1);
             this.toolStrip1.Items.Add(this.toolStripButton4);
             this.toolStrip1.Items.Add(this.toolStripButton3);
