@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using Public;
@@ -7,17 +8,21 @@ using Public.DBManagement;
 namespace Khazaneh
 {
     /// <summary>
-    /// Collecting cheques. The upper grid holds the cheques waiting (a customer's cheque deposited
-    /// to our account, state 2; our own cheque given, state 6); the ticked ones are collected on
-    /// the date given (state 3 or 9), each with its collection row and its accounting voucher
-    /// (SodooreAsnad). The lower grid holds the collections of the fiscal period; deleting one
-    /// removes its voucher and puts the cheque back in waiting.
+    /// One step in a cheque's life, taken on a date for the cheques ticked. The upper grid holds
+    /// the cheques waiting for it (a customer's cheque deposited to our account, state 2, or in
+    /// the cash box, state 1; our own cheque given, state 6); each ticked one gets its row in the
+    /// step's table, its accounting voucher (SodooreAsnad) and its new state. The lower grid holds
+    /// the rows of the fiscal period; deleting one removes its voucher and puts the cheque back.
+    /// Collected cheques go to a bank account, cashed ones to the cash box chosen.
     /// </summary>
     public class VosooleCheque : Form
     {
         private readonly string table;
         private readonly int waitingState, collectedState, sanadType;
         private readonly long showPK;
+        private readonly Action<string, DataTable, long> post;
+        private long[] evberaPK = new long[0];
+        private ComboBox comboBox1;
         private DataGridView grid1;
         private DataGridView grid2;
         private WindowsFormsControlLibrary1.Calendar calendar1;
@@ -26,8 +31,9 @@ namespace Khazaneh
         private Button buttonX2;
         private Label label1;
 
-        protected VosooleCheque(string table, int waitingState, int collectedState, int sanadType, string title, long showPK)
+        protected VosooleCheque(string table, int waitingState, int collectedState, int sanadType, string title, long showPK, Action<string, DataTable, long> post)
         {
+            this.post = post;
             this.table = table;
             this.waitingState = waitingState;
             this.collectedState = collectedState;
@@ -36,6 +42,19 @@ namespace Khazaneh
             InitializeComponent();
             Text = title + " - " + PublicVars.fpName + " - " + PublicVars.userName;
             calendar1.SetDate(Class1.GetCurrentDate());
+            comboBox1.Visible = table.StartsWith("naqd");
+            if (comboBox1.Visible)
+            {
+                DataTable evbera = ParamSql.Select("select pk, name from evbera where fpCode = @p0 order by priority, name", PublicVars.fpCode);
+                evberaPK = new long[evbera.Rows.Count];
+                for (int i = 0; i < evbera.Rows.Count; i++)
+                {
+                    evberaPK[i] = Convert.ToInt64(evbera.Rows[i]["pk"]);
+                    comboBox1.Items.Add(evbera.Rows[i]["name"].ToString());
+                }
+                if (comboBox1.Items.Count > 0)
+                    comboBox1.SelectedIndex = 0;
+            }
             Shown += (sender, e) => RefreshGrids();
         }
 
@@ -90,6 +109,12 @@ namespace Khazaneh
                 calendar1.Focus();
                 return;
             }
+            if (comboBox1.Visible && comboBox1.SelectedIndex < 0)
+            {
+                MessageBox.Show("لطفا صندوق را انتخاب نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                comboBox1.Focus();
+                return;
+            }
             bool any = false;
             for (int i = 0; i < grid1.Rows.Count; i++)
             {
@@ -98,13 +123,17 @@ namespace Khazaneh
                 any = true;
                 long chequePK = Convert.ToInt64(grid1["pk", i].Value);
                 string time = Class1.GetCurrentTime();
-                ParamSql.Execute("insert into " + table + "(chequePK, date, time, fpCode, bank, shenavar) values(@p0, @p1, @p2, @p3, @p4, @p5)",
-                    chequePK, calendar1.GetDate() + " " + time, time, PublicVars.fpCode, BankOf(chequePK), Class1.MakeShenavarToString(tShenavar1.GetData()));
-                object vosoolePK = ParamSql.Scalar("select max(pk) from " + table + " where chequePK = @p0", chequePK);
-                if (table == "vosooleChequeCustomer")
-                    SodooreAsnad.VosooleChequeCustomer(vosoolePK.ToString(), tShenavar1.GetData(), PublicVars.fpCode);
+                if (table.StartsWith("naqd"))
+                    ParamSql.Execute("insert into " + table + "(chequePK, date, time, fpCode, evbera, shenavar) values(@p0, @p1, @p2, @p3, @p4, @p5)",
+                        chequePK, calendar1.GetDate() + " " + time, time, PublicVars.fpCode, evberaPK[comboBox1.SelectedIndex], Class1.MakeShenavarToString(tShenavar1.GetData()));
+                else if (table.StartsWith("vosoole"))
+                    ParamSql.Execute("insert into " + table + "(chequePK, date, time, fpCode, bank, shenavar) values(@p0, @p1, @p2, @p3, @p4, @p5)",
+                        chequePK, calendar1.GetDate() + " " + time, time, PublicVars.fpCode, BankOf(chequePK), Class1.MakeShenavarToString(tShenavar1.GetData()));
                 else
-                    SodooreAsnad.VosooleChequeUS(vosoolePK.ToString(), tShenavar1.GetData(), PublicVars.fpCode);
+                    ParamSql.Execute("insert into " + table + "(chequePK, date, time, fpCode, shenavar) values(@p0, @p1, @p2, @p3, @p4)",
+                        chequePK, calendar1.GetDate() + " " + time, time, PublicVars.fpCode, Class1.MakeShenavarToString(tShenavar1.GetData()));
+                object rowPK = ParamSql.Scalar("select max(pk) from " + table + " where chequePK = @p0", chequePK);
+                post(rowPK.ToString(), tShenavar1.GetData(), PublicVars.fpCode);
                 ParamSql.Execute("update cheque set state = @p0 where pk = @p1", collectedState, chequePK);
             }
             if (!any)
@@ -120,7 +149,7 @@ namespace Khazaneh
         {
             if (grid2.CurrentRow == null)
                 return;
-            if (MessageBox.Show("آیا از حذف وصول چک اطمینان دارید ؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (MessageBox.Show("آیا از حذف اطمینان دارید ؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
             long vosoolePK = Convert.ToInt64(grid2["vpk", grid2.CurrentRow.Index].Value);
             SodooreAsnad.Delete(vosoolePK, sanadType, PublicVars.fpCode);
@@ -133,6 +162,7 @@ namespace Khazaneh
         {
             grid1 = new DataGridView();
             grid2 = new DataGridView();
+            comboBox1 = new ComboBox { Name = "comboBox1", DropDownStyle = ComboBoxStyle.DropDownList, Location = new System.Drawing.Point(320, 12), Size = new System.Drawing.Size(130, 24) };
             calendar1 = new WindowsFormsControlLibrary1.Calendar();
             tShenavar1 = new WindowsFormsControlLibrary1.TShenavar();
             buttonX1 = new Button();
@@ -164,25 +194,26 @@ namespace Khazaneh
             grid2.Columns.Add("pk2", "pk");
             grid2.Columns["pk2"].Visible = false;
             grid2.Columns.Add("number2", "شماره چک");
-            grid2.Columns.Add("date2", "تاریخ وصول");
+            grid2.Columns.Add("date2", "تاریخ");
             grid2.Columns.Add("price2", "مبلغ");
             label1.Location = new System.Drawing.Point(680, 15);
             label1.Size = new System.Drawing.Size(90, 23);
-            label1.Text = "تاریخ وصول";
+            label1.Text = "تاریخ";
             calendar1.Location = new System.Drawing.Point(460, 12);
             calendar1.Size = new System.Drawing.Size(210, 28);
             tShenavar1.Location = new System.Drawing.Point(12, 12);
             tShenavar1.Size = new System.Drawing.Size(300, 30);
             buttonX1.Location = new System.Drawing.Point(12, 280);
             buttonX1.Size = new System.Drawing.Size(120, 30);
-            buttonX1.Text = "وصول";
+            buttonX1.Text = "ثبت";
             buttonX1.Click += buttonX1_Click;
             buttonX2.Location = new System.Drawing.Point(12, 530);
             buttonX2.Size = new System.Drawing.Size(120, 30);
-            buttonX2.Text = "حذف وصول";
+            buttonX2.Text = "حذف";
             buttonX2.Click += buttonX2_Click;
             ClientSize = new System.Drawing.Size(784, 570);
             Controls.Add(label1);
+            Controls.Add(comboBox1);
             Controls.Add(calendar1);
             Controls.Add(tShenavar1);
             Controls.Add(grid1);
@@ -202,16 +233,49 @@ namespace Khazaneh
     /// <summary>Collecting customers' cheques deposited to our accounts.</summary>
     public class VosooleChequeCustomer : VosooleCheque
     {
+        /// <summary>The cheques picked in ChequeSelect for this screen.</summary>
+        public static ArrayList chequesPK, chequesNumber;
+
         public VosooleChequeCustomer() : this(0) { }
 
-        public VosooleChequeCustomer(long vosoolePK) : base("vosooleChequeCustomer", 2, 3, 33, "وصول چک مشتریان", vosoolePK) { }
+        public VosooleChequeCustomer(long vosoolePK) : base("vosooleChequeCustomer", 2, 3, 33, "وصول چک مشتریان", vosoolePK, SodooreAsnad.VosooleChequeCustomer) { }
     }
 
     /// <summary>Our own cheques collected by their holders.</summary>
     public class VosooleChequeUs : VosooleCheque
     {
+        public static ArrayList chequesPK, chequesNumber;
+
         public VosooleChequeUs() : this(0) { }
 
-        public VosooleChequeUs(long vosoolePK) : base("vosooleChequeUS", 6, 9, 35, "وصول چک خودمان", vosoolePK) { }
+        public VosooleChequeUs(long vosoolePK) : base("vosooleChequeUS", 6, 9, 35, "وصول چک خودمان", vosoolePK, SodooreAsnad.VosooleChequeUS) { }
+    }
+
+    /// <summary>Customers' cheques in the cash box cashed at their bank, the money going to a cash box.</summary>
+    public class NaqdChequeCustomer : VosooleCheque
+    {
+        public static ArrayList chequesPK, chequesNumber;
+
+        public NaqdChequeCustomer() : this(0) { }
+
+        public NaqdChequeCustomer(long naqdPK) : base("naqdChequeCustomer", 1, 4, 31, "نقد کردن چک مشتریان", naqdPK, SodooreAsnad.NaqdChequeCustomer) { }
+    }
+
+    /// <summary>Our own cheques paid back in cash from a cash box.</summary>
+    public class NaqdChequeUs : VosooleCheque
+    {
+        public NaqdChequeUs() : this(0) { }
+
+        public NaqdChequeUs(long naqdPK) : base("naqdChequeUS", 6, 8, 32, "نقد کردن چک خودمان", naqdPK, SodooreAsnad.NaqdChequeUs) { }
+    }
+
+    /// <summary>Our own cheques bounced.</summary>
+    public class BargashtChequeUs : VosooleCheque
+    {
+        public static ArrayList chequesPK, chequesNumber;
+
+        public BargashtChequeUs() : this(0) { }
+
+        public BargashtChequeUs(long bargashtPK) : base("bargashtChequeUS", 6, 10, 36, "برگشت چک خودمان", bargashtPK, SodooreAsnad.BargashtChequeUS) { }
     }
 }
