@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The treasury's reports on a fresh database: cheques listed by state and bank balances.
+    // The treasury on a fresh database: cheques listed by state, bank balances, a loan and its instalments.
     [Collection("PublicVars")]
     public class TreasuryTests : IClassFixture<FreshDatabase>, System.IDisposable
     {
