@@ -100,6 +100,17 @@ namespace Public
             }
         }
 
+        /// <summary>
+        /// Deletes an invoice: its lines, its links to warehouse receipts and issues, and its
+        /// header.
+        /// </summary>
+        public static void DeleteFactor(long factorPK, long fpCode)
+        {
+            Execute("delete from factorBody where headerCode = @p0 and fpCode = @p1", factorPK, fpCode);
+            Execute("delete from factorRH where factorPK = @p0 and fpCode = @p1", factorPK, fpCode);
+            Execute("delete from factorHeader where pk = @p0 and fpCode = @p1", factorPK, fpCode);
+        }
+
         #endregion Invoices and vouchers
 
         #region Contacts and users
@@ -169,6 +180,29 @@ namespace Public
         public bool CRMUserHasPriorityAccess(long userPK)
         {
             return Long(Scalar("select count(*) from CRMPriorityUsers where userPK = @p0 and fpCode = @p1", userPK, PublicVars.fpCode)) > 0;
+        }
+
+        /// <summary>
+        /// Deletes a contact that no invoice names and whose account has no voucher line; true
+        /// when it was deleted.
+        /// </summary>
+        public bool DeleteContact(long contactPK)
+        {
+            DataTable dt = Select("select kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, fpCode from contacts where pk = @p0", contactPK);
+            if (dt.Rows.Count == 0)
+                return false;
+            DataRow row = dt.Rows[0];
+            if (Long(Scalar("select count(*) from factorHeader where customerPK = @p0", contactPK)) > 0 ||
+                (Long(row["kol"]) != 0 && BedBesLineCount(row) > 0))
+                return false;
+            Execute("delete from contacts where pk = @p0", contactPK);
+            return true;
+        }
+
+        private static long BedBesLineCount(DataRow account)
+        {
+            return Long(Scalar("select count(*) from shBody where kol = @p0 and moeen = @p1 and tafsili1 = @p2 and tafsili2 = @p3 and tafsili3 = @p4 and tafsili4 = @p5 and fpCode = @p6",
+                Long(account["kol"]), Long(account["moeen"]), Long(account["tafsili1"]), Long(account["tafsili2"]), Long(account["tafsili3"]), Long(account["tafsili4"]), Long(account["fpCode"])));
         }
 
         #endregion Contacts and users
