@@ -111,6 +111,33 @@ namespace Public
             Execute("delete from factorHeader where pk = @p0 and fpCode = @p1", factorPK, fpCode);
         }
 
+        /// <summary>
+        /// Makes the current fiscal period's opening-stock invoice (factorType "avaledore") again
+        /// from the products' opening stock (productsAvvaleDore): one line a product and depo,
+        /// dated at the start of the period.
+        /// </summary>
+        public static void CreateAvaleDoreFactor()
+        {
+            long fpCode = PublicVars.fpCode;
+            foreach (DataRow old in Select("select pk from factorHeader where factorType = 'avaledore' and fpCode = @p0", fpCode).Rows)
+                DeleteFactor(Long(old["pk"]), fpCode);
+            DataTable stock = Select("select productPK, depoPK, quantity, uniqPrice, arzPK, uniqPriceArzi, arzPrice from productsAvvaleDore where fpCode = @p0", fpCode);
+            if (stock.Rows.Count == 0)
+                return;
+            string date = Column("select dateStart from CompanyFP where code = @p0", fpCode);
+            Execute("insert into factorHeader(factorType,fpCode,customerPK,Code,date,time,active) values('avaledore',@p0,0,1,@p1,'00:00:00',1)", fpCode, date);
+            long headerPK = Long(Scalar("select max(pk) from factorHeader where factorType = 'avaledore' and fpCode = @p0", fpCode));
+            foreach (DataRow row in stock.Rows)
+            {
+                double quantity = row["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(row["quantity"]);
+                double uniqPrice = row["uniqPrice"] == DBNull.Value ? 0 : Convert.ToDouble(row["uniqPrice"]);
+                Execute("insert into factorBody(headerCode,productPK,depoPK,quantity,littleUnitQuantity,uniqPrice,totalPrice1,totalPrice2,totalPrice3,recordType,arzPK,uniqPriceArzi,arzPrice,fpCode)" +
+                    " values(@p0,@p1,@p2,@p3,@p3,@p4,@p5,@p5,@p5,'factor',@p6,@p7,@p8,@p9)",
+                    headerPK, Long(row["productPK"]), Long(row["depoPK"]), quantity, uniqPrice, quantity * uniqPrice, Long(row["arzPK"]),
+                    row["uniqPriceArzi"] == DBNull.Value ? 0 : Convert.ToDouble(row["uniqPriceArzi"]), row["arzPrice"] == DBNull.Value ? 0 : Convert.ToDouble(row["arzPrice"]), fpCode);
+            }
+        }
+
         #endregion Invoices and vouchers
 
         #region Contacts and users
