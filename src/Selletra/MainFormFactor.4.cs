@@ -1610,7 +1610,7 @@ namespace Selletra
                                                 {
                                                     if (grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                                     {
-                                                        double LastKharid = Convert.ToDouble(Class1.GetPriceLastKharid(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), calendar2.GetDate())[0]);
+                                                        double LastKharid = Convert.ToDouble(Public.Class1.GetPriceLastKharid(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), calendar2.GetDate())[0]);
                                                         double temp = Convert.ToDouble(tbl.Rows[0]["forooshPercentLastKharid"]) * LastKharid / 100;
                                                         if (temp + LastKharid > Convert.ToDouble(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag))
                                                         {
