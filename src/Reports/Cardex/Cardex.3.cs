@@ -14,7 +14,7 @@ namespace Reports.Cardex
     /// Builds the inventory ledger (cardex) for one product across every depot, combining document
     /// types from several tables into one table with running balances.
     /// </summary>
-    public class Cardex
+    public partial class Cardex
     {
         public DataView proccessNoDepoThread(long product, string firstDate, string secondDate, long fpCode, long tolidRowsCount)
         {

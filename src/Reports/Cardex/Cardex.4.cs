@@ -5,7 +5,7 @@ using System.Data;
 
 namespace Reports.Cardex
 {
-    public class Cardex
+    public partial class Cardex
     {
         public static DataView proccessWithContactNoDepo(ArrayList contacts, long product, string firstDate, string secondDate, long fpCode, long tolidRowsCount)
         {

@@ -9,7 +9,7 @@ using Public.DBManagement;
 
 namespace Reports.Cardex
 {
-    public class Cardex
+    public partial class Cardex
     {
 
         // escapes a value that is placed inside a quoted sql string :

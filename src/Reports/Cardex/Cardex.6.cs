@@ -18,7 +18,7 @@ namespace Reports.Cardex
     /// Builds the stock card (cardex) for one product in one warehouse from factors, production,
     /// scrap and warehouse transfers.
     /// </summary>
-    public class Cardex
+    public partial class Cardex
     {
         /// <summary>
         /// Returns a view over a fresh table, sorted by date, time, code and type. The view carries

@@ -9,7 +9,7 @@ namespace Reports.Cardex
     /// Builds the stock card rows from the separate movement sources and keeps their running
     /// balances.
     /// </summary>
-    public class Cardex
+    public partial class Cardex
     {
         /// <summary>
         /// Builds the card for one depot and one product between firstDate and secondDate.
