@@ -54,5 +54,43 @@ namespace Enterprise.Tests
             Assert.Equal(0, Reports.Cardex.Cardex.proccess(1, 7, "1404/01/01", "1404/12/29", new DataTable(), new DataTable(), 1, 0).Count);
             Assert.Equal(0, Reports.Cardex.Cardex.CardexQuick(1, 7, "1404/01/01", "1404/12/29", 1));
         }
+
+        [Fact]
+        public void The_products_report_and_the_monthly_sales_sum_the_invoices_of_the_period()
+        {
+            Sql("insert into productsScale (pk, thirdScale, fpCode) values (2, 1, 1)");
+            Sql("insert into products (pk, scale, fpCode, code, name) values (8, 2, 1, 101, N'مهره')");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
+                " (3, 'kharid', 1, 21, '10:00:00', 2, '1405/04/01', 1), (4, 'foroosh', 1, 22, '11:00:00', 2, '1405/04/05', 1), (5, 'foroosh', 1, 23, '11:00:00', 3, '1405/05/07', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice) values (3, 8, 1, 1, 10, 1000), (4, 8, 1, 1, 3, 1500), (5, 8, 1, 1, 2, 2000)");
+            var products = new DataTable();
+            products.Columns.Add("pk", typeof(long));
+            products.Columns.Add("code", typeof(string));
+            products.Columns.Add("name", typeof(string));
+            products.Rows.Add(8L, "101", "مهره");
+
+            DataRow row = new Reports.ProductsReport("1405/01/01", "1405/12/29", products).GetInfo().Rows[0];
+            Assert.Equal(10.0, row["kharidQuantity"]);
+            Assert.Equal(10000.0, row["kharidTotalPrice"]);
+            Assert.Equal(5.0, row["forooshQuantity"]);
+            Assert.Equal(8500.0, row["forooshTotalPrice"]);
+            Assert.Equal(2L, row["forooshCustomers"]);
+            Assert.Equal("1405/05/07", row["forooshLastDate"]);
+            Assert.Equal(3500.0, row["sz"]);
+
+            DataRow none = new Reports.ProductsReport("1404/01/01", "1404/12/29", products).GetInfo().Rows[0];
+            Assert.Equal(0.0, none["forooshTotalPrice"]);
+            Assert.Equal("", none["forooshLastDate"]);
+
+            using (var months = new Reports.SoodoZian.ForooshKalaMahaneh(8))
+            {
+                months.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var grid = (System.Windows.Forms.DataGridView)months.Controls.Find("grid1", true)[0];
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("1405/04", grid["month", 0].Value);
+                Assert.Equal(4000.0, System.Convert.ToDouble(grid["totalPrice", 1].Value));
+            }
+        }
     }
 }

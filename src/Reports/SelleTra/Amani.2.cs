@@ -218,10 +218,10 @@ namespace Reports.SelleTra
                         this.label12.Tag = Convert.ToDouble(this.label12.Tag) + Convert.ToDouble(this.grid3["pamani3", i].Value);
                         this.label11.Tag = Convert.ToDouble(this.label11.Tag) + Convert.ToDouble(this.grid3["pamaniPrice3", i].Value);
                     }
-                    this.label15.Text = _Default.money(this.label15.Tag.ToString());
-                    this.label14.Text = _Default.money(this.label14.Tag.ToString());
-                    this.label12.Text = _Default.money(this.label12.Tag.ToString());
-                    this.label11.Text = _Default.money(this.label11.Tag.ToString());
+                    this.label15.Text = Class1.money(this.label15.Tag.ToString());
+                    this.label14.Text = Class1.money(this.label14.Tag.ToString());
+                    this.label12.Text = Class1.money(this.label12.Tag.ToString());
+                    this.label11.Text = Class1.money(this.label11.Tag.ToString());
                     // label17 shows the last row's balance, which is the closing position. If that
                     // balance is 0, the Value is null and label17 stays empty.
                     if (this.grid3.Rows.Count > 0 && this.grid3["status3", this.grid3.Rows.Count - 1].Value != null)
@@ -428,10 +428,10 @@ namespace Reports.SelleTra
                         this.label28.Tag = Convert.ToDouble(this.label28.Tag) + Convert.ToDouble(this.grid4["pamani4", i].Value);
                         this.label27.Tag = Convert.ToDouble(this.label27.Tag) + Convert.ToDouble(this.grid4["pamaniP4", i].Value);
                     }
-                    this.label31.Text = _Default.money(this.label31.Tag.ToString());
-                    this.label30.Text = _Default.money(this.label30.Tag.ToString());
-                    this.label28.Text = _Default.money(this.label28.Tag.ToString());
-                    this.label27.Text = _Default.money(this.label27.Tag.ToString());
+                    this.label31.Text = Class1.money(this.label31.Tag.ToString());
+                    this.label30.Text = Class1.money(this.label30.Tag.ToString());
+                    this.label28.Text = Class1.money(this.label28.Tag.ToString());
+                    this.label27.Text = Class1.money(this.label27.Tag.ToString());
                     // label25 shows the closing balance of the last row, or stays empty when that
                     // balance is 0 and the Value is null.
                     if (this.grid4.Rows.Count > 0 && this.grid4["status4", this.grid4.Rows.Count - 1].Value != null)

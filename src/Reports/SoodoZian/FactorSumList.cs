@@ -1,0 +1,95 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Public;
+
+namespace Reports.SoodoZian
+{
+    /// <summary>
+    /// A grid of invoice rows summed by month, customer or product, as the reports opened from
+    /// SZKalaGrid and SZCustomers show them. Each report gives its query and its title.
+    /// </summary>
+    public class FactorSumList : Form
+    {
+        protected DataGridView grid1;
+
+        public FactorSumList()
+        {
+            this.grid1 = new DataGridView();
+            this.grid1.Dock = DockStyle.Fill;
+            this.grid1.ReadOnly = true;
+            this.grid1.AllowUserToAddRows = false;
+            this.grid1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.grid1.Name = "grid1";
+            this.ClientSize = new System.Drawing.Size(700, 450);
+            this.Controls.Add(this.grid1);
+            this.KeyPreview = true;
+            this.RightToLeft = RightToLeft.Yes;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) Close(); };
+        }
+
+        /// <summary>
+        /// Runs the report's select with its values as parameters @p0, @p1, ... and shows the rows.
+        /// </summary>
+        protected DataTable Fill(string query, params object[] values)
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection cnn = new SqlConnection(PublicVars.publicConString))
+            using (SqlCommand cmd = new SqlCommand(query, cnn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cnn.Open();
+                using (SqlDataReader reader = cmd.ExecuteReader())
+                    dt.Load(reader);
+            }
+            grid1.DataSource = dt;
+            return dt;
+        }
+
+        /// <summary>
+        /// Quantity and price of one product's invoices of one type, month by month (the month is
+        /// the first seven characters of the Persian date).
+        /// </summary>
+        protected DataTable FillMonths(string factorType, long productPK)
+        {
+            return Fill("select substring(factorHeader.date, 1, 7) as month, sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
+                "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
+                "where factorHeader.factorType = @p0 and factorBody.productPK = @p1 and factorHeader.fpCode = @p2 " +
+                "group by substring(factorHeader.date, 1, 7) order by substring(factorHeader.date, 1, 7)", factorType, productPK, PublicVars.fpCode);
+        }
+
+        /// <summary>
+        /// Quantity and price of one product's invoices of one type, customer by customer.
+        /// </summary>
+        protected DataTable FillCustomers(string factorType, long productPK)
+        {
+            DataTable dt = Fill("select factorHeader.customerPK, sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
+                "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
+                "where factorHeader.factorType = @p0 and factorBody.productPK = @p1 and factorHeader.fpCode = @p2 " +
+                "group by factorHeader.customerPK", factorType, productPK, PublicVars.fpCode);
+            dt.Columns.Add("customer", typeof(string)).SetOrdinal(1);
+            Class1 cls = new Class1();
+            foreach (DataRow row in dt.Rows)
+                row["customer"] = cls.GetCustomerName(Convert.ToInt64(row["customerPK"]), PublicVars.publicConString);
+            return dt;
+        }
+
+        /// <summary>
+        /// Quantity and price of one customer's invoices of one type between two dates, product by product.
+        /// </summary>
+        protected DataTable FillProducts(string factorType, long customerPK, string date1, string date2)
+        {
+            DataTable dt = Fill("select factorBody.productPK, sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
+                "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
+                "where factorHeader.factorType = @p0 and factorHeader.customerPK = @p1 and factorHeader.fpCode = @p2 and factorHeader.date >= @p3 and factorHeader.date <= @p4 " +
+                "group by factorBody.productPK", factorType, customerPK, PublicVars.fpCode, date1, date2 + " 23:59:59");
+            dt.Columns.Add("product", typeof(string)).SetOrdinal(1);
+            foreach (DataRow row in dt.Rows)
+                row["product"] = Class1.GetProductName(Convert.ToInt64(row["productPK"]));
+            return dt;
+        }
+    }
+}
