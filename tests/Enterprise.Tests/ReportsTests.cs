@@ -91,6 +91,16 @@ namespace Enterprise.Tests
                 Assert.Equal("1405/04", grid["month", 0].Value);
                 Assert.Equal(4000.0, System.Convert.ToDouble(grid["totalPrice", 1].Value));
             }
+
+            using (var seasons = new Reports.SoodoZian.SZFasliKala(8))
+            {
+                seasons.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var grid = (System.Windows.Forms.DataGridView)seasons.Controls.Find("grid1", true)[0];
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("1405/04 - 1405/06", grid["period", 0].Value);
+                Assert.Equal(3500.0, grid["sz", 0].Value);
+            }
         }
     }
 }

@@ -91,5 +91,42 @@ namespace Reports.SoodoZian
                 row["product"] = Class1.GetProductName(Convert.ToInt64(row["productPK"]));
             return dt;
         }
+
+        /// <summary>
+        /// Profit of one product's sales, period by period: monthsPerPeriod 1 gives months, 3 seasons,
+        /// 6 half years. The cost of a sale is its quantity at the product's average purchase price
+        /// in the fiscal period.
+        /// </summary>
+        protected DataTable FillSZ(long productPK, int monthsPerPeriod)
+        {
+            DataTable kharid = Fill("select sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
+                "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
+                "where factorHeader.factorType = 'kharid' and factorBody.productPK = @p0 and factorHeader.fpCode = @p1", productPK, PublicVars.fpCode);
+            double kharidQuantity = kharid.Rows[0]["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(kharid.Rows[0]["quantity"]);
+            double average = kharidQuantity == 0 ? 0 : Convert.ToDouble(kharid.Rows[0]["totalPrice"]) / kharidQuantity;
+
+            DataTable months = FillMonths("foroosh", productPK);
+            DataTable dt = new DataTable();
+            dt.Columns.Add("period", typeof(string));
+            dt.Columns.Add("quantity", typeof(double));
+            dt.Columns.Add("totalPrice", typeof(double));
+            dt.Columns.Add("bts", typeof(double));
+            dt.Columns.Add("sz", typeof(double));
+            foreach (DataRow month in months.Rows)
+            {
+                string date = month["month"].ToString();
+                int number = Convert.ToInt32(date.Substring(5, 2));
+                int first = (number - 1) / monthsPerPeriod * monthsPerPeriod + 1;
+                string period = monthsPerPeriod == 1 ? date : date.Substring(0, 5) + first.ToString("00") + " - " + date.Substring(0, 5) + (first + monthsPerPeriod - 1).ToString("00");
+                DataRow row = dt.Rows.Count > 0 && dt.Rows[dt.Rows.Count - 1]["period"].ToString() == period ? dt.Rows[dt.Rows.Count - 1] : dt.Rows.Add(period, 0.0, 0.0, 0.0, 0.0);
+                double quantity = Convert.ToDouble(month["quantity"]), totalPrice = Convert.ToDouble(month["totalPrice"]);
+                row["quantity"] = (double)row["quantity"] + quantity;
+                row["totalPrice"] = (double)row["totalPrice"] + totalPrice;
+                row["bts"] = (double)row["bts"] + quantity * average;
+                row["sz"] = (double)row["sz"] + totalPrice - quantity * average;
+            }
+            grid1.DataSource = dt;
+            return dt;
+        }
     }
 }
