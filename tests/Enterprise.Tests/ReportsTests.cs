@@ -53,6 +53,19 @@ namespace Enterprise.Tests
 
             Assert.Equal(0, Reports.Cardex.Cardex.proccess(1, 7, "1404/01/01", "1404/12/29", new DataTable(), new DataTable(), 1, 0).Count);
             Assert.Equal(0, Reports.Cardex.Cardex.CardexQuick(1, 7, "1404/01/01", "1404/12/29", 1));
+
+            var products = new DataTable();
+            products.Columns.Add("PK", typeof(long));
+            products.Rows.Add(7L);
+            var depos = new DataTable();
+            depos.Columns.Add("pk", typeof(long));
+            depos.Rows.Add(1L);
+            depos.Rows.Add(2L);
+            var valued = new Reports.Cardex.CardexMR1("1405/01/01", "1405/12/29", products, depos);
+            Assert.Equal(7000.0, valued.getInfo(true));
+            Assert.Equal(7.0, valued.tbl.Rows[0]["mandeh"]);
+            Assert.Equal(12.0, valued.tbl.Rows[0]["inQuantity"]);
+            Assert.Equal(5.0, valued.tbl.Rows[0]["outQuantity"]);
         }
 
         [Fact]
