@@ -114,6 +114,16 @@ namespace Enterprise.Tests
                 Assert.Equal("1405/04 - 1405/06", grid["period", 0].Value);
                 Assert.Equal(3500.0, grid["sz", 0].Value);
             }
+
+            using (var invoices = new Reports.SoodoZian.SZOneProductOrf(8, "1405/01/01", "1405/12/29"))
+            {
+                invoices.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var grid = (System.Windows.Forms.DataGridView)invoices.Controls.Find("grid1", true)[0];
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(1500.0, grid["sz", 0].Value);
+                Assert.Equal(2000.0, grid["sz", 1].Value);
+            }
         }
     }
 }

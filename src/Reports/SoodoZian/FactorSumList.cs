@@ -128,5 +128,49 @@ namespace Reports.SoodoZian
             grid1.DataSource = dt;
             return dt;
         }
+
+        /// <summary>
+        /// Profit of one product, sales invoice by sales invoice between two dates. The cost of a sale
+        /// is its quantity at the product's average purchase price in the fiscal period, or, with
+        /// stockCardCost, the value the stock card (Cardex.proccess) takes out of its depot at that sale.
+        /// </summary>
+        protected DataTable FillSZFactors(long productPK, string date1, string date2, bool stockCardCost)
+        {
+            DataTable kharid = Fill("select sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
+                "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
+                "where factorHeader.factorType = 'kharid' and factorBody.productPK = @p0 and factorHeader.fpCode = @p1", productPK, PublicVars.fpCode);
+            double kharidQuantity = kharid.Rows[0]["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(kharid.Rows[0]["quantity"]);
+            double average = kharidQuantity == 0 ? 0 : Convert.ToDouble(kharid.Rows[0]["totalPrice"]) / kharidQuantity;
+
+            DataTable dt = Fill("select factorHeader.pk, factorHeader.Code as code, factorHeader.date, factorHeader.customerPK, sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
+                "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
+                "where factorHeader.factorType = 'foroosh' and factorBody.productPK = @p0 and factorHeader.fpCode = @p1 and factorHeader.date >= @p2 and factorHeader.date <= @p3 " +
+                "group by factorHeader.pk, factorHeader.Code, factorHeader.date, factorHeader.customerPK order by factorHeader.date", productPK, PublicVars.fpCode, date1, date2 + " 23:59:59");
+            dt.Columns.Add("customer", typeof(string));
+            dt.Columns.Add("bts", typeof(double));
+            dt.Columns.Add("sz", typeof(double));
+            Class1 cls = new Class1();
+            DataTable depos = stockCardCost ? Fill("select distinct depoPK from factorBody where productPK = @p0 and fpCode = @p1", productPK, PublicVars.fpCode) : new DataTable();
+            foreach (DataRow row in dt.Rows)
+            {
+                double bts = Convert.ToDouble(row["quantity"]) * average;
+                if (stockCardCost)
+                {
+                    bts = 0;
+                    foreach (DataRow depo in depos.Rows)
+                    {
+                        DataView card = Cardex.Cardex.proccess(Convert.ToInt64(depo["depoPK"]), productPK, "1300/01/01", date2, new DataTable(), new DataTable(), PublicVars.fpCode, 1);
+                        for (int i = 0; i < card.Count; i++)
+                            if (card[i]["factorType"].ToString() == "foroosh" && Convert.ToInt64(card[i]["factorPK"]) == Convert.ToInt64(row["pk"]))
+                                bts += Convert.ToDouble(card[i]["outRemain"]);
+                    }
+                }
+                row["customer"] = cls.GetCustomerName(Convert.ToInt64(row["customerPK"]), PublicVars.publicConString);
+                row["bts"] = bts;
+                row["sz"] = Convert.ToDouble(row["totalPrice"]) - bts;
+            }
+            grid1.DataSource = dt;
+            return dt;
+        }
     }
 }
