@@ -224,13 +224,13 @@ namespace WindowsFormsControlLibrary1
 
                                 if (d1.Rows[i]["visitorCalcType"].ToString() == "price")
                                 {
-                                    grid1["visitorprice", j].Value = d1.Rows[i]["visitorprice"].ToString() + " %";
-                                    grid1["visitorprice", j].Tag = d1.Rows[i]["visitorprice"].ToString();
+                                    grid1["visitorPrice", j].Value = d1.Rows[i]["visitorprice"].ToString() + " %";
+                                    grid1["visitorPrice", j].Tag = d1.Rows[i]["visitorprice"].ToString();
                                 }
                                 else
                                 {
-                                    grid1["visitorprice", j].Value = Class1.money(d1.Rows[i]["visitorprice"].ToString());
-                                    grid1["visitorprice", j].Tag = d1.Rows[i]["visitorprice"].ToString();
+                                    grid1["visitorPrice", j].Value = Class1.money(d1.Rows[i]["visitorprice"].ToString());
+                                    grid1["visitorPrice", j].Tag = d1.Rows[i]["visitorprice"].ToString();
                                 }
 
 
@@ -240,23 +240,23 @@ namespace WindowsFormsControlLibrary1
                                 {
                                     if (d1.Rows[i]["visitorpriceType"].ToString() == "totalprice1")
                                     {
-                                        grid1["visitorpriceType", j].Value = "مبلغ خالص";
-                                        grid1["visitorpriceType", j].Tag = "totalprice1";
+                                        grid1["visitorPriceType", j].Value = "مبلغ خالص";
+                                        grid1["visitorPriceType", j].Tag = "totalprice1";
                                     }
                                     if (d1.Rows[i]["visitorpriceType"].ToString() == "totalprice2")
                                     {
-                                        grid1["visitorpriceType", j].Value = "مبلغ پس از کسر تخفیف";
-                                        grid1["visitorpriceType", j].Tag = "totalprice2";
+                                        grid1["visitorPriceType", j].Value = "مبلغ پس از کسر تخفیف";
+                                        grid1["visitorPriceType", j].Tag = "totalprice2";
                                     }
                                     if (d1.Rows[i]["visitorpriceType"].ToString() == "totalprice3")
                                     {
-                                        grid1["visitorpriceType", j].Value = "مبلغ پس از اضافه شدن ارزش افزوده";
-                                        grid1["visitorpriceType", j].Tag = "totalprice3";
+                                        grid1["visitorPriceType", j].Value = "مبلغ پس از اضافه شدن ارزش افزوده";
+                                        grid1["visitorPriceType", j].Tag = "totalprice3";
                                     }
                                 }
                                 else
                                 {
-                                    grid1["visitorpriceType", j].Value = string.Empty;
+                                    grid1["visitorPriceType", j].Value = string.Empty;
                                 }
                             }
                         }
@@ -798,7 +798,7 @@ namespace WindowsFormsControlLibrary1
                 for (int i =0; i < grid1.Rows.Count; i++)
                 {
                     grid1["visitorPriceType", i].Value = string.Empty;
-                    grid1["visitorcalcType", i].Value = string.Empty;
+                    grid1["visitorCalcType", i].Value = string.Empty;
                     grid1["visitorPrice", i].Value = string.Empty;
                 }
             }
