@@ -227,15 +227,15 @@ namespace UserManagement
             loading = true;
             comboBox1.DisplayMember = "name";
             comboBox1.ValueMember = "pk";
-            comboBox1.DataSource = Public.DBManagement.MainAction.PublicSelect("select pk, name from userGroups where fpCode = " + Public.PublicVars.fpCode + " order by pk");
+            comboBox1.DataSource = Db.Select("select pk, name from userGroups where fpCode = @p0 order by pk", Public.PublicVars.fpCode);
             comboBox2.DisplayMember = "name";
             comboBox2.ValueMember = "pk";
-            comboBox2.DataSource = Public.DBManagement.MainAction.PublicSelect("select pk, name from bank1 where fpCode = " + Public.PublicVars.fpCode + " order by pk");
+            comboBox2.DataSource = Db.Select("select pk, name from bank1 where fpCode = @p0 order by pk", Public.PublicVars.fpCode);
             comboBox3.DisplayMember = "name";
             comboBox3.ValueMember = "pk";
-            comboBox3.DataSource = Public.DBManagement.MainAction.PublicSelect("select pk, name from depo where fpCode = " + Public.PublicVars.fpCode + " order by code");
+            comboBox3.DataSource = Db.Select("select pk, name from depo where fpCode = @p0 order by code", Public.PublicVars.fpCode);
 
-            DataTable users = Public.DBManagement.MainAction.PublicSelect("select pk, name, family from users where active = 1 and fpCode = " + Public.PublicVars.fpCode + " order by family, name");
+            DataTable users = Db.Select("select pk, name, family from users where active = 1 and fpCode = @p0 order by family, name", Public.PublicVars.fpCode);
             foreach (DataGridView grid in new DataGridView[] { grid1, grid2, grid3, grid4, grid5, grid6, grid9 })
             {
                 grid.Rows.Clear();
@@ -251,12 +251,12 @@ namespace UserManagement
                 radTreeView3.Nodes.Add(node);
             }
 
-            TickUsers(grid1, "select userPK from RHUsers where fpCode = " + Public.PublicVars.fpCode);
-            TickUsers(grid2, "select userPK from UsersMinForooshPrice where fpCode = " + Public.PublicVars.fpCode);
-            TickUsers(grid3, "select userPK from PrevDateUsers where fpCode = " + Public.PublicVars.fpCode);
-            TickUsers(grid5, "select userPK from DarkhastKharidManager where fpCode = " + Public.PublicVars.fpCode);
-            TickUsers(grid9, "select userPK from ExcelExportUsers where FpCode = " + Public.PublicVars.fpCode);
-            List<string> managers = ColumnValues("select userPK from CRMManagers where fpCode = " + Public.PublicVars.fpCode, "userPK");
+            TickUsers(grid1, "select userPK from RHUsers where fpCode = @p0", Public.PublicVars.fpCode);
+            TickUsers(grid2, "select userPK from UsersMinForooshPrice where fpCode = @p0", Public.PublicVars.fpCode);
+            TickUsers(grid3, "select userPK from PrevDateUsers where fpCode = @p0", Public.PublicVars.fpCode);
+            TickUsers(grid5, "select userPK from DarkhastKharidManager where fpCode = @p0", Public.PublicVars.fpCode);
+            TickUsers(grid9, "select userPK from ExcelExportUsers where FpCode = @p0", Public.PublicVars.fpCode);
+            List<string> managers = ColumnValues("userPK", "select userPK from CRMManagers where fpCode = @p0", Public.PublicVars.fpCode);
             foreach (RadTreeNode node in radTreeView3.Nodes)
                 node.Checked = managers.Contains(node.Tag.ToString());
             loading = false;
@@ -265,10 +265,10 @@ namespace UserManagement
             ShowGroup();
         }
 
-        private static List<string> ColumnValues(string query, string column)
+        private static List<string> ColumnValues(string column, string query, params object[] values)
         {
             List<string> keys = new List<string>();
-            foreach (DataRow row in Public.DBManagement.MainAction.PublicSelect(query).Rows)
+            foreach (DataRow row in Db.Select(query, values).Rows)
                 keys.Add(row[column].ToString());
             return keys;
         }
@@ -276,9 +276,9 @@ namespace UserManagement
         /// <summary>
         /// Ticks the rows of the grid whose user the query's userPK column names.
         /// </summary>
-        private static void TickUsers(DataGridView grid, string query)
+        private static void TickUsers(DataGridView grid, string query, params object[] values)
         {
-            List<string> keys = ColumnValues(query, "userPK");
+            List<string> keys = ColumnValues("userPK", query, values);
             foreach (DataGridViewRow row in grid.Rows)
                 row.Cells[0].Value = keys.Contains(row.Cells[2].Value.ToString());
         }
@@ -305,9 +305,9 @@ namespace UserManagement
         /// </summary>
         private static void SaveUsers(DataGridView grid, string table, string fpColumn)
         {
-            Public.DBManagement.MainAction.PublicIUD("delete from " + table + " where " + fpColumn + " = " + Public.PublicVars.fpCode);
+            Db.Execute("delete from " + table + " where " + fpColumn + " = @p0", Public.PublicVars.fpCode);
             foreach (long userPK in TickedUsers(grid))
-                Public.DBManagement.MainAction.PublicIUD("insert into " + table + " (userPK, " + fpColumn + ") values (" + userPK + ", " + Public.PublicVars.fpCode + ")");
+                Db.Execute("insert into " + table + " (userPK, " + fpColumn + ") values (@p0, @p1)", userPK, Public.PublicVars.fpCode);
             Public.Class1.SuccessMessage();
         }
 
@@ -343,22 +343,22 @@ namespace UserManagement
         private void ShowGroup()
         {
             long groupPK = GroupPK();
-            string where = " where groupPK = " + groupPK + " and fpCode = " + Public.PublicVars.fpCode;
-            List<string> forms = ColumnValues("select form from AccessForms" + where, "form").ConvertAll(s => s.ToLower());
+            string where = " where groupPK = @p0 and fpCode = @p1";
+            List<string> forms = ColumnValues("form", "select form from AccessForms" + where, groupPK, Public.PublicVars.fpCode).ConvertAll(s => s.ToLower());
             foreach (RadTreeNode node in AccessNodes(radTreeView1))
                 node.Checked = forms.Contains(node.Tag.ToString().ToLower());
-            List<string> iud = ColumnValues("select name from AccessIUD" + where, "name").ConvertAll(s => s.ToLower());
+            List<string> iud = ColumnValues("name", "select name from AccessIUD" + where, groupPK, Public.PublicVars.fpCode).ConvertAll(s => s.ToLower());
             foreach (RadTreeNode node in AccessNodes(radTreeView2))
                 node.Checked = iud.Contains(node.Tag.ToString().ToLower());
 
-            DataTable level = Public.DBManagement.MainAction.PublicSelect("select level from AccessSHLevel" + where);
+            DataTable level = Db.Select("select level from AccessSHLevel" + where, groupPK, Public.PublicVars.fpCode);
             long shLevel = level.Rows.Count == 0 ? 1 : Convert.ToInt64(level.Rows[0]["level"]);
             radioButton1.Checked = shLevel <= 1;
             radioButton2.Checked = shLevel == 2;
             radioButton3.Checked = shLevel >= 3;
 
             loading = true;
-            DataTable other = Public.DBManagement.MainAction.PublicSelect("select * from OtherAccesses" + where);
+            DataTable other = Db.Select("select * from OtherAccesses" + where, groupPK, Public.PublicVars.fpCode);
             checkBox1.Checked = other.Rows.Count > 0 && Convert.ToInt64(other.Rows[0]["kharidPrice"]) == 1;
             checkBox2.Checked = other.Rows.Count > 0 && Convert.ToInt64(other.Rows[0]["usersCanSubmitFactorKharid"]) == 1;
             checkBox3.Checked = other.Rows.Count > 0 && Convert.ToInt64(other.Rows[0]["setTakhfif"]) == 1;
@@ -383,13 +383,12 @@ namespace UserManagement
                 MessageBox.Show("لطفا گروه را انتخاب نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Public.DBManagement.MainAction.PublicIUD("delete from " + table + " where groupPK = " + groupPK + " and fpCode = " + Public.PublicVars.fpCode);
+            Db.Execute("delete from " + table + " where groupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
             foreach (RadTreeNode node in AccessNodes(tree))
             {
                 if (!node.Checked)
                     continue;
-                Public.DBManagement.MainAction.PublicIUD("insert into " + table + " (groupPK, fpCode, " + column + ") values (" + groupPK + ", " + Public.PublicVars.fpCode
-                    + ", N'" + node.Tag.ToString().Replace("'", "''") + "')");
+                Db.Execute("insert into " + table + " (groupPK, fpCode, " + column + ") values (@p0, @p1, @p2)", groupPK, Public.PublicVars.fpCode, node.Tag.ToString());
             }
             Public.Class1.SuccessMessage();
         }
@@ -410,8 +409,8 @@ namespace UserManagement
             if (groupPK == 0)
                 return;
             long level = radioButton3.Checked ? 3 : (radioButton2.Checked ? 2 : 1);
-            Public.DBManagement.MainAction.PublicIUD("delete from AccessSHLevel where groupPK = " + groupPK + " and fpCode = " + Public.PublicVars.fpCode);
-            Public.DBManagement.MainAction.PublicIUD("insert into AccessSHLevel (level, groupPK, fpCode) values (" + level + ", " + groupPK + ", " + Public.PublicVars.fpCode + ")");
+            Db.Execute("delete from AccessSHLevel where groupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
+            Db.Execute("insert into AccessSHLevel (level, groupPK, fpCode) values (@p0, @p1, @p2)", level, groupPK, Public.PublicVars.fpCode);
             Public.Class1.SuccessMessage();
         }
 
@@ -423,10 +422,9 @@ namespace UserManagement
             long groupPK = GroupPK();
             if (loading || groupPK == 0)
                 return;
-            Public.DBManagement.MainAction.PublicIUD("delete from OtherAccesses where groupPK = " + groupPK + " and fpCode = " + Public.PublicVars.fpCode);
-            Public.DBManagement.MainAction.PublicIUD("insert into OtherAccesses (groupPK, fpCode, kharidPrice, usersCanSubmitFactorKharid, setTakhfif, showForooshInProducts) values ("
-                + groupPK + ", " + Public.PublicVars.fpCode + ", " + (checkBox1.Checked ? 1 : 0) + ", " + (checkBox2.Checked ? 1 : 0) + ", "
-                + (checkBox3.Checked ? 1 : 0) + ", " + (checkBox4.Checked ? 1 : 0) + ")");
+            Db.Execute("delete from OtherAccesses where groupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
+            Db.Execute("insert into OtherAccesses (groupPK, fpCode, kharidPrice, usersCanSubmitFactorKharid, setTakhfif, showForooshInProducts) values (@p0, @p1, @p2, @p3, @p4, @p5)",
+                groupPK, Public.PublicVars.fpCode, checkBox1.Checked ? 1 : 0, checkBox2.Checked ? 1 : 0, checkBox3.Checked ? 1 : 0, checkBox4.Checked ? 1 : 0);
         }
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
@@ -471,10 +469,10 @@ namespace UserManagement
 
         private void buttonX8_Click(object sender, EventArgs e)
         {
-            Public.DBManagement.MainAction.PublicIUD("delete from CRMManagers where fpCode = " + Public.PublicVars.fpCode);
+            Db.Execute("delete from CRMManagers where fpCode = @p0", Public.PublicVars.fpCode);
             foreach (RadTreeNode node in radTreeView3.Nodes)
                 if (node.Checked)
-                    Public.DBManagement.MainAction.PublicIUD("insert into CRMManagers (fpCode, userPK) values (" + Public.PublicVars.fpCode + ", " + Convert.ToInt64(node.Tag) + ")");
+                    Db.Execute("insert into CRMManagers (fpCode, userPK) values (@p0, @p1)", Public.PublicVars.fpCode, Convert.ToInt64(node.Tag));
             Public.Class1.SuccessMessage();
         }
 
@@ -483,7 +481,7 @@ namespace UserManagement
             if (comboBox2.SelectedValue == null || comboBox2.SelectedValue is DataRowView)
                 TickAll(grid4, false);
             else
-                TickUsers(grid4, "select userPK from AccessBankUsers where bankPK = " + Convert.ToInt64(comboBox2.SelectedValue) + " and fpCode = " + Public.PublicVars.fpCode);
+                TickUsers(grid4, "select userPK from AccessBankUsers where bankPK = @p0 and fpCode = @p1", Convert.ToInt64(comboBox2.SelectedValue), Public.PublicVars.fpCode);
         }
 
         private void ShowDepoUsers()
@@ -491,7 +489,7 @@ namespace UserManagement
             if (comboBox3.SelectedValue == null || comboBox3.SelectedValue is DataRowView)
                 TickAll(grid6, false);
             else
-                TickUsers(grid6, "select userPK from accessdepoUsers where depoPK = " + Convert.ToInt64(comboBox3.SelectedValue) + " and fpCode = " + Public.PublicVars.fpCode);
+                TickUsers(grid6, "select userPK from accessdepoUsers where depoPK = @p0 and fpCode = @p1", Convert.ToInt64(comboBox3.SelectedValue), Public.PublicVars.fpCode);
         }
 
         private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
@@ -511,9 +509,9 @@ namespace UserManagement
             if (comboBox2.SelectedValue == null)
                 return;
             long bankPK = Convert.ToInt64(comboBox2.SelectedValue);
-            Public.DBManagement.MainAction.PublicIUD("delete from AccessBankUsers where bankPK = " + bankPK + " and fpCode = " + Public.PublicVars.fpCode);
+            Db.Execute("delete from AccessBankUsers where bankPK = @p0 and fpCode = @p1", bankPK, Public.PublicVars.fpCode);
             foreach (long userPK in TickedUsers(grid4))
-                Public.DBManagement.MainAction.PublicIUD("insert into AccessBankUsers (fpCode, userPK, bankPK) values (" + Public.PublicVars.fpCode + ", " + userPK + ", " + bankPK + ")");
+                Db.Execute("insert into AccessBankUsers (fpCode, userPK, bankPK) values (@p0, @p1, @p2)", Public.PublicVars.fpCode, userPK, bankPK);
             Public.Class1.SuccessMessage();
         }
 
@@ -522,9 +520,9 @@ namespace UserManagement
             if (comboBox3.SelectedValue == null)
                 return;
             long depoPK = Convert.ToInt64(comboBox3.SelectedValue);
-            Public.DBManagement.MainAction.PublicIUD("delete from accessdepoUsers where depoPK = " + depoPK + " and fpCode = " + Public.PublicVars.fpCode);
+            Db.Execute("delete from accessdepoUsers where depoPK = @p0 and fpCode = @p1", depoPK, Public.PublicVars.fpCode);
             foreach (long userPK in TickedUsers(grid6))
-                Public.DBManagement.MainAction.PublicIUD("insert into accessdepoUsers (userPK, fpCode, depoPK) values (" + userPK + ", " + Public.PublicVars.fpCode + ", " + depoPK + ")");
+                Db.Execute("insert into accessdepoUsers (userPK, fpCode, depoPK) values (@p0, @p1, @p2)", userPK, Public.PublicVars.fpCode, depoPK);
             Public.Class1.SuccessMessage();
         }
 

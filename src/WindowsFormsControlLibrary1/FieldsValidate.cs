@@ -39,7 +39,7 @@ namespace WindowsFormsControlLibrary1
         {
             if (Public.PublicVars.publicConString == null || Public.PublicVars.publicConString == string.Empty)
                 return;
-            DataTable dt = Public.DBManagement.MainAction.PublicSelect("select fieldName, required, lenght from UsersValidity where form = '" + form + "' and fpCode = " + Public.PublicVars.fpCode);
+            DataTable dt = UserManagement.Db.Select("select fieldName, required, lenght from UsersValidity where form = @p0 and fpCode = @p1", form, Public.PublicVars.fpCode);
             grid1.Rows.Clear();
             for (int i = 0; i < fields.GetLength(0); i++)
             {
@@ -60,7 +60,7 @@ namespace WindowsFormsControlLibrary1
         private void button1_Click(object sender, EventArgs e)
         {
             grid1.EndEdit();
-            Public.DBManagement.MainAction.PublicIUD("delete from UsersValidity where form = '" + form + "' and fpCode = " + Public.PublicVars.fpCode);
+            UserManagement.Db.Execute("delete from UsersValidity where form = @p0 and fpCode = @p1", form, Public.PublicVars.fpCode);
             foreach (DataGridViewRow row in grid1.Rows)
             {
                 bool isRequired = Convert.ToBoolean(row.Cells["required"].Value);
@@ -68,8 +68,8 @@ namespace WindowsFormsControlLibrary1
                 long.TryParse(Convert.ToString(row.Cells["lenght"].Value), out length);
                 if (!isRequired && length == 0)
                     continue;
-                Public.DBManagement.MainAction.PublicIUD("insert into UsersValidity (form, fieldName, required, lenght, fpCode) values ('" + form + "', '"
-                    + row.Cells["fieldName"].Value + "', '" + (isRequired ? "1" : "0") + "', " + length + ", " + Public.PublicVars.fpCode + ")");
+                UserManagement.Db.Execute("insert into UsersValidity (form, fieldName, required, lenght, fpCode) values (@p0, @p1, @p2, @p3, @p4)",
+                    form, row.Cells["fieldName"].Value.ToString(), isRequired ? "1" : "0", length, Public.PublicVars.fpCode);
             }
             Public.Class1.SuccessMessage();
         }

@@ -33,9 +33,9 @@ namespace WindowsFormsControlLibrary1
             loading = true;
             comboBox1.DisplayMember = "name";
             comboBox1.ValueMember = "pk";
-            comboBox1.DataSource = Public.DBManagement.MainAction.PublicSelect("select pk, name from userGroups where fpCode = " + Public.PublicVars.fpCode + " order by pk");
+            comboBox1.DataSource = UserManagement.Db.Select("select pk, name from userGroups where fpCode = @p0 order by pk", Public.PublicVars.fpCode);
             grid1.Rows.Clear();
-            foreach (DataRow row in Public.DBManagement.MainAction.PublicSelect("select pk, haname, haFamily, hoName from contacts where fpCode = " + Public.PublicVars.fpCode + " order by code").Rows)
+            foreach (DataRow row in UserManagement.Db.Select("select pk, haname, haFamily, hoName from contacts where fpCode = @p0 order by code", Public.PublicVars.fpCode).Rows)
                 grid1.Rows.Add(row["pk"], (row["haname"] + " " + row["haFamily"] + " " + row["hoName"]).Trim(), false, false);
             loading = false;
             ShowGroup();
@@ -50,7 +50,7 @@ namespace WindowsFormsControlLibrary1
 
         private void ShowGroup()
         {
-            DataTable dt = Public.DBManagement.MainAction.PublicSelect("select contactPK, value from AccessCustomers where userGroupPK = " + GroupPK() + " and fpCode = " + Public.PublicVars.fpCode);
+            DataTable dt = UserManagement.Db.Select("select contactPK, value from AccessCustomers where userGroupPK = @p0 and fpCode = @p1", GroupPK(), Public.PublicVars.fpCode);
             foreach (DataGridViewRow gridRow in grid1.Rows)
             {
                 gridRow.Cells["report"].Value = dt.Select("contactPK = " + gridRow.Cells["pk"].Value + " and value = 'report'").Length > 0;
@@ -70,14 +70,14 @@ namespace WindowsFormsControlLibrary1
             if (groupPK == 0)
                 return;
             grid1.EndEdit();
-            Public.DBManagement.MainAction.PublicIUD("delete from AccessCustomers where userGroupPK = " + groupPK + " and fpCode = " + Public.PublicVars.fpCode);
+            UserManagement.Db.Execute("delete from AccessCustomers where userGroupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
             foreach (DataGridViewRow row in grid1.Rows)
             {
                 foreach (string value in new[] { "report", "crud" })
                 {
                     if (Convert.ToBoolean(row.Cells[value].Value))
-                        Public.DBManagement.MainAction.PublicIUD("insert into AccessCustomers (value, userGroupPK, fpCode, userPK, contactPK) values ('" + value + "', "
-                            + groupPK + ", " + Public.PublicVars.fpCode + ", 0, " + Convert.ToInt64(row.Cells["pk"].Value) + ")");
+                        UserManagement.Db.Execute("insert into AccessCustomers (value, userGroupPK, fpCode, userPK, contactPK) values (@p0, @p1, @p2, 0, @p3)",
+                            value, groupPK, Public.PublicVars.fpCode, Convert.ToInt64(row.Cells["pk"].Value));
                 }
             }
             Public.Class1.SuccessMessage();

@@ -1,6 +1,7 @@
 extern alias Enterprise;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
@@ -73,31 +74,65 @@ namespace Enterprise.Tests
             return null;
         }
 
+        private long Key(string query)
+        {
+            return Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect(query).Rows[0][0]);
+        }
+
         [Fact]
         public void A_form_granted_to_a_group_opens_for_its_user_and_not_once_withdrawn()
         {
             Execute("insert into users (fpCode, name, family, UserName, password, admin, active, code) values (1, N'علی', N'رضایی', 'ali', '1', 0, 1, 2)");
             Execute("insert into userGroups (fpCode, name) values (1, N'فروش')");
-            Execute("insert into usersToGroup (fpCode, groupPK, userPK) values (1, 1, 2)");
+            long userPK = Key("select pk from users where UserName = 'ali'");
+            long groupPK = Key("select max(pk) from userGroups");
+            Execute("insert into usersToGroup (fpCode, groupPK, userPK) values (1, " + groupPK + ", " + userPK + ")");
 
             var screen = new UserManagement.DefineAccesses();
             screen.Show();
             Application.DoEvents();
-            ((ComboBox)screen.Controls.Find("comboBox1", true)[0]).SelectedValue = 1L;
+            ((ComboBox)screen.Controls.Find("comboBox1", true)[0]).SelectedValue = groupPK;
             RadTreeNode changePassword = Node(((RadTreeView)screen.Controls.Find("radTreeView1", true)[0]).Nodes, "changePassword");
             changePassword.Checked = true;
             Click(screen, "buttonX1");
 
-            Public.PublicVars.userPK = "2";
+            Public.PublicVars.userPK = userPK.ToString();
             Assert.True(Public.Class1.HasAccess("ChangePassword"));
             Assert.False(Public.Class1.HasAccess("Users"));
 
             Public.PublicVars.userPK = "1";
             changePassword.Checked = false;
             Click(screen, "buttonX1");
-            Public.PublicVars.userPK = "2";
+            Public.PublicVars.userPK = userPK.ToString();
             Assert.False(Public.Class1.HasAccess("ChangePassword"));
             Assert.Equal(2, messages.Count);
+        }
+
+        [Fact]
+        public void A_user_defined_in_a_group_keeps_his_password_as_the_login_reads_it_and_gets_the_groups_forms()
+        {
+            Execute("insert into userGroups (fpCode, name) values (1, N'انبار')");
+            long groupPK = Key("select max(pk) from userGroups");
+            Execute("insert into AccessForms (groupPK, fpCode, form) values (" + groupPK + ", 1, 'depo')");
+
+            var screen = new UserManagement.Users();
+            screen.Show();
+            Application.DoEvents();
+            screen.Controls.Find("textBox1", true)[0].Text = "سارا";
+            screen.Controls.Find("textBox2", true)[0].Text = "احمدی";
+            screen.Controls.Find("textBox3", true)[0].Text = "sara";
+            screen.Controls.Find("textBox4", true)[0].Text = "1234";
+            var groups = (CheckedListBox)screen.Controls.Find("checkedListBox1", true)[0];
+            groups.SetItemChecked(groups.Items.Cast<object>().ToList().FindIndex(g => g.ToString() == "انبار"), true);
+            Click(screen, "button1");
+
+            DataTable user = Public.DBManagement.MainAction.PublicSelect("select * from users where UserName = 'sara'");
+            Assert.Single(user.Rows);
+            Assert.Equal("1234".GetHashCode().ToString(), user.Rows[0]["password"].ToString());
+            Assert.Equal("1", user.Rows[0]["active"].ToString());
+            Public.PublicVars.userPK = user.Rows[0]["pk"].ToString();
+            Assert.True(Public.Class1.HasAccess("Depo"));
+            Assert.False(Public.Class1.HasAccess("ChangePassword"));
         }
     }
 }
