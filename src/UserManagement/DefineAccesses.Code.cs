@@ -227,15 +227,15 @@ namespace UserManagement
             loading = true;
             comboBox1.DisplayMember = "name";
             comboBox1.ValueMember = "pk";
-            comboBox1.DataSource = Db.Select("select pk, name from userGroups where fpCode = @p0 order by pk", Public.PublicVars.fpCode);
+            comboBox1.DataSource = Public.ParamSql.Select("select pk, name from userGroups where fpCode = @p0 order by pk", Public.PublicVars.fpCode);
             comboBox2.DisplayMember = "name";
             comboBox2.ValueMember = "pk";
-            comboBox2.DataSource = Db.Select("select pk, name from bank1 where fpCode = @p0 order by pk", Public.PublicVars.fpCode);
+            comboBox2.DataSource = Public.ParamSql.Select("select pk, name from bank1 where fpCode = @p0 order by pk", Public.PublicVars.fpCode);
             comboBox3.DisplayMember = "name";
             comboBox3.ValueMember = "pk";
-            comboBox3.DataSource = Db.Select("select pk, name from depo where fpCode = @p0 order by code", Public.PublicVars.fpCode);
+            comboBox3.DataSource = Public.ParamSql.Select("select pk, name from depo where fpCode = @p0 order by code", Public.PublicVars.fpCode);
 
-            DataTable users = Db.Select("select pk, name, family from users where active = 1 and fpCode = @p0 order by family, name", Public.PublicVars.fpCode);
+            DataTable users = Public.ParamSql.Select("select pk, name, family from users where active = 1 and fpCode = @p0 order by family, name", Public.PublicVars.fpCode);
             foreach (DataGridView grid in new DataGridView[] { grid1, grid2, grid3, grid4, grid5, grid6, grid9 })
             {
                 grid.Rows.Clear();
@@ -268,7 +268,7 @@ namespace UserManagement
         private static List<string> ColumnValues(string column, string query, params object[] values)
         {
             List<string> keys = new List<string>();
-            foreach (DataRow row in Db.Select(query, values).Rows)
+            foreach (DataRow row in Public.ParamSql.Select(query, values).Rows)
                 keys.Add(row[column].ToString());
             return keys;
         }
@@ -305,9 +305,9 @@ namespace UserManagement
         /// </summary>
         private static void SaveUsers(DataGridView grid, string table, string fpColumn)
         {
-            Db.Execute("delete from " + table + " where " + fpColumn + " = @p0", Public.PublicVars.fpCode);
+            Public.ParamSql.Execute("delete from " + table + " where " + fpColumn + " = @p0", Public.PublicVars.fpCode);
             foreach (long userPK in TickedUsers(grid))
-                Db.Execute("insert into " + table + " (userPK, " + fpColumn + ") values (@p0, @p1)", userPK, Public.PublicVars.fpCode);
+                Public.ParamSql.Execute("insert into " + table + " (userPK, " + fpColumn + ") values (@p0, @p1)", userPK, Public.PublicVars.fpCode);
             Public.Class1.SuccessMessage();
         }
 
@@ -351,14 +351,14 @@ namespace UserManagement
             foreach (RadTreeNode node in AccessNodes(radTreeView2))
                 node.Checked = iud.Contains(node.Tag.ToString().ToLower());
 
-            DataTable level = Db.Select("select level from AccessSHLevel" + where, groupPK, Public.PublicVars.fpCode);
+            DataTable level = Public.ParamSql.Select("select level from AccessSHLevel" + where, groupPK, Public.PublicVars.fpCode);
             long shLevel = level.Rows.Count == 0 ? 1 : Convert.ToInt64(level.Rows[0]["level"]);
             radioButton1.Checked = shLevel <= 1;
             radioButton2.Checked = shLevel == 2;
             radioButton3.Checked = shLevel >= 3;
 
             loading = true;
-            DataTable other = Db.Select("select * from OtherAccesses" + where, groupPK, Public.PublicVars.fpCode);
+            DataTable other = Public.ParamSql.Select("select * from OtherAccesses" + where, groupPK, Public.PublicVars.fpCode);
             checkBox1.Checked = other.Rows.Count > 0 && Convert.ToInt64(other.Rows[0]["kharidPrice"]) == 1;
             checkBox2.Checked = other.Rows.Count > 0 && Convert.ToInt64(other.Rows[0]["usersCanSubmitFactorKharid"]) == 1;
             checkBox3.Checked = other.Rows.Count > 0 && Convert.ToInt64(other.Rows[0]["setTakhfif"]) == 1;
@@ -383,12 +383,12 @@ namespace UserManagement
                 MessageBox.Show("لطفا گروه را انتخاب نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Db.Execute("delete from " + table + " where groupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
+            Public.ParamSql.Execute("delete from " + table + " where groupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
             foreach (RadTreeNode node in AccessNodes(tree))
             {
                 if (!node.Checked)
                     continue;
-                Db.Execute("insert into " + table + " (groupPK, fpCode, " + column + ") values (@p0, @p1, @p2)", groupPK, Public.PublicVars.fpCode, node.Tag.ToString());
+                Public.ParamSql.Execute("insert into " + table + " (groupPK, fpCode, " + column + ") values (@p0, @p1, @p2)", groupPK, Public.PublicVars.fpCode, node.Tag.ToString());
             }
             Public.Class1.SuccessMessage();
         }
@@ -409,8 +409,8 @@ namespace UserManagement
             if (groupPK == 0)
                 return;
             long level = radioButton3.Checked ? 3 : (radioButton2.Checked ? 2 : 1);
-            Db.Execute("delete from AccessSHLevel where groupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
-            Db.Execute("insert into AccessSHLevel (level, groupPK, fpCode) values (@p0, @p1, @p2)", level, groupPK, Public.PublicVars.fpCode);
+            Public.ParamSql.Execute("delete from AccessSHLevel where groupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
+            Public.ParamSql.Execute("insert into AccessSHLevel (level, groupPK, fpCode) values (@p0, @p1, @p2)", level, groupPK, Public.PublicVars.fpCode);
             Public.Class1.SuccessMessage();
         }
 
@@ -422,8 +422,8 @@ namespace UserManagement
             long groupPK = GroupPK();
             if (loading || groupPK == 0)
                 return;
-            Db.Execute("delete from OtherAccesses where groupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
-            Db.Execute("insert into OtherAccesses (groupPK, fpCode, kharidPrice, usersCanSubmitFactorKharid, setTakhfif, showForooshInProducts) values (@p0, @p1, @p2, @p3, @p4, @p5)",
+            Public.ParamSql.Execute("delete from OtherAccesses where groupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
+            Public.ParamSql.Execute("insert into OtherAccesses (groupPK, fpCode, kharidPrice, usersCanSubmitFactorKharid, setTakhfif, showForooshInProducts) values (@p0, @p1, @p2, @p3, @p4, @p5)",
                 groupPK, Public.PublicVars.fpCode, checkBox1.Checked ? 1 : 0, checkBox2.Checked ? 1 : 0, checkBox3.Checked ? 1 : 0, checkBox4.Checked ? 1 : 0);
         }
 
@@ -469,10 +469,10 @@ namespace UserManagement
 
         private void buttonX8_Click(object sender, EventArgs e)
         {
-            Db.Execute("delete from CRMManagers where fpCode = @p0", Public.PublicVars.fpCode);
+            Public.ParamSql.Execute("delete from CRMManagers where fpCode = @p0", Public.PublicVars.fpCode);
             foreach (RadTreeNode node in radTreeView3.Nodes)
                 if (node.Checked)
-                    Db.Execute("insert into CRMManagers (fpCode, userPK) values (@p0, @p1)", Public.PublicVars.fpCode, Convert.ToInt64(node.Tag));
+                    Public.ParamSql.Execute("insert into CRMManagers (fpCode, userPK) values (@p0, @p1)", Public.PublicVars.fpCode, Convert.ToInt64(node.Tag));
             Public.Class1.SuccessMessage();
         }
 
@@ -509,9 +509,9 @@ namespace UserManagement
             if (comboBox2.SelectedValue == null)
                 return;
             long bankPK = Convert.ToInt64(comboBox2.SelectedValue);
-            Db.Execute("delete from AccessBankUsers where bankPK = @p0 and fpCode = @p1", bankPK, Public.PublicVars.fpCode);
+            Public.ParamSql.Execute("delete from AccessBankUsers where bankPK = @p0 and fpCode = @p1", bankPK, Public.PublicVars.fpCode);
             foreach (long userPK in TickedUsers(grid4))
-                Db.Execute("insert into AccessBankUsers (fpCode, userPK, bankPK) values (@p0, @p1, @p2)", Public.PublicVars.fpCode, userPK, bankPK);
+                Public.ParamSql.Execute("insert into AccessBankUsers (fpCode, userPK, bankPK) values (@p0, @p1, @p2)", Public.PublicVars.fpCode, userPK, bankPK);
             Public.Class1.SuccessMessage();
         }
 
@@ -520,9 +520,9 @@ namespace UserManagement
             if (comboBox3.SelectedValue == null)
                 return;
             long depoPK = Convert.ToInt64(comboBox3.SelectedValue);
-            Db.Execute("delete from accessdepoUsers where depoPK = @p0 and fpCode = @p1", depoPK, Public.PublicVars.fpCode);
+            Public.ParamSql.Execute("delete from accessdepoUsers where depoPK = @p0 and fpCode = @p1", depoPK, Public.PublicVars.fpCode);
             foreach (long userPK in TickedUsers(grid6))
-                Db.Execute("insert into accessdepoUsers (userPK, fpCode, depoPK) values (@p0, @p1, @p2)", userPK, Public.PublicVars.fpCode, depoPK);
+                Public.ParamSql.Execute("insert into accessdepoUsers (userPK, fpCode, depoPK) values (@p0, @p1, @p2)", userPK, Public.PublicVars.fpCode, depoPK);
             Public.Class1.SuccessMessage();
         }
 

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 namespace UserManagement
 {
     /// <summary>
-    /// The users of the current fiscal period: a new user is saved with the password's
-    /// GetHashCode (as ChangePassword and the login keep it) and the groups ticked for him
+    /// The users of the current fiscal period: a new user is saved with his password as
+    /// Security.HashPassword makes it (which the login checks) and the groups ticked for him
     /// (usersToGroup, which Class1.HasAccess reads); a chosen user is edited or deleted.
     /// </summary>
     public class Users : Form
@@ -52,7 +52,7 @@ namespace UserManagement
         {
             this.Text = this.Text + "-" + Public.PublicVars.fpName + "-" + Public.PublicVars.userName;
             checkedListBox1.Items.Clear();
-            foreach (DataRow row in Db.Select("select pk, name from userGroups where fpCode = @p0 order by pk", Public.PublicVars.fpCode).Rows)
+            foreach (DataRow row in Public.ParamSql.Select("select pk, name from userGroups where fpCode = @p0 order by pk", Public.PublicVars.fpCode).Rows)
                 checkedListBox1.Items.Add(new GroupItem { pk = Convert.ToInt64(row["pk"]), name = row["name"].ToString() });
             Grid1_Refresh();
             ClearFields();
@@ -60,7 +60,7 @@ namespace UserManagement
 
         private void Grid1_Refresh()
         {
-            grid1.DataSource = Db.Select("select pk, code, name, family, UserName, mobile, active, admin from users where fpCode = @p0 order by code", Public.PublicVars.fpCode);
+            grid1.DataSource = Public.ParamSql.Select("select pk, code, name, family, UserName, mobile, active, admin from users where fpCode = @p0 order by code", Public.PublicVars.fpCode);
             grid1.Columns["pk"].Visible = false;
         }
 
@@ -85,7 +85,7 @@ namespace UserManagement
             if (grid1.CurrentRow == null)
                 return;
             userPK = Convert.ToInt64(grid1.CurrentRow.Cells["pk"].Value);
-            DataTable dt = Db.Select("select * from users where pk = @p0", userPK);
+            DataTable dt = Public.ParamSql.Select("select * from users where pk = @p0", userPK);
             textBox1.Text = dt.Rows[0]["name"].ToString();
             textBox2.Text = dt.Rows[0]["family"].ToString();
             textBox3.Text = dt.Rows[0]["UserName"].ToString();
@@ -93,7 +93,7 @@ namespace UserManagement
             textBox5.Text = dt.Rows[0]["mobile"].ToString();
             checkBox1.Checked = dt.Rows[0]["active"].ToString() == "1";
             checkBox2.Checked = dt.Rows[0]["admin"].ToString() == "1";
-            DataTable groups = Db.Select("select groupPK from usersToGroup where userPK = @p0 and fpCode = @p1", userPK, Public.PublicVars.fpCode);
+            DataTable groups = Public.ParamSql.Select("select groupPK from usersToGroup where userPK = @p0 and fpCode = @p1", userPK, Public.PublicVars.fpCode);
             for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 checkedListBox1.SetItemChecked(i, groups.Select("groupPK = " + ((GroupItem)checkedListBox1.Items[i]).pk).Length > 0);
         }
@@ -111,7 +111,7 @@ namespace UserManagement
                 textBox4.Focus();
                 return;
             }
-            if (Db.Select("select pk from users where UserName = @p0 and fpCode = @p1 and pk <> @p2", textBox3.Text.Trim(), Public.PublicVars.fpCode, userPK).Rows.Count > 0)
+            if (Public.ParamSql.Select("select pk from users where UserName = @p0 and fpCode = @p1 and pk <> @p2", textBox3.Text.Trim(), Public.PublicVars.fpCode, userPK).Rows.Count > 0)
             {
                 MessageBox.Show("این نام کاربری قبلا ثبت شده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 textBox3.Focus();
@@ -126,26 +126,26 @@ namespace UserManagement
                 user.name = textBox1.Text.Trim();
                 user.family = textBox2.Text.Trim();
                 user.UserName = textBox3.Text.Trim();
-                user.password = textBox4.Text.Trim().GetHashCode().ToString();
+                user.password = new Security.HashPassword().GetHash(textBox4.Text.Trim());
                 user.passwordText = textBox4.Text.Trim();
                 user.mobile = textBox5.Text.Trim();
                 user.active = checkBox1.Checked ? 1 : 0;
                 user.admin = checkBox2.Checked ? 1 : 0;
-                user.code = Convert.ToInt64(Db.Select("select coalesce(max(code), 0) + 1 as code from users where fpCode = @p0", Public.PublicVars.fpCode).Rows[0]["code"]);
+                user.code = Convert.ToInt64(Public.ParamSql.Select("select coalesce(max(code), 0) + 1 as code from users where fpCode = @p0", Public.PublicVars.fpCode).Rows[0]["code"]);
                 user.Insert(Public.PublicVars.publicConString);
-                userPK = Convert.ToInt64(Db.Select("select max(pk) as pk from users where fpCode = @p0", Public.PublicVars.fpCode).Rows[0]["pk"]);
+                userPK = Convert.ToInt64(Public.ParamSql.Select("select max(pk) as pk from users where fpCode = @p0", Public.PublicVars.fpCode).Rows[0]["pk"]);
             }
             else
             {
-                Db.Execute("update users set name = @p0, family = @p1, UserName = @p2, mobile = @p3, active = @p4, admin = @p5 where pk = @p6",
+                Public.ParamSql.Execute("update users set name = @p0, family = @p1, UserName = @p2, mobile = @p3, active = @p4, admin = @p5 where pk = @p6",
                     textBox1.Text.Trim(), textBox2.Text.Trim(), textBox3.Text.Trim(), textBox5.Text.Trim(), checkBox1.Checked ? 1 : 0, checkBox2.Checked ? 1 : 0, userPK);
                 if (textBox4.Text.Trim() != string.Empty)
-                    Db.Execute("update users set password = @p0, passwordText = @p1 where pk = @p2", textBox4.Text.Trim().GetHashCode().ToString(), textBox4.Text.Trim(), userPK);
+                    Public.ParamSql.Execute("update users set password = @p0, passwordText = @p1 where pk = @p2", new Security.HashPassword().GetHash(textBox4.Text.Trim()), textBox4.Text.Trim(), userPK);
             }
 
-            Db.Execute("delete from usersToGroup where userPK = @p0 and fpCode = @p1", userPK, Public.PublicVars.fpCode);
+            Public.ParamSql.Execute("delete from usersToGroup where userPK = @p0 and fpCode = @p1", userPK, Public.PublicVars.fpCode);
             foreach (GroupItem group in checkedListBox1.CheckedItems)
-                Db.Execute("insert into usersToGroup (fpCode, groupPK, userPK) values (@p0, @p1, @p2)", Public.PublicVars.fpCode, group.pk, userPK);
+                Public.ParamSql.Execute("insert into usersToGroup (fpCode, groupPK, userPK) values (@p0, @p1, @p2)", Public.PublicVars.fpCode, group.pk, userPK);
             Public.Class1.SuccessMessage();
             Grid1_Refresh();
             ClearFields();
@@ -168,8 +168,8 @@ namespace UserManagement
                 return;
             if (MessageBox.Show("آیا کاربر حذف شود؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
-            Db.Execute("delete from usersToGroup where userPK = @p0", pk);
-            Db.Execute("delete from users where pk = @p0", pk);
+            Public.ParamSql.Execute("delete from usersToGroup where userPK = @p0", pk);
+            Public.ParamSql.Execute("delete from users where pk = @p0", pk);
             Grid1_Refresh();
             ClearFields();
         }

@@ -30,7 +30,7 @@ namespace UserManagement
             this.Text = this.Text + " از " + date1 + " تا " + date2;
             DataTable report = new DataTable();
             foreach (object userPK in users)
-                report.Merge(Db.Select("select date, time, userName, description, source, computerName from UsersHistory where userPK = @p0 and fpCode = @p1 and date >= @p2 and date <= @p3 order by date, time",
+                report.Merge(Public.ParamSql.Select("select date, time, userName, description, source, computerName from UsersHistory where userPK = @p0 and fpCode = @p1 and date >= @p2 and date <= @p3 order by date, time",
                     Convert.ToInt64(userPK), Public.PublicVars.fpCode, date1, date2));
             report.DefaultView.Sort = "date, time";
             grid1.DataSource = report.DefaultView;

@@ -24,7 +24,7 @@ namespace WindowsFormsControlLibrary1
 
         public void StartGetInfo()
         {
-            grid1.DataSource = UserManagement.Db.Select("select NazarSanji.date, NazarSanjiTypes.name as type, NazarSanjiQuestions.name as question, NazarSanjiAnswers.name as answer, NazarSanji.description" +
+            grid1.DataSource = Public.ParamSql.Select("select NazarSanji.date, NazarSanjiTypes.name as type, NazarSanjiQuestions.name as question, NazarSanjiAnswers.name as answer, NazarSanji.description" +
                 " from NazarSanji left join NazarSanjiTypes on NazarSanjiTypes.pk = NazarSanji.typePK" +
                 " left join NazarSanjiQuestions on NazarSanjiQuestions.pk = NazarSanji.questionPK" +
                 " left join NazarSanjiAnswers on NazarSanjiAnswers.pk = NazarSanji.answerPK" +

@@ -128,7 +128,7 @@ namespace Enterprise.Tests
 
             DataTable user = Public.DBManagement.MainAction.PublicSelect("select * from users where UserName = 'sara'");
             Assert.Single(user.Rows);
-            Assert.Equal("1234".GetHashCode().ToString(), user.Rows[0]["password"].ToString());
+            Assert.True(new Security.HashPassword().VerifyPassword("1234", user.Rows[0]["password"].ToString()));
             Assert.Equal("1", user.Rows[0]["active"].ToString());
             Public.PublicVars.userPK = user.Rows[0]["pk"].ToString();
             Assert.True(Public.Class1.HasAccess("Depo"));
