@@ -352,8 +352,8 @@ namespace UserManagement
                 node.Checked = iud.Contains(node.Tag.ToString().ToLower());
 
             DataTable level = Public.ParamSql.Select("select level from AccessSHLevel" + where, groupPK, Public.PublicVars.fpCode);
-            long shLevel = level.Rows.Count == 0 ? 1 : Convert.ToInt64(level.Rows[0]["level"]);
-            radioButton1.Checked = shLevel <= 1;
+            long shLevel = level.Rows.Count == 0 ? 0 : Convert.ToInt64(level.Rows[0]["level"]);
+            radioButton1.Checked = shLevel < 2;
             radioButton2.Checked = shLevel == 2;
             radioButton3.Checked = shLevel >= 3;
 
@@ -408,7 +408,9 @@ namespace UserManagement
             long groupPK = GroupPK();
             if (groupPK == 0)
                 return;
-            long level = radioButton3.Checked ? 3 : (radioButton2.Checked ? 2 : 1);
+            // The highest voucher status the group works on (SHHeader.status: 0 draft, 1 temporary,
+            // 2 checked, 3 final), as the voucher list compares it.
+            long level = radioButton3.Checked ? 3 : (radioButton2.Checked ? 2 : 0);
             Public.ParamSql.Execute("delete from AccessSHLevel where groupPK = @p0 and fpCode = @p1", groupPK, Public.PublicVars.fpCode);
             Public.ParamSql.Execute("insert into AccessSHLevel (level, groupPK, fpCode) values (@p0, @p1, @p2)", level, groupPK, Public.PublicVars.fpCode);
             Public.Class1.SuccessMessage();
