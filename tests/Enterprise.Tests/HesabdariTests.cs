@@ -11,6 +11,8 @@ namespace Enterprise.Tests
     [Collection("PublicVars")]
     public class HesabdariTests : IClassFixture<FreshDatabase>, IDisposable
     {
+        private readonly MessageBoxAnswer answer = new MessageBoxAnswer();
+
         public HesabdariTests(FreshDatabase db)
         {
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
@@ -21,6 +23,7 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            answer.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Close();
         }
@@ -35,6 +38,32 @@ namespace Enterprise.Tests
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
+        private static long Scalar(string query)
+        {
+            return Convert.ToInt64(MainAction.PublicSelect(query).Rows[0][0]);
+        }
+
+        private static long NewKol(long code, string name)
+        {
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (" + code + ", 1, N'" + name + "', 1)");
+            return Scalar("select max(pk) from kol where code = " + code + " and fpCode = 1");
+        }
+
+        // A voucher as the voucher screen saves one: a header and its lines (kol, debit, credit).
+        private static long NewSanad(long code, string date, int status, params object[][] lines)
+        {
+            MainAction.PublicIUD("insert into shheader (type, fpcode, date, code, description, status, hesabdariCode, mabna) values (1, 1, '" + date + "', " + code + ", N'سند " + code + "', " + status + ", " + code + ", " + code + ")");
+            long pk = Scalar("select max(pk) from shheader where code = " + code + " and fpCode = 1");
+            for (int i = 0; i < lines.Length; i++)
+                MainAction.PublicIUD("insert into shbody (headerPK, kol, moeen, description, bedehkar, bestankar, status, type, fpCode, radif) values (" + pk + ", " + lines[i][0] + ", 0, N'ردیف', " + lines[i][1] + ", " + lines[i][2] + ", " + status + ", 1, 1, " + (i + 1) + ")");
+            return pk;
+        }
+
+        private static string[] Row(DataGridView grid, int row)
+        {
+            return grid.Columns.Cast<DataGridViewColumn>().Select(c => Convert.ToString(grid[c.Index, row].Value)).ToArray();
+        }
+
         [Fact]
         public void The_kol_screen_defines_a_kol_account_in_its_group_and_renames_it_under_the_same_code()
         {
@@ -43,17 +72,124 @@ namespace Enterprise.Tests
             kol.Show();
             Call(kol, "buttonX2_Click");
             string code = Field<NumericTextBox.NTextBox>(kol, "textBox1").Text;
-            Field<TextBox>(kol, "textBox2").Text = "صندوق";
+            Field<TextBox>(kol, "textBox2").Text = "صندوق مرکزی";
             Field<ComboBox>(kol, "comboBox1").SelectedIndex = 0;
             Call(kol, "buttonX1_Click");
 
             Field<NumericTextBox.NTextBox>(kol, "textBox1").Text = code;
-            Field<TextBox>(kol, "textBox2").Text = "بانک";
+            Field<TextBox>(kol, "textBox2").Text = "بانک ملت";
             Call(kol, "buttonX1_Click");
 
             var rows = MainAction.PublicSelect("select kol.name from kol inner join groups on kol.groupPK = groups.pk where kol.fpCode = 1 and kol.code = " + code + " and groups.code = 1");
-            Assert.Equal("بانک", Assert.Single(rows.Rows.Cast<System.Data.DataRow>())["name"]);
-            Assert.Equal("بانک", Field<DevComponents.DotNetBar.Controls.DataGridViewX>(kol, "grid1")["name", 0].Value);
+            Assert.Equal("بانک ملت", Assert.Single(rows.Rows.Cast<System.Data.DataRow>())["name"]);
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(kol, "grid1");
+            Assert.Contains(Enumerable.Range(0, grid.Rows.Count), i => Equals(grid["name", i].Value, "بانک ملت") && Equals(grid["code", i].Value, code));
+        }
+        [Fact]
+        public void The_six_column_trial_balance_gives_each_kol_its_opening_balance_turnover_and_closing_balance()
+        {
+            long cash = NewKol(9101, "صندوق");
+            long sales = NewKol(9102, "فروش");
+            NewSanad(9101, "1405/01/10", 2, new object[] { cash, 500, 0 }, new object[] { sales, 0, 500 });
+            NewSanad(9102, "1405/03/10", 2, new object[] { cash, 0, 200 }, new object[] { sales, 200, 0 });
+            NewSanad(9103, "1405/03/11", 1, new object[] { cash, 900, 0 }, new object[] { sales, 0, 900 });
+
+            var taraz = new Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol6Col("1405/02/01", "1405/12/29");
+            taraz.Show();
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(taraz, "grid1");
+            var cashRow = Enumerable.Range(0, grid.Rows.Count).Select(i => Row(grid, i)).Single(r => r[0] == "9101");
+            var salesRow = Enumerable.Range(0, grid.Rows.Count).Select(i => Row(grid, i)).Single(r => r[0] == "9102");
+            Assert.Equal(new[] { "500", "0", "0", "200", "300", "0" }, cashRow.Skip(2).Select(v => v.Replace(",", "")).ToArray());
+            Assert.Equal(new[] { "0", "500", "200", "0", "0", "300" }, salesRow.Skip(2).Select(v => v.Replace(",", "")).ToArray());
+        }
+
+        [Fact]
+        public void The_journal_lists_each_voucher_by_date_with_its_accounts_and_the_totals()
+        {
+            long bank = NewKol(9201, "بانک");
+            long rent = NewKol(9202, "هزینه اجاره");
+            NewSanad(9201, "1405/05/02", 2, new object[] { rent, 300, 0 }, new object[] { bank, 0, 300 });
+            NewSanad(9202, "1405/05/01", 2, new object[] { bank, 1000, 0 }, new object[] { rent, 0, 1000 });
+
+            var journal = new Reports.Mali.DaftarRooznamehGrid("1405/05/01", "1405/05/02");
+            journal.Show();
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(journal, "grid1");
+            Assert.Equal(5, grid.Rows.Count);
+            Assert.Equal(new[] { "1405/05/01", "9202", "9201 بانک" }, Row(grid, 0).Take(3).ToArray());
+            Assert.Equal(new[] { "1405/05/02", "9201", "9202 هزینه اجاره" }, Row(grid, 2).Take(3).ToArray());
+            Assert.Equal(new[] { "1,300", "1,300" }, Row(grid, 4).Skip(4).ToArray());
+        }
+
+        [Fact]
+        public void Merging_vouchers_moves_their_lines_into_the_first_and_removes_the_other_headers()
+        {
+            long kol = NewKol(9301, "حساب ادغام");
+            long first = NewSanad(9301, "1405/06/01", 2, new object[] { kol, 10, 0 }, new object[] { kol, 0, 10 });
+            long second = NewSanad(9302, "1405/06/02", 2, new object[] { kol, 20, 0 }, new object[] { kol, 0, 20 });
+            var edgham = new Hesabdari.EdghamAsnad();
+            edgham.Show();
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(edgham, "grid1");
+            foreach (DataGridViewRow row in grid.Rows)
+                row.Cells["tik"].Value = row.Cells["pk"].Value.ToString() == first.ToString() || row.Cells["pk"].Value.ToString() == second.ToString();
+            Call(edgham, "buttonX1_Click");
+
+            Assert.Equal(0, Scalar("select count(*) from shheader where pk = " + second));
+            Assert.Equal(new long[] { 1, 2, 3, 4 }, MainAction.PublicSelect("select radif from shbody where headerPK = " + first + " order by radif").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt64(r[0])).ToArray());
+            Assert.Equal(30, Scalar("select sum(bedehkar) from shbody where headerPK = " + first));
+        }
+
+        [Fact]
+        public void A_deleted_voucher_comes_back_with_its_lines_and_a_new_code_when_its_own_was_taken()
+        {
+            long kol = NewKol(9401, "حساب بازیابی");
+            MainAction.PublicIUD("insert into SHHeaderRecycle (date, description, status, type, fpCode, mabna, code, hesabdariCode) values ('1405/07/01', N'سند حذف شده', 2, 1, 1, 9401, 9401, 9401)");
+            long recycled = Scalar("select max(pk) from SHHeaderRecycle");
+            MainAction.PublicIUD("insert into SHBodyRecycle (headerPK, kol, description, bedehkar, bestankar, status, type, fpCode, radif) values (" + recycled + ", " + kol + ", N'ردیف', 70, 0, 2, 1, 1, 1), (" + recycled + ", " + kol + ", N'ردیف', 0, 70, 2, 1, 1, 2)");
+            NewSanad(9401, "1405/07/02", 2, new object[] { kol, 1, 0 }, new object[] { kol, 0, 1 });
+
+            var restore = new Hesabdari.RestoreDeletedSanad();
+            restore.Show();
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(restore, "grid1");
+            foreach (DataGridViewRow row in grid.Rows)
+                row.Cells["tik"].Value = row.Cells["pk"].Value.ToString() == recycled.ToString();
+            Call(restore, "buttonX1_Click");
+
+            long restored = Scalar("select pk from shheader where description = N'سند حذف شده'");
+            Assert.NotEqual(9401, Scalar("select code from shheader where pk = " + restored));
+            Assert.Equal(70, Scalar("select sum(bestankar) from shbody where headerPK = " + restored));
+            Assert.Equal(0, Scalar("select count(*) from SHHeaderRecycle where pk = " + recycled));
+        }
+    }
+
+    /// <summary>
+    /// Answers Yes to the message boxes shown while it lives (any other modal window is closed), noting their text.
+    /// </summary>
+    public class MessageBoxAnswer : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 100 };
+        public readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+
+        public MessageBoxAnswer()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    var yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes");
+                    Shown.Add(form.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault() ?? form.Text);
+                    if (yes != null)
+                        yes.PerformClick();
+                    else
+                        form.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
         }
     }
 }
