@@ -159,6 +159,31 @@ namespace Enterprise.Tests
             Assert.Equal(70, Scalar("select sum(bestankar) from shbody where headerPK = " + restored));
             Assert.Equal(0, Scalar("select count(*) from SHHeaderRecycle where pk = " + recycled));
         }
+
+        [Fact]
+        public void The_general_ledger_shows_a_kol_account_balance_brought_forward_then_each_voucher_with_the_running_balance()
+        {
+            long cash = NewKol(9501, "صندوق دفتر کل");
+            long other = NewKol(9502, "طرف دفتر کل");
+            NewSanad(9501, "1405/08/01", 2, new object[] { cash, 400, 0 }, new object[] { other, 0, 400 });
+            NewSanad(9502, "1405/08/10", 2, new object[] { cash, 0, 100 }, new object[] { cash, 0, 50 }, new object[] { other, 150, 0 });
+            NewSanad(9503, "1405/08/20", 2, new object[] { cash, 0, 300 }, new object[] { other, 300, 0 });
+
+            var daftar = new Reports.Mali.DaftarKol();
+            daftar.Show();
+            var combo = Field<ComboBox>(daftar, "comboBox1");
+            combo.SelectedIndex = combo.Items.IndexOf("9501 صندوق دفتر کل");
+            Field<WindowsFormsControlLibrary1.Calendar>(daftar, "calendar1").SetDate("1405/08/05");
+            Field<WindowsFormsControlLibrary1.Calendar>(daftar, "calendar2").SetDate("1405/08/31");
+            Call(daftar, "buttonX1_Click");
+
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(daftar, "grid1");
+            Assert.Equal(4, grid.Rows.Count);
+            Assert.Equal(new[] { "400", "0", "400", "بد" }, Row(grid, 0).Skip(3).ToArray());
+            Assert.Equal(new[] { "9502", "1405/08/10" }, Row(grid, 1).Take(2).ToArray());
+            Assert.Equal(new[] { "0", "150", "250", "بد" }, Row(grid, 1).Skip(3).ToArray());
+            Assert.Equal(new[] { "0", "300", "50", "بس" }, Row(grid, 2).Skip(3).ToArray());
+        }
     }
 
     /// <summary>
