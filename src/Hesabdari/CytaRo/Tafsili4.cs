@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using Public;
 using Public.DBManagement.MainDB;
+using HesabActionHistory = Public.DBManagement.MainDB.HesabActionHistory;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Viewer;
 using System.Drawing;
