@@ -5,13 +5,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using Public;
 
-namespace Hesabdari
+namespace Hesabdari.CytaRo
 {
     // The ledger of one account between two dates: every voucher line posted to it, with the running balance.
     // An account level given as "-1" is not filtered on; mainQuery is the callers' own " and ..." condition on
     // the vouchers (status, type, codes).
     public class Daftar : Form
     {
+        // Set by the screens that save vouchers, so an open ledger reloads when it comes back to the front.
+        public static bool refresh;
+
         private string firstDate, secondDate, mainQuery;
         private string[] levels;
         private DevComponents.DotNetBar.Controls.DataGridViewX grid1;
@@ -37,6 +40,20 @@ namespace Hesabdari
         {
             Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
             label1.Text = "از تاریخ " + firstDate + " تا تاریخ " + secondDate;
+            GetInfo();
+        }
+
+        private void Daftar_Activated(object sender, EventArgs e)
+        {
+            if (refresh)
+            {
+                GetInfo();
+                refresh = false;
+            }
+        }
+
+        private void GetInfo()
+        {
             string[] names = { "kol", "moeen", "tafsili1", "tafsili2", "tafsili3", "tafsili4" };
             string where = string.Empty;
             List<object> values = new List<object> { PublicVars.fpCode, firstDate, secondDate };
@@ -142,6 +159,7 @@ namespace Hesabdari
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "دفتر حساب";
             this.Load += new EventHandler(this.Daftar_Load);
+            this.Activated += new EventHandler(this.Daftar_Activated);
             this.KeyDown += new KeyEventHandler(this.Daftar_KeyDown);
             this.ResumeLayout(false);
         }
