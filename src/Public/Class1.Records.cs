@@ -100,6 +100,44 @@ namespace Public
             }
         }
 
+        /// <summary>
+        /// Deletes an invoice: its lines, its links to warehouse receipts and issues, and its
+        /// header.
+        /// </summary>
+        public static void DeleteFactor(long factorPK, long fpCode)
+        {
+            Execute("delete from factorBody where headerCode = @p0 and fpCode = @p1", factorPK, fpCode);
+            Execute("delete from factorRH where factorPK = @p0 and fpCode = @p1", factorPK, fpCode);
+            Execute("delete from factorHeader where pk = @p0 and fpCode = @p1", factorPK, fpCode);
+        }
+
+        /// <summary>
+        /// Makes the current fiscal period's opening-stock invoice (factorType "avaledore") again
+        /// from the products' opening stock (productsAvvaleDore): one line a product and depo,
+        /// dated at the start of the period.
+        /// </summary>
+        public static void CreateAvaleDoreFactor()
+        {
+            long fpCode = PublicVars.fpCode;
+            foreach (DataRow old in Select("select pk from factorHeader where factorType = 'avaledore' and fpCode = @p0", fpCode).Rows)
+                DeleteFactor(Long(old["pk"]), fpCode);
+            DataTable stock = Select("select productPK, depoPK, quantity, uniqPrice, arzPK, uniqPriceArzi, arzPrice from productsAvvaleDore where fpCode = @p0", fpCode);
+            if (stock.Rows.Count == 0)
+                return;
+            string date = Column("select dateStart from CompanyFP where code = @p0", fpCode);
+            Execute("insert into factorHeader(factorType,fpCode,customerPK,Code,date,time,active) values('avaledore',@p0,0,1,@p1,'00:00:00',1)", fpCode, date);
+            long headerPK = Long(Scalar("select max(pk) from factorHeader where factorType = 'avaledore' and fpCode = @p0", fpCode));
+            foreach (DataRow row in stock.Rows)
+            {
+                double quantity = row["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(row["quantity"]);
+                double uniqPrice = row["uniqPrice"] == DBNull.Value ? 0 : Convert.ToDouble(row["uniqPrice"]);
+                Execute("insert into factorBody(headerCode,productPK,depoPK,quantity,littleUnitQuantity,uniqPrice,totalPrice1,totalPrice2,totalPrice3,recordType,arzPK,uniqPriceArzi,arzPrice,fpCode)" +
+                    " values(@p0,@p1,@p2,@p3,@p3,@p4,@p5,@p5,@p5,'factor',@p6,@p7,@p8,@p9)",
+                    headerPK, Long(row["productPK"]), Long(row["depoPK"]), quantity, uniqPrice, quantity * uniqPrice, Long(row["arzPK"]),
+                    row["uniqPriceArzi"] == DBNull.Value ? 0 : Convert.ToDouble(row["uniqPriceArzi"]), row["arzPrice"] == DBNull.Value ? 0 : Convert.ToDouble(row["arzPrice"]), fpCode);
+            }
+        }
+
         #endregion Invoices and vouchers
 
         #region Contacts and users
@@ -169,6 +207,29 @@ namespace Public
         public bool CRMUserHasPriorityAccess(long userPK)
         {
             return Long(Scalar("select count(*) from CRMPriorityUsers where userPK = @p0 and fpCode = @p1", userPK, PublicVars.fpCode)) > 0;
+        }
+
+        /// <summary>
+        /// Deletes a contact that no invoice names and whose account has no voucher line; true
+        /// when it was deleted.
+        /// </summary>
+        public bool DeleteContact(long contactPK)
+        {
+            DataTable dt = Select("select kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, fpCode from contacts where pk = @p0", contactPK);
+            if (dt.Rows.Count == 0)
+                return false;
+            DataRow row = dt.Rows[0];
+            if (Long(Scalar("select count(*) from factorHeader where customerPK = @p0", contactPK)) > 0 ||
+                (Long(row["kol"]) != 0 && BedBesLineCount(row) > 0))
+                return false;
+            Execute("delete from contacts where pk = @p0", contactPK);
+            return true;
+        }
+
+        private static long BedBesLineCount(DataRow account)
+        {
+            return Long(Scalar("select count(*) from shBody where kol = @p0 and moeen = @p1 and tafsili1 = @p2 and tafsili2 = @p3 and tafsili3 = @p4 and tafsili4 = @p5 and fpCode = @p6",
+                Long(account["kol"]), Long(account["moeen"]), Long(account["tafsili1"]), Long(account["tafsili2"]), Long(account["tafsili3"]), Long(account["tafsili4"]), Long(account["fpCode"])));
         }
 
         #endregion Contacts and users
