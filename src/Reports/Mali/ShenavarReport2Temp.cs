@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using Public;
@@ -28,21 +27,9 @@ namespace Reports.Mali
         private void ShenavarReport2Temp_Load(object sender, EventArgs e)
         {
             Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            DataTable dt = new DataTable();
-            using (SqlConnection cnn = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand("select shheader.code, shheader.date, shbody.description, shbody.bedehkar, shbody.bestankar from shbody inner join shheader on shbody.headerPK = shheader.pk " +
-                "where shheader.fpCode = @p0 and shheader.date >= @p1 and shheader.date <= @p2 and " + shenavarQuery + " and shbody.shenavarTitle = @p3 order by shheader.date, shheader.code", cnn))
-            {
-                cmd.Parameters.AddWithValue("@p0", PublicVars.fpCode);
-                cmd.Parameters.AddWithValue("@p1", firstDate);
-                cmd.Parameters.AddWithValue("@p2", secondDate);
-                cmd.Parameters.AddWithValue("@p3", titleEnglish);
-                cnn.Open();
-                using (SqlDataReader reader = cmd.ExecuteReader())
-                {
-                    dt.Load(reader);
-                }
-            }
+            DataTable dt = Hesabdari.HesabdariSql.Select("select shheader.code, shheader.date, shbody.description, shbody.bedehkar, shbody.bestankar from shbody inner join shheader on shbody.headerPK = shheader.pk " +
+                "where shheader.fpCode = @p0 and shheader.date >= @p1 and shheader.date <= @p2 and " + shenavarQuery + " and shbody.shenavarTitle = @p3 order by shheader.date, shheader.code",
+                PublicVars.fpCode, firstDate, secondDate, titleEnglish);
             double totalBed = 0, totalBes = 0;
             foreach (DataRow row in dt.Rows)
             {

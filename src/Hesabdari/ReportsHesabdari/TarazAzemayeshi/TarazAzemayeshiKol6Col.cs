@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using Public;
@@ -81,25 +80,12 @@ namespace Hesabdari.ReportsHesabdari.TarazAzemayeshi
             string forbidden = new Class1().ForbiddenCoding(Convert.ToInt64(PublicVars.userPK ?? "0"));
             if (forbidden != string.Empty)
                 forbidden = " and " + forbidden;
-            DataTable dt = new DataTable();
-            using (SqlConnection cnn = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand("select kol.code, kol.name, " +
+            return HesabdariSql.Select("select kol.code, kol.name, " +
                 "sum(case when shheader.date < @p1 then shbody.bedehkar else 0 end) as bedBefore, sum(case when shheader.date < @p1 then shbody.bestankar else 0 end) as besBefore, " +
                 "sum(case when shheader.date >= @p1 then shbody.bedehkar else 0 end) as bed, sum(case when shheader.date >= @p1 then shbody.bestankar else 0 end) as bes " +
                 "from shbody inner join shheader on shbody.headerPK = shheader.pk inner join kol on kol.pk = shbody.kol " +
                 "where shheader.fpCode = @p0 and shbody.status > 1 and shheader.date <= @p2" + forbidden +
-                " group by kol.pk, kol.code, kol.name order by kol.code", cnn))
-            {
-                cmd.Parameters.AddWithValue("@p0", PublicVars.fpCode);
-                cmd.Parameters.AddWithValue("@p1", from);
-                cmd.Parameters.AddWithValue("@p2", to);
-                cnn.Open();
-                using (SqlDataReader reader = cmd.ExecuteReader())
-                {
-                    dt.Load(reader);
-                }
-            }
-            return dt;
+                " group by kol.pk, kol.code, kol.name order by kol.code", PublicVars.fpCode, from, to);
         }
 
         private void TarazAzemayeshiKol6Col_KeyDown(object sender, KeyEventArgs e)
