@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Public
+{
+    /// <summary>
+    /// The opening stock of the fiscal period as the stock reports read it: one invoice of type
+    /// "avaledore" dated the period's first day, holding a row per good and warehouse with its
+    /// quantity and unit price.
+    /// </summary>
+    public static class CreateAvaleDoreFactor
+    {
+        private static DataTable Select(SqlConnection con, string query, long value)
+        {
+            DataTable dt = new DataTable();
+            using (SqlCommand cmd = new SqlCommand(query, con))
+            {
+                cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                cmd.Parameters.AddWithValue("@p0", value);
+                new SqlDataAdapter(cmd).Fill(dt);
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// The key of the period's opening-stock invoice, made when there is none yet.
+        /// </summary>
+        private static long HeaderPK(SqlConnection con)
+        {
+            const string find = "select pk from factorHeader where factorType = 'avaledore' and fpCode = @fpCode order by pk";
+            DataTable dt = Select(con, find, 0);
+            if (dt.Rows.Count > 0)
+            {
+                return Convert.ToInt64(dt.Rows[0]["pk"]);
+            }
+            using (SqlCommand cmd = new SqlCommand("insert into factorHeader (factorType, fpCode, customerPK, time, Code, date, active, description, userPK) values ('avaledore', @fpCode, 0, '00:00:00', @code, @date, 1, @description, @userPK)", con))
+            {
+                cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                cmd.Parameters.AddWithValue("@code", Class1.maxNumberFactor("avaledore", PublicVars.fpCode));
+                cmd.Parameters.AddWithValue("@date", PublicVars.fpStartDate ?? Class1.GetCurrentDate());
+                cmd.Parameters.AddWithValue("@description", "موجودی اول دوره");
+                cmd.Parameters.AddWithValue("@userPK", Convert.ToInt64(string.IsNullOrEmpty(PublicVars.userPK) ? "0" : PublicVars.userPK));
+                cmd.ExecuteNonQuery();
+            }
+            return Convert.ToInt64(Select(con, find, 0).Rows[0]["pk"]);
+        }
+
+        public static void CreateFactor(long productPK, long depoPK, double quantity, double price, long unitPK, double uniqPriceArzi, double arzPrice, long arzPK)
+        {
+            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
+            {
+                con.Open();
+                long headerPK = HeaderPK(con);
+                using (SqlCommand cmd = new SqlCommand("insert into factorBody (headerCode, productPK, fpCode, depoPK, recordType, quantity, littleUnitQuantity, uniqprice, btUniqPrice, totalPrice1, unitPK, uniqPriceArzi, arzPrice, arzPK, description) values (@header, @product, @fpCode, @depo, 'avaledore', @quantity, @quantity, @price, @price, @total, @unit, @uniqPriceArzi, @arzPrice, @arz, @description)", con))
+                {
+                    cmd.Parameters.AddWithValue("@header", headerPK);
+                    cmd.Parameters.AddWithValue("@product", productPK);
+                    cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                    cmd.Parameters.AddWithValue("@depo", depoPK);
+                    cmd.Parameters.AddWithValue("@quantity", quantity);
+                    cmd.Parameters.AddWithValue("@price", price);
+                    cmd.Parameters.AddWithValue("@total", quantity * price);
+                    cmd.Parameters.AddWithValue("@unit", unitPK);
+                    cmd.Parameters.AddWithValue("@uniqPriceArzi", uniqPriceArzi);
+                    cmd.Parameters.AddWithValue("@arzPrice", arzPrice);
+                    cmd.Parameters.AddWithValue("@arz", arzPK);
+                    cmd.Parameters.AddWithValue("@description", "موجودی اول دوره");
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        public static void DeleteProductFromFactor(long productPK, long depoPK)
+        {
+            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
+            {
+                con.Open();
+                using (SqlCommand cmd = new SqlCommand("delete from factorBody where recordType = 'avaledore' and fpCode = @fpCode and productPK = @product and depoPK = @depo and headerCode in (select pk from factorHeader where factorType = 'avaledore' and fpCode = @fpCode)", con))
+                {
+                    cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                    cmd.Parameters.AddWithValue("@product", productPK);
+                    cmd.Parameters.AddWithValue("@depo", depoPK);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+}
