@@ -1,96 +1,67 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Drawing;
 using System.Windows.Forms;
 using Public;
 
 namespace Reports
 {
     /// <summary>
-    /// One good at a glance: its file (code, name, serial, barcode, group, brand, unit prices)
-    /// and its last purchase and sale prices. Opened with a product key, or with 0 to look one up
-    /// by code or name.
+    /// One view of a product (productPK; 0: chosen here): its code, prices and reorder point, its
+    /// stock by the stock card, and the invoice rows it stands in.
     /// </summary>
     public class OneView : Form
     {
-        private long productPK;
-        private TextBox textBox1;
+        private ComboBox comboBox1;
+        private Label label1;
         private DataGridView grid1;
 
         public OneView(long productPK)
         {
-            this.productPK = productPK;
-            Text = "نمای کالا";
-            RightToLeft = RightToLeft.Yes;
-            StartPosition = FormStartPosition.CenterParent;
-            Width = 520;
-            Height = 460;
-            textBox1 = new TextBox { Dock = DockStyle.Top };
-            grid1 = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false };
-            grid1.Columns.Add("title", "");
-            grid1.Columns.Add("value", "");
-            grid1.Columns["title"].Width = 160;
-            grid1.Columns["value"].Width = 320;
-            Controls.Add(grid1);
-            Controls.Add(textBox1);
-            textBox1.KeyDown += textBox1_KeyDown;
-            Load += (s, e) => ShowProduct();
-        }
-
-        private DataTable Select(string query, object value)
-        {
-            DataTable dt = new DataTable();
-            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand(query, con))
+            this.Text = "نمای کلی کالا";
+            this.RightToLeft = RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Size = new Size(760, 500);
+            comboBox1 = new ComboBox();
+            comboBox1.Dock = DockStyle.Top;
+            comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
+            label1 = new Label();
+            label1.Dock = DockStyle.Top;
+            label1.Height = 40;
+            grid1 = new DataGridView();
+            grid1.Dock = DockStyle.Fill;
+            grid1.ReadOnly = true;
+            grid1.AllowUserToAddRows = false;
+            grid1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.Controls.Add(grid1);
+            this.Controls.Add(label1);
+            this.Controls.Add(comboBox1);
+            this.Load += delegate
             {
-                cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
-                cmd.Parameters.AddWithValue("@p0", value);
-                new SqlDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode != Keys.Enter || textBox1.Text.Trim() == string.Empty)
-            {
-                return;
-            }
-            string text = textBox1.Text.Trim();
-            long code;
-            DataTable dt = long.TryParse(text, out code)
-                ? Select("select pk from products where fpCode = @fpCode and code = @p0", code)
-                : Select("select pk from products where fpCode = @fpCode and name like @p0 order by name", "%" + text + "%");
-            productPK = dt.Rows.Count > 0 ? Convert.ToInt64(dt.Rows[0]["pk"]) : 0;
-            ShowProduct();
+                comboBox1.DataSource = ParamSql.Select("select pk, name from products where fpCode = @p0 order by name", PublicVars.fpCode);
+                comboBox1.DisplayMember = "name";
+                comboBox1.ValueMember = "pk";
+                if (productPK != 0)
+                    comboBox1.SelectedValue = productPK;
+                comboBox1.SelectedIndexChanged += delegate { ShowProduct(); };
+                ShowProduct();
+            };
         }
 
         private void ShowProduct()
         {
-            grid1.Rows.Clear();
-            if (productPK == 0)
-            {
+            if (comboBox1.SelectedValue == null)
                 return;
-            }
-            DataTable dt = Select("select products.*, productGroupLevel.name as groupName, brand.name as brandName from products left join productGroupLevel on productGroupLevel.pk = products.[group] left join brand on brand.pk = products.brandPK where products.pk = @p0", productPK);
-            if (dt.Rows.Count < 1)
-            {
+            long pk = Convert.ToInt64(comboBox1.SelectedValue);
+            DataTable p = ParamSql.Select("select code, buyPrice, salePrice, ns from products where pk = @p0", pk);
+            if (p.Rows.Count == 0)
                 return;
-            }
-            DataRow row = dt.Rows[0];
-            grid1.Rows.Add("کد", row["code"].ToString());
-            grid1.Rows.Add("نام", row["name"].ToString());
-            grid1.Rows.Add("سریال", row["serialNo"].ToString());
-            grid1.Rows.Add("بارکد", row["barcode"].ToString().Replace("%", " "));
-            grid1.Rows.Add("گروه", row["groupName"].ToString());
-            grid1.Rows.Add("برند", row["brandName"].ToString());
-            grid1.Rows.Add("حداقل قیمت فروش", Class1.money(row["minForooshPrice"].ToString()));
-            grid1.Rows.Add("قیمت فروش", Class1.money(row["salePrice"].ToString()));
-            string[] kharid = Class1.GetPriceLastKharid(productPK, Class1.GetCurrentDate());
-            grid1.Rows.Add("آخرین قیمت خرید", Class1.money(Convert.ToString(kharid[0])) + "  " + kharid[1]);
-            string[] foroosh = Class1.GetPriceLastForoosh(productPK, PublicVars.fpCode);
-            grid1.Rows.Add("آخرین قیمت فروش", Class1.money(Convert.ToString(foroosh[0])) + "  " + foroosh[1]);
-            grid1.Rows.Add("توضیحات", row["description"].ToString());
+            double mojoodi = Cardex.Cardex.CardexQuickNoDepo(pk, "1300/01/01", "1450/01/01", PublicVars.fpCode);
+            label1.Text = "کد : " + p.Rows[0]["code"] + "   قیمت خرید : " + Class1.money(p.Rows[0]["buyPrice"].ToString())
+                + "   قیمت فروش : " + Class1.money(p.Rows[0]["salePrice"].ToString()) + "   نقطه سفارش : " + p.Rows[0]["ns"] + "   موجودی : " + mojoodi;
+            grid1.DataSource = ParamSql.Select("select factorHeader.factorType as 'نوع', factorHeader.code as 'شماره', factorHeader.date as 'تاریخ', factorBody.quantity as 'تعداد', factorBody.uniqPrice as 'فی', factorBody.totalPrice3 as 'مبلغ'" +
+                " from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where factorBody.productPK = @p0 and factorHeader.fpCode = @p1 order by factorHeader.date desc", pk, PublicVars.fpCode);
         }
     }
 }
