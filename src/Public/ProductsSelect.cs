@@ -80,6 +80,15 @@ namespace Public
                 case "productsnogardesh":
                     frm = new Reports.SelleTra.ProductsNoGardesh(products);
                     break;
+                case "export":
+                    // The chosen goods (all of them when "all" is ticked) go to an Excel file.
+                    for (int i = 0; i < grid1.Rows.Count; i++)
+                    {
+                        grid1.Rows[i].Visible = checkBoxAll.Checked || Convert.ToBoolean(grid1["tik", i].Value);
+                    }
+                    grid1.Columns["tik"].Visible = false;
+                    Class1.ExportToExcel(grid1);
+                    break;
             }
             if (frm != null)
             {
