@@ -131,6 +131,20 @@ namespace Enterprise.Tests
         }
     }
 
+    public class Class1NumberTests
+    {
+        [Fact]
+        public void Money_groups_thousands_and_keeps_a_fraction()
+        {
+            Assert.Equal("1,250,000", Class1.money("1250000"));
+            Assert.Equal("-300,000", Class1.money("-300000"));
+            Assert.Equal("1,234.5", Class1.money("1234.5"));
+            Assert.Equal("", Class1.money(""));
+            Assert.True(Class1.IsNumber("1403"));
+            Assert.False(Class1.IsNumber("14a3"));
+        }
+    }
+
     public class Class1ChequeTests
     {
         [Fact]
