@@ -231,9 +231,10 @@ namespace Public
         /// The product's sale price for a contact at a date and time: the price the contact last
         /// paid for it when settingSelleTra.lastPrice is set, else the product's latest sale
         /// price (ProductsSalePriceHistory) up to that time, else its salePrice. isMinimum tells
-        /// whether that price is at the product's minimum sale price. 0 when it has no price.
+        /// whether that price is at the minimum sale price: the one given (a feature's), or the
+        /// product's when none is given. 0 when it has no price.
         /// </summary>
-        public double GetProductForooshPrice(long productPK, long contactPK, ref bool isMinimum, string dateTime, string factorType, long arzPK, long fpCode, string conString)
+        public double GetProductForooshPrice(long productPK, long contactPK, ref bool isMinimum, string dateTime, string factorType, double minForooshPrice, long fpCode, string conString)
         {
             double price = 0;
             if (contactPK != 0 && Column("select lastPrice from settingSelleTra where fpCode = @p0", fpCode) == "1")
@@ -250,12 +251,12 @@ namespace Public
                 price = history == null ? 0 : Convert.ToDouble(history);
             }
             DataTable product = Select("select salePrice, minForooshPrice from products where pk = @p0", productPK);
-            double minimum = 0;
+            double minimum = minForooshPrice;
             if (product.Rows.Count > 0)
             {
                 if (price == 0 && product.Rows[0]["salePrice"] != DBNull.Value)
                     price = Convert.ToDouble(product.Rows[0]["salePrice"]);
-                if (product.Rows[0]["minForooshPrice"] != DBNull.Value)
+                if (minimum <= 0 && product.Rows[0]["minForooshPrice"] != DBNull.Value)
                     minimum = Convert.ToDouble(product.Rows[0]["minForooshPrice"]);
             }
             isMinimum = minimum > 0 && price <= minimum;
