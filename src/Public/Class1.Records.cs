@@ -138,6 +138,17 @@ namespace Public
             }
         }
 
+        /// <summary>
+        /// Whether a document is locked against change: an invoice ("factor") is, once the tax
+        /// office has given it a reference number (taxFactors.taxRefNo).
+        /// </summary>
+        public bool GetSanadLock(string type, long pk)
+        {
+            if (type != "factor")
+                return false;
+            return Long(Scalar("select count(*) from taxFactors where factorPK = @p0 and taxRefNo is not null and taxRefNo <> ''", pk)) > 0;
+        }
+
         #endregion Invoices and vouchers
 
         #region Contacts and users
