@@ -231,6 +231,28 @@ namespace Public
                 Execute("update " + level + " set name = @p0 where pk = @p1", name, pk);
         }
 
+        /// <summary>
+        /// Keeps a copy of an accounting voucher, header and lines, in the recycle tables
+        /// (SHHeaderRecycle, SHBodyRecycle) before it is deleted, so it can be brought back.
+        /// </summary>
+        public static void SaveDeletedSanadHesabdari(long shHeaderPK, long fpCode)
+        {
+            DataTable header = Select("select * from shHeader where pk = @p0 and fpCode = @p1", shHeaderPK, fpCode);
+            if (header.Rows.Count == 0)
+                return;
+            DataRow h = header.Rows[0];
+            Execute("insert into SHHeaderRecycle(date,description,status,type,fpCode,mabna,time,hesabdariCode,code,shenavar) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)",
+                h["date"], h["description"], h["status"], h["type"], fpCode, h["mabna"], h["time"], h["hesabdariCode"], h["code"], h["shenavar"]);
+            long recyclePK = Long(Scalar("select max(pk) from SHHeaderRecycle where fpCode = @p0", fpCode));
+            foreach (DataRow b in Select("select * from shBody where headerPK = @p0 and fpCode = @p1", shHeaderPK, fpCode).Rows)
+            {
+                Execute("insert into SHBodyRecycle(headerPK,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,description,atf,bedehkar,bestankar,status,type,fpCode,sourcePK,sourceState,bedbes,shenavar,shenavarTitle,chequeNumber,radif)" +
+                    " values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18,@p19,@p20)",
+                    recyclePK, b["kol"], b["moeen"], b["tafsili1"], b["tafsili2"], b["tafsili3"], b["tafsili4"], b["description"], b["atf"], b["bedehkar"], b["bestankar"],
+                    b["status"], b["type"], fpCode, b["sourcepk"], b["sourceState"], b["bedBes"], b["shenavar"], b["shenavarTitle"], b["chequeNumber"], b["radif"]);
+            }
+        }
+
         #endregion Chart of accounts
 
         #region Account tree
