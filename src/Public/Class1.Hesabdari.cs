@@ -253,6 +253,55 @@ namespace Public
             }
         }
 
+        /// <summary>
+        /// CreateMaliCodes2, then the whole path with the account made (or found) at the first
+        /// level that was 0: { kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4 }.
+        /// </summary>
+        public static long[] CreateMaliCodes3(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, long code, string name, string source, long sourcePK, long fpCode)
+        {
+            CreateMaliCodes2(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, code, name, source, sourcePK, fpCode);
+            long[] path = { kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4 };
+            int level = Array.IndexOf(path, 0L);
+            if (kol == 0 || level < 0)
+                return path;
+            path[level] = level == 1
+                ? Long(Scalar("select max(pk) from moeen where code = @p0 and name = @p1 and kolPK = @p2 and fpCode = @p3", code, name, kol, fpCode))
+                : Long(Scalar("select max(pk) from " + pathLevels[level] + " where code = @p0 and name = @p1 and fpCode = @p2", code, name, fpCode));
+            return path;
+        }
+
+        /// <summary>
+        /// The deepest account of a path and its table.
+        /// </summary>
+        private static long DeepestAccount(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, out string level)
+        {
+            level = GetMaliCodesLastLevel(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4);
+            return level == "tafsili4" ? tafsili4 : level == "tafsili3" ? tafsili3 : level == "tafsili2" ? tafsili2 : level == "tafsili1" ? tafsili1 : level == "moeen" ? moeen : kol;
+        }
+
+        /// <summary>
+        /// Marks the deepest account of a path as made by the program (systemic), so it is kept
+        /// from deletion.
+        /// </summary>
+        public static void MakeMaliCodesSystemic(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4)
+        {
+            string level;
+            long pk = DeepestAccount(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, out level);
+            if (pk != 0)
+                Execute("update " + level + " set systemic = 1 where pk = @p0", pk);
+        }
+
+        /// <summary>
+        /// Gives the deepest account of a path a new name.
+        /// </summary>
+        public static void RenameMaliCodes(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, string name)
+        {
+            string level;
+            long pk = DeepestAccount(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, out level);
+            if (pk != 0)
+                Execute("update " + level + " set name = @p0 where pk = @p1", name, pk);
+        }
+
         #endregion Chart of accounts
 
         #region Account tree
