@@ -302,6 +302,32 @@ namespace Public
                 Execute("update " + level + " set name = @p0 where pk = @p1", name, pk);
         }
 
+        /// <summary>
+        /// Copies an accounting voucher, header and lines, as a new general voucher (type 1)
+        /// waiting for review (status 2) with the next code and mabna of the fiscal period:
+        /// { new code, new mabna }.
+        /// </summary>
+        public static long[] CopySanad(long shHeaderPK, long fpCode)
+        {
+            DataTable header = Select("select * from shHeader where pk = @p0 and fpCode = @p1", shHeaderPK, fpCode);
+            if (header.Rows.Count == 0)
+                return new long[] { 0, 0 };
+            DataRow h = header.Rows[0];
+            long code = NextNumber(PublicVars.publicConString, "select max(code) from shHeader where fpCode = @p0", fpCode);
+            long mabna = NextNumber(PublicVars.publicConString, "select max(mabna) from shHeader where fpCode = @p0", fpCode);
+            Execute("insert into SHHeader(code,date,description,status,type,fpCode,mabna,time,hesabdariCode,shenavar) values(@p0,@p1,@p2,2,1,@p3,@p4,@p5,@p6,@p7)",
+                code, h["date"], h["description"], fpCode, mabna, h["time"], h["hesabdariCode"], h["shenavar"]);
+            long newPK = Long(Scalar("select max(pk) from shHeader where code = @p0 and fpCode = @p1", code, fpCode));
+            foreach (DataRow b in Select("select * from shBody where headerPK = @p0 and fpCode = @p1", shHeaderPK, fpCode).Rows)
+            {
+                Execute("insert into SHBody(headerPK,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,description,atf,bedehkar,bestankar,status,type,fpCode,sourcePK,sourceState,bedBes,shenavar,shenavarTitle,chequeNumber,radif,contactPK)" +
+                    " values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,2,1,@p11,0,'',@p12,@p13,@p14,@p15,@p16,@p17)",
+                    newPK, b["kol"], b["moeen"], b["tafsili1"], b["tafsili2"], b["tafsili3"], b["tafsili4"], b["description"], b["atf"], b["bedehkar"], b["bestankar"],
+                    fpCode, b["bedBes"], b["shenavar"], b["shenavarTitle"], b["chequeNumber"], b["radif"], b["contactPK"]);
+            }
+            return new[] { code, mabna };
+        }
+
         #endregion Chart of accounts
 
         #region Account tree
