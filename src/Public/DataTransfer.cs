@@ -2371,7 +2371,7 @@ namespace Public
                         ArrayList usTogPK11 = new ArrayList();
                         ArrayList usTogPK22 = new ArrayList();
                         DataTable gr2 = new DataTable();
-                        gr2 = DBManagement.MainAction.PublicSelect("select * from usersToGroup where fpCode = " + fp1.ToString());
+                        gr2 = DBManagement.MainAction.PublicSelect("select * from UsersToGroups where fpCode = " + fp1.ToString());
                         if (gr2.Rows.Count < 1) { }
                         else
                         {

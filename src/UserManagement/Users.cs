@@ -9,7 +9,7 @@ namespace UserManagement
     /// <summary>
     /// The users of the current fiscal period: a new user is saved with his password as
     /// Security.HashPassword makes it (which the login checks) and the groups ticked for him
-    /// (usersToGroup, which Class1.HasAccess reads); a chosen user is edited or deleted.
+    /// (UsersToGroups, which Class1.HasAccess reads); a chosen user is edited or deleted.
     /// </summary>
     public class Users : Form
     {
@@ -93,7 +93,7 @@ namespace UserManagement
             textBox5.Text = dt.Rows[0]["mobile"].ToString();
             checkBox1.Checked = dt.Rows[0]["active"].ToString() == "1";
             checkBox2.Checked = dt.Rows[0]["admin"].ToString() == "1";
-            DataTable groups = Public.ParamSql.Select("select groupPK from usersToGroup where userPK = @p0 and fpCode = @p1", userPK, Public.PublicVars.fpCode);
+            DataTable groups = Public.ParamSql.Select("select groupPK from UsersToGroups where userPK = @p0 and fpCode = @p1", userPK, Public.PublicVars.fpCode);
             for (int i = 0; i < checkedListBox1.Items.Count; i++)
                 checkedListBox1.SetItemChecked(i, groups.Select("groupPK = " + ((GroupItem)checkedListBox1.Items[i]).pk).Length > 0);
         }
@@ -143,9 +143,9 @@ namespace UserManagement
                     Public.ParamSql.Execute("update users set password = @p0, passwordText = @p1 where pk = @p2", new Security.HashPassword().GetHash(textBox4.Text.Trim()), textBox4.Text.Trim(), userPK);
             }
 
-            Public.ParamSql.Execute("delete from usersToGroup where userPK = @p0 and fpCode = @p1", userPK, Public.PublicVars.fpCode);
+            Public.ParamSql.Execute("delete from UsersToGroups where userPK = @p0 and fpCode = @p1", userPK, Public.PublicVars.fpCode);
             foreach (GroupItem group in checkedListBox1.CheckedItems)
-                Public.ParamSql.Execute("insert into usersToGroup (fpCode, groupPK, userPK) values (@p0, @p1, @p2)", Public.PublicVars.fpCode, group.pk, userPK);
+                Public.ParamSql.Execute("insert into UsersToGroups (fpCode, groupPK, userPK) values (@p0, @p1, @p2)", Public.PublicVars.fpCode, group.pk, userPK);
             Public.Class1.SuccessMessage();
             Grid1_Refresh();
             ClearFields();
@@ -168,7 +168,7 @@ namespace UserManagement
                 return;
             if (MessageBox.Show("آیا کاربر حذف شود؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
-            Public.ParamSql.Execute("delete from usersToGroup where userPK = @p0", pk);
+            Public.ParamSql.Execute("delete from UsersToGroups where userPK = @p0", pk);
             Public.ParamSql.Execute("delete from users where pk = @p0", pk);
             Grid1_Refresh();
             ClearFields();

@@ -6,7 +6,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Access rights as UserManagement stores them: users in groups (usersToGroup), groups
+    /// Access rights as UserManagement stores them: users in groups (UsersToGroups), groups
     /// holding forms (AccessForms) and insert/edit/delete rights (AccessIUD), per fiscal period.
     /// </summary>
     public class Class1AccessTests
@@ -20,11 +20,11 @@ namespace Enterprise.Tests
                 "drop database if exists " + Db, "create database " + Db);
             Run(ConString,
                 "create table users (pk bigint primary key, name nvarchar(50), family nvarchar(50), admin int, fpCode bigint)",
-                "create table usersToGroup (pk bigint identity(1,1) primary key, userPK bigint, groupPK bigint, fpCode bigint)",
+                "create table UsersToGroups (pk bigint identity(1,1) primary key, userPK bigint, groupPK bigint, fpCode bigint)",
                 "create table AccessForms (pk bigint identity(1,1) primary key, groupPK bigint, form nvarchar(100), fpCode bigint)",
                 "create table AccessIUD (pk bigint identity(1,1) primary key, groupPK bigint, name nvarchar(100), fpCode bigint)",
                 "insert into users (pk, name, family, admin, fpCode) values (1, N'مدیر', N'سیستم', 1, 1), (2, N'علی', N'رضایی', 0, 1), (3, N'مریم', N'احمدی', 0, 1)",
-                "insert into usersToGroup (userPK, groupPK, fpCode) values (2, 10, 1), (3, 11, 1)",
+                "insert into UsersToGroups (userPK, groupPK, fpCode) values (2, 10, 1), (3, 11, 1)",
                 "insert into AccessForms (groupPK, form, fpCode) values (10, 'codingKolMoeen', 1), (11, 'Groups', 1)",
                 "insert into AccessIUD (groupPK, name, fpCode) values (10, 'hazinehnew', 1)",
                 "create table contacts (pk bigint primary key, fpCode bigint, kol bigint, moeen bigint, tafsili1 bigint, tafsili2 bigint, tafsili3 bigint, tafsili4 bigint)",

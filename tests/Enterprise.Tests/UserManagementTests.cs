@@ -86,7 +86,7 @@ namespace Enterprise.Tests
             Execute("insert into userGroups (fpCode, name) values (1, N'فروش')");
             long userPK = Key("select pk from users where UserName = 'ali'");
             long groupPK = Key("select max(pk) from userGroups");
-            Execute("insert into usersToGroup (fpCode, groupPK, userPK) values (1, " + groupPK + ", " + userPK + ")");
+            Execute("insert into UsersToGroups (fpCode, groupPK, userPK) values (1, " + groupPK + ", " + userPK + ")");
 
             var screen = new UserManagement.DefineAccesses();
             screen.Show();

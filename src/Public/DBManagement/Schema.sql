@@ -5391,13 +5391,6 @@ CREATE TABLE [UsersMinForooshPrice] (
     [fpCode] bigint NULL DEFAULT 0
 );
 
-CREATE TABLE [usersToGroup] (
-    [pk] bigint NOT NULL IDENTITY(1,1),
-    [fpCode] bigint NULL DEFAULT 0,
-    [groupPK] bigint NULL DEFAULT 0,
-    [userPK] bigint NULL DEFAULT 0
-);
-
 CREATE TABLE [UsersToGroups] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [userPK] bigint NULL DEFAULT 0,
