@@ -231,6 +231,103 @@ namespace Public
                 Execute("update " + level + " set name = @p0 where pk = @p1", name, pk);
         }
 
+        /// <summary>
+        /// Keeps a copy of an accounting voucher, header and lines, in the recycle tables
+        /// (SHHeaderRecycle, SHBodyRecycle) before it is deleted, so it can be brought back.
+        /// </summary>
+        public static void SaveDeletedSanadHesabdari(long shHeaderPK, long fpCode)
+        {
+            DataTable header = Select("select * from shHeader where pk = @p0 and fpCode = @p1", shHeaderPK, fpCode);
+            if (header.Rows.Count == 0)
+                return;
+            DataRow h = header.Rows[0];
+            Execute("insert into SHHeaderRecycle(date,description,status,type,fpCode,mabna,time,hesabdariCode,code,shenavar) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)",
+                h["date"], h["description"], h["status"], h["type"], fpCode, h["mabna"], h["time"], h["hesabdariCode"], h["code"], h["shenavar"]);
+            long recyclePK = Long(Scalar("select max(pk) from SHHeaderRecycle where fpCode = @p0", fpCode));
+            foreach (DataRow b in Select("select * from shBody where headerPK = @p0 and fpCode = @p1", shHeaderPK, fpCode).Rows)
+            {
+                Execute("insert into SHBodyRecycle(headerPK,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,description,atf,bedehkar,bestankar,status,type,fpCode,sourcePK,sourceState,bedbes,shenavar,shenavarTitle,chequeNumber,radif)" +
+                    " values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18,@p19,@p20)",
+                    recyclePK, b["kol"], b["moeen"], b["tafsili1"], b["tafsili2"], b["tafsili3"], b["tafsili4"], b["description"], b["atf"], b["bedehkar"], b["bestankar"],
+                    b["status"], b["type"], fpCode, b["sourcepk"], b["sourceState"], b["bedBes"], b["shenavar"], b["shenavarTitle"], b["chequeNumber"], b["radif"]);
+            }
+        }
+
+        /// <summary>
+        /// CreateMaliCodes2, then the whole path with the account made (or found) at the first
+        /// level that was 0: { kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4 }.
+        /// </summary>
+        public static long[] CreateMaliCodes3(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, long code, string name, string source, long sourcePK, long fpCode)
+        {
+            CreateMaliCodes2(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, code, name, source, sourcePK, fpCode);
+            long[] path = { kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4 };
+            int level = Array.IndexOf(path, 0L);
+            if (kol == 0 || level < 0)
+                return path;
+            path[level] = level == 1
+                ? Long(Scalar("select max(pk) from moeen where code = @p0 and name = @p1 and kolPK = @p2 and fpCode = @p3", code, name, kol, fpCode))
+                : Long(Scalar("select max(pk) from " + pathLevels[level] + " where code = @p0 and name = @p1 and fpCode = @p2", code, name, fpCode));
+            return path;
+        }
+
+        /// <summary>
+        /// The deepest account of a path and its table.
+        /// </summary>
+        private static long DeepestAccount(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, out string level)
+        {
+            level = GetMaliCodesLastLevel(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4);
+            return level == "tafsili4" ? tafsili4 : level == "tafsili3" ? tafsili3 : level == "tafsili2" ? tafsili2 : level == "tafsili1" ? tafsili1 : level == "moeen" ? moeen : kol;
+        }
+
+        /// <summary>
+        /// Marks the deepest account of a path as made by the program (systemic), so it is kept
+        /// from deletion.
+        /// </summary>
+        public static void MakeMaliCodesSystemic(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4)
+        {
+            string level;
+            long pk = DeepestAccount(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, out level);
+            if (pk != 0)
+                Execute("update " + level + " set systemic = 1 where pk = @p0", pk);
+        }
+
+        /// <summary>
+        /// Gives the deepest account of a path a new name.
+        /// </summary>
+        public static void RenameMaliCodes(long kol, long moeen, long tafsili1, long tafsili2, long tafsili3, long tafsili4, string name)
+        {
+            string level;
+            long pk = DeepestAccount(kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, out level);
+            if (pk != 0)
+                Execute("update " + level + " set name = @p0 where pk = @p1", name, pk);
+        }
+
+        /// <summary>
+        /// Copies an accounting voucher, header and lines, as a new general voucher (type 1)
+        /// waiting for review (status 2) with the next code and mabna of the fiscal period:
+        /// { new code, new mabna }.
+        /// </summary>
+        public static long[] CopySanad(long shHeaderPK, long fpCode)
+        {
+            DataTable header = Select("select * from shHeader where pk = @p0 and fpCode = @p1", shHeaderPK, fpCode);
+            if (header.Rows.Count == 0)
+                return new long[] { 0, 0 };
+            DataRow h = header.Rows[0];
+            long code = NextNumber(PublicVars.publicConString, "select max(code) from shHeader where fpCode = @p0", fpCode);
+            long mabna = NextNumber(PublicVars.publicConString, "select max(mabna) from shHeader where fpCode = @p0", fpCode);
+            Execute("insert into SHHeader(code,date,description,status,type,fpCode,mabna,time,hesabdariCode,shenavar) values(@p0,@p1,@p2,2,1,@p3,@p4,@p5,@p6,@p7)",
+                code, h["date"], h["description"], fpCode, mabna, h["time"], h["hesabdariCode"], h["shenavar"]);
+            long newPK = Long(Scalar("select max(pk) from shHeader where code = @p0 and fpCode = @p1", code, fpCode));
+            foreach (DataRow b in Select("select * from shBody where headerPK = @p0 and fpCode = @p1", shHeaderPK, fpCode).Rows)
+            {
+                Execute("insert into SHBody(headerPK,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,description,atf,bedehkar,bestankar,status,type,fpCode,sourcePK,sourceState,bedBes,shenavar,shenavarTitle,chequeNumber,radif,contactPK)" +
+                    " values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,2,1,@p11,0,'',@p12,@p13,@p14,@p15,@p16,@p17)",
+                    newPK, b["kol"], b["moeen"], b["tafsili1"], b["tafsili2"], b["tafsili3"], b["tafsili4"], b["description"], b["atf"], b["bedehkar"], b["bestankar"],
+                    fpCode, b["bedBes"], b["shenavar"], b["shenavarTitle"], b["chequeNumber"], b["radif"], b["contactPK"]);
+            }
+            return new[] { code, mabna };
+        }
+
         #endregion Chart of accounts
 
         #region Account tree
