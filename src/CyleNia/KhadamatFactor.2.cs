@@ -17,8 +17,6 @@ namespace CyleNia
 {
     public partial class KhadamatFactor : Form
     {
-        public static long receptionCode, factorPK, factorCode;
-        public static string depoName;
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

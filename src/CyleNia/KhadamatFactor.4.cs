@@ -12,68 +12,6 @@ namespace CyleNia
 {
     public partial class KhadamatFactor : Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX grid1;
-        private ToolStripButton toolStripButton3;
-        private WindowsFormsControlLibrary1.Calendar calendar2;
-        private ComboBox comboBox1;
-        private ToolStripButton toolStripButton2;
-        private ToolStrip toolStrip2;
-        private TextBox textBox1;
-        private Label label6;
-        private Label label7;
-        private ComboBox comboBox3;
-        private Label label8;
-        private Label label9;
-        private NumericTextBox.NTextBox nTextBox2;
-        private Label label11;
-        private ComboBox comboBox4;
-        private Label label12;
-        private Label label21;
-        private DevComponents.DotNetBar.ButtonX buttonX3;
-        private NumericTextBox.NTextBox nTextBox4;
-        private NumericTextBox.NTextBox nTextBox5;
-        private TextBox textBox4;
-        private TextBox textBox5;
-        private TextBox textBox3;
-        private TextBox textBox2;
-        private DevComponents.DotNetBar.TabControl tabControl1;
-        private DevComponents.DotNetBar.Controls.DataGridViewX grid2;
-        private NumericTextBox.NTextBox nTextBox1;
-        private Label label25;
-        private ComboBox comboBox5;
-        private Label label28;
-        private Label label29;
-        private TextBox textBox7;
-        private Label label33;
-        private DevComponents.DotNetBar.PanelEx panelEx1;
-        private DataGridViewTextBoxColumn product;
-        private DataGridViewTextBoxColumn depo;
-        private DataGridViewTextBoxColumn uniqPrice;
-        private DataGridViewTextBoxColumn visitor;
-        private DataGridViewTextBoxColumn pk;
-        private DataGridViewTextBoxColumn kalaPK;
-        private Telerik.WinControls.UI.RadDropDownList radDropDownList3;
-        private Telerik.WinControls.UI.RadDropDownList radDropDownList2;
-        private Telerik.WinControls.UI.RadDropDownList radDropDownList1;
-        private PictureBox pictureBox1;
-        private string factorType;
-        public static long visitorPK ;
-        public static string motoriName ;
-        public static string motoriTel;
-        public static bool motoriPardakht = false;
-        private string residHavalehDate;
-        private DataTable takhfifatProductTbl;
-        private DataTable takhfifatKhadamatTbl;
-        private DataTable takhfifatTbl;
-        private List<long> takhfifatListTbl;
-        string status;
-        string wichFocus;
-        public static string hazinehDescription ;
-        long headerPK;
-        private ArrayList residHavalehPK1;
-        bool dontShowAnyBox;
-        public static ArrayList deletedRecord;
-        public static DataTable shenavarTbl;
         /// <summary>
         /// Handles keys typed in the service-line grid: Delete and Backspace edit the unit price,
         /// and F5 opens the lookup dialog that fits the current column. Any exception from any

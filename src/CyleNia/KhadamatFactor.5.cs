@@ -306,7 +306,7 @@ namespace CyleNia
                                                 header.takhfifat = this.takhPK;
                                                 header.createdDate = Public.Class1.GetCurrentDate();
                                                 header.hazinehPrice = Convert.ToDouble(this.label26.Tag);
-                                                header.hazinehDescription = this.hazinehDescription;
+                                                header.hazinehDescription = hazinehDescription;
                                                 header.hazinehType = this.comboBox5.SelectedIndex;
                                                 // An empty or non-numeric expense value is stored as
                                                 // 0 instead of aborting the save.
@@ -361,10 +361,10 @@ namespace CyleNia
                                                 }
                                                 header.afPrice = Convert.ToDouble(this.label11.Tag);
                                                 header.userPK = Convert.ToInt64(Public.PublicVars.userPK);
-                                                header.motoriName = this.motoriName;
-                                                header.shenavar = Public.Class1.MakeShenavarToString(this.shenavarTbl);
-                                                header.motoriTel = this.motoriTel;
-                                                if (!this.motoriPardakht)
+                                                header.motoriName = motoriName;
+                                                header.shenavar = Public.Class1.MakeShenavarToString(shenavarTbl);
+                                                header.motoriTel = motoriTel;
+                                                if (!motoriPardakht)
                                                 {
                                                     header.motoriPardakht = 0;
                                                 }
@@ -725,17 +725,17 @@ namespace CyleNia
                                         // Lines the user removed are deleted by pk before any
                                         // inserts or updates, and then the list is cleared so a
                                         // second save does not delete them again.
-                                        if (this.deletedRecord.Count > 0)
+                                        if (deletedRecord.Count > 0)
                                         {
-                                            for (int i = 0; i < this.deletedRecord.Count; i++)
+                                            for (int i = 0; i < deletedRecord.Count; i++)
                                             {
 
-                                                Public.DBManagement.MainAction.PublicIUD("delete from factorBody where pk = " + this.deletedRecord[i] + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                                                Public.DBManagement.MainAction.PublicIUD("delete from factorBody where pk = " + deletedRecord[i] + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                                             }
-                                            this.deletedRecord.Clear();
+                                            deletedRecord.Clear();
                                         }
                                         int motoriPardakht = 0;
-                                        if (!this.motoriPardakht)
+                                        if (!motoriPardakht)
                                         {
                                             motoriPardakht = 0;
                                         }
@@ -752,21 +752,21 @@ namespace CyleNia
                                         // throws before the statement runs and the header stays
                                         // unchanged. The date is the calendar date plus the Tag
                                         // time, the same format the new branch stores.
-                                        Public.DBManagement.MainAction.PublicIUD("update factorHeader set customerPK = " + this.combo1PK[this.comboBox1.SelectedIndex].ToString() + " , date = '" + this.calendar2.GetDate() + " " + this.calendar2.Tag + "', time = '" + this.calendar2.Tag + "',takhfifat = '" + SqlText(this.takhPK) + "',takhfifTypeall = " + this.comboBox3.SelectedIndex.ToString() + ", takhfifPriceAll = " + SqlNumber(this.nTextBox2.SimpleText) + " ,shenavar = '" + SqlText(Public.Class1.MakeShenavarToString(this.shenavarTbl)) + "' ,edited = '1',editedDate = '" + Public.Class1.GetCurrentDate() + "', hazinehPrice = " + SqlNumber(this.label26.Tag) + ",hazinehDescription = '" + (this.hazinehDescription ?? string.Empty).Replace("'", "''") + "',taxFactorType = '" + this.radDropDownList1.SelectedItem.Tag.ToString() + "', smTasviyeh = '" + this.radDropDownList3.SelectedItem.Tag.ToString() + "',taxAction = '" + this.radDropDownList2.SelectedItem.Tag.ToString() + "',hazinehType = " + this.comboBox5.SelectedIndex.ToString() + " , hazinehValue = " + SqlNumber(this.nTextBox1.SimpleText) + ",afTypeAll = " + this.comboBox4.SelectedIndex.ToString() + ",afPrice = " + SqlNumber(this.label11.Tag) + ",description = '" + this.textBox1.Text.Trim().Replace("'", "''") + "', tel = '" + this.textBox5.Text.Trim().Replace("'", "''") + "' ,afPercent = " + SqlNumber(this.label12.Tag) + ",motoriName = '" + (this.motoriName ?? string.Empty).Replace("'", "''") + "',motoriTel = '" + (this.motoriTel ?? string.Empty).Replace("'", "''") + "',motoriPardakht = " + motoriPardakht.ToString() + "  where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + SqlNumber(this.nTextBox5.SimpleText) + " and factortype = '" + this.factorType + "'");
+                                        Public.DBManagement.MainAction.PublicIUD("update factorHeader set customerPK = " + this.combo1PK[this.comboBox1.SelectedIndex].ToString() + " , date = '" + this.calendar2.GetDate() + " " + this.calendar2.Tag + "', time = '" + this.calendar2.Tag + "',takhfifat = '" + SqlText(this.takhPK) + "',takhfifTypeall = " + this.comboBox3.SelectedIndex.ToString() + ", takhfifPriceAll = " + SqlNumber(this.nTextBox2.SimpleText) + " ,shenavar = '" + SqlText(Public.Class1.MakeShenavarToString(shenavarTbl)) + "' ,edited = '1',editedDate = '" + Public.Class1.GetCurrentDate() + "', hazinehPrice = " + SqlNumber(this.label26.Tag) + ",hazinehDescription = '" + (hazinehDescription ?? string.Empty).Replace("'", "''") + "',taxFactorType = '" + this.radDropDownList1.SelectedItem.Tag.ToString() + "', smTasviyeh = '" + this.radDropDownList3.SelectedItem.Tag.ToString() + "',taxAction = '" + this.radDropDownList2.SelectedItem.Tag.ToString() + "',hazinehType = " + this.comboBox5.SelectedIndex.ToString() + " , hazinehValue = " + SqlNumber(this.nTextBox1.SimpleText) + ",afTypeAll = " + this.comboBox4.SelectedIndex.ToString() + ",afPrice = " + SqlNumber(this.label11.Tag) + ",description = '" + this.textBox1.Text.Trim().Replace("'", "''") + "', tel = '" + this.textBox5.Text.Trim().Replace("'", "''") + "' ,afPercent = " + SqlNumber(this.label12.Tag) + ",motoriName = '" + (motoriName ?? string.Empty).Replace("'", "''") + "',motoriTel = '" + (motoriTel ?? string.Empty).Replace("'", "''") + "',motoriPardakht = " + motoriPardakht.ToString() + "  where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + SqlNumber(this.nTextBox5.SimpleText) + " and factortype = '" + this.factorType + "'");
                                         if (this.factorType != "pishfactorforooshcarfix")
                                         {
                                             // In the edit branch the list is residHavalehPK, not
                                             // residHavalehPK1. Each selected record is deactivated
                                             // with active = 0, as in the new branch.
-                                            if (this.residHavalehPK.Count > 0)
+                                            if (residHavalehPK.Count > 0)
                                             {
-                                                for (int i = 0; i < this.residHavalehPK.Count; i++)
+                                                for (int i = 0; i < residHavalehPK.Count; i++)
                                                 {
                                                     Public.DBManagement.MainDB.FactorRH.Reset();
                                                     Public.DBManagement.MainDB.FactorRH.FactorRH_fpCode = Public.PublicVars.fpCode;
-                                                    Public.DBManagement.MainDB.FactorRH.FactorRH_rhPK = Convert.ToInt64(this.residHavalehPK[i]);
+                                                    Public.DBManagement.MainDB.FactorRH.FactorRH_rhPK = Convert.ToInt64(residHavalehPK[i]);
                                                     Public.DBManagement.MainDB.FactorRH.Insert(Public.PublicVars.publicConString);
-                                                    Public.DBManagement.MainAction.PublicIUD("update factorHeader set active = 0 where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + this.residHavalehPK[i]);
+                                                    Public.DBManagement.MainAction.PublicIUD("update factorHeader set active = 0 where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + residHavalehPK[i]);
                                                 }
                                             }
                                         }

@@ -15,52 +15,8 @@ namespace CyleNia
     using Stimulsoft.Report.Viewer;
     using WindowsFormsControlLibrary1;
 
-    public class KhadamatFactor : Form
+    public partial class KhadamatFactor : Form
     {
-        private DataGridViewX grid1;
-        private Calendar calendar2;
-        private ComboBox comboBox1;
-        private TextBox textBox1;
-        private Label label6;
-        private Label label7;
-        private Label label9;
-        private NTextBox nTextBox4;
-        private NTextBox nTextBox5;
-        private TextBox textBox3;
-        private TextBox textBox2;
-        private DataGridViewX grid2;
-        private Label label26;
-        private DataGridViewTextBoxColumn product;
-        private DataGridViewTextBoxColumn serial;
-        private DataGridViewTextBoxColumn unit;
-        private DataGridViewTextBoxColumn uniqPrice;
-        private DataGridViewTextBoxColumn totalPrice1;
-        private DataGridViewTextBoxColumn takhfifPrice;
-        private DataGridViewTextBoxColumn totalPrice2;
-        private DataGridViewComboBoxColumn af;
-        private DataGridViewTextBoxColumn afPrice;
-        private DataGridViewTextBoxColumn totalPrice3;
-        private DataGridViewTextBoxColumn description;
-        private DataGridViewCheckBoxColumn daghi;
-        private DataGridViewTextBoxColumn pk;
-        private DataGridViewTextBoxColumn quan;
-        private DataGridViewTextBoxColumn mostarName;
-        private DataGridViewTextBoxColumn product1;
-        private DataGridViewTextBoxColumn uniqPrice1;
-        private DataGridViewTextBoxColumn totalPrice1_1;
-        private DataGridViewTextBoxColumn takhfifPrice1;
-        private DataGridViewTextBoxColumn totalPrice2_1;
-        private DataGridViewTextBoxColumn afPrice1;
-        private DataGridViewTextBoxColumn totalPrice3_1;
-        private DataGridViewTextBoxColumn quan1;
-        private string factorType;
-        public static string productCode;
-        public static string productName;
-        public static string hazinehDescription;
-        private double quantity;
-        private bool d;
-        private List<long> combo1PK;
-        private string color;
 
         /// <summary>
         /// Builds one invoice table from both grids (parts first, then services), fills the report

@@ -28,7 +28,6 @@ namespace CyleNia
 {
     public partial class KhadamatFactor : Form
     {
-        public static ArrayList deletedRecord = new ArrayList();
 
         private void LavazemPrint(string printType)
         {
