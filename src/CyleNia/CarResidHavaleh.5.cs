@@ -52,7 +52,7 @@ namespace CyleNia
                                 if (dt2.Rows[0]["maxPK"] == System.DBNull.Value)
                                 {//if this reception has not havaleh yet
                                     MessageBox.Show("برای این پذیرش حواله ای ثبت نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                    this.receptionPK = Convert.ToInt64(dt.Rows[0]["pk"]);
+                                    receptionPK = Convert.ToInt64(dt.Rows[0]["pk"]);
                                     status = "new";
                                     if (this.factorType == "residcarfix")
                                         this.nTextBox1.Text = Public.Class1.maxNumberRH("residcarfix").ToString();
@@ -63,11 +63,11 @@ namespace CyleNia
                                 }
                                 else
                                 {
-                                    this.dPK = Convert.ToInt64(dt2.Rows[0]["maxPK"]);
+                                    dPK = Convert.ToInt64(dt2.Rows[0]["maxPK"]);
                                     GetInfo();
                                     status = "edit";
-                                    this.firstPK = this.dPK;
-                                    this.dPK = 0;
+                                    this.firstPK = dPK;
+                                    dPK = 0;
                                 }
 
                             }

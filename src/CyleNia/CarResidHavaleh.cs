@@ -34,6 +34,36 @@ namespace CyleNia
 
 		public static long customerPK;
 
+		/// <summary>
+		/// Handed over by the search windows (ProductSearch1, DepoSearch1, TamirkarList) and by the
+		/// reception and document lists; Activated reads them and clears them.
+		/// </summary>
+		public static long dPK = 0;
+
+		public static long receptionPK = 0;
+
+		public static long receptionCode = 0;
+
+		public static string productPK = string.Empty;
+
+		public static string productCode = string.Empty;
+
+		public static string productName = string.Empty;
+
+		public static string serialNo = string.Empty;
+
+		public static string depoPk = string.Empty;
+
+		public static string depoCode = string.Empty;
+
+		public static string depoName = string.Empty;
+
+		public static long tamirkarPK = 0;
+
+		public static string tamirkarName = string.Empty;
+
+		private DataTable shenavarTbl = new DataTable();
+
 		private ArrayList delPK = new ArrayList();
 
 		private long firstPK = 0;
@@ -221,8 +251,6 @@ namespace CyleNia
 		private System.Windows.Forms.Label label1;
 
 		private System.Windows.Forms.ToolStripButton toolStripButton22;
-
-		private System.ComponentModel.IContainer components = null;
 
 		public CarResidHavaleh(string factorType)
 		{
