@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The car service and CRM screens (CyleNia, CRM) on a fresh database.
+    [Collection("PublicVars")]
+    public class CarServiceCrmTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly FreshDatabase db;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public CarServiceCrmTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+        }
+
+        public void Dispose()
+        {
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.databaseType = databaseType;
+        }
+
+        private void Sql(string statement)
+        {
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
+        }
+
+        private static DataTable Select(string query)
+        {
+            return Public.DBManagement.MainAction.PublicSelect(query);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Call(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Runs the action, answering every message box it shows with the given button.</summary>
+        private static void Answering(DialogResult answer, Action action)
+        {
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                        form.DialogResult = answer;
+            };
+            closer.Start();
+            action();
+            closer.Stop();
+        }
+
+        [Fact]
+        public void An_appointment_for_a_customer_is_booked_with_the_car_and_hour_given()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, HAMobile, type, code) values (31, 1, N'رضا', N'کریمی', '09120000000', 'customer', 1)");
+            Sql("insert into carBrand (pk, description, fpCode) values (7, N'پژو', 1)");
+
+            var form = new CRM.CarNobatDehiNewEdit("new", "1405/02/10", "10:30", 0, 31, 7);
+            form.Show();
+            Application.DoEvents();
+            var booking = Field<WindowsFormsControlLibrary1.CyleNiaNobatDehi>(form, "cyleNiaNobatDehi1");
+            Field<TextBox>(booking, "request").Text = "تعویض روغن";
+            Answering(DialogResult.OK, () => Call(booking, "saveBtn_Click"));
+
+            DataTable rows = Select("select * from cyleniaNobatdehi");
+            Assert.Single(rows.Rows);
+            Assert.Equal("کریمی", rows.Rows[0]["haFamily"]);
+            Assert.Equal("09120000000", rows.Rows[0]["mobile"]);
+            Assert.Equal("1405/02/10", rows.Rows[0]["nobatDate"]);
+            Assert.Equal("10:30:00", rows.Rows[0]["nobatTime"]);
+            Assert.Equal(7L, Convert.ToInt64(rows.Rows[0]["brandPK"]));
+            Assert.Equal(31L, Convert.ToInt64(rows.Rows[0]["contactPK"]));
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void The_open_floating_tasks_of_the_ticked_sessions_move_to_the_other_user()
+        {
+            Sql("insert into users (pk, name, family, active, fpCode) values (41, N'علی', N'احمدی', 1, 1), (42, N'مینا', N'نوری', 1, 1)");
+            Sql("insert into CRMTasksShenavar (active, session, contactPK, etmamPK, userPK, fpCode, startDateTime) values" +
+                " (1, 5, 0, 0, 41, 1, '1405/01/01 09:00'), (1, 6, 0, 0, 41, 1, '1405/01/02 09:00'), (1, 7, 0, 3, 41, 1, '1405/01/03 09:00')");
+
+            var form = new CRM.ChangeShenavarUserGardesh();
+            form.Show();
+            Application.DoEvents();
+            var from = Field<Telerik.WinControls.UI.RadDropDownList>(form, "radDropDownList1");
+            var to = Field<Telerik.WinControls.UI.RadDropDownList>(form, "radDropDownList2");
+            from.SelectedIndex = from.Items.ToList().FindIndex(i => Convert.ToInt64(i.Tag) == 41);
+            to.SelectedIndex = to.Items.ToList().FindIndex(i => Convert.ToInt64(i.Tag) == 42);
+            var grid = Field<DataGridView>(form, "grid1");
+            Assert.Equal(2, grid.Rows.Count);
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["session"].Value) == 5).Index;
+            grid["tik", row].Value = true;
+            Answering(DialogResult.Yes, () => Call(form, "buttonX1_Click"));
+            Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+            form.Close();
+
+            DataTable tasks = Select("select session, userPK from CRMTasksShenavar order by session");
+            Assert.Equal(42L, Convert.ToInt64(tasks.Rows[0]["userPK"]));
+            Assert.Equal(41L, Convert.ToInt64(tasks.Rows[1]["userPK"]));
+            Assert.Equal(41L, Convert.ToInt64(tasks.Rows[2]["userPK"]));
+        }
+    }
+}
