@@ -51,7 +51,10 @@ namespace Enterprise.Tests
 
         private static void Call(object form, string handler)
         {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            Type type = form.GetType();
+            while (type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) == null)
+                type = type.BaseType;
+            type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
                 .Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
@@ -120,6 +123,30 @@ namespace Enterprise.Tests
             Assert.Equal(42L, Convert.ToInt64(tasks.Rows[0]["userPK"]));
             Assert.Equal(41L, Convert.ToInt64(tasks.Rows[1]["userPK"]));
             Assert.Equal(41L, Convert.ToInt64(tasks.Rows[2]["userPK"]));
+        }
+
+        [Fact]
+        public void A_technicians_percent_for_a_car_model_is_kept()
+        {
+            Sql("insert into users (pk, name, family, active, fpCode) values (51, N'حسن', N'صادقی', 1, 1)");
+            Sql("insert into carBrand (pk, description, fpCode) values (8, N'سمند', 1)");
+            Sql("insert into carModel (pk, description, brandPK, fpCode) values (81, N'LX', 8, 1)");
+
+            var form = new CyleNia.CarDossiers.CarUsersPercent();
+            form.Show();
+            Application.DoEvents();
+            var grid = Field<DataGridView>(form, "grid1");
+            var data = (DataTable)grid.DataSource;
+            data.Rows.Add(null, 51L, 8L, 81L, 12.5);
+            Answering(DialogResult.OK, () => Call(form, "saveBtn_Click"));
+            form.Close();
+
+            DataTable rows = Select("select userPK, brandPK, modelPK, percent, fpCode from CyleniaUsersPercent");
+            Assert.Single(rows.Rows);
+            Assert.Equal(51L, Convert.ToInt64(rows.Rows[0]["userPK"]));
+            Assert.Equal(81L, Convert.ToInt64(rows.Rows[0]["modelPK"]));
+            Assert.Equal(12.5, Convert.ToDouble(rows.Rows[0]["percent"]));
+            Assert.Equal(1L, Convert.ToInt64(rows.Rows[0]["fpCode"]));
         }
     }
 }
