@@ -148,5 +148,49 @@ namespace Enterprise.Tests
             Assert.Equal(12.5, Convert.ToDouble(rows.Rows[0]["percent"]));
             Assert.Equal(1L, Convert.ToInt64(rows.Rows[0]["fpCode"]));
         }
+
+        [Fact]
+        public void A_car_received_takes_the_next_reception_number_and_opens_again_for_editing()
+        {
+            Sql("insert into carreception (pcode, fpCode, name, pdate) values (14, 1, N'قدیمی', '1405/01/01'), (90, 2, N'دوره دیگر', '1404/01/01')");
+            Sql("insert into carBrand (pk, description, fpCode) values (9, N'پراید', 1)");
+
+            var form = new CyleNia.Reception();
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal("15", Field<TextBox>(form, "pcode").Text);
+            var fields = Field<Dictionary<string, Control>>(form, "fields");
+            fields["name"].Text = "مریم توکلی";
+            fields["pelakIran1"].Text = "22";
+            fields["pelakIran2"].Text = "ب";
+            fields["pelakIran3"].Text = "365";
+            fields["pelakIran4"].Text = "11";
+            fields["karkardNow"].Text = "84000";
+            ((ComboBox)fields["brandPK"]).SelectedValue = 9L;
+            fields["malekProb"].Text = "صدای ترمز";
+            Answering(DialogResult.OK, () => Call(form, "saveBtn_Click"));
+            form.Close();
+
+            DataTable rows = Select("select pk, pcode, name, pelakIran, karkardNow, brandPK, malekProb from carreception where fpCode = 1 and pcode = 15");
+            Assert.Single(rows.Rows);
+            Assert.Equal("22 ب 365 - 11", rows.Rows[0]["pelakIran"]);
+            Assert.Equal(84000L, Convert.ToInt64(rows.Rows[0]["karkardNow"]));
+            Assert.Equal(9L, Convert.ToInt64(rows.Rows[0]["brandPK"]));
+
+            CyleNia.Reception.receptionPK = Convert.ToInt64(rows.Rows[0]["pk"]);
+            var again = new CyleNia.Reception();
+            again.Show();
+            Application.DoEvents();
+            Call(again, "Reception_Activated");
+            var fields2 = Field<Dictionary<string, Control>>(again, "fields");
+            Assert.Equal("15", Field<TextBox>(again, "pcode").Text);
+            Assert.Equal("صدای ترمز", fields2["malekProb"].Text);
+            fields2["karkardNow"].Text = "85000";
+            Answering(DialogResult.OK, () => Call(again, "saveBtn_Click"));
+            again.Close();
+            Assert.Equal(0L, CyleNia.Reception.receptionPK);
+            Assert.Equal(2, Select("select pk from carreception where fpCode = 1").Rows.Count);
+            Assert.Equal(85000L, Convert.ToInt64(Select("select karkardNow from carreception where pcode = 15 and fpCode = 1").Rows[0]["karkardNow"]));
+        }
     }
 }
