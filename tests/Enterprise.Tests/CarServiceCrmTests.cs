@@ -189,8 +189,28 @@ namespace Enterprise.Tests
             Answering(DialogResult.OK, () => Call(again, "saveBtn_Click"));
             again.Close();
             Assert.Equal(0L, CyleNia.Reception.receptionPK);
-            Assert.Equal(2, Select("select pk from carreception where fpCode = 1").Rows.Count);
+            Assert.Single(Select("select pk from carreception where fpCode = 1 and pcode = 15").Rows);
             Assert.Equal(85000L, Convert.ToInt64(Select("select karkardNow from carreception where pcode = 15 and fpCode = 1").Rows[0]["karkardNow"]));
+        }
+
+        [Fact]
+        public void A_cars_history_lists_its_receptions_of_every_period_with_their_invoices()
+        {
+            Sql("insert into carreception (pk, pcode, fpCode, name, pelakIran, shasiNo, pdate, karkardNow) values" +
+                " (701, 3, 1, N'ناصر', N'44 ج 123 - 22', 'NAS1', '1404/05/01', 50000), (702, 8, 2, N'ناصر', N'44 ج 123 - 22', 'NAS1', '1405/02/01', 61000)," +
+                " (703, 9, 2, N'دیگری', N'11 ب 111 - 11', 'OTH', '1405/02/02', 10)");
+            Sql("insert into factorHeader (pk, code, date, fpCode, factorType) values (7001, 40, '1405/02/03', 2, 'cylenia')");
+            Sql("insert into CarFactorReceptionAssign (factorPK, receptionPK, fpCode) values (7001, 702, 2)");
+
+            var form = new CyleNia.Reports1.CarHistory();
+            form.Show();
+            Field<TextBox>(form, "textBox1").Text = "NAS1";
+            Call(form, "searchBtn_Click");
+            var grid = Field<DataGridView>(form, "grid1");
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(50000L, Convert.ToInt64(grid.Rows[0].Cells["کارکرد"].Value));
+            Assert.Equal(40L, Convert.ToInt64(grid.Rows[1].Cells["شماره فاکتور"].Value));
+            form.Close();
         }
     }
 }
