@@ -24,6 +24,8 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
+            // The tests of this class share one database: each starts with no receptions.
+            Sql("delete from carreception");
         }
 
         public void Dispose()
@@ -210,6 +212,25 @@ namespace Enterprise.Tests
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal(50000L, Convert.ToInt64(grid.Rows[0].Cells["کارکرد"].Value));
             Assert.Equal(40L, Convert.ToInt64(grid.Rows[1].Cells["شماره فاکتور"].Value));
+            form.Close();
+        }
+
+        [Fact]
+        public void The_receptions_list_shows_the_periods_receptions_between_the_dates()
+        {
+            Sql("insert into carBrand (pk, description, fpCode) values (12, N'رنو', 1)");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, brandPK) values (801, 21, 1, N'الف', '1405/03/01', 12), (802, 22, 1, N'ب', '1405/03/05', 0)," +
+                " (803, 23, 1, N'ج', '1405/04/01', 0), (804, 24, 2, N'د', '1405/03/02', 0)");
+
+            var form = new Public.Modules.CyleNia.Reports1.ReceptionsReport();
+            form.Show();
+            Application.DoEvents();
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/03/01");
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/31");
+            Call(form, "showBtn_Click");
+            var grid = Field<DataGridView>(form, "grid1");
+            Assert.Equal(new[] { 21L, 22L }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["شماره پذیرش"].Value)).ToArray());
+            Assert.Equal("رنو", grid.Rows[0].Cells["برند"].Value);
             form.Close();
         }
     }
