@@ -10,6 +10,8 @@ namespace CyleNia.CarDossiers
     using System.Management;
     using System.Windows.Forms;
     using Telerik.WinControls.UI.Docking;
+    using Public;
+    using Public.DBManagement;
 
     public partial class Khadamat : System.Windows.Forms.Form
     {

@@ -20,9 +20,9 @@ namespace CyleNia.CarDossiers
             // doSave is cleared before the click is performed. If the save path opens a dialog,
             // the form activates again when it closes, and the cleared flag stops that from
             // starting a second save.
-            if (this.doSave)
+            if (doSave)
             {
-                this.doSave = false;
+                doSave = false;
                 this.toolStripButton2.PerformClick();
             }
 
@@ -32,199 +32,199 @@ namespace CyleNia.CarDossiers
                 // keeps the primary key. The MouseEnter handlers read only Tag. So Text and Tag
                 // must always be set together from the same PK fields, or a row would show one
                 // account and describe another.
-                this.txtkol1.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen1.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_1.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_1.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_1.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_1.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol1.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen1.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_1.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_1.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_1.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_1.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
                 // Tag holds the key as a string, and Convert.ToInt64 in the tooltip handlers
                 // parses it back. A Tag never set here is null, which Convert.ToInt64 turns into
                 // 0. A Tag holding a non-numeric string would throw in those handlers.
-                this.txtkol1.Tag = this.kolPK.ToString();
-                this.txtMoeen1.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_1.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_1.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_1.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_1.Tag = this.tafsili4PK.ToString();
+                this.txtkol1.Tag = kolPK.ToString();
+                this.txtMoeen1.Tag = moeenPK.ToString();
+                this.txtTafsili1_1.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_1.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_1.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_1.Tag = tafsili4PK.ToString();
             }
 
             // This branch writes the Tags before the Texts, unlike the others. Both read the same
             // PK fields, so the row ends up with the same values either way.
             if (this.wichCom == "bforoosh")
             {
-                this.txtkol2.Tag = this.kolPK.ToString();
-                this.txtMoeen2.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_2.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_2.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_2.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_2.Tag = this.tafsili4PK.ToString();
-                this.txtkol2.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen2.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_2.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_2.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_2.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_2.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol2.Tag = kolPK.ToString();
+                this.txtMoeen2.Tag = moeenPK.ToString();
+                this.txtTafsili1_2.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_2.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_2.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_2.Tag = tafsili4PK.ToString();
+                this.txtkol2.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen2.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_2.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_2.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_2.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_2.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
             }
 
             if (this.wichCom == "kharid")
             {
-                this.txtkol3.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen3.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_3.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_3.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_3.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_3.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
-                this.txtkol3.Tag = this.kolPK.ToString();
-                this.txtMoeen3.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_3.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_3.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_3.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_3.Tag = this.tafsili4PK.ToString();
+                this.txtkol3.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen3.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_3.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_3.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_3.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_3.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol3.Tag = kolPK.ToString();
+                this.txtMoeen3.Tag = moeenPK.ToString();
+                this.txtTafsili1_3.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_3.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_3.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_3.Tag = tafsili4PK.ToString();
             }
 
             if (this.wichCom == "bkharid")
             {
-                this.txtkol4.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen4.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_4.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_4.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_4.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_4.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
-                this.txtkol4.Tag = this.kolPK.ToString();
-                this.txtMoeen4.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_4.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_4.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_4.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_4.Tag = this.tafsili4PK.ToString();
+                this.txtkol4.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen4.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_4.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_4.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_4.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_4.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol4.Tag = kolPK.ToString();
+                this.txtMoeen4.Tag = moeenPK.ToString();
+                this.txtTafsili1_4.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_4.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_4.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_4.Tag = tafsili4PK.ToString();
             }
 
             if (this.wichCom == "tforoosh")
             {
-                this.txtkol5.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen5.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_5.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_5.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_5.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_5.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
-                this.txtkol5.Tag = this.kolPK.ToString();
-                this.txtMoeen5.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_5.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_5.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_5.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_5.Tag = this.tafsili4PK.ToString();
+                this.txtkol5.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen5.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_5.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_5.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_5.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_5.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol5.Tag = kolPK.ToString();
+                this.txtMoeen5.Tag = moeenPK.ToString();
+                this.txtTafsili1_5.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_5.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_5.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_5.Tag = tafsili4PK.ToString();
             }
 
             if (this.wichCom == "tbforoosh")
             {
-                this.txtkol6.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen6.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_6.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_6.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_6.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_6.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
-                this.txtkol6.Tag = this.kolPK.ToString();
-                this.txtMoeen6.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_6.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_6.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_6.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_6.Tag = this.tafsili4PK.ToString();
+                this.txtkol6.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen6.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_6.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_6.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_6.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_6.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol6.Tag = kolPK.ToString();
+                this.txtMoeen6.Tag = moeenPK.ToString();
+                this.txtTafsili1_6.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_6.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_6.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_6.Tag = tafsili4PK.ToString();
             }
 
             if (this.wichCom == "tkharid")
             {
-                this.txtkol7.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen7.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_7.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_7.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_7.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_7.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
-                this.txtkol7.Tag = this.kolPK.ToString();
-                this.txtMoeen7.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_7.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_7.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_7.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_7.Tag = this.tafsili4PK.ToString();
+                this.txtkol7.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen7.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_7.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_7.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_7.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_7.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol7.Tag = kolPK.ToString();
+                this.txtMoeen7.Tag = moeenPK.ToString();
+                this.txtTafsili1_7.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_7.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_7.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_7.Tag = tafsili4PK.ToString();
             }
 
             if (this.wichCom == "tbkharid")
             {
-                this.txtkol8.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen8.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_8.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_8.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_8.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_8.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
-                this.txtkol8.Tag = this.kolPK.ToString();
-                this.txtMoeen8.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_8.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_8.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_8.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_8.Tag = this.tafsili4PK.ToString();
+                this.txtkol8.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen8.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_8.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_8.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_8.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_8.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol8.Tag = kolPK.ToString();
+                this.txtMoeen8.Tag = moeenPK.ToString();
+                this.txtTafsili1_8.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_8.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_8.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_8.Tag = tafsili4PK.ToString();
             }
 
             if (this.wichCom == "afforoosh")
             {
-                this.txtkol9.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen9.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_9.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_9.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_9.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_9.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
-                this.txtkol9.Tag = this.kolPK.ToString();
-                this.txtMoeen9.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_9.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_9.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_9.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_9.Tag = this.tafsili4PK.ToString();
+                this.txtkol9.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen9.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_9.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_9.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_9.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_9.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol9.Tag = kolPK.ToString();
+                this.txtMoeen9.Tag = moeenPK.ToString();
+                this.txtTafsili1_9.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_9.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_9.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_9.Tag = tafsili4PK.ToString();
             }
 
             if (this.wichCom == "afbforoosh")
             {
-                this.txtkol10.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen10.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_10.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_10.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_10.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_10.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
-                this.txtkol10.Tag = this.kolPK.ToString();
-                this.txtMoeen10.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_10.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_10.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_10.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_10.Tag = this.tafsili4PK.ToString();
+                this.txtkol10.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen10.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_10.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_10.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_10.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_10.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol10.Tag = kolPK.ToString();
+                this.txtMoeen10.Tag = moeenPK.ToString();
+                this.txtTafsili1_10.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_10.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_10.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_10.Tag = tafsili4PK.ToString();
             }
 
             if (this.wichCom == "afkharid")
             {
-                this.txtkol11.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen11.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_11.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_11.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_11.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_11.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
-                this.txtkol11.Tag = this.kolPK.ToString();
-                this.txtMoeen11.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_11.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_11.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_11.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_11.Tag = this.tafsili4PK.ToString();
+                this.txtkol11.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen11.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_11.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_11.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_11.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_11.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol11.Tag = kolPK.ToString();
+                this.txtMoeen11.Tag = moeenPK.ToString();
+                this.txtTafsili1_11.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_11.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_11.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_11.Tag = tafsili4PK.ToString();
             }
 
             if (this.wichCom == "afbkharid")
             {
-                this.txtkol12.Text = Public.Class1.GetKolCode(this.kolPK, Public.PublicVars.fpCode);
-                this.txtMoeen12.Text = Public.Class1.GetMoeenCode(this.moeenPK, Public.PublicVars.fpCode);
-                this.txtTafsili1_12.Text = Public.Class1.GetTafsili1Code(this.tafsili1PK, Public.PublicVars.fpCode);
-                this.txtTafsili2_12.Text = Public.Class1.GetTafsili2Code(this.tafsili2PK, Public.PublicVars.fpCode);
-                this.txtTafsili3_12.Text = Public.Class1.GetTafsili3Code(this.tafsili3PK, Public.PublicVars.fpCode);
-                this.txtTafsili4_12.Text = Public.Class1.GetTafsili4Code(this.tafsili4PK, Public.PublicVars.fpCode);
-                this.txtkol12.Tag = this.kolPK.ToString();
-                this.txtMoeen12.Tag = this.moeenPK.ToString();
-                this.txtTafsili1_12.Tag = this.tafsili1PK.ToString();
-                this.txtTafsili2_12.Tag = this.tafsili2PK.ToString();
-                this.txtTafsili3_12.Tag = this.tafsili3PK.ToString();
-                this.txtTafsili4_12.Tag = this.tafsili4PK.ToString();
+                this.txtkol12.Text = Public.Class1.GetKolCode(kolPK, Public.PublicVars.fpCode);
+                this.txtMoeen12.Text = Public.Class1.GetMoeenCode(moeenPK, Public.PublicVars.fpCode);
+                this.txtTafsili1_12.Text = Public.Class1.GetTafsili1Code(tafsili1PK, Public.PublicVars.fpCode);
+                this.txtTafsili2_12.Text = Public.Class1.GetTafsili2Code(tafsili2PK, Public.PublicVars.fpCode);
+                this.txtTafsili3_12.Text = Public.Class1.GetTafsili3Code(tafsili3PK, Public.PublicVars.fpCode);
+                this.txtTafsili4_12.Text = Public.Class1.GetTafsili4Code(tafsili4PK, Public.PublicVars.fpCode);
+                this.txtkol12.Tag = kolPK.ToString();
+                this.txtMoeen12.Tag = moeenPK.ToString();
+                this.txtTafsili1_12.Tag = tafsili1PK.ToString();
+                this.txtTafsili2_12.Tag = tafsili2PK.ToString();
+                this.txtTafsili3_12.Tag = tafsili3PK.ToString();
+                this.txtTafsili4_12.Tag = tafsili4PK.ToString();
             }
         }
         private void txtkol4_MouseEnter(object sender, EventArgs e)

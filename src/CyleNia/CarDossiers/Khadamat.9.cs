@@ -8,37 +8,6 @@ namespace CyleNia.CarDossiers
 {
     public partial class Khadamat : Form
     {
-        private TextBox textBox1;
-        private ToolStripButton toolStripButton1;
-        private TextBox textBox4;
-        private ToolStripButton toolStripButton2;
-        private DevComponents.DotNetBar.SuperTooltip superTooltip1;
-
-        private NumericTextBox.NTextBox txtTafsili4_12;
-        private NumericTextBox.NTextBox txtTafsili3_12;
-        private NumericTextBox.NTextBox txtTafsili2_12;
-        private NumericTextBox.NTextBox txtTafsili1_12;
-        private NumericTextBox.NTextBox txtTafsili4_11;
-        private NumericTextBox.NTextBox txtTafsili3_11;
-        private NumericTextBox.NTextBox txtTafsili2_11;
-        private NumericTextBox.NTextBox txtTafsili4_10;
-        private NumericTextBox.NTextBox txtTafsili3_10;
-        private NumericTextBox.NTextBox txtTafsili2_10;
-        private NumericTextBox.NTextBox txtTafsili4_9;
-        private NumericTextBox.NTextBox txtTafsili3_9;
-        private NumericTextBox.NTextBox txtTafsili2_9;
-        private NumericTextBox.NTextBox nTextBox5;
-        private NumericTextBox.NTextBox nTextBox2;
-        private NumericTextBox.NTextBox nTextBox3;
-        private DevComponents.DotNetBar.Controls.DataGridViewX grid2;
-        private DataGridViewCheckBoxColumn tik2;
-        private DevComponents.Editors.IntegerInput integerInput1;
-        private NumericTextBox.NTextBox nTextBox14;
-        private DataGridViewTextBoxColumn name;
-        private DataGridViewTextBoxColumn pk;
-        private string status = "";
-        private string searchMode = "";
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// The tooltip shows the description of the account whose code is held in the control's

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevComponents.DotNetBar.Controls;
 using Stimulsoft.Report;
+using Public;
 
 namespace CyleNia.Reports1
 {
