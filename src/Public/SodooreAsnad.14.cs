@@ -10,15 +10,6 @@ namespace Public
 {
     public partial class SodooreAsnad
     {
-        #region public vars
-        public static long kol;
-        public static long moeen;
-        public static long tafsili1;
-        public static long tafsili2;
-        public static long tafsili3;
-        public static int sanadHesabdariType;
-        public static long tafsili4;
-        #endregion
 
         #region برگشت چک خودمان
 

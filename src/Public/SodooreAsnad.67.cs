@@ -15,16 +15,6 @@ namespace Public
     {
         #region naghdi pardakht
         /// <summary>
-        /// Static fields shared by every caller of this partial class; PardakhtNaqd itself only
-        /// writes through SHBody.
-        /// </summary>
-        public static long kol, moeen, tafsili1, tafsili2, tafsili3;
-
-        public static int sanadHesabdariType;
-
-        public static long tafsili4 = 0;
-
-        /// <summary>
         /// Posts the cash part of one payment as a balanced credit/debit pair of voucher rows.
         /// Nothing is written when the payment is missing, its cash amount is not positive, or the
         /// fiscal year has no treasury setting row.

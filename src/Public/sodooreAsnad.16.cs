@@ -9,7 +9,7 @@ namespace Public
     {
         public static void NaqdChequeUs(string naqdChequeUsPK, DataTable shenavar, long fpCode)
         {
-            Public.DBManagement.Class1 US = new Public.DBManagement.Class1();
+            Public.Class1 US = new Public.Class1();
             long naqdChequeUsKey;
             // A key that is not numeric ends the call silently and posts nothing. This also keeps
             // the key out of the SQL text, since only the parsed long is concatenated.
@@ -235,7 +235,7 @@ namespace Public
         }
         public static long CreateTitr(string date, string description, string status, string type, string time, long fpCode)
         {
-            Public.DBManagement.Class1 US = new Public.DBManagement.Class1();
+            Public.Class1 US = new Public.Class1();
             // The new voucher code comes from maxNumber on shheader for this fiscal period, and
             // the pk is then read back by fpCode and code. Two headers inserted with the same code
             // in one period would make the read-back ambiguous.

@@ -51,6 +51,7 @@ namespace DevComponents.DotNetBar
         readonly TabControl owner;
         internal TabsCollection(TabControl owner) { this.owner = owner; }
         public TabItem this[int index] { get { return (TabItem)List[index]; } }
+        public TabItem this[string name] { get { foreach (TabItem tab in List) if (tab.Name == name) return tab; return null; } }
         public int Add(TabItem tab) { return List.Add(tab); }
         public bool Contains(TabItem tab) { return List.Contains(tab); }
         public int IndexOf(TabItem tab) { return List.IndexOf(tab); }
