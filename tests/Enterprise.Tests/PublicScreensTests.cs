@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Public.DBManagement;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The screens of src/Public (data transfer between fiscal years, ...) on a fresh database, driven through their own handlers.
+    [Collection("PublicVars")]
+    public class PublicScreensTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        public PublicScreensTests(FreshDatabase db)
+        {
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.fpCode = 1;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Close();
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Call(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action, answering every message box it shows with the given button; their
+        /// texts are returned.
+        /// </summary>
+        private static List<string> Answering(DialogResult answer, Action action)
+        {
+            var messages = new List<string>();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                    {
+                        messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        form.DialogResult = answer;
+                    }
+            };
+            closer.Start();
+            action();
+            closer.Stop();
+            return messages;
+        }
+
+        [Fact]
+        public void Data_transfer_carries_the_chart_of_accounts_of_one_fiscal_year_into_the_next()
+        {
+            // The schema's own company has fiscal year 1; the next year is 2.
+            MainAction.PublicIUD("insert into companyFp (name, code, companyid) values (N'1406', 2, 1)");
+            MainAction.PublicIUD("insert into groups (code, fpCode, name) values (1, 1, N'دارایی های جاری')");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (101, 1, N'صندوق', 1)");
+
+            var transfer = new Public.DataTransfer();
+            transfer.Show();
+            var combo1 = Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(transfer, "comboBoxEx1");
+            var combo2 = Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(transfer, "comboBoxEx2");
+            combo1.SelectedIndex = 0;
+            combo2.SelectedIndex = 0;
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid1");
+            var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid2");
+            grid1.CurrentCell = grid1["name1", 0];
+            grid2.CurrentCell = grid2["name2", 1];
+            var grid3 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid3");
+            for (int i = 0; i < grid3.Rows.Count; i++)
+                grid3["tik3", i].Value = grid3["ename3", i].Value.ToString() == "hesabdaricodes";
+            var messages = Answering(DialogResult.OK, () => Call(transfer, "buttonX1_Click"));
+            Assert.Empty(messages);
+
+            var rows = MainAction.PublicSelect("select kol.name, groups.code from kol inner join groups on kol.groupPK = groups.pk where kol.fpCode = 2 and kol.code = 101 and groups.fpCode = 2");
+            var row = Assert.Single(rows.Rows.Cast<DataRow>());
+            Assert.Equal("صندوق", row["name"]);
+            Assert.Equal(1L, Convert.ToInt64(row["code"]));
+        }
+    }
+}
