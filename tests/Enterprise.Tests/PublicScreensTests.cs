@@ -66,7 +66,7 @@ namespace Enterprise.Tests
             // The schema's own company has fiscal year 1; the next year is 2.
             MainAction.PublicIUD("insert into companyFp (name, code, companyid) values (N'1406', 2, 1)");
             MainAction.PublicIUD("insert into groups (code, fpCode, name) values (1, 1, N'دارایی های جاری')");
-            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (101, 1, N'صندوق', 1)");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) select 101, 1, N'صندوق', max(pk) from groups where fpCode = 1");
 
             var transfer = new Public.DataTransfer();
             transfer.Show();
@@ -77,7 +77,7 @@ namespace Enterprise.Tests
             var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid1");
             var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid2");
             grid1.CurrentCell = grid1["name1", 0];
-            grid2.CurrentCell = grid2["name2", 1];
+            grid2.CurrentCell = grid2["name2", grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fpCode2"].Value == "2").Index];
             var grid3 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid3");
             for (int i = 0; i < grid3.Rows.Count; i++)
                 grid3["tik3", i].Value = grid3["ename3", i].Value.ToString() == "hesabdaricodes";
@@ -88,6 +88,32 @@ namespace Enterprise.Tests
             var row = Assert.Single(rows.Rows.Cast<DataRow>());
             Assert.Equal("صندوق", row["name"]);
             Assert.Equal(1L, Convert.ToInt64(row["code"]));
+        }
+
+        [Fact]
+        public void Default_codes_give_a_fiscal_year_its_chart_of_accounts_and_the_cash_box_codes()
+        {
+            MainAction.PublicIUD("insert into companyFp (name, code, companyid, dateStart, dateEnd) values (N'1407', 3, 9, N'1407/01/01', N'1407/12/29')");
+            Public.CreateDefaultCodes.fpc = 3;
+            Public.CreateDefaultCodes.Create();
+
+            var evbera = MainAction.PublicSelect("select kol.code as kolCode, moeen.code as moeenCode, moeen.name from evberaDefCodes inner join kol on evberaDefCodes.kol = kol.pk inner join moeen on evberaDefCodes.moeen = moeen.pk where evberaDefCodes.fpCode = 3 and kol.fpCode = 3 and moeen.fpCode = 3");
+            var row = Assert.Single(evbera.Rows.Cast<DataRow>());
+            Assert.Equal(11L, Convert.ToInt64(row["kolCode"]));
+            Assert.Equal("صندوق", row["name"]);
+        }
+
+        [Fact]
+        public void Emptying_a_fiscal_year_deletes_its_rows_and_keeps_the_other_years()
+        {
+            MainAction.PublicIUD("insert into groups (code, fpCode, name) values (1, 4, N'دارایی'), (1, 5, N'دارایی')");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (101, 4, N'صندوق', 0), (101, 5, N'صندوق', 0)");
+
+            Public.EmptyDataBase.EmptyDatabase(4);
+
+            Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from kol where fpCode = 4").Rows[0][0]));
+            Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from groups where fpCode = 4").Rows[0][0]));
+            Assert.Equal(1L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from kol where fpCode = 5").Rows[0][0]));
         }
     }
 }
