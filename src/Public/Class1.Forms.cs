@@ -201,6 +201,38 @@ namespace Public
             }
         }
 
+        /// <summary>
+        /// Stores the document's pictures (ImageList.tbl: name and image) against the document (source
+        /// and its pk) in the fiscal period; "edit" replaces those stored before.
+        /// </summary>
+        public static void SaveImage(DataTable images, long sourcePK, string source, long fpCode, string mode)
+        {
+            if (mode == "edit")
+                DeleteImage(sourcePK, source, fpCode);
+            if (images == null || !images.Columns.Contains("image"))
+                return;
+            foreach (DataRow row in images.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted)
+                    continue;
+                Execute("insert into ImageList (fpCode, source, sourcePK, name, image) values (@p0, @p1, @p2, @p3, @p4)",
+                    fpCode, source, sourcePK, images.Columns.Contains("name") ? row["name"] : "", row["image"]);
+            }
+        }
+
+        /// <summary>
+        /// The pictures stored against the document, as ImageList shows them (name and image).
+        /// </summary>
+        public static DataTable GetImage(long sourcePK, string source, long fpCode)
+        {
+            return Select("select name, image from ImageList where sourcePK = @p0 and source = @p1 and fpCode = @p2 order by pk", sourcePK, source, fpCode);
+        }
+
+        public static void DeleteImage(long sourcePK, string source, long fpCode)
+        {
+            Execute("delete from ImageList where sourcePK = @p0 and source = @p1 and fpCode = @p2", sourcePK, source, fpCode);
+        }
+
         #endregion Files and images
 
         #region Invoice types and fiscal periods

@@ -22,3 +22,22 @@ namespace Stimulsoft.Report.Components
         public string File { get; set; }
     }
 }
+
+namespace Stimulsoft.Report.Components
+{
+    /// <summary>A page's watermark: a text and a picture drawn over or behind the page.</summary>
+    public class StiWatermark
+    {
+        public bool Enabled { get; set; }
+        public string Text { get; set; }
+        public float Angle { get; set; }
+        public System.Drawing.Font Font { get; set; }
+        public System.Drawing.Color TextColor { get; set; }
+        public bool RightToLeft { get; set; }
+        public bool ShowImageBehind { get; set; }
+        public bool ImageStretch { get; set; }
+        public bool ImageTiling { get; set; }
+        public int ImageTransparency { get; set; }
+        public double ImageMultipleFactor { get; set; }
+    }
+}

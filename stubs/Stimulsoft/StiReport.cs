@@ -35,6 +35,9 @@ namespace Stimulsoft.Report
 
         internal IEnumerable<StiComponent> Components { get { return components.Values; } }
 
+        /// <summary>The page's watermark; its text is shown and printed with the content when enabled.</summary>
+        public StiWatermark Watermark { get; } = new StiWatermark();
+
         /// <summary>The name of the layout file last loaded; it titles the window.</summary>
         internal string Title { get; private set; }
 
@@ -159,6 +162,12 @@ namespace Stimulsoft.Report
             }
         }
 
+        /// <summary>Writes the registered content, a line a variable or row, to the file (any format named).</summary>
+        public void ExportDocument(string format, string path)
+        {
+            File.WriteAllLines(path.Replace('\\', '/'), Lines().ToArray(), System.Text.Encoding.UTF8);
+        }
+
         private Form NewViewerForm()
         {
             Form form = new Form { Text = Title ?? "Report", Width = 900, Height = 600, StartPosition = FormStartPosition.CenterScreen };
@@ -169,6 +178,8 @@ namespace Stimulsoft.Report
         private IEnumerable<string> Lines()
         {
             yield return Title ?? "Report";
+            if (Watermark.Enabled && !string.IsNullOrEmpty(Watermark.Text))
+                yield return Watermark.Text;
             foreach (KeyValuePair<string, object> variable in Variables)
                 yield return variable.Key + ": " + Convert.ToString(variable.Value);
             foreach (KeyValuePair<string, DataTable> data in Data)

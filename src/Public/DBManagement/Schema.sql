@@ -3159,6 +3159,15 @@ CREATE TABLE [ImageGroups] (
     [fpCode] bigint NULL DEFAULT 0
 );
 
+CREATE TABLE [ImageList] (
+    [pk] bigint NOT NULL IDENTITY(1,1),
+    [fpCode] bigint NULL DEFAULT 0,
+    [source] nvarchar(max) NULL,
+    [sourcePK] bigint NULL DEFAULT 0,
+    [name] nvarchar(max) NULL,
+    [image] varbinary(max) NULL
+);
+
 CREATE TABLE [ItemsTiks] (
     [pk] bigint NOT NULL IDENTITY(1,1),
     [fpCode] bigint NULL DEFAULT 0,
