@@ -149,6 +149,118 @@ namespace Public
 
         #endregion Invoices
 
+        #region Vouchers and depo slips
+
+        public static void SHPrintPortrate(long sanadPK, bool directPrint)
+        {
+            SHPrint("SHPortrate", sanadPK, directPrint);
+        }
+
+        public static void SHPrintPortrate2(long sanadPK, bool directPrint)
+        {
+            SHPrint("SHPortrate2", sanadPK, directPrint);
+        }
+
+        /// <summary>
+        /// Prints an accounting voucher: its header and its rows, each with the codes and names of its
+        /// accounts, and the totals of debit and credit.
+        /// </summary>
+        private static void SHPrint(string layout, long sanadPK, bool directPrint)
+        {
+            DataTable header = Select("select * from shHeader where pk = @p0", sanadPK);
+            if (header.Rows.Count == 0)
+                return;
+            long fpCode = Long(header.Rows[0]["fpCode"]);
+            DataTable body = Select("select * from shBody where headerPK = @p0 order by radif, pk", sanadPK);
+            body.TableName = "shBody";
+            foreach (string column in new[] { "kolCode", "kolName", "moeenCode", "moeenName", "tafsili1Code", "tafsili1Name", "tafsili2Code", "tafsili2Name", "tafsili3Code", "tafsili3Name", "tafsili4Code", "tafsili4Name" })
+                body.Columns.Add(column, typeof(string));
+            double bedehkar = 0, bestankar = 0;
+            foreach (DataRow row in body.Rows)
+            {
+                row["kolCode"] = GetKolCode(Long(row["kol"]), fpCode);
+                row["kolName"] = GetKolDescription(Long(row["kol"]), fpCode);
+                row["moeenCode"] = GetMoeenCode(Long(row["moeen"]), fpCode);
+                row["moeenName"] = GetMoeenDescription(Long(row["moeen"]), fpCode);
+                row["tafsili1Code"] = GetTafsili1Code(Long(row["tafsili1"]), fpCode);
+                row["tafsili1Name"] = GetTafsili1Description(Long(row["tafsili1"]), fpCode);
+                row["tafsili2Code"] = GetTafsili2Code(Long(row["tafsili2"]), fpCode);
+                row["tafsili2Name"] = GetTafsili2Description(Long(row["tafsili2"]), fpCode);
+                row["tafsili3Code"] = GetTafsili3Code(Long(row["tafsili3"]), fpCode);
+                row["tafsili3Name"] = GetTafsili3Description(Long(row["tafsili3"]), fpCode);
+                row["tafsili4Code"] = GetTafsili4Code(Long(row["tafsili4"]), fpCode);
+                row["tafsili4Name"] = GetTafsili4Description(Long(row["tafsili4"]), fpCode);
+                bedehkar += Dbl(row["bedehkar"]);
+                bestankar += Dbl(row["bestankar"]);
+            }
+            StiReport report = new StiReport();
+            report.RegData(body);
+            report.Load(Application.StartupPath + @"\print\hesabdari\" + layout + ".mrt");
+            SetWMPic("SanadHesabdari", layout, report);
+            SetWMText("SanadHesabdari", layout, report);
+            report.Compile();
+            report["sanadCode"] = header.Rows[0]["code"].ToString();
+            report["mabna"] = header.Rows[0]["mabna"].ToString();
+            report["date"] = header.Rows[0]["date"].ToString();
+            report["description"] = header.Rows[0]["description"].ToString();
+            report["totalBedehkar"] = bedehkar;
+            report["totalBestankar"] = bestankar;
+            report["userName"] = PublicVars.userName;
+            ReportType(report, new StiViewerControl { Report = report }, directPrint ? "directprint" : "preview", "", "");
+        }
+
+        /// <summary>
+        /// Prints the depo-out slip of an invoice: its rows (product, quantity, description with the
+        /// product's places, depo) that leave a depo that is not a store, with the depos' addresses, in
+        /// the slip of the size set (print\selletra\DepoOut&lt;size&gt;.mrt).
+        /// </summary>
+        public static void PrintDepoOut(long factorPK, DataTable dt, int wichPrint, string printSize, string portLand, string customerName, string printType, int copies, string path, string printerName)
+        {
+            Class1 cls = new Class1();
+            DataTable header = Select("select * from factorHeader where pk = @p0", factorPK);
+            if (header.Rows.Count == 0)
+                return;
+            long fpCode = Long(header.Rows[0]["fpCode"]);
+            foreach (string column in new[] { "name", "description", "depo" })
+                if (!dt.Columns.Contains(column))
+                    dt.Columns.Add(column, typeof(string));
+            foreach (string column in new[] { "quantity", "depoPK" })
+                if (!dt.Columns.Contains(column))
+                    dt.Columns.Add(column, typeof(double));
+            DataTable body = Select("select factorBody.*, products.name as name from factorBody left join products on products.pk = factorBody.productPK" +
+                " left join depo on depo.pk = factorBody.depoPK where factorBody.headerCode = @p0 and (depo.store is null or depo.store <> 1) order by factorBody.radif, factorBody.pk", factorPK);
+            string address = string.Empty;
+            foreach (DataRow row in body.Rows)
+            {
+                long depoPK = Long(row["depoPK"]);
+                string places = string.Empty;
+                foreach (object place in GetProductPlaceInDepo(depoPK, Long(row["productPK"]), fpCode))
+                    places = places + "\n" + place;
+                DataRow nr = dt.NewRow();
+                nr["name"] = row["name"].ToString().Trim();
+                nr["quantity"] = Dbl(row["quantity"]);
+                nr["description"] = row["description"] + places;
+                DBManagement.MainDB.depo depo = cls.GetDepoInfo(depoPK, 0, fpCode);
+                nr["depo"] = depo.name;
+                nr["depoPK"] = depoPK;
+                if (dt.Select("depoPK = " + depoPK).Length == 0)
+                    address = (address + "\n" + depo.name + ": " + depo.address).Trim();
+                dt.Rows.Add(nr);
+            }
+            StiReport report = new StiReport();
+            report.RegData(dt);
+            report.Load(Application.StartupPath + "\\print\\selletra\\DepoOut" + printSize + ".mrt");
+            report.Compile();
+            report["date"] = GetCurrentDate();
+            report["depoAddress"] = address;
+            report["factorCode"] = header.Rows[0]["Code"].ToString();
+            report["customer"] = customerName;
+            report["userName"] = PublicVars.userName;
+            ReportType(report, new StiViewerControl { Report = report }, printType, path, "", printerName, copies);
+        }
+
+        #endregion Vouchers and depo slips
+
         #region Watermark and output
 
         /// <summary>
