@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Globalization;
+using System.Windows.Forms;
 
 namespace Public
 {
@@ -70,6 +71,56 @@ namespace Public
                     mobiles += (mobiles == "" ? "" : ",") + row["mobile"].ToString().Trim();
             }
             return mobiles;
+        }
+
+        /// <summary>
+        /// Queues a text message in smsBuffer for each of the mobile numbers (joined by commas), due
+        /// now, reserved as given (0: free to send), with the event (source) and document it tells
+        /// of; the SMS timer of the main window sends it.
+        /// </summary>
+        public void SendSMSToBuffer(string sendModeColumn, string source, long contactPK, long sanadPK, string text, string mobile, long reserve, long fpCode)
+        {
+            DateTime due = DateTime.Now;
+            string sendDateTime = ConvertMiladiDatetoShamsiDate(due) + " " + due.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
+            foreach (string number in (mobile ?? "").Split(','))
+            {
+                if (number.Trim() == "")
+                    continue;
+                Execute("insert into smsBuffer (text, mobile, fpCode, userPK, ip, computerName, reserve, source, sendDateTime, sanadPK, sendDateTimeMiladi) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)",
+                    text, number.Trim(), fpCode, CurrentUserPK(), GetLocalIPAddress(), Environment.MachineName, reserve, source, sendDateTime, sanadPK, ConvertShamsiDateToMiladiDateHMS(sendDateTime));
+            }
+        }
+
+        /// <summary>
+        /// Tells the managers that a receipt is deleted, when the SMS settings ask for it (daryaftDel).
+        /// </summary>
+        public static void SendSMSDeleteDaryaft(long daryaftPK)
+        {
+            SendSMSDelete("daryaft", "daryaftDel", "daryaftDelete", daryaftPK);
+        }
+
+        /// <summary>
+        /// Tells the managers that a payment is deleted, when the SMS settings ask for it (pardakhtDel).
+        /// </summary>
+        public static void SendSMSDeletePardakht(long pardakhtPK)
+        {
+            SendSMSDelete("pardakht", "pardakhtDel", "pardakhtDelete", pardakhtPK);
+        }
+
+        private static void SendSMSDelete(string table, string setting, string part, long sanadPK)
+        {
+            DataTable settings = Select("select * from SettingSMS where fpCode = @p0", PublicVars.fpCode);
+            if (settings.Rows.Count < 1 || settings.Rows[0][setting].ToString() != "1")
+                return;
+            DataTable pattern = Select("select pattern from smsPattern where part = @p0 and fpCode = @p1", part, PublicVars.fpCode);
+            if (pattern.Rows.Count < 1)
+            {
+                MessageBox.Show("متنی برای ارسال پیامک آماده نشده است", "توجه", MessageBoxButtons.OK,
+                    MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return;
+            }
+            long contactPK = Long(Scalar("select customerPK from " + table + " where pk = @p0", sanadPK));
+            new Class1().SendSMSToBuffer(setting + "SM", part, contactPK, sanadPK, pattern.Rows[0]["pattern"].ToString(), GetModirMobile(part), 0, PublicVars.fpCode);
         }
 
         #endregion Settings
