@@ -107,6 +107,16 @@ namespace Public
             SendSMSDelete("pardakht", "pardakhtDel", "pardakhtDelete", pardakhtPK);
         }
 
+        /// <summary>
+        /// The answer set (SMSResponse) for a received text that is one of the phrases, in the current
+        /// fiscal period; "" when none is.
+        /// </summary>
+        public static string GetSMSResponseText(string receivedText)
+        {
+            object text = Scalar("select smsText from SMSResponse where phrase = @p0 and fpCode = @p1", (receivedText ?? "").Trim(), PublicVars.fpCode);
+            return text == null ? "" : text.ToString();
+        }
+
         private static void SendSMSDelete(string table, string setting, string part, long sanadPK)
         {
             DataTable settings = Select("select * from SettingSMS where fpCode = @p0", PublicVars.fpCode);
