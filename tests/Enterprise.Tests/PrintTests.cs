@@ -45,5 +45,27 @@ namespace Enterprise.Tests
             Assert.Contains("مهره", text);
             Assert.Null(Class1.FactorReport(headerPK + 1000, 1, false));
         }
+    
+        [Fact]
+        public void A_deleted_receipt_queues_a_message_to_each_manager_that_the_sms_timer_finds_due()
+        {
+            MainAction.PublicIUD("delete from smsBuffer");
+            MainAction.PublicIUD("insert into SettingSMS (fpCode, daryaftDel) values (1, 1)");
+            MainAction.PublicIUD("insert into smsPattern (part, fpCode, pattern) values ('daryaftDelete', 1, N'سند دریافت حذف شد')");
+            MainAction.PublicIUD("update users set mobile = '09120000001' where pk = 1");
+            MainAction.PublicIUD("insert into SMSModir (userPK, fpCode) values (1, 1)");
+            MainAction.PublicIUD("insert into daryaft (fpCode, customerPK) values (1, 0)");
+            long daryaftPK = Convert.ToInt64(MainAction.PublicSelect("select max(pk) from daryaft").Rows[0][0]);
+
+            Class1.SendSMSDeleteDaryaft(daryaftPK);
+
+            // The main window's SMS timer takes rows not reserved whose Miladi send time has come.
+            System.Data.DataTable due = MainAction.PublicSelect("select text, mobile, sanadPK from smsBuffer where reserve = 0 and senddatetimeMiladi <= '" +
+                Class1.ConvertShamsiDateToMiladiDateHMS(Class1.GetCurrentDate() + " " + DateTime.Now.AddSeconds(1).ToString("HH:mm:ss")) + "' and fpCode = 1");
+            Assert.Equal(1, due.Rows.Count);
+            Assert.Equal("09120000001", due.Rows[0]["mobile"]);
+            Assert.Equal("سند دریافت حذف شد", due.Rows[0]["text"]);
+            Assert.Equal(daryaftPK, Convert.ToInt64(due.Rows[0]["sanadPK"]));
+        }
     }
 }
