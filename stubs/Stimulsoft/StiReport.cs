@@ -1,5 +1,5 @@
 // Stand-in for Stimulsoft Reports: StiReport. No report layout is read or rendered; the report keeps
-// what the code registers (data tables, variables, the layout file it loaded) and shows or prints
+// what the code registers (data tables, variables, the layout file it loaded, the watermark) and shows or prints
 // that content as it is.
 using System;
 using System.Collections.Generic;

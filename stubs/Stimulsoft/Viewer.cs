@@ -1,7 +1,7 @@
 // Stand-in for Stimulsoft Reports: the viewer and designer controls. No report is rendered and no
 // designer is rebuilt: each control shows its report's registered content, a tab per registered
 // table in a grid (and a tab per picture the code set on an image component) above a list of the
-// variables and their values.
+// variables and their values (and the watermark's text).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -64,6 +64,8 @@ namespace Stimulsoft.Report.Viewer
                 });
                 tabs.TabPages.Add(page);
             }
+            if (report.Watermark.Enabled && !string.IsNullOrEmpty(report.Watermark.Text))
+                variables.Items.Add(new ListViewItem(new[] { "Watermark", report.Watermark.Text }));
             foreach (KeyValuePair<string, object> variable in report.Variables)
                 variables.Items.Add(new ListViewItem(new[] { variable.Key, Convert.ToString(variable.Value) }));
             foreach (StiImage image in report.Components.OfType<StiImage>().Where(i => i.Enabled && File.Exists(i.File)))
