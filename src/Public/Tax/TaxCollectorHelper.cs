@@ -1733,9 +1733,9 @@ namespace Public.Tax
         {
             userName = UserName;
             privateKey = PrivateKey;
-            baseUrl = "https://sandboxrc.tax.gov.ir/req/";
+            baseUrl = System.Configuration.ConfigurationManager.AppSettings["taxSandboxUrl"];
             if (!isSandBox)
-                baseUrl = "https://tp.tax.gov.ir/req/";
+                baseUrl = System.Configuration.ConfigurationManager.AppSettings["taxUrl"];
             if (isSelf)
                 baseUrl = baseUrl + "api/self-tsp/";
             else

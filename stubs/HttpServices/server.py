@@ -1,0 +1,177 @@
+# Stand-in for the outside HTTP services the program calls: the SMS gateway (the SMS.ir account
+# kept in settingSMS: apiKeySMSIR, secretKeySMSIR, lineNoSMSIR) and the tax office's API
+# (Public.Tax.TaxCollectorHelper). It listens on 127.0.0.1, keeps what it is sent in a JSON file
+# and answers from it. Started by stubs/HttpServices/server; usage: python3 server.py PORT STOREFILE
+import json, os, random, secrets, sys, threading, time, uuid
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+from urllib.parse import urlparse, parse_qs
+
+port, store_file = int(sys.argv[1]), sys.argv[2]
+lock = threading.Lock()
+store = json.load(open(store_file, encoding='utf-8')) if os.path.exists(store_file) else {}
+for k in ('smsAccounts', 'smsTokens', 'sms', 'taxTokens', 'taxPackets'):
+    store.setdefault(k, {} if k != 'sms' else [])
+
+
+def save():
+    tmp = store_file + '.tmp'
+    with open(tmp, 'w', encoding='utf-8') as f:
+        json.dump(store, f, ensure_ascii=False)
+    os.replace(tmp, store_file)
+
+
+def prime(bits):
+    while True:
+        n = random.getrandbits(bits) | (1 << bits - 1) | 1
+        if all(n % p for p in (3, 5, 7, 11, 13, 17, 19, 23, 29, 31, 37)) and all(
+                miller(n, random.randrange(2, n - 1)) for _ in range(40)):
+            return n
+
+
+def miller(n, a):
+    d, r = n - 1, 0
+    while d % 2 == 0:
+        d, r = d // 2, r + 1
+    x = pow(a, d, n)
+    if x in (1, n - 1):
+        return True
+    for _ in range(r - 1):
+        x = pow(x, 2, n)
+        if x == n - 1:
+            return True
+    return False
+
+
+def der(tag, body):
+    n = len(body)
+    size = bytes([n]) if n < 128 else bytes([0x80 | ((n.bit_length() + 7) // 8)]) + n.to_bytes((n.bit_length() + 7) // 8, 'big')
+    return bytes([tag]) + size + body
+
+
+def der_int(v):
+    return der(2, v.to_bytes(v.bit_length() // 8 + 1, 'big'))
+
+
+def server_key():
+    # The office's RSA key that the program encrypts invoices with: made once, kept in the store
+    # (base64 X.509 SubjectPublicKeyInfo, as EncryptData reads it).
+    if 'taxKey' not in store:
+        import base64
+        p, q, e = prime(1024), prime(1024), 65537
+        while (p - 1) * (q - 1) % e == 0 or (p * q).bit_length() != 2048:
+            p = prime(1024)
+        rsa = der(0x30, der_int(p * q) + der_int(e))
+        spki = der(0x30, der(0x30, bytes.fromhex('06092a864886f70d0101010500')) + der(3, b'\0' + rsa))
+        store['taxKey'] = {'id': str(uuid.uuid4()), 'key': base64.b64encode(spki).decode(),
+                           'd': str(pow(e, -1, (p - 1) * (q - 1))), 'n': str(p * q)}
+        save()
+    return store['taxKey']
+
+
+def sms(path, query, body, headers):
+    if path == '/sms/token':
+        # The first use of an API key registers its secret; later requests must give the same one.
+        api, secret = body.get('apiKey') or '', body.get('secretKey') or ''
+        if not api or store['smsAccounts'].setdefault(api, secret) != secret:
+            return 401, {'error': 'wrong API key or secret key'}
+        token = secrets.token_hex(16)
+        store['smsTokens'][token] = api
+        return 200, {'token': token}
+    if path == '/sms/send':
+        api = store['smsTokens'].get(headers.get('token') or '')
+        if api is None:
+            return 401, {'error': 'no valid token'}
+        if not body.get('mobiles') or not body.get('text'):
+            return 400, {'error': 'mobiles and text are needed'}
+        ids = []
+        for mobile in body['mobiles']:
+            ids.append(len(store['sms']) + 1)
+            store['sms'].append({'id': ids[-1], 'apiKey': api, 'lineNumber': body.get('lineNumber', ''),
+                                 'mobile': mobile, 'text': body['text'], 'time': time.strftime('%Y-%m-%dT%H:%M:%S')})
+        return 200, {'ids': ids}
+    if path == '/sms/sent':
+        found = [m for m in store['sms'] if all(str(m[k]) == v[0] for k, v in query.items() if k in ('id', 'mobile', 'lineNumber'))]
+        return 200, {'messages': found}
+    return None
+
+
+def fail(detail):
+    return 200, {'errors': [{'detail': detail}]}
+
+
+def tax(path, body, headers):
+    # Paths are <base>/sync/<packetType> and <base>/async/normal-enqueue, under any base.
+    name = path.rstrip('/').rsplit('/', 1)[-1]
+    packet = body.get('packet') or {}
+    data = packet.get('data') if isinstance(packet.get('data'), dict) else {}
+    if name == 'GET_SERVER_INFORMATION':
+        k = server_key()
+        return 200, {'result': {'data': {'serverTime': int(time.time() * 1000), 'publicKeys': [
+            {'algorithm': 'RSA', 'id': k['id'], 'key': k['key'], 'purpose': 1}]}}}
+    if name == 'GET_TOKEN':
+        if not data.get('username'):
+            return fail('username is needed')
+        token = secrets.token_hex(24)
+        store['taxTokens'][token] = {'fiscalId': data['username'], 'expires': time.time() + 6 * 3600}
+        return 200, {'result': {'data': {'token': token, 'expiresIn': 6 * 3600 * 1000}}}
+    auth = (headers.get('Authorization') or '').replace('Bearer ', '', 1)
+    who = store['taxTokens'].get(auth)
+    if name in ('GET_SERVICE_STUFF_LIST', 'GET_ECONOMIC_CODE_INFORMATION'):
+        if name == 'GET_SERVICE_STUFF_LIST':
+            return 200, {'result': {'data': {'result': []}}}
+        return fail('economic code %s is not registered' % data.get('economicCode'))
+    if who is None or who['expires'] < time.time():
+        return fail('no valid token')
+    if name == 'GET_FISCAL_INFORMATION':
+        return 200, {'result': {'data': {'nameTrade': '', 'fiscalStatus': 'ACTIVE', 'saleThreshold': None,
+                                         'economicCode': who['fiscalId']}}}
+    if name == 'normal-enqueue':
+        answer = []
+        for p in body.get('packets') or []:
+            ref = str(uuid.uuid4())
+            store['taxPackets'][ref] = {'referenceNumber': ref, 'uid': p.get('uid'), 'packetType': p.get('packetType'),
+                                        'fiscalId': p.get('fiscalId') or who['fiscalId'], 'time': time.time(),
+                                        'status': 'IN_PROGRESS', 'data': None}
+            answer.append({'uid': p.get('uid'), 'referenceNumber': ref, 'errorCode': None, 'errorDetail': None})
+        return 200, {'result': answer}
+    if name.startswith('INQUIRY_BY_'):
+        packets = [p for p in store['taxPackets'].values() if p['fiscalId'] == who['fiscalId']]
+        if name == 'INQUIRY_BY_REFERENCE_NUMBER':
+            packets = [p for p in packets if p['referenceNumber'] in (data.get('referenceNumber') or [])]
+        elif name == 'INQUIRY_BY_UID':
+            uids = [u.get('uid') for u in packet.get('data') or [] if isinstance(u, dict)]
+            packets = [p for p in packets if p['uid'] in uids]
+        return 200, {'result': {'data': packets}}
+    return None
+
+
+class Handler(BaseHTTPRequestHandler):
+    def answer(self):
+        url = urlparse(self.path)
+        raw = self.rfile.read(int(self.headers.get('Content-Length') or 0))
+        try:
+            body = json.loads(raw.decode('utf-8-sig')) if raw else {}
+        except ValueError:
+            body = {}
+        with lock:
+            if url.path.startswith('/sms/'):
+                reply = sms(url.path, parse_qs(url.query), body, self.headers)
+            else:
+                reply = tax(url.path, body, self.headers)
+            if reply and self.command == 'POST':
+                save()
+        code, obj = reply or (404, {'error': 'no such endpoint: ' + url.path})
+        out = json.dumps(obj, ensure_ascii=False).encode('utf-8')
+        self.send_response(code)
+        self.send_header('Content-Type', 'application/json; charset=utf-8')
+        self.send_header('Content-Length', str(len(out)))
+        self.end_headers()
+        self.wfile.write(out)
+
+    do_GET = do_POST = answer
+
+    def log_message(self, *args):
+        pass
+
+
+ThreadingHTTPServer(('127.0.0.1', port), Handler).serve_forever()
