@@ -1,6 +1,7 @@
 # Stand-in for the outside HTTP services the program calls: the SMS gateway (the SMS.ir account
 # kept in settingSMS: apiKeySMSIR, secretKeySMSIR, lineNoSMSIR) and the tax office's API
-# (Public.Tax.TaxCollectorHelper). It listens on 127.0.0.1, keeps what it is sent in a JSON file
+# (Public.Tax.TaxCollectorHelper: GET_SERVER_INFORMATION, GET_TOKEN, normal-enqueue,
+# INQUIRY_BY_REFERENCE_NUMBER). It listens on 127.0.0.1, keeps what it is sent in a JSON file
 # and answers from it. Started by stubs/HttpServices/server; usage: python3 server.py PORT STOREFILE
 import json, os, random, secrets, sys, threading, time, uuid
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -63,7 +64,7 @@ def server_key():
         rsa = der(0x30, der_int(p * q) + der_int(e))
         spki = der(0x30, der(0x30, bytes.fromhex('06092a864886f70d0101010500')) + der(3, b'\0' + rsa))
         store['taxKey'] = {'id': str(uuid.uuid4()), 'key': base64.b64encode(spki).decode(),
-                           'd': str(pow(e, -1, (p - 1) * (q - 1))), 'n': str(p * q)}
+                           'd': str(pow(e, -1, (p - 1) * (q - 1)))}
         save()
     return store['taxKey']
 
@@ -102,6 +103,8 @@ def fail(detail):
 def tax(path, body, headers):
     # Paths are <base>/sync/<packetType> and <base>/async/normal-enqueue, under any base.
     name = path.rstrip('/').rsplit('/', 1)[-1]
+    if name not in ('GET_SERVER_INFORMATION', 'GET_TOKEN', 'normal-enqueue', 'INQUIRY_BY_REFERENCE_NUMBER'):
+        return None
     packet = body.get('packet') or {}
     data = packet.get('data') if isinstance(packet.get('data'), dict) else {}
     if name == 'GET_SERVER_INFORMATION':
@@ -116,32 +119,24 @@ def tax(path, body, headers):
         return 200, {'result': {'data': {'token': token, 'expiresIn': 6 * 3600 * 1000}}}
     auth = (headers.get('Authorization') or '').replace('Bearer ', '', 1)
     who = store['taxTokens'].get(auth)
-    if name in ('GET_SERVICE_STUFF_LIST', 'GET_ECONOMIC_CODE_INFORMATION'):
-        if name == 'GET_SERVICE_STUFF_LIST':
-            return 200, {'result': {'data': {'result': []}}}
-        return fail('economic code %s is not registered' % data.get('economicCode'))
     if who is None or who['expires'] < time.time():
         return fail('no valid token')
-    if name == 'GET_FISCAL_INFORMATION':
-        return 200, {'result': {'data': {'nameTrade': '', 'fiscalStatus': 'ACTIVE', 'saleThreshold': None,
-                                         'economicCode': who['fiscalId']}}}
     if name == 'normal-enqueue':
+        # The invoice itself stays as sent (encrypted); it is kept, not checked, so its status
+        # stays IN_PROGRESS.
         answer = []
         for p in body.get('packets') or []:
             ref = str(uuid.uuid4())
             store['taxPackets'][ref] = {'referenceNumber': ref, 'uid': p.get('uid'), 'packetType': p.get('packetType'),
                                         'fiscalId': p.get('fiscalId') or who['fiscalId'], 'time': time.time(),
-                                        'status': 'IN_PROGRESS', 'data': None}
+                                        'status': 'IN_PROGRESS', 'data': None, 'sent': p}
             answer.append({'uid': p.get('uid'), 'referenceNumber': ref, 'errorCode': None, 'errorDetail': None})
         return 200, {'result': answer}
-    if name.startswith('INQUIRY_BY_'):
-        packets = [p for p in store['taxPackets'].values() if p['fiscalId'] == who['fiscalId']]
-        if name == 'INQUIRY_BY_REFERENCE_NUMBER':
-            packets = [p for p in packets if p['referenceNumber'] in (data.get('referenceNumber') or [])]
-        elif name == 'INQUIRY_BY_UID':
-            uids = [u.get('uid') for u in packet.get('data') or [] if isinstance(u, dict)]
-            packets = [p for p in packets if p['uid'] in uids]
-        return 200, {'result': {'data': packets}}
+    if name == 'INQUIRY_BY_REFERENCE_NUMBER':
+        refs = data.get('referenceNumber') or []
+        found = [dict((k, v) for k, v in p.items() if k != 'sent') for p in store['taxPackets'].values()
+                 if p['fiscalId'] == who['fiscalId'] and p['referenceNumber'] in refs]
+        return 200, {'result': {'data': found}}
     return None
 
 
