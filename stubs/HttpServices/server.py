@@ -63,8 +63,7 @@ def server_key():
             p = prime(1024)
         rsa = der(0x30, der_int(p * q) + der_int(e))
         spki = der(0x30, der(0x30, bytes.fromhex('06092a864886f70d0101010500')) + der(3, b'\0' + rsa))
-        store['taxKey'] = {'id': str(uuid.uuid4()), 'key': base64.b64encode(spki).decode(),
-                           'd': str(pow(e, -1, (p - 1) * (q - 1)))}
+        store['taxKey'] = {'id': str(uuid.uuid4()), 'key': base64.b64encode(spki).decode()}
         save()
     return store['taxKey']
 
