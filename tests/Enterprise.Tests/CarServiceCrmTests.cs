@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The car service and CRM screens (CyleNia, CRM) on a fresh database.
+    [Collection("PublicVars")]
+    public class CarServiceCrmTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly FreshDatabase db;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public CarServiceCrmTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+            // The tests of this class share one database: each starts with no receptions.
+            Sql("delete from carreception");
+        }
+
+        public void Dispose()
+        {
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.databaseType = databaseType;
+        }
+
+        private void Sql(string statement)
+        {
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
+        }
+
+        private static DataTable Select(string query)
+        {
+            return Public.DBManagement.MainAction.PublicSelect(query);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Call(object form, string handler)
+        {
+            Type type = form.GetType();
+            while (type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) == null)
+                type = type.BaseType;
+            type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Runs the action, answering every message box it shows with the given button.</summary>
+        private static void Answering(DialogResult answer, Action action)
+        {
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                        form.DialogResult = answer;
+            };
+            closer.Start();
+            action();
+            closer.Stop();
+        }
+
+        [Fact]
+        public void An_appointment_for_a_customer_is_booked_with_the_car_and_hour_given()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, HAMobile, type, code) values (31, 1, N'رضا', N'کریمی', '09120000000', 'customer', 1)");
+            Sql("insert into carBrand (pk, description, fpCode) values (7, N'پژو', 1)");
+
+            var form = new CRM.CarNobatDehiNewEdit("new", "1405/02/10", "10:30", 0, 31, 7);
+            form.Show();
+            Application.DoEvents();
+            var booking = Field<WindowsFormsControlLibrary1.CyleNiaNobatDehi>(form, "cyleNiaNobatDehi1");
+            Field<TextBox>(booking, "request").Text = "تعویض روغن";
+            Answering(DialogResult.OK, () => Call(booking, "saveBtn_Click"));
+
+            DataTable rows = Select("select * from cyleniaNobatdehi");
+            Assert.Single(rows.Rows);
+            Assert.Equal("کریمی", rows.Rows[0]["haFamily"]);
+            Assert.Equal("09120000000", rows.Rows[0]["mobile"]);
+            Assert.Equal("1405/02/10", rows.Rows[0]["nobatDate"]);
+            Assert.Equal("10:30:00", rows.Rows[0]["nobatTime"]);
+            Assert.Equal(7L, Convert.ToInt64(rows.Rows[0]["brandPK"]));
+            Assert.Equal(31L, Convert.ToInt64(rows.Rows[0]["contactPK"]));
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void The_open_floating_tasks_of_the_ticked_sessions_move_to_the_other_user()
+        {
+            Sql("insert into users (pk, name, family, active, fpCode) values (41, N'علی', N'احمدی', 1, 1), (42, N'مینا', N'نوری', 1, 1)");
+            Sql("insert into CRMTasksShenavar (active, session, contactPK, etmamPK, userPK, fpCode, startDateTime) values" +
+                " (1, 5, 0, 0, 41, 1, '1405/01/01 09:00'), (1, 6, 0, 0, 41, 1, '1405/01/02 09:00'), (1, 7, 0, 3, 41, 1, '1405/01/03 09:00')");
+
+            var form = new CRM.ChangeShenavarUserGardesh();
+            form.Show();
+            Application.DoEvents();
+            var from = Field<Telerik.WinControls.UI.RadDropDownList>(form, "radDropDownList1");
+            var to = Field<Telerik.WinControls.UI.RadDropDownList>(form, "radDropDownList2");
+            from.SelectedIndex = from.Items.ToList().FindIndex(i => Convert.ToInt64(i.Tag) == 41);
+            to.SelectedIndex = to.Items.ToList().FindIndex(i => Convert.ToInt64(i.Tag) == 42);
+            var grid = Field<DataGridView>(form, "grid1");
+            Assert.Equal(2, grid.Rows.Count);
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["session"].Value) == 5).Index;
+            grid["tik", row].Value = true;
+            Answering(DialogResult.Yes, () => Call(form, "buttonX1_Click"));
+            Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+            form.Close();
+
+            DataTable tasks = Select("select session, userPK from CRMTasksShenavar order by session");
+            Assert.Equal(42L, Convert.ToInt64(tasks.Rows[0]["userPK"]));
+            Assert.Equal(41L, Convert.ToInt64(tasks.Rows[1]["userPK"]));
+            Assert.Equal(41L, Convert.ToInt64(tasks.Rows[2]["userPK"]));
+        }
+
+        [Fact]
+        public void A_technicians_percent_for_a_car_model_is_kept()
+        {
+            Sql("insert into users (pk, name, family, active, fpCode) values (51, N'حسن', N'صادقی', 1, 1)");
+            Sql("insert into carBrand (pk, description, fpCode) values (8, N'سمند', 1)");
+            Sql("insert into carModel (pk, description, brandPK, fpCode) values (81, N'LX', 8, 1)");
+
+            var form = new CyleNia.CarDossiers.CarUsersPercent();
+            form.Show();
+            Application.DoEvents();
+            var grid = Field<DataGridView>(form, "grid1");
+            var data = (DataTable)grid.DataSource;
+            data.Rows.Add(null, 51L, 8L, 81L, 12.5);
+            Answering(DialogResult.OK, () => Call(form, "saveBtn_Click"));
+            form.Close();
+
+            DataTable rows = Select("select userPK, brandPK, modelPK, percent, fpCode from CyleniaUsersPercent");
+            Assert.Single(rows.Rows);
+            Assert.Equal(51L, Convert.ToInt64(rows.Rows[0]["userPK"]));
+            Assert.Equal(81L, Convert.ToInt64(rows.Rows[0]["modelPK"]));
+            Assert.Equal(12.5, Convert.ToDouble(rows.Rows[0]["percent"]));
+            Assert.Equal(1L, Convert.ToInt64(rows.Rows[0]["fpCode"]));
+        }
+
+        [Fact]
+        public void A_car_received_takes_the_next_reception_number_and_opens_again_for_editing()
+        {
+            Sql("insert into carreception (pcode, fpCode, name, pdate) values (14, 1, N'قدیمی', '1405/01/01'), (90, 2, N'دوره دیگر', '1404/01/01')");
+            Sql("insert into carBrand (pk, description, fpCode) values (9, N'پراید', 1)");
+
+            var form = new CyleNia.Reception();
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal("15", Field<TextBox>(form, "pcode").Text);
+            var fields = Field<Dictionary<string, Control>>(form, "fields");
+            fields["name"].Text = "مریم توکلی";
+            fields["pelakIran1"].Text = "22";
+            fields["pelakIran2"].Text = "ب";
+            fields["pelakIran3"].Text = "365";
+            fields["pelakIran4"].Text = "11";
+            fields["karkardNow"].Text = "84000";
+            ((ComboBox)fields["brandPK"]).SelectedValue = 9L;
+            fields["malekProb"].Text = "صدای ترمز";
+            Answering(DialogResult.OK, () => Call(form, "saveBtn_Click"));
+            form.Close();
+
+            DataTable rows = Select("select pk, pcode, name, pelakIran, karkardNow, brandPK, malekProb from carreception where fpCode = 1 and pcode = 15");
+            Assert.Single(rows.Rows);
+            Assert.Equal("22 ب 365 - 11", rows.Rows[0]["pelakIran"]);
+            Assert.Equal(84000L, Convert.ToInt64(rows.Rows[0]["karkardNow"]));
+            Assert.Equal(9L, Convert.ToInt64(rows.Rows[0]["brandPK"]));
+
+            CyleNia.Reception.receptionPK = Convert.ToInt64(rows.Rows[0]["pk"]);
+            var again = new CyleNia.Reception();
+            again.Show();
+            Application.DoEvents();
+            Call(again, "Reception_Activated");
+            var fields2 = Field<Dictionary<string, Control>>(again, "fields");
+            Assert.Equal("15", Field<TextBox>(again, "pcode").Text);
+            Assert.Equal("صدای ترمز", fields2["malekProb"].Text);
+            fields2["karkardNow"].Text = "85000";
+            Answering(DialogResult.OK, () => Call(again, "saveBtn_Click"));
+            again.Close();
+            Assert.Equal(0L, CyleNia.Reception.receptionPK);
+            Assert.Single(Select("select pk from carreception where fpCode = 1 and pcode = 15").Rows);
+            Assert.Equal(85000L, Convert.ToInt64(Select("select karkardNow from carreception where pcode = 15 and fpCode = 1").Rows[0]["karkardNow"]));
+        }
+
+        [Fact]
+        public void A_cars_history_lists_its_receptions_of_every_period_with_their_invoices()
+        {
+            Sql("insert into carreception (pk, pcode, fpCode, name, pelakIran, shasiNo, pdate, karkardNow) values" +
+                " (701, 3, 1, N'ناصر', N'44 ج 123 - 22', 'NAS1', '1404/05/01', 50000), (702, 8, 2, N'ناصر', N'44 ج 123 - 22', 'NAS1', '1405/02/01', 61000)," +
+                " (703, 9, 2, N'دیگری', N'11 ب 111 - 11', 'OTH', '1405/02/02', 10)");
+            Sql("insert into factorHeader (pk, code, date, fpCode, factorType) values (7001, 40, '1405/02/03', 2, 'cylenia')");
+            Sql("insert into CarFactorReceptionAssign (factorPK, receptionPK, fpCode) values (7001, 702, 2)");
+
+            var form = new CyleNia.Reports1.CarHistory();
+            form.Show();
+            Field<TextBox>(form, "textBox1").Text = "NAS1";
+            Call(form, "searchBtn_Click");
+            var grid = Field<DataGridView>(form, "grid1");
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(50000L, Convert.ToInt64(grid.Rows[0].Cells["کارکرد"].Value));
+            Assert.Equal(40L, Convert.ToInt64(grid.Rows[1].Cells["شماره فاکتور"].Value));
+            form.Close();
+        }
+
+        [Fact]
+        public void The_receptions_list_shows_the_periods_receptions_between_the_dates()
+        {
+            Sql("insert into carBrand (pk, description, fpCode) values (12, N'رنو', 1)");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, brandPK) values (801, 21, 1, N'الف', '1405/03/01', 12), (802, 22, 1, N'ب', '1405/03/05', 0)," +
+                " (803, 23, 1, N'ج', '1405/04/01', 0), (804, 24, 2, N'د', '1405/03/02', 0)");
+
+            var form = new Public.Modules.CyleNia.Reports1.ReceptionsReport();
+            form.Show();
+            Application.DoEvents();
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/03/01");
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/31");
+            Call(form, "showBtn_Click");
+            var grid = Field<DataGridView>(form, "grid1");
+            Assert.Equal(new[] { 21L, 22L }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["شماره پذیرش"].Value)).ToArray());
+            Assert.Equal("رنو", grid.Rows[0].Cells["برند"].Value);
+            form.Close();
+        }
+    }
+}
