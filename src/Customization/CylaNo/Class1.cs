@@ -21,7 +21,7 @@ using System.Windows.Forms;
 
 namespace Customization.CylaNo
 {
-    public class Class1
+    public class Class1 : Public.Class1
     {
         #region CommonCalcs
         /// <summary>
