@@ -120,7 +120,7 @@ namespace Customization
                 {
 
 
-                    this.cylaNoProductPK = 0;
+                    cylaNoProductPK = 0;
                     MessageBox.Show("برای کالای " + Environment.NewLine + grid1.Rows[grid1.CurrentRow.Index].Cells["name"].Value + Environment.NewLine + " قبلا ابعاد درج  شده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }

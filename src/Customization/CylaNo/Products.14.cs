@@ -12,8 +12,6 @@ using System.Linq;
 
 using Public;
 using Stimulsoft.Report;
-using Mahin;
-using InventoryForm;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.UI.Docking.Collections;

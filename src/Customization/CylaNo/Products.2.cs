@@ -275,7 +275,7 @@ namespace Customization.CylaNo
         string firstName = string.Empty;
         string oldBarcode = string.Empty;
         long oldCode = 0;
-        string wichCom = string.Empty;
+        static string wichCom = string.Empty;
         ArrayList wordsInSentence = new ArrayList();
 
         /// <summary>

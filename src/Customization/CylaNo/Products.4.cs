@@ -25,7 +25,6 @@ namespace Customization.CylaNo
 {
     public partial class Products : Form
     {
-        private TextBox textBox4;
 
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
