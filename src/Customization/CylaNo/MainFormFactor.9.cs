@@ -455,7 +455,7 @@ namespace Customization.CylaNo
                                     Public.DBManagement.MainDB.FactorHeader header = new Public.DBManagement.MainDB.FactorHeader();
                                     header.Reset();
                                     header.hazinehPrice = Convert.ToDouble(this.label25.Tag);
-                                    header.hazinehDescription = this.hazinehDescription;
+                                    header.hazinehDescription = hazinehDescription;
                                     header.hazinehType = this.comboBox5.SelectedIndex;
                                     header.hazinehValue = Convert.ToDouble(this.nTextBox4.SimpleText);
                                     header.code = factorCode;
@@ -468,16 +468,16 @@ namespace Customization.CylaNo
                                     header.description = this.textBox1.Text.Trim();
                                     header.takhfifTypeAll = this.comboBox3.SelectedIndex;
                                     header.takhfifPriceAll = Convert.ToDouble(this.nTextBox2.SimpleText);
-                                    header.ashkhasName = this.ashkhasName;
+                                    header.ashkhasName = ashkhasName;
                                     header.userPK = Convert.ToInt64(Public.PublicVars.userPK);
-                                    header.motoriName = this.motoriName;
+                                    header.motoriName = motoriName;
                                     header.shenavar = Public.Class1.MakeShenavarToString(this.shenavarTbl);
-                                    header.motoriTel = this.motoriTel;
+                                    header.motoriTel = motoriTel;
                                     if (this.textBox2.Tag != null)
                                     {
                                         header.projectPK = Convert.ToInt64(this.textBox2.Tag);
                                     }
-                                    if (!this.motoriPardakht)
+                                    if (!motoriPardakht)
                                     {
                                         header.motoriPardakht = 0;
                                     }
@@ -495,9 +495,9 @@ namespace Customization.CylaNo
                                     Public.DBManagement.MainDB.UsersHistory.UsersHistory_fpCode = Public.PublicVars.fpCode;
                                     Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "kfFactor";
                                     Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
-                                    if (this.residHavalehPK1 > 0L)
+                                    if (residHavalehPK1 > 0L)
                                     {
-                                        Public.DBManagement.MainAction.PublicIUD("update factorHeader set active = 0 where pk = " + this.residHavalehPK1.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                                        Public.DBManagement.MainAction.PublicIUD("update factorHeader set active = 0 where pk = " + residHavalehPK1.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                                     }
                                     DataTable pkTable = new DataTable();
                                     pkTable = Public.DBManagement.MainAction.PublicSelect("select pk from factorHeader where factorType = '" + this.factorType + "' and fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + this.nTextBox1.SimpleText);
@@ -596,12 +596,12 @@ namespace Customization.CylaNo
                                         Public.DBManagement.MainDB.CylaNoFactorHeader.CylaNoFactorHeader_khadamatDescription = this.richTextBoxEx8.Text.Trim();
                                     }
                                     Public.DBManagement.MainDB.CylaNoFactorHeader.Insert(Public.PublicVars.publicConString);
-                                    if (this.residHavalehPK1 > 0L)
+                                    if (residHavalehPK1 > 0L)
                                     {
                                         Public.DBManagement.MainDB.FactorRH.Reset();
                                         Public.DBManagement.MainDB.FactorRH.FactorRH_factorPK = newHeaderPK;
                                         Public.DBManagement.MainDB.FactorRH.FactorRH_fpCode = Public.PublicVars.fpCode;
-                                        Public.DBManagement.MainDB.FactorRH.FactorRH_rhPK = Convert.ToInt64(this.residHavalehPK1);
+                                        Public.DBManagement.MainDB.FactorRH.FactorRH_rhPK = Convert.ToInt64(residHavalehPK1);
                                         Public.DBManagement.MainDB.FactorRH.Insert(Public.PublicVars.publicConString);
                                     }
                                     if (this.grid3.Rows.Count > 1)
@@ -909,7 +909,7 @@ namespace Customization.CylaNo
                                     }
                                 }
                                 int motoriPardakhtValue = 0;
-                                if (!this.motoriPardakht)
+                                if (!motoriPardakht)
                                 {
                                     motoriPardakhtValue = 0;
                                 }
@@ -934,7 +934,7 @@ namespace Customization.CylaNo
                                 {
                                     this.textBox6.Text = Class1.maxNumberFactor(this.factorType, this.comboBoxEx2.SelectedItem.Tag.ToString(), this.calendar2.GetDate().Substring(0, 4), Convert.ToInt64(this.nTextBox1.SimpleText));
                                 }
-                                Public.DBManagement.MainAction.PublicIUD("update factorHeader set customerPK = " + this.comboBox1.Tag?.ToString() + " ,code = " + this.nTextBox1.SimpleText + ", date = '" + this.calendar2.GetDate() + " " + this.time1.GetTime() + "',time = '" + this.time1.GetTime() + "' , baseCode = '" + this.nTextBox3.SimpleText + "' ,takhfifTypeall = " + this.comboBox3.SelectedIndex.ToString() + " , takhfifPriceAll = " + this.nTextBox2.SimpleText + " , ashkhasName = '" + this.ashkhasName?.Replace("'", "''") + "',hazinehPrice = " + this.label25.Tag?.ToString() + ",hazinehDescription = '" + this.hazinehDescription?.Replace("'", "''") + "',hazinehType = " + this.comboBox5.SelectedIndex.ToString() + ",shenavar = '" + Public.Class1.MakeShenavarToString(this.shenavarTbl)?.Replace("'", "''") + "' , hazinehValue = " + this.nTextBox4.SimpleText + ",description = '" + this.textBox1.Text.Trim().Replace("'", "''") + "',motoriName = '" + this.motoriName?.Replace("'", "''") + "',projectPK = " + this.projectPK.ToString() + ",motoriTel = '" + this.motoriTel?.Replace("'", "''") + "',motoriPardakht = " + motoriPardakhtValue.ToString() + " where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + this.firstFactorNo.ToString() + " and factortype = '" + this.factorType + "'");
+                                Public.DBManagement.MainAction.PublicIUD("update factorHeader set customerPK = " + this.comboBox1.Tag?.ToString() + " ,code = " + this.nTextBox1.SimpleText + ", date = '" + this.calendar2.GetDate() + " " + this.time1.GetTime() + "',time = '" + this.time1.GetTime() + "' , baseCode = '" + this.nTextBox3.SimpleText + "' ,takhfifTypeall = " + this.comboBox3.SelectedIndex.ToString() + " , takhfifPriceAll = " + this.nTextBox2.SimpleText + " , ashkhasName = '" + ashkhasName?.Replace("'", "''") + "',hazinehPrice = " + this.label25.Tag?.ToString() + ",hazinehDescription = '" + hazinehDescription?.Replace("'", "''") + "',hazinehType = " + this.comboBox5.SelectedIndex.ToString() + ",shenavar = '" + Public.Class1.MakeShenavarToString(this.shenavarTbl)?.Replace("'", "''") + "' , hazinehValue = " + this.nTextBox4.SimpleText + ",description = '" + this.textBox1.Text.Trim().Replace("'", "''") + "',motoriName = '" + motoriName?.Replace("'", "''") + "',projectPK = " + this.projectPK.ToString() + ",motoriTel = '" + motoriTel?.Replace("'", "''") + "',motoriPardakht = " + motoriPardakhtValue.ToString() + " where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + this.firstFactorNo.ToString() + " and factortype = '" + this.factorType + "'");
                                 DataTable headerPkTable = new DataTable();
                                 headerPkTable = Public.DBManagement.MainAction.PublicSelect("select pk from factorHeader where code = " + this.nTextBox1.SimpleText + " and factorType = '" + this.factorType + "' and fpCode = " + Public.PublicVars.fpCode.ToString());
                                 if (headerPkTable.Rows.Count > 0)
@@ -1077,17 +1077,17 @@ namespace Customization.CylaNo
                                         Public.DBManagement.MainDB.CylaNoFactorExtraItems.Insert(Public.PublicVars.publicConString);
                                     }
                                 }
-                                if (this.residHavalehPK > 0L)
+                                if (residHavalehPK > 0L)
                                 {
                                     Public.DBManagement.MainDB.FactorRH.Reset();
                                     Public.DBManagement.MainDB.FactorRH.FactorRH_factorPK = this.headerPK;
                                     Public.DBManagement.MainDB.FactorRH.FactorRH_fpCode = Public.PublicVars.fpCode;
-                                    Public.DBManagement.MainDB.FactorRH.FactorRH_rhPK = Convert.ToInt64(this.residHavalehPK);
+                                    Public.DBManagement.MainDB.FactorRH.FactorRH_rhPK = Convert.ToInt64(residHavalehPK);
                                     Public.DBManagement.MainDB.FactorRH.Insert(Public.PublicVars.publicConString);
                                 }
-                                if (this.residHavalehPK1 > 0L)
+                                if (residHavalehPK1 > 0L)
                                 {
-                                    Public.DBManagement.MainAction.PublicIUD("update factorHeader set active = 0 where pk = " + this.residHavalehPK1.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                                    Public.DBManagement.MainAction.PublicIUD("update factorHeader set active = 0 where pk = " + residHavalehPK1.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                                 }
                                 int itemsEditExist = 0;
                                 for (int editRow = 0; editRow < (this.grid1.Rows.Count - 1); editRow++)
