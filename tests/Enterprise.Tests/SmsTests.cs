@@ -1,0 +1,53 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The SMS queue (smsBuffer) sent through the gateway of settingSMS: here the local stand-in,
+    // stubs/HttpServices, that smsUrl points at.
+    [Collection("PublicVars")]
+    public class SmsTests : IClassFixture<FreshDatabase>
+    {
+        private readonly FreshDatabase db;
+
+        public SmsTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+        }
+
+        [Fact]
+        public void A_queued_message_reaches_the_gateway_and_leaves_the_queue()
+        {
+            string con = FreshDatabase.Server + db.Name;
+            string apiKey = "key" + Guid.NewGuid().ToString("N");
+            string mobile = "0912" + new Random().Next(1000000, 9999999);
+            FreshDatabase.Execute(con, "insert into settingSMS (fpCode, modemCompany, apiKeySMSIR, secretKeySMSIR, lineNoSMSIR) values (1, 'sms.ir', '" + apiKey + "', 'secret', '30001234')");
+            FreshDatabase.Execute(con, "insert into smsBuffer (text, mobile, fpCode, userPK, ip, computerName, reserve) values (N'فاکتور شما ثبت شد', '" + mobile + "', 1, 1, '127.0.0.1', 'pc1', 1)");
+            long pk = Convert.ToInt64(new Public.DBManagement.MainAction().PublicSelectThread("select pk from smsBuffer where mobile = '" + mobile + "'", con).Rows[0]["pk"]);
+
+            Public.PublicVars.startSMSAgain = false;
+            new Public.Class1().SendSMSDirectly1(pk, "فاکتور شما ثبت شد", mobile);
+
+            Assert.True(Public.PublicVars.startSMSAgain);
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                var sent = JObject.Parse(client.DownloadString(ConfigurationManager.AppSettings["smsUrl"] + "sent?mobile=" + mobile));
+                var message = Assert.Single((JArray)sent["messages"]);
+                Assert.Equal("فاکتور شما ثبت شد", message["text"].ToString());
+                Assert.Equal("30001234", message["lineNumber"].ToString());
+            }
+            Assert.Equal(0, new Public.DBManagement.MainAction().PublicSelectThread("select pk from smsBuffer where pk = " + pk, con).Rows.Count);
+            DataTable history = new Public.DBManagement.MainAction().PublicSelectThread("select status, text from smsHistory where mobile = '" + mobile + "'", con);
+            Assert.Equal("ارسال", history.Rows[0]["status"].ToString());
+        }
+    }
+}
