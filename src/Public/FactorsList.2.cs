@@ -4,13 +4,6 @@ namespace Public
 {
     public partial class FactorsList
     {
-        /// <summary>The invoice lists that hand back several invoices read them from here.</summary>
-        partial void ReturnSelectedTo()
-        {
-            if (source == "FactorsOutput")
-                Output.FactorsOutput.selectedFactors = ReturnedData;
-        }
-
         /// <summary>
         /// The SoodoZian screen takes the invoice's code and shows it when it is activated again;
         /// every other caller gets the invoice's own editor.

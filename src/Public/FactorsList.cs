@@ -93,7 +93,8 @@ namespace Public
                 if (row.Selected)
                     ReturnedData.Rows.Add(row.Cells["pk"].Value, Convert.ToInt64(row.Cells["code"].Value), row.Cells["factorType"].Value);
             }
-            ReturnSelectedTo();
+            if (source == "FactorsOutput")
+                Output.FactorsOutput.selectedFactors = ReturnedData;
             Close();
         }
 
@@ -109,9 +110,6 @@ namespace Public
             OpenFactor(Convert.ToInt64(grid1.CurrentRow.Cells["pk"].Value), Convert.ToInt64(grid1.CurrentRow.Cells["code"].Value),
                 grid1.CurrentRow.Cells["factorType"].Value.ToString());
         }
-
-        /// <summary>Hands the picked rows on to the screen named by source (FactorsList.2.cs).</summary>
-        partial void ReturnSelectedTo();
 
         /// <summary>Opens the invoice, or hands it to the screen named by source (FactorsList.2.cs).</summary>
         partial void OpenFactor(long pk, long code, string type);
