@@ -61,6 +61,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_invoice_list_shows_the_types_asked_up_to_the_last_day_and_hands_back_the_invoices_picked()
+        {
+            MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'foroosh', 5, '1403/02/10', 0)");
+            MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'kharid', 6, '1403/02/10', 0)");
+            MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'foroosh', 7, '1403/05/01', 0)");
+
+            var list = new Public.FactorsList(new System.Collections.ArrayList { "foroosh" }, "1403/02/01 00:00:01", "1403/02/10 23:59:59", "FactorsOutput", 0);
+            list.SetMultiSelectOn();
+            list.Show();
+            var grid1 = Field<DataGridView>(list, "grid1");
+            Assert.Equal(new[] { "5" }, grid1.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["code"].Value).ToArray());
+
+            grid1.CurrentCell = grid1["code", 0];
+            grid1.Rows[0].Selected = true;
+            list.GetType().GetMethod("grid1_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { grid1, new KeyEventArgs(Keys.Return) });
+            Assert.Equal(5L, list.ReturnedData.Rows.Cast<DataRow>().Single()["code"]);
+            Assert.Equal(5L, Public.Output.FactorsOutput.selectedFactors.Rows.Cast<DataRow>().Single()["code"]);
+        }
+
+        [Fact]
         public void Data_transfer_carries_the_chart_of_accounts_of_one_fiscal_year_into_the_next()
         {
             // The schema's own company has fiscal year 1; the next year is 2.
