@@ -501,7 +501,7 @@ namespace CRM
 				this.crmRequestsList2.StartGetInfo(calendar1.GetDate() + " " + calendar1.Tag.ToString(), calendar2.GetDate() + " " + calendar2.Tag.ToString());
 				this.crmRequestsList2.GetInfo(searchBoxShenavarTxt.Text.Trim(), true, "");
 			}
-			if (tabControl1.SelectedTab.Name.ToLower() == "shenavarmanagementtabitem")
+			if (tabControl1.SelectedTab.Name.ToLower() == "shenavarmanagementlisttabitem")
 			{
 				this.crmRequestManagement11.StartGetInfo(calendar1.GetDate() + " " + calendar1.Tag.ToString(), calendar2.GetDate() + " " + calendar2.Tag.ToString());
 				this.crmRequestManagement11.GetInfo(string.Empty, string.Empty);
