@@ -1,17 +1,17 @@
 # Stand-in for the outside HTTP services the program calls: the SMS gateway (the SMS.ir account
 # kept in settingSMS: apiKeySMSIR, secretKeySMSIR, lineNoSMSIR) and the tax office's API
 # (Public.Tax.TaxCollectorHelper: GET_SERVER_INFORMATION, GET_TOKEN, normal-enqueue,
-# INQUIRY_BY_REFERENCE_NUMBER). It listens on 127.0.0.1, keeps what it is sent in a JSON file
+# INQUIRY_BY_REFERENCE_NUMBER) and the Telegram Bot API (sendMessage, sendPhoto). It listens on 127.0.0.1, keeps what it is sent in a JSON file
 # and answers from it. Started by stubs/HttpServices/server; usage: python3 server.py PORT STOREFILE
-import json, os, random, secrets, sys, threading, time, uuid
+import email.parser, json, os, random, secrets, sys, threading, time, uuid
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlparse, parse_qs
 
 port, store_file = int(sys.argv[1]), sys.argv[2]
 lock = threading.Lock()
 store = json.load(open(store_file, encoding='utf-8')) if os.path.exists(store_file) else {}
-for k in ('smsAccounts', 'smsTokens', 'sms', 'taxTokens', 'taxPackets'):
-    store.setdefault(k, {} if k != 'sms' else [])
+for k in ('smsAccounts', 'smsTokens', 'sms', 'taxTokens', 'taxPackets', 'telegram'):
+    store.setdefault(k, [] if k in ('sms', 'telegram') else {})
 
 
 def save():
@@ -95,6 +95,44 @@ def sms(path, query, body, headers):
     return None
 
 
+def telegram(path, query, fields):
+    # /telegram/bot<token>/<method>: a bot sends a text or a picture (with its caption) to a chat.
+    parts = path.split('/')
+    if len(parts) == 3 and parts[2] == 'sent':
+        return 200, {'messages': [m for m in store['telegram'] if all(str(m.get(k)) == v[0] for k, v in query.items())]}
+    if len(parts) != 4 or not parts[2].startswith('bot') or parts[3] not in ('sendMessage', 'sendPhoto'):
+        return None
+    token, chat = parts[2][3:], str(fields.get('chat_id') or '')
+    if ':' not in token:
+        return 401, {'ok': False, 'error_code': 401, 'description': 'Unauthorized'}
+    if not chat:
+        return 400, {'ok': False, 'error_code': 400, 'description': 'Bad Request: chat not found'}
+    message = {'message_id': len(store['telegram']) + 1, 'date': int(time.time()),
+               'chat': {'id': uuid.uuid5(uuid.NAMESPACE_OID, chat).int % 10 ** 9, 'type': 'private', 'username': chat.lstrip('@')}}
+    kept = {'id': message['message_id'], 'bot': token.split(':')[0], 'chat': chat}
+    if parts[3] == 'sendMessage':
+        message['text'] = kept['text'] = fields.get('text') or ''
+    else:
+        message['caption'] = kept['caption'] = fields.get('caption') or ''
+        message['photo'] = [{'file_id': str(message['message_id']), 'file_unique_id': str(message['message_id']), 'width': 1, 'height': 1}]
+        kept['photoBytes'] = fields.get('photoBytes', 0)
+    store['telegram'].append(kept)
+    return 200, {'ok': True, 'result': message}
+
+
+def form_fields(content_type, raw):
+    # The fields of a multipart/form-data body; a file field counts its bytes as photoBytes.
+    msg = email.parser.BytesParser().parsebytes(b'Content-Type: ' + content_type.encode() + b'\r\n\r\n' + raw)
+    fields = {}
+    for part in msg.get_payload() if msg.is_multipart() else []:
+        data = part.get_payload(decode=True) or b''
+        if part.get_filename():
+            fields['photoBytes'] = len(data)
+        else:
+            fields[part.get_param('name', header='content-disposition')] = data.decode('utf-8')
+    return fields
+
+
 def fail(detail):
     return 200, {'errors': [{'detail': detail}]}
 
@@ -144,12 +182,17 @@ class Handler(BaseHTTPRequestHandler):
         url = urlparse(self.path)
         raw = self.rfile.read(int(self.headers.get('Content-Length') or 0))
         try:
-            body = json.loads(raw.decode('utf-8-sig')) if raw else {}
+            if (self.headers.get('Content-Type') or '').startswith('multipart/form-data'):
+                body = form_fields(self.headers.get('Content-Type'), raw)
+            else:
+                body = json.loads(raw.decode('utf-8-sig')) if raw else {}
         except ValueError:
             body = {}
         with lock:
             if url.path.startswith('/sms/'):
                 reply = sms(url.path, parse_qs(url.query), body, self.headers)
+            elif url.path.startswith('/telegram/'):
+                reply = telegram(url.path, parse_qs(url.query), body)
             else:
                 reply = tax(url.path, body, self.headers)
             if reply and self.command == 'POST':

@@ -14,6 +14,7 @@ namespace Stimulsoft.Report.Components
 
     public class StiText : StiComponent
     {
+        public System.Drawing.Font Font { get; set; }
     }
 
     /// <summary>The viewer shows the picture of an enabled image whose File is set.</summary>

@@ -85,7 +85,7 @@ namespace Public.PublicSMS
         {
             // KeyPreview is on, so every key pressed in the dialog is passed to the
             // application-wide hotkeys, Return included.
-            Public.MainForm.MainForm.CallHotWideKey((int)e.KeyCode);
+            MainForm.MainForm.CallHotWideKey((int)e.KeyCode);
         }
 
         protected override void Dispose(bool disposing)
