@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace Public
 {
     /// <summary>
-    /// The phone book: the phones of the contacts, all or those of one phone-book group
-    /// (contacts.phoneBookGroupsPK holds the contact's groups, comma separated), found by name or
-    /// number. The current contact is put in or taken out of the chosen group; the groups
+    /// The phone book: the phones of the contacts, all or only the members of the chosen phone-book
+    /// group (contacts.phoneBookGroupsPK holds the contact's groups, comma separated), found by name
+    /// or number. The current contact is put in or taken out of the chosen group; the groups
     /// (phoneBookGroups) are defined from here.
     /// </summary>
     public class PhoneBook : Form
@@ -15,6 +15,7 @@ namespace Public
         private DataGridView grid1;
         private TextBox searchTxt;
         private ComboBox groupCmb;
+        private CheckBox membersChk;
         private Button addBtn, removeBtn, groupsBtn;
 
         public PhoneBook()
@@ -42,7 +43,7 @@ namespace Public
             string like = "%" + searchTxt.Text.Trim() + "%";
             DataTable dt = ParamSql.Select("select pk, haFamily, haName, hoName, hamobile, HAHomeTel, HAWorkTel, HOMainOfficeeTel, phoneBookGroupsPK from contacts where pk <> 0" +
                 " and (haFamily like @p0 or haName like @p0 or hoName like @p0 or hamobile like @p0 or HAHomeTel like @p0 or HAWorkTel like @p0 or HOMainOfficeeTel like @p0)" +
-                (GroupPK() == 0 ? "" : " and concat(',', phoneBookGroupsPK, ',') like @p1") + " order by haFamily, haName, hoName", like, "%," + GroupPK() + ",%");
+                (GroupPK() == 0 || !membersChk.Checked ? "" : " and concat(',', phoneBookGroupsPK, ',') like @p1") + " order by haFamily, haName, hoName", like, "%," + GroupPK() + ",%");
             foreach (DataRow r in dt.Rows)
             {
                 int i = grid1.Rows.Add((r["haFamily"] + " " + r["haName"] + " " + r["hoName"]).Trim(), r["hamobile"], r["HAHomeTel"], r["HAWorkTel"], r["HOMainOfficeeTel"]);
@@ -87,6 +88,7 @@ namespace Public
             this.grid1 = new DataGridView();
             this.searchTxt = new TextBox();
             this.groupCmb = new ComboBox();
+            this.membersChk = new CheckBox();
             this.addBtn = new Button();
             this.removeBtn = new Button();
             this.groupsBtn = new Button();
@@ -110,6 +112,9 @@ namespace Public
             this.groupCmb.DropDownStyle = ComboBoxStyle.DropDownList;
             this.groupCmb.Width = 180;
             this.groupCmb.SelectedIndexChanged += delegate { Grid1_Refresh(); };
+            this.membersChk.Text = "فقط اعضای گروه";
+            this.membersChk.Width = 120;
+            this.membersChk.CheckedChanged += delegate { Grid1_Refresh(); };
             this.addBtn.Text = "افزودن به گروه";
             this.addBtn.Width = 110;
             this.addBtn.Click += delegate { SetGroup(true); };
@@ -119,7 +124,7 @@ namespace Public
             this.groupsBtn.Text = "گروه ها";
             this.groupsBtn.Width = 90;
             this.groupsBtn.Click += new EventHandler(this.groupsBtn_Click);
-            top.Controls.AddRange(new Control[] { this.searchTxt, this.groupCmb, this.addBtn, this.removeBtn, this.groupsBtn });
+            top.Controls.AddRange(new Control[] { this.searchTxt, this.groupCmb, this.membersChk, this.addBtn, this.removeBtn, this.groupsBtn });
             this.Controls.Add(this.grid1);
             this.Controls.Add(top);
             this.ClientSize = new System.Drawing.Size(800, 520);

@@ -47,7 +47,7 @@ namespace CRM.Lead
 
         private void grid1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 0 && grid1.Rows[e.RowIndex].Tag != null)
                 ticks[(long)grid1.Rows[e.RowIndex].Tag] = Convert.ToBoolean(grid1[0, e.RowIndex].Value);
         }
 
