@@ -319,13 +319,19 @@ namespace Selletra
                 {
                     if (comboBoxEx1.SelectedIndex == 1)
                     {
-                        GetDate f = new GetDate("لطفا مبلغ تخفیف را وارد نمائید", "MainForm");
+                        Public.GetDoubleValue f = new Public.GetDoubleValue("لطفا مبلغ تخفیف را وارد نمائید", "MainForm");
                         f.ShowDialog();
+                        // GetDoubleValue hands "MainForm" values to MainFormFactor; this screen takes it over.
+                        takhfifValue = MainFormFactor.takhfifValue;
+                        MainFormFactor.takhfifValue = string.Empty;
                     }
                     if (comboBoxEx1.SelectedIndex == 2)
                     {
-                        GetDate f = new GetDate("لطفا درصد تخفیف را وارد نمائید", "MainForm");
+                        Public.GetDoubleValue f = new Public.GetDoubleValue("لطفا درصد تخفیف را وارد نمائید", "MainForm");
                         f.ShowDialog();
+                        // GetDoubleValue hands "MainForm" values to MainFormFactor; this screen takes it over.
+                        takhfifValue = MainFormFactor.takhfifValue;
+                        MainFormFactor.takhfifValue = string.Empty;
                     }
                     goAgain1 = false;
                 }

@@ -5541,3 +5541,21 @@ CREATE TABLE [ZayeatHazinehDefCodes] (
 INSERT INTO [Company] ([name]) VALUES (N'شرکت');
 INSERT INTO [CompanyFP] ([code], [companyId], [dateStart], [dateEnd], [name], [active], [maliatType]) VALUES (1, 1, N'1405/01/01', N'1405/12/29', N'1405', 1, N'');
 INSERT INTO [Users] ([name], [family], [UserName], [password], [fpCode], [gender], [admin], [active], [code], [mobile], [customerPK], [passwordText], [userImage], [publicCode], [telegramID]) VALUES (N'مدیر', N'سیستم', N'admin', N'PlGfF9PgcU8/TSpqGv8IjIVAsDaPJ92xUP86RwBkJ1+sagWVkV++QXOW7vYKX1n5', 1, 1, 1, 1, 1, N'', 0, N'admin', N'', 0, N'');
+
+-- r2-sales
+CREATE TABLE [UsersCartable] (
+    [pk] bigint NOT NULL IDENTITY(1,1),
+    [fpCode] bigint NULL DEFAULT 0,
+    [source] nvarchar(max) NULL,
+    [sourcePK] bigint NULL DEFAULT 0,
+    [price] float NULL DEFAULT 0,
+    [customerPK] bigint NULL DEFAULT 0,
+    [description] nvarchar(max) NULL,
+    [fromUserPK] bigint NULL DEFAULT 0,
+    [toUserPK] bigint NULL DEFAULT 0,
+    [date] nvarchar(max) NULL,
+    [time] nvarchar(max) NULL,
+    [ctSource] nvarchar(max) NULL,
+    [ctPK] bigint NULL DEFAULT 0,
+    [seen] bigint NULL DEFAULT 0
+);
