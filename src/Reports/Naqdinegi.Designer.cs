@@ -603,6 +603,16 @@ namespace Reports
             this.label26.AutoSize = true;
             flow.Controls.Add(this.label26);
             this.radDropDownList1.Name = "radDropDownList1";
+            // Whose balances are listed: every customer ("all") or the contacts under the accounts
+            // of ContactsDefCodes ("ashkhas"); Naqdinegi_Load selects the first.
+            Telerik.WinControls.UI.RadListDataItem allItem = new Telerik.WinControls.UI.RadListDataItem();
+            allItem.Text = "همه مشتریان";
+            allItem.Tag = "all";
+            Telerik.WinControls.UI.RadListDataItem ashkhasItem = new Telerik.WinControls.UI.RadListDataItem();
+            ashkhasItem.Text = "اشخاص";
+            ashkhasItem.Tag = "ashkhas";
+            this.radDropDownList1.Items.Add(allItem);
+            this.radDropDownList1.Items.Add(ashkhasItem);
             flow.Controls.Add(this.radDropDownList1);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Text = "checkBox1";

@@ -190,9 +190,9 @@ namespace Selletra
                 this.grid1.Rows.Add(Num(r["productPK"]), Num(r["depoPK"]), r["quantity"], r["description"]);
                 this.depo2PK = Num(r["depo2PK"]);
             }
-            if (this.depo2PK > 0)
-                this.depo2Label.Text = Class1.SalesSelect("select name from depo where pk = @p0", this.depo2PK).Rows.Count > 0
-                    ? Class1.SalesSelect("select name from depo where pk = @p0", this.depo2PK).Rows[0][0].ToString() : string.Empty;
+            DataTable depo2 = Class1.SalesSelect("select code, name from depo where pk = @p0", this.depo2PK);
+            if (depo2.Rows.Count > 0)
+                this.depo2Label.Text = depo2.Rows[0]["code"] + " - " + depo2.Rows[0]["name"];
             this.SetHazineh();
         }
 
