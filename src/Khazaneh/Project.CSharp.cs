@@ -7,6 +7,7 @@ namespace Khazaneh
     using Public;
     using Public.DBManagement;
     using Public.DBManagement.MainDB;
+    using HesabList = Public.DBManagement.MainDB.HesabList;
     using Stimulsoft.Report;
     using DBManagement = Public.DBManagement;
 

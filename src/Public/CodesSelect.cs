@@ -940,6 +940,12 @@ namespace Public
                 Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat.tafsili4Taraf = Convert.ToInt64(nTextBox6.Tag);
             }
 
+            //on HesabToHesab
+            if (sourceForm == "hesabtohesab")
+            {
+                Hesabdari.HesabToHesab.codes = new long[] { Convert.ToInt64(nTextBox1.Tag), Convert.ToInt64(nTextBox2.Tag), Convert.ToInt64(nTextBox3.Tag), Convert.ToInt64(nTextBox4.Tag), Convert.ToInt64(nTextBox5.Tag), Convert.ToInt64(nTextBox6.Tag) };
+            }
+
             //on TarazNameh
             if (sourceForm == "taraznameh")
             {

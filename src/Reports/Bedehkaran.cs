@@ -38,9 +38,21 @@ namespace Reports
         private ToolStripButton toolStripButton1;
         IContainer components = null;
 
+        // "bedehkaran" (debtors) or "bestankaran" (creditors): picks the grid the report opens.
+        private string side = "bedehkaran";
+
         public Bedehkaran()
         {
             InitializeComponent();
+        }
+
+        public Bedehkaran(string side) : this()
+        {
+            this.side = side;
+            if (side == "bestankaran")
+            {
+                this.Text = "لیست بستانکاران";
+            }
         }
 
         private void buttonItem1_Click(object sender, EventArgs e)
@@ -169,6 +181,13 @@ namespace Reports
                 }
                 // The times stretch the range to whole days. For example, 1400/01/01 to 1400/01/31
                 // becomes "1400/01/01 00:00:01" to "1400/01/31 23:59:59".
+                if (side == "bestankaran")
+                {
+                    BestankararanGrid b = new BestankararanGrid(calendar1.GetDate() + " 00:00:01", calendar2.GetDate() + " 23:59:59", cb);
+                    b.ShowDialog();
+                    b.Dispose();
+                    return;
+                }
                 BedehkararanGrid p = new BedehkararanGrid(calendar1.GetDate() + " 00:00:01", calendar2.GetDate() + " 23:59:59", cb);
                 p.ShowDialog();
                 p.Dispose();

@@ -97,9 +97,9 @@ namespace Public.PrintCustomize
                 // Reset clears values left on the shared record by an earlier insert before the
                 // new fields are set.
                 Public.DBManagement.MainDB.UsersHistory.Reset();
-                Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.PublicActions.Class1.GetCurrentDate();
+                Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "ویرایش گزارش | " + sourceForm + " | " + sourcePrint;
-                Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.PublicActions.Class1.GetCurrentTime();
+                Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = PublicVars.userName;
                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(PublicVars.userPK);
                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_fpCode = PublicVars.fpCode;
@@ -147,12 +147,12 @@ namespace Public.PrintCustomize
                 {
                     Public.DBManagement.MainDB.PrintCustomize.Reset();
                     Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_createdUserPK = Convert.ToInt64(PublicVars.userPK);
-                    Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_date = Public.PublicActions.Class1.GetCurrentDate();
+                    Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_date = Public.Class1.GetCurrentDate();
                     Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_fileName = sourcePrint;
                     Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_fpCode = PublicVars.fpCode;
                     Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_name = "customize";
                     Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_path = "";
-                    Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_reportFile = Public.PublicActions.Class1.ConvertFileToByte(mainFileAddress + mainFileName);
+                    Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_reportFile = Public.Class1.ConvertFileToByte(mainFileAddress + mainFileName);
                     Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_sourcePattern = sourcePrint;
                     if (tmpStr == null)
                     {
@@ -164,7 +164,7 @@ namespace Public.PrintCustomize
                         // condition still finds it from any key in the group.
                         Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_sourceForm = tmpStr[tmpStr.Length - 1];
                     }
-                    Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_time = Public.PublicActions.Class1.GetCurrentTime();
+                    Public.DBManagement.MainDB.PrintCustomize.PrintCustomize_time = Public.Class1.GetCurrentTime();
                     Public.DBManagement.MainDB.PrintCustomize.Insert(PublicVars.publicConString);
                 }
                 Stimulsoft.Report.StiReport stul = new Stimulsoft.Report.StiReport();
@@ -179,12 +179,12 @@ namespace Public.PrintCustomize
 
                     // The stored template is written to the temp folder under StartupPath, named
                     // after sourcePattern plus ".mrt". The designer works on that file.
-                    MainForm.Class1.ConvertByteToFile(System.Windows.Forms.Application.StartupPath + "\\temp\\", dt2.Rows[dt2.Rows.Count - 1]["sourcePattern"].ToString() + ".mrt", (byte[])dt2.Rows[dt2.Rows.Count - 1]["reportFile"]);
+                    Public.Class1.ConvertByteToFile(System.Windows.Forms.Application.StartupPath + "\\temp\\", dt2.Rows[dt2.Rows.Count - 1]["sourcePattern"].ToString() + ".mrt", (byte[])dt2.Rows[dt2.Rows.Count - 1]["reportFile"]);
                     stul.Load(System.Windows.Forms.Application.StartupPath + "\\temp\\" + Path.GetFileName(dt2.Rows[dt2.Rows.Count - 1]["sourcePattern"].ToString() + ".mrt"));
                     // Design returns when the designer closes, and only then is the file read
                     // back. Edits saved in the designer are what gets stored.
                     stul.Design();
-                    Public.DBManagement.MainAction.PublicUpdateCMDImage("printCustomize", "reportFile", Convert.ToInt64(dt2.Rows[dt2.Rows.Count - 1]["pk"]), Public.PublicActions.Class1.ConvertFileToByte(System.Windows.Forms.Application.StartupPath + "\\temp\\" + dt2.Rows[dt2.Rows.Count - 1]["sourcePattern"].ToString() + ".mrt"));
+                    Public.DBManagement.MainAction.PublicUpdateCMDImage("printCustomize", "reportFile", Convert.ToInt64(dt2.Rows[dt2.Rows.Count - 1]["pk"]), Public.Class1.ConvertFileToByte(System.Windows.Forms.Application.StartupPath + "\\temp\\" + dt2.Rows[dt2.Rows.Count - 1]["sourcePattern"].ToString() + ".mrt"));
 
                     // The temp file is removed only after the upload succeeds. If an earlier step
                     // throws, the file remains and the message is shown.
@@ -244,7 +244,7 @@ namespace Public.PrintCustomize
                     // that editing would find.
                     main.PublicIUDThread("delete from PrintCustomize where " + cond + " and sourcePattern = '" + EscapeSql(sourcePrint) + "' and fpCode = " + PublicVars.fpCode, PublicVars.publicConString);
 
-                    MainForm.Class1.SuccessMessage();
+                    Public.Class1.SuccessMessage();
                 }
             }
             catch (Exception ex)

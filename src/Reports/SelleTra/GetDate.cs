@@ -54,7 +54,7 @@ namespace Reports.SelleTra
             if (destinationForm == "factorslist")
             {
                 // The end gets 23:59:59 so invoices on the last chosen day are included.
-                Public.FactorsList factorsList = new Public.FactorsList(factorType, calendar1.GetDate() + " 00:00:01",
+                Public.FactorsList factorsList = new Public.FactorsList(new System.Collections.ArrayList { factorType }, calendar1.GetDate() + " 00:00:01",
                     calendar2.GetDate() + " 23:59:59");
                 factorsList.ShowDialog();
             }
