@@ -27,6 +27,12 @@ namespace Hesabdari
             InitializeComponent();
         }
 
+        /// <summary>The document to show, for screens that learn it only after they are built.</summary>
+        protected void SetSanad(long sanadPK)
+        {
+            this.sanadPK = sanadPK;
+        }
+
         private DataTable Select(string query)
         {
             DataTable dt = new DataTable();
