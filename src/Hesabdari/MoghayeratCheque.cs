@@ -29,7 +29,7 @@ namespace Hesabdari
             string date2 = calendar2.GetDate() == string.Empty ? "1450/01/01" : calendar2.GetDate();
             grid1.Rows.Clear();
             DataTable dt = HesabdariSql.Select("select cheque.number, cheque.price, cheque.date, cheque.sarresidDate, cheque.source, cheque.description, " +
-                "(select count(*) from shbody where shbody.fpCode = cheque.fpCode and shbody.chequeNumber = cheque.number) as lines, " +
+                "(select count(*) from shbody where shbody.fpCode = cheque.fpCode and shbody.chequeNumber = cheque.number) as lineCount, " +
                 "(select count(*) from shbody where shbody.fpCode = cheque.fpCode and shbody.chequeNumber = cheque.number and (shbody.bedehkar = cheque.price or shbody.bestankar = cheque.price)) as matched " +
                 "from cheque where cheque.fpCode = @p0 and cheque.date >= @p1 and cheque.date <= @p2 order by cheque.date", PublicVars.fpCode, date1, date2 + " 23:59:59");
             foreach (DataRow row in dt.Rows)
@@ -38,7 +38,7 @@ namespace Hesabdari
                 {
                     continue;
                 }
-                string reason = Convert.ToInt64(row["lines"]) == 0 ? "در اسناد حسابداری ثبت نشده" : "مبلغ چک با اسناد حسابداری برابر نیست";
+                string reason = Convert.ToInt64(row["lineCount"]) == 0 ? "در اسناد حسابداری ثبت نشده" : "مبلغ چک با اسناد حسابداری برابر نیست";
                 grid1.Rows.Add(row["number"].ToString(), Class1.money(row["price"].ToString()), row["date"].ToString(), row["sarresidDate"].ToString(), row["source"].ToString(), row["description"].ToString(), reason);
             }
             label3.Text = grid1.Rows.Count.ToString();
