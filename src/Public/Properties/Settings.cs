@@ -1,7 +1,10 @@
 //------------------------------------------------------------------------------
 // The program's settings: the values Public.PublicVars loads at start and saves when the user
 // changes them. Settings the code assigns and saves are user-scoped; the ones it only reads are
-// application-scoped. Their values are kept in the program's config file (App.config).
+// application-scoped. The application-scoped values are kept in the program's config file
+// (App.config); the user-scoped ones start from their DefaultSettingValue and are saved in the
+// user's user.config. App.config holds none of the user-scoped ones: under Mono a user-scoped
+// value that the exe's config also holds is not saved.
 //------------------------------------------------------------------------------
 
 namespace Public.Properties {
