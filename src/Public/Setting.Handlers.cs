@@ -280,6 +280,9 @@ namespace Public
         {
             LoadValues();
             RefreshPricePolicy();
+            toolStripButton11_Click(sender, e);
+            toolStripButton14_Click(sender, e);
+            toolStripButton27_Click(sender, e);
         }
 
         private void Setting_Shown(object sender, EventArgs e)
@@ -379,7 +382,94 @@ namespace Public
             Class1.SuccessMessage();
         }
 
-        private void حذفازبافرToolStripMenuItem_Click(object sender, EventArgs e) { }
+
+
+        #region Message queues
+
+        /// <summary>
+        /// The rows of a grid whose check box column (the first) is ticked.
+        /// </summary>
+        private static System.Collections.Generic.List<DataGridViewRow> Ticked(DataGridView grid)
+        {
+            var rows = new System.Collections.Generic.List<DataGridViewRow>();
+            foreach (DataGridViewRow row in grid.Rows)
+                if (Convert.ToBoolean(row.Cells[0].Value ?? false))
+                    rows.Add(row);
+            return rows;
+        }
+
+        // The text messages sent (SMSHistory).
+        private void toolStripButton11_Click(object sender, EventArgs e)
+        {
+            radGridView1.DataSource = Select("select SMSHistory.text,SMSHistory.mobile,users.UserName as userName,SMSHistory.ip,SMSHistory.computerName,SMSHistory.date,SMSHistory.time,SMSHistory.status,SMSHistory.pk from SMSHistory left join users on users.pk = SMSHistory.userPK where SMSHistory.fpCode = @p0 order by SMSHistory.pk desc", PublicVars.fpCode);
+        }
+
+        // Sends the ticked messages again: each goes back into the queue.
+        private void toolStripButton5_Click(object sender, EventArgs e)
+        {
+            Class1 c = new Class1();
+            foreach (DataGridViewRow row in Ticked(radGridView1))
+                c.SendSMSToBuffer("", "setting", 0, 0, row.Cells["text"].Value.ToString(), row.Cells["mobile"].Value.ToString(), 0, PublicVars.fpCode);
+            Class1.SuccessMessage();
+        }
+
+        // The text messages waiting to be sent (smsBuffer).
+        private void toolStripButton14_Click(object sender, EventArgs e)
+        {
+            radGridView2.DataSource = Select("select smsBuffer.text,smsBuffer.mobile,smsBuffer.sendDateTime,smsBuffer.reserve,users.UserName as userName,smsBuffer.ip,smsBuffer.computerName,smsBuffer.pk from smsBuffer left join users on users.pk = smsBuffer.userPK where smsBuffer.fpCode = @p0 order by smsBuffer.pk", PublicVars.fpCode);
+        }
+
+        private void toolStripButton15_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in Ticked(radGridView2))
+                Execute("delete from smsBuffer where pk = @p0", row.Cells["pk"].Value);
+            toolStripButton14_Click(sender, e);
+        }
+
+        // A message held (reserved) goes back to the sender.
+        private void toolStripButton17_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in Ticked(radGridView2))
+                Execute("update smsBuffer set reserve = 0 where pk = @p0", row.Cells["pk"].Value);
+            toolStripButton14_Click(sender, e);
+        }
+
+        // The Telegram messages not sent yet (SMHistory).
+        private void toolStripButton27_Click(object sender, EventArgs e)
+        {
+            radGridView4.DataSource = Select("select messageText as messagetext,sanadType as type,busy,pk as pk4 from SMHistory where smType = 'telegram' and sent = 0 and fpCode = @p0 order by pk", PublicVars.fpCode);
+        }
+
+        private void toolStripButton28_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in Ticked(radGridView4))
+                Execute("delete from SMHistory where pk = @p0", row.Cells["pk4"].Value);
+            toolStripButton27_Click(sender, e);
+        }
+
+        // A message marked busy by a send that did not end goes back to the sender.
+        private void toolStripButton30_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in Ticked(radGridView4))
+                Execute("update SMHistory set busy = 0 where pk = @p0", row.Cells["pk4"].Value);
+            toolStripButton27_Click(sender, e);
+        }
+
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            if (radGridView4.CurrentRow == null) return;
+            Execute("update SMHistory set busy = 0 where pk = @p0", radGridView4.CurrentRow.Cells["pk4"].Value);
+            toolStripButton27_Click(sender, e);
+        }
+
+        private void حذفازبافرToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (radGridView4.CurrentRow == null) return;
+            Execute("delete from SMHistory where pk = @p0", radGridView4.CurrentRow.Cells["pk4"].Value);
+            toolStripButton27_Click(sender, e);
+        }
+
+        #endregion
 
         #region Controls
         private void apiKeySMSIRTextBox_Enter(object sender, EventArgs e) { FieldEnter(sender); }
@@ -672,12 +762,8 @@ namespace Public
         private void tabControl1_Click(object sender, EventArgs e) { }
         private void tabControl5_Click(object sender, EventArgs e) { }
         private void tabItem43_Click(object sender, EventArgs e) { }
-        private void toolStripButton11_Click(object sender, EventArgs e) { }
         private void toolStripButton12_Click(object sender, EventArgs e) { }
         private void toolStripButton13_Click(object sender, EventArgs e) { }
-        private void toolStripButton14_Click(object sender, EventArgs e) { }
-        private void toolStripButton15_Click(object sender, EventArgs e) { }
-        private void toolStripButton17_Click(object sender, EventArgs e) { }
         private void toolStripButton18_Click(object sender, EventArgs e) { }
         private void toolStripButton1_Click(object sender, EventArgs e) { }
         private void toolStripButton22_Click(object sender, EventArgs e) { }
@@ -685,13 +771,8 @@ namespace Public
         private void toolStripButton24_Click(object sender, EventArgs e) { }
         private void toolStripButton25_Click(object sender, EventArgs e) { }
         private void toolStripButton26_Click(object sender, EventArgs e) { }
-        private void toolStripButton27_Click(object sender, EventArgs e) { }
-        private void toolStripButton28_Click(object sender, EventArgs e) { }
         private void toolStripButton29_Click(object sender, EventArgs e) { }
-        private void toolStripButton30_Click(object sender, EventArgs e) { }
         private void toolStripButton3_Click(object sender, EventArgs e) { }
-        private void toolStripButton5_Click(object sender, EventArgs e) { }
-        private void toolStripMenuItem1_Click(object sender, EventArgs e) { }
         private void toolStripMenuItem2_Click(object sender, EventArgs e) { }
         private void toolStripMenuItem3_Click(object sender, EventArgs e) { }
 
