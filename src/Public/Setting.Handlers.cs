@@ -43,7 +43,7 @@ namespace Public
             { "integerInput8", "settingHesabdari", "printQuantity" },
             { "checkBox53", "settingAshkhasNoUser", "melliEqtesadiCode" }, { "checkBox60", "settingAshkhasNoUser", "nationalCodeTekrari" },
             { "checkBox61", "settingAshkhasNoUser", "eqtesadiCodeTekrari" },
-            { "checkBox65", "SettingPublic1", "decimalPrice" }, { "ipAddressInput1", "SettingPublic1", "serverIP" },
+            { "checkBox65", "SettingPublic1", "decimalPrice" }, { "textBox7", "SettingPublic1", "asnadPicPath" }, { "ipAddressInput1", "SettingPublic1", "serverIP" },
             { "checkBox26", "settingCylenia", "showDateTimeFactor" }, { "checkBox54", "settingCylenia", "shasiEjbari" },
             { "checkBox55", "settingCylenia", "pelakEjbari" }, { "checkBox56", "settingCylenia", "vinEjbari" },
             { "checkBox58", "settingCylenia", "qccheck" }, { "integerInput12", "settingCylenia", "motorChar" },
@@ -198,6 +198,7 @@ namespace Public
                     r.Checked = true;
             }
             calendar1.SetDate(LoadValue("SettingPublic", "eftetahiyehDate"));
+            textBox2.Text = PublicVars.staticPathForFactorConvert;
             checkBox36.Checked = PublicVars.smsServer == 1;
             checkBox72.Checked = PublicVars.telegramServer == 1;
             loading = false;
@@ -460,6 +461,22 @@ namespace Public
             if (radGridView4.CurrentRow == null) return;
             Execute("update SMHistory set busy = 0 where pk = @p0", radGridView4.CurrentRow.Cells["pk4"].Value);
             toolStripButton27_Click(sender, e);
+        }
+
+        // The folder invoices are turned into pictures in, kept for this computer.
+        private void buttonX68_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog() != DialogResult.OK) return;
+            textBox2.Text = folderBrowserDialog1.SelectedPath;
+            PublicVars.setStaticPathForFactorConvert(textBox2.Text);
+        }
+
+        // The folder the documents' pictures are kept in.
+        private void buttonX49_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog() != DialogResult.OK) return;
+            textBox7.Text = folderBrowserDialog1.SelectedPath;
+            SaveValue("SettingPublic1", "asnadPicPath", textBox7.Text);
         }
 
         private void حذفازبافرToolStripMenuItem_Click(object sender, EventArgs e)
@@ -732,7 +749,6 @@ namespace Public
         private void buttonX38_Click(object sender, EventArgs e) { }
         private void buttonX39_Click(object sender, EventArgs e) { }
         private void buttonX46_Click(object sender, EventArgs e) { }
-        private void buttonX49_Click(object sender, EventArgs e) { }
         private void buttonX53_Click(object sender, EventArgs e) { }
         private void buttonX55_Click(object sender, EventArgs e) { }
         private void buttonX56_Click(object sender, EventArgs e) { }
@@ -740,7 +756,6 @@ namespace Public
         private void buttonX58_Click(object sender, EventArgs e) { }
         private void buttonX61_Click(object sender, EventArgs e) { }
         private void buttonX62_Click(object sender, EventArgs e) { }
-        private void buttonX68_Click(object sender, EventArgs e) { }
         private void buttonX6_Click_1(object sender, EventArgs e) { }
         private void buttonX7_Click(object sender, EventArgs e) { }
         private void buttonX8_Click(object sender, EventArgs e) { }
