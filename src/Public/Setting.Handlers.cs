@@ -281,6 +281,7 @@ namespace Public
         {
             LoadValues();
             RefreshPricePolicy();
+            RefreshHolidays();
             toolStripButton11_Click(sender, e);
             toolStripButton14_Click(sender, e);
             toolStripButton27_Click(sender, e);
@@ -488,6 +489,61 @@ namespace Public
 
         #endregion
 
+        #region Message texts
+
+        // The text sent for the event picked (smsPattern.part is the item's Tag).
+        private void radDropDownList1_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
+        {
+            if (radDropDownList1.SelectedItem == null) return;
+            DataTable dt = Select("select pattern from smsPattern where part = @p0 and fpCode = @p1", radDropDownList1.SelectedItem.Tag.ToString(), PublicVars.fpCode);
+            richTextBox2.Text = dt.Rows.Count == 0 ? string.Empty : dt.Rows[0]["pattern"].ToString();
+        }
+
+        private void buttonX41_Click(object sender, EventArgs e)
+        {
+            if (radDropDownList1.SelectedItem == null) return;
+            string part = radDropDownList1.SelectedItem.Tag.ToString();
+            Execute("delete from smsPattern where part = @p0 and fpCode = @p1", part, PublicVars.fpCode);
+            Execute("insert into smsPattern(part,fpCode,pattern) values(@p0,@p1,@p2)", part, PublicVars.fpCode, richTextBox2.Text);
+            Class1.SuccessMessage();
+        }
+
+        // Puts the sign of the value picked into the text.
+        private void grid6_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (grid6.CurrentRow == null) return;
+            richTextBox2.SelectedText = Convert.ToString(grid6.CurrentRow.Cells["symbol6"].Value);
+        }
+
+        #endregion
+
+        #region Holidays
+
+        private void RefreshHolidays()
+        {
+            grid9.Rows.Clear();
+            foreach (DataRow row in Select("select date from holidays order by date").Rows)
+                grid9.Rows.Add(row["date"]);
+        }
+
+        private void buttonX52_Click(object sender, EventArgs e)
+        {
+            string date = calendar2.GetDate();
+            if (date == string.Empty) return;
+            Execute("delete from holidays where date = @p0", date);
+            Execute("insert into holidays(date) values(@p0)", date);
+            RefreshHolidays();
+        }
+
+        private void buttonX53_Click(object sender, EventArgs e)
+        {
+            if (grid9.CurrentRow == null) return;
+            Execute("delete from holidays where date = @p0", Convert.ToString(grid9.CurrentRow.Cells["date9"].Value));
+            RefreshHolidays();
+        }
+
+        #endregion
+
         #region Controls
         private void apiKeySMSIRTextBox_Enter(object sender, EventArgs e) { FieldEnter(sender); }
         private void apiKeySMSIRTextBox_KeyDown(object sender, KeyEventArgs e) { FieldKeyDown(sender, e); }
@@ -516,7 +572,6 @@ namespace Public
         private void buttonX37_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX3_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX40_Click(object sender, EventArgs e) { SaveAllClick(); }
-        private void buttonX41_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX42_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX43_Click_1(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX47_Click(object sender, EventArgs e) { SaveAllClick(); }
@@ -524,7 +579,6 @@ namespace Public
         private void buttonX4_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX50_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX51_Click(object sender, EventArgs e) { SaveAllClick(); }
-        private void buttonX52_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX54_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX59_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX60_Click(object sender, EventArgs e) { SaveAllClick(); }
@@ -749,7 +803,6 @@ namespace Public
         private void buttonX38_Click(object sender, EventArgs e) { }
         private void buttonX39_Click(object sender, EventArgs e) { }
         private void buttonX46_Click(object sender, EventArgs e) { }
-        private void buttonX53_Click(object sender, EventArgs e) { }
         private void buttonX55_Click(object sender, EventArgs e) { }
         private void buttonX56_Click(object sender, EventArgs e) { }
         private void buttonX57_Click(object sender, EventArgs e) { }
@@ -764,13 +817,11 @@ namespace Public
         private void grid11_KeyUp(object sender, KeyEventArgs e) { }
         private void grid11_MouseClick(object sender, MouseEventArgs e) { }
         private void grid13_MouseDoubleClick(object sender, MouseEventArgs e) { }
-        private void grid6_MouseDoubleClick(object sender, MouseEventArgs e) { }
         private void integerInput18_ImeModeChanged(object sender, EventArgs e) { }
         private void label48_Click(object sender, EventArgs e) { }
         private void label63_Click(object sender, EventArgs e) { }
         private void panel2_Paint(object sender, PaintEventArgs e) { }
         private void radDropDownList10_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e) { }
-        private void radDropDownList1_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e) { }
         private void radDropDownList3_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e) { }
         private void tabControl10_Click(object sender, EventArgs e) { }
         private void tabControl17_Click(object sender, EventArgs e) { }
