@@ -282,6 +282,7 @@ namespace Public
             LoadValues();
             RefreshPricePolicy();
             RefreshHolidays();
+            RefreshBrands();
             toolStripButton11_Click(sender, e);
             toolStripButton14_Click(sender, e);
             toolStripButton27_Click(sender, e);
@@ -533,6 +534,7 @@ namespace Public
             Execute("delete from holidays where date = @p0", date);
             Execute("insert into holidays(date) values(@p0)", date);
             RefreshHolidays();
+            RefreshBrands();
         }
 
         private void buttonX53_Click(object sender, EventArgs e)
@@ -540,6 +542,43 @@ namespace Public
             if (grid9.CurrentRow == null) return;
             Execute("delete from holidays where date = @p0", Convert.ToString(grid9.CurrentRow.Cells["date9"].Value));
             RefreshHolidays();
+            RefreshBrands();
+        }
+
+        #endregion
+
+        #region Car service appointments
+
+        private void RefreshBrands()
+        {
+            radDropDownList3.Items.Clear();
+            foreach (DataRow row in Select("select pk,description from carBrand where fpCode = @p0 order by description", PublicVars.fpCode).Rows)
+            {
+                var item = new Telerik.WinControls.UI.RadListDataItem();
+                item.Text = row["description"].ToString();
+                item.Tag = row["pk"];
+                radDropDownList3.Items.Add(item);
+            }
+        }
+
+        // The working hours, the length of one appointment and the cars taken in it, for the brand picked.
+        private void radDropDownList3_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
+        {
+            if (radDropDownList3.SelectedItem == null) return;
+            DataTable dt = Select("select * from SettingCyleniaNobatdehi where brandPK = @p0 and fpCode = @p1", radDropDownList3.SelectedItem.Tag, PublicVars.fpCode);
+            time1.SetTime(dt.Rows.Count == 0 ? string.Empty : dt.Rows[0]["time1"].ToString());
+            time2.SetTime(dt.Rows.Count == 0 ? string.Empty : dt.Rows[0]["time2"].ToString());
+            integerInput18.Value = dt.Rows.Count == 0 ? 0 : Convert.ToInt32(dt.Rows[0]["timeLen"]);
+            integerInput19.Value = dt.Rows.Count == 0 ? 0 : Convert.ToInt32(dt.Rows[0]["quantity"]);
+        }
+
+        private void buttonX47_Click(object sender, EventArgs e)
+        {
+            if (radDropDownList3.SelectedItem == null) return;
+            Execute("delete from SettingCyleniaNobatdehi where brandPK = @p0 and fpCode = @p1", radDropDownList3.SelectedItem.Tag, PublicVars.fpCode);
+            Execute("insert into SettingCyleniaNobatdehi(fpCode,brandPK,time1,time2,timeLen,quantity) values(@p0,@p1,@p2,@p3,@p4,@p5)",
+                PublicVars.fpCode, radDropDownList3.SelectedItem.Tag, time1.GetTime(), time2.GetTime(), integerInput18.Value, integerInput19.Value);
+            Class1.SuccessMessage();
         }
 
         #endregion
@@ -574,7 +613,6 @@ namespace Public
         private void buttonX40_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX42_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX43_Click_1(object sender, EventArgs e) { SaveAllClick(); }
-        private void buttonX47_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX48_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX4_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX50_Click(object sender, EventArgs e) { SaveAllClick(); }
@@ -822,7 +860,6 @@ namespace Public
         private void label63_Click(object sender, EventArgs e) { }
         private void panel2_Paint(object sender, PaintEventArgs e) { }
         private void radDropDownList10_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e) { }
-        private void radDropDownList3_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e) { }
         private void tabControl10_Click(object sender, EventArgs e) { }
         private void tabControl17_Click(object sender, EventArgs e) { }
         private void tabControl1_Click(object sender, EventArgs e) { }
