@@ -201,6 +201,7 @@ namespace Public
             textBox2.Text = PublicVars.staticPathForFactorConvert;
             checkBox36.Checked = PublicVars.smsServer == 1;
             checkBox72.Checked = PublicVars.telegramServer == 1;
+            checkBox20.Checked = PublicVars.showManfiInStart == 1;
             loading = false;
         }
 
@@ -213,6 +214,7 @@ namespace Public
             Control c = (Control)sender;
             if (c == checkBox36) { PublicVars.setSMSServer(checkBox36.Checked ? 1 : 0); return; }
             if (c == checkBox72) { PublicVars.setTelegramServer(checkBox72.Checked ? 1 : 0); return; }
+            if (c == checkBox20) { PublicVars.setShowManfiInStart(checkBox20.Checked ? 1 : 0); return; }
             for (int i = 0; i < valueMap.GetLength(0); i++)
                 if (valueMap[i, 0] == c.Name)
                     SaveValue(valueMap[i, 1], valueMap[i, 2], ValueOf(c));
