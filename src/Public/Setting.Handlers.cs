@@ -16,6 +16,7 @@ namespace Public
         private System.ComponentModel.IContainer components = null;
         private string area = string.Empty;
         private bool loading;
+        private byte[] printLogo;
 
         // control, table, column: a check box keeps 1 or 0, a number input its value, a text its text.
         private static readonly string[,] valueMap =
@@ -198,6 +199,12 @@ namespace Public
                     r.Checked = true;
             }
             calendar1.SetDate(LoadValue("SettingPublic", "eftetahiyehDate"));
+            DataTable logo = Select("select printLogo from SettingPublic1 where fpCode = @p0", PublicVars.fpCode);
+            if (logo.Rows.Count > 0 && logo.Rows[0][0] != DBNull.Value)
+            {
+                printLogo = (byte[])logo.Rows[0][0];
+                pictureBox1.Image = Image.FromStream(new System.IO.MemoryStream(printLogo));
+            }
             textBox2.Text = PublicVars.staticPathForFactorConvert;
             checkBox36.Checked = PublicVars.smsServer == 1;
             checkBox72.Checked = PublicVars.telegramServer == 1;
@@ -585,11 +592,35 @@ namespace Public
 
         #endregion
 
+        #region Letterhead
+
+        // The letterhead picture printed at the top of the reports (SettingPublic1.printLogo).
+        private void buttonX9_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
+            printLogo = System.IO.File.ReadAllBytes(openFileDialog1.FileName);
+            pictureBox1.Image = Image.FromStream(new System.IO.MemoryStream(printLogo));
+        }
+
+        private void buttonX10_Click(object sender, EventArgs e)
+        {
+            SaveValue("SettingPublic1", "printLogo", (object)printLogo ?? DBNull.Value);
+            Class1.SuccessMessage();
+        }
+
+        private void buttonX11_Click(object sender, EventArgs e)
+        {
+            printLogo = null;
+            pictureBox1.Image = null;
+            SaveValue("SettingPublic1", "printLogo", DBNull.Value);
+        }
+
+        #endregion
+
         #region Controls
         private void apiKeySMSIRTextBox_Enter(object sender, EventArgs e) { FieldEnter(sender); }
         private void apiKeySMSIRTextBox_KeyDown(object sender, KeyEventArgs e) { FieldKeyDown(sender, e); }
         private void apiKeySMSIRTextBox_Leave(object sender, EventArgs e) { FieldLeave(sender); }
-        private void buttonX10_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX12_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX13_Click(object sender, EventArgs e) { SaveAllClick(); }
         private void buttonX14_Click(object sender, EventArgs e) { SaveAllClick(); }
@@ -835,7 +866,6 @@ namespace Public
         private void button1_Click(object sender, EventArgs e) { }
         private void button2_Click(object sender, EventArgs e) { }
         private void button3_Click(object sender, EventArgs e) { }
-        private void buttonX11_Click(object sender, EventArgs e) { }
         private void buttonX15_Click(object sender, EventArgs e) { }
         private void buttonX2_Click(object sender, EventArgs e) { }
         private void buttonX31_Click(object sender, EventArgs e) { }
@@ -852,7 +882,6 @@ namespace Public
         private void buttonX6_Click_1(object sender, EventArgs e) { }
         private void buttonX7_Click(object sender, EventArgs e) { }
         private void buttonX8_Click(object sender, EventArgs e) { }
-        private void buttonX9_Click(object sender, EventArgs e) { }
         private void calendar1_Load(object sender, EventArgs e) { }
         private void grid11_KeyUp(object sender, KeyEventArgs e) { }
         private void grid11_MouseClick(object sender, MouseEventArgs e) { }
