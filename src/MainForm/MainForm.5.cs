@@ -493,7 +493,7 @@ namespace MainForm
         {
             if (Class1.HasAccess(/*انتخابMenuApplication*/"hazinehdaramad"))
             {
-                Hazineh frm = new Hazineh();
+                Reports.Hazineh frm = new Reports.Hazineh();
                 OpenForm(frm);
 
                 frm.Show();
