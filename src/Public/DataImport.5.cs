@@ -744,7 +744,7 @@ namespace Public
 
                         // The table is handed to the depot-to-depot screen, and the form closes
                         // without writing anything.
-                        AnbarToAnbar.ExcelToFactorDT = dataTable;
+                        Selletra.AnbarToAnbar.ExcelToFactorDT = dataTable;
                         this.Close();
                     }
                     if (source == "anbartoanbar2")

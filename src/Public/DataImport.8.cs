@@ -16,340 +16,21 @@ namespace Public
 {
     public partial class DataImport : Form
     {
-        private PanelEx panelEx1;
-        private PanelEx panelEx2;
-        private PanelEx panelEx6;
-        private PanelEx panelEx9;
-        private PanelEx panelEx8;
-        private DevComponents.DotNetBar.Controls.DataGridViewX grid1;
-        private PanelEx panelEx7;
-        private DevComponents.DotNetBar.Controls.DataGridViewX grid2;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn tik;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colType;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colTitle;
-        private PanelEx panelEx5;
-        private PanelEx panelEx4;
-        private PanelEx panelEx3;
-        private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripSeparator toolStripButton1;
-        private System.Windows.Forms.ToolStripLabel toolStripButton2;
-        private System.Windows.Forms.ToolStripTextBox toolStripButton4;
-        private System.Windows.Forms.ToolStripButton toolStripButton7;
-        private System.Windows.Forms.ToolStripButton toolStripButton8;
-        private System.Windows.Forms.ToolStripSeparator toolStripButton5;
-        private System.Windows.Forms.ToolStripButton toolStripButton6;
-        private System.Windows.Forms.ToolStrip toolStrip2;
-        private System.Windows.Forms.ToolStripButton toolStripButton9;
-        private System.Windows.Forms.ToolStripButton toolStripButton10;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.Label label1;
-        private ButtonX buttonX1;
-        private System.Windows.Forms.StatusStrip statusStrip1;
-        private System.Windows.Forms.ToolStripProgressBar progressBar1;
         #region Code
 
-        public System.Windows.Forms.ToolStripButton toolStripButton3;
-        public System.Windows.Forms.ToolStripButton toolStripButton11;
-        public System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.Label label3;
 
         string filepath = "";
 
         System.Data.DataTable dt = new System.Data.DataTable();
 
-        private System.Data.DataTable excelToDataTable(string filePath)
-        {
-            // The option button is hidden again on every load.
-            toolStripButton10.Visible = false;
-            dt = new System.Data.DataTable();
-            string source = null;
-
-            // The extension test is case-insensitive. Any file that is not .xlsx is opened with
-            // the Excel 8.0 (.xls) properties. IMEX=1 makes the provider read mixed-type columns
-            // as text.
-            if (Path.GetExtension(filePath).ToUpper() == ".XLSX")
-            {
-                source = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePath + ";Extended Properties='Excel 12.0 Xml;IMEX=1'";
-            }
-            else
-            {
-                source = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePath + ";Extended Properties='Excel 8.0;IMEX=1'";
-            }
-            OleDbConnection objConn = new OleDbConnection(source);
-            objConn.Open();
-            // Takes the first table name the provider returns. Rows[0] throws if the workbook
-            // exposes no tables.
-            System.Data.DataTable tbls = objConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-            // With an empty nullstr, FixString only strips spaces. Example: "Sheet 1$" becomes
-            // "Sheet1$".
-            string firstsheet = FixString(tbls.Rows[0]["TABLE_NAME"].ToString(), "", "");
-            lblSheetName.Text = firstsheet;
-            String SQL = "SELECT * FROM [" + firstsheet + "]";
-            OleDbCommand objCmd = new OleDbCommand(SQL, objConn);
-            // Timeout in seconds.
-            objCmd.CommandTimeout = 6000;
-            OleDbDataAdapter objDataAdapter = new OleDbDataAdapter();
-            objDataAdapter.SelectCommand = objCmd;
-            objDataAdapter.Fill(dt);
-            // dt stays in the field because the save handler reads its rows later.
-            grid1.DataSource = dt;
-            return dt;
-        }
-
-        private void selectbill()
-        {
-            // Errors while loading the chosen file are shown. Any other error here is swallowed
-            // without a message.
-            try
-            {
-                _Excel.Application excelApp = new _Excel.Application();
-                excelApp.Visible = false;
-
-                System.Windows.Forms.OpenFileDialog openFileDialog1 = new OpenFileDialog();
-
-                if (openFileDialog1.ShowDialog() == DialogResult.OK)
-                {
-                    try
-                    {
-                        filepath = openFileDialog1.FileName;
-
-                        excelToDataTable(filepath);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(ex.Message);
-                    }
-
-                    return;
-                }
-            }
-            catch
-            {
-            }
-        }
 
         #endregion
 
-        /// <summary>
-        /// The caller's grid is resized and kept. Matching rows are shown in it, and new field
-        /// columns are added to it.
-        /// </summary>
-        public DataImport(DataGridView grid)
-        {
-            InitializeComponent();
-            grid.Width = 1025;
-            this.grid = grid;
-        }
-
-        private void DataImport_Load(object sender, EventArgs e)
-        {
-        }
-
-        private void DataImport_Resize(object sender, EventArgs e)
-        {
-        }
-
-        private void toolStripButton9_Click(object sender, EventArgs e)
-        {
-        }
 
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
-        {
-            setActiveColumn();
-            grid1.Focus();
-        }
-
-        private void setActiveColumn()
-        {
-            grid2.Columns.Clear();
-            // Grid is assigned and the three columns exist before colSet.set runs.
-            colSet.Grid = grid2;
-            grid2.Columns.Add("tik", "");
-            grid2.Columns.Add("name", "نام ستون");
-            grid2.Columns.Add("value", "کد");
-            // Throws if grid1 has no current cell, so a cell must be focused before F5, Ctrl or
-            // the button is used.
-            colSet.set(grid1.Columns[grid1.CurrentCell.ColumnIndex].Name);
-            sel(grid1, null);
-            panelEx7.Visible = true;
-            // The second row of grid2 is ticked by default. This assumes colSet.set has produced
-            // at least two rows.
-            grid2.Rows[1].Cells[0].Value = true;
-            goprocess();
-        }
-
-        private void goprocess()
-        {
-            try
-            {
-                Global.fastData = false;
-                string type = "";
-                bool flag = false;
-                int fc = grid2.SelectedRows[0].Index;
-                int lc = fc + 1;
-                if (grid2.SelectedRows.Count == 2)
-                {
-                    Global.fastData = true;
-                    lc = grid2.SelectedRows[0].Index + 1;
-                }
-
-                if (grid2.SelectedRows.Count == 0 & grid2.CurrentCell != null)
-                {
-                    fc = grid2.CurrentCell.RowIndex;
-                    lc = fc + 1;
-                }
-
-                string last = Conversions.ToString(grid2.Rows[grid2.SelectedRows[0].Index].Cells[1].Value);
-                var loopTo = grid1.Rows.Count - 1;
-                for (int i = 0; i <= loopTo; i++)
-                {
-                    // Only rows already ticked in grid1 column 0 are tested. Row i of grid is
-                    // assumed to line up with row i of grid1. grid1.Tag must hold the integer
-                    // index of the column being matched.
-                    if (grid1.Rows[i].Cells[0].Value is true)
-                    {
-                        grid.Rows[i].Visible = true;
-                        var loopTo1 = lc - 1;
-                        for (int j = fc; j <= loopTo1; j++)
-                        {
-                            // Numeric criteria are compared as doubles, so "5" and "5.0" match.
-                            // Anything else uses ordinal string equality on the converted values.
-                            if ((grid2.Rows[j].Cells[1].Value != null) && Versioned.IsNumeric(grid2.Rows[j].Cells[1].Value))
-                                flag = Conversions.ToDouble(grid2.Rows[j].Cells[1].Value) == Conversions.ToDouble(grid1.Rows[i].Cells[Conversions.ToInteger(grid1.Tag)].Value);
-                            else
-                                flag = Conversions.ToString(grid2.Rows[j].Cells[1].Value) == Conversions.ToString(grid1.Rows[i].Cells[Conversions.ToInteger(grid1.Tag)].Value);
-                            // Two-row mode: a row after the first selected one is compared using
-                            // the operator text in last. The value just tested is kept in type, so
-                            // a following ">*" or "<*" entry skips the matching operator branch.
-                            if (grid2.SelectedRows.Count == 2 & j != fc)
-                            {
-                                // The order of these tests matters. ">=" and "<=" must come before
-                                // ">" and "<", and "=" must come last, because Contains(">") also
-                                // matches ">=" and every earlier operator contains "=".
-                                if (last.Contains(">=") & !type.Contains(">*"))
-                                {
-                                    if (Conversions.ToDouble(grid2.Rows[j].Cells[1].Value) >= Conversions.ToDouble(grid1.Rows[i].Cells[Conversions.ToInteger(grid1.Tag)].Value))
-                                        flag = true;
-                                    else
-                                        flag = false;
-                                }
-                                else if (last.Contains("<=") & !type.Contains("<*"))
-                                {
-                                    if (Conversions.ToDouble(grid2.Rows[j].Cells[1].Value) <= Conversions.ToDouble(grid1.Rows[i].Cells[Conversions.ToInteger(grid1.Tag)].Value))
-                                        flag = true;
-                                    else
-                                        flag = false;
-                                }
-                                else if (last.Contains(">") & !type.Contains(">*"))
-                                {
-                                    if (Conversions.ToDouble(grid2.Rows[j].Cells[1].Value) > Conversions.ToDouble(grid1.Rows[i].Cells[Conversions.ToInteger(grid1.Tag)].Value))
-                                        flag = true;
-                                    else
-                                        flag = false;
-                                }
-                                else if (last.Contains("<") & !type.Contains("<*"))
-                                {
-                                    if (Conversions.ToDouble(grid2.Rows[j].Cells[1].Value) < Conversions.ToDouble(grid1.Rows[i].Cells[Conversions.ToInteger(grid1.Tag)].Value))
-                                        flag = true;
-                                    else
-                                        flag = false;
-                                }
-                                else if (last.Contains("=") & !type.Contains("=") & !type.Contains("*"))
-                                {
-                                    if (Conversions.ToDouble(grid2.Rows[j].Cells[1].Value) == Conversions.ToDouble(grid1.Rows[i].Cells[Conversions.ToInteger(grid1.Tag)].Value))
-                                        flag = true;
-                                    else
-                                        flag = false;
-                                }
-
-                                type = Conversions.ToString(grid2.Rows[j].Cells[1].Value);
-                            }
-                            else if (type.Contains(">*") && Conversions.ToDouble(grid1.Rows[i].Cells[Conversions.ToInteger(grid1.Tag)].Value) >= Conversions.ToDouble(type.Replace(">*", "")))
-                                flag = true;
-                            else if (type.Contains("<*") && Conversions.ToDouble(grid1.Rows[i].Cells[Conversions.ToInteger(grid1.Tag)].Value) <= Conversions.ToDouble(type.Replace("<*", "")))
-                                flag = true;
-                            else if (grid2.Rows[j].Cells[1].Value is decimal)
-                            {
-                                // The "=*" test applies only when the criterion cell holds a boxed
-                                // decimal.
-                                if (type.Contains("=*") & Conversions.ToDouble(grid2.Rows[j].Cells[1].Value) == Conversions.ToDouble(grid1.Rows[i].Cells[Conversions.ToInteger(grid1.Tag)].Value))
-                                    flag = true;
-                            }
-
-                            // The first criterion that matches ticks and selects the row. break
-                            // then skips the remaining criteria for that row.
-                            if (flag)
-                            {
-                                grid1.Rows[i].Cells[0].Value = true;
-                                grid1.Rows[i].Cells[0].Selected = true;
-                                break;
-                            }
-                        }
-                    }
-                }
-
-                if (Global.fastData)
-                    goprocess();
-                panelEx7.Visible = false;
-                // x_type is consumed once. It is cleared before dispatching, so the called handler
-                // sees an empty value.
-                if (Global.x_type != "")
-                {
-                    string tp = Conversions.ToString(Global.x_type);
-                    Global.x_type = "";
-                    if (tp == "ks")
-                        toolStripButton1_Click(null, null);
-                    else
-                        toolStripButton2_Click(null, null);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-        }
-
-
-
-        private void toolStripButton6_Click(object sender, EventArgs e)
-        {
-            panelEx7.Visible = false;
-        }
-
-        private void toolStripButton7_Click(object sender, EventArgs e)
-        {
-            grid.Columns.Add(colSet.Name, colSet.Title);
-            grid.Columns[colSet.Name].Tag = colSet.Name;
-        }
-
-        private void toolStripButton8_Click(object sender, EventArgs e)
-        {
-            var count = grid1.Rows.Count;
-            int counter = 0;
-            progressBar1.Visible = true;
-            progressBar1.Maximum = count;
-            // Walking backwards keeps RemoveAt from shifting rows that have not been visited yet.
-            // counter runs from 0 to count-1, so with 10 rows the bar shows 0..9 and never exceeds
-            // its Maximum of 10.
-            for (var i = grid1.Rows.Count - 1; i >= 0; i--)
-            {
-                // Binary (not text) VB comparison against the empty string, applied to cell 1 of
-                // each row. Rows are removed, not columns.
-                if (Operators.ConditionalCompareObjectEqual(grid1.Rows[i].Cells[1].Value, "", false))
-                    deleteRow(grid1.Rows[i].Cells[1].RowIndex);
-                progressBar1.Value = counter;
-                counter += 1;
-            }
-
-            progressBar1.Visible = false;
-            reloaddata();
-            this.CenterToScreen();
-        }
 
         private void deleteRow(int row)
         {
@@ -365,50 +46,6 @@ namespace Public
         {
         }
 
-        private void grid2_CellContentClick(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                foreach (DataGridViewRow r in grid2.SelectedRows)
-                    r.Selected = false;
-                if (e.ColumnIndex == 0)
-                    grid2.Rows[e.RowIndex].Cells[0].Selected = true;
-                var loopTo = grid1.Columns.Count - 1;
-                for (int i = 0; i <= loopTo; i++)
-                {
-                    // Column 2 of grid2 holds the column name that toolStripButton10_Click adds to
-                    // grid1. A row whose column already exists is re-ticked.
-                    if (grid1.Columns[i].Name == Conversions.ToString(grid2.Rows[e.RowIndex].Cells[2].Value))
-                    {
-                        grid2.Rows[e.RowIndex].Cells[0].Value = true;
-                        break;
-                    }
-                }
-
-                sel(grid2, sender);
-                goprocess();
-            }
-            catch
-            {
-            }
-        }
-
-        private void grid2_MouseDoubleClick(object sender, MouseEventArgs e)
-        {
-            sel(grid2, sender);
-        }
-
-        private void grid2_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.ControlKey)
-                sel(grid2, sender);
-        }
-
-        private void grid2_KeyUp(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.ControlKey)
-                sel(grid2, sender);
-        }
 
         /// <summary>
         /// Both parameters are ignored. grid2 is always repainted: ticked rows turn light blue, all
@@ -431,28 +68,11 @@ namespace Public
             sel(grid1, sender);
         }
 
-        private void toolStripButton11_Click(object sender, EventArgs e)
-        {
-            selectbill();
-        }
 
         private void excelRead()
         {
         }
 
-        private void grid1_CellValidated(object sender, DataGridViewCellEventArgs e)
-        {
-        }
-
-        private void grid1_KeyDown(object sender, KeyEventArgs e)
-        {
-            // Ctrl
-            if (e.KeyValue == 17)
-                setActiveColumn();
-            // F5
-            if (e.KeyValue == 116)
-                setActiveColumn();
-        }
 
         private void Searchbill()
         {
@@ -488,74 +108,6 @@ namespace Public
             return Tuple.Create(firstName, lastName);
         }
 
-        private void toolStripButton9_Click_1(object sender, EventArgs e)
-        {
-            MessageBox.Show("برای ورود اطلاعات از اکسل", "راهنمای عملگرهای سیستم", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            string fname = "";
-            string lname = "";
-            string mellicode = "";
-            string mobil = "";
-            string phone = "";
-            string email = "";
-            string tel = "";
-            string hesabfa = "";
-            string code = "";
-            // The getIndex result is used as a row index into dt, and the value is read from the
-            // first column.
-            if (colSet.getIndex("name_fa") > -1)
-            {
-                if (Global.Person_name_type == "f")
-                    fname = dt.Rows[colSet.getIndex("name_fa")][0].ToString();
-                else if (Global.Person_name_type == "l")
-                    lname = dt.Rows[colSet.getIndex("name_fa")][0].ToString();
-                else
-                {
-                    // The first word becomes fname and every later word is appended with a leading
-                    // space. "A B C" gives fname "A" and lname " B C".
-                    string[] arrNames = Strings.Split(dt.Rows[colSet.getIndex("name_fa")][0].ToString(), " ");
-                    for (int i = 0, loopTo = Information.UBound(arrNames); i <= loopTo; i++)
-                    {
-                        if (i == 0)
-                            fname = arrNames[i];
-                        else
-                            lname = lname + " " + arrNames[i];
-                    }
-                }
-            }
-
-            if (colSet.getIndex("codemeli") > -1)
-                mellicode = dt.Rows[colSet.getIndex("codemeli")][0].ToString();
-            if (colSet.getIndex("mobile") > -1)
-                mobil = dt.Rows[colSet.getIndex("mobile")][0].ToString();
-            if (colSet.getIndex("email") > -1)
-                email = dt.Rows[colSet.getIndex("email")][0].ToString();
-            if (colSet.getIndex("telephone") > -1)
-                phone = dt.Rows[colSet.getIndex("telephone")][0].ToString();
-            if (colSet.getIndex("code") > -1)
-                code = dt.Rows[colSet.getIndex("code")][0].ToString();
-            if (colSet.getIndex("tel") > -1)
-                tel = dt.Rows[colSet.getIndex("tel")][0].ToString();
-            if (colSet.getIndex("hesabfa") > -1)
-                hesabfa = dt.Rows[colSet.getIndex("hesabfa")][0].ToString();
-            // Nothing further runs without a first name.
-            if (fname == "")
-            {
-                MessageBox.Show("نام را وارد نمایید");
-                return;
-            }
-
-            try
-            {
-                string str = "insert into persons";
-                str = str + " (fname,lname,mobile,email,active,telephone,telephone1,code,code_hesabfa)" + " values( N'" + fname + "'," + "N'" + lname + "'," + @"N'" + mobil + "'," + "N'" + email + "'," + "1" + ", N'" + phone + "'," + "0" + ",N'" + code + "'," + "N'" + hesabfa + "'" + ")";
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-
-            MessageBox.Show("اطلاعات با موفقیت ثبت گردید");
-        }
 
         /// <summary>
         /// Longer than 8 characters: the numeric round trip drops leading zeros, so "09121234567"
@@ -612,23 +164,6 @@ namespace Public
             return str;
         }
 
-        private void toolStripButton10_Click(object sender, EventArgs e)
-        {
-            // Throws if grid2 has no selected row.
-            int r = grid2.SelectedRows[0].Index;
-            // sel repaints before this row is ticked, so its colour is set explicitly below.
-            sel(grid2, sender);
-            grid2.Rows[r].Cells[0].Value = true;
-            grid2.Rows[r].DefaultCellStyle.BackColor = Color.LightBlue;
-            grid2.Rows[r].Cells[0].Selected = true;
-            grid2.CurrentCell = grid2.Rows[r].Cells[0];
-            // The new grid1 column uses cell 2 as its name and cell 1 as its header. The name is
-            // also stored in Tag.
-            grid1.Columns.Add(grid2.Rows[r].Cells[2].Value.ToString(), grid2.Rows[r].Cells[1].Value.ToString());
-            grid1.Columns[grid1.Columns.Count - 1].Tag = grid2.Rows[r].Cells[2].Value;
-            grid2.Rows[r].Cells[grid2.Rows[r].Cells.Count - 1].Value = true;
-            goprocess();
-        }
 
         private void InitializeComponent()
         {

@@ -62,13 +62,13 @@ namespace Public
                 // Reception and KhadamatFactor sit outside the CarDossiers namespace, unlike the
                 // other car screens.
                 if (source == "Reception") CyleNia.Reception.doSave = true;
-                if (source == "ContactsSimple1") Public.Dossiers.Contacts.ContactsSimple1.doSave = true;
-                if (source == "Group1") Public.Dossiers.Contacts.Group1.doSave = true;
-                if (source == "Group2") Public.Dossiers.Contacts.Group2.doSave = true;
-                if (source == "Products") Public.Dossiers.Product.Products.doSave = true;
-                if (source == "Depo") Public.Dossiers.Depo.Depo.doSave = true;
-                if (source == "Units") Public.Dossiers.Product.Units.doSave = true;
-                if (source == "ProductsScale") Public.Dossiers.Product.ProductsScale.doSave = true;
+                if (source == "ContactsSimple1") Dossiers.Contacts.ContactsSimple1.doSave = true;
+                if (source == "Group1") Dossiers.Contacts.Group1.doSave = true;
+                if (source == "Group2") Dossiers.Contacts.Group2.doSave = true;
+                if (source == "Products") Dossiers.Product.Products.doSave = true;
+                if (source == "Depo") Dossiers.Depo.Depo.doSave = true;
+                if (source == "Units") Dossiers.Product.Units.doSave = true;
+                if (source == "ProductsScale") Dossiers.Product.ProductsScale.doSave = true;
                 if (source == "KhadamatFactor") CyleNia.KhadamatFactor.doSave = true;
             
             // Closing comes after the flag is set so the caller sees the flag as soon as the

@@ -165,7 +165,7 @@ namespace Public
                             textBox1.Tag = SubmitNewProduct(textBox1.Text.Trim());
                         else if (textBox1.Tag.ToString() == string.Empty || textBox1.Tag.ToString() == "0")
                             textBox1.Tag = SubmitNewProduct(textBox1.Text.Trim());
-                        EstelamPriceHistory estelamPriceHistory = new EstelamPriceHistory();
+                        DBManagement.MainDB.EstelamPriceHistory estelamPriceHistory = new DBManagement.MainDB.EstelamPriceHistory();
                         estelamPriceHistory.customerName = textBox2.Text.Trim();
                         if (textBox2.Tag == null)
                             estelamPriceHistory.customerPK = 0;

@@ -38,7 +38,7 @@ namespace Public
             result.Columns.Add("انبار");
             result.Columns.Add("موجودی", typeof(double));
             DataTable products = ParamSql.Select("select pk, code, name from products where fpCode = @p0 order by code", PublicVars.fpCode);
-            ArrayList depos = new Class1().GetAllDepoPKs(true);
+            var depos = new Class1().GetAllDepoPKs(true);
             foreach (DataRow p in products.Rows)
             {
                 foreach (object depo in depos)

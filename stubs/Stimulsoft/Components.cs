@@ -16,6 +16,12 @@ namespace Stimulsoft.Report.Components
     {
     }
 
+    /// <summary>A barcode; BarCodeType names its symbology as the settings give it.</summary>
+    public class StiBarCode : StiComponent
+    {
+        public string BarCodeType { get; set; }
+    }
+
     /// <summary>The viewer shows the picture of an enabled image whose File is set.</summary>
     public class StiImage : StiComponent
     {

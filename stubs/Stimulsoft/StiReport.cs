@@ -42,7 +42,7 @@ namespace Stimulsoft.Report
         internal string Title { get; private set; }
 
         /// <summary>A variable's value; or else the component of that name, which the layout's designer
-        /// names after its kind (Image1 an image, Text1 a text).</summary>
+        /// names after its kind (Image1 an image, BarCode1 a barcode, Text1 a text).</summary>
         public object this[string name]
         {
             get
@@ -53,7 +53,8 @@ namespace Stimulsoft.Report
                 StiComponent component;
                 if (!components.TryGetValue(name, out component))
                 {
-                    component = name.StartsWith("Image", StringComparison.OrdinalIgnoreCase) ? (StiComponent)new StiImage() : new StiText();
+                    component = name.StartsWith("Image", StringComparison.OrdinalIgnoreCase) ? (StiComponent)new StiImage()
+                        : name.StartsWith("BarCode", StringComparison.OrdinalIgnoreCase) ? (StiComponent)new StiBarCode() : new StiText();
                     component.Name = name;
                     components[name] = component;
                 }

@@ -2607,6 +2607,7 @@ CREATE TABLE [factorHeader] (
     [destinationID] nvarchar(max) NULL,
     [ftrDate] nvarchar(max) NULL,
     [darkhastCode] bigint NULL DEFAULT 0,
+    [darkhastNo] nvarchar(max) NULL,
     [taxFactorType] nvarchar(max) NULL,
     [relatedfactorPK] bigint NULL DEFAULT 0,
     [panevisText] nvarchar(max) NULL,

@@ -323,6 +323,18 @@ namespace WindowsFormsControlLibrary1.KF
         {
             kharidPrice1 = price;
         }
+        /// <summary>
+        /// The discount GetDoubleValue hands back for the current row, as Order takes it; only a
+        /// positive amount is written.
+        /// </summary>
+        public void PutTakhfifPrice(double takhfifValue)
+        {
+            if (takhfifValue > 0.0)
+            {
+                grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Tag = takhfifValue;
+                grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Value = takhfifValue;
+            }
+        }
         private void grid1_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter && ModifierKeys == Keys.Control)

@@ -54,6 +54,7 @@ namespace Public.DBManagement.MainDB
         public long dailyCode;
         public long carReceptionPK;
         public long darkhastCode;
+        public string darkhastNo;
         public string edited;
         public string editedDate;
         public long defDepo;
@@ -77,7 +78,7 @@ namespace Public.DBManagement.MainDB
             panevisText = string.Empty; afPrice = 0; afPercent = 0; afTypeAll = 0; userPK = 0; exPK = 0;
             exType = string.Empty; takhfifat = string.Empty; TaxAction = string.Empty; TaxFactorType = string.Empty;
             smTasviyeh = string.Empty; nationalCode = string.Empty; eqtesadiCode = string.Empty; address = string.Empty;
-            tel = string.Empty; hamlPrice = 0; servicePrice = 0; dailyCode = 0; carReceptionPK = 0; darkhastCode = 0;
+            tel = string.Empty; hamlPrice = 0; servicePrice = 0; dailyCode = 0; carReceptionPK = 0; darkhastCode = 0; darkhastNo = string.Empty;
             edited = string.Empty; editedDate = string.Empty; defDepo = 0; created = string.Empty; createdDate = string.Empty;
             zayeatKol = 0; zayeatMoeen = 0; zayeatTafsili1 = 0; zayeatTafsili2 = 0; zayeatTafsili3 = 0; zayeatTafsili4 = 0;
             webSiteFactorPK = 0;
@@ -101,7 +102,7 @@ namespace Public.DBManagement.MainDB
                 "taxFactorType", TaxFactorType, "smTasviyeh", smTasviyeh, "nationalCode", nationalCode,
                 "eqtesadiCode", eqtesadiCode, "address", address, "tel", tel, "hamlPrice", hamlPrice,
                 "servicePrice", servicePrice, "dailyCode", dailyCode, "carReceptionPK", carReceptionPK,
-                "darkhastCode", darkhastCode, "edited", edited, "editedDate", editedDate, "defDepo", defDepo.ToString(),
+                "darkhastCode", darkhastCode, "darkhastNo", darkhastNo, "edited", edited, "editedDate", editedDate, "defDepo", defDepo.ToString(),
                 "created", created, "createdDate", createdDate, "zayeatKol", zayeatKol, "zayeatMoeen", zayeatMoeen,
                 "zayeatTafsili1", zayeatTafsili1, "zayeatTafsili2", zayeatTafsili2, "zayeatTafsili3", zayeatTafsili3,
                 "zayeatTafsili4", zayeatTafsili4, "webSiteFactorPK", webSiteFactorPK

@@ -348,7 +348,7 @@ namespace WindowsFormsControlLibrary1.KF.Reports1
 
         if (calcSource1 == "sz")
         {
-            SoodoZian.SoodoZianCalc s1 = new Reports.SoodoZian.SoodoZianCalc(startDate1, endDate1, 1, "");
+            Reports.SoodoZian.SoodoZianCalc s1 = new Reports.SoodoZian.SoodoZianCalc(startDate1, endDate1, 1, "");
             double tmp = s1.calc(true); 
             
           // The three tests split on the sign of tmp. A loss keeps its minus sign inside the red
