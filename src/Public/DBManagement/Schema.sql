@@ -5542,3 +5542,16 @@ CREATE TABLE [ZayeatHazinehDefCodes] (
 INSERT INTO [Company] ([name]) VALUES (N'شرکت');
 INSERT INTO [CompanyFP] ([code], [companyId], [dateStart], [dateEnd], [name], [active], [maliatType]) VALUES (1, 1, N'1405/01/01', N'1405/12/29', N'1405', 1, N'');
 INSERT INTO [Users] ([name], [family], [UserName], [password], [fpCode], [gender], [admin], [active], [code], [mobile], [customerPK], [passwordText], [userImage], [publicCode], [telegramID]) VALUES (N'مدیر', N'سیستم', N'admin', N'PlGfF9PgcU8/TSpqGv8IjIVAsDaPJ92xUP86RwBkJ1+sagWVkV++QXOW7vYKX1n5', 1, 1, 1, 1, 1, N'', 0, N'admin', N'', 0, N'');
+
+
+-- r2-public
+CREATE TABLE [AnbarGardani] (
+    [pk] bigint NOT NULL IDENTITY(1,1),
+    [fpCode] bigint NULL DEFAULT 0,
+    [depoPK] bigint NULL DEFAULT 0,
+    [date] nvarchar(max) NULL,
+    [productPK] bigint NULL DEFAULT 0,
+    [mojoodi] float NULL DEFAULT 0,
+    [shomaresh] float NULL,
+    [userPK] bigint NULL DEFAULT 0
+);
