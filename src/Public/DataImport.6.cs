@@ -728,7 +728,10 @@ namespace Public
                 return value;
             }
         }
+        private void grid1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
 
+        }
         private void DefinePanelCenter()
         {
             // Centres the panel horizontally. For example, a form width of 800 and a panel width

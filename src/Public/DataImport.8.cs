@@ -63,10 +63,6 @@ namespace Public
             }
         }
 
-        private void grid1_CellContentClick(object sender, DataGridViewCellEventArgs e)
-        {
-            sel(grid1, sender);
-        }
 
 
         private void excelRead()
