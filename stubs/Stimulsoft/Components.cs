@@ -14,6 +14,7 @@ namespace Stimulsoft.Report.Components
 
     public class StiText : StiComponent
     {
+        public System.Drawing.Font Font { get; set; }
     }
 
     /// <summary>A barcode; BarCodeType names its symbology as the settings give it.</summary>
