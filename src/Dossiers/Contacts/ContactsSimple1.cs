@@ -13,6 +13,9 @@ namespace Dossiers.Contacts
     /// </summary>
     public class ContactsSimple1 : Form
     {
+        /// <summary>Set by Public.DoSave when the user chooses to save.</summary>
+        public static bool doSave;
+
         /// <summary>The contact to show on opening (set by the caller before Show).</summary>
         public static long contactPK;
         public static long shenasaeePK;

@@ -5,6 +5,9 @@ namespace Dossiers.Contacts
     /// <summary>The second-level groups of contacts (ContactsGroups2), each under a first-level group.</summary>
     public class Group2 : Public.TableEditForm
     {
+        /// <summary>Set by Public.DoSave when the user chooses to save.</summary>
+        public static bool doSave;
+
         public Group2()
             : base("ContactsGroups2", "زیر گروه اشخاص", new[] { "group1PK", "name", "hidden" }, new[] { "گروه", "نام زیر گروه", "مخفی" })
         {

@@ -12,6 +12,9 @@ namespace Dossiers.Depo
     /// </summary>
     public partial class Depo : Form
     {
+        /// <summary>Set by Public.DoSave when the user chooses to save.</summary>
+        public static bool doSave;
+
         private long editPK;
 
         public Depo()
