@@ -2607,6 +2607,7 @@ CREATE TABLE [factorHeader] (
     [destinationID] nvarchar(max) NULL,
     [ftrDate] nvarchar(max) NULL,
     [darkhastCode] bigint NULL DEFAULT 0,
+    [darkhastNo] nvarchar(max) NULL,
     [taxFactorType] nvarchar(max) NULL,
     [relatedfactorPK] bigint NULL DEFAULT 0,
     [panevisText] nvarchar(max) NULL,
@@ -5558,4 +5559,17 @@ CREATE TABLE [UsersCartable] (
     [ctSource] nvarchar(max) NULL,
     [ctPK] bigint NULL DEFAULT 0,
     [seen] bigint NULL DEFAULT 0
+);
+
+
+-- r2-public
+CREATE TABLE [AnbarGardani] (
+    [pk] bigint NOT NULL IDENTITY(1,1),
+    [fpCode] bigint NULL DEFAULT 0,
+    [depoPK] bigint NULL DEFAULT 0,
+    [date] nvarchar(max) NULL,
+    [productPK] bigint NULL DEFAULT 0,
+    [mojoodi] float NULL DEFAULT 0,
+    [shomaresh] float NULL,
+    [userPK] bigint NULL DEFAULT 0
 );

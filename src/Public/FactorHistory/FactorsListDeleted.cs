@@ -1,88 +1,79 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+
 namespace Public.FactorHistory
 {
-    using System;
-    using System.Collections;
-    using System.Data;
-    using System.Windows.Forms;
-
     /// <summary>
-    /// The invoices of the given types that were deleted between two dates: the last copy that
-    /// TablesRec.factorHeaderRec kept of each (iudState 'delete'). Choosing one opens its history.
+    /// The invoices deleted in the fiscal period: the copies TablesRec.factorHeaderRec keeps with
+    /// iudState "delete", of the invoice types and dates given, newest first. A double click or
+    /// Enter opens the invoice's history (FactorHistory), where it can be brought back.
     /// </summary>
-    public class FactorsListDeleted : Form
+    public partial class FactorsListDeleted : Form
     {
         private ArrayList factorTypes;
-        private string firstDate;
-        private string secondDate;
-        private string sourceForm;
-        private DataGridView grid1;
+        private string date1;
+        private string date2;
 
-        public FactorsListDeleted(ArrayList factorTypes, string firstDate, string secondDate, string sourceForm)
+        public FactorsListDeleted(ArrayList factorTypes, string date1, string date2, string source)
         {
             this.factorTypes = factorTypes;
-            this.firstDate = firstDate;
-            this.secondDate = secondDate;
-            this.sourceForm = sourceForm;
+            this.date1 = date1;
+            this.date2 = date2;
             InitializeComponent();
-        }
-
-        private void InitializeComponent()
-        {
-            this.grid1 = new DataGridView();
-            this.grid1.Dock = DockStyle.Fill;
-            this.grid1.ReadOnly = true;
-            this.grid1.AllowUserToAddRows = false;
-            this.grid1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.grid1.RightToLeft = RightToLeft.Yes;
-            this.grid1.Columns.Add("code", "شماره");
-            this.grid1.Columns.Add("type", "نوع");
-            this.grid1.Columns.Add("date", "تاریخ");
-            this.grid1.Columns.Add("customer", "طرف حساب");
-            this.grid1.Columns.Add("iudDate", "تاریخ حذف");
-            this.grid1.Columns.Add("iudUser", "کاربر");
-            this.grid1.MouseDoubleClick += (s, e) => this.OpenHistory();
-            this.grid1.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) { e.Handled = true; this.OpenHistory(); } };
-            this.Controls.Add(this.grid1);
-            this.ClientSize = new System.Drawing.Size(800, 480);
-            this.KeyPreview = true;
-            this.KeyDown += new KeyEventHandler(this.FactorsListDeleted_KeyDown);
-            this.Load += new EventHandler(this.FactorsListDeleted_Load);
-            this.Name = "FactorsListDeleted";
-            this.RightToLeft = RightToLeft.Yes;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "لیست فاکتورهای حذف شده";
         }
 
         private void FactorsListDeleted_Load(object sender, EventArgs e)
         {
             this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            Class1 cls = new Class1();
-            foreach (object factorType in this.factorTypes)
+            object[] values = new object[factorTypes.Count + 3];
+            string types = string.Empty;
+            for (int i = 0; i < factorTypes.Count; i++)
             {
-                DataTable dt = Class1.SalesSelect("select code, factorType, date, customerName, iudDate, iudUser from factorHeaderRec where fpCode = @p0 and factorType = @p1 and iudState = 'delete' and date >= @p2 and date <= @p3 order by date, code",
-                    PublicVars.fpCode, factorType.ToString(), this.firstDate, this.secondDate);
-                foreach (DataRow r in dt.Rows)
-                {
-                    int i = this.grid1.Rows.Add(r["code"], cls.GetFactorType(r["factorType"].ToString()), r["date"], r["customerName"], r["iudDate"],
-                        r["iudUser"] == DBNull.Value ? string.Empty : cls.GetUserName(Convert.ToInt64(r["iudUser"]), PublicVars.publicConString));
-                    this.grid1["type", i].Tag = r["factorType"].ToString();
-                }
+                types += (i == 0 ? "" : ",") + "@p" + (i + 3);
+                values[i + 3] = factorTypes[i].ToString();
+            }
+            values[0] = PublicVars.fpCode;
+            values[1] = date1;
+            values[2] = date2.Length == 10 ? date2 + " 23:59:59" : date2;
+            DataTable dt = ParamSql.Select("select code, factorType, date, customerName, iudDate, iudTime from factorHeaderRec where iudState = 'delete' and fpCode = @p0" +
+                " and date >= @p1 and date <= @p2" + (types == string.Empty ? "" : " and factorType in (" + types + ")") + " order by iudDate desc, iudTime desc", values);
+            foreach (DataRow row in dt.Rows)
+            {
+                grid1.Rows.Add(row["code"].ToString(), row["factorType"].ToString(), row["date"].ToString(), row["customerName"].ToString(),
+                    (row["iudDate"] + " " + row["iudTime"]).Trim());
             }
         }
 
         private void OpenHistory()
         {
-            if (this.grid1.CurrentCell == null)
+            if (grid1.CurrentCell == null)
                 return;
-            int row = this.grid1.CurrentCell.RowIndex;
-            new FactorHistory(Convert.ToInt64(this.grid1["code", row].Value), this.grid1["type", row].Tag.ToString()).ShowDialog();
+            FactorHistory history = new FactorHistory(Convert.ToInt64(grid1["code", grid1.CurrentCell.RowIndex].Value), grid1["factorType", grid1.CurrentCell.RowIndex].Value.ToString());
+            history.ShowDialog();
+        }
+
+        private void grid1_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            OpenHistory();
+        }
+
+        private void grid1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.Handled = true;
+                OpenHistory();
+            }
         }
 
         private void FactorsListDeleted_KeyDown(object sender, KeyEventArgs e)
         {
-            MainForm.MainForm.CallHotWideKey(Convert.ToInt32(e.KeyCode));
             if (e.KeyCode == Keys.Escape)
-                this.Close();
+            {
+                Close();
+            }
         }
     }
 }
