@@ -79,7 +79,7 @@ namespace Customization
             private void buttonX1_Click_1(object sender, EventArgs e)
             {
 
-                this.wichCom = "foroosh";
+                wichCom = "foroosh";
                 CodesSelect c = new CodesSelect("Products");
                 c.ShowDialog();
             }

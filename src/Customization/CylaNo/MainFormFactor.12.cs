@@ -583,7 +583,7 @@ namespace Customization.CylaNo
 
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            Customization.CylaNo.Selletra.AshkhasName a = new Customization.CylaNo.Selletra.AshkhasName("MainFormFactor", ashkhasName);
+            global::Selletra.AshkhasName a = new global::Selletra.AshkhasName("MainFormFactor", ashkhasName);
             a.ShowDialog();
         }
 

@@ -544,13 +544,13 @@ namespace Customization.CylaNo
                 {
                     if (comboBoxEx1.SelectedIndex == 1)
                     {
-                        GetDate Fm1 = new GetDate("لطفا مبلغ تخفیف را وارد نمائید", "CylaNo");
+                        Public.GetDoubleValue Fm1 = new Public.GetDoubleValue("لطفا مبلغ تخفیف را وارد نمائید", "CylaNo");
                         Fm1.ShowDialog();
 
                     }
                     if (comboBoxEx1.SelectedIndex == 2)
                     {
-                        GetDate Fm1 = new GetDate("لطفا درصد تخفیف را وارد نمائید", "CylaNo");
+                        Public.GetDoubleValue Fm1 = new Public.GetDoubleValue("لطفا درصد تخفیف را وارد نمائید", "CylaNo");
                         Fm1.ShowDialog();
 
                     }
