@@ -49,12 +49,12 @@ namespace Customization.CylaNo
         private void buttonSave_Click(object sender, EventArgs e)
         {
             Zarayeb.Execute("delete from kfcolsVisible where factorType = @factorType and userPK = @userPK and fpCode = @fpCode",
-                new SqlParameter("@factorType", factorType), new SqlParameter("@userPK", Public.PublicVars.userPK), new SqlParameter("@fpCode", Public.PublicVars.fpCode));
+                new SqlParameter("@factorType", factorType), new SqlParameter("@userPK", Convert.ToInt64(Public.PublicVars.userPK)), new SqlParameter("@fpCode", Public.PublicVars.fpCode));
             string names = "factorType, userPK, fpCode";
             string values = "@factorType, @userPK, @fpCode";
             SqlParameter[] parameters = new SqlParameter[cols.Length + 3];
             parameters[0] = new SqlParameter("@factorType", factorType);
-            parameters[1] = new SqlParameter("@userPK", Public.PublicVars.userPK);
+            parameters[1] = new SqlParameter("@userPK", Convert.ToInt64(Public.PublicVars.userPK));
             parameters[2] = new SqlParameter("@fpCode", Public.PublicVars.fpCode);
             for (int i = 0; i < cols.Length; i++)
             {

@@ -437,7 +437,7 @@ namespace Customization.CylaNo
             // caught by Ctrl+D.
             if (e.KeyCode == Keys.A && e.Control && e.Shift)
             {
-                Customization.CylaNo.Dossiers.Contacts.Contacts contacts = new Dossiers.Contacts.Contacts();
+                Dossiers.Contacts.Contacts contacts = new Dossiers.Contacts.Contacts();
                 contacts.ShowDialog();
             }
 

@@ -111,6 +111,7 @@ namespace Customization.CylaNo
         {
             CRM.CarNobatDehiSearch cs = new CRM.CarNobatDehiSearch("contactssimple");
             cs.ShowDialog();
+            GetInfoNobatDehi();
         }
 
         private void radDropDownList1_KeyDown(object sender, KeyEventArgs e)

@@ -1,5 +1,14 @@
-using System;
+using NumericTextBox;
+using Public;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Net.Http;
+using System.Net.NetworkInformation;
 using System.Windows.Forms;
+using System;
+using Telerik.WinControls.UI;
 
 namespace Customization.CylaNo
 {
@@ -628,6 +637,21 @@ namespace Customization.CylaNo
             this.buttonX4.Name = "buttonX4";
             this.buttonX4.Text = "buttonX4";
             this.flow1.Controls.Add(this.buttonX4);
+            this.Load += new System.EventHandler(this.ContactsSimple1_Load);
+            this.comboBoxEx1.SelectedIndexChanged += new System.EventHandler(this.comboBoxEx1_SelectedIndexChanged);
+            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.comboBoxEx1.Enter += new System.EventHandler(this.comboBoxEx1_Enter);
+            this.comboBoxEx2.Enter += new System.EventHandler(this.comboBoxEx2_Enter);
+            this.textBox1.Enter += new System.EventHandler(this.textBox1_Enter);
+            this.textBox2.Enter += new System.EventHandler(this.textBox2_Enter);
+            this.comboBoxEx1.Leave += new System.EventHandler(this.comboBoxEx1_Leave);
+            this.comboBoxEx2.Leave += new System.EventHandler(this.comboBoxEx2_Leave);
+            this.textBox1.Leave += new System.EventHandler(this.textBox1_Leave);
+            this.textBox2.Leave += new System.EventHandler(this.textBox2_Leave);
+            this.comboBoxEx1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBoxEx1_KeyDown);
+            this.comboBoxEx2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBoxEx2_KeyDown);
+            this.textBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
+            this.textBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox2_KeyDown_1);
             this.buttonX2.Click += new System.EventHandler(this.buttonX2_Click);
             this.textBox3.Enter += new System.EventHandler(this.textBox3_Enter);
             this.textBox3.Leave += new System.EventHandler(this.textBox3_Leave);
@@ -650,7 +674,6 @@ namespace Customization.CylaNo
             this.buttonX15.Click += new System.EventHandler(this.buttonX15_Click);
             this.grid5.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.grid5_MouseDoubleClick);
             this.grid5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grid5_KeyDown);
-            this.textBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox2_KeyDown);
             this.checkBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.checkBox1_KeyDown);
             this.buttonX3.Click += new System.EventHandler(this.buttonX3_Click_1);
             this.grid6.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.grid6_MouseDoubleClick);
@@ -664,24 +687,9 @@ namespace Customization.CylaNo
             this.textBox13.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox13_KeyDown);
             this.tabControlPanel1.Click += new System.EventHandler(this.tabControlPanel1_Click);
             this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
-            this.tabControl1.TabItemOpen += new System.EventHandler(this.tabControl1_TabItemOpen);
             this.tabControl1.TabIndexChanged += new System.EventHandler(this.tabControl1_TabIndexChanged);
             this.tabControl1.SelectedTabChanged += new DevComponents.DotNetBar.TabStripTabChangedEventHandler(this.tabControl1_SelectedTabChanged);
             this.buttonX1.Click += new System.EventHandler(this.buttonX1_Click);
-            this.Load += new System.EventHandler(this.ContactsSimple1_Load);
-            this.comboBoxEx1.SelectedIndexChanged += new System.EventHandler(this.comboBoxEx1_SelectedIndexChanged);
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
-            this.comboBoxEx1.Enter += new System.EventHandler(this.comboBoxEx1_Enter);
-            this.comboBoxEx2.Enter += new System.EventHandler(this.comboBoxEx2_Enter);
-            this.textBox1.Enter += new System.EventHandler(this.textBox1_Enter);
-            this.textBox2.Enter += new System.EventHandler(this.textBox2_Enter);
-            this.comboBoxEx1.Leave += new System.EventHandler(this.comboBoxEx1_Leave);
-            this.comboBoxEx2.Leave += new System.EventHandler(this.comboBoxEx2_Leave);
-            this.textBox1.Leave += new System.EventHandler(this.textBox1_Leave);
-            this.textBox2.Leave += new System.EventHandler(this.textBox2_Leave);
-            this.comboBoxEx1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBoxEx1_KeyDown);
-            this.comboBoxEx2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBoxEx2_KeyDown);
-            this.textBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
             this.Controls.Add(this.flow1);
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.toolStrip3);

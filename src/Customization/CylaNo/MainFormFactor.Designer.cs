@@ -1,5 +1,25 @@
-using System;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.SuperGrid;
+using DevComponents.DotNetBar;
+using DevComponents.Editors;
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using NumericTextBox;
+using Public.DBManagement;
+using Stimulsoft.Report.Components;
+using Stimulsoft.Report.Dashboard.PropertyGrid;
+using Stimulsoft.Report.Dictionary;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Security.AccessControl;
+using System.Security.Principal;
 using System.Windows.Forms;
+using System;
+using Telerik.WinControls.UI;
+using Telerik.WinControls;
+using UserManagement;
+using WindowsFormsControlLibrary1;
 
 namespace Customization.CylaNo
 {
@@ -13,7 +33,6 @@ namespace Customization.CylaNo
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.a5PortrateSelneRelBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.MasterTemplate = new Telerik.WinControls.UI.RadGridView();
             this.grid1 = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.comboBoxEx1 = new DevComponents.DotNetBar.Controls.ComboBoxEx();
@@ -341,6 +360,7 @@ namespace Customization.CylaNo
             this.name3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.price3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pk3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.a5PortrateSelneRelBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.flow1 = new System.Windows.Forms.FlowLayoutPanel();
             this.SuspendLayout();
             this.kalaCode.Name = "kalaCode";
@@ -453,10 +473,7 @@ namespace Customization.CylaNo
             this.grid3.Columns.Add(this.price3);
             this.pk3.Name = "pk3";
             this.pk3.HeaderText = "pk3";
-            this.grid1.Columns.Add(this.pk3);
-            this.a5PortrateSelneRelBtn.Name = "a5PortrateSelneRelBtn";
-            this.a5PortrateSelneRelBtn.Text = "a5PortrateSelneRelBtn";
-            this.contextMenuStrip1.Items.Add(this.a5PortrateSelneRelBtn);
+            this.grid3.Columns.Add(this.pk3);
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Text = "toolStripButton1";
             this.toolStripButton4.Name = "toolStripButton4";
@@ -731,6 +748,9 @@ namespace Customization.CylaNo
             this.toolStripButton44.Text = "toolStripButton44";
             this.toolStripButton45.Name = "toolStripButton45";
             this.toolStripButton45.Text = "toolStripButton45";
+            this.a5PortrateSelneRelBtn.Name = "a5PortrateSelneRelBtn";
+            this.a5PortrateSelneRelBtn.Text = "a5PortrateSelneRelBtn";
+            this.contextMenuStrip1.Items.Add(this.a5PortrateSelneRelBtn);
             this.toolStrip1.Items.Add(this.toolStripButton1);
             this.toolStrip1.Items.Add(this.toolStripButton4);
             this.toolStrip1.Items.Add(this.toolStripButton3);

@@ -1,5 +1,20 @@
-using System;
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using Public.DBManagement;
+using Public;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.Common;
+using System.Data.SqlClient;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Net.Http.Headers;
+using System.Net.Http;
 using System.Windows.Forms;
+using System;
+using Telerik.WinControls.UI;
+using Telerik.WinControls;
 
 namespace Customization.DalriRia
 {
@@ -218,10 +233,10 @@ namespace Customization.DalriRia
             this.grid4.Columns.Add(this.pk4);
             this.radif4.Name = "radif4";
             this.radif4.HeaderText = "radif4";
-            this.grid3.Columns.Add(this.radif4);
+            this.grid4.Columns.Add(this.radif4);
             this.name4.Name = "name4";
             this.name4.HeaderText = "name4";
-            this.grid3.Columns.Add(this.name4);
+            this.grid4.Columns.Add(this.name4);
             this.value4.Name = "value4";
             this.value4.HeaderText = "value4";
             this.grid4.Columns.Add(this.value4);
@@ -699,7 +714,8 @@ namespace Customization.DalriRia
             this.label6.Text = "label6";
             this.label6.AutoSize = true;
             this.flow1.Controls.Add(this.label6);
-            this.backgroundWorker1.DoWork += new System.Windows.Forms.DoWorkEventHandler(this.backgroundWorker1_DoWork);
+            this.Load += new System.EventHandler(this.Setting_Load);
+            this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
             this.buttonX4.Click += new System.EventHandler(this.buttonX4_Click);
             this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
             this.buttonX1.Click += new System.EventHandler(this.buttonX1_Click);
@@ -755,7 +771,6 @@ namespace Customization.DalriRia
             this.calendar2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.calendar2_KeyDown);
             this.grid7.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid7_CellValidated);
             this.button1.Click += new System.EventHandler(this.button1_Click);
-            this.Load += new System.EventHandler(this.Setting_Load);
             this.Controls.Add(this.flow1);
             this.Controls.Add(this.toolStrip4);
             this.Controls.Add(this.toolStrip2);
