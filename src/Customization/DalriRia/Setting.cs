@@ -538,7 +538,7 @@ namespace Customization.DalriRia
 				if (PublicVars.publicDalriRiaSenf == "caryadaki")
 				{
 					ftpFolder = "httpdocs";
-					ftpHost = "203.0.113.10";
+					ftpHost = System.Configuration.ConfigurationManager.AppSettings["webShopFtpHost"];
 					ftpUserName = "webshop";
 					ftpPassword = "<FTP_PASSWORD>";
 					dbIP = ".";
