@@ -1283,11 +1283,13 @@ namespace Customization.CylaNo
             this.comboBox3.Leave += new System.EventHandler(this.comboBox3_Leave);
             this.nTextBox2.TextChanged += new System.EventHandler(this.nTextBox2_TextChanged);
             this.comboBox3.SelectedIndexChanged += new System.EventHandler(this.comboBox3_SelectedIndexChanged);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
             this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton7_Click);
             this.nTextBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nTextBox1_KeyDown);
             this.comboBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox2_KeyDown);
             this.nTextBox2.MouseEnter += new System.EventHandler(this.nTextBox2_MouseEnter);
             this.grid1.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.grid1_ColumnWidthChanged);
+            this.Shown += new System.EventHandler(this.MainForm_Shown);
             this.toolStripButton14.Click += new System.EventHandler(this.toolStripButton14_Click);
             this.toolStripButton13.Click += new System.EventHandler(this.toolStripButton13_Click_1);
             this.معرفیکالاToolStripMenuItem.Click += new System.EventHandler(this.معرفیکالاToolStripMenuItem_Click);
@@ -1317,7 +1319,10 @@ namespace Customization.CylaNo
             this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
             this.buttonX1.Click += new System.EventHandler(this.buttonX1_Click);
             this.grid1.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.grid1_EditingControlShowing);
+            this.Load += new System.EventHandler(this.MainForm_Load);
+            this.Activated += new System.EventHandler(this.MainForm_Activated);
             this.grid1.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid1_CellValidated);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MainForm_KeyPress);
             this.grid1.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.grid1_CellBeginEdit);
             this.grid1.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid1_CellLeave);
             this.grid1.Enter += new System.EventHandler(this.grid1_Enter);
