@@ -809,6 +809,12 @@ namespace Customization.CylaNo
             this.toolStrip1.Items.Add(this.toolStripSeparator12);
             this.toolStrip1.Items.Add(this.toolStripButton44);
             this.toolStrip1.Items.Add(this.toolStripButton45);
+            this.comboItem1.Text = "comboItem1";
+            this.comboBoxEx1.Items.Add(this.comboItem1);
+            this.comboItem2.Text = "comboItem2";
+            this.comboBoxEx1.Items.Add(this.comboItem2);
+            this.comboItem3.Text = "comboItem3";
+            this.comboBoxEx1.Items.Add(this.comboItem3);
             this.tabItem1.Name = "tabItem1";
             this.tabItem1.Text = "tabItem1";
             this.tabItem1.AttachedControl = this.tabControlPanel1;
