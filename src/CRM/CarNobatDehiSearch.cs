@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace CRM
@@ -39,10 +40,22 @@ namespace CRM
 
         private void Grid1_Refresh()
         {
-            string text = textBox1.Text.Trim().Replace("'", "''");
-            grid1.DataSource = Public.DBManagement.MainAction.PublicSelect("select pk, haname, haFamily, mobile, nobatDate, nobatTime, pelakSayer from cyleniaNobatdehi where fpCode = " + Public.PublicVars.fpCode
-                + " and (haname like N'%" + text + "%' or haFamily like N'%" + text + "%' or mobile like N'%" + text + "%' or pelakSayer like N'%" + text + "%') order by pk desc");
+            grid1.DataSource = Select("select pk, haname, haFamily, mobile, nobatDate, nobatTime, pelakSayer from cyleniaNobatdehi where fpCode = @fpCode"
+                + " and (haname like @text or haFamily like @text or mobile like @text or pelakSayer like @text) order by pk desc",
+                new SqlParameter("@fpCode", Public.PublicVars.fpCode), new SqlParameter("@text", "%" + textBox1.Text.Trim() + "%"));
             grid1.Columns["pk"].Visible = false;
+        }
+
+        private static DataTable Select(string query, params SqlParameter[] parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(Public.PublicVars.publicConString))
+            using (SqlCommand command = new SqlCommand(query, connection))
+            {
+                command.Parameters.AddRange(parameters);
+                DataTable table = new DataTable();
+                new SqlDataAdapter(command).Fill(table);
+                return table;
+            }
         }
 
         private void grid1_KeyDown(object sender, KeyEventArgs e)

@@ -1,7 +1,8 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
+using System.Drawing;
 
 namespace Public
 {
@@ -53,17 +54,35 @@ namespace Public
 
         private static void ContactsAshnaeeChart(string firstDate, string secondDate)
         {
-            DataTable dt = DBManagement.MainAction.PublicSelect("select contactsAshnaee.name as name, count(contacts.pk) as number from contacts inner join contactsAshnaee on contacts.ashnaeePK = contactsAshnaee.pk where contacts.fpCode = "
-                + PublicVars.fpCode + " and contacts.createDate >= '" + firstDate.Replace("'", "''") + "' and contacts.createDate <= '" + secondDate.Replace("'", "''") + " 23:59:59' group by contactsAshnaee.name order by contactsAshnaee.name");
-            Chart chart1 = new Chart { Dock = DockStyle.Fill };
-            chart1.ChartAreas.Add(new ChartArea("area1"));
-            Series series = new Series("series1") { ChartType = SeriesChartType.Column, IsValueShownAsLabel = true };
-            foreach (DataRow row in dt.Rows)
+            DataTable dt = new DataTable();
+            using (SqlConnection connection = new SqlConnection(PublicVars.publicConString))
+            using (SqlCommand command = new SqlCommand("select contactsAshnaee.name as name, count(contacts.pk) as number from contacts inner join contactsAshnaee on contacts.ashnaeePK = contactsAshnaee.pk where contacts.fpCode = @fpCode"
+                + " and contacts.createDate >= @firstDate and contacts.createDate <= @secondDate group by contactsAshnaee.name order by contactsAshnaee.name", connection))
             {
-                series.Points.AddXY(row["name"].ToString(), Convert.ToDouble(row["number"]));
+                command.Parameters.AddRange(new[] { new SqlParameter("@fpCode", PublicVars.fpCode), new SqlParameter("@firstDate", firstDate), new SqlParameter("@secondDate", secondDate + " 23:59:59") });
+                new SqlDataAdapter(command).Fill(dt);
             }
-            chart1.Series.Add(series);
-            Form form = new Form { Text = "نمودار نحوه آشنایی", ClientSize = new System.Drawing.Size(700, 450), StartPosition = FormStartPosition.CenterScreen, RightToLeft = RightToLeft.Yes };
+            // Drawn as plain bars (a row per way of acquaintance, its length the number of contacts):
+            // the DataVisualization chart is not implemented under Mono.
+            int max = 1;
+            foreach (DataRow row in dt.Rows)
+                max = Math.Max(max, Convert.ToInt32(row["number"]));
+            Bitmap bitmap = new Bitmap(700, Math.Max(1, dt.Rows.Count) * 34 + 10);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (Font font = new Font("Tahoma", 9))
+            {
+                g.Clear(Color.White);
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    int number = Convert.ToInt32(dt.Rows[i]["number"]);
+                    int y = 10 + i * 34;
+                    g.FillRectangle(Brushes.SteelBlue, 10, y, 480 * number / max, 24);
+                    g.DrawString(number.ToString(), font, Brushes.Black, 15 + 480 * number / max, y + 4);
+                    g.DrawString(dt.Rows[i]["name"].ToString(), font, Brushes.Black, 540, y + 4);
+                }
+            }
+            PictureBox chart1 = new PictureBox { Image = bitmap, SizeMode = PictureBoxSizeMode.AutoSize };
+            Form form = new Form { Text = "نمودار نحوه آشنایی", ClientSize = new Size(720, 450), StartPosition = FormStartPosition.CenterScreen, AutoScroll = true };
             form.Controls.Add(chart1);
             form.ShowDialog();
         }

@@ -38,7 +38,8 @@ namespace Customization.CylaNo
 
         private void LoadInfo()
         {
-            DataTable dt = Public.DBManagement.MainAction.PublicSelect("select * from kfcolsVisible where factorType = '" + factorType.Replace("'", "''") + "' and userPK = " + Public.PublicVars.userPK + " and fpCode = " + Public.PublicVars.fpCode);
+            DataTable dt = Zarayeb.Select("select * from kfcolsVisible where factorType = @factorType and userPK = @userPK and fpCode = @fpCode",
+                new SqlParameter("@factorType", factorType), new SqlParameter("@userPK", Convert.ToInt64(Public.PublicVars.userPK)), new SqlParameter("@fpCode", Public.PublicVars.fpCode));
             foreach (string col in cols)
             {
                 bool visible = dt.Rows.Count < 1 || Convert.ToInt16(dt.Rows[0][col]) == 1;

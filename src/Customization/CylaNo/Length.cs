@@ -45,7 +45,7 @@ namespace Customization.CylaNo
 
         private void Grid1_Refresh()
         {
-            grid1.DataSource = Public.DBManagement.MainAction.PublicSelect("select pk, [order], length, lengthNum from cylaNoLength where productPK = " + productPK + " and fpCode = " + Public.PublicVars.fpCode + " order by [order]");
+            grid1.DataSource = Zarayeb.Select("select pk, [order], length, lengthNum from cylaNoLength where productPK = @productPK and fpCode = @fpCode order by [order]", new SqlParameter("@productPK", productPK), new SqlParameter("@fpCode", Public.PublicVars.fpCode));
             grid1.Columns["pk"].Visible = false;
         }
 

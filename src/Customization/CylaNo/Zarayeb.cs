@@ -68,6 +68,18 @@ namespace Customization.CylaNo
             Grid1_Refresh();
         }
 
+        internal static DataTable Select(string query, params SqlParameter[] parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(Public.PublicVars.publicConString))
+            using (SqlCommand command = new SqlCommand(query, connection))
+            {
+                command.Parameters.AddRange(parameters);
+                DataTable table = new DataTable();
+                new SqlDataAdapter(command).Fill(table);
+                return table;
+            }
+        }
+
         internal static void Execute(string query, params SqlParameter[] parameters)
         {
             using (SqlConnection connection = new SqlConnection(Public.PublicVars.publicConString))

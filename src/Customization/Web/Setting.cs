@@ -82,7 +82,7 @@ namespace Customization.Web
 
         private void LoadInfo()
         {
-            DataTable dt = Public.DBManagement.MainAction.PublicSelect("select * from settingweb where fpCode = " + PublicVars.fpCode);
+            DataTable dt = Select("select * from settingweb where fpCode = @fpCode", new SqlParameter("@fpCode", PublicVars.fpCode));
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < fields.Length; i++)
@@ -96,7 +96,7 @@ namespace Customization.Web
         {
             try
             {
-                DataTable dt = Public.DBManagement.MainAction.PublicSelect("select pk from settingweb where fpCode = " + PublicVars.fpCode);
+                DataTable dt = Select("select pk from settingweb where fpCode = @fpCode", new SqlParameter("@fpCode", PublicVars.fpCode));
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 parameters.Add(new SqlParameter("@fpCode", PublicVars.fpCode));
                 string sets = string.Empty, names = "fpCode", values = "@fpCode";
@@ -127,6 +127,18 @@ namespace Customization.Web
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        private static DataTable Select(string query, params SqlParameter[] parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(PublicVars.publicConString))
+            using (SqlCommand command = new SqlCommand(query, connection))
+            {
+                command.Parameters.AddRange(parameters);
+                DataTable table = new DataTable();
+                new SqlDataAdapter(command).Fill(table);
+                return table;
             }
         }
 

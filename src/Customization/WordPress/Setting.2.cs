@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using Public;
@@ -94,7 +95,7 @@ namespace Customization.WordPress
                 ProductImages.Columns.Add("image", typeof(byte[]));
                 ProductImages.Columns.Add("alttext", typeof(string));
             }
-            DataTable dt = MainAction.PublicSelect("select * from settingWP where fpCode = " + PublicVars.fpCode);
+            DataTable dt = Select(PublicVars.publicConString, "select * from settingWP where fpCode = @fpCode", new SqlParameter("@fpCode", PublicVars.fpCode));
             if (dt.Rows.Count > 0)
             {
                 textBox4.Text = dt.Rows[0]["username"].ToString();
@@ -148,8 +149,8 @@ namespace Customization.WordPress
                 }
                 if (grid1.CurrentCell == null)
                     return;
-                object pkWeb = grid1["pkWeb", grid1.CurrentCell.RowIndex].Value;
-                DataTable dt = MainAction.PublicSelectWithConString("select * from products where pk = " + pkWeb, conStringWeb);
+                object pkWeb = grid1["pkWeb", grid1.CurrentCell.RowIndex].Value ?? 0L;
+                DataTable dt = Select(conStringWeb, "select * from products where pk = @pk", new SqlParameter("@pk", pkWeb));
                 if (dt.Rows.Count > 0)
                 {
                     checkBox1.Checked = dt.Rows[0]["active"].ToString() == "1";
@@ -163,7 +164,7 @@ namespace Customization.WordPress
                     ProductImages.Rows.Clear();
                     radListView1.Items.Clear();
                 }
-                DataTable groups = MainAction.PublicSelectWithConString("select * from productToGroup where productPK = " + pkWeb, conStringWeb);
+                DataTable groups = Select(conStringWeb, "select * from productToGroup where productPK = @pk", new SqlParameter("@pk", pkWeb));
                 for (int j = 0; j < groups.Rows.Count; j++)
                 {
                     for (int k = 0; k < grid3.Rows.Count; k++)
@@ -179,6 +180,18 @@ namespace Customization.WordPress
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        private static DataTable Select(string conString, string query, params SqlParameter[] parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(conString))
+            using (SqlCommand command = new SqlCommand(query, connection))
+            {
+                command.Parameters.AddRange(parameters);
+                DataTable table = new DataTable();
+                new SqlDataAdapter(command).Fill(table);
+                return table;
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
@@ -38,7 +39,7 @@ namespace Dossiers.Contacts
 
         private void Grid1_Refresh()
         {
-            grid1.DataSource = Public.DBManagement.MainAction.PublicSelect("select pk, name from contactsAshnaee order by name");
+            grid1.DataSource = Select("select pk, name from contactsAshnaee order by name");
             grid1.Columns["pk"].Visible = false;
         }
 
@@ -58,6 +59,18 @@ namespace Dossiers.Contacts
                 return;
             Execute("delete from contactsAshnaee where pk = @pk", new SqlParameter("@pk", Convert.ToInt64(grid1.CurrentRow.Cells["pk"].Value)));
             Grid1_Refresh();
+        }
+
+        private static DataTable Select(string query, params SqlParameter[] parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(Public.PublicVars.publicConString))
+            using (SqlCommand command = new SqlCommand(query, connection))
+            {
+                command.Parameters.AddRange(parameters);
+                DataTable table = new DataTable();
+                new SqlDataAdapter(command).Fill(table);
+                return table;
+            }
         }
 
         private static void Execute(string query, params SqlParameter[] parameters)

@@ -27,7 +27,7 @@ namespace Public.Letters
             InitializeComponent();
             if (letterPK != 0)
             {
-                DataTable dt = DBManagement.MainAction.PublicSelect("select * from letters where pk = " + letterPK);
+                DataTable dt = Select("select * from letters where pk = @pk", new SqlParameter("@pk", letterPK));
                 if (dt.Rows.Count > 0)
                 {
                     textBox1.Text = dt.Rows[0]["number"].ToString();
@@ -71,6 +71,18 @@ namespace Public.Letters
                     new SqlParameter("@number", textBox1.Text.Trim()), new SqlParameter("@date", calendar1.GetDate()), new SqlParameter("@pk", letterPK));
             }
             Close();
+        }
+
+        private static DataTable Select(string query, params SqlParameter[] parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(PublicVars.publicConString))
+            using (SqlCommand command = new SqlCommand(query, connection))
+            {
+                command.Parameters.AddRange(parameters);
+                DataTable table = new DataTable();
+                new SqlDataAdapter(command).Fill(table);
+                return table;
+            }
         }
 
         private static void Execute(string query, params SqlParameter[] parameters)
