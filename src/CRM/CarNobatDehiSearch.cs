@@ -7,7 +7,7 @@ namespace CRM
 {
     /// <summary>
     /// The car-service appointments (cyleniaNobatdehi) of the fiscal period, found by name, mobile
-    /// or plate; a double click edits one and New books one (CRM.CarNobatDehiNewEdit). source names
+    /// or plate; a double click edits one (or, from the contacts screen, hands it back) and New books one (CRM.CarNobatDehiNewEdit). source names
     /// the screen it was opened from.
     /// </summary>
     public class CarNobatDehiSearch : Form
@@ -42,6 +42,13 @@ namespace CRM
             if (grid1.CurrentRow == null || grid1.CurrentRow.Tag == null)
                 return;
             DataRow r = (DataRow)grid1.CurrentRow.Tag;
+            if (source == "contactssimple")
+            {
+                // The contacts screen reads the picked appointment's person.
+                Customization.CylaNo.ContactsSimple1.nobatDehiPK = Convert.ToInt64(r["pk"]);
+                Close();
+                return;
+            }
             (new CarNobatDehiNewEdit("edit", r["nobatDate"].ToString(), r["nobatTime"].ToString(), Convert.ToInt64(r["pk"]), Convert.ToInt64(r["contactPK"]), Convert.ToInt64(r["brandPK"]))).ShowDialog();
             Grid1_Refresh();
         }
