@@ -179,21 +179,29 @@ namespace Public
         #region Stock
 
         /// <summary>
-        /// The product's stock in a stock card (BTS.BTSCalc rows): what came in less what went out.
+        /// The product's stock in each depot of a stock card (BTS.BTSCalc rows): what came in less
+        /// what went out, per depot.
         /// </summary>
-        public double GetProductInventory(DataTable bts, long productPK)
+        public List<DBManagement.Models.ProductInventory> GetProductInventory(DataTable bts, long productPK)
         {
-            double quantity = 0;
+            List<DBManagement.Models.ProductInventory> inventory = new List<DBManagement.Models.ProductInventory>();
             foreach (DataRow row in bts.Rows)
             {
                 if (Long(row["product"]) != productPK || row["quantity"] == DBNull.Value)
                     continue;
+                long depoPK = Long(row["depo"]);
+                DBManagement.Models.ProductInventory depo = inventory.Find(i => i.depoPK == depoPK);
+                if (depo == null)
+                {
+                    depo = new DBManagement.Models.ProductInventory { depoPK = depoPK };
+                    inventory.Add(depo);
+                }
                 if (row["type"].ToString() == "input")
-                    quantity += Convert.ToDouble(row["quantity"]);
+                    depo.mojoodi += Convert.ToDouble(row["quantity"]);
                 else if (row["type"].ToString() == "output")
-                    quantity -= Convert.ToDouble(row["quantity"]);
+                    depo.mojoodi -= Convert.ToDouble(row["quantity"]);
             }
-            return quantity;
+            return inventory;
         }
 
         /// <summary>

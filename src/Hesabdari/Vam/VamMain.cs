@@ -22,6 +22,9 @@ namespace Hesabdari.Vam
         protected Button buttonSave, buttonDelete;
         protected DataGridView grid1;
 
+        /// <summary>The amount Public.GetDoubleValue hands back when it is opened for a loan ("vam").</summary>
+        public static string priceGrid3;
+
         public VamMain()
         {
             InitializeComponent();

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Public.AnbarGardani
@@ -70,7 +71,7 @@ namespace Public.AnbarGardani
                     : new Reports.BTS.BTS().BTSCalc(productsList, "1300/01/01", textBox1.Text, PublicVars.fpCode, "", PublicVars.publicConString);
                 Class1 cls = new Class1();
                 foreach (DataRow row in products.Rows)
-                    AddRow(row, bts.Rows.Count == 0 ? 0 : cls.GetProductInventory(bts, Convert.ToInt64(row["pk"])), "");
+                    AddRow(row, bts.Rows.Count == 0 ? 0 : cls.GetProductInventory(bts, Convert.ToInt64(row["pk"])).Sum(i => i.mojoodi), "");
             }
             catch (Exception ex)
             {

@@ -55,6 +55,8 @@ namespace Public.DBManagement.MainDB
         public long carReceptionPK;
         public long darkhastCode;
         public string darkhastNo;
+        /// <summary>Set (empty) by the web-shop import of DalriRia; the factorHeader table keeps no such column.</summary>
+        public string type;
         public string edited;
         public string editedDate;
         public long defDepo;
