@@ -1,0 +1,48 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace CyleNia.Reports1
+{
+    /// <summary>
+    /// The cars received between two dates and whether each is still in the shop or delivered.
+    /// </summary>
+    public partial class CarStatusDate : Form
+    {
+        public CarStatusDate()
+        {
+            InitializeComponent();
+        }
+
+        private void CarStatusDate_Load(object sender, EventArgs e)
+        {
+            Public.Class1 function = new Public.Class1();
+            function.GridTemplate(this.grid1, "public");
+            this.Text = this.Text + "-" + Public.PublicVars.fpName + "-" + Public.PublicVars.userName;
+            this.calendar1.SetDate(Public.Class1.GetCurrentDate().Substring(0, 5) + "01/01");
+            this.calendar2.SetDate(Public.Class1.GetCurrentDate());
+            this.GetInfo();
+        }
+
+        private void buttonX1_Click(object sender, EventArgs e)
+        {
+            if (this.calendar1.GetDate() == string.Empty)
+                this.calendar1.SetDate("1300/01/01");
+            if (this.calendar2.GetDate() == string.Empty)
+                this.calendar2.SetDate("1450/01/01");
+            this.GetInfo();
+        }
+
+        private void GetInfo()
+        {
+            DataTable dt = Public.ParamSql.Select("select carreception.pCode, carreception.pdate, carreception.name, carreception.mobile, carBrand.description as brand, carModel.description as model, carreception.tahvilDate, case when (carreception.tahvilDate is null or carreception.tahvilDate = '') then N'در تعمیرگاه' else N'تحویل شده' end as status from carreception left join carBrand on carBrand.pk = carreception.brandPK left join carModel on carModel.pk = carreception.modelPk where carreception.fpCode = @p0 and carreception.pdate >= @p1 and carreception.pdate <= @p2 order by carreception.pdate, carreception.pCode", Public.PublicVars.fpCode, this.calendar1.GetDate(), this.calendar2.GetDate() + " 99");
+            this.grid1.DataSource = dt;
+        }
+
+        private void CarStatusDate_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+                this.Close();
+        }
+    }
+}

@@ -1,0 +1,57 @@
+namespace CyleNia.Reports1
+{
+    partial class UsersKhadamatChart1
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Panel panel1;
+        private DevComponents.DotNetBar.ButtonX buttonX1;
+        private DevComponents.DotNetBar.Controls.DataGridViewX grid1;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
+            this.grid1 = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            ((System.ComponentModel.ISupportInitialize)(this.grid1)).BeginInit();
+            this.SuspendLayout();
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Height = 42;
+            this.buttonX1.Text = "نمایش";
+            this.buttonX1.Location = new System.Drawing.Point(240, 8);
+            this.buttonX1.Size = new System.Drawing.Size(90, 26);
+            this.buttonX1.Name = "buttonX1";
+            this.buttonX1.Click += new System.EventHandler(this.buttonX1_Click);
+            this.panel1.Controls.Add(this.buttonX1);
+            this.grid1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grid1.Name = "grid1";
+            this.grid1.ReadOnly = true;
+            this.grid1.AllowUserToAddRows = false;
+            this.grid1.AllowUserToDeleteRows = false;
+            this.grid1.AutoGenerateColumns = false;
+            this.grid1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grid1.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "month", HeaderText = "ماه", DataPropertyName = "month" });
+            this.grid1.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "co", HeaderText = "تعداد خدمات", DataPropertyName = "co" });
+            this.grid1.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "price", HeaderText = "مبلغ", DataPropertyName = "price" });
+            this.ClientSize = new System.Drawing.Size(900, 520);
+            this.Controls.Add(this.grid1);
+            this.Controls.Add(this.panel1);
+            this.KeyPreview = true;
+            this.Name = "UsersKhadamatChart1";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "نمودار کارکرد کاربر";
+            this.Load += new System.EventHandler(this.UsersKhadamatChart1_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UsersKhadamatChart1_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.grid1)).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}
