@@ -734,14 +734,14 @@ namespace CyleNia
                                             }
                                             deletedRecord.Clear();
                                         }
-                                        int motoriPardakht = 0;
+                                        int motoriPardakht1 = 0;
                                         if (!motoriPardakht)
                                         {
-                                            motoriPardakht = 0;
+                                            motoriPardakht1 = 0;
                                         }
                                         else
                                         {
-                                            motoriPardakht = 1;
+                                            motoriPardakht1 = 1;
                                         }
                                         ConvertTakhfifatTblToString();
                                         // The header is located by (fiscal period, code, type),
@@ -752,7 +752,7 @@ namespace CyleNia
                                         // throws before the statement runs and the header stays
                                         // unchanged. The date is the calendar date plus the Tag
                                         // time, the same format the new branch stores.
-                                        Public.DBManagement.MainAction.PublicIUD("update factorHeader set customerPK = " + this.combo1PK[this.comboBox1.SelectedIndex].ToString() + " , date = '" + this.calendar2.GetDate() + " " + this.calendar2.Tag + "', time = '" + this.calendar2.Tag + "',takhfifat = '" + SqlText(this.takhPK) + "',takhfifTypeall = " + this.comboBox3.SelectedIndex.ToString() + ", takhfifPriceAll = " + SqlNumber(this.nTextBox2.SimpleText) + " ,shenavar = '" + SqlText(Public.Class1.MakeShenavarToString(shenavarTbl)) + "' ,edited = '1',editedDate = '" + Public.Class1.GetCurrentDate() + "', hazinehPrice = " + SqlNumber(this.label26.Tag) + ",hazinehDescription = '" + (hazinehDescription ?? string.Empty).Replace("'", "''") + "',taxFactorType = '" + this.radDropDownList1.SelectedItem.Tag.ToString() + "', smTasviyeh = '" + this.radDropDownList3.SelectedItem.Tag.ToString() + "',taxAction = '" + this.radDropDownList2.SelectedItem.Tag.ToString() + "',hazinehType = " + this.comboBox5.SelectedIndex.ToString() + " , hazinehValue = " + SqlNumber(this.nTextBox1.SimpleText) + ",afTypeAll = " + this.comboBox4.SelectedIndex.ToString() + ",afPrice = " + SqlNumber(this.label11.Tag) + ",description = '" + this.textBox1.Text.Trim().Replace("'", "''") + "', tel = '" + this.textBox5.Text.Trim().Replace("'", "''") + "' ,afPercent = " + SqlNumber(this.label12.Tag) + ",motoriName = '" + (motoriName ?? string.Empty).Replace("'", "''") + "',motoriTel = '" + (motoriTel ?? string.Empty).Replace("'", "''") + "',motoriPardakht = " + motoriPardakht.ToString() + "  where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + SqlNumber(this.nTextBox5.SimpleText) + " and factortype = '" + this.factorType + "'");
+                                        Public.DBManagement.MainAction.PublicIUD("update factorHeader set customerPK = " + this.combo1PK[this.comboBox1.SelectedIndex].ToString() + " , date = '" + this.calendar2.GetDate() + " " + this.calendar2.Tag + "', time = '" + this.calendar2.Tag + "',takhfifat = '" + SqlText(this.takhPK) + "',takhfifTypeall = " + this.comboBox3.SelectedIndex.ToString() + ", takhfifPriceAll = " + SqlNumber(this.nTextBox2.SimpleText) + " ,shenavar = '" + SqlText(Public.Class1.MakeShenavarToString(shenavarTbl)) + "' ,edited = '1',editedDate = '" + Public.Class1.GetCurrentDate() + "', hazinehPrice = " + SqlNumber(this.label26.Tag) + ",hazinehDescription = '" + (hazinehDescription ?? string.Empty).Replace("'", "''") + "',taxFactorType = '" + this.radDropDownList1.SelectedItem.Tag.ToString() + "', smTasviyeh = '" + this.radDropDownList3.SelectedItem.Tag.ToString() + "',taxAction = '" + this.radDropDownList2.SelectedItem.Tag.ToString() + "',hazinehType = " + this.comboBox5.SelectedIndex.ToString() + " , hazinehValue = " + SqlNumber(this.nTextBox1.SimpleText) + ",afTypeAll = " + this.comboBox4.SelectedIndex.ToString() + ",afPrice = " + SqlNumber(this.label11.Tag) + ",description = '" + this.textBox1.Text.Trim().Replace("'", "''") + "', tel = '" + this.textBox5.Text.Trim().Replace("'", "''") + "' ,afPercent = " + SqlNumber(this.label12.Tag) + ",motoriName = '" + (motoriName ?? string.Empty).Replace("'", "''") + "',motoriTel = '" + (motoriTel ?? string.Empty).Replace("'", "''") + "',motoriPardakht = " + motoriPardakht1.ToString() + "  where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + SqlNumber(this.nTextBox5.SimpleText) + " and factortype = '" + this.factorType + "'");
                                         if (this.factorType != "pishfactorforooshcarfix")
                                         {
                                             // In the edit branch the list is residHavalehPK, not

@@ -1,0 +1,405 @@
+using Public.DBManagement;
+using Stimulsoft.Report;
+using Stimulsoft.Report.Viewer;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace CyleNia
+{
+    /// <summary>
+    /// The service invoice's parts that no other file holds: its start, the unit and stock
+    /// look-ups of a parts line, the customer list, the discount schemes of a line and of the
+    /// invoice, the checks before a save, the sales return made from marked lines, the profit
+    /// of the invoice, and the print layouts other than those of the other files.
+    /// </summary>
+    public partial class KhadamatFactor : Form
+    {
+        private void KhadamatFactor_Load(object sender, EventArgs e)
+        {
+            this.Text = this.Text + "-" + Public.PublicVars.fpName + "-" + Public.PublicVars.userName;
+            foreach (DataTable table in new[] { this.takhfifatProductTbl, this.takhfifatKhadamatTbl })
+            {
+                if (table.Columns.Count == 0)
+                {
+                    table.Columns.Add("headerPK");
+                    table.Columns.Add("pk");
+                    table.Columns.Add("percent");
+                }
+            }
+            if (this.takhfifatTbl.Columns.Count == 0)
+            {
+                this.takhfifatTbl.Columns.Add("pk");
+                this.takhfifatTbl.Columns.Add("name");
+            }
+            this.combo1_Refresh("select pk,code,HAName,haFamily,HOName from contacts where type = 'customer' and fpCode = " + Public.PublicVars.fpCode.ToString() + " order by  HAFamily,HAName,HOName ");
+            this.calendar2.SetDate(Public.Class1.GetCurrentDate());
+            this.calendar2.Tag = Public.Class1.GetCurrentTime();
+            this.Grid3_Refresh();
+        }
+
+        /// <summary>
+        /// The unit of the current parts line's product (its Tag holds the product code): the
+        /// little unit of the product's scale, its pk in the unit cell's Tag and the scale's pk in
+        /// vahedPK. A line with no product is left as it is.
+        /// </summary>
+        private void GetUnit()
+        {
+            try
+            {
+                object tag = grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag;
+                if (tag == null || tag.ToString() == string.Empty)
+                    return;
+                DataTable tmpTbl = Public.ParamSql.Select("select productsScale.pk, productsUnits.name as unitName, productsUnits.pk as unitCode from products inner join productsScale on products.scale = productsScale.pk inner join productsUnits on productsScale.littleUnit = productsUnits.pk where products.code = @p0 and products.fpCode = @p1",
+                    Convert.ToInt64(tag.ToString()), Public.PublicVars.fpCode);
+                if (tmpTbl.Rows.Count == 0)
+                    return;
+                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Value = tmpTbl.Rows[0]["unitName"].ToString();
+                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Tag = tmpTbl.Rows[0]["unitCode"].ToString();
+                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["vahedPK"].Value = tmpTbl.Rows[0]["pk"].ToString();
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// The quantity of the product in the depot already on the delivery notes called into
+        /// this invoice (residHavalehPK1), which the stock check adds back.
+        /// </summary>
+        private double GetRHProductCount(long productPK, long depoPK)
+        {
+            double quantity = 0;
+            foreach (object rhPK in residHavalehPK1)
+            {
+                object sum = Public.ParamSql.Scalar("select sum(quantity) from factorBody where depoPK = @p0 and productPK = @p1 and fpCode = @p2 and headerCode = @p3",
+                    depoPK, productPK, Public.PublicVars.fpCode, Convert.ToInt64(rhPK));
+                if (sum != null && sum != DBNull.Value)
+                    quantity += Convert.ToDouble(sum);
+            }
+            return quantity;
+        }
+
+        /// <summary>
+        /// Shows the discount type picker in the middle of the parts grid, its first type chosen.
+        /// </summary>
+        private void combo1ExShow()
+        {
+            comboBoxEx1.Left = grid1.Left + grid1.Width / 2 - comboBoxEx1.Width / 2;
+            comboBoxEx1.Top = grid1.Top + grid1.Height / 2 - comboBoxEx1.Height / 2;
+            focusToGrid = false;
+            comboBoxEx1.Visible = true;
+            comboBoxEx1.BringToFront();
+            comboBoxEx1.SelectedIndex = 0;
+            comboBoxEx1.Focus();
+        }
+
+        /// <summary>
+        /// Fills the customer list from the query (pk, code, names), keeping each item's pk at
+        /// the same index in combo1PK.
+        /// </summary>
+        private void combo1_Refresh(string query)
+        {
+            DataTable dt = MainAction.PublicSelect(query);
+            comboBox1.Items.Clear();
+            combo1PK.Clear();
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                comboBox1.Items.Add(dt.Rows[i]["code"].ToString() + " - " + dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HoName"].ToString());
+                combo1PK.Add(Convert.ToInt64(dt.Rows[i]["pk"]));
+            }
+        }
+
+        /// <summary>
+        /// The discount of the current parts line from the invoice's discount schemes: the sum of
+        /// the schemes' percents for its product, taken from the line's amount after its own
+        /// discount (totalPrice2).
+        /// </summary>
+        private void CalcTakhfifat()
+        {
+            int row = grid1.CurrentCell.RowIndex;
+            double percent = 0;
+            string productPK = Convert.ToString(grid1["kalaPK", row].Value);
+            foreach (DataRow r in takhfifatProductTbl.Rows)
+            {
+                if (r["pk"].ToString() == productPK)
+                    percent += Convert.ToDouble(r["percent"]);
+            }
+            double takhfif = Convert.ToDouble(grid1["totalPrice2", row].Tag) * percent / 100;
+            grid1["takhfifat", row].Tag = takhfif;
+            grid1["takhfifat", row].Value = Public.Class1.money(takhfif.ToString());
+            grid1["takhfifatPercent", row].Value = percent == 0 ? string.Empty : percent.ToString();
+        }
+
+        /// <summary>
+        /// The invoice's discount schemes as text for the header: their pks each followed by '%'
+        /// (read back by ConvertStringToTakhfifatList).
+        /// </summary>
+        private void ConvertTakhfifatTblToString()
+        {
+            takhPK = string.Empty;
+            foreach (DataRow r in takhfifatTbl.Rows)
+                takhPK = takhPK + r["pk"].ToString() + "%";
+        }
+
+        private static readonly string[,] grid1Cols =
+        {
+            { "product", "کالا" }, { "depo", "انبار" }, { "unit", "واحد کالا" },
+            { "littleUnitQuantity", "تعداد" }, { "uniqPrice", "مبلغ واحد" }, { "totalPrice1", "مبلغ کل" },
+            { "totalPrice2", "مبلغ پس از کسر تخفیف" }, { "totalPrice3", "مبلغ نهایی" }
+        };
+
+        private static readonly string[,] grid2Cols =
+        {
+            { "product1", "خدمت" }, { "littleUnitQuantity1", "تعداد" }, { "uniqPrice1", "مبلغ واحد" },
+            { "totalPrice1_1", "مبلغ کل" }, { "totalPrice2_1", "مبلغ پس از کسر تخفیف" }, { "totalPrice3_1", "مبلغ نهایی" }
+        };
+
+        /// <summary>
+        /// Every line of the grid (but its trailing new row) needs the values of cols; the first
+        /// one missing is shown and selected, and stops the save (checkDataStatus false).
+        /// </summary>
+        private void CheckGrid(DataGridView grid, string[,] cols, string what)
+        {
+            checkDataStatus = true;
+            for (int i = 0; i < grid.Rows.Count - 1; i++)
+            {
+                for (int c = 0; c < cols.GetLength(0); c++)
+                {
+                    DataGridViewCell cell = grid[cols[c, 0], i];
+                    object value = cell.Tag ?? cell.Value;
+                    if (value == null || value.ToString().Trim() == string.Empty)
+                    {
+                        MessageBox.Show(cols[c, 1] + " در خط شماره " + (i + 1).ToString() + " " + what + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        grid.CurrentCell = cell;
+                        checkDataStatus = false;
+                        return;
+                    }
+                }
+            }
+        }
+
+        private void CheckDataGrid1()
+        {
+            CheckGrid(grid1, grid1Cols, "لوازم");
+        }
+
+        private void CheckDataGrid2()
+        {
+            CheckGrid(grid2, grid2Cols, "خدمات");
+        }
+
+        private void CheckDataEditGrid1()
+        {
+            IsGrid1Empty();
+            if (grid1Empty)
+                checkDataStatus = true;
+            else
+                CheckGrid(grid1, grid1Cols, "لوازم");
+        }
+
+        private void CheckDataEditGrid2()
+        {
+            IsGrid2Empty();
+            if (grid2Empty)
+                checkDataStatus = true;
+            else
+                CheckGrid(grid2, grid2Cols, "خدمات");
+        }
+
+        /// <summary>
+        /// The parts lines of the saved invoice marked as returned (bforooshM, with the returned
+        /// quantity in bforooshMQuantity) become a sales-return invoice of the same customer.
+        /// </summary>
+        private void CreateBforooshFactor()
+        {
+            long newCode = Public.Class1.maxNumberFactor("bforoosh", Public.PublicVars.fpCode);
+            Public.DBManagement.MainDB.FactorHeader fh = new Public.DBManagement.MainDB.FactorHeader();
+            fh.Reset();
+            fh.fpCode = Public.PublicVars.fpCode;
+            fh.factorType = "bforoosh";
+            fh.code = newCode;
+            fh.customerPK = combo1PK[comboBox1.SelectedIndex];
+            fh.date = calendar2.GetDate() + " " + Public.Class1.GetCurrentTime();
+            fh.time = Public.Class1.GetCurrentTime();
+            fh.relatedFactor = headerPK.ToString();
+            fh.userPK = Convert.ToInt64(Public.PublicVars.userPK);
+            fh.created = Public.PublicVars.userName;
+            fh.createdDate = Public.Class1.GetCurrentDate();
+            fh.Insert(Public.PublicVars.publicConString);
+            long newPK = Convert.ToInt64(Public.ParamSql.Scalar("select max(pk) from factorHeader where fpCode = @p0 and factorType = 'bforoosh' and code = @p1", Public.PublicVars.fpCode, newCode));
+            long radif = 0;
+            for (int i = 0; i < grid1.Rows.Count - 1; i++)
+            {
+                double quantity;
+                if (!Convert.ToBoolean(grid1["bforooshM", i].Value) || grid1["bforooshMQuantity", i].Value == null
+                    || !double.TryParse(grid1["bforooshMQuantity", i].Value.ToString(), out quantity) || quantity <= 0)
+                    continue;
+                radif++;
+                double uniqPrice = Convert.ToDouble(grid1["uniqPrice", i].Tag);
+                double total = quantity * uniqPrice;
+                Public.DBManagement.MainDB.FactorBody fb = new Public.DBManagement.MainDB.FactorBody();
+                fb.Reset();
+                fb.headerCode = newPK;
+                fb.fpCode = Public.PublicVars.fpCode;
+                fb.productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
+                fb.depoPK = Convert.ToInt64(grid1["anbarPK", i].Value);
+                fb.unitPK = Convert.ToInt64(grid1["vahedPK", i].Value);
+                fb.radif = radif;
+                fb.quantity = quantity;
+                fb.littleUnitQuantity = quantity;
+                fb.uniqPrice = uniqPrice;
+                fb.totalPrice1 = total;
+                fb.totalPrice2 = total;
+                fb.totalPrice3 = total;
+                fb.recordType = "factor";
+                fb.userPK = Convert.ToInt64(Public.PublicVars.userPK);
+                fb.Insert(Public.PublicVars.publicConString);
+            }
+        }
+
+        /// <summary>
+        /// The invoice's profit or loss on its parts lines (SZCalc of each line), shown in
+        /// label21 while label19 is visible.
+        /// </summary>
+        private void calcTotalSZ()
+        {
+            if (!label19.Visible)
+                return;
+            double total = 0;
+            for (int i = 0; i < grid1.Rows.Count - 1; i++)
+            {
+                try
+                {
+                    total += SZCalc(Convert.ToInt64(grid1["kalaPK", i].Value), Convert.ToDouble(grid1["quan", i].Value), Convert.ToDouble(grid1["takhfifPrice", i].Tag), Convert.ToDouble(grid1["afPrice", i].Tag), Convert.ToDouble(grid1["uniqPrice", i].Tag));
+                }
+                catch { }
+            }
+            label21.Tag = total;
+            label21.Text = Public.Class1.money(Math.Abs(total).ToString()) + (total > 0 ? "   سود" : total < 0 ? "   زیان" : string.Empty);
+            label21.ForeColor = total > 0 ? Color.Green : total < 0 ? Color.Red : Color.Black;
+        }
+
+        /// <summary>
+        /// The invoice's lines for a print: the services of grid2 and (with parts) the parts of
+        /// grid1, each with its brand.
+        /// </summary>
+        private DataTable PrintLines(bool khadamat, bool parts)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("name", typeof(string));
+            dt.Columns.Add("brand", typeof(string));
+            dt.Columns.Add("type", typeof(string));
+            dt.Columns.Add("quantity", typeof(double));
+            dt.Columns.Add("uniqPrice", typeof(double));
+            dt.Columns.Add("takhfif", typeof(double));
+            dt.Columns.Add("af", typeof(double));
+            dt.Columns.Add("totalPrice", typeof(double));
+            if (khadamat)
+            {
+                for (int j = 0; j < grid2.Rows.Count - 1; j++)
+                {
+                    try
+                    {
+                        dt.Rows.Add(Convert.ToString(grid2["product1", j].Value).Trim(), string.Empty, "khadamat", Convert.ToDouble(grid2["quan1", j].Value),
+                            Convert.ToDouble(grid2["uniqPrice1", j].Tag), Convert.ToDouble(grid2["takhfifPrice1", j].Tag), Convert.ToDouble(grid2["afPrice1", j].Tag), Convert.ToDouble(grid2["totalPrice3_1", j].Tag));
+                    }
+                    catch { }
+                }
+            }
+            if (parts)
+            {
+                for (int j = 0; j < grid1.Rows.Count - 1; j++)
+                {
+                    try
+                    {
+                        dt.Rows.Add(Convert.ToString(grid1["product", j].Value).Trim(), Convert.ToString(grid1["brand1", j].Value), "lavazem", Convert.ToDouble(grid1["quan", j].Value),
+                            Convert.ToDouble(grid1["uniqPrice", j].Tag), Convert.ToDouble(grid1["takhfifPrice", j].Tag), Convert.ToDouble(grid1["afPrice", j].Tag), Convert.ToDouble(grid1["totalPrice3", j].Tag));
+                    }
+                    catch { }
+                }
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// Prints (printType "online") or previews ("preview") the lines in the layout
+        /// print\Cylenia\template, with the invoice's number, date, buyer, seller and car.
+        /// </summary>
+        private void PrintLayout(DataTable lines, string template, string source, string printType)
+        {
+            try
+            {
+                nTextBox5.Focus();
+                StiReport report = new StiReport();
+                report.RegData(lines);
+                StiViewerControl viewerControl1 = new StiViewerControl();
+                viewerControl1.Report = report;
+                report.Load(Application.StartupPath + @"\print\Cylenia\" + template);
+                Public.Class1.SetWMPic("KhadamatFactor", source, report);
+                Public.Class1.SetWMText("KhadamatFactor", source, report);
+                report.Compile();
+                report["date"] = calendar2.GetDate();
+                report["factorNo"] = nTextBox5.SimpleText;
+                try
+                {
+                    DataTable c = Public.ParamSql.Select("select HANAme,HAFamily,HOName,HAHomeAddress,HAWorkAddress,HAMobile,HAHomeTel,HAWorkTel from contacts where fpCode = @p0 and pk = @p1",
+                        Public.PublicVars.fpCode, combo1PK[comboBox1.SelectedIndex]);
+                    report["buyerName"] = (c.Rows[0]["HAFamily"].ToString() + " " + c.Rows[0]["HAName"].ToString() + " " + c.Rows[0]["HoName"].ToString()).Trim();
+                    report["buyerTel"] = (c.Rows[0]["HAHomeTel"].ToString() + " " + c.Rows[0]["HAWorkTel"].ToString() + " " + c.Rows[0]["Hamobile"].ToString()).Trim();
+                    report["buyerAddress"] = (c.Rows[0]["HAHomeAddress"].ToString() + " " + c.Rows[0]["HAWorkAddress"].ToString()).Trim();
+                }
+                catch { }
+                DataTable s = Public.ParamSql.Select("select * from us where fpCode = @p0", Public.PublicVars.fpCode);
+                if (s.Rows.Count > 0)
+                {
+                    report["sellerName"] = s.Rows[0]["name"].ToString();
+                    report["sellerTel"] = s.Rows[0]["tel"].ToString();
+                    report["sellerAddress"] = s.Rows[0]["address"].ToString();
+                }
+                report["pelak"] = textBox2.Text.Trim();
+                report["car"] = textBox3.Text.Trim();
+                if (printType == "online")
+                    viewerControl1.Report.Print();
+                if (printType == "preview")
+                    viewerControl1.Report.Show(this);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The services invoice (the lines of grid2).
+        /// </summary>
+        private void KhadamatPrint(string printType)
+        {
+            PrintLayout(PrintLines(true, false), "KhadamatFactor.mrt", "khadamata4", printType);
+        }
+
+        /// <summary>
+        /// The parts invoice alone, previewed.
+        /// </summary>
+        private void ProductsPrint()
+        {
+            LavazemPrint("preview");
+        }
+
+        /// <summary>
+        /// The whole invoice on one page, each part with its brand.
+        /// </summary>
+        private void OneFactorPrintBrand()
+        {
+            PrintLayout(PrintLines(true, true), "OneFactorBrand.mrt", "onefactorbrand", "preview");
+        }
+
+        /// <summary>
+        /// The whole invoice on an A4 landscape page (the "daraee" layout).
+        /// </summary>
+        private void ondaraeeA4LandScape()
+        {
+            PrintLayout(PrintLines(true, true), "DaraeeA4LandScape.mrt", "daraeea4landscape", "preview");
+        }
+    }
+}
