@@ -38,6 +38,208 @@ namespace CyleNia
             this.calendar2.SetDate(Public.Class1.GetCurrentDate());
             this.calendar2.Tag = Public.Class1.GetCurrentTime();
             this.Grid3_Refresh();
+            // A new invoice is laid out first; a saved one (dPK) is then loaded over it.
+            this.toolStripButton1_Click(this, EventArgs.Empty);
+            if (this.dPK > 0)
+                this.GetInfo(this.dPK);
+        }
+
+        /// <summary>
+        /// Takes what the pickers left in the static fields (a product, a depot, a price, a
+        /// discount, an invoice to open) into the current line or the form, and clears each after
+        /// use, as QC_Activated does.
+        /// </summary>
+        private void KhadamatFactor_Activated(object sender, EventArgs e)
+        {
+            this.ApplyPicks();
+            if (dPK1 > 0)
+            {
+                long pk = dPK1;
+                dPK1 = 0;
+                this.GetInfo(pk);
+            }
+        }
+
+        private void ApplyPicks()
+        {
+            if (grid1.CurrentCell == null)
+                return;
+            int row = grid1.CurrentCell.RowIndex;
+            if (!string.IsNullOrEmpty(productPk))
+            {
+                grid1["product", row].Value = productName;
+                grid1["product", row].Tag = productCode;
+                grid1["kalaPK", row].Value = productPk;
+                productPk = null;
+            }
+            if (!string.IsNullOrEmpty(depoPk))
+            {
+                grid1["depo", row].Value = depoCode + " " + depoName;
+                grid1["depo", row].Tag = depoCode;
+                grid1["anbarPK", row].Value = depoPk;
+                depoPk = null;
+            }
+            if (uPrice != 0)
+            {
+                grid1["uniqPrice", row].Tag = uPrice;
+                grid1["uniqPrice", row].Value = Public.Class1.money(uPrice.ToString());
+                uPrice = 0;
+            }
+            if (!string.IsNullOrEmpty(takhfifValue))
+            {
+                grid1["takhfifPrice", row].Value = takhfifValue;
+                takhfifValue = string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The discount type picked for the current parts line: Return keeps the type chosen,
+        /// Escape the type without an amount; the picker then hides.
+        /// </summary>
+        private void comboBoxEx1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Escape && e.KeyCode != Keys.Return)
+                return;
+            int row = grid1.CurrentCell.RowIndex;
+            grid1["takhfifType", row].Value = Math.Max(comboBoxEx1.SelectedIndex, 0).ToString();
+            grid1["takhfifPrice", row].Tag = "0";
+            grid1["takhfifPrice", row].Value = "0";
+            comboBoxEx1.Visible = false;
+            grid1.Select();
+        }
+
+        private static string Col(DataRow row, string name)
+        {
+            return row.Table.Columns.Contains(name) && row[name] != DBNull.Value ? row[name].ToString() : string.Empty;
+        }
+
+        private static double Num(DataRow row, string name)
+        {
+            double value;
+            return double.TryParse(Col(row, name), out value) ? value : 0;
+        }
+
+        private static void SetMoney(DataGridViewCell cell, double value)
+        {
+            cell.Tag = value;
+            cell.Value = Public.Class1.money(value.ToString());
+        }
+
+        /// <summary>
+        /// Loads the saved invoice pk: its header, its customer and reception, its discount
+        /// schemes, its parts lines (grid1) and its service lines (grid2), for editing.
+        /// </summary>
+        private void GetInfo(long pk)
+        {
+            DataTable header = Public.ParamSql.Select("select * from factorHeader where pk = @p0 and fpCode = @p1", pk, Public.PublicVars.fpCode);
+            if (header.Rows.Count == 0)
+                return;
+            DataRow h = header.Rows[0];
+            this.headerPK = pk;
+            this.status = "edit";
+            this.factorType = Col(h, "factorType");
+            nTextBox5.Text = Col(h, "Code");
+            string date = Col(h, "date");
+            calendar2.SetDate(date.Length >= 10 ? date.Substring(0, 10) : date);
+            calendar2.Tag = Col(h, "time");
+            long customerPK = Convert.ToInt64(Num(h, "customerPK"));
+            if (!combo1PK.Contains(customerPK))
+                combo1_Refresh("select pk,code,HAName,haFamily,HOName from contacts where pk = " + customerPK.ToString());
+            comboBox1.SelectedIndex = combo1PK.IndexOf(customerPK);
+            textBox1.Text = Col(h, "description");
+            textBox5.Text = Col(h, "tel");
+            comboBox3.SelectedIndex = Math.Min(Convert.ToInt32(Num(h, "takhfifTypeAll")), comboBox3.Items.Count - 1);
+            nTextBox2.Text = Num(h, "takhfifPriceAll").ToString();
+            comboBox5.SelectedIndex = Math.Min(Convert.ToInt32(Num(h, "hazinehType")), comboBox5.Items.Count - 1);
+            nTextBox1.Text = Num(h, "hazinehValue").ToString();
+            label26.Tag = Num(h, "hazinehPrice");
+            hazinehDescription = Col(h, "hazinehDescription");
+            comboBox4.SelectedIndex = Math.Min(Convert.ToInt32(Num(h, "afTypeAll")), comboBox4.Items.Count - 1);
+            motoriName = Col(h, "motoriName");
+            motoriTel = Col(h, "motoriTel");
+            motoriPardakht = Col(h, "motoriPardakht") == "1";
+            foreach (Telerik.WinControls.UI.RadDropDownList list in new[] { radDropDownList1, radDropDownList3, radDropDownList2 })
+            {
+                string tag = list == radDropDownList1 ? Col(h, "taxFactorType") : list == radDropDownList3 ? Col(h, "smTasviyeh") : Col(h, "taxAction");
+                for (int i = 0; i < list.Items.Count; i++)
+                    if (Convert.ToString(list.Items[i].Tag) == tag)
+                        list.SelectedIndex = i;
+            }
+            ConvertStringToTakhfifatList(Col(h, "takhfifat"));
+            DataTable reception = Public.ParamSql.Select("select carreception.pk, carreception.pCode from CarFactorReceptionAssign inner join carreception on carreception.pk = CarFactorReceptionAssign.receptionPK where CarFactorReceptionAssign.factorPK = @p0", pk);
+            if (reception.Rows.Count > 0)
+            {
+                nTextBox4.Tag = reception.Rows[0]["pk"].ToString();
+                nTextBox4.Text = reception.Rows[0]["pCode"].ToString();
+            }
+
+            grid1.Rows.Clear();
+            grid2.Rows.Clear();
+            DataTable body = Public.ParamSql.Select("select factorBody.*, products.name as productName, products.code as productCode, productsUnits.name as unitName, users.name as userName from factorBody left join products on products.pk = factorBody.productPK left join productsUnits on productsUnits.pk = factorBody.unitPK left join users on users.pk = factorBody.CyleNiaUserPK where factorBody.headerCode = @p0 order by factorBody.pk", pk);
+            foreach (DataRow b in body.Rows)
+            {
+                bool khadamat = Col(b, "recordType") == "khadamat";
+                DataGridView grid = khadamat ? grid2 : grid1;
+                string x = khadamat ? "1" : string.Empty;
+                string y = khadamat ? "_1" : string.Empty;
+                int r = grid.Rows.Add();
+                grid["pk" + x, r].Value = Col(b, "pk");
+                grid["product" + x, r].Value = Col(b, "productName");
+                grid["product" + x, r].Tag = Col(b, "productCode");
+                grid["kalaPK" + x, r].Value = Col(b, "productPK");
+                grid["quan" + x, r].Value = Num(b, "quantity");
+                grid["littleUnitQuantity" + x, r].Tag = Num(b, "littleUnitQuantity");
+                grid["littleUnitQuantity" + x, r].Value = Num(b, "littleUnitQuantity");
+                SetMoney(grid["uniqPrice" + x, r], Num(b, "uniqPrice"));
+                SetMoney(grid["totalPrice1" + y, r], Num(b, "totalPrice1"));
+                SetMoney(grid["takhfifPrice" + x, r], Num(b, "takhfifPrice"));
+                grid["takhfifType" + x, r].Value = Col(b, "takhfifType");
+                SetMoney(grid["totalPrice2" + y, r], Num(b, "totalPrice2"));
+                SetMoney(grid["takhfifat" + x, r], Num(b, "takhfifat"));
+                grid["takhfifatPercent" + x, r].Value = Col(b, "takhfifatPercent");
+                SetMoney(grid["totalPrice23" + y, r], Num(b, "totalPrice2") - Num(b, "takhfifat"));
+                grid["af" + x, r].Value = Col(b, "af") == "1";
+                grid["afPercent" + x, r].Value = Num(b, "afPercent");
+                grid["afPart1Percent" + x, r].Value = Num(b, "afPart1Percent");
+                grid["afPart2Percent" + x, r].Value = Num(b, "afPart2Percent");
+                SetMoney(grid["afPrice" + x, r], Num(b, "afPrice"));
+                SetMoney(grid["totalPrice3" + y, r], Num(b, "totalPrice3"));
+                grid["description" + x, r].Value = Col(b, "description");
+                grid["bforooshM" + x, r].Value = Col(b, "bforooshM") == "1";
+                grid["edited" + x, r].Value = "0";
+                if (khadamat)
+                {
+                    grid2["tamirkar", r].Value = Col(b, "userName");
+                    grid2["tamirkar", r].Tag = Col(b, "CyleNiaUserPK");
+                    grid2["sherkatPercent", r].Value = Num(b, "CyleNiaSherkatPercent");
+                    grid2["tamirkarPercent", r].Value = Num(b, "CyleNiaTamirkarPercent");
+                    DataTable info = Public.ParamSql.Select("select sahmSherkatPercent, sahmPeymankarPercent from CarFactorKhadamatInfo where factorPK = @p0 and khedmatPK = @p1", pk, Convert.ToInt64(Num(b, "productPK")));
+                    if (info.Rows.Count > 0)
+                    {
+                        grid2["sahmSherkat", r].Value = Num(info.Rows[0], "sahmSherkatPercent");
+                        grid2["sahmPeymankar", r].Value = Num(info.Rows[0], "sahmPeymankarPercent");
+                    }
+                }
+                else
+                {
+                    long depoPK = Convert.ToInt64(Num(b, "depoPK"));
+                    grid1["anbarPK", r].Value = depoPK.ToString();
+                    grid1["depo", r].Value = Public.Class1.GetDepoName(depoPK);
+                    grid1["unit", r].Value = Col(b, "unitName");
+                    grid1["vahedPK", r].Value = Col(b, "unitPK");
+                    grid1["bigUnitQuantity", r].Tag = Num(b, "bigUnitquantity");
+                    grid1["bigUnitQuantity", r].Value = Num(b, "bigUnitquantity");
+                    grid1["mostarName", r].Value = Col(b, "mostarName");
+                    grid1["mostarName", r].Tag = Col(b, "mostarPK");
+                    grid1["visitor", r].Tag = Col(b, "visitors");
+                    grid1["daghi", r].Value = Col(b, "daghi") == "1";
+                    grid1["minForooshPrice", r].Value = Num(b, "minForooshPrice");
+                    grid1["canSaveZeroPrice", r].Value = Col(b, "canSaveZeroPrice");
+                }
+            }
+            CalculateTotalPrice();
+            SetRowNo();
+            SetRowNo2();
         }
 
         /// <summary>
