@@ -465,12 +465,12 @@ namespace CyleNia
             this.grid3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grid3.AllowUserToAddRows = false;
             this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Text = "toolStripButton1";
+            this.toolStripButton1.Text = "جدید";
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Text = "toolStripButton3";
             this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Text = "toolStripButton2";
+            this.toolStripButton2.Text = "ثبت";
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Text = "toolStripButton5";
@@ -494,14 +494,14 @@ namespace CyleNia
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Text = "toolStripButton7";
             this.toolStripButton12.Name = "toolStripButton12";
-            this.toolStripButton12.Text = "toolStripButton12";
+            this.toolStripButton12.Text = "حذف خط خدمات";
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripLabel1.Name = "toolStripLabel1";
             this.toolStripLabel1.Text = "toolStripLabel1";
             this.toolStripTextBox1.Name = "toolStripTextBox1";
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripButton20.Name = "toolStripButton20";
-            this.toolStripButton20.Text = "toolStripButton20";
+            this.toolStripButton20.Text = "تخفیف (F5)";
             this.toolStripButton21.Name = "toolStripButton21";
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             this.toolStripButton22.Name = "toolStripButton22";
@@ -530,7 +530,7 @@ namespace CyleNia
             this.toolStripButton32.Text = "toolStripButton32";
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.toolStripButton14.Name = "toolStripButton14";
-            this.toolStripButton14.Text = "toolStripButton14";
+            this.toolStripButton14.Text = "چاپ";
             this.ssToolStripMenuItem.Name = "ssToolStripMenuItem";
             this.toolStripMenuItem4.Name = "toolStripMenuItem4";
             this.toolStripSeparator9.Name = "toolStripSeparator9";
@@ -724,7 +724,7 @@ namespace CyleNia
             this.tabControlPanel1.Name = "tabControlPanel1";
             this.tabControlPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabItem1.Name = "tabItem1";
-            this.tabItem1.Text = "tabItem1";
+            this.tabItem1.Text = "لوازم";
             this.tabControlPanel1.TabItem = this.tabItem1;
             this.tabControl1.Tabs.Add(this.tabItem1);
             this.tabControl1.Controls.Add(this.tabControlPanel1);
@@ -732,7 +732,7 @@ namespace CyleNia
             this.tabControlPanel2.Name = "tabControlPanel2";
             this.tabControlPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabItem2.Name = "tabItem2";
-            this.tabItem2.Text = "tabItem2";
+            this.tabItem2.Text = "خدمات";
             this.tabControlPanel2.TabItem = this.tabItem2;
             this.tabControl1.Tabs.Add(this.tabItem2);
             this.tabControl1.Controls.Add(this.tabControlPanel2);
@@ -740,7 +740,7 @@ namespace CyleNia
             this.tabControlPanel3.Name = "tabControlPanel3";
             this.tabControlPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabItem3.Name = "tabItem3";
-            this.tabItem3.Text = "tabItem3";
+            this.tabItem3.Text = "سرویس های دوره ای";
             this.tabControlPanel3.TabItem = this.tabItem3;
             this.tabControl1.Tabs.Add(this.tabItem3);
             this.tabControl1.Controls.Add(this.tabControlPanel3);
@@ -748,7 +748,7 @@ namespace CyleNia
             this.tabControlPanel4.Name = "tabControlPanel4";
             this.tabControlPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabItem4.Name = "tabItem4";
-            this.tabItem4.Text = "tabItem4";
+            this.tabItem4.Text = "سایر";
             this.tabControlPanel4.TabItem = this.tabItem4;
             this.tabControl1.Tabs.Add(this.tabItem4);
             this.tabControl1.Controls.Add(this.tabControlPanel4);
