@@ -89,6 +89,10 @@ namespace WindowsFormsControlLibrary1
 
             if (isFromMainForm && mainForm != null)
             {
+                // Both logout flags are set, as the main windows' own logout does, so closing the
+                // main window is not taken for leaving the program.
+                global::MainForm.MainForm.goForLogOut = 1;
+                global::MainForm.ButtonForm.ButtonMain.goForLogOut = 1;
                 LogInSystem login = new LogInSystem();
                 login.Show();
                 mainForm.Close();
