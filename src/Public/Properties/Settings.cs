@@ -10,6 +10,7 @@
 namespace Public.Properties {
     
     
+    [global::System.Configuration.SettingsProvider(typeof(UserSettingsProvider))]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
         
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
