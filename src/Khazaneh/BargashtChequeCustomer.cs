@@ -129,7 +129,7 @@ namespace Khazaneh
                     // 250000 give a Tag of 1750000, which is then formatted for display.
                     this.label5.Tag = (object) (Convert.ToDouble(this.label5.Tag) + Convert.ToDouble(dataTable.Rows[index]["price"]));
                     grid2["pk1", index].Value = (object) dataTable.Rows[index]["chequePK"].ToString();
-                    grid2["bccpk", index].Value = (object) dataTable.Rows[index]["cthPK"].ToString();
+                    grid2["bccPK", index].Value = (object) dataTable.Rows[index]["cthPK"].ToString();
                     ++index;
                 }
                 this.label5.Text = Public.Class1.money(this.label5.Tag.ToString());
@@ -261,7 +261,7 @@ namespace Khazaneh
             {
                 for (int index = 0; index < this.grid2.Rows.Count; ++index)
                 {
-                    if (Convert.ToInt64(this.grid2["bccpk", index].Value) == this.dPK)
+                    if (Convert.ToInt64(this.grid2["bccPK", index].Value) == this.dPK)
                     {
                         this.grid2.CurrentCell = this.grid2[1, index];
                         // dPK is cleared whether or not a match is found, so the preselection is
@@ -513,7 +513,7 @@ namespace Khazaneh
                 Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
                 // The vouchers are removed by the return record's pk, before that record is
                 // deleted two lines below.
-                Public.SodooreAsnad.Delete(Convert.ToInt64(this.grid2["bccpk", this.grid2.CurrentCell.RowIndex].Value), 34,Public.PublicVars.fpCode);
+                Public.SodooreAsnad.Delete(Convert.ToInt64(this.grid2["bccPK", this.grid2.CurrentCell.RowIndex].Value), 34,Public.PublicVars.fpCode);
                 Public.DBManagement.MainAction.PublicIUD("update cheque set state = 1 where pk = " + this.grid2["pk1", this.grid2.CurrentCell.RowIndex].Value?.ToString());
                 Public.DBManagement.MainAction.PublicIUD("delete from bargashtChequeCustomer where pk = " + this.grid2["bccPK", this.grid2.CurrentCell.RowIndex].Value?.ToString());
                 this.grid2_Refresh();

@@ -159,7 +159,7 @@ namespace Khazaneh
                             grid2["price1", a].Value = Class1.money(dataTable.Rows[i]["price"].ToString());
                             label5.Tag = Convert.ToDouble(label5.Tag) + Convert.ToDouble(dataTable.Rows[i]["price"]);
                             grid2["pk1", a].Value = dataTable.Rows[i]["chequePK"].ToString();
-                            grid2["cthpk", a].Value = dataTable.Rows[i]["cthPK"].ToString();
+                            grid2["cthPK", a].Value = dataTable.Rows[i]["cthPK"].ToString();
                         }
                     }
                 }
@@ -312,7 +312,7 @@ namespace Khazaneh
             {
                 for (int a = 0; a < grid2.Rows.Count; a++)
                 {
-                    if (Convert.ToInt64(grid2["cthpk", a].Value) == dPK)
+                    if (Convert.ToInt64(grid2["cthPK", a].Value) == dPK)
                     {
                         grid2.CurrentCell = grid2[1, a];
                         dPK = 0L;
@@ -554,7 +554,7 @@ namespace Khazaneh
             }
             for (int num = 0; num < grid2.Rows.Count; num++)
             {
-                if (!(grid2["chequeNo1", num].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["price1", num].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["sarresiddate1", num].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["bank1", num].Value.ToString().Contains(textBox2.Text.Trim())))
+                if (!(grid2["chequeNo1", num].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["price1", num].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["sarresidDate1", num].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["bank1", num].Value.ToString().Contains(textBox2.Text.Trim())))
                 {
                     grid2.Rows[num].Visible = false;
                 }
@@ -606,8 +606,8 @@ namespace Khazaneh
                     MainDB.UsersHistory.UsersHistory_fpCode = PublicVars.fpCode;
                     MainDB.UsersHistory.UsersHistory_source = "chequeToHesab";
                     MainDB.UsersHistory.Insert(PublicVars.publicConString);
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(grid2["cthpk", grid2.CurrentCell.RowIndex].Value), 26, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(grid2["cthpk", grid2.CurrentCell.RowIndex].Value), 26, PublicVars.fpCode);
+                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(grid2["cthPK", grid2.CurrentCell.RowIndex].Value), 26, PublicVars.fpCode);
+                    SodooreAsnad.Delete(Convert.ToInt64(grid2["cthPK", grid2.CurrentCell.RowIndex].Value), 26, PublicVars.fpCode);
                     // State 1 makes the cheque available to GetCheque again.
                     MainAction.PublicIUD("update cheque set state = 1 where pk = " + grid2["pk1", grid2.CurrentCell.RowIndex].Value?.ToString());
                     MainAction.PublicIUD("delete from chequeToHesab where pk = " + grid2["cthPK", grid2.CurrentCell.RowIndex].Value?.ToString());

@@ -129,7 +129,7 @@ namespace Khazaneh
                                             // For ticked rows the audit text comes from the row's
                                             // own fish code, date and description columns, unlike
                                             // the single-row path.
-                                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف درآمد فیش شماره " + grid1["fishCode1", i].Value + " تاریخ " + grid1["date1", i].Value + " شرح " + grid1["description1", i].Value;
+                                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف درآمد فیش شماره " + grid1["fishcode1", i].Value + " تاریخ " + grid1["date1", i].Value + " شرح " + grid1["description1", i].Value;
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(Public.PublicVars.userPK);
@@ -151,7 +151,7 @@ namespace Khazaneh
                                     {
                                         Public.DBManagement.MainDB.UsersHistory.Reset();
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
-                                        Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف درآمد فیش شماره " + grid1["fishCode1", i].Value + " تاریخ " + grid1["date1", i].Value + " شرح " + grid1["description1", i].Value;
+                                        Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف درآمد فیش شماره " + grid1["fishcode1", i].Value + " تاریخ " + grid1["date1", i].Value + " شرح " + grid1["description1", i].Value;
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(Public.PublicVars.userPK);

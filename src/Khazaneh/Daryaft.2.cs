@@ -70,7 +70,7 @@ namespace Khazaneh
                         for (int JJJJJJJJJJJ = 0; JJJJJJJJJJJ < grid1.Rows.Count; JJJJJJJJJJJ++)
                         {
                             if (grid1["checkNo", JJJJJJJJJJJ].Value.ToString().Trim() == textBox2.Text.Trim() &&
-                                grid1["sarresiddate", JJJJJJJJJJJ].Value.ToString() == calendar2.GetDate())
+                                grid1["sarresidDate", JJJJJJJJJJJ].Value.ToString() == calendar2.GetDate())
                             {
                                 MessageBox.Show("این چک در لیست زیر ثبت شده", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 textBox2.Focus();
@@ -160,9 +160,7 @@ namespace Khazaneh
                         // DataGridView will not accept a current cell in a hidden column.
                         // SetColsVisible may have hidden other columns.
                         grid1.Columns["checkNo"].Visible = true;
-                        // Column names are looked up without regard to case, so "checkno" reaches
-                        // the checkNo column, as "sarresiddate" does elsewhere in this class.
-                        grid1.CurrentCell = grid1["checkno", grid1.Rows.Count - 1];
+                        grid1.CurrentCell = grid1["checkNo", grid1.Rows.Count - 1];
                     }
                     textBox2.Text = string.Empty;
                     textBox3.Text = string.Empty;
@@ -497,7 +495,7 @@ namespace Khazaneh
                             textBox3.Text = grid1["hesabNo", grid1.CurrentCell.RowIndex].Value.ToString();
                             textBox6.Text = grid1["poshtNo", grid1.CurrentCell.RowIndex].Value.ToString();
                             chequeDescriptionTxt.Text = grid1["chequeDescription", grid1.CurrentCell.RowIndex].Value.ToString();
-                            calendar2.SetDate(grid1["sarresiddate", grid1.CurrentCell.RowIndex].Value.ToString());
+                            calendar2.SetDate(grid1["sarresidDate", grid1.CurrentCell.RowIndex].Value.ToString());
                             comboBox1.Text = grid1["bank1", grid1.CurrentCell.RowIndex].Value.ToString();
                             textBox4.Text = grid1["shobe", grid1.CurrentCell.RowIndex].Value.ToString();
                             nTextBox4.Text = grid1["price", grid1.CurrentCell.RowIndex].Value.ToString();

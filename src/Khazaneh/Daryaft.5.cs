@@ -649,10 +649,8 @@ namespace Khazaneh
         private void اصلاحچکToolStripMenuItem_Click(object sender, EventArgs e)
         {
             chequeStatus = "edit";
-            // DataGridView column names are matched without regard to case, so "checkno" finds the
-            // column named "checkNo".
-            textBox2.Text = grid1["checkno", grid1.CurrentCell.RowIndex].Value.ToString();
-            textBox3.Text = grid1["hesabno", grid1.CurrentCell.RowIndex].Value.ToString();
+            textBox2.Text = grid1["checkNo", grid1.CurrentCell.RowIndex].Value.ToString();
+            textBox3.Text = grid1["hesabNo", grid1.CurrentCell.RowIndex].Value.ToString();
             textBox6.Text= grid1["poshtNo", grid1.CurrentCell.RowIndex].Value.ToString();
             chequeDescriptionTxt.Text = grid1["chequeDescription", grid1.CurrentCell.RowIndex].Value.ToString();
             if (grid1["shobe", grid1.CurrentCell.RowIndex].Value != null)
@@ -660,7 +658,7 @@ namespace Khazaneh
                 textBox4.Text = grid1["shobe", grid1.CurrentCell.RowIndex].Value.ToString();
             }
             nTextBox4.Text = grid1["price", grid1.CurrentCell.RowIndex].Value.ToString();
-            calendar2.SetDate(grid1["sarresiddate", grid1.CurrentCell.RowIndex].Value.ToString());
+            calendar2.SetDate(grid1["sarresidDate", grid1.CurrentCell.RowIndex].Value.ToString());
             comboBox1.Text = grid1["bank1", grid1.CurrentCell.RowIndex].Value.ToString();
             // The price can be edited only for an "add" row. For "edited" or "0" it is locked, and
             // any other value leaves ReadOnly as it already was.

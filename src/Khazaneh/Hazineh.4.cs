@@ -157,7 +157,7 @@ namespace Khazaneh
                                             // hold the current record. This text and the source
                                             // "daramad" differ from the single-row branch above,
                                             // which uses "hazineh".
-                                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف درآمد فیش شماره " + grid1["fishCode1", r].Value + " تاریخ " + grid1["date1", r].Value + " شرح " + grid1["description1", r].Value;
+                                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف درآمد فیش شماره " + grid1["fishcode1", r].Value + " تاریخ " + grid1["date1", r].Value + " شرح " + grid1["description1", r].Value;
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(Public.PublicVars.userPK);
@@ -176,7 +176,7 @@ namespace Khazaneh
                                     {
                                         Public.DBManagement.MainDB.UsersHistory.Reset();
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
-                                        Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف درآمد فیش شماره " + grid1["fishCode1", r].Value + " تاریخ " + grid1["date1", r].Value + " شرح " + grid1["description1", r].Value;
+                                        Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف درآمد فیش شماره " + grid1["fishcode1", r].Value + " تاریخ " + grid1["date1", r].Value + " شرح " + grid1["description1", r].Value;
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(Public.PublicVars.userPK);

@@ -49,7 +49,7 @@ namespace Khazaneh
                         textBox8.Text = grid2["checkNo2", grid2.CurrentCell.RowIndex].Value.ToString();
                         textBox7.Text = grid2["hesabNo2", grid2.CurrentCell.RowIndex].Value.ToString();
                         chequeDescriptionTxt.Text = grid2["chequeDescription", grid2.CurrentCell.RowIndex].Value.ToString();
-                        calendar3.SetDate(grid2["sarresiddate2", grid2.CurrentCell.RowIndex].Value.ToString());
+                        calendar3.SetDate(grid2["sarresidDate2", grid2.CurrentCell.RowIndex].Value.ToString());
                         comboBox3.Text = grid2["bank2", grid2.CurrentCell.RowIndex].Value.ToString();
                         // The Tag keeps the raw amount and the Text keeps the display value,
                         // matching how TotalPriceGrid2 reads price2.

@@ -332,12 +332,12 @@ namespace Khazaneh
       if (!(this.grid2.Rows.Count > 0))
         return;
       this.chequeStatus = "edit";
-      this.textBox8.Text = this.grid2["checkno2", this.grid2.CurrentCell.RowIndex].Value.ToString();
-      this.textBox7.Text = this.grid2["hesabno2", this.grid2.CurrentCell.RowIndex].Value.ToString();
+      this.textBox8.Text = this.grid2["checkNo2", this.grid2.CurrentCell.RowIndex].Value.ToString();
+      this.textBox7.Text = this.grid2["hesabNo2", this.grid2.CurrentCell.RowIndex].Value.ToString();
       this.textBox3.Text = this.grid2["poshtNo", this.grid2.CurrentCell.RowIndex].Value.ToString();
       this.chequeDescriptionTxt.Text = this.grid2["chequeDescription", this.grid2.CurrentCell.RowIndex].Value.ToString();
       this.nTextBox7.Text = this.grid2["price2", this.grid2.CurrentCell.RowIndex].Value.ToString();
-      this.calendar3.SetDate(this.grid2["sarresiddate2", this.grid2.CurrentCell.RowIndex].Value.ToString());
+      this.calendar3.SetDate(this.grid2["sarresidDate2", this.grid2.CurrentCell.RowIndex].Value.ToString());
       this.comboBox3.Text = this.grid2["bank2", this.grid2.CurrentCell.RowIndex].Value.ToString();
       // An amount is locked when edited2 is "edited" or "0" and unlocked for "add". Any other
       // value leaves ReadOnly as it was.

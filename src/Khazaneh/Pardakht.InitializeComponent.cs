@@ -261,13 +261,11 @@ namespace Khazaneh
             this.poshtNo1.HeaderText = "poshtNo1";
             this.grid1.Columns.Add(this.poshtNo1);
             this.grid2.AllowUserToAddRows = false;
-            this.price.Name = "price";
-            this.price.HeaderText = "price";
-            this.grid2.Columns.Add(this.price);
+            this.grid2.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "price", HeaderText = "price" });
             this.checkNo2.Name = "checkNo2";
             this.checkNo2.HeaderText = "checkNo2";
             this.grid2.Columns.Add(this.checkNo2);
-            this.grid2.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "sarresiddate2", HeaderText = "sarresiddate2" });
+            this.grid2.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "sarresidDate2", HeaderText = "sarresidDate2" });
             this.hesabNo2.Name = "hesabNo2";
             this.hesabNo2.HeaderText = "hesabNo2";
             this.grid2.Columns.Add(this.hesabNo2);
@@ -293,9 +291,7 @@ namespace Khazaneh
             this.pk2.Name = "pk2";
             this.pk2.HeaderText = "pk2";
             this.grid2.Columns.Add(this.pk2);
-            this.state.Name = "state";
-            this.state.HeaderText = "state";
-            this.grid2.Columns.Add(this.state);
+            this.grid2.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "state", HeaderText = "state" });
             this.lock2.Name = "lock2";
             this.lock2.HeaderText = "lock2";
             this.grid2.Columns.Add(this.lock2);

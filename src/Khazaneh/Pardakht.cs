@@ -540,7 +540,7 @@ namespace Khazaneh
                         // The grid duplicate test matches on cheque number plus due date only, not
                         // bank. So the same number with another bank is still caught here if the
                         // dates match, unlike the database check above.
-                        if ((grid2["checkNo2", i].Value.ToString().Trim() == textBox8.Text.Trim()) && (grid2["sarresiddate2", i].Value.ToString() == calendar3.GetDate()))
+                        if ((grid2["checkNo2", i].Value.ToString().Trim() == textBox8.Text.Trim()) && (grid2["sarresidDate2", i].Value.ToString() == calendar3.GetDate()))
                         {
                             System.Windows.Forms.MessageBox.Show("این چک در لیست زیر ثبت شده", "توجه", System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1,
@@ -663,7 +663,7 @@ namespace Khazaneh
                 if (chequeStatus == "new")
                 {
                     // Selects the row just added so a later edit starts from it.
-                    this.grid2.CurrentCell = this.grid2["checkno2", grid2.Rows.Count - 1];
+                    this.grid2.CurrentCell = this.grid2["checkNo2", grid2.Rows.Count - 1];
                 }
                 textBox3.Text = string.Empty;
                 textBox8.Text = string.Empty;

@@ -528,7 +528,7 @@ public class ChequeHistory : Form
 					grid1.Rows.Add(dataView.Count);
 					for (int num7 = 0; num7 < dataView.Count; num7++)
 					{
-						grid1["sourcePk", num7].Value = dataView[num7]["sourcePK"].ToString();
+						grid1["sourcePK", num7].Value = dataView[num7]["sourcePK"].ToString();
 						grid1["chequePK", num7].Value = value;
 						grid1["date", num7].Value = dataView[num7]["date"].ToString();
 						grid1["amaliat", num7].Value = dataView[num7]["amaliat"].ToString();

@@ -107,7 +107,7 @@ namespace Reports.khazaneh
                         // The value only reaches Maximum minus one, and the bar is hidden once the
                         // loop ends.
                         progressBar1.Value = i;
-                        grid1["chequepk", i].Value = dt.Rows[i]["chequepk"];
+                        grid1["chequePk", i].Value = dt.Rows[i]["chequepk"];
                         grid1["chequeNo", i].Value = dt.Rows[i]["number"];
                         grid1["poshtNo", i].Value = dt.Rows[i]["poshtNo"];
                         grid1["description", i].Value = dt.Rows[i]["chequeDescription"];
@@ -206,7 +206,7 @@ namespace Reports.khazaneh
 
                 // Only the current cell's row is sent to the history form. The static fields must
                 // be set before ShowDialog.
-                chequePks.Add(grid1["chequePK", grid1.CurrentCell.RowIndex].Value);
+                chequePks.Add(grid1["chequePk", grid1.CurrentCell.RowIndex].Value);
                 chequeNumbers.Add(grid1["chequeNo", grid1.CurrentCell.RowIndex].Value);
                 var ch = new ChequeHistory();
                 ChequeHistory.chequesPK = chequePks;
@@ -306,7 +306,7 @@ namespace Reports.khazaneh
                 for (var Counter = 0; Counter < grid1.Rows.Count; Counter++)
                     if (!(!grid1["description", Counter].Value.ToString().Contains(textBox1.Text.Trim())
                           && !grid1["chequeNo", Counter].Value.ToString().Contains(textBox1.Text.Trim())
-                          && !grid1["hesabno", Counter].Value.ToString().Contains(textBox1.Text.Trim())
+                          && !grid1["hesabNo", Counter].Value.ToString().Contains(textBox1.Text.Trim())
                           && !grid1["dahandeh", Counter].Value.ToString().Contains(textBox1.Text.Trim())
                           && !grid1["bank", Counter].Value.ToString().Contains(textBox1.Text.Trim())
                           && !grid1["sarresidDate", Counter].Value.ToString().Contains(textBox1.Text.Trim())

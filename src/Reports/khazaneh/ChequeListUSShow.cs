@@ -116,7 +116,7 @@ namespace Reports.khazaneh
 						// Value runs from 0 to Count - 1, so the bar never reaches Maximum before
 						// it is hidden.
 						this.progressBar1.Value = i;
-						this.grid1["chequepk", i].Value = dataTable.Rows[i]["chequepk"];
+						this.grid1["chequePk", i].Value = dataTable.Rows[i]["chequepk"];
 						this.grid1["chequeNo", i].Value = dataTable.Rows[i]["number"];
 						this.grid1["hesabNo", i].Value = dataTable.Rows[i]["hesab"];
 						this.grid1["poshtNo", i].Value = dataTable.Rows[i]["poshtNo"];
@@ -518,7 +518,7 @@ namespace Reports.khazaneh
 			ArrayList arrayLists = new ArrayList();
 			ArrayList arrayLists1 = new ArrayList();
 			// Both lists carry a single entry: the key and number of the current row.
-			arrayLists.Add(this.grid1["chequePK", this.grid1.CurrentCell.RowIndex].Value);
+			arrayLists.Add(this.grid1["chequePk", this.grid1.CurrentCell.RowIndex].Value);
 			arrayLists1.Add(this.grid1["chequeNo", this.grid1.CurrentCell.RowIndex].Value);
 			ChequeHistory chequeHistory = new ChequeHistory();
 			ChequeHistory.chequesPK = arrayLists;
@@ -634,7 +634,7 @@ namespace Reports.khazaneh
 				{
 					// A row stays visible if any listed column contains the trimmed text. Price is
 					// matched on its raw Tag, so digits typed without separators still match.
-					if (this.grid1["description", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["chequeNo", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["hesabno", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["girandeh", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["bank", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["sarresidDate", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["price", j].Tag.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["poshtNo", j].Value.ToString().Contains(this.textBox1.Text.Trim()))
+					if (this.grid1["description", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["chequeNo", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["hesabNo", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["girandeh", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["bank", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["sarresidDate", j].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["price", j].Tag.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["poshtNo", j].Value.ToString().Contains(this.textBox1.Text.Trim()))
 					{
 						this.grid1.Rows[j].Visible = true;
 					}

@@ -112,10 +112,10 @@ namespace Reports.khazaneh
                         // The bar runs from 0 to Count-1, so it never quite reaches Maximum before
                         // it is hidden.
                         this.progressBar1.Value = i;
-                        this.grid1["chequepk", i].Value = table.Rows[i]["chequepk"];
+                        this.grid1["chequePk", i].Value = table.Rows[i]["chequepk"];
                         this.grid1["chequeNo", i].Value = table.Rows[i]["number"];
                         this.grid1["hesabNo", i].Value = table.Rows[i]["hesab"];
-                        this.grid1["Description", i].Value = table.Rows[i]["chequeDescription"];
+                        this.grid1["description", i].Value = table.Rows[i]["chequeDescription"];
                         this.grid1["sarresidDate", i].Value = table.Rows[i]["sarresidDate"];
                         this.grid1["bank", i].Value = table.Rows[i]["bankName"].ToString() + " " + table.Rows[i]["shobe"].ToString();
                         // Tag keeps the raw amount for the filter and the report, while Value
@@ -521,7 +521,7 @@ namespace Reports.khazaneh
                     // 1500000 finds a cell shown with separators.
                     if (!this.grid1["description", i].Value.ToString().Contains(this.textBox1.Text.Trim()) &&
                         !this.grid1["chequeNo", i].Value.ToString().Contains(this.textBox1.Text.Trim()) &&
-                        !this.grid1["hesabno", i].Value.ToString().Contains(this.textBox1.Text.Trim()) &&
+                        !this.grid1["hesabNo", i].Value.ToString().Contains(this.textBox1.Text.Trim()) &&
                         !this.grid1["bank", i].Value.ToString().Contains(this.textBox1.Text.Trim()) &&
                         !this.grid1["sarresidDate", i].Value.ToString().Contains(this.textBox1.Text.Trim()) &&
                         !this.grid1["price", i].Tag.ToString().Contains(this.textBox1.Text.Trim()))
@@ -600,7 +600,7 @@ namespace Reports.khazaneh
             {
                 ArrayList list = new ArrayList();
                 ArrayList list2 = new ArrayList();
-                list.Add(this.grid1["chequePK", this.grid1.CurrentCell.RowIndex].Value);
+                list.Add(this.grid1["chequePk", this.grid1.CurrentCell.RowIndex].Value);
                 list2.Add(this.grid1["chequeNo", this.grid1.CurrentCell.RowIndex].Value);
                 ChequeHistory history = new ChequeHistory();
                 // The history form receives its input through static lists, which must be set
