@@ -762,6 +762,7 @@ namespace Khazaneh
             this.toolStrip2.Name = "toolStrip2";
             this.Controls.Add(this.toolStrip2);
             this.textBox8.Name = "textBox8";
+            this.textBox8.Mode = NumericTextBox.NTextBox.TextBoxMode.OnlyDigit;
             this.textBox8.Location = new System.Drawing.Point(492, 520);
             this.textBox8.Size = new System.Drawing.Size(150, 26);
             this.Controls.Add(this.textBox8);

@@ -122,4 +122,245 @@ namespace Enterprise.Tests
             Assert.Equal(1200000.0, aqsat.Rows.Cast<DataRow>().Sum(r => System.Convert.ToDouble(r["price"])));
         }
     }
+
+    // The treasury's jobs as a user does them on screen: receipts and payments in cash and by cheque.
+    [Collection("PublicVars")]
+    public class TreasuryJobsTests : IClassFixture<FreshDatabase>, System.IDisposable
+    {
+        private readonly FreshDatabase db;
+        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public TreasuryJobsTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "shHeader", "shBody" })
+                Sql("delete from " + table);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Close();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.databaseType = databaseType;
+        }
+
+        private void Sql(string statement)
+        {
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
+        }
+
+        private static IEnumerable<string> Texts(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c.Text }.Concat(Texts(c)));
+        }
+
+        private static List<string> ClosingMessages(System.Action action)
+        {
+            var messages = new List<string>();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal && !(form is Khazaneh.BargashtChequeCustomerStatus))
+                    {
+                        messages.Add(form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form) as string ?? string.Join(" ", Texts(form)));
+                        form.Close();
+                    }
+            };
+            closer.Start();
+            action();
+            closer.Stop();
+            return messages;
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            var type = form.GetType();
+            while (type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Call(object form, string handler)
+        {
+            var type = form.GetType();
+            while (type.GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance) == null)
+                type = type.BaseType;
+            type.GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
+        }
+
+        // A customer, a cash box, one of our banks and one of the customers' banks, as a new user defines them first.
+        private void Basics()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (21, 1, N'حسن', N'کریمی', 'customer', 21)");
+            Sql("insert into evbera (fpCode, name, kol, moeen, tafsili1, priority) values (1, N'صندوق مرکزی', 1, 1, 1, 1)");
+            Sql("insert into bank1 (fpCode, name, kol, moeen, tafsili1, priority, hesabNo) values (1, N'ملت مرکزی', 1, 3, 5, 1, '5555')");
+            Sql("insert into bank2 (fpCode, name, code) values (1, N'تجارت', 1)");
+        }
+
+        // Opens a receipt or payment screen the way the main window does, with the customer picked.
+        private T Open<T>(List<string> messages) where T : Form, new()
+        {
+            Basics();
+            Public.PublicVars.fpStartDate = "1405/01/01";
+            Public.PublicVars.fpEndDate = "1405/12/29";
+            var form = new T();
+            messages.AddRange(ClosingMessages(() => form.Show()));
+            var customer = Field<TextBox>(form, "textBox5");
+            customer.Tag = 21L;
+            customer.Text = "کریمی حسن";
+            return form;
+        }
+
+        [Fact]
+        public void A_receipt_in_cash_is_saved_for_the_customer()
+        {
+            var messages = new List<string>();
+            var form = Open<Khazaneh.Daryaft>(messages);
+            Field<Control>(form, "nTextBox1").Text = "500000";
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+
+            DataTable daryaft = Public.ParamSql.Select("select * from daryaft");
+            Assert.Equal(1, daryaft.Rows.Count);
+            Assert.Equal(500000.0, System.Convert.ToDouble(daryaft.Rows[0]["naqd"]));
+            Assert.Equal(21L, System.Convert.ToInt64(daryaft.Rows[0]["customerPK"]));
+            form.Close();
+        }
+
+        [Fact]
+        public void A_receipt_by_cheque_stores_the_cheque_in_the_received_state()
+        {
+            var messages = new List<string>();
+            var form = Open<Khazaneh.Daryaft>(messages);
+            Field<TextBox>(form, "textBox2").Text = "777";
+            Field<TextBox>(form, "textBox3").Text = "1234";
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/11/01");
+            Field<ComboBox>(form, "comboBox1").SelectedIndex = 0;
+            Field<Control>(form, "nTextBox4").Text = "250000";
+            messages.AddRange(ClosingMessages(() => form.GetType().GetMethod("submit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null)));
+            Assert.Empty(messages);
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+
+            DataTable cheque = Public.ParamSql.Select("select * from cheque");
+            Assert.Equal(1, cheque.Rows.Count);
+            Assert.Equal("777", cheque.Rows[0]["number"].ToString());
+            Assert.Equal("1405/11/01", cheque.Rows[0]["sarresidDate"].ToString());
+            Assert.Equal("1", cheque.Rows[0]["state"].ToString());
+            Assert.Equal(21L, System.Convert.ToInt64(cheque.Rows[0]["dahandeh"]));
+            Assert.Equal(250000.0, System.Convert.ToDouble(cheque.Rows[0]["price"]));
+            DataTable link = Public.ParamSql.Select("select daryaftPK, chequePK from daryaftCheque");
+            Assert.Equal(cheque.Rows[0]["pk"].ToString(), link.Rows[0]["chequePK"].ToString());
+            Assert.Equal(250000.0, System.Convert.ToDouble(Public.ParamSql.Select("select asnad from daryaft where pk = " + link.Rows[0]["daryaftPK"]).Rows[0][0]));
+            form.Close();
+        }
+
+        [Fact]
+        public void A_receipt_with_no_amount_saves_nothing()
+        {
+            var messages = new List<string>();
+            var form = Open<Khazaneh.Daryaft>(messages);
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+
+            Assert.Empty(messages);
+            Assert.Equal(0, Public.ParamSql.Select("select * from daryaft").Rows.Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void A_payment_in_cash_and_by_our_cheque_is_saved_for_the_supplier()
+        {
+            var messages = new List<string>();
+            var form = Open<Khazaneh.Pardakht>(messages);
+            Field<Control>(form, "nTextBox1").Text = "300000";
+            Field<Control>(form, "textBox8").Text = "9001";
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar3").SetDate("1405/12/01");
+            Field<ComboBox>(form, "comboBox3").SelectedIndex = 0;
+            Field<Control>(form, "nTextBox7").Text = "120000";
+            messages.AddRange(ClosingMessages(() => form.GetType().GetMethod("submit2", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null)));
+            Assert.True(Field<DataGridView>(form, "grid2").Rows.Count == 1, string.Join(" | ", messages));
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+
+            DataTable pardakht = Public.ParamSql.Select("select * from pardakht");
+            Assert.True(pardakht.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(300000.0, System.Convert.ToDouble(pardakht.Rows[0]["naqd"]));
+            Assert.Equal(21L, System.Convert.ToInt64(pardakht.Rows[0]["customerPK"]));
+            DataTable cheque = Public.ParamSql.Select("select * from cheque");
+            Assert.True(cheque.Rows.Count == 1, string.Join(" | ", messages) + " asnad2 " + pardakht.Rows[0]["asnad2"]);
+            Assert.Equal("9001", cheque.Rows[0]["number"].ToString());
+            Assert.Equal("1405/12/01", cheque.Rows[0]["sarresidDate"].ToString());
+            Assert.Equal(21L, System.Convert.ToInt64(cheque.Rows[0]["girandeh"]));
+            Assert.Equal("pardakht", cheque.Rows[0]["source"].ToString());
+            Assert.Equal("5555", cheque.Rows[0]["hesab"].ToString());
+            Assert.Equal(120000.0, System.Convert.ToDouble(cheque.Rows[0]["price"]));
+            form.Close();
+        }
+
+        private static void Invoke(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
+        }
+
+        // A customer's cheque received (state 1) is passed to our bank account (2), then collected (3);
+        // another, passed to the account, bounces (7).
+        [Fact]
+        public void A_customers_cheque_goes_to_the_bank_and_is_collected_or_bounces()
+        {
+            Basics();
+            Public.PublicVars.fpStartDate = "1405/01/01";
+            Public.PublicVars.fpEndDate = "1405/12/29";
+            string bank = Public.ParamSql.Select("select pk from bank2").Rows[0][0].ToString();
+            Sql("insert into cheque (price, state, dahandeh, girandeh, number, hesab, sarresidDate, fpCode, source, bank, date) values" +
+                " (400000, 1, 21, 0, '501', '11', '1405/10/01', 1, 'daryaft', " + bank + ", '1405/01/10'), (90000, 1, 21, 0, '502', '11', '1405/10/05', 1, 'daryaft', " + bank + ", '1405/01/10')");
+            var toBank = new Khazaneh.ChequeToHesab();
+            var messages = ClosingMessages(() => toBank.Show());
+            Invoke(toBank, "GetCheque", "501");
+            Invoke(toBank, "GetCheque", "502");
+            Field<WindowsFormsControlLibrary1.Calendar>(toBank, "calendar1").SetDate("1405/09/20");
+            Field<ComboBox>(toBank, "comboBox2").SelectedIndex = 0;
+            messages.AddRange(ClosingMessages(() => Call(toBank, "buttonX1_Click")));
+            DataTable cheques = Public.ParamSql.Select("select number, state from cheque order by number");
+            Assert.True(cheques.Rows.Cast<DataRow>().All(r => r["state"].ToString() == "2"), string.Join(" | ", messages));
+            Assert.Equal(2, Public.ParamSql.Select("select * from chequeToHesab").Rows.Count);
+            toBank.Close();
+
+            var collect = new Khazaneh.VosooleChequeCustomer();
+            messages.AddRange(ClosingMessages(() => collect.Show()));
+            collect.RefreshGrids();
+            var waiting = Field<DataGridView>(collect, "grid1");
+            Assert.Equal(2, waiting.Rows.Count);
+            waiting["tik", 0].Value = true;
+            messages.AddRange(ClosingMessages(() => Call(collect, "buttonX1_Click")));
+            Assert.Equal("3", Public.ParamSql.Select("select state from cheque where number = '501'").Rows[0][0].ToString());
+            Assert.Equal(System.Convert.ToInt64(Public.ParamSql.Select("select pk from bank1").Rows[0][0]), System.Convert.ToInt64(Public.ParamSql.Select("select bank from vosooleChequeCustomer").Rows[0][0]));
+            collect.Close();
+
+            var bounce = new Khazaneh.BargashtChequeCustomer();
+            messages.AddRange(ClosingMessages(() => bounce.Show()));
+            Invoke(bounce, "GetCheque", "502");
+            Field<WindowsFormsControlLibrary1.Calendar>(bounce, "calendar1").SetDate("1405/09/25");
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var status in Application.OpenForms.OfType<Khazaneh.BargashtChequeCustomerStatus>().ToList())
+                {
+                    Field<RadioButton>(status, "radioButton2").Checked = true;
+                    Field<Button>(status, "buttonOK").PerformClick();
+                }
+            };
+            answer.Start();
+            messages.AddRange(ClosingMessages(() => Call(bounce, "buttonX1_Click")));
+            answer.Stop();
+            Assert.True(Public.ParamSql.Select("select state from cheque where number = '502'").Rows[0][0].ToString() == "7", string.Join(" | ", messages));
+            Assert.Equal(1, Public.ParamSql.Select("select * from bargashtChequeCustomer").Rows.Count);
+            bounce.Close();
+        }
+    }
 }
