@@ -170,7 +170,7 @@ namespace Khazaneh
                     grid3["type3", c].Tag = "evbera";
                     // The icon file must sit in the application's startup folder. Image.FromFile
                     // throws if it is missing, and the file is loaded again for every row.
-                    grid3["type3", c].Value = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\evbera.png");
+                    grid3["type3", c].Value = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "evbera.png"));
                     grid3["kol3", c].Value = dtsandoq.Rows[c]["kol"].ToString();
                     grid3["moeen3", c].Value = dtsandoq.Rows[c]["moeen"].ToString();
                     grid3["tafsili1_3", c].Value = dtsandoq.Rows[c]["tafsili1"].ToString();
@@ -238,7 +238,7 @@ namespace Khazaneh
                     grid3["name3", this.grid3.Rows.Count - 1].Value = dtbank.Rows[c]["name"].ToString();
                     // This tag lets later code treat the row as a bank rather than a cash box.
                     grid3["type3", this.grid3.Rows.Count - 1].Tag = "bank";
-                    grid3["type3", this.grid3.Rows.Count - 1].Value = Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\bank.png");
+                    grid3["type3", this.grid3.Rows.Count - 1].Value = Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "bank.png"));
                     grid3["kol3", this.grid3.Rows.Count - 1].Value = dtbank.Rows[c]["kol"].ToString();
                     grid3["moeen3", this.grid3.Rows.Count - 1].Value = dtbank.Rows[c]["moeen"].ToString();
                     grid3["tafsili1_3", this.grid3.Rows.Count - 1].Value = dtbank.Rows[c]["tafsili1"].ToString();

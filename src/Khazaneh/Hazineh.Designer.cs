@@ -164,7 +164,7 @@ namespace Khazaneh
                     grid3["pk3", i].Value = dt.Rows[i]["pk"].ToString();
                     grid3["name3", i].Value = dt.Rows[i]["name"].ToString();
                     grid3["type3", i].Tag = "evbera";
-                    grid3["type3", i].Value = System.Drawing.Image.FromFile(Application.StartupPath + "\\evbera.png");
+                    grid3["type3", i].Value = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "evbera.png"));
                     // -------------
                     grid3["kol3", i].Value = dt.Rows[i]["kol"].ToString();
                     grid3["moeen3", i].Value = dt.Rows[i]["moeen"].ToString();
@@ -214,7 +214,7 @@ namespace Khazaneh
                     grid3["pk3", grid3.Rows.Count - 1].Value = dt2.Rows[i]["pk"].ToString();
                     grid3["name3", grid3.Rows.Count - 1].Value = dt2.Rows[i]["name"].ToString();
                     grid3["type3", grid3.Rows.Count - 1].Tag = "bank";
-                    grid3["type3", grid3.Rows.Count - 1].Value = System.Drawing.Image.FromFile(Application.StartupPath + "\\bank.png");
+                    grid3["type3", grid3.Rows.Count - 1].Value = System.Drawing.Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "bank.png"));
                     // -------------
                     grid3["kol3", grid3.Rows.Count - 1].Value = dt2.Rows[i]["kol"].ToString();
                     grid3["moeen3", grid3.Rows.Count - 1].Value = dt2.Rows[i]["moeen"].ToString();
