@@ -138,7 +138,7 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
-            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "shHeader", "shBody" })
+            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "varizNaqdi", "settingKhazaneh", "shHeader", "shBody" })
                 Sql("delete from " + table);
         }
 
@@ -361,6 +361,29 @@ namespace Enterprise.Tests
             Assert.True(Public.ParamSql.Select("select state from cheque where number = '502'").Rows[0][0].ToString() == "7", string.Join(" | ", messages));
             Assert.Equal(1, Public.ParamSql.Select("select * from bargashtChequeCustomer").Rows.Count);
             bounce.Close();
+        }
+
+        [Fact]
+        public void Cash_moved_from_the_cash_box_to_the_bank_is_posted_debit_bank_credit_cash_box()
+        {
+            Basics();
+            Sql("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
+            var form = new Khazaneh.VarizNaqdi();
+            var messages = ClosingMessages(() => form.Show());
+            Field<ComboBox>(form, "comboSourceType").SelectedIndex = 0;
+            Field<ComboBox>(form, "comboDestType").SelectedIndex = 1;
+            Field<Control>(form, "nTextBoxPrice").Text = "200000";
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonSave_Click")));
+
+            DataTable variz = Public.ParamSql.Select("select sourceType, destType, price from varizNaqdi");
+            Assert.True(variz.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal("evbera", variz.Rows[0]["sourceType"].ToString());
+            Assert.Equal("bank", variz.Rows[0]["destType"].ToString());
+            DataTable lines = Public.ParamSql.Select("select kol, moeen, tafsili1, bedehkar, bestankar from shBody order by bedehkar desc");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(new object[] { 1L, 3L, 5L, 200000.0, 0.0 }, lines.Rows[0].ItemArray.Select(v => v is double ? v : (object)System.Convert.ToInt64(v)));
+            Assert.Equal(new object[] { 1L, 1L, 1L, 0.0, 200000.0 }, lines.Rows[1].ItemArray.Select(v => v is double ? v : (object)System.Convert.ToInt64(v)));
+            form.Close();
         }
     }
 }
