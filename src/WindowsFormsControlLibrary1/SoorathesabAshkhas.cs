@@ -87,7 +87,7 @@ namespace WindowsFormsControlLibrary1
                         {
                             DataRow myRow = tbl.NewRow(); myRow["pk"] = Convert.ToInt64(tblDaryaft.Rows[i]["pk"]); myRow["sanadNo"] = tblDaryaft.Rows[i]["code"].ToString(); myRow["date"] = tblDaryaft.Rows[i]["date"].ToString();
                             myRow["time"] = tblDaryaft.Rows[i]["time"].ToString();
-                            myRow["description"] = "دریافت نقدی (" + tblDaryaft.Rows[i]["sandoqname"].ToString() + ")  " + tblDaryaft.Rows[i]["naqdDescription"].ToString() + relatedInfo;
+                            myRow["description"] = "دریافت نقدی (" + tblDaryaft.Rows[i]["evberaName"].ToString() + ")  " + tblDaryaft.Rows[i]["naqdDescription"].ToString() + relatedInfo;
                             myRow["uniqPrice"] = string.Empty; myRow["bedehkar"] = 0; myRow["bestankar"] = Convert.ToDouble(tblDaryaft.Rows[i]["naqd"]);
                             myRow["mandeh"] = 0; myRow["baseCode"] = "";
                             myRow["source"] = "daryaft"; tbl.Rows.Add(myRow);
@@ -213,7 +213,7 @@ namespace WindowsFormsControlLibrary1
                         {
                             DataRow myRow = tbl.NewRow(); myRow["pk"] = Convert.ToInt64(tblPardakht.Rows[i]["pk"]); myRow["sanadNo"] = tblPardakht.Rows[i]["code"].ToString(); myRow["date"] = tblPardakht.Rows[i]["date"].ToString();
                             myRow["time"] = tblPardakht.Rows[i]["time"].ToString();
-                            myRow["description"] = "پرداخت نقدی (" + tblPardakht.Rows[i]["sandoqname"].ToString() + ")  " + tblPardakht.Rows[i]["naqdDescription"].ToString() + relatedInfo;
+                            myRow["description"] = "پرداخت نقدی (" + tblPardakht.Rows[i]["evberaName"].ToString() + ")  " + tblPardakht.Rows[i]["naqdDescription"].ToString() + relatedInfo;
                             myRow["uniqPrice"] = string.Empty; myRow["bedehkar"] = Convert.ToDouble(tblPardakht.Rows[i]["naqd"]);
                             myRow["bestankar"] = 0; myRow["mandeh"] = 0;
                             myRow["source"] = "pardakht"; myRow["baseCode"] = "";

@@ -385,5 +385,35 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { 1L, 1L, 1L, 0.0, 200000.0 }, lines.Rows[1].ItemArray.Select(v => v is double ? v : (object)System.Convert.ToInt64(v)));
             form.Close();
         }
+
+        // The person's account statement lists the receipts (credit) and payments (debit) of the range, with the running balance.
+        [Fact]
+        public void The_account_statement_lists_receipts_and_payments_with_the_balance()
+        {
+            Basics();
+            Sql("insert into daryaft (naqd, asnad, bankPrice, takhfifPrice, customerPK, fpCode, date, time, code, evberaPK, relatedFactorPK) values" +
+                " (500000, 0, 0, 0, 21, 1, '1405/02/01 10:00:00', '10:00:00', 1, 0, 0), (70000, 0, 0, 0, 21, 1, '1404/12/01 10:00:00', '10:00:00', 2, 0, 0)");
+            Sql("insert into pardakht (naqd, asnad1, asnad2, bankPrice, takhfifPrice, customerPK, fpCode, date, time, code, evberaPK, relatedFactorPK) values" +
+                " (300000, 0, 0, 0, 0, 21, 1, '1405/03/01 10:00:00', '10:00:00', 1, 0, 0)");
+            var host = new Form();
+            var statement = new WindowsFormsControlLibrary1.SoorathesabAshkhas { Dock = DockStyle.Fill };
+            host.Controls.Add(statement);
+            var messages = ClosingMessages(() => host.Show());
+            statement.SetPermitToShow(true);
+            messages.AddRange(ClosingMessages(() => statement.StartGetInfo("21", "1405/01/01 00:00:00", "1405/12/29 23:59:59", "TreasuryJobsTests")));
+
+            var grid = Field<DataGridView>(statement, "grid1");
+            var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
+            string Shown() => string.Join(" | ", messages.Concat(rows.Select(r => r.Cells["description"].Value + "/" + r.Cells["bedehkar"].Tag + "/" + r.Cells["bestankar"].Tag)));
+            var before = rows.FindIndex(r => r.Cells["description"].Value.ToString() == "مانده از قبل");
+            var receipt = rows.FindIndex(r => r.Cells["description"].Value.ToString().StartsWith("دریافت نقدی"));
+            var payment = rows.FindIndex(r => r.Cells["description"].Value.ToString().StartsWith("پرداخت نقدی"));
+            Assert.True(before >= 0 && before < receipt && receipt < payment && payment == rows.Count - 1, Shown());
+            Assert.Equal(70000.0, System.Convert.ToDouble(grid["bestankar", before].Tag));
+            Assert.Equal(500000.0, System.Convert.ToDouble(grid["bestankar", receipt].Tag));
+            Assert.Equal(300000.0, System.Convert.ToDouble(grid["bedehkar", payment].Tag));
+            Assert.Equal(270000.0, System.Convert.ToDouble(grid["mandeh", payment].Tag));
+            host.Close();
+        }
     }
 }
