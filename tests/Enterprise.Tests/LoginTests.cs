@@ -10,14 +10,6 @@ using Sql = Enterprise::System.Data.SqlClient;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Stands for the main window while MainForm is out of the build; the test's App.config names
-    /// it as the window the login opens.
-    /// </summary>
-    public class MainWindowStandIn : Form
-    {
-    }
-
-    /// <summary>
     /// A fresh database made from the program's schema (Schema.sql, shipped beside the program) as
     /// AttachDatabase makes one: one company, one fiscal period and its first user, admin.
     /// </summary>
@@ -65,12 +57,16 @@ namespace Enterprise.Tests
             Public.PublicVars.userPK = null;
             Public.PublicVars.fpCode = 0;
             Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            // As Program.Main reads them: the main window checks the lock with them.
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
         }
 
         public void Dispose()
         {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                form.Close();
+                form.Dispose();
         }
 
         /// <summary>
@@ -90,10 +86,7 @@ namespace Enterprise.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (form != login && form.Modal)
-                    {
-                        messages.Add(form.Text);
-                        form.Close();
-                    }
+                        Answer(form, DialogResult.OK);
                 }
             };
             closer.Start();
@@ -103,6 +96,18 @@ namespace Enterprise.Tests
             return login;
         }
 
+        /// <summary>Notes a modal window and closes it with the given button.</summary>
+        private void Answer(Form form, DialogResult button)
+        {
+            messages.Add(form.Text);
+            // Mono's message box gives its buttons no DialogResult: they are known by their text.
+            Button pressed = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == button || b.Text == button.ToString());
+            if (pressed != null)
+                pressed.PerformClick();
+            else
+                form.Close();
+        }
+
         [Fact]
         public void A_good_password_sets_the_session_and_opens_the_main_window()
         {
@@ -110,7 +115,7 @@ namespace Enterprise.Tests
 
             Assert.Empty(messages);
             Assert.True(login.IsDisposed);
-            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is MainWindowStandIn && f.Visible);
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is MainForm.MainForm && f.Visible);
             Assert.Equal("1", Public.PublicVars.userPK);
             Assert.Equal("مدیر سیستم", Public.PublicVars.userName);
             Assert.True(Public.PublicVars.userIsAdmin);
@@ -128,7 +133,7 @@ namespace Enterprise.Tests
 
             Assert.Single(messages);
             Assert.False(login.IsDisposed);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is MainWindowStandIn);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is MainForm.MainForm);
             Assert.Null(Public.PublicVars.userPK);
             Assert.Equal(0, Public.PublicVars.fpCode);
         }
@@ -147,6 +152,33 @@ namespace Enterprise.Tests
             Assert.Equal("2", Public.PublicVars.userPK);
             Assert.Equal("علی رضایی", Public.PublicVars.userName);
             Assert.False(Public.PublicVars.userIsAdmin);
+        }
+
+        [Fact]
+        public void Changing_the_fiscal_year_closes_the_main_window_and_returns_to_the_login()
+        {
+            LogIn("admin", "admin");
+            var main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
+            messages.Clear();
+
+            // The main window asks whether to leave; the answer is yes.
+            var yes = new Timer { Interval = 200 };
+            yes.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                        Answer(form, DialogResult.Yes);
+            };
+            yes.Start();
+            var item = (DevComponents.DotNetBar.ButtonItem)typeof(MainForm.MainForm).GetField("buttonItem80", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
+            item.RaiseClick();
+            yes.Stop();
+            Application.DoEvents();
+
+            Assert.Single(messages);
+            Assert.True(main.IsDisposed);
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is Public.LogInSystem && f.Visible);
+            Assert.Equal(1, MainForm.MainForm.goForLogOut);
         }
     }
 }
