@@ -96,13 +96,14 @@ def sms(path, query, body, headers):
 
 
 def telegram(path, query, fields):
-    # /telegram/bot<token>/<method>: a bot sends a text or a picture (with its caption) to a chat.
-    parts = path.split('/')
-    if len(parts) == 3 and parts[2] == 'sent':
+    # /bot<token>/<method> (the Bot API's own paths): a bot sends a text or a picture (with its
+    # caption) to a chat; /telegram/sent lists what was sent.
+    if path == '/telegram/sent':
         return 200, {'messages': [m for m in store['telegram'] if all(str(m.get(k)) == v[0] for k, v in query.items())]}
-    if len(parts) != 4 or not parts[2].startswith('bot') or parts[3] not in ('sendMessage', 'sendPhoto'):
+    parts = path.split('/')
+    if len(parts) != 3 or parts[2] not in ('sendMessage', 'sendPhoto'):
         return None
-    token, chat = parts[2][3:], str(fields.get('chat_id') or '')
+    token, chat = parts[1][3:], str(fields.get('chat_id') or '')
     if ':' not in token:
         return 401, {'ok': False, 'error_code': 401, 'description': 'Unauthorized'}
     if not chat:
@@ -110,7 +111,7 @@ def telegram(path, query, fields):
     message = {'message_id': len(store['telegram']) + 1, 'date': int(time.time()),
                'chat': {'id': uuid.uuid5(uuid.NAMESPACE_OID, chat).int % 10 ** 9, 'type': 'private', 'username': chat.lstrip('@')}}
     kept = {'id': message['message_id'], 'bot': token.split(':')[0], 'chat': chat}
-    if parts[3] == 'sendMessage':
+    if parts[2] == 'sendMessage':
         message['text'] = kept['text'] = fields.get('text') or ''
     else:
         message['caption'] = kept['caption'] = fields.get('caption') or ''
@@ -191,7 +192,7 @@ class Handler(BaseHTTPRequestHandler):
         with lock:
             if url.path.startswith('/sms/'):
                 reply = sms(url.path, parse_qs(url.query), body, self.headers)
-            elif url.path.startswith('/telegram/'):
+            elif url.path.startswith('/telegram/') or url.path.startswith('/bot'):
                 reply = telegram(url.path, parse_qs(url.query), body)
             else:
                 reply = tax(url.path, body, self.headers)

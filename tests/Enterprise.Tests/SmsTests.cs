@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Data;
 using System.Net;
 using System.Text;
+using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -48,6 +49,37 @@ namespace Enterprise.Tests
             Assert.Equal(0, new Public.DBManagement.MainAction().PublicSelectThread("select pk from smsBuffer where pk = " + pk, con).Rows.Count);
             DataTable history = new Public.DBManagement.MainAction().PublicSelectThread("select status, text from smsHistory where mobile = '" + mobile + "'", con);
             Assert.Equal("ارسال", history.Rows[0]["status"].ToString());
+        }
+
+        [Fact]
+        public void The_main_window_sends_a_queued_Telegram_message_and_marks_it_sent()
+        {
+            string con = FreshDatabase.Server + db.Name;
+            string chat = "@user" + new Random().Next(100000, 999999);
+            FreshDatabase.Execute(con, "insert into smHistory (ip, token, messageText, sanadType, smType, sanadPK, fpCode, fileType, busy, contactUserName, sent) values ('', '1234:abc', N'فاکتور شما ارسال شد', 'foroosh', 'telegram', 7, 1, 'text', 0, '" + chat + "', 0)");
+            Public.PublicVars.telegramServer = 1;
+
+            using (var main = new MainForm.MainForm())
+            {
+                typeof(MainForm.MainForm).GetMethod("TelegramTimer_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+                DataTable row = null;
+                for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; System.Threading.Thread.Sleep(100))
+                {
+                    Application.DoEvents();
+                    row = new Public.DBManagement.MainAction().PublicSelectThread("select sent, busy, status, error from smHistory where contactUserName = '" + chat + "'", con);
+                    if (row.Rows[0]["sent"].ToString() == "1")
+                        break;
+                }
+                Assert.True(row.Rows[0]["sent"].ToString() == "1", row.Rows[0]["busy"] + " " + row.Rows[0]["status"] + " " + row.Rows[0]["error"]);
+                Assert.Equal("0", row.Rows[0]["busy"].ToString());
+            }
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                var sent = JObject.Parse(client.DownloadString(ConfigurationManager.AppSettings["telegramUrl"] + "/telegram/sent?chat=" + Uri.EscapeDataString(chat)));
+                var message = Assert.Single((JArray)sent["messages"]);
+                Assert.Equal("فاکتور شما ارسال شد", message["text"].ToString());
+                Assert.Equal("1234", message["bot"].ToString());
+            }
         }
     }
 }
