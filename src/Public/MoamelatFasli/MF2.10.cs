@@ -454,7 +454,7 @@ namespace Public.MoamelatFasli
                 for (int k = 0; k < dt.Rows.Count; k++)
                 {
                     this.progressBar1.Value = k;
-                    this.grid5["Name5", k].Value = dt.Rows[k]["productName"];
+                    this.grid5["name5", k].Value = dt.Rows[k]["productName"];
                     // The raw total goes in the Tag, where the running sum and the search box read
                     // it. Value holds only the text from Class1.money.
                     this.grid5["price5", k].Tag = dt.Rows[k]["totalPrice"];

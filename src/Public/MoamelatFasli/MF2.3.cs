@@ -316,7 +316,7 @@ namespace Public.MoamelatFasli
                 {
                     progressBar1.Value = i;
 
-                    grid1["Name", i].Value = dtList.Rows[i]["productName"];
+                    grid1["name", i].Value = dtList.Rows[i]["productName"];
 
                     grid1["price", i].Tag = dtList.Rows[i]["totalPrice"];
                     label1.Tag = Convert.ToInt64(label1.Tag) + Convert.ToInt64(dtList.Rows[i]["totalPrice"]);

@@ -461,7 +461,7 @@ namespace Public.MoamelatFasli
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     progressBar1.Value = i;
-                    grid1["Name", i].Value = dt.Rows[i]["productName"];
+                    grid1["name", i].Value = dt.Rows[i]["productName"];
 
 
                     grid1["price", i].Tag = dt.Rows[i]["totalPrice"];

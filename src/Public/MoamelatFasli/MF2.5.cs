@@ -297,7 +297,7 @@ namespace Public.MoamelatFasli
                 for (int i = 0; i < dtExc.Rows.Count; i++)
                 {
                     progressBar1.Value = i;
-                    grid3["Name3", i].Value = dtExc.Rows[i]["productName"];
+                    grid3["name3", i].Value = dtExc.Rows[i]["productName"];
                     grid3["price3", i].Tag = dtExc.Rows[i]["totalPrice"];
                     // totalPrice is stored as Double, and Convert.ToInt64 rounds it before adding.
                     label1.Tag = Convert.ToInt64(label1.Tag) + Convert.ToInt64(dtExc.Rows[i]["totalPrice"]);

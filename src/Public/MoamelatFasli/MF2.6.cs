@@ -504,7 +504,7 @@ namespace Public.MoamelatFasli
                 for (int i = 0; i < dtResult.Rows.Count; i++)
                 {
                     progressBar1.Value = i;
-                    grid3["Name3", i].Value = dtResult.Rows[i]["productName"];
+                    grid3["name3", i].Value = dtResult.Rows[i]["productName"];
                     // Tag keeps the raw amount and Value keeps the formatted text. The search
                     // matches amounts against the Tag, so it compares unformatted digits.
                     grid3["price3", i].Tag = dtResult.Rows[i]["totalPrice"];

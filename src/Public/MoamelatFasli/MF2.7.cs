@@ -228,7 +228,7 @@ namespace Public.MoamelatFasli
                 for (int i = 0; i < b4.Rows.Count; i++)
                 {
                     progressBar1.Value = i;
-                    grid4["Name4", i].Value = b4.Rows[i]["productName"];
+                    grid4["name4", i].Value = b4.Rows[i]["productName"];
                     grid4["price4", i].Tag = b4.Rows[i]["totalPrice"];
                     label1.Tag = Convert.ToInt64(label1.Tag) + Convert.ToInt64(b4.Rows[i]["totalPrice"]);
                     grid4["price4", i].Value = Class1.money(b4.Rows[i]["totalPrice"].ToString());

@@ -430,7 +430,7 @@ namespace Public.MoamelatFasli
                 for (int i = 0; i < dt4.Rows.Count; i++)
                 {
                     progressBar1.Value = i;
-                    grid4["Name4", i].Value = dt4.Rows[i]["productName"];
+                    grid4["name4", i].Value = dt4.Rows[i]["productName"];
                     // The raw total goes into Tag, which the running sum and the search filter
                     // read. Value holds the Class1.money text.
                     grid4["price4", i].Tag = dt4.Rows[i]["totalPrice"];

@@ -317,7 +317,7 @@ namespace Public.MoamelatFasli
                 for (int i = 0; i < dt1.Rows.Count; i++)
                 {
                     progressBar1.Value = i;
-                    grid5["Name5", i].Value = dt1.Rows[i]["productName"];
+                    grid5["name5", i].Value = dt1.Rows[i]["productName"];
                     // Each amount cell keeps the raw number in Tag and the money-formatted text in
                     // Value.
                     grid5["price5", i].Tag = dt1.Rows[i]["totalPrice"];

@@ -410,7 +410,7 @@ namespace Public.MoamelatFasli
             for (int i = 0; i < dt2.Rows.Count; i++)
             {
                 grid2["customerCode2", i].Value = dt2.Rows[i]["customerCode"];
-                grid2["Name2", i].Value = dt2.Rows[i]["customerName"];
+                grid2["name2", i].Value = dt2.Rows[i]["customerName"];
                 grid2["price2", i].Value = Class1.money(dt2.Rows[i]["price"].ToString());
                 grid2["afPrice2", i].Value = Class1.money(dt2.Rows[i]["afPrice"].ToString());
                 // The totals are built from the raw Int64 values in dt2 rather than from the
