@@ -29,8 +29,8 @@ namespace Public
 
                 for (int i = 0; i < t.Rows.Count; i++)
                 {
-                    grid2["colname", i].Value = t.Rows[i]["name"].ToString();
-                    grid2["coltitle", i].Value = t.Rows[i]["title"].ToString();
+                    grid2["colName", i].Value = t.Rows[i]["name"].ToString();
+                    grid2["colTitle", i].Value = t.Rows[i]["title"].ToString();
                     grid2["colType", i].Value = t.Rows[i]["type"].ToString();
                 }
 

@@ -177,13 +177,13 @@ namespace Public
                 // and Tag gets the key.
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "deposource")
                 {
-                    grid1["deposource", grid1.CurrentCell.RowIndex].Value = depoName;
-                    grid1["deposource", grid1.CurrentCell.RowIndex].Tag = depoPk;
+                    grid1["depoSource", grid1.CurrentCell.RowIndex].Value = depoName;
+                    grid1["depoSource", grid1.CurrentCell.RowIndex].Tag = depoPk;
                 }
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "depodestination")
                 {
-                    grid1["depodestination", grid1.CurrentCell.RowIndex].Value = depoName;
-                    grid1["depodestination", grid1.CurrentCell.RowIndex].Tag = depoPk;
+                    grid1["depoDestination", grid1.CurrentCell.RowIndex].Value = depoName;
+                    grid1["depoDestination", grid1.CurrentCell.RowIndex].Tag = depoPk;
                 }
             }
             else if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "code" || grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "name" || grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "serial")

@@ -118,7 +118,7 @@ namespace Public
         private void Grid2_Select()
         {
             grid1.Columns[grid1.CurrentCell.ColumnIndex].HeaderText = grid2["colTitle", grid2.CurrentCell.RowIndex].Value.ToString();
-            grid1.Columns[grid1.CurrentCell.ColumnIndex].Tag = grid2["coltype", grid2.CurrentCell.RowIndex].Value.ToString();
+            grid1.Columns[grid1.CurrentCell.ColumnIndex].Tag = grid2["colType", grid2.CurrentCell.RowIndex].Value.ToString();
             grid1.Columns[grid1.CurrentCell.ColumnIndex].Name = grid2["colName", grid2.CurrentCell.RowIndex].Value.ToString();
 
             panelEx7.Visible = false;

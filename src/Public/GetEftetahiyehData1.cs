@@ -134,7 +134,7 @@ namespace Public
                     for (int i = 0; i < temp.Rows.Count; i++)
                     {
                         grid1["company", i].Value = temp.Rows[i]["companyName"].ToString();
-                        grid1["name", i].Value = temp.Rows[i]["fpName"].ToString();
+                        grid1["Name", i].Value = temp.Rows[i]["fpName"].ToString();
                         grid1["fp", i].Value = temp.Rows[i]["Code"].ToString();
                     }
                 }

@@ -50,7 +50,7 @@ namespace Enterprise.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     if (form.Modal)
                     {
-                        messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        messages.Add(MessageText(form));
                         form.DialogResult = answer;
                     }
             };
@@ -58,6 +58,111 @@ namespace Enterprise.Tests
             action();
             closer.Stop();
             return messages;
+        }
+
+        /// <summary>
+        /// Runs the action, choosing the given file in the open-file dialog that it shows and
+        /// answering every other message box with the given button; their texts are returned.
+        /// </summary>
+        private static List<string> ChoosingFile(string file, DialogResult answer, Action action)
+        {
+            var messages = new List<string>();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                    {
+                        var all = Descendants(form).ToList();
+                        var open = all.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+                        if (open != null)
+                        {
+                            // Mono's file dialog: its last plain combo box holds the file name.
+                            all.Where(c => c.GetType() == typeof(ComboBox)).Last().Text = file;
+                            open.PerformClick();
+                            continue;
+                        }
+                        messages.Add(MessageText(form));
+                        form.DialogResult = answer;
+                    }
+            };
+            closer.Start();
+            action();
+            closer.Stop();
+            return messages;
+        }
+
+        /// <summary>The text of a message box (Mono's message box draws it itself), or of a dialog's controls.</summary>
+        private static string MessageText(Form form)
+        {
+            var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text != null ? (string)text.GetValue(form) : string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text));
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
+            }
+        }
+
+        private static string ProductsWorkbook()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Sheet1");
+                sheet.Cell(1, 1).Value = "کد";
+                sheet.Cell(1, 2).Value = "نام کالا";
+                sheet.Cell(2, 1).Value = 1;
+                sheet.Cell(2, 2).Value = "پیچ گوشتی";
+                sheet.Cell(3, 1).Value = 2;
+                sheet.Cell(3, 2).Value = "آچار فرانسه";
+                book.SaveAs(file);
+            }
+            return file;
+        }
+
+        [Fact]
+        public void Products_read_from_a_workbook_are_stored_with_their_Persian_names_once_the_name_column_is_marked()
+        {
+            MainAction.PublicIUD("delete from products");
+            string file = ProductsWorkbook();
+            var import = new Public.DataImport("products");
+            import.Show();
+            ChoosingFile(file, DialogResult.OK, () => Call(import, "toolStripButton11_Click"));
+            System.IO.File.Delete(file);
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid1");
+            Assert.Equal(2, grid1.Rows.Count);
+
+            // The user marks the second column of the sheet as the product name.
+            grid1.CurrentCell = grid1[2, 0];
+            Call(import, "toolStripButton3_Click");
+            var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid2");
+            grid2.CurrentCell = grid2["colTitle", grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colName"].Value == "name").Index];
+            import.GetType().GetMethod("Grid2_Select", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(import, null);
+            Answering(DialogResult.Yes, () => Call(import, "buttonX1_Click"));
+
+            var names = MainAction.PublicSelect("select name from products where fpCode = 1 order by name").Rows.Cast<DataRow>().Select(r => (string)r["name"]).ToArray();
+            Assert.Equal(new[] { "آچار فرانسه", "پیچ گوشتی" }, names);
+        }
+
+        [Fact]
+        public void A_products_sheet_with_no_name_column_marked_is_refused_with_the_screens_message()
+        {
+            MainAction.PublicIUD("delete from products");
+            string file = ProductsWorkbook();
+            var import = new Public.DataImport("products");
+            import.Show();
+            ChoosingFile(file, DialogResult.OK, () => Call(import, "toolStripButton11_Click"));
+            System.IO.File.Delete(file);
+            var messages = Answering(DialogResult.Yes, () => Call(import, "buttonX1_Click"));
+
+            Assert.Contains(messages, m => m.Contains("ستون نام کالا به عنوان مهمترین ستون مشخص نشده است"));
+            Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from products").Rows[0][0]));
         }
 
         [Fact]
