@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+using System.Linq;
+using Public.DBManagement;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Accounting vouchers issued from the other documents (Public.SodooreAsnad) on a fresh database.
+    [Collection("PublicVars")]
+    public class SodooreAsnadTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public SodooreAsnadTests(FreshDatabase db)
+        {
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+            foreach (string table in new[] { "daryaft", "contacts", "evbera", "settingKhazaneh", "shHeader", "shBody" })
+                MainAction.PublicIUD("delete from " + table);
+            // A customer on account 103/1/7 and a cash box on account 101/2/5.
+            MainAction.PublicIUD("insert into contacts (fpCode, code, type, haName, haFamily, kol, moeen, tafsili1) values (1, 1, 'customer', N'علی', N'رضایی', 103, 1, 7)");
+            MainAction.PublicIUD("insert into evbera (fpCode, code, name, kol, moeen, tafsili1) values (1, 1, N'صندوق', 101, 2, 5)");
+        }
+
+        public void Dispose()
+        {
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.databaseType = databaseType;
+        }
+
+        private static long Receipt(long code, double naqd)
+        {
+            MainAction.PublicIUD("insert into daryaft (fpCode, code, date, time, naqd, customerPK, evberaPK, relatedFactorPK) select 1, " + code + ", N'1403/02/10', N'10:00', " + naqd + ", (select max(pk) from contacts), (select max(pk) from evbera), 0");
+            return Convert.ToInt64(MainAction.PublicSelect("select max(pk) from daryaft").Rows[0][0]);
+        }
+
+        [Fact]
+        public void A_cash_receipt_debits_the_cash_box_and_credits_the_customer_with_its_amount()
+        {
+            MainAction.PublicIUD("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
+            long pk = Receipt(12, 500000);
+
+            Public.SodooreAsnad.DaryaftNaqd(pk, new DataTable(), 1);
+
+            var header = MainAction.PublicSelect("select pk, type, date from shHeader where fpCode = 1").Rows.Cast<DataRow>().Single();
+            Assert.Equal(24L, Convert.ToInt64(header["type"]));
+            Assert.Equal("1403/02/10", header["date"]);
+            var lines = MainAction.PublicSelect("select kol, moeen, tafsili1, bedehkar, bestankar, sourcepk from shBody where headerPK = " + header["pk"] + " order by bedehkar desc").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(2, lines.Count);
+            Assert.Equal(new object[] { 101L, 2L, 5L, 500000.0, 0.0, pk }, lines[0].ItemArray.Select(Normal).ToArray());
+            Assert.Equal(new object[] { 103L, 1L, 7L, 0.0, 500000.0, pk }, lines[1].ItemArray.Select(Normal).ToArray());
+        }
+
+        [Fact]
+        public void With_one_voucher_a_day_two_receipts_of_a_day_go_into_the_same_voucher()
+        {
+            MainAction.PublicIUD("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 2)");
+
+            Public.SodooreAsnad.DaryaftNaqd(Receipt(13, 200000), new DataTable(), 1);
+            Public.SodooreAsnad.DaryaftNaqd(Receipt(14, 300000), new DataTable(), 1);
+
+            Assert.Equal(1L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from shHeader where fpCode = 1").Rows[0][0]));
+            var sums = MainAction.PublicSelect("select sum(bedehkar), sum(bestankar), count(*) from shBody where fpCode = 1").Rows[0];
+            Assert.Equal(500000.0, Convert.ToDouble(sums[0]));
+            Assert.Equal(500000.0, Convert.ToDouble(sums[1]));
+            Assert.Equal(4L, Convert.ToInt64(sums[2]));
+        }
+
+        [Fact]
+        public void A_receipt_with_no_cash_issues_no_voucher()
+        {
+            MainAction.PublicIUD("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
+
+            Public.SodooreAsnad.DaryaftNaqd(Receipt(15, 0), new DataTable(), 1);
+
+            Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from shBody").Rows[0][0]));
+        }
+
+        private static object Normal(object value)
+        {
+            return value is double || value is float ? Convert.ToDouble(value) : (object)Convert.ToInt64(value);
+        }
+    }
+}
