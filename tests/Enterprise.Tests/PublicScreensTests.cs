@@ -166,6 +166,49 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Settings_saved_on_the_settings_screen_come_back_when_it_is_opened_again()
+        {
+            MainAction.PublicIUD("delete from settingSelleTra");
+            MainAction.PublicIUD("delete from SettingKhazaneh");
+            var setting = new Public.Setting();
+            setting.Show();
+            Field<CheckBox>(setting, "checkBox1").Checked = true;
+            Field<DevComponents.Editors.IntegerInput>(setting, "integerInput9").Value = 12;
+            Answering(DialogResult.OK, () => Call(setting, "buttonX12_Click"));
+            setting.Close();
+
+            var again = new Public.Setting();
+            again.Show();
+            Assert.True(Field<CheckBox>(again, "checkBox1").Checked);
+            Assert.Equal(12, Field<DevComponents.Editors.IntegerInput>(again, "integerInput9").Value);
+            Assert.Equal("1", MainAction.PublicSelect("select lastPrice from settingSelleTra where fpCode = 1").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void The_seasonal_report_sums_the_small_untaxed_sales_of_real_persons_into_one_row()
+        {
+            MainAction.PublicIUD("delete from af");
+            MainAction.PublicIUD("delete from settingSelleTra");
+            MainAction.PublicIUD("insert into af (fpCode, part1, part2) values (1, 6, 3)");
+            MainAction.PublicIUD("insert into settingSelleTra (fpCode, mfMinPrice) values (1, 1000000)");
+            MainAction.PublicIUD("insert into contacts (fpCode, code, type, haName, haFamily, hahoType) values (1, 51, 'customer', N'مریم', N'کاظمی', 'haqiqi')");
+            foreach (var price in new[] { 300000, 400000 })
+            {
+                MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) select 1, 'foroosh', " + price / 1000 + ", '1403/04/05', max(pk) from contacts");
+                MainAction.PublicIUD("insert into factorBody (headerCode, totalPrice2, totalPrice3, afPercent) select max(pk), " + price + ", " + price + ", 0 from factorHeader");
+            }
+
+            var report = new Public.MoamelatFasli.MF2("1403/04/01", "1403/06/31", "کالای فصل", 0);
+            report.Show();
+            Answering(DialogResult.OK, () => Call(report, "toolStripButton11_Click"));
+
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(report, "grid1");
+            var row = Assert.Single(grid1.Rows.Cast<DataGridViewRow>());
+            Assert.Equal("کالای فصل", row.Cells["name"].Value);
+            Assert.Equal(700000L, Convert.ToInt64(row.Cells["price"].Tag));
+        }
+
+        [Fact]
         public void The_invoice_list_shows_the_types_asked_up_to_the_last_day_and_hands_back_the_invoices_picked()
         {
             MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'foroosh', 5, '1403/02/10', 0)");

@@ -151,6 +151,7 @@ namespace Public.MoamelatFasli
 
 
 
+                totalPrice = 0;
                 progressBar1.Maximum = dtCustomers.Rows.Count;
                 for (int i = 0; i < dtCustomers.Rows.Count; i++)
                 {
