@@ -209,6 +209,28 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_opening_balances_screen_carries_a_cash_boxs_balance_of_the_chosen_year_into_the_current_one()
+        {
+            MainAction.PublicIUD("delete from evbera");
+            MainAction.PublicIUD("delete from shBody");
+            MainAction.PublicIUD("insert into companyFp (name, code, companyid) select N'1409', 8, 1 from companyFp where not exists (select 1 from companyFp where code = 8) limit 1");
+            MainAction.PublicIUD("insert into evbera (fpCode, code, name, kol, moeen) values (1, 7, N'صندوق', 101, 2), (8, 7, N'صندوق', 101, 2)");
+            MainAction.PublicIUD("insert into shBody (fpCode, kol, moeen, bedehkar, bestankar) values (1, 101, 2, 500000, 0), (1, 101, 2, 0, 120000)");
+            Public.PublicVars.fpCode = 8;
+
+            var screen = new Public.GetEftetahiyehData1();
+            screen.Show();
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(screen, "grid1");
+            grid1.CurrentCell = grid1["company", grid1.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fp"].Value == "1").Index];
+            Call(screen, "buttonX2_Click");
+            foreach (var box in Descendants(screen).OfType<CheckBox>())
+                box.Checked = box.Name == "checkBox1";
+            Answering(DialogResult.OK, () => Call(screen, "buttonX1_Click"));
+
+            Assert.Equal(380000.0, Convert.ToDouble(MainAction.PublicSelect("select avaledorePrice from evbera where fpCode = 8").Rows[0][0]));
+        }
+
+        [Fact]
         public void The_invoice_list_shows_the_types_asked_up_to_the_last_day_and_hands_back_the_invoices_picked()
         {
             MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'foroosh', 5, '1403/02/10', 0)");
