@@ -231,6 +231,34 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Two_prices_asked_for_a_product_on_a_day_are_listed_side_by_side_on_its_row()
+        {
+            MainAction.PublicIUD("delete from estelamPriceHistory");
+            foreach (var asked in new[] { new[] { "250000", "علی" }, new[] { "270000", "رضا" } })
+            {
+                var entry = new Public.EstelamPriceHistoryNewEdit("new", 0L, "1403/03/01", 0L);
+                entry.Show();
+                Field<TextBox>(entry, "textBox1").Text = "پیچ گوشتی";
+                // The first asking makes the product; the second picks it from the dialog's list.
+                Field<TextBox>(entry, "textBox1").Tag = MainAction.PublicSelect("select coalesce(max(productPK), 0) from estelamPriceHistory").Rows[0][0].ToString();
+                Field<TextBox>(entry, "textBox2").Text = asked[1];
+                Field<NumericTextBox.NTextBox>(entry, "nTextBox1").Text = asked[0];
+                Answering(DialogResult.OK, () => Call(entry, "buttonX1_Click"));
+            }
+
+            var history = new Public.EstelamPriceHistory();
+            history.Show();
+            Field<WindowsFormsControlLibrary1.Calendar>(history, "calendar2").SetDate("1403/03/01");
+            Call(history, "buttonX1_Click");
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(history, "grid1");
+            var row = Assert.Single(grid1.Rows.Cast<DataGridViewRow>());
+            Assert.Equal("پیچ گوشتی", row.Cells["product"].Value);
+            Assert.StartsWith("250,000", (string)row.Cells[2].Value);
+            Assert.EndsWith("علی", (string)row.Cells[2].Value);
+            Assert.StartsWith("270,000", (string)row.Cells[3].Value);
+        }
+
+        [Fact]
         public void The_invoice_list_shows_the_types_asked_up_to_the_last_day_and_hands_back_the_invoices_picked()
         {
             MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'foroosh', 5, '1403/02/10', 0)");
