@@ -138,7 +138,7 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
-            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "varizNaqdi", "settingKhazaneh", "shHeader", "shBody" })
+            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "daryaftBank", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "varizNaqdi", "settingKhazaneh", "shHeader", "shBody" })
                 Sql("delete from " + table);
         }
 
@@ -259,6 +259,29 @@ namespace Enterprise.Tests
             DataTable link = Public.ParamSql.Select("select daryaftPK, chequePK from daryaftCheque");
             Assert.Equal(cheque.Rows[0]["pk"].ToString(), link.Rows[0]["chequePK"].ToString());
             Assert.Equal(250000.0, System.Convert.ToDouble(Public.ParamSql.Select("select asnad from daryaft where pk = " + link.Rows[0]["daryaftPK"]).Rows[0][0]));
+            form.Close();
+        }
+
+        [Fact]
+        public void A_receipt_by_card_stores_the_amount_per_bank()
+        {
+            var messages = new List<string>();
+            var form = Open<Khazaneh.Daryaft>(messages);
+            Field<ComboBox>(form, "comboBox2").SelectedIndex = 0;
+            Field<Control>(form, "nTextBox8").Text = "150000";
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonX14_Click")));
+            Field<Control>(form, "nTextBox8").Text = "50000";
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonX14_Click")));
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+
+            DataTable daryaft = Public.ParamSql.Select("select pk, bankPrice, bankbank from daryaft");
+            Assert.True(daryaft.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(200000.0, System.Convert.ToDouble(daryaft.Rows[0]["bankPrice"]));
+            string bank = Public.ParamSql.Select("select pk from bank1").Rows[0][0].ToString();
+            Assert.Equal(bank, daryaft.Rows[0]["bankbank"].ToString());
+            DataTable banks = Public.ParamSql.Select("select bankPK, price from daryaftBank where daryaftPK = " + daryaft.Rows[0]["pk"] + " order by price desc");
+            Assert.Equal(new[] { 150000.0, 50000.0 }, banks.Rows.Cast<DataRow>().Select(r => System.Convert.ToDouble(r["price"])));
+            Assert.All(banks.Rows.Cast<DataRow>(), r => Assert.Equal(bank, r["bankPK"].ToString()));
             form.Close();
         }
 
