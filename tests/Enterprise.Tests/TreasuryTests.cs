@@ -332,33 +332,35 @@ namespace Enterprise.Tests
         }
 
         // A customer's cheque received (state 1) is passed to our bank account (2), then collected (3);
-        // another, passed to the account, bounces (7).
+        // another, passed to the account, bounces (7); a third comes back from the bank to the cash box (1).
         [Fact]
-        public void A_customers_cheque_goes_to_the_bank_and_is_collected_or_bounces()
+        public void A_customers_cheque_goes_to_the_bank_and_is_collected_bounces_or_comes_back()
         {
             Basics();
             Public.PublicVars.fpStartDate = "1405/01/01";
             Public.PublicVars.fpEndDate = "1405/12/29";
             string bank = Public.ParamSql.Select("select pk from bank2").Rows[0][0].ToString();
             Sql("insert into cheque (price, state, dahandeh, girandeh, number, hesab, sarresidDate, fpCode, source, bank, date) values" +
-                " (400000, 1, 21, 0, '501', '11', '1405/10/01', 1, 'daryaft', " + bank + ", '1405/01/10'), (90000, 1, 21, 0, '502', '11', '1405/10/05', 1, 'daryaft', " + bank + ", '1405/01/10')");
+                " (400000, 1, 21, 0, '501', '11', '1405/10/01', 1, 'daryaft', " + bank + ", '1405/01/10'), (90000, 1, 21, 0, '502', '11', '1405/10/05', 1, 'daryaft', " + bank + ", '1405/01/10')," +
+                " (60000, 1, 21, 0, '503', '11', '1405/10/06', 1, 'daryaft', " + bank + ", '1405/01/10')");
             var toBank = new Khazaneh.ChequeToHesab();
             var messages = ClosingMessages(() => toBank.Show());
             Invoke(toBank, "GetCheque", "501");
             Invoke(toBank, "GetCheque", "502");
+            Invoke(toBank, "GetCheque", "503");
             Field<WindowsFormsControlLibrary1.Calendar>(toBank, "calendar1").SetDate("1405/09/20");
             Field<ComboBox>(toBank, "comboBox2").SelectedIndex = 0;
             messages.AddRange(ClosingMessages(() => Call(toBank, "buttonX1_Click")));
             DataTable cheques = Public.ParamSql.Select("select number, state from cheque order by number");
             Assert.True(cheques.Rows.Cast<DataRow>().All(r => r["state"].ToString() == "2"), string.Join(" | ", messages));
-            Assert.Equal(2, Public.ParamSql.Select("select * from chequeToHesab").Rows.Count);
+            Assert.Equal(3, Public.ParamSql.Select("select * from chequeToHesab").Rows.Count);
             toBank.Close();
 
             var collect = new Khazaneh.VosooleChequeCustomer();
             messages.AddRange(ClosingMessages(() => collect.Show()));
             collect.RefreshGrids();
             var waiting = Field<DataGridView>(collect, "grid1");
-            Assert.Equal(2, waiting.Rows.Count);
+            Assert.Equal(3, waiting.Rows.Count);
             waiting["tik", 0].Value = true;
             messages.AddRange(ClosingMessages(() => Call(collect, "buttonX1_Click")));
             Assert.Equal("3", Public.ParamSql.Select("select state from cheque where number = '501'").Rows[0][0].ToString());
@@ -368,13 +370,16 @@ namespace Enterprise.Tests
             var bounce = new Khazaneh.BargashtChequeCustomer();
             messages.AddRange(ClosingMessages(() => bounce.Show()));
             Invoke(bounce, "GetCheque", "502");
+            Invoke(bounce, "GetCheque", "503");
             Field<WindowsFormsControlLibrary1.Calendar>(bounce, "calendar1").SetDate("1405/09/25");
             var answer = new Timer { Interval = 200 };
             answer.Tick += (s, e) =>
             {
                 foreach (var status in Application.OpenForms.OfType<Khazaneh.BargashtChequeCustomerStatus>().ToList())
                 {
-                    Field<RadioButton>(status, "radioButton2").Checked = true;
+                    // 502 is kept as bounced against the customer, 503 goes back to the cash box.
+                    bool back = Field<Label>(status, "label1").Text.Contains("503");
+                    Field<RadioButton>(status, back ? "radioButton1" : "radioButton2").Checked = true;
                     Field<Button>(status, "buttonOK").PerformClick();
                 }
             };
@@ -382,7 +387,8 @@ namespace Enterprise.Tests
             messages.AddRange(ClosingMessages(() => Call(bounce, "buttonX1_Click")));
             answer.Stop();
             Assert.True(Public.ParamSql.Select("select state from cheque where number = '502'").Rows[0][0].ToString() == "7", string.Join(" | ", messages));
-            Assert.Equal(1, Public.ParamSql.Select("select * from bargashtChequeCustomer").Rows.Count);
+            Assert.Equal("1", Public.ParamSql.Select("select state from cheque where number = '503'").Rows[0][0].ToString());
+            Assert.Equal(2, Public.ParamSql.Select("select * from bargashtChequeCustomer").Rows.Count);
             bounce.Close();
         }
 
