@@ -74,6 +74,8 @@ namespace Reports.SoodoZian
             Class1 cls = new Class1();
             foreach (DataRow row in dt.Rows)
                 row["customer"] = cls.GetCustomerName(Convert.ToInt64(row["customerPK"]), PublicVars.publicConString);
+            grid1.DataSource = null;
+            grid1.DataSource = dt;
             return dt;
         }
 
@@ -89,6 +91,8 @@ namespace Reports.SoodoZian
             dt.Columns.Add("product", typeof(string)).SetOrdinal(1);
             foreach (DataRow row in dt.Rows)
                 row["product"] = Class1.GetProductName(Convert.ToInt64(row["productPK"]));
+            grid1.DataSource = null;
+            grid1.DataSource = dt;
             return dt;
         }
 

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The main window's reports over one purchase and one sale, with their accounting documents:
+    // debtors and creditors, liquidity, capital and the profit of a period.
+    [Collection("PublicVars")]
+    public class ReportsJobsTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly FreshDatabase db;
+        private readonly string conString = Public.PublicVars.publicConString, databaseType = Public.PublicVars.databaseType, userPK = Public.PublicVars.userPK;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+        private static bool seeded;
+
+        public ReportsJobsTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+            if (seeded)
+                return;
+            seeded = true;
+            // Bought 10 at 1,000 from Karimi (owed 10,000), sold 3 at 1,500 to Rezaei (owing 4,500).
+            Sql("insert into productsScale (pk, thirdScale, fpCode) values (1, 1, 1)");
+            Sql("insert into products (pk, scale, fpCode, code, name, type) values (7, 1, 1, 100, N'پیچ', 1)");
+            Sql("insert into depo (pk, fpCode, code, name) values (1, 1, 1, N'مرکزی')");
+            Sql("insert into contacts (pk, fpCode, haname, haFamily, type, code, kol, moeen, tafsili1) values" +
+                " (21, 1, N'علی', N'رضایی', 'customer', 1, 1, 1, 21), (22, 1, N'حسن', N'کریمی', 'customer', 2, 1, 1, 22)");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
+                " (1, 'kharid', 1, 22, '10:00:00', 1, '1405/02/01', 1), (2, 'foroosh', 1, 21, '11:00:00', 1, '1405/02/05', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice3, recordType) values" +
+                " (1, 7, 1, 1, 10, 1000, 10000, 10000, 'factor'), (2, 7, 1, 1, 3, 1500, 4500, 4500, 'factor')");
+            Sql("insert into shheader (pk, fpcode, date, code) values (1, 1, '1405/02/01', 1), (2, 1, '1405/02/05', 2)");
+            Sql("insert into shbody (headerPK, fpCode, kol, moeen, tafsili1, bedehkar, bestankar) values (1, 1, 1, 1, 22, 0, 10000), (2, 1, 1, 1, 21, 4500, 0)");
+        }
+
+        public void Dispose()
+        {
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.userPK = userPK;
+        }
+
+        private void Sql(string statement)
+        {
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        private static DataGridView Shown(Form form)
+        {
+            form.Show();
+            Application.DoEvents();
+            return Find<DataGridView>(form, "grid1");
+        }
+
+        [Fact]
+        public void Debtors_and_creditors_list_the_balances_of_the_documents_and_an_earlier_period_lists_nobody()
+        {
+            var both = new List<long> { 21, 22 };
+            // The dates as the debtors/creditors date screen (BedBesDate) hands them on.
+            using (var debtors = new Reports.BedehkararanGrid("1405/01/01 00:00:01", "1405/12/29 23:59:59", both))
+            {
+                DataGridView grid = Shown(debtors);
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(21L, Convert.ToInt64(grid["pk", 0].Value));
+                Assert.Equal(4500.0, grid["price", 0].Tag);
+            }
+            using (var creditors = new Reports.BestankararanGrid("1405/01/01 00:00:01", "1405/12/29 23:59:59", both))
+            {
+                DataGridView grid = Shown(creditors);
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(22L, Convert.ToInt64(grid["pk", 0].Value));
+                Assert.Equal(10000.0, Convert.ToDouble(grid["price", 0].Tag));
+            }
+            using (var none = new Reports.BedehkararanGrid("1404/01/01 00:00:01", "1404/12/29 23:59:59", both))
+                Assert.Equal(0, Shown(none).Rows.Count);
+        }
+
+        [Fact]
+        public void Liquidity_sets_what_debtors_owe_against_what_is_owed_to_creditors()
+        {
+            using (var answer = new MessageBoxAnswer())
+            using (var form = new Reports.Naqdinegi())
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
+                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/12/29");
+                Find<Button>(form, "buttonX1").PerformClick();
+                Assert.Empty(answer.Shown);
+                DataGridView debtors = Find<DataGridView>(form, "grid5"), creditors = Find<DataGridView>(form, "grid6");
+                Assert.Equal(21L, Convert.ToInt64(debtors["pk5", 0].Value));
+                Assert.Equal(4500.0, debtors["price5", 0].Tag);
+                Assert.Equal(22L, Convert.ToInt64(creditors["pk6", 0].Value));
+                Assert.Equal(10000.0, creditors["price6", 0].Tag);
+                // What is owed to creditors less what debtors owe, both taken ticked.
+                Assert.Equal(5500.0, Convert.ToDouble(Find<Label>(form, "label9").Tag));
+            }
+        }
+
+        [Fact]
+        public void Capital_is_the_stock_and_debtors_less_the_creditors()
+        {
+            using (var answer = new MessageBoxAnswer())
+            using (var form = new Reports.Sarmayeh("total"))
+            {
+                DataGridView grid = Shown(form);
+                Assert.Empty(answer.Shown);
+                // 7 left at 1,000, Rezaei's 4,500, less Karimi's 10,000.
+                Assert.Equal(1500.0, Convert.ToDouble(Find<Label>(form, "label5").Tag));
+            }
+        }
+
+        [Fact]
+        public void The_buyers_of_a_product_show_each_name_beside_its_quantity()
+        {
+            // The name column is added after the grid was bound: each value must still land in its own column.
+            using (var buyers = new Reports.SoodoZian.CustomersSaleProduct(7))
+            {
+                DataGridView grid = Shown(buyers);
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("علی رضایی", grid["customer", 0].Value.ToString().Trim());
+                Assert.Equal(3.0, Convert.ToDouble(grid["quantity", 0].Value));
+            }
+        }
+
+        [Fact]
+        public void The_profit_of_a_period_is_the_sales_less_their_cost_and_an_empty_period_earns_nothing()
+        {
+            Assert.Equal(1500.0, new Reports.SoodoZian.SoodoZianCalc("1405/01/01 00:00:01", "1405/12/29 23:59:59", 0, "all").calc(true));
+            Assert.Equal(0.0, new Reports.SoodoZian.SoodoZianCalc("1404/01/01 00:00:01", "1404/12/29 23:59:59", 0, "all").calc(true));
+        }
+    }
+}
