@@ -33,8 +33,8 @@ namespace Enterprise.Tests
                 " (21, 1, N'علی', N'رضایی', 'customer', 1, 1, 1, 21), (22, 1, N'حسن', N'کریمی', 'customer', 2, 1, 1, 22)");
             Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
                 " (1, 'kharid', 1, 22, '10:00:00', 1, '1405/02/01', 1), (2, 'foroosh', 1, 21, '11:00:00', 1, '1405/02/05', 1)");
-            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice3, recordType) values" +
-                " (1, 7, 1, 1, 10, 1000, 10000, 10000, 'factor'), (2, 7, 1, 1, 3, 1500, 4500, 4500, 'factor')");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3, recordType) values" +
+                " (1, 7, 1, 1, 10, 1000, 10000, 10000, 10000, 'factor'), (2, 7, 1, 1, 3, 1500, 4500, 4500, 4500, 'factor')");
             Sql("insert into shheader (pk, fpcode, date, code) values (1, 1, '1405/02/01', 1), (2, 1, '1405/02/05', 2)");
             Sql("insert into shbody (headerPK, fpCode, kol, moeen, tafsili1, bedehkar, bestankar) values (1, 1, 1, 1, 22, 0, 10000), (2, 1, 1, 1, 21, 4500, 0)");
         }
@@ -119,6 +119,40 @@ namespace Enterprise.Tests
                 Assert.Empty(answer.Shown);
                 // 7 left at 1,000, Rezaei's 4,500, less Karimi's 10,000.
                 Assert.Equal(1500.0, Convert.ToDouble(Find<Label>(form, "label5").Tag));
+            }
+        }
+
+        [Fact]
+        public void The_management_report_totals_the_period()
+        {
+            using (var answer = new MessageBoxAnswer())
+            using (var form = new Reports.ManagementReport1())
+            {
+                form.Show();
+                Application.DoEvents();
+                form.PutDateTime1("1405/01/01", "");
+                form.PutDateTime2("1405/12/29", "");
+                ((Button)form.Controls[1].Controls[2]).PerformClick();
+                var boxes = new List<Control>();
+                foreach (Control box in form.Controls[0].Controls)
+                    boxes.Add(box);
+                // Each figure is worked out on a thread of its own; sums over no row (returns, no bank) stay blank.
+                var shown = new Dictionary<string, string>();
+                for (int wait = 0; wait < 300 && shown.Count < 9; wait++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                    foreach (Control box in boxes)
+                        if (box.Controls.Find("textBox2", true)[0].Text != "")
+                            shown[box.Controls.Find("textBox1", true)[0].Text] = box.Controls.Find("textBox2", true)[0].Text;
+                }
+                Assert.Empty(answer.Shown);
+                Assert.Equal("4,500", shown["فروش"]);
+                Assert.Equal("10,000", shown["خرید"]);
+                Assert.Equal("4,500", shown["بدهکاران"]);
+                Assert.Equal("10,000", shown["بستانکاران"]);
+                Assert.Equal("7,000", shown["ارزش انبار"]);
+                Assert.Contains("1,500", shown["سود و زیان"]);
             }
         }
 
