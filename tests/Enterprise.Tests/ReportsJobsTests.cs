@@ -172,7 +172,19 @@ namespace Enterprise.Tests
         [Fact]
         public void The_profit_of_a_period_is_the_sales_less_their_cost_and_an_empty_period_earns_nothing()
         {
-            Assert.Equal(1500.0, new Reports.SoodoZian.SoodoZianCalc("1405/01/01 00:00:01", "1405/12/29 23:59:59", 0, "all").calc(true));
+            // The main window's profit screen: dates, then the figures open in their own window.
+            using (var answer = new MessageBoxAnswer())
+            using (var form = new Reports.SoodoZian.SZFrmMsg())
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
+                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/12/29");
+                Find<Button>(form, "buttonX1").PerformClick();
+                Assert.Contains("سود و زیان از 1405/01/01", string.Join(" | ", answer.Shown));
+            }
+            Assert.Equal(4500.0, Reports.SoodoZian.SoodoZianShow.forooshNaKhales);
+            Assert.Equal(1500.0, Reports.SoodoZian.SoodoZianShow.SZKhales);
             Assert.Equal(0.0, new Reports.SoodoZian.SoodoZianCalc("1404/01/01 00:00:01", "1404/12/29 23:59:59", 0, "all").calc(true));
         }
     }
