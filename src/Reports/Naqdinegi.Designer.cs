@@ -471,6 +471,7 @@ namespace Reports
             flow.Controls.Add(this.label2);
             this.grid1.Name = "grid1";
             this.grid1.Size = new System.Drawing.Size(960, 300);
+            this.grid1.AllowUserToAddRows = false;
             this.grid1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             flow.Controls.Add(this.grid1);
             this.label4.Name = "label4";
@@ -487,6 +488,7 @@ namespace Reports
             flow.Controls.Add(this.label6);
             this.grid2.Name = "grid2";
             this.grid2.Size = new System.Drawing.Size(960, 300);
+            this.grid2.AllowUserToAddRows = false;
             this.grid2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             flow.Controls.Add(this.grid2);
             this.label7.Name = "label7";
@@ -526,6 +528,7 @@ namespace Reports
             this.panelEx19.Name = "panelEx19";
             this.grid3.Name = "grid3";
             this.grid3.Size = new System.Drawing.Size(960, 300);
+            this.grid3.AllowUserToAddRows = false;
             this.grid3.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             flow.Controls.Add(this.grid3);
             this.panelEx20.Name = "panelEx20";
@@ -544,6 +547,7 @@ namespace Reports
             this.panelEx14.Name = "panelEx14";
             this.grid4.Name = "grid4";
             this.grid4.Size = new System.Drawing.Size(960, 300);
+            this.grid4.AllowUserToAddRows = false;
             this.grid4.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             flow.Controls.Add(this.grid4);
             this.panelEx15.Name = "panelEx15";
@@ -578,6 +582,7 @@ namespace Reports
             this.panelEx26.Name = "panelEx26";
             this.grid5.Name = "grid5";
             this.grid5.Size = new System.Drawing.Size(960, 300);
+            this.grid5.AllowUserToAddRows = false;
             this.grid5.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             flow.Controls.Add(this.grid5);
             this.panelEx25.Name = "panelEx25";
@@ -596,6 +601,7 @@ namespace Reports
             this.panelEx27.Name = "panelEx27";
             this.grid6.Name = "grid6";
             this.grid6.Size = new System.Drawing.Size(960, 300);
+            this.grid6.AllowUserToAddRows = false;
             this.grid6.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             flow.Controls.Add(this.grid6);
             this.label25.Name = "label25";
