@@ -34,7 +34,7 @@ namespace Hesabdari
                 // last one.
                 for (int i = 0; i < grid2.Rows.Count; i++)
                 {
-                    if (grid2["hesabdariCode", i].Value.ToString() == sanadPK)
+                    if (grid2["hesabdaricode", i].Value.ToString() == sanadPK)
                     {
                         grid2.CurrentCell = grid2[1, i];
                     }
@@ -61,7 +61,7 @@ namespace Hesabdari
                 grid2.Focus();
                 for (int i = 0; i < grid2.Rows.Count; i++)
                 {
-                    if (grid2["hesabdariCode", i].Value.ToString() == sanadCode)
+                    if (grid2["hesabdaricode", i].Value.ToString() == sanadCode)
                     {
                         grid2.CurrentCell = grid2[1, i];
                     }
@@ -99,7 +99,7 @@ namespace Hesabdari
                 {
 
                     grid2.CurrentCell = grid2[1, 0];
-                    nTextBox1.Text = grid2["hesabdariCode", 0].Value.ToString();
+                    nTextBox1.Text = grid2["hesabdaricode", 0].Value.ToString();
                     getInfo();
                 }
 

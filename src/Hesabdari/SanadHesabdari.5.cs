@@ -486,7 +486,7 @@ namespace Hesabdari
             try
             {
                 LKol.Text = Class1.GetKolDescription(Convert.ToInt64(grid1["kol", rowindex].Tag), Public.PublicVars.fpCode);
-                LMoeen.Text = Class1.GetMoeenDescription(Convert.ToInt64(grid1["Moeen", rowindex].Tag), Convert.ToInt64(grid1["kol", rowindex].Tag), Public.PublicVars.fpCode);
+                LMoeen.Text = Class1.GetMoeenDescription(Convert.ToInt64(grid1["moeen", rowindex].Tag), Convert.ToInt64(grid1["kol", rowindex].Tag), Public.PublicVars.fpCode);
                 LTafsili1.Text = Class1.GetTafsili1Description(Convert.ToInt64(grid1["tafsili1", rowindex].Tag), Public.PublicVars.fpCode);
                 LTafsili2.Text = Class1.GetTafsili2Description(Convert.ToInt64(grid1["tafsili2", rowindex].Tag), Public.PublicVars.fpCode);
                 LTafsili3.Text = Class1.GetTafsili3Description(Convert.ToInt64(grid1["tafsili3", rowindex].Tag), Public.PublicVars.fpCode);

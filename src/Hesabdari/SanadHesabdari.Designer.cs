@@ -451,7 +451,7 @@ namespace Hesabdari
             this.grid2_pk1.HeaderText = "pk";
             this.grid2_pk1.FillWeight = 40;
             this.grid2_pk1.Visible = false;
-            this.grid2_hesabdariCode.Name = "hesabdariCode";
+            this.grid2_hesabdariCode.Name = "hesabdaricode";
             this.grid2_hesabdariCode.HeaderText = "شماره سند";
             this.grid2_hesabdariCode.FillWeight = 70;
             this.grid2_date.Name = "date";

@@ -313,7 +313,7 @@ namespace Hesabdari
                         }
                         // The moeen description is looked up by the moeen pk together with its kol
                         // pk.
-                        this.LMoeen.Text = Public.Class1.GetMoeenDescription(Convert.ToInt64(this.grid1["Moeen", this.grid1.CurrentCell.RowIndex].Tag), Convert.ToInt64(this.grid1["kol", this.grid1.CurrentCell.RowIndex].Tag), Public.PublicVars.fpCode);
+                        this.LMoeen.Text = Public.Class1.GetMoeenDescription(Convert.ToInt64(this.grid1["moeen", this.grid1.CurrentCell.RowIndex].Tag), Convert.ToInt64(this.grid1["kol", this.grid1.CurrentCell.RowIndex].Tag), Public.PublicVars.fpCode);
 
                     }
                     #endregion

@@ -184,6 +184,49 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "0", "150", "250", "بد" }, Row(grid, 1).Skip(3).ToArray());
             Assert.Equal(new[] { "0", "300", "50", "بس" }, Row(grid, 2).Skip(3).ToArray());
         }
+        // The voucher screen as a user fills it: new voucher, a date, a description, then lines of account, text and amount.
+        private static Hesabdari.SanadHesabdari NewVoucherOnScreen(string date, params object[][] lines)
+        {
+            MainAction.PublicIUD("insert into users (name, admin, active, UserName) values (N'مدیر', 1, 1, 'admin')");
+            Public.PublicVars.userPK = Scalar("select max(pk) from users").ToString();
+            Public.PublicVars.fpStartDate = "1405/01/01";
+            Public.PublicVars.fpEndDate = "1405/12/29";
+            var sanad = new Hesabdari.SanadHesabdari();
+            sanad.Show();
+            Call(sanad, "toolStripButton1_Click");
+            Field<WindowsFormsControlLibrary1.Calendar>(sanad, "calendar2").SetDate(date);
+            Field<TextBox>(sanad, "textBox1").Text = "سند دستی";
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
+            foreach (object[] line in lines)
+            {
+                int i = grid.Rows.Add();
+                grid["kol", i].Tag = line[0];
+                grid["description", i].Value = line[1];
+                grid["bedehkar", i].Tag = grid["bedehkar", i].Value = line[2].ToString();
+                grid["bestankar", i].Tag = grid["bestankar", i].Value = line[3].ToString();
+            }
+            grid.CurrentCell = grid["description", 0];
+            return sanad;
+        }
+
+        [Fact]
+        public void A_voucher_of_several_lines_saved_on_the_voucher_screen_is_stored_with_its_lines_and_the_status_chosen()
+        {
+            long cash = NewKol(9601, "صندوق سند");
+            long bank = NewKol(9602, "بانک سند");
+            long income = NewKol(9603, "درآمد سند");
+            var sanad = NewVoucherOnScreen("1405/09/01", new object[] { cash, "دریافت نقد", 700, 0 }, new object[] { bank, "واریز", 300, 0 }, new object[] { income, "درآمد", 0, 1000 });
+            Call(sanad, "buttonX1_Click");
+
+            var header = MainAction.PublicSelect("select pk, status, date, description from shheader where type = 1 and date = '1405/09/01'").Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(2L, Convert.ToInt64(header["status"]));
+            var body = MainAction.PublicSelect("select kol, bedehkar, bestankar, bedBes, status from shbody where headerPK = " + header["pk"] + " order by radif").Rows.Cast<System.Data.DataRow>().ToArray();
+            Assert.Equal(new[] { cash, bank, income }, body.Select(r => Convert.ToInt64(r["kol"])).ToArray());
+            Assert.Equal(new[] { 700.0, 300.0, 0.0 }, body.Select(r => Convert.ToDouble(r["bedehkar"])).ToArray());
+            Assert.Equal(new long[] { 1, 1, 2 }, body.Select(r => Convert.ToInt64(r["bedBes"])).ToArray());
+            Assert.All(body, r => Assert.Equal(2L, Convert.ToInt64(r["status"])));
+        }
+
     }
 
     /// <summary>

@@ -206,7 +206,7 @@ namespace Reports.Mali
                 {
                     grid1.Rows.Add();
                     grid1["date", grid1.Rows.Count - 1].Value = dt.Rows[i]["date"].ToString();
-                    grid1["Description", grid1.Rows.Count - 1].Value = dt.Rows[i]["kolDescription"].ToString();
+                    grid1["description", grid1.Rows.Count - 1].Value = dt.Rows[i]["kolDescription"].ToString();
                     // Tag keeps the raw number because Value holds the formatted money text.
                     // Printing reads Tag back for the numeric columns.
                     grid1["bedehkar", grid1.Rows.Count - 1].Tag = dt.Rows[i]["bedehkar"].ToString();
@@ -219,7 +219,7 @@ namespace Reports.Mali
 
                     // Only marker rows have this description together with an empty month, and
                     // these are the rows highlighted as month ends.
-                    if (grid1["Description", grid1.Rows.Count - 1].Value.ToString() == "به شرح سند" && grid1["date", grid1.Rows.Count - 1].Value.ToString() == string.Empty)
+                    if (grid1["description", grid1.Rows.Count - 1].Value.ToString() == "به شرح سند" && grid1["date", grid1.Rows.Count - 1].Value.ToString() == string.Empty)
                     {
                         grid1.Rows[grid1.Rows.Count - 1].DefaultCellStyle.BackColor = Color.LightGreen;
                     }
