@@ -187,8 +187,9 @@ namespace Enterprise.Tests
         // The voucher screen as a user fills it: new voucher, a date, a description, then lines of account, text and amount.
         private static Hesabdari.SanadHesabdari NewVoucherOnScreen(string date, params object[][] lines)
         {
-            MainAction.PublicIUD("insert into users (name, admin, active, UserName) values (N'مدیر', 1, 1, 'admin')");
-            Public.PublicVars.userPK = Scalar("select max(pk) from users").ToString();
+            // The voucher list joins each header to its type's name; nothing in the program fills SanadType.
+            MainAction.PublicIUD("insert into SanadType (code, name) values (1, N'سند حسابداری')");
+            Public.PublicVars.userPK = "1";
             Public.PublicVars.fpStartDate = "1405/01/01";
             Public.PublicVars.fpEndDate = "1405/12/29";
             var sanad = new Hesabdari.SanadHesabdari();
@@ -225,6 +226,27 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { 700.0, 300.0, 0.0 }, body.Select(r => Convert.ToDouble(r["bedehkar"])).ToArray());
             Assert.Equal(new long[] { 1, 1, 2 }, body.Select(r => Convert.ToInt64(r["bedBes"])).ToArray());
             Assert.All(body, r => Assert.Equal(2L, Convert.ToInt64(r["status"])));
+
+            // Opened again from the list, the cash line becomes 600 and the income 900, and it is saved over itself.
+            var list = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid2");
+            list.CurrentCell = list["hesabdaricode", Enumerable.Range(0, list.Rows.Count).Single(i => Convert.ToString(list["pk1", i].Value) == header["pk"].ToString())];
+            sanad.GetType().GetMethod("grid2_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sanad, new object[] { list, new KeyEventArgs(Keys.Down) });
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
+            Assert.Equal(4, grid.Rows.Count);
+            grid.CurrentCell = grid["bedehkar", 0];
+            grid["bedehkar", 0].Tag = grid["bedehkar", 0].Value = "600";
+            grid.CurrentCell = grid["bestankar", 2];
+            grid["bestankar", 2].Tag = grid["bestankar", 2].Value = "900";
+            Call(sanad, "buttonX1_Click");
+            Assert.Equal(new[] { 600.0, 300.0, 0.0 }, MainAction.PublicSelect("select bedehkar from shbody where headerPK = " + header["pk"] + " order by radif").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r[0])).ToArray());
+            Assert.Equal(900, Scalar("select sum(bestankar) from shbody where headerPK = " + header["pk"]));
+
+            // Deleted from the list, it leaves a copy to restore from.
+            sanad.GetType().GetMethod("grid2_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sanad, new object[] { list, new KeyEventArgs(Keys.Down) });
+            Call(sanad, "toolStripButton3_ButtonClick");
+            Assert.Equal(0, Scalar("select count(*) from shheader where pk = " + header["pk"]));
+            Assert.Equal(0, Scalar("select count(*) from shbody where headerPK = " + header["pk"]));
+            Assert.Equal(3, Scalar("select count(*) from SHBodyRecycle inner join SHHeaderRecycle on SHHeaderRecycle.pk = SHBodyRecycle.headerPK where SHHeaderRecycle.date = '1405/09/01'"));
         }
 
     }
