@@ -188,6 +188,7 @@ namespace Enterprise.Tests
         private static Hesabdari.SanadHesabdari NewVoucherOnScreen(string date, params object[][] lines)
         {
             // The voucher list joins each header to its type's name; nothing in the program fills SanadType.
+            MainAction.PublicIUD("delete from SanadType where code = 1");
             MainAction.PublicIUD("insert into SanadType (code, name) values (1, N'سند حسابداری')");
             Public.PublicVars.userPK = "1";
             Public.PublicVars.fpStartDate = "1405/01/01";
@@ -211,6 +212,45 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void An_unbalanced_voucher_is_kept_as_a_draft_whatever_status_is_chosen()
+        {
+            long cash = NewKol(9611, "صندوق نامتوازن");
+            long income = NewKol(9612, "درآمد نامتوازن");
+            var sanad = NewVoucherOnScreen("1405/09/02", new object[] { cash, "دریافت", 500, 0 }, new object[] { income, "درآمد", 0, 400 });
+            Field<ComboBox>(sanad, "comboBox1").SelectedIndex = 3;
+            Call(sanad, "buttonX1_Click");
+
+            long pk = Scalar("select pk from shheader where type = 1 and date = '1405/09/02'");
+            Assert.Equal(1, Scalar("select status from shheader where pk = " + pk));
+            Assert.Equal(1, Scalar("select max(status) from shbody where headerPK = " + pk));
+        }
+
+        [Fact]
+        public void The_chart_of_accounts_shows_each_moeen_under_its_kol_under_its_group()
+        {
+            MainAction.PublicIUD("insert into groups (code, fpCode, name) values (7, 1, N'بدهی ها')");
+            long group = Scalar("select max(pk) from groups where code = 7");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (9701, 1, N'حسابهای پرداختنی', " + group + ")");
+            long kol = Scalar("select max(pk) from kol where code = 9701");
+            MainAction.PublicIUD("insert into moeen (code, fpCode, name, kolPK) values (970101, 1, N'اسناد پرداختنی', " + kol + ")");
+
+            try
+            {
+                var chart = new Dossiers.Mali.Derakhtvareh2();
+                chart.Show();
+                var tree = Field<Telerik.WinControls.UI.RadTreeView>(chart, "treeView1");
+                var groupNode = tree.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "7 - بدهی ها");
+                var kolNode = groupNode.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "9701 - حسابهای پرداختنی");
+                Assert.Equal("970101 - اسناد پرداختنی", kolNode.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single().Text);
+            }
+            finally
+            {
+                // The other tests pick the first group.
+                MainAction.PublicIUD("delete from groups where pk = " + group);
+            }
+        }
+
+        [Fact]
         public void A_voucher_of_several_lines_saved_on_the_voucher_screen_is_stored_with_its_lines_and_the_status_chosen()
         {
             long cash = NewKol(9601, "صندوق سند");
@@ -229,8 +269,12 @@ namespace Enterprise.Tests
 
             // Opened again from the list, the cash line becomes 600 and the income 900, and it is saved over itself.
             var list = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid2");
-            list.CurrentCell = list["hesabdaricode", Enumerable.Range(0, list.Rows.Count).Single(i => Convert.ToString(list["pk1", i].Value) == header["pk"].ToString())];
-            sanad.GetType().GetMethod("grid2_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sanad, new object[] { list, new KeyEventArgs(Keys.Down) });
+            Action open = () =>
+            {
+                list.CurrentCell = list["hesabdaricode", Enumerable.Range(0, list.Rows.Count).Single(i => Convert.ToString(list["pk1", i].Value) == header["pk"].ToString())];
+                sanad.GetType().GetMethod("grid2_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sanad, new object[] { list, new KeyEventArgs(Keys.Down) });
+            };
+            open();
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
             Assert.Equal(4, grid.Rows.Count);
             grid.CurrentCell = grid["bedehkar", 0];
@@ -242,7 +286,7 @@ namespace Enterprise.Tests
             Assert.Equal(900, Scalar("select sum(bestankar) from shbody where headerPK = " + header["pk"]));
 
             // Deleted from the list, it leaves a copy to restore from.
-            sanad.GetType().GetMethod("grid2_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sanad, new object[] { list, new KeyEventArgs(Keys.Down) });
+            open();
             Call(sanad, "toolStripButton3_ButtonClick");
             Assert.Equal(0, Scalar("select count(*) from shheader where pk = " + header["pk"]));
             Assert.Equal(0, Scalar("select count(*) from shbody where headerPK = " + header["pk"]));
