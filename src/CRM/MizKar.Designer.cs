@@ -473,6 +473,7 @@ namespace CRM
             this.tabControl1.Tabs.Add(this.shenavarCardTabItem);
             this.tabControl1.Tabs.Add(this.shenavarEtmamShodehTabItem);
             this.tabControl1.Tabs.Add(this.shenavarManagementListTabItem);
+            this.tabControl1.SelectedTabIndex = 0;
             this.tabControl1.SelectedTabChanged += new DevComponents.DotNetBar.TabStripTabChangedEventHandler(this.tabControl1_SelectedTabChanged);
             this.tabControl1.TabIndexChanged += new System.EventHandler(this.tabControl1_TabIndexChanged);
             this.tabControl1.Click += new System.EventHandler(this.tabControl1_Click);
