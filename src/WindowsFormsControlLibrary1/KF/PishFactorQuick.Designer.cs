@@ -326,6 +326,7 @@ namespace WindowsFormsControlLibrary1.KF
             this.nTextBox4.Name = "nTextBox4";
             this.label24.Name = "label24";
             this.comboBox5.Name = "comboBox5";
+            this.comboBox5.Items.AddRange(new object[] { "بدون هزینه", "مبلغی", "درصدی" });
             this.label25.Name = "label25";
             this.nTextBox2.Name = "nTextBox2";
             this.label4.Name = "label4";
@@ -335,6 +336,7 @@ namespace WindowsFormsControlLibrary1.KF
             this.textBox1.Name = "textBox1";
             this.label10.Name = "label10";
             this.comboBox3.Name = "comboBox3";
+            this.comboBox3.Items.AddRange(new object[] { "بدون تخفیف", "مبلغی", "درصدی" });
             this.label9.Name = "label9";
             this.label8.Name = "label8";
             this.statusStrip1.Name = "statusStrip1";
@@ -364,6 +366,7 @@ namespace WindowsFormsControlLibrary1.KF
             this.addressTxt.Name = "addressTxt";
             this.label17.Name = "label17";
             this.radDropDownList1.Name = "radDropDownList1";
+            this.radDropDownList1.Items.AddRange(new Telerik.WinControls.UI.RadListDataItem { Text = "حقیقی" }, new Telerik.WinControls.UI.RadListDataItem { Text = "حقوقی" });
             this.mobileTxt.Name = "mobileTxt";
             this.label19.Name = "label19";
             this.grid3.Name = "grid3";
