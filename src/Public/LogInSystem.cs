@@ -63,7 +63,7 @@ namespace Public
         /// ChangePassword stores the password's GetHashCode as text; Security.HashPassword stores
         /// Base64 of a salt and a hash, checked with VerifyPassword.
         /// </summary>
-        private static bool PasswordMatches(string password, string stored)
+        internal static bool PasswordMatches(string password, string stored)
         {
             long code;
             if (long.TryParse(stored, out code))

@@ -195,7 +195,7 @@ namespace UserManagement
 			if (textBox1.Visible)
 			{
 				dataTable = Public.DBManagement.MainAction.PublicSelect("select * from users where pk = " + grid2["pk", grid2.CurrentCell.RowIndex].Value?.ToString() + " and fpCode  = " + Public.PublicVars.fpCode);
-				if (textBox1.Enabled && textBox1.Text.Trim().GetHashCode().ToString() != dataTable.Rows[0]["password"].ToString())
+				if (textBox1.Enabled && !Public.LogInSystem.PasswordMatches(textBox1.Text.Trim(), dataTable.Rows[0]["password"].ToString()))
 				{
 					MessageBox.Show("رمز فعلی صحیح نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					textBox1.Focus();

@@ -25,6 +25,7 @@ namespace Enterprise.Tests
             Public.PublicVars.publicDBName = db.Name;
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
+            Public.PublicVars.userIsAdmin = false;
         }
 
         public void Dispose()
@@ -133,6 +134,35 @@ namespace Enterprise.Tests
             Public.PublicVars.userPK = user.Rows[0]["pk"].ToString();
             Assert.True(Public.Class1.HasAccess("Depo"));
             Assert.False(Public.Class1.HasAccess("ChangePassword"));
+        }
+
+        [Fact]
+        public void A_password_changes_only_when_the_old_one_matches()
+        {
+            Public.PublicVars.userIsAdmin = true;
+            var screen = new UserManagement.ChangePassword();
+            screen.Show();
+            Application.DoEvents();
+            Control Find(string name) => screen.Controls.Find(name, true)[0];
+            void Change(string old, string password)
+            {
+                Find("textBox1").Text = old;
+                Find("textBox4").Text = password;
+                Find("textBox5").Text = password;
+                Click(screen, "buttonX1");
+            }
+
+            string Stored() => Public.DBManagement.MainAction.PublicSelect("select passwordText from users where pk = 1").Rows[0][0].ToString();
+
+            Change("wrong", "5678");
+            Assert.Equal("admin", Stored());
+            Change("admin", "5678");
+            Assert.Equal("5678", Stored());
+            Change("admin", "9999");
+            Assert.Equal("5678", Stored());
+            Change("5678", "9999");
+            Assert.Equal("9999", Stored());
+            Assert.Equal(4, messages.Count);
         }
     }
 }
