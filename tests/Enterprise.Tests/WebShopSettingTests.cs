@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -54,6 +55,67 @@ namespace Enterprise.Tests
             Assert.Equal(db.Name, Find(again, "textBox5").Text);
             Assert.Equal("127.0.0.1", Find(again, "ipAddressInput1").Text);
             again.Close();
+        }
+
+        [Fact]
+        public void The_DalriRia_shops_login_is_saved_once_per_period()
+        {
+            Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
+            var setting = new Customization.DalriRia.Setting();
+            setting.Show();
+            Application.DoEvents();
+            ((DevComponents.DotNetBar.ButtonX)Find(setting, "buttonX1")).PerformClick();
+            Assert.Empty(Public.DBManagement.MainAction.PublicSelect("select * from settingDalriRia").Rows);
+
+            ((Telerik.WinControls.UI.RadDropDownList)Find(setting, "radDropDownList2")).SelectedIndex = 0;
+            Find(setting, "textBox1").Text = "owner";
+            Find(setting, "textBox2").Text = "pw";
+            ((DevComponents.DotNetBar.ButtonX)Find(setting, "buttonX1")).PerformClick();
+            Find(setting, "textBox2").Text = "pw2";
+            ((DevComponents.DotNetBar.ButtonX)Find(setting, "buttonX1")).PerformClick();
+            setting.Close();
+
+            DataTable saved = Public.DBManagement.MainAction.PublicSelect("select * from settingDalriRia where fpCode = 1");
+            Assert.Single(saved.Rows);
+            Assert.Equal("caryadaki", saved.Rows[0]["senf"].ToString());
+            Assert.Equal("owner", saved.Rows[0]["username"].ToString());
+            Assert.Equal("pw2", saved.Rows[0]["password"].ToString());
+        }
+
+        [Fact]
+        public void The_period_s_products_are_sent_to_the_WordPress_shop_once()
+        {
+            string shopName = "wpshop_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            FreshDatabase.Execute(FreshDatabase.Server + "master", "create database " + shopName);
+            try
+            {
+                // The shop's tables as the program makes them for a web shop (UpdateDalriRia).
+                Public.UpdateDalriRia.conString = FreshDatabase.Server + shopName;
+                Public.UpdateDalriRia.DoUpdate();
+                Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, serialNo, minForooshPrice, type) values (1, 101, N'فیلتر روغن', 'S-1', 0, 1)");
+                Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, serialNo, minForooshPrice, type) values (1, 102, N'لنت ترمز', 'S-2', 0, 1)");
+                Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, serialNo, minForooshPrice, type) values (1, 103, N'نصب', '', 0, 2)");
+                Public.DBManagement.MainAction.PublicIUD("delete from settingWP");
+                Public.DBManagement.MainAction.PublicIUD("insert into settingWP (fpCode, username, password, dbName, ip) values (1, 'root', '', '" + shopName + "', '127.0.0.1')");
+
+                var setting = new Customization.WordPress.Setting();
+                setting.Show();
+                Application.DoEvents();
+                var send = (DevComponents.DotNetBar.ButtonX)setting.Controls.Find("buttonX4", true)[0];
+                send.PerformClick();
+                send.PerformClick();
+                setting.Close();
+
+                DataTable shop = Public.DBManagement.MainAction.PublicSelectWithConString("select * from Products order by code", FreshDatabase.Server + shopName);
+                Assert.Equal(new[] { "فیلتر روغن", "لنت ترمز" }, shop.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()).ToArray());
+                Assert.Equal("S-2", shop.Rows[1]["serial"].ToString());
+                Assert.Equal(Public.DBManagement.MainAction.PublicSelect("select pk from products where code = 102").Rows[0][0].ToString(), shop.Rows[1]["pkHesabdari"].ToString());
+                Assert.Equal("1", shop.Rows[1]["active"].ToString());
+            }
+            finally
+            {
+                FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shopName);
+            }
         }
     }
 }

@@ -423,6 +423,7 @@ namespace Customization.DalriRia
             this.label8.AutoSize = true;
             this.flow1.Controls.Add(this.label8);
             this.radDropDownList2.Name = "radDropDownList2";
+            this.radDropDownList2.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "لوازم یدکی خودرو", Tag = "caryadaki" });
             this.flow1.Controls.Add(this.radDropDownList2);
             this.label1.Name = "label1";
             this.label1.Text = "label1";
