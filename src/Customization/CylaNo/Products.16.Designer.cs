@@ -1354,8 +1354,10 @@ namespace Customization.CylaNo
             this.tabControlPanel9.Name = "tabControlPanel9";
             this.flow1.Controls.Add(this.tabControlPanel9);
             this.nTextBox25.Name = "nTextBox25";
+            this.nTextBox25.Text = "0";
             this.flow1.Controls.Add(this.nTextBox25);
             this.nTextBox26.Name = "nTextBox26";
+            this.nTextBox26.Text = "0";
             this.flow1.Controls.Add(this.nTextBox26);
             this.label58.Name = "label58";
             this.label58.Text = "label58";
