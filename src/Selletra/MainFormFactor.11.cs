@@ -21,10 +21,10 @@ namespace Selletra
             try
             {
                 // An empty big-unit cell is set to "0" and the line counts little units alone.
-                if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                    grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                     quantity = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
                     grid1["quan", grid1.CurrentCell.RowIndex].Value = quantity;
                     grid1["totalPrice1", grid1.CurrentCell.RowIndex].Tag = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag);
@@ -34,9 +34,9 @@ namespace Selletra
                 {
                     // These checks read the formatted Value text, but the sums read the Tags. Both
                     // must be kept in step whenever a quantity is edited.
-                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                     {
-                        if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
                             // A product cell holding a single space means no product, so quantity
                             // and total are left as they were.
@@ -268,14 +268,14 @@ namespace Selletra
                         // The null check reads "takhfiftype" and the second check reads
                         // "takhfifType". Both column names must resolve to the same discount-type
                         // column. This field is checked by its Value rather than its Tag.
-                        if(grid1["takhfiftype", i].Value == null){
+                        if(grid1["takhfifType", i].Value == null){
                             MessageBox.Show(" نوع تخفیف در خط شماره  " + no.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            grid1.Rows[i].Cells["takhfiftype"].Selected = true;
+                            grid1.Rows[i].Cells["takhfifType"].Selected = true;
                             checkDataStatus = false;
                             return;
                         } else if(grid1["takhfifType", i].Value.ToString() == string.Empty){
                             MessageBox.Show("نوع تخفیف در خط شماره  " + no.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            grid1.Rows[i].Cells["takhfiftype"].Selected = true;
+                            grid1.Rows[i].Cells["takhfifType"].Selected = true;
                             checkDataStatus = false;
                             return;
                         }
@@ -862,9 +862,9 @@ namespace Selletra
                 grid1.Columns["uniqPriceArzi"].Visible = false;
                 grid1.Columns["arzPrice"].Visible = false;
                 grid1.Columns["hazineh"].Visible = false;
-                grid1.Columns["bigunitquantity"].Visible = false;
+                grid1.Columns["bigUnitQuantity"].Visible = false;
                 grid1.Columns["quan"].Visible = false;
-                grid1.Columns["btuniqPrice"].Visible = false;
+                grid1.Columns["btUniqPrice"].Visible = false;
                 grid1.Columns["product"].HeaderText = "خدمات";
                 grid1.Columns["littleUnitQuantity"].HeaderText = "تعداد";
 
@@ -908,7 +908,7 @@ namespace Selletra
                     close = true;
                     if (status == "new")
                     {
-                        if (grid1["kalapk", 0].Value != null)
+                        if (grid1["kalaPK", 0].Value != null)
                         {
                             if (MessageBox.Show("این فاکتور هنوز ثبت نشده است ، آیا می خواهید خارج شوید؟", "توحه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                             {
@@ -931,7 +931,7 @@ namespace Selletra
         private void MainForm_Shown(object sender, EventArgs e)
         {
             DefineDefaultPrint();
-
+            formLoadComplete = true;
         }
 
         /// <summary>
@@ -1295,15 +1295,18 @@ namespace Selletra
 
         private void grid1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
+            // The designer sets widths before it names the columns: only widths set once the
+            // window is shown are kept.
+            if (!formLoadComplete) return;
             // One width row is kept per user and fpCode. The old row is deleted and a new one
-            // inserted on every width change, including changes made in code. Reset clears the
+            // inserted on every width change made after that. Reset clears the
             // shared KFColsWidth object first so no earlier values are carried into the insert.
             Public.DBManagement.MainAction.PublicIUD("delete from kfcolswidth where userPK = " + Convert.ToInt64(Public.PublicVars.userPK).ToString() + " and fpcode = " + Public.PublicVars.fpCode.ToString());
             Public.DBManagement.MainDB.KFColsWidth.Reset();
             // Every column named here must exist in grid1, or the lookup returns null and the
             // handler throws. "quan" is stored as totalQuantity and "kalaCode" as productCode.
             Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_af = grid1.Columns["af"].Width;
-            Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_bigUnitQuantity = grid1.Columns["bigunitQuantity"].Width;
+            Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_bigUnitQuantity = grid1.Columns["bigUnitQuantity"].Width;
             Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_depo = grid1.Columns["depo"].Width;
             Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_description = grid1.Columns["description"].Width;
             Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_fpCode = Public.PublicVars.fpCode;
@@ -1640,8 +1643,8 @@ namespace Selletra
             {
                 // Any failure to read the current line's warehouse or product key is ignored, and
                 // no dialog opens.
-                ProductsPlace1 pp = new ProductsPlace1(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value)
-                , Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value));
+                ProductsPlace1 pp = new ProductsPlace1(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value)
+                , Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value));
                 pp.ShowDialog();
             }
             catch {}
@@ -2287,7 +2290,7 @@ namespace Selletra
 
         private void مشخصاتکالاToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ProductInformation p = new ProductInformation(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value));
+            ProductInformation p = new ProductInformation(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value));
             p.ShowDialog();
         }
 
@@ -2456,7 +2459,7 @@ namespace Selletra
                 // Rows[0] is read with no count check, so each productPK must exist for the
                 // current fpCode.
                 dtProducts = MainAction.PublicSelect("select * from products where pk = " + Convert.ToInt64(dt.Rows[i]["productPK"]) + " and fpCode = " + PublicVars.fpCode);
-                grid1["kalapk", i].Value = dt.Rows[i]["productPK"].ToString();
+                grid1["kalaPK", i].Value = dt.Rows[i]["productPK"].ToString();
                 grid1["product", i].Value = dtProducts.Rows[0]["name"].ToString();
                 grid1["product", i].Tag = dtProducts.Rows[0]["code"].ToString();
                 grid1["kalaCode", i].Value = dtProducts.Rows[0]["code"].ToString();
@@ -2466,7 +2469,7 @@ namespace Selletra
                 // The depot row is also read at Rows[0], so each depoPK must exist for the current
                 // fpCode.
                 dtDepo = MainAction.PublicSelect("select * from depo where pk = " + Convert.ToInt64(dt.Rows[i]["depopk"]) + " and fpCode = " + PublicVars.fpCode);
-                grid1["anbarpk", i].Value = dt.Rows[i]["depoPK"].ToString();
+                grid1["anbarPK", i].Value = dt.Rows[i]["depoPK"].ToString();
                 grid1["depo", i].Value = dtDepo.Rows[0]["code"].ToString() + " " + dtDepo.Rows[0]["name"].ToString();
                 grid1["depo", i].Tag = dtDepo.Rows[0]["code"].ToString();
 
@@ -2500,7 +2503,7 @@ namespace Selletra
             {
                 // As with receipts, Rows[0] assumes the product exists for the current fpCode.
                 dtProducts = MainAction.PublicSelect("select * from products where pk = " + Convert.ToInt64(dt.Rows[i]["productPK"]) + " and fpCode = " + PublicVars.fpCode);
-                grid1["kalapk", i].Value = dt.Rows[i]["productPK"].ToString();
+                grid1["kalaPK", i].Value = dt.Rows[i]["productPK"].ToString();
                 grid1["product", i].Value = dtProducts.Rows[0]["name"].ToString();
                 grid1["product", i].Tag = dtProducts.Rows[0]["code"].ToString();
                 grid1["kalaCode", i].Value = dtProducts.Rows[0]["code"].ToString();

@@ -30,7 +30,7 @@ namespace Selletra
                     // A new document counts as unsaved only if the grid has more than two rows or
                     // the first row has a value in kalapk. A blank starting grid switches without
                     // asking.
-                    if (grid1.Rows.Count > 2 || grid1["kalapk", 0].Value != null)
+                    if (grid1.Rows.Count > 2 || grid1["kalaPK", 0].Value != null)
                     {
                         if (MessageBox.Show("شما در حال وارد کردن سند جدید هستید و هنوز ذخیره نکرده اید ، آیا مطمئن هستید که می خواهید لغو کنید؟", "توجه",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign) == DialogResult.Yes)
@@ -317,7 +317,7 @@ namespace Selletra
 
                         grid1["description", i].Value = tt.Rows[i]["bodydescription"];
 
-                        grid1["minforooshPrice", i].Value = tt.Rows[i]["minForooshPrice"];
+                        grid1["minForooshPrice", i].Value = tt.Rows[i]["minForooshPrice"];
                         grid1["canSaveZeroPrice", i].Value = tt.Rows[i]["canSaveZeroPrice"];
                         grid1["pk", i].Value = tt.Rows[i]["bodypk"].ToString();
                         // Loaded rows start as unedited.
@@ -1064,25 +1064,25 @@ namespace Selletra
                 {
                     // A missing or empty Tag is treated as zero, so the test below can call
                     // ToString on both cells without a null check.
-                    if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Tag == null)
+                    if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag == null)
                     {
-                        grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                        grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                     }
-                    if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == string.Empty)
+                    if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == string.Empty)
                     {
-                        grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                        grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                     }
-                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag == null)
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag == null)
                     {
-                        grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag = 0;
+                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = 0;
                     }
                     // The row is refused only when both quantities are zero. The big unit quantity
                     // is checked through its Tag, but the little unit quantity is checked through
                     // its Value. Cancelling keeps the cell in edit, and EndEdit is then called to
                     // try to commit it.
-                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == "0" && grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == "0" && grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
                     {
                         e.Cancel = true;
                         grid1.EndEdit();

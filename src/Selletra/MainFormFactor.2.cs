@@ -553,7 +553,7 @@ namespace Selletra
                         DataRow dtrow = dt.NewRow();
 
                         DataTable dtProduct = new DataTable();
-                        dtProduct = Public.DBManagement.MainAction.PublicSelect("select name from products where pk = " + grid1["kalapk", i].Value + " and fpCode = " + fpCode1);
+                        dtProduct = Public.DBManagement.MainAction.PublicSelect("select name from products where pk = " + grid1["kalaPK", i].Value + " and fpCode = " + fpCode1);
                         if (dtProduct.Rows.Count < 1) { }
                         else
                         {
@@ -562,7 +562,7 @@ namespace Selletra
                         dtrow["quantity"] = Convert.ToDouble(grid1["quan", i].Value);
 
                         ArrayList productPlaceList3 = new ArrayList();
-                        productPlaceList3 = Public.Class1.GetProductPlaceInDepo(Convert.ToInt64(grid1["anbarpk", i].Value), Convert.ToInt64(grid1["kalapk", i].Value), fpCode1);
+                        productPlaceList3 = Public.Class1.GetProductPlaceInDepo(Convert.ToInt64(grid1["anbarPK", i].Value), Convert.ToInt64(grid1["kalaPK", i].Value), fpCode1);
                         string productPlaceList4 = string.Empty;
                         for (int i3 = 0; i3 < productPlaceList3.Count; i3++)
                         {

@@ -389,7 +389,7 @@ namespace Selletra
                                                                 {
                                                                     // Non-numeric text with no anbarPK also opens the
                                                                     // search.
-                                                                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["ANBARPK"].Value == null)
+                                                                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["anbarPK"].Value == null)
                                                                     {
                                                                         long Kalapk = 0;
                                                                         if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null) { Kalapk = 0; }
@@ -525,10 +525,10 @@ namespace Selletra
                                         {
                                             if (grid1["mabnaUniqPrice", e.RowIndex].Value.ToString() != "0")
                                             {
-                                                if (Convert.ToDouble(grid1["UniqPrice", e.RowIndex].Tag) > Convert.ToDouble(grid1["mabnaUniqPrice", e.RowIndex].Value))
+                                                if (Convert.ToDouble(grid1["uniqPrice", e.RowIndex].Tag) > Convert.ToDouble(grid1["mabnaUniqPrice", e.RowIndex].Value))
                                                 {
-                                                    grid1["UniqPrice", e.RowIndex].Tag = grid1["mabnaUniqPrice", e.RowIndex].Value;
-                                                    grid1["UniqPrice", e.RowIndex].Value = Public.Class1.money(grid1["UniqPrice", e.RowIndex].Tag.ToString());
+                                                    grid1["uniqPrice", e.RowIndex].Tag = grid1["mabnaUniqPrice", e.RowIndex].Value;
+                                                    grid1["uniqPrice", e.RowIndex].Value = Public.Class1.money(grid1["uniqPrice", e.RowIndex].Tag.ToString());
                                                 }
                                             }
                                         }
@@ -549,10 +549,10 @@ namespace Selletra
                                         {
                                             if (grid1["mabnaUniqPrice", e.RowIndex].Value.ToString() != "0")
                                             {
-                                                if (Convert.ToDouble(grid1["UniqPrice", e.RowIndex].Tag) < Convert.ToDouble(grid1["mabnaUniqPrice", e.RowIndex].Value))
+                                                if (Convert.ToDouble(grid1["uniqPrice", e.RowIndex].Tag) < Convert.ToDouble(grid1["mabnaUniqPrice", e.RowIndex].Value))
                                                 {
-                                                    grid1["UniqPrice", e.RowIndex].Tag = grid1["mabnaUniqPrice", e.RowIndex].Value;
-                                                    grid1["UniqPrice", e.RowIndex].Value = Public.Class1.money(grid1["UniqPrice", e.RowIndex].Tag.ToString());
+                                                    grid1["uniqPrice", e.RowIndex].Tag = grid1["mabnaUniqPrice", e.RowIndex].Value;
+                                                    grid1["uniqPrice", e.RowIndex].Value = Public.Class1.money(grid1["uniqPrice", e.RowIndex].Tag.ToString());
                                                 }
                                             }
                                         }
@@ -631,20 +631,20 @@ namespace Selletra
                             // "0" in both Value and Tag, so the Convert calls below don't throw.
                             if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "bigunitquantity")
                             {
-                                if (grid1["bigunitquantity", e.RowIndex].Value != null && grid1["bigunitquantity", e.RowIndex].Value.ToString() != string.Empty)
-                                    if (!Public.Class1.IsNumber(grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value.ToString()))
+                                if (grid1["bigUnitQuantity", e.RowIndex].Value != null && grid1["bigUnitQuantity", e.RowIndex].Value.ToString() != string.Empty)
+                                    if (!Public.Class1.IsNumber(grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString()))
                                     {
-                                        grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
-                                        grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
                                     }
                             }
                             if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "littleunitquantity")
                             {
-                                if (grid1["littleunitquantity", e.RowIndex].Value != null && grid1["littleunitquantity", e.RowIndex].Value.ToString() != string.Empty)
-                                    if (!Public.Class1.IsNumber(grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value.ToString()))
+                                if (grid1["littleUnitQuantity", e.RowIndex].Value != null && grid1["littleUnitQuantity", e.RowIndex].Value.ToString() != string.Empty)
+                                    if (!Public.Class1.IsNumber(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString()))
                                     {
-                                        grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
-                                        grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
                                     }
                             }
                             if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "uniqpricehazineh")
@@ -704,16 +704,16 @@ namespace Selletra
                             // resets to 0.
                             if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "bforooshmquantity")
                             {
-                                if (grid1["bforooshmQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
+                                if (grid1["bforooshMQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
                                 {
                                     double final = 0;
                                     double final2 = 0;
-                                    if (grid1["bforooshmQuantity", grid1.CurrentCell.RowIndex].Tag != null)
+                                    if (grid1["bforooshMQuantity", grid1.CurrentCell.RowIndex].Tag != null)
                                     {
-                                        if (grid1["bforooshmQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() != string.Empty)
+                                        if (grid1["bforooshMQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() != string.Empty)
                                         {
 
-                                            string[] arytemp = grid1["bforooshmQuantity", grid1.CurrentCell.RowIndex].Tag.ToString().Split('%');
+                                            string[] arytemp = grid1["bforooshMQuantity", grid1.CurrentCell.RowIndex].Tag.ToString().Split('%');
                                             for (int z = 0; z < arytemp.Length; z++)
                                             {
                                                 if (Public.Class1.IsNumber(arytemp[z]))
@@ -726,7 +726,7 @@ namespace Selletra
                                         }
 
                                     }
-                                    final += Convert.ToDouble(grid1["bforooshmQuantity", grid1.CurrentCell.RowIndex].Value);
+                                    final += Convert.ToDouble(grid1["bforooshMQuantity", grid1.CurrentCell.RowIndex].Value);
 
 
                                     if (final > Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value))
@@ -734,7 +734,7 @@ namespace Selletra
                                         System.Windows.Forms.MessageBox.Show("تعداد کل برگشتی بزرگتر از تعداد ثبت شده کالا در این خط شده" + Environment.NewLine + "تعداد قابل قبول : " +
                                         (Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) - final2).ToString(), "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                                         MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                                        grid1["bforooshmQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                        grid1["bforooshMQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                                     }
                                 }
                             }
@@ -806,7 +806,7 @@ namespace Selletra
                                     // date range from 1300/01/01 to 1450/01/01 spans every dated
                                     // movement, so the stock is the all-time total across
                                     // warehouses.
-                                    if (Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) > 0 && Convert.ToDouble(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) > 0)
+                                    if (Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) > 0 && Convert.ToDouble(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) > 0)
                                     {
                                         if (tblSettingSelleTra.Rows.Count < 1) { }
                                         else
@@ -818,7 +818,7 @@ namespace Selletra
                                                 {
                                                     if (Convert.ToDouble(tbl.Rows[0]["ns"]) > 0)
                                                     {
-                                                        double mojoodi = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", fpCode1);
+                                                        double mojoodi = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", fpCode1);
                                                         mojoodi = mojoodi - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
 
                                                         // For example, stock 12, quantity 5 and ns 7: 12 − 5
@@ -979,14 +979,14 @@ namespace Selletra
                                     // price.
                                     if (grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value.ToString() == "0" || grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value == null || grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value.ToString() == string.Empty || grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value.ToString() == "NaN")
                                     {
-                                        if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                                        if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                                         {
-                                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                             {
                                                 if (tblProductFeatures.Rows.Count > 0)
-                                                    grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = Class1.GetProductForooshPrice(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(comboBox1.Tag), ref minForooshPriceState, calendar2.GetDate() + " " + calendar2.Tag, factorType, Convert.ToDouble(tblProductFeatures.Rows[0]["minforooshPrice"]), Public.PublicVars.fpCode, Public.PublicVars.publicConString);
+                                                    grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = Class1.GetProductForooshPrice(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(comboBox1.Tag), ref minForooshPriceState, calendar2.GetDate() + " " + calendar2.Tag, factorType, Convert.ToDouble(tblProductFeatures.Rows[0]["minforooshPrice"]), Public.PublicVars.fpCode, Public.PublicVars.publicConString);
                                                 else
-                                                    grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = Class1.GetProductForooshPrice(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(comboBox1.Tag), ref minForooshPriceState, calendar2.GetDate() + " " + calendar2.Tag, factorType, 0, Public.PublicVars.fpCode, Public.PublicVars.publicConString);
+                                                    grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = Class1.GetProductForooshPrice(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(comboBox1.Tag), ref minForooshPriceState, calendar2.GetDate() + " " + calendar2.Tag, factorType, 0, Public.PublicVars.fpCode, Public.PublicVars.publicConString);
                                                 if (grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString() == "0")
                                                 {
                                                     grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value = string.Empty; ;
@@ -1104,7 +1104,7 @@ namespace Selletra
                                                 {
                                                     grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = tbl.Rows[0]["buyPrice"].ToString();
                                                     grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
-                                                    grid1["mabnauniqPrice", grid1.CurrentCell.RowIndex].Value = grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag;
+                                                    grid1["mabnaUniqPrice", grid1.CurrentCell.RowIndex].Value = grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag;
                                                 }
                                             }
                                         }
@@ -1137,15 +1137,15 @@ namespace Selletra
                             // Total quantity is the big units times the scale's littleScale plus
                             // the little units. For example, 3 boxes × 12 + 5 = 41. The line total
                             // is that quantity times the unit price.
-                            if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
-                                grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                                grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                             try
                             {
                                 // With no big-unit entry, the quantity is just the little units.
-                                if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                                if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                                 {
-                                    grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                                    grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                                     quantity = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
                                     grid1["quan", grid1.CurrentCell.RowIndex].Value = quantity;
                                     grid1["totalPrice1", grid1.CurrentCell.RowIndex].Tag = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag);
@@ -1155,9 +1155,9 @@ namespace Selletra
                                 {
                                     // Both tests compare the same little-unit text with "0", so
                                     // the else branch at the end of this block is never reached.
-                                    if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                    if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                     {
-                                        if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                         {
                                             // A product cell of a single space skips the scale
                                             // lookup, leaving quan and the total unchanged.
@@ -1205,7 +1205,7 @@ namespace Selletra
                                         // Little units of "0" with some big units: the same
                                         // conversion applies, adding 0. If both are "0", the
                                         // quantity is the little-unit Tag.
-                                        if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                        if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                         {
                                             System.Data.DataTable dtscale = new System.Data.DataTable();
                                             dtscale = Public.DBManagement.MainAction.PublicSelect(@"select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + fpCode1 + " and products.code= " + SqlNumber(grid1["product", grid1.CurrentCell.RowIndex].Tag));
@@ -1236,10 +1236,10 @@ namespace Selletra
                             // quan directly, with no scale conversion.
                             if (factorType.ToLower() == "bkhadamatcarfix")
                             {
-                                if (Convert.ToInt64(grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag) > 0)
+                                if (Convert.ToInt64(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag) > 0)
                                 {
-                                    grid1["quan", grid1.CurrentCell.RowIndex].Tag = grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag;
-                                    grid1["quan", grid1.CurrentCell.RowIndex].Value = grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag;
+                                    grid1["quan", grid1.CurrentCell.RowIndex].Tag = grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag;
+                                    grid1["quan", grid1.CurrentCell.RowIndex].Value = grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag;
                                 }
                             }
 
@@ -1260,8 +1260,8 @@ namespace Selletra
                                             if (tblSettingSelleTra.Rows[0]["noPermitMojoodiManfi"].ToString() == "1") //if true
                                             {
                                                 bool mojoodi = false;
-                                                double moj = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", fpCode1)
-                                                    + GetRHProductCount(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value));
+                                                double moj = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", fpCode1)
+                                                    + GetRHProductCount(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value));
 
                                                 if (moj - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) < 0)
                                                 {
@@ -1290,8 +1290,8 @@ namespace Selletra
                                             if (tblSettingSelleTra.Rows[0]["noPermitMojoodiManfi"].ToString() == "1") //if true
                                             {
                                                 bool mojoodi = false;
-                                                double moj = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", calendar2.GetDate(), fpCode1)
-                                                    + GetRHProductCount(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value));
+                                                double moj = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", calendar2.GetDate(), fpCode1)
+                                                    + GetRHProductCount(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value));
 
                                                 if (moj + Convert.ToDouble(grid1["oldQuantity", grid1.CurrentCell.RowIndex].Value) - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) < 0)
                                                 {
@@ -1333,11 +1333,11 @@ namespace Selletra
                                             if (tblSettingSelleTra.Rows[0]["mojoodiLesThanNS"].ToString() == "1") //if true
                                             {
                                                 System.Data.DataTable dtns = new System.Data.DataTable();
-                                                dtns = Public.DBManagement.MainAction.PublicSelect(@"select quantity from ns where productpk = " + SqlNumber(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) + " and depopk = " + SqlNumber(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value) + "  and fpCode = " + fpCode1);
+                                                dtns = Public.DBManagement.MainAction.PublicSelect(@"select quantity from ns where productpk = " + SqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and depopk = " + SqlNumber(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value) + "  and fpCode = " + fpCode1);
                                                 if (dtns.Rows.Count < 1) { }
                                                 else
                                                 {
-                                                    if (Reports.Cardex.Cardex.CardexQuickWithFPCode(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), fpCode1, Public.PublicVars.publicConString) - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) < Convert.ToDouble(dtns.Rows[0]["quantity"]))
+                                                    if (Reports.Cardex.Cardex.CardexQuickWithFPCode(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), fpCode1, Public.PublicVars.publicConString) - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) < Convert.ToDouble(dtns.Rows[0]["quantity"]))
                                                     {
                                                         System.Windows.Forms.MessageBox.Show("کاربر گرامی ، موجودی کالا از مقدار نقطه سفارش که تعداد " + dtns.Rows[0]["quantity"].ToString() + " می باشد ، کمتر شده است؛ لذا نسبت به سفارش و تهیه این کالا اقدام فرمائید ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                                     }
@@ -1366,7 +1366,7 @@ namespace Selletra
                                             {
                                                 System.Data.DataTable dtns = new System.Data.DataTable();
                                                 dtns = Public.DBManagement.MainAction.PublicSelect("select avg(uniqPrice) as average from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
-                                                    " where factorHeader.fpCode = " + fpCode1 + " and (factorHeader.factorType = 'kharid') and factorBody.productPK = " + SqlNumber(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) + " and factorHeader.date <='" + calendar2.GetDate().Replace("'", "''") + "'");
+                                                    " where factorHeader.fpCode = " + fpCode1 + " and (factorHeader.factorType = 'kharid') and factorBody.productPK = " + SqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and factorHeader.date <='" + calendar2.GetDate().Replace("'", "''") + "'");
                                                 if (dtns.Rows.Count < 1) { }
                                                 else
                                                 {
@@ -1432,50 +1432,50 @@ namespace Selletra
 
                             // A missing discount type becomes "-1", which matches none of the
                             // branches below.
-                            if (grid1["takhfiftype", grid1.CurrentCell.RowIndex].Tag == null)
+                            if (grid1["takhfifType", grid1.CurrentCell.RowIndex].Tag == null)
                             {
-                                grid1["takhfiftype", e.RowIndex].Tag = "-1";
-                                grid1["takhfiftype", e.RowIndex].Value = "-1";
+                                grid1["takhfifType", e.RowIndex].Tag = "-1";
+                                grid1["takhfifType", e.RowIndex].Value = "-1";
                             }
                             if (grid1["takhfifPrice", e.RowIndex].Value != null)
                             {
-                                if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "2")//darsad
+                                if (grid1["takhfifType", e.RowIndex].Value.ToString() == "2")//darsad
                                 {
                                     // A percentage over 100 resets the discount to 0. The Tag goes
                                     // through Convert.ToInt16, so non-integer text throws into the
                                     // outer catch.
-                                    if (Convert.ToInt16(grid1["takhfifprice", e.RowIndex].Tag) > 100)
+                                    if (Convert.ToInt16(grid1["takhfifPrice", e.RowIndex].Tag) > 100)
                                     {
                                         grid1["takhfifPrice", e.RowIndex].Tag = "0";
                                         grid1["takhfifPrice", e.RowIndex].Value = "0";
                                     }
                                 }
 
-                                if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "0")//none
+                                if (grid1["takhfifType", e.RowIndex].Value.ToString() == "0")//none
                                 {
-                                    grid1["takhfifprice", e.RowIndex].Value = "0";
-                                    grid1["takhfifprice", e.RowIndex].Tag = "0";
+                                    grid1["takhfifPrice", e.RowIndex].Value = "0";
+                                    grid1["takhfifPrice", e.RowIndex].Tag = "0";
                                 }
 
 
-                                if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "1")//mablagh
+                                if (grid1["takhfifType", e.RowIndex].Value.ToString() == "1")//mablagh
                                 {
                                     // An amount already containing a comma is treated as
                                     // formatted, and its Tag is left unchanged.
-                                    if (!grid1["takhfifprice", e.RowIndex].Value.ToString().Contains(","))
+                                    if (!grid1["takhfifPrice", e.RowIndex].Value.ToString().Contains(","))
                                     {
-                                        grid1["takhfifprice", e.RowIndex].Tag = grid1["takhfifprice", e.RowIndex].Value;
-                                        grid1["takhfifprice", e.RowIndex].Value = Public.Class1.money(grid1["takhfifprice", e.RowIndex].Tag.ToString());
+                                        grid1["takhfifPrice", e.RowIndex].Tag = grid1["takhfifPrice", e.RowIndex].Value;
+                                        grid1["takhfifPrice", e.RowIndex].Value = Public.Class1.money(grid1["takhfifPrice", e.RowIndex].Tag.ToString());
                                     }
                                 }
-                                if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "2")//percent
+                                if (grid1["takhfifType", e.RowIndex].Value.ToString() == "2")//percent
                                 {
                                     // The percent text gets a " % " suffix only while it is still
                                     // a bare number, so repeated passes don't add it twice.
-                                    if (Public.Class1.IsNumber(grid1["takhfifprice", e.RowIndex].Value.ToString()))
+                                    if (Public.Class1.IsNumber(grid1["takhfifPrice", e.RowIndex].Value.ToString()))
                                     {
-                                        grid1["takhfifprice", e.RowIndex].Tag = grid1["takhfifprice", e.RowIndex].Value;
-                                        grid1["takhfifprice", e.RowIndex].Value = grid1["takhfifprice", e.RowIndex].Value.ToString() + " % ";
+                                        grid1["takhfifPrice", e.RowIndex].Tag = grid1["takhfifPrice", e.RowIndex].Value;
+                                        grid1["takhfifPrice", e.RowIndex].Value = grid1["takhfifPrice", e.RowIndex].Value.ToString() + " % ";
                                     }
                                 }
 
@@ -1511,9 +1511,9 @@ namespace Selletra
                                 if (grid1["af", grid1.CurrentCell.RowIndex].Value.ToString() == "محاسبه شود")
                                 {
                                     double averageAfPRC = 0;
-                                    if (grid1["afPercent", grid1.CurrentCell.RowIndex].Value != null)
+                                    if (grid1["afpercent", grid1.CurrentCell.RowIndex].Value != null)
                                     {
-                                        if (grid1["afPercent", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
+                                        if (grid1["afpercent", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
                                         {
                                             // The fallback reads dtaf.Rows[0] without a count
                                             // check, so a company with no af row throws here.
@@ -1752,7 +1752,7 @@ namespace Selletra
                                                 if (!Public.Class1.UserAuthorizedMinForooshPrice(Convert.ToInt64(Public.PublicVars.userPK), fpCode1))
                                                 {
                                                     grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = grid1["minForooshPrice", grid1.CurrentCell.RowIndex].Value;
-                                                    grid1["mabnauniqPrice", grid1.CurrentCell.RowIndex].Value = grid1["minForooshPrice", grid1.CurrentCell.RowIndex].Value;
+                                                    grid1["mabnaUniqPrice", grid1.CurrentCell.RowIndex].Value = grid1["minForooshPrice", grid1.CurrentCell.RowIndex].Value;
 
                                                     grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
                                                     // Restarts the while loop so the totals and discount
@@ -1797,8 +1797,8 @@ namespace Selletra
                                         temp = Public.DBManagement.MainAction.PublicSelect("select sahmPeymankar,sahmSherkat from products where pk = " + SqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + fpCode1);
                                         if (temp.Rows.Count > 0)
                                         {
-                                            grid1["SherkatPercent", grid1.CurrentCell.RowIndex].Tag = temp.Rows[0]["sahmSherkat"];
-                                            grid1["SherkatPercent", grid1.CurrentCell.RowIndex].Value = temp.Rows[0]["sahmSherkat"];
+                                            grid1["sherkatPercent", grid1.CurrentCell.RowIndex].Tag = temp.Rows[0]["sahmSherkat"];
+                                            grid1["sherkatPercent", grid1.CurrentCell.RowIndex].Value = temp.Rows[0]["sahmSherkat"];
                                             grid1["tamirkarPercent", grid1.CurrentCell.RowIndex].Tag = temp.Rows[0]["sahmPeymankar"];
                                             grid1["tamirkarPercent", grid1.CurrentCell.RowIndex].Value = temp.Rows[0]["sahmPeymankar"];
                                         }

@@ -67,7 +67,7 @@ namespace Selletra
             // 5000, discount 1000/4, af 400/4 and hazineh 200/4 give 5000 - 250 + 100 + 50 = 4900.
             // Math.Round with no mode rounds to a whole number, and a value ending in .5 goes to
             // the nearest even number.
-            grid1["btUniqPrice", grid1.CurrentCell.RowIndex].Tag = Math.Round( Convert.ToDouble( grid1["UniqPrice", grid1.CurrentCell.RowIndex].Tag)-takhfifPrice + af + hazineh);
+            grid1["btUniqPrice", grid1.CurrentCell.RowIndex].Tag = Math.Round( Convert.ToDouble( grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag)-takhfifPrice + af + hazineh);
             // Tag keeps the number for later arithmetic, and Value gets the display form built
             // from it.
             grid1["btUniqPrice", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["btUniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
@@ -158,7 +158,7 @@ namespace Selletra
             
             // When takhfiftype is "1", the discount is an amount, so whole numbers only are
             // allowed.
-            if (wichCol == "takhfifprice" && grid1["takhfiftype", grid1.CurrentCell.RowIndex].Value.ToString() == "1")
+            if (wichCol == "takhfifprice" && grid1["takhfifType", grid1.CurrentCell.RowIndex].Value.ToString() == "1")
             {
                 if (d)
                 {
@@ -171,7 +171,7 @@ namespace Selletra
 
             // When takhfiftype is "2", the discount is a percent, so '.' is allowed for fractional
             // rates.
-            if (wichCol == "takhfifprice" && grid1["takhfiftype", grid1.CurrentCell.RowIndex].Value.ToString() == "2")
+            if (wichCol == "takhfifprice" && grid1["takhfifType", grid1.CurrentCell.RowIndex].Value.ToString() == "2")
             {
                 if (d)
                 {
@@ -230,7 +230,7 @@ namespace Selletra
                 {
                     // The d flag marks the numeric columns whose keystrokes KeyPress filters.
                     // Every other column, such as description, takes free text.
-                    if (grid1.Columns["littleunitquantity"].Index == e.ColumnIndex || grid1.Columns["bigunitquantity"].Index == e.ColumnIndex || grid1.Columns["uniqPrice"].Index == e.ColumnIndex || grid1.Columns["totalPrice1"].Index == e.ColumnIndex || grid1.Columns["takhfifPrice"].Index == e.ColumnIndex || grid1.Columns["totalPrice2"].Index == e.ColumnIndex || grid1.Columns["totalPrice3"].Index == e.ColumnIndex || grid1.Columns["hazineh"].Index == e.ColumnIndex || grid1.Columns["uniqPriceArzi"].Index == e.ColumnIndex || grid1.Columns["arzPrice"].Index == e.ColumnIndex)
+                    if (grid1.Columns["littleUnitQuantity"].Index == e.ColumnIndex || grid1.Columns["bigUnitQuantity"].Index == e.ColumnIndex || grid1.Columns["uniqPrice"].Index == e.ColumnIndex || grid1.Columns["totalPrice1"].Index == e.ColumnIndex || grid1.Columns["takhfifPrice"].Index == e.ColumnIndex || grid1.Columns["totalPrice2"].Index == e.ColumnIndex || grid1.Columns["totalPrice3"].Index == e.ColumnIndex || grid1.Columns["hazineh"].Index == e.ColumnIndex || grid1.Columns["uniqPriceArzi"].Index == e.ColumnIndex || grid1.Columns["arzPrice"].Index == e.ColumnIndex)
                     {
                         d = true;
                     }
@@ -347,18 +347,18 @@ namespace Selletra
                     {
                         // A quantity left empty is stored as "0" in both Tag and Value, so later
                         // Convert calls on this row read zero rather than null.
-                        if (grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                         {
-                            grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                            grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                         }
                     }
                     if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "littleunitquantity")
                     {
-                        if (grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                         {
-                            grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                            grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                         }
                     }
 
@@ -409,7 +409,7 @@ namespace Selletra
                         // A negative takhfiftype means no discount type has been chosen yet, so
                         // the type picker opens. For sales, it opens only if the current user has
                         // discount access. For every other factor type, it always opens.
-                        if (Convert.ToInt16(grid1["takhfiftype", grid1.CurrentCell.RowIndex].Value) < 0)
+                        if (Convert.ToInt16(grid1["takhfifType", grid1.CurrentCell.RowIndex].Value) < 0)
                         {
                             if (factorType == "foroosh")
                             {
@@ -445,9 +445,9 @@ namespace Selletra
                     }
                     if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "depo")
                     {
-                        if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                        if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                         {
-                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                             {
                                System.Data.DataTable dt = new System.Data.DataTable();
                                dt = Public.DBManagement.MainAction.PublicSelect("select kalatekrari from SettingSelleTra where fpCode = " + fpCode1);
@@ -461,7 +461,7 @@ namespace Selletra
                                     // message are 1-based.
                                     for (int i = 0; i < grid1.Rows.Count - 1; i++)
                                     {
-                                        if (grid1["kalapk", i].Value.ToString() == grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString())
+                                        if (grid1["kalaPK", i].Value.ToString() == grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString())
                                         {
                                             if (i != grid1.CurrentCell.RowIndex)
                                             {
@@ -481,7 +481,7 @@ namespace Selletra
                         {
                             // The check is skipped for rows with no product or a zero quantity, so
                             // empty rows never warn.
-                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null && grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != "0" && grid1["quan", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null && grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != "0" && grid1["quan", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                             {
                                 System.Data.DataTable dt = new System.Data.DataTable();
                                 dt = Public.DBManagement.MainAction.PublicSelect("select alarmMojoodiManfi from SettingSelleTra where fpCode = " + fpCode1);
@@ -497,7 +497,7 @@ namespace Selletra
                                     // held in the linked document. The row's own quantity is then
                                     // subtracted. A result below zero raises only a warning and
                                     // does not block the entry.
-                                    moudeji = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", fpCode1) + GetRHProductCount(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value));
+                                    moudeji = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", fpCode1) + GetRHProductCount(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value));
                                     moudeji = moudeji - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
                                     if (moudeji < 0)
                                     {

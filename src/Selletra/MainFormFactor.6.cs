@@ -74,13 +74,13 @@ namespace Selletra
                     }
                     if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "bigunitquantity")
                     {
-                        grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = null;
-                        grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = null;
+                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = null;
+                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = null;
                     }
                     if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "littleunitquantity")
                     {
-                        grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = null;
-                        grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = null;
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = null;
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = null;
                     }
                 }
 
@@ -394,7 +394,7 @@ namespace Selletra
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             Class1 a = new Class1();
-            if (status == "new" && grid1["kalapk", 0].Value != null)
+            if (status == "new" && grid1.Rows.Count > 0 && grid1["kalaPK", 0].Value != null)
             {
                 if (MessageBox.Show("این فاکتور هنوز ثبت نشده است ، آیا می خواهید فاکتور جدید ثبت کنید ", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) != DialogResult.Yes)
                 {
@@ -472,7 +472,7 @@ namespace Selletra
             headerPK = 0;
             label18.Text = string.Empty;
             // After clearing, one empty row is added. The unsaved-invoice check above reads
-            // grid1["kalapk", 0], which needs row 0 to exist.
+            // grid1["kalaPK", 0], which needs row 0 to exist.
             grid1.Rows.Clear();
             grid1.Rows.Add();
             nTextBox2.Text = "0";

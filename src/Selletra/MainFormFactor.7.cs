@@ -903,7 +903,7 @@ namespace Selletra
 
                                         fb.takhfifPrice = Convert.ToInt64(grid1["takhfifPrice", y].Tag);
 
-                                        fb.takhfifType = Convert.ToInt64(grid1["takhfiftype", y].Value);
+                                        fb.takhfifType = Convert.ToInt64(grid1["takhfifType", y].Value);
 
                                         fb.totalPrice1 = Convert.ToInt64(grid1["totalPrice1", y].Tag);
                                         fb.totalPrice2 = Convert.ToInt64(grid1["totalPrice2", y].Tag);
@@ -1565,7 +1565,7 @@ namespace Selletra
 
                                             fb.takhfifPrice = Convert.ToInt64(grid1["takhfifPrice", i1].Tag);
 
-                                            fb.takhfifType = Convert.ToInt64(grid1["takhfiftype", i1].Value);
+                                            fb.takhfifType = Convert.ToInt64(grid1["takhfifType", i1].Value);
 
                                             fb.totalPrice1 = Convert.ToInt64(grid1["totalPrice1", i1].Tag);
                                             fb.totalPrice2 = Convert.ToInt64(grid1["totalPrice2", i1].Tag);
@@ -1734,7 +1734,7 @@ namespace Selletra
                                                 grid1["feature", i1].Tag = "0";
                                             }
 
-                                            MainAction.PublicIUD("update factorBody set productPK = " + grid1["kalaPK", i1].Value + " , depoPK = " + grid1["anbarPK", i1].Value + ", unitPK = " + grid1["vahedPK", i1].Value + ", bigUnitQuantity = " + grid1["bigUnitQuantity", i1].Tag + " , littleUnitQuantity = " + grid1["littleUnitQuantity", i1].Tag + " , uniqPrice = " + grid1["uniqPrice", i1].Tag + " , totalPrice1 =  " + grid1["totalPrice1", i1].Tag + " ,radif = " + Convert.ToInt64(grid1["radif", i1].Value) + ", takhfifType = " + grid1["takhfifType", i1].Value + " , mostarName = '" + EscapeSqlText(grid1["mostarName", i1].Value) + "' ,visitors = '" + EscapeSqlText(grid1["visitor", i1].Tag) + "' , takhfifPrice = " + grid1["takhfifPrice", i1].Tag + " , totalPrice2 = " + grid1["totalPrice2", i1].Tag + ", btUniqPrice = " + grid1["btUniqPrice", i1].Tag + ", arzPrice = " + grid1["arzPrice", i1].Tag + ", uniqPriceArzi = " + grid1["uniqPriceArzi", i1].Tag + afBforoosh + afBforoosh1 + ",arzPK = " + grid1["Arz", i1].Tag + ", totalPrice3 = " + grid1["totalPrice3", i1].Tag + ",recordType = '" + rty + "', description = '" + EscapeSqlText(grid1["description", i1].Value) + "', totalPrice25 = " + grid1["totalPrice25", i1].Tag + ", afPrice = " + grid1["afPrice", i1].Tag + ", CyleNiaSherkatPercent = " + grid1["sherkatPercent", i1].Tag + ", CyleNiaTamirkarPercent = " + grid1["tamirkarPercent", i1].Tag + ", CyleNiaUserPK = " + grid1["user", i1].Tag + ", hazineh = " + grid1["hazineh", i1].Tag + ",featurePK = " + grid1["feature", i1].Tag + ",tahvil = " + tahvilBody + ", canSaveZeroPrice = " + grid1["canSaveZeroPrice", i1].Value + ", quantity = " + grid1["quan", i1].Value + " , afpercent = " + grid1["afpercent", i1].Value + ", af = " + af + "  where fpCode = " + fpCode1.ToString() + " and  pk = " + grid1["pk", i1].Value);
+                                            MainAction.PublicIUD("update factorBody set productPK = " + grid1["kalaPK", i1].Value + " , depoPK = " + grid1["anbarPK", i1].Value + ", unitPK = " + grid1["vahedPK", i1].Value + ", bigUnitQuantity = " + grid1["bigUnitQuantity", i1].Tag + " , littleUnitQuantity = " + grid1["littleUnitQuantity", i1].Tag + " , uniqPrice = " + grid1["uniqPrice", i1].Tag + " , totalPrice1 =  " + grid1["totalPrice1", i1].Tag + " ,radif = " + Convert.ToInt64(grid1["radif", i1].Value) + ", takhfifType = " + grid1["takhfifType", i1].Value + " , mostarName = '" + EscapeSqlText(grid1["mostarName", i1].Value) + "' ,visitors = '" + EscapeSqlText(grid1["visitor", i1].Tag) + "' , takhfifPrice = " + grid1["takhfifPrice", i1].Tag + " , totalPrice2 = " + grid1["totalPrice2", i1].Tag + ", btUniqPrice = " + grid1["btUniqPrice", i1].Tag + ", arzPrice = " + grid1["arzPrice", i1].Tag + ", uniqPriceArzi = " + grid1["uniqPriceArzi", i1].Tag + afBforoosh + afBforoosh1 + ",arzPK = " + grid1["arz", i1].Tag + ", totalPrice3 = " + grid1["totalPrice3", i1].Tag + ",recordType = '" + rty + "', description = '" + EscapeSqlText(grid1["description", i1].Value) + "', totalPrice25 = " + grid1["totalPrice25", i1].Tag + ", afPrice = " + grid1["afPrice", i1].Tag + ", CyleNiaSherkatPercent = " + grid1["sherkatPercent", i1].Tag + ", CyleNiaTamirkarPercent = " + grid1["tamirkarPercent", i1].Tag + ", CyleNiaUserPK = " + grid1["user", i1].Tag + ", hazineh = " + grid1["hazineh", i1].Tag + ",featurePK = " + grid1["feature", i1].Tag + ",tahvil = " + tahvilBody + ", canSaveZeroPrice = " + grid1["canSaveZeroPrice", i1].Value + ", quantity = " + grid1["quan", i1].Value + " , afpercent = " + grid1["afpercent", i1].Value + ", af = " + af + "  where fpCode = " + fpCode1.ToString() + " and  pk = " + grid1["pk", i1].Value);
                                         }
 
                                         if (tblSettingSelleTra.Rows.Count > 0)
