@@ -824,7 +824,7 @@ namespace MainForm
             {
                 // The arrow images are loaded from the images folder next to the executable. If
                 // the file is missing, FromFile throws.
-                arrowToolStripMenuItem.Image = System.Drawing.Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\images\\arrowdown.png");
+                arrowToolStripMenuItem.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "images", "arrowdown.png"));
                 windowUpState = "down";
                 // A maximized form ignores Height and Top, so it must be set back to Normal before
                 // it can shrink to a strip.
@@ -842,7 +842,7 @@ namespace MainForm
             }
             else
             {
-                arrowToolStripMenuItem.Image = System.Drawing.Image.FromFile(System.Windows.Forms.Application.StartupPath + "\\images\\arrowup.png");
+                arrowToolStripMenuItem.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "images", "arrowup.png"));
                 windowUpState = "up";
                 // Expanding simply maximizes the window again. The earlier Normal size is not
                 // restored.

@@ -52,7 +52,7 @@ namespace WindowsFormsControlLibrary1
                             // stop the rest.
                             dd.Date = Convert.ToDateTime(Public.Class1.ConvertShamsiDateToMiladiDate(dt.Rows[a]["date"].ToString()));
                             dd.Disabled = true;
-                            dd.Image = Image.FromFile(Application.StartupPath + @"\images\holiday.png");
+                            dd.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "holiday.png"));
                             this.radCalendar1.SpecialDays.Add(dd);
                         }
                         catch
