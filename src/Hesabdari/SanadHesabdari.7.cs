@@ -242,7 +242,10 @@ namespace Hesabdari
                     // The flag is set before the description copy, so the row stays flagged even
                     // if reading the row above throws, for example on a null description, which
                     // the catch ends quietly.
-                    grid1["edit", grid1.CurrentCell.RowIndex].Value = 1;
+                    // Mono raises CellValueChanged again for a value equal to the one held (.NET does
+                    // not), which set the flag over and over without end.
+                    if (!Equals(grid1["edit", grid1.CurrentCell.RowIndex].Value, 1))
+                        grid1["edit", grid1.CurrentCell.RowIndex].Value = 1;
 
                     // Row 0 has no row above to copy from.
                     if (grid1.CurrentCell.RowIndex != 0)

@@ -212,6 +212,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Closing_the_temporary_accounts_reverses_each_ticked_kol_balance_into_the_counter_account()
+        {
+            long sales = NewKol(9801, "فروش موقت");
+            long rent = NewKol(9802, "اجاره موقت");
+            long cash = NewKol(9803, "صندوق دائم");
+            long capital = NewKol(9804, "سود و زیان انباشته");
+            NewSanad(9801, "1405/10/01", 2, new object[] { cash, 1000, 0 }, new object[] { sales, 0, 1000 });
+            NewSanad(9802, "1405/10/02", 2, new object[] { rent, 300, 0 }, new object[] { cash, 0, 300 });
+
+            var close = new Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat();
+            close.Show();
+            Field<WindowsFormsControlLibrary1.Calendar>(close, "calendar1").SetDate("1405/12/29");
+            foreach (DataGridViewRow row in Field<DevComponents.DotNetBar.Controls.DataGridViewX>(close, "grid1").Rows)
+                row.Cells["tik"].Value = row.Cells["pk"].Value.ToString() == sales.ToString() || row.Cells["pk"].Value.ToString() == rent.ToString();
+            Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat.kolTaraf = capital;
+            Call(close, "buttonX2_Click");
+
+            long header = Scalar("select pk from shheader where type = 67");
+            var lines = MainAction.PublicSelect("select kol, bedehkar, bestankar from shbody where headerPK = " + header + " order by radif").Rows.Cast<System.Data.DataRow>()
+                .Select(r => r["kol"] + ":" + Convert.ToDouble(r["bedehkar"]) + ":" + Convert.ToDouble(r["bestankar"])).ToArray();
+            Assert.Equal(new[] { sales + ":1000:0", rent + ":0:300", capital + ":0:700" }, lines);
+        }
+
+        [Fact]
         public void An_unbalanced_voucher_is_kept_as_a_draft_whatever_status_is_chosen()
         {
             long cash = NewKol(9611, "صندوق نامتوازن");
