@@ -236,6 +236,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_balance_sheet_shows_the_accounts_defined_for_cash_with_their_turnover_up_to_the_date()
+        {
+            long cash = NewKol(9901, "صندوق ترازنامه");
+            long other = NewKol(9902, "طرف ترازنامه");
+            MainAction.PublicIUD("insert into TarazNamehCodesDefine (subjectCode, fpCode, kol, subjectName) values ('5', 1, " + cash + ", N'موجودی نقد')");
+            NewSanad(9901, "1405/11/01", 2, new object[] { cash, 800, 0 }, new object[] { other, 0, 800 });
+            NewSanad(9902, "1405/11/05", 2, new object[] { cash, 0, 250 }, new object[] { other, 250, 0 });
+            NewSanad(9903, "1405/11/20", 2, new object[] { cash, 90, 0 }, new object[] { other, 0, 90 });
+
+            var sheet = new Hesabdari.TarazNameh.TarazNameh();
+            sheet.Show();
+            Field<WindowsFormsControlLibrary1.Calendar>(sheet, "calendar2").SetDate("1405/11/10");
+            Call(sheet, "buttonX2_Click");
+
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sheet, "grid1");
+            Assert.Equal(800.0, Convert.ToDouble(grid["bedehkar1", 1].Tag));
+            Assert.Equal(250.0, Convert.ToDouble(grid["bestankar1", 1].Tag));
+        }
+
+        [Fact]
         public void An_unbalanced_voucher_is_kept_as_a_draft_whatever_status_is_chosen()
         {
             long cash = NewKol(9611, "صندوق نامتوازن");
