@@ -256,6 +256,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_two_column_trial_balance_puts_each_kol_used_on_the_side_of_its_balance_leaving_drafts_out()
+        {
+            Public.PublicVars.userPK = "1";
+            long bank = NewKol(9911, "بانک دو ستونی");
+            long loan = NewKol(9912, "وام دو ستونی");
+            NewSanad(9911, "1405/04/01", 2, new object[] { bank, 900, 0 }, new object[] { loan, 0, 900 });
+            NewSanad(9912, "1405/04/02", 2, new object[] { bank, 0, 100 }, new object[] { loan, 100, 0 });
+            NewSanad(9913, "1405/04/03", 1, new object[] { bank, 5000, 0 }, new object[] { loan, 0, 5000 });
+
+            var taraz = new Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol2Col();
+            taraz.Show();
+            Field<RadioButton>(taraz, "radioButton2").Checked = true;
+            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar2").SetDate("1405/01/01");
+            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar1").SetDate("1405/12/29");
+            Call(taraz, "buttonX3_Click");
+
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(taraz, "grid1");
+            int bed = Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid["codeBed", i].Value) == "9911");
+            int bes = Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid["codeBes", i].Value) == "9912");
+            Assert.Equal(800.0, Convert.ToDouble(grid["bedehkarPrice", bed].Value));
+            Assert.Equal(800.0, Convert.ToDouble(grid["bestankarPrice", bes].Value));
+        }
+
+        [Fact]
         public void An_unbalanced_voucher_is_kept_as_a_draft_whatever_status_is_chosen()
         {
             long cash = NewKol(9611, "صندوق نامتوازن");
