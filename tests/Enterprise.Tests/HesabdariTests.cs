@@ -280,6 +280,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_four_column_trial_balance_gives_each_kol_its_turnover_and_its_balance_on_one_side()
+        {
+            long cash = NewKol(9921, "صندوق چهار ستونی");
+            long sales = NewKol(9922, "فروش چهار ستونی");
+            NewSanad(9921, "1405/05/10", 2, new object[] { cash, 600, 0 }, new object[] { sales, 0, 600 });
+            NewSanad(9922, "1405/05/11", 2, new object[] { cash, 0, 150 }, new object[] { sales, 150, 0 });
+
+            var taraz = new Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol4Col();
+            taraz.Show();
+            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar1").SetDate("1405/05/01");
+            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar2").SetDate("1405/05/31");
+            Call(taraz, "buttonX1_Click");
+
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(taraz, "grid1");
+            var rows = Enumerable.Range(0, grid.Rows.Count).Select(i => Row(grid, i)).ToArray();
+            Assert.Equal(new[] { "600", "150", "450", "0" }, rows.Single(r => r[0] == "9921").Skip(2).Select(v => v.Replace(",", "")).ToArray());
+            Assert.Equal(new[] { "150", "600", "0", "450" }, rows.Single(r => r[0] == "9922").Skip(2).Select(v => v.Replace(",", "")).ToArray());
+        }
+
+        [Fact]
         public void An_unbalanced_voucher_is_kept_as_a_draft_whatever_status_is_chosen()
         {
             long cash = NewKol(9611, "صندوق نامتوازن");
