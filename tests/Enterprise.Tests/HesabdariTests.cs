@@ -212,6 +212,94 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Closing_the_temporary_accounts_reverses_each_ticked_kol_balance_into_the_counter_account()
+        {
+            long sales = NewKol(9801, "فروش موقت");
+            long rent = NewKol(9802, "اجاره موقت");
+            long cash = NewKol(9803, "صندوق دائم");
+            long capital = NewKol(9804, "سود و زیان انباشته");
+            NewSanad(9801, "1405/10/01", 2, new object[] { cash, 1000, 0 }, new object[] { sales, 0, 1000 });
+            NewSanad(9802, "1405/10/02", 2, new object[] { rent, 300, 0 }, new object[] { cash, 0, 300 });
+
+            var close = new Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat();
+            close.Show();
+            Field<WindowsFormsControlLibrary1.Calendar>(close, "calendar1").SetDate("1405/12/29");
+            foreach (DataGridViewRow row in Field<DevComponents.DotNetBar.Controls.DataGridViewX>(close, "grid1").Rows)
+                row.Cells["tik"].Value = row.Cells["pk"].Value.ToString() == sales.ToString() || row.Cells["pk"].Value.ToString() == rent.ToString();
+            Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat.kolTaraf = capital;
+            Call(close, "buttonX2_Click");
+
+            long header = Scalar("select pk from shheader where type = 67");
+            var lines = MainAction.PublicSelect("select kol, bedehkar, bestankar from shbody where headerPK = " + header + " order by radif").Rows.Cast<System.Data.DataRow>()
+                .Select(r => r["kol"] + ":" + Convert.ToDouble(r["bedehkar"]) + ":" + Convert.ToDouble(r["bestankar"])).ToArray();
+            Assert.Equal(new[] { sales + ":1000:0", rent + ":0:300", capital + ":0:700" }, lines);
+        }
+
+        [Fact]
+        public void The_balance_sheet_shows_the_accounts_defined_for_cash_with_their_turnover_up_to_the_date()
+        {
+            long cash = NewKol(9901, "صندوق ترازنامه");
+            long other = NewKol(9902, "طرف ترازنامه");
+            MainAction.PublicIUD("insert into TarazNamehCodesDefine (subjectCode, fpCode, kol, subjectName) values ('5', 1, " + cash + ", N'موجودی نقد')");
+            NewSanad(9901, "1405/11/01", 2, new object[] { cash, 800, 0 }, new object[] { other, 0, 800 });
+            NewSanad(9902, "1405/11/05", 2, new object[] { cash, 0, 250 }, new object[] { other, 250, 0 });
+            NewSanad(9903, "1405/11/20", 2, new object[] { cash, 90, 0 }, new object[] { other, 0, 90 });
+
+            var sheet = new Hesabdari.TarazNameh.TarazNameh();
+            sheet.Show();
+            Field<WindowsFormsControlLibrary1.Calendar>(sheet, "calendar2").SetDate("1405/11/10");
+            Call(sheet, "buttonX2_Click");
+
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sheet, "grid1");
+            Assert.Equal(800.0, Convert.ToDouble(grid["bedehkar1", 1].Tag));
+            Assert.Equal(250.0, Convert.ToDouble(grid["bestankar1", 1].Tag));
+        }
+
+        [Fact]
+        public void The_two_column_trial_balance_puts_each_kol_used_on_the_side_of_its_balance_leaving_drafts_out()
+        {
+            Public.PublicVars.userPK = "1";
+            long bank = NewKol(9911, "بانک دو ستونی");
+            long loan = NewKol(9912, "وام دو ستونی");
+            NewSanad(9911, "1405/04/01", 2, new object[] { bank, 900, 0 }, new object[] { loan, 0, 900 });
+            NewSanad(9912, "1405/04/02", 2, new object[] { bank, 0, 100 }, new object[] { loan, 100, 0 });
+            NewSanad(9913, "1405/04/03", 1, new object[] { bank, 5000, 0 }, new object[] { loan, 0, 5000 });
+
+            var taraz = new Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol2Col();
+            taraz.Show();
+            Field<RadioButton>(taraz, "radioButton2").Checked = true;
+            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar2").SetDate("1405/01/01");
+            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar1").SetDate("1405/12/29");
+            Call(taraz, "buttonX3_Click");
+
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(taraz, "grid1");
+            int bed = Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid["codeBed", i].Value) == "9911");
+            int bes = Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid["codeBes", i].Value) == "9912");
+            Assert.Equal(800.0, Convert.ToDouble(grid["bedehkarPrice", bed].Value));
+            Assert.Equal(800.0, Convert.ToDouble(grid["bestankarPrice", bes].Value));
+        }
+
+        [Fact]
+        public void The_four_column_trial_balance_gives_each_kol_its_turnover_and_its_balance_on_one_side()
+        {
+            long cash = NewKol(9921, "صندوق چهار ستونی");
+            long sales = NewKol(9922, "فروش چهار ستونی");
+            NewSanad(9921, "1405/05/10", 2, new object[] { cash, 600, 0 }, new object[] { sales, 0, 600 });
+            NewSanad(9922, "1405/05/11", 2, new object[] { cash, 0, 150 }, new object[] { sales, 150, 0 });
+
+            var taraz = new Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol4Col();
+            taraz.Show();
+            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar1").SetDate("1405/05/01");
+            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar2").SetDate("1405/05/31");
+            Call(taraz, "buttonX1_Click");
+
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(taraz, "grid1");
+            var rows = Enumerable.Range(0, grid.Rows.Count).Select(i => Row(grid, i)).ToArray();
+            Assert.Equal(new[] { "600", "150", "450", "0" }, rows.Single(r => r[0] == "9921").Skip(2).Select(v => v.Replace(",", "")).ToArray());
+            Assert.Equal(new[] { "150", "600", "0", "450" }, rows.Single(r => r[0] == "9922").Skip(2).Select(v => v.Replace(",", "")).ToArray());
+        }
+
+        [Fact]
         public void An_unbalanced_voucher_is_kept_as_a_draft_whatever_status_is_chosen()
         {
             long cash = NewKol(9611, "صندوق نامتوازن");
