@@ -259,6 +259,29 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_price_typed_in_a_price_list_is_kept_for_that_list_and_a_cleared_one_is_dropped()
+        {
+            MainAction.PublicIUD("delete from products");
+            MainAction.PublicIUD("delete from PriceList");
+            MainAction.PublicIUD("delete from PriceListType");
+            MainAction.PublicIUD("insert into PriceListType (fpCode, code, name) values (1, 1, N'عمده')");
+            MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, 1, N'پیچ'), (1, 2, N'مهره')");
+            MainAction.PublicIUD("insert into PriceList (fpCode, priceTypePK, productPK, price) select 1, (select max(pk) from PriceListType), pk, 900 from products where name = N'مهره'");
+
+            var list = new Public.PriceList.PriceListMain();
+            list.Show();
+            var grid1 = Field<DataGridView>(list, "grid1");
+            // Rows come by name: پیچ, then مهره.
+            grid1["price", 0].Value = "12,500";
+            grid1["price", 1].Value = "";
+            Answering(DialogResult.OK, () => Call(list, "buttonX1_Click"));
+
+            var kept = MainAction.PublicSelect("select products.name, PriceList.price from PriceList inner join products on products.pk = PriceList.productPK").Rows.Cast<DataRow>().Single();
+            Assert.Equal("پیچ", kept["name"]);
+            Assert.Equal(12500.0, Convert.ToDouble(kept["price"]));
+        }
+
+        [Fact]
         public void The_invoice_list_shows_the_types_asked_up_to_the_last_day_and_hands_back_the_invoices_picked()
         {
             MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'foroosh', 5, '1403/02/10', 0)");
