@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Public;
+using Public.DBManagement;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The invoice screen (Selletra.MainFormFactor) and the warehouse screens on a fresh database.
+    [Collection("PublicVars")]
+    public class SelletraTests : IClassFixture<FreshDatabase>
+    {
+        public SelletraTests(FreshDatabase db)
+        {
+            PublicVars.databaseType = "Microsoft SQL Server 2005";
+            PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            PublicVars.publicDBName = db.Name;
+            PublicVars.fpCode = 1;
+            PublicVars.userPK = "1";
+            // The invoice screen loads its icon from beside the running program (here the test runner).
+            string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
+            if (!System.IO.File.Exists(icon))
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mainLogo.ico"), icon);
+        }
+
+        /// <summary>
+        /// Runs the action, answering every modal window it shows with the given button; their
+        /// types and texts are returned.
+        /// </summary>
+        private static List<string> Answering(DialogResult answer, Action action)
+        {
+            var messages = new List<string>();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                    {
+                        // Mono's message box draws its text: it is read from the box's own field.
+                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        messages.Add(form.GetType().Name + ": " + (text != null ? text.GetValue(form) : form.Text));
+                        form.DialogResult = answer;
+                    }
+            };
+            closer.Start();
+            try { action(); }
+            finally { closer.Stop(); }
+            return messages;
+        }
+
+        private static void Call(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static Selletra.MainFormFactor OpenInvoices(string factorType)
+        {
+            Selletra.MainFormFactor form = null;
+            Answering(DialogResult.OK, () =>
+            {
+                form = new Selletra.MainFormFactor(factorType, "advance");
+                form.Show();
+                Application.DoEvents();
+            });
+            return form;
+        }
+
+        private static long Count(string query)
+        {
+            return Convert.ToInt64(MainAction.PublicSelect(query).Rows[0][0]);
+        }
+
+        [Fact]
+        public void Without_a_dongle_the_hundred_and_first_sales_invoice_is_refused_with_the_trial_notice()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            for (int code = 1; code <= 100; code++)
+                MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date) values ('foroosh', 1, 1, " + code + ", '1403/05/01 10:00')");
+            // As the main window does at its start: the lock server from the settings, then the dongle.
+            PublicVars.GetLockServer();
+            Answering(DialogResult.OK, Security.Lock.CheckLock);
+            Assert.False(PublicVars.hasLock);
+
+            var form = OpenInvoices("foroosh");
+            List<string> shown = Answering(DialogResult.OK, () => Call(form, "toolStripButton2_Click"));
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Contains(shown, m => m.StartsWith("ExamVersion"));
+            Assert.Equal(100, Count("select count(*) from factorHeader where factorType = 'foroosh'"));
+        }
+
+        [Fact]
+        public void An_invoice_with_no_customer_is_refused_and_nothing_is_stored()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            var form = OpenInvoices("foroosh");
+            List<string> shown = Answering(DialogResult.OK, () => Call(form, "toolStripButton2_Click"));
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Contains(shown, m => m.Contains("مشتری انتخاب نشده است"));
+            Assert.Equal(0, Count("select count(*) from factorHeader"));
+        }
+
+        [Fact]
+        public void Printing_the_invoice_chosen_on_the_invoice_screen_shows_its_rows_and_totals_in_the_viewer()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code) values (1, N'رضا', N'کریمی', 9101)");
+            long contactPK = Count("select max(pk) from contacts");
+            MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, 7101, N'پیچ'), (1, 7102, N'مهره')");
+            long productPK = Count("select max(pk) from products");
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, Code, date, takhfiftypeAll, takhfifPriceAll, hazinehPrice) values ('foroosh', 1, " + contactPK + ", 512, '1403/05/01 10:00', 0, 1000, 500)");
+            long headerPK = Count("select max(pk) from factorHeader");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, fpCode, quantity, totalPrice1, takhfifPrice, afprice, totalPrice3, radif) values" +
+                " (" + headerPK + ", " + (productPK - 1) + ", 1, 2, 20000, 0, 0, 20000, 1), (" + headerPK + ", " + productPK + ", 1, 3, 9000, 1000, 800, 8800, 2)");
+
+            var form = OpenInvoices("foroosh");
+            var invoices = Field<DataGridView>(form, "grid2");
+            DataGridViewRow invoice = invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk2"].Value) == headerPK);
+            invoices.CurrentCell = invoice.Cells["code2"];
+            Answering(DialogResult.OK, () => Call(form, "چاپToolStripMenuItem_Click"));
+            Form viewer = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Any());
+            Stimulsoft.Report.StiReport report = viewer.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Single().Report;
+            viewer.Close();
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Equal("512", report["factorNo"]);
+            Assert.Equal(28800.0, (double)report["totalPrice3"]);
+            Assert.Equal(28300.0, (double)report["total"]);
+            string file = System.IO.Path.GetTempFileName();
+            report.ExportDocument("pdf", file);
+            string text = System.IO.File.ReadAllText(file);
+            System.IO.File.Delete(file);
+            Assert.Contains("پیچ", text);
+            Assert.Contains("مهره", text);
+        }
+    }
+}
