@@ -681,6 +681,8 @@ namespace WindowsFormsControlLibrary1.KF
             this.label24.Text = "label24";
             this.comboBox5.Location = new System.Drawing.Point(116, 98);
             this.comboBox5.Size = new System.Drawing.Size(170, 24);
+            this.comboBox5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox5.Items.AddRange(new object[] {"بدون هزینه","مبلغی","درصدی"});
             this.panelEx1.Controls.Add(this.comboBox5);
             this.label25.Location = new System.Drawing.Point(292, 98);
             this.label25.Size = new System.Drawing.Size(100, 24);
@@ -714,6 +716,8 @@ namespace WindowsFormsControlLibrary1.KF
             this.label10.Text = "label10";
             this.comboBox3.Location = new System.Drawing.Point(292, 128);
             this.comboBox3.Size = new System.Drawing.Size(170, 24);
+            this.comboBox3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox3.Items.AddRange(new object[] {"بدون تخفیف","مبلغی","درصدی"});
             this.panelEx1.Controls.Add(this.comboBox3);
             this.label9.Location = new System.Drawing.Point(468, 128);
             this.label9.Size = new System.Drawing.Size(100, 24);
@@ -764,6 +768,8 @@ namespace WindowsFormsControlLibrary1.KF
             this.label17.Text = "label17";
             this.radDropDownList1.Location = new System.Drawing.Point(292, 188);
             this.radDropDownList1.Size = new System.Drawing.Size(170, 24);
+            this.radDropDownList1.Items.Add(new Telerik.WinControls.UI.RadListDataItem { Text = "حقیقی", Tag = "haqiqi" });
+            this.radDropDownList1.Items.Add(new Telerik.WinControls.UI.RadListDataItem { Text = "حقوقی", Tag = "hoquqi" });
             this.panelEx1.Controls.Add(this.radDropDownList1);
             this.mobileTxt.Location = new System.Drawing.Point(468, 188);
             this.mobileTxt.Size = new System.Drawing.Size(170, 24);
