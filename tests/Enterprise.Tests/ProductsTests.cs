@@ -71,7 +71,7 @@ namespace Enterprise.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     if (form.Modal)
                     {
-                        messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + " " + form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
                         form.DialogResult = answer;
                     }
             };
@@ -128,6 +128,64 @@ namespace Enterprise.Tests
 
             DataTable prices = Select("select minForooshPrice from products order by pk");
             Assert.Equal(new[] { 900.0, 450.0, 300.0 }, prices.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["minForooshPrice"])));
+        }
+
+        // A unit, a scale, both brands and a depot: what the product card asks to be chosen.
+        private void Basics()
+        {
+            Sql("delete from productsUnits"); Sql("delete from productsScale"); Sql("delete from brand"); Sql("delete from brand2"); Sql("delete from depo");
+            Sql("insert into productsUnits (pk, name, fpCode, code) values (1, N'عدد', 1, 1)");
+            Sql("insert into productsScale (pk, bigUnit, littleUnit, thirdUnit, bigScale, littleScale, thirdScale, fpCode) values (1, 1, 1, 1, 1, 1, 1, 1)");
+            Sql("insert into brand (name, fpCode, code) values (N'عمومی', 1, 1)");
+            Sql("insert into brand2 (name, fpCode, code) values (N'عمومی', 1, 1)");
+            Sql("insert into depo (pk, code, name, fpCode) values (1, 1, N'انبار مرکزی', 1)");
+        }
+
+        private List<string> SaveProduct(string name)
+        {
+            var form = new Dossiers.Product.Products();
+            var messages = Answering(DialogResult.OK, () =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Call(form, "toolStripButton1_Click");
+                Field<Control>(form, "textBox1").Text = name;
+                Call(form, "toolStripButton2_Click_1");
+                form.Close();
+            });
+            return messages;
+        }
+
+        [Fact]
+        public void A_new_product_is_stored_with_its_unit_brands_and_depot()
+        {
+            Basics();
+            SaveProduct("پیچ");
+            DataTable stored = Select("select name, type, scale, defualtDepo from products");
+            Assert.Single(stored.Rows);
+            Assert.Equal("پیچ", stored.Rows[0]["name"].ToString());
+            Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["type"]));
+            Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["scale"]));
+            Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["defualtDepo"]));
+        }
+
+        [Fact]
+        public void A_product_with_no_name_is_refused()
+        {
+            Basics();
+            var messages = SaveProduct("");
+            Assert.Contains(messages, m => m.Contains("لطفا نام کالا را وارد نمائید"));
+            Assert.Empty(Select("select pk from products").Rows);
+        }
+
+        [Fact]
+        public void Without_a_dongle_the_seventeenth_product_is_not_stored()
+        {
+            Basics();
+            for (int i = 1; i <= 16; i++)
+                Sql("insert into products (code, name, type, fpCode) values (" + i + ", N'کالا" + i + "', 1, 1)");
+            SaveProduct("پیچ");
+            Assert.Equal(16, Select("select pk from products").Rows.Count);
         }
     }
 }

@@ -196,7 +196,7 @@ namespace Dossiers.Product
                                 grid2["price2", j].Tag = dt1.Rows[i]["price"];
                                 grid2["price2", j].Value = Public.Class1.money(dt1.Rows[i]["price"].ToString());
 
-                                grid2["takhfifprice2", j].Tag = dt1.Rows[i]["takhfifprice"];
+                                grid2["takhfifPrice2", j].Tag = dt1.Rows[i]["takhfifprice"];
                                 grid2["takhfifPrice2", j].Value = Public.Class1.money(dt1.Rows[i]["takhfifPrice"].ToString());
 
                                 grid2["takhfifPercent2", j].Tag = dt1.Rows[i]["takhfifPercent"];

@@ -55,7 +55,7 @@ namespace Dossiers.Product
 
                 if (this.grid6.Rows.Count > 0)
                 {
-                    this.grid6.CurrentCell = grid6["barcode6", 0];
+                    this.grid6.CurrentCell = grid6["barCode6", 0];
                 }
 
                 MainAction mainact = new MainAction();

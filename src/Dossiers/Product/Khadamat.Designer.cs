@@ -261,6 +261,7 @@ namespace Dossiers.Product
             this.tabControl2.Controls.Add(this.tabControlPanel2);
             this.tabControl2.Tabs.Add(this.tabItem2);
             this.grid2.Name = "grid2";
+            this.grid2.AllowUserToAddRows = false;
             this.grid2.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid2);
             this.tabControlPanel3.Name = "tabControlPanel3";
@@ -450,6 +451,7 @@ namespace Dossiers.Product
             this.textBox3.Size = new System.Drawing.Size(140, 24);
             flow.Controls.Add(this.textBox3);
             this.grid5.Name = "grid5";
+            this.grid5.AllowUserToAddRows = false;
             this.grid5.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid5);
             this.tabControlPanel8.Name = "tabControlPanel8";
@@ -458,6 +460,7 @@ namespace Dossiers.Product
             this.buttonX18.Text = "buttonX18";
             flow.Controls.Add(this.buttonX18);
             this.grid6.Name = "grid6";
+            this.grid6.AllowUserToAddRows = false;
             this.grid6.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid6);
             this.tabItem8.Name = "tabItem8";
@@ -579,6 +582,7 @@ namespace Dossiers.Product
             this.buttonX3.Text = "buttonX3";
             flow.Controls.Add(this.buttonX3);
             this.grid1.Name = "grid1";
+            this.grid1.AllowUserToAddRows = false;
             this.grid1.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid1);
             this.tik1.Name = "tik1";

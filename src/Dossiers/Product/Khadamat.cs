@@ -892,8 +892,8 @@ namespace Dossiers.Product
             {
                 grid2["price2", i].Value = "0";
                 grid2["price2", i].Tag = "0";
-                grid2["takhfifprice2", i].Value = "0";
-                grid2["takhfifprice2", i].Tag = "0";
+                grid2["takhfifPrice2", i].Value = "0";
+                grid2["takhfifPrice2", i].Tag = "0";
                 grid2["takhfifPercent2", i].Value = "0";
                 grid2["takhfifPercent2", i].Tag = "0";
 

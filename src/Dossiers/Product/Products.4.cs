@@ -453,7 +453,7 @@ namespace Dossiers.Product {
                             if ((dataTable14.Rows[i_3]["priceTypeCode"].ToString() == this.grid2["code2", k].Value.ToString())) {
                                 this.grid2["price2", k].Tag = dataTable14.Rows[i_3]["price"];
                                 this.grid2["price2", k].Value = Public.Class1.money(dataTable14.Rows[i_3]["price"].ToString());
-                                this.grid2["takhfifprice2", k].Tag = dataTable14.Rows[i_3]["takhfifprice"];
+                                this.grid2["takhfifPrice2", k].Tag = dataTable14.Rows[i_3]["takhfifprice"];
                                 this.grid2["takhfifPrice2", k].Value = Public.Class1.money(dataTable14.Rows[i_3]["takhfifPrice"].ToString());
                                 this.grid2["takhfifPercent2", k].Tag = dataTable14.Rows[i_3]["takhfifPercent"];
                                 this.grid2["takhfifPercent2", k].Value = Public.Class1.money(dataTable14.Rows[i_3]["takhfifPercent"].ToString());

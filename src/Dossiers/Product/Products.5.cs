@@ -83,7 +83,7 @@ namespace Dossiers.Product
                                                  "#f" +
                                                  "#p" + grid8["price8", i].Tag.ToString() + "#p" +
                                                  "#$" + ArzPrice + "-" + Arz +
-                                                 "-" + grid8["arzprice8", i].Tag.ToString() + "#$" +
+                                                 "-" + grid8["arzPrice8", i].Tag.ToString() + "#$" +
                                                  "#%";
                              
 

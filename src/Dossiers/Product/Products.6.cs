@@ -59,7 +59,7 @@ namespace Dossiers.Product
             // similar-item rows read later hold committed values.
             if (grid6.Rows.Count > 0)
             {
-              grid6.CurrentCell = grid6["barcode6",0];
+              grid6.CurrentCell = grid6["barCode6",0];
             }
            Public.DBManagement.MainAction ac = new Public.DBManagement.MainAction();
             if (nTextBox11.Text == string.Empty)

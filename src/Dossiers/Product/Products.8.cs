@@ -741,7 +741,7 @@ namespace Dossiers.Product
 				{
 					// The price is for the product on the grid1 row holding the current cell, in
 					// the currency whose id is the Tag of the picked item.
-					this.nTextBox10.Text = Math.Round(class1.ViewArziForooshPrice(Convert.ToInt64(this.grid1["PK", this.grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(this.radDropDownList1.SelectedItem.Tag), true, Convert.ToDouble(this.nTextBox15.SimpleText))).ToString();
+					this.nTextBox10.Text = Math.Round(class1.ViewArziForooshPrice(Convert.ToInt64(this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(this.radDropDownList1.SelectedItem.Tag), true, Convert.ToDouble(this.nTextBox15.SimpleText))).ToString();
 					return;
 				}
 				this.nTextBox10.Text = class1.ViewArziForooshPrice(Convert.ToInt64(this.grid1["PK", this.grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(this.radDropDownList1.SelectedItem.Tag), true, Convert.ToDouble(this.nTextBox15.SimpleText)).ToString();

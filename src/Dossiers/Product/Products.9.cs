@@ -383,7 +383,7 @@ namespace Dossiers.Product
 			// Sorting first makes equal names adjacent, so comparing each row with the next finds
 			// every duplicate. For names A, B, B, B, rows 2–4 are coloured. The last row is
 			// skipped because it has no next row.
-			grid1.Sort(grid1.Columns["Name"], ListSortDirection.Ascending);
+			grid1.Sort(grid1.Columns["name"], ListSortDirection.Ascending);
 			progressBar1.Maximum = grid1.Rows.Count;
 			progressBar1.Visible = true;
 			for (int i = 0; i < grid1.Rows.Count; i++)

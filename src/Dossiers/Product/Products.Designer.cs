@@ -408,6 +408,7 @@ namespace Dossiers.Product
             this.label30.Text = "label30";
             flow.Controls.Add(this.label30);
             this.nTextBox5.Name = "nTextBox5";
+            this.nTextBox5.Text = "0";
             this.nTextBox5.Size = new System.Drawing.Size(140, 24);
             flow.Controls.Add(this.nTextBox5);
             this.label31.Name = "label31";
@@ -441,6 +442,7 @@ namespace Dossiers.Product
             this.tabControl2.Controls.Add(this.tabControlPanel2);
             this.tabControl2.Tabs.Add(this.tabItem2);
             this.grid2.Name = "grid2";
+            this.grid2.AllowUserToAddRows = false;
             this.grid2.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid2);
             this.tabControlPanel3.Name = "tabControlPanel3";
@@ -524,6 +526,7 @@ namespace Dossiers.Product
             this.toolStripButton13.DropDownItems.Add(this.گذاشتنگروهدرنامکالاToolStripMenuItem1);
             this.گذاشتنگروهدرنامکالاToolStripMenuItem1.Text = "گذاشتنگروهدرنامکالاToolStripMenuItem1";
             this.grid4.Name = "grid4";
+            this.grid4.AllowUserToAddRows = false;
             this.grid4.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid4);
             this.contextMenuStrip3.Name = "contextMenuStrip3";
@@ -590,6 +593,15 @@ namespace Dossiers.Product
             this.toolStrip2.Items.Add(this.toolStripButton14);
             this.toolStripButton14.Text = "toolStripButton14";
             this.grid3.Name = "grid3";
+            this.grid3.MasterTemplate.AllowAddNewRow = false;
+            this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "depo", HeaderText = "انبار" });
+            this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "quantity", HeaderText = "مقدار" });
+            this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "uniqPrice", HeaderText = "فی" });
+            this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "price", HeaderText = "مبلغ" });
+            this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "arz", HeaderText = "ارز" });
+            this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "arzPrice", HeaderText = "نرخ ارز" });
+            this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "uniqPriceArzi", HeaderText = "فی ارزی" });
+            this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "pk", HeaderText = "pk", IsVisible = false });
             this.grid3.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid3);
             this.panel2.Name = "panel2";
@@ -703,6 +715,7 @@ namespace Dossiers.Product
             this.textBox3.Size = new System.Drawing.Size(140, 24);
             flow.Controls.Add(this.textBox3);
             this.grid5.Name = "grid5";
+            this.grid5.AllowUserToAddRows = false;
             this.grid5.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid5);
             this.tabControlPanel8.Name = "tabControlPanel8";
@@ -711,6 +724,7 @@ namespace Dossiers.Product
             this.buttonX18.Text = "buttonX18";
             flow.Controls.Add(this.buttonX18);
             this.grid6.Name = "grid6";
+            this.grid6.AllowUserToAddRows = false;
             this.grid6.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid6);
             this.tabItem8.Name = "tabItem8";
@@ -950,6 +964,7 @@ namespace Dossiers.Product
             this.description6.Name = "description6";
             this.grid6.Columns.Add(this.description6);
             this.grid1.Name = "grid1";
+            this.grid1.AllowUserToAddRows = false;
             this.grid1.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid1);
             this.buttonX4.Name = "buttonX4";
@@ -1019,6 +1034,7 @@ namespace Dossiers.Product
             this.panelEx18.Size = new System.Drawing.Size(20, 20);
             flow.Controls.Add(this.panelEx18);
             this.grid8.Name = "grid8";
+            this.grid8.AllowUserToAddRows = false;
             this.grid8.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid8);
             this.splitter2.Name = "splitter2";
@@ -1034,6 +1050,7 @@ namespace Dossiers.Product
             this.panelEx16.Size = new System.Drawing.Size(20, 20);
             flow.Controls.Add(this.panelEx16);
             this.grid7.Name = "grid7";
+            this.grid7.AllowUserToAddRows = false;
             this.grid7.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid7);
             this.panelEx20.Name = "panelEx20";

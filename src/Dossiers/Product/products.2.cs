@@ -605,8 +605,8 @@ namespace Dossiers.Product
 			{
 				((DataGridView)(object)grid2)["price2", i].Value = "0";
 				((DataGridView)(object)grid2)["price2", i].Tag = "0";
-				((DataGridView)(object)grid2)["takhfifprice2", i].Value = "0";
-				((DataGridView)(object)grid2)["takhfifprice2", i].Tag = "0";
+				((DataGridView)(object)grid2)["takhfifPrice2", i].Value = "0";
+				((DataGridView)(object)grid2)["takhfifPrice2", i].Tag = "0";
 				((DataGridView)(object)grid2)["takhfifPercent2", i].Value = "0";
 				((DataGridView)(object)grid2)["takhfifPercent2", i].Tag = "0";
 			}
