@@ -187,5 +187,27 @@ namespace Enterprise.Tests
             SaveProduct("پیچ");
             Assert.Equal(16, Select("select pk from products").Rows.Count);
         }
+
+        [Fact]
+        public void A_new_service_is_stored_as_a_service_with_its_unit()
+        {
+            Basics();
+            var form = new Dossiers.Product.Khadamat();
+            Answering(DialogResult.OK, () =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Call(form, "toolStripButton1_Click");
+                Field<Control>(form, "textBox1").Text = "نصب";
+                Field<ComboBox>(form, "comboBox2").SelectedIndex = 0;
+                Call(form, "toolStripButton2_Click_1");
+                form.Close();
+            });
+            DataTable stored = Select("select name, type, scale from products");
+            Assert.Single(stored.Rows);
+            Assert.Equal("نصب", stored.Rows[0]["name"].ToString());
+            Assert.Equal(4L, Convert.ToInt64(stored.Rows[0]["type"]));
+            Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["scale"]));
+        }
     }
 }

@@ -698,6 +698,11 @@ namespace Dossiers.Product
             this.nTextBox2.Leave += this.nTextBox2_Leave;
             this.buttonX17.Click += this.buttonX17_Click;
             this.groupPanel1.VisibleChanged += this.groupPanel1_VisibleChanged;
+            this.Load += this.Products_Load;
+            this.Shown += this.Products_Shown;
+            this.Activated += this.Products_Activated;
+            this.FormClosing += this.Products_FormClosing;
+            this.KeyDown += this.Products_KeyDown;
             flow.Dock = System.Windows.Forms.DockStyle.Fill;
             flow.AutoScroll = true;
             this.Controls.Add(flow);
