@@ -31,7 +31,7 @@ namespace Dossiers.Product
 
         private void AddChildren(DataTable dt, long parent, TreeNodeCollection nodes)
         {
-            foreach (DataRow row in dt.Select("parent = " + parent))
+            foreach (DataRow row in dt.Select("[parent] = " + parent))
             {
                 TreeNode node = new TreeNode(row["name"].ToString());
                 node.Tag = Convert.ToInt64(row["pk"]);

@@ -91,7 +91,7 @@ namespace Dossiers.Products
 
         private void AddNodes(TreeNodeCollection nodes, DataTable dt, long parent)
         {
-            foreach (DataRow row in dt.Select("parent = " + parent))
+            foreach (DataRow row in dt.Select("[parent] = " + parent))
             {
                 TreeNode node = nodes.Add(row["name"].ToString());
                 node.Tag = Convert.ToInt64(row["pk"]);
