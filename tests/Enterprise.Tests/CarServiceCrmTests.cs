@@ -233,5 +233,93 @@ namespace Enterprise.Tests
             Assert.Equal("رنو", grid.Rows[0].Cells["برند"].Value);
             form.Close();
         }
+    
+
+        [Fact]
+        public void The_desk_sends_a_ticked_contact_to_a_user_as_a_floating_request()
+        {
+            Sql("delete from CRMTasksShenavar");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (61, 1, N'سارا', N'امینی', 'customer', 5)");
+            Sql("insert into users (pk, name, family, active, fpCode) values (62, N'نادر', N'رحیمی', 1, 1)");
+            Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (63, N'پیگیری فروش', 1)");
+
+            var desk = new CRM.MizKar();
+            desk.Show();
+            Application.DoEvents();
+            var grid = Field<DataGridView>(desk, "grid1");
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk1"].Value) == 61).Index;
+            grid.CurrentCell = grid["name1", row];
+            grid["tik1", row].Value = true;
+
+            bool sent = false;
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form is CRM.ContactSendTo && !sent)
+                    {
+                        sent = true;
+                        var request = Field<ComboBox>(form, "requestCmb");
+                        var user = Field<ComboBox>(form, "userCmb");
+                        request.SelectedIndex = 0;
+                        user.SelectedIndex = user.Items.Cast<object>().ToList().FindIndex(u => u.ToString() == "رحیمی نادر");
+                        // Pressed after this tick, so the message it shows is answered by the next one.
+                        form.BeginInvoke((Action)(() => Call(form, "sendBtn_Click")));
+                    }
+                    else if (form.Modal && !(form is CRM.ContactSendTo))
+                        form.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            Call(desk, "ارسالبهToolStripMenuItem_Click");
+            answer.Stop();
+            desk.Close();
+
+            Assert.True(sent);
+            DataTable tasks = Select("select active, contactPK, userPK, requestPK, etmamPK, fpCode from CRMTasksShenavar");
+            Assert.Single(tasks.Rows);
+            Assert.Equal(61L, Convert.ToInt64(tasks.Rows[0]["contactPK"]));
+            Assert.Equal(62L, Convert.ToInt64(tasks.Rows[0]["userPK"]));
+            Assert.Equal(63L, Convert.ToInt64(tasks.Rows[0]["requestPK"]));
+            Assert.Equal(1L, Convert.ToInt64(tasks.Rows[0]["active"]));
+            Assert.Equal(0L, Convert.ToInt64(tasks.Rows[0]["etmamPK"]));
+        }
+
+        [Fact]
+        public void The_desk_sends_no_request_when_no_contact_is_ticked()
+        {
+            Sql("delete from CRMTasksShenavar");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (66, 1, N'کاوه', N'مرادی', 'customer', 6)");
+            Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (67, N'تماس', 1)");
+
+            var desk = new CRM.MizKar();
+            desk.Show();
+            Application.DoEvents();
+            var grid = Field<DataGridView>(desk, "grid1");
+            grid.CurrentCell = grid["name1", 0];
+            bool dialog = false;
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form is CRM.ContactSendTo)
+                    {
+                        dialog = true;
+                        form.Close();
+                    }
+                    else if (form.Modal)
+                        form.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            Call(desk, "ارسالبهToolStripMenuItem_Click");
+            answer.Stop();
+            desk.Close();
+
+            Assert.False(dialog);
+            Assert.Empty(Select("select pk from CRMTasksShenavar").Rows);
+        }
     }
 }
