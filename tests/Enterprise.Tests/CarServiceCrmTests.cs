@@ -321,5 +321,40 @@ namespace Enterprise.Tests
             Assert.False(dialog);
             Assert.Empty(Select("select pk from CRMTasksShenavar").Rows);
         }
+    
+
+        [Fact]
+        public void A_request_referred_to_another_user_closes_with_its_result_and_opens_for_him_in_the_same_session()
+        {
+            Sql("delete from CRMTasksShenavar");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (72, 1, N'لیلا', N'صالحی', 'customer', 7)");
+            Sql("insert into users (pk, name, family, active, fpCode) values (74, N'بهرام', N'شریفی', 1, 1)");
+            Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (73, N'نصب', 1)");
+            Sql("insert into CRMTasksShenavar (pk, active, session, contactPK, etmamPK, userPK, requestPK, fori, priority, fpCode, startDateTime) values (71, 1, 9, 72, 0, 1, 73, 0, 2, 1, '1405/01/05 10:00')");
+
+            var form = new CRM.RequestAction(71, 72);
+            form.Show();
+            Application.DoEvents();
+            var action = Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestAction>(form, "crmRequestAction1");
+            Assert.Contains("صالحی", Field<Label>(action, "infoLbl").Text);
+            Field<TextBox>(action, "resultTxt").Text = "تماس گرفته شد";
+            var user = Field<ComboBox>(action, "userCmb");
+            user.SelectedIndex = user.Items.Cast<object>().ToList().FindIndex(u => u.ToString() == "بهرام شریفی");
+            Field<TextBox>(action, "startTxt").Text = "1405/01/06 09:00";
+            Call(action, "erjaBtn_Click");
+            Assert.True(form.IsDisposed);
+
+            DataTable tasks = Select("select pk, active, session, contactPK, userPK, requestPK, priority, result, startDateTime from CRMTasksShenavar order by pk");
+            Assert.Equal(2, tasks.Rows.Count);
+            Assert.Equal(0L, Convert.ToInt64(tasks.Rows[0]["active"]));
+            Assert.Equal("تماس گرفته شد", tasks.Rows[0]["result"]);
+            Assert.Equal(1L, Convert.ToInt64(tasks.Rows[1]["active"]));
+            Assert.Equal(9L, Convert.ToInt64(tasks.Rows[1]["session"]));
+            Assert.Equal(74L, Convert.ToInt64(tasks.Rows[1]["userPK"]));
+            Assert.Equal(72L, Convert.ToInt64(tasks.Rows[1]["contactPK"]));
+            Assert.Equal(73L, Convert.ToInt64(tasks.Rows[1]["requestPK"]));
+            Assert.Equal(2L, Convert.ToInt64(tasks.Rows[1]["priority"]));
+            Assert.Equal("1405/01/06 09:00", tasks.Rows[1]["startDateTime"]);
+        }
     }
 }
