@@ -24,8 +24,10 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
-            // The tests of this class share one database: each starts with no receptions.
+            // The tests of this class share one database: each starts with no receptions and no tasks.
             Sql("delete from carreception");
+            Sql("delete from CRMTasksShenavar");
+            Sql("delete from CRMTasks");
         }
 
         public void Dispose()
@@ -238,7 +240,6 @@ namespace Enterprise.Tests
         [Fact]
         public void The_desk_sends_a_ticked_contact_to_a_user_as_a_floating_request()
         {
-            Sql("delete from CRMTasksShenavar");
             Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (61, 1, N'سارا', N'امینی', 'customer', 5)");
             Sql("insert into users (pk, name, family, active, fpCode) values (62, N'نادر', N'رحیمی', 1, 1)");
             Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (63, N'پیگیری فروش', 1)");
@@ -289,7 +290,6 @@ namespace Enterprise.Tests
         [Fact]
         public void The_desk_sends_no_request_when_no_contact_is_ticked()
         {
-            Sql("delete from CRMTasksShenavar");
             Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (66, 1, N'کاوه', N'مرادی', 'customer', 6)");
             Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (67, N'تماس', 1)");
 
@@ -326,7 +326,6 @@ namespace Enterprise.Tests
         [Fact]
         public void A_request_referred_to_another_user_closes_with_its_result_and_opens_for_him_in_the_same_session()
         {
-            Sql("delete from CRMTasksShenavar");
             Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (72, 1, N'لیلا', N'صالحی', 'customer', 7)");
             Sql("insert into users (pk, name, family, active, fpCode) values (74, N'بهرام', N'شریفی', 1, 1)");
             Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (73, N'نصب', 1)");
@@ -355,6 +354,61 @@ namespace Enterprise.Tests
             Assert.Equal(73L, Convert.ToInt64(tasks.Rows[1]["requestPK"]));
             Assert.Equal(2L, Convert.ToInt64(tasks.Rows[1]["priority"]));
             Assert.Equal("1405/01/06 09:00", tasks.Rows[1]["startDateTime"]);
+        }
+    
+
+        [Fact]
+        public void A_leads_task_is_kept_and_finished_with_a_reason_into_the_work_plans_last_level()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (81, 0, N'پرویز', N'عباسی', 'lead', 0)");
+            Sql("insert into CRMLevels (pk, name, tarhKarPK, priority, FpCode) values (83, N'تماس اول', 82, 1, 1), (84, N'پایان', 82, 9, 1)");
+            Sql("insert into CRMEtmam (pk, name, fpCode) values (85, N'خرید کرد', 1)");
+
+            // The desk holds the lead lists that the finish refreshes.
+            var desk = new CRM.MizKar();
+            desk.Show();
+            Application.DoEvents();
+            var form = new CRM.Lead.LeadAction(0, 82, "فروش", 83, "تماس اول", 1, "مدیر", 81, "عباسی پرویز", "1405/01/10 10:00:00", 0, "lead", "0912");
+            form.Show();
+            Application.DoEvents();
+            var info = Field<WindowsFormsControlLibrary1.CRM1.Lead.LeadInfo>(form, "leadInfo1");
+            Field<TextBox>(info, "descriptionTxt").Text = "پیش فاکتور خواست";
+            Answering(DialogResult.OK, () => Call(info, "saveBtn_Click"));
+            DataTable first = Select("select pk, levelPK, contactPK, finished, description, startDateTime from CRMTasks");
+            Assert.Single(first.Rows);
+            Assert.Equal(83L, Convert.ToInt64(first.Rows[0]["levelPK"]));
+            Assert.Equal("1405/01/10 10:00:00", first.Rows[0]["startDateTime"]);
+
+            bool finished = false;
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open is CRM.Lead.Etmam && !finished)
+                    {
+                        finished = true;
+                        Field<Telerik.WinControls.UI.RadDropDownList>(open, "radDropDownList1").SelectedIndex = 0;
+                        open.BeginInvoke((Action)(() => Call(open, "buttonX1_Click")));
+                    }
+                    else if (open.Modal && !(open is CRM.Lead.Etmam))
+                        open.DialogResult = DialogResult.Yes;
+                }
+            };
+            answer.Start();
+            Call(info, "etmamBtn_Click");
+            answer.Stop();
+            desk.Close();
+
+            Assert.True(finished);
+            DataTable tasks = Select("select pk, levelPK, finished, erjaLevelPK, etmampk, description from CRMTasks order by pk");
+            Assert.Equal(2, tasks.Rows.Count);
+            Assert.Equal(1L, Convert.ToInt64(tasks.Rows[0]["finished"]));
+            Assert.Equal(84L, Convert.ToInt64(tasks.Rows[0]["erjaLevelPK"]));
+            Assert.Equal(84L, Convert.ToInt64(tasks.Rows[1]["levelPK"]));
+            Assert.Equal(85L, Convert.ToInt64(tasks.Rows[1]["etmampk"]));
+            Assert.StartsWith("اتمام به دلیل خرید کرد", tasks.Rows[1]["description"].ToString());
+            form.Close();
         }
     }
 }
