@@ -99,8 +99,8 @@ namespace CyleNia
                 label.Text = string.Empty;
                 label.Tag = null;
             }
-            nTextBox2.Text = string.Empty;
-            nTextBox5.Text = string.Empty;
+            nTextBox2.Text = "0";
+            nTextBox5.Text = "0";
         }
 
         /// <summary>

@@ -410,5 +410,38 @@ namespace Enterprise.Tests
             Assert.StartsWith("اتمام به دلیل خرید کرد", tasks.Rows[1]["description"].ToString());
             form.Close();
         }
+    
+
+        [Fact]
+        public void A_receptions_QC_is_stored_once_and_opens_again_for_editing()
+        {
+            Sql("delete from carQC");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, shasiNo) values (901, 31, 1, N'هادی', '1405/04/02', 'QC1')");
+
+            var form = new CyleNia.QC();
+            form.Show();
+            Application.DoEvents();
+            var grid = Field<DataGridView>(form, "grid2");
+            grid.CurrentCell = grid["code2", grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk2"].Value) == 901).Index];
+            MethodInfo select = typeof(CyleNia.QC).GetMethod("Grid2_Select", BindingFlags.Instance | BindingFlags.NonPublic);
+            select.Invoke(form, null);
+            Field<TextBox>(form, "textBox9").Text = "تنظیم فرمان";
+            Field<NumericTextBox.NTextBox>(form, "nTextBox2").Text = "91000";
+            Field<CheckBox>(form, "checkBox7").Checked = true;
+            Answering(DialogResult.OK, () => Call(form, "buttonX9_Click"));
+
+            select.Invoke(form, null);
+            Assert.Equal("تنظیم فرمان", Field<TextBox>(form, "textBox9").Text);
+            Field<TextBox>(form, "textBox9").Text = "تنظیم فرمان و باد";
+            Answering(DialogResult.OK, () => Call(form, "buttonX9_Click"));
+            form.Close();
+
+            DataTable rows = Select("select receptionPK, anotherWorks, tahvilKarkard, cleanIN, fpCode from carQC");
+            Assert.Single(rows.Rows);
+            Assert.Equal(901L, Convert.ToInt64(rows.Rows[0]["receptionPK"]));
+            Assert.Equal("تنظیم فرمان و باد", rows.Rows[0]["anotherWorks"]);
+            Assert.Equal(91000L, Convert.ToInt64(rows.Rows[0]["tahvilKarkard"]));
+            Assert.Equal(1L, Convert.ToInt64(rows.Rows[0]["cleanIN"]));
+        }
     }
 }
