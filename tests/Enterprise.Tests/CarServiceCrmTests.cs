@@ -443,5 +443,31 @@ namespace Enterprise.Tests
             Assert.Equal(91000L, Convert.ToInt64(rows.Rows[0]["tahvilKarkard"]));
             Assert.Equal(1L, Convert.ToInt64(rows.Rows[0]["cleanIN"]));
         }
+    
+
+        [Fact]
+        public void A_work_plan_with_an_expiry_is_kept_only_once_its_date_is_given()
+        {
+            Sql("delete from CRMTarhKar");
+
+            var form = new CRM.Lead.TarhKar();
+            form.Show();
+            Application.DoEvents();
+            Call(form, "toolStripButton1_Click");
+            Field<TextBox>(form, "textBox1").Text = "جشنواره بهار";
+            Field<CheckBox>(form, "checkBox2").Checked = true;
+            Answering(DialogResult.OK, () => Call(form, "buttonX1_Click"));
+            Assert.Empty(Select("select pk from CRMTarhKar").Rows);
+
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/12/29");
+            Answering(DialogResult.OK, () => Call(form, "buttonX1_Click"));
+            form.Close();
+
+            DataTable plans = Select("select name, etmamDate, active, fpCode from CRMTarhKar");
+            Assert.Single(plans.Rows);
+            Assert.Equal("جشنواره بهار", plans.Rows[0]["name"]);
+            Assert.Equal("1405/12/29", plans.Rows[0]["etmamDate"]);
+            Assert.Equal(1L, Convert.ToInt64(plans.Rows[0]["active"]));
+        }
     }
 }
