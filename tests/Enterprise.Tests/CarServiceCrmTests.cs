@@ -253,6 +253,7 @@ namespace Enterprise.Tests
             grid["tik1", row].Value = true;
 
             bool sent = false;
+            var dialogs = new List<Form>();
             var answer = new Timer { Interval = 200 };
             answer.Tick += (s, e) =>
             {
@@ -261,6 +262,7 @@ namespace Enterprise.Tests
                     if (form is CRM.ContactSendTo && !sent)
                     {
                         sent = true;
+                        dialogs.Add(form);
                         var request = Field<ComboBox>(form, "requestCmb");
                         var user = Field<ComboBox>(form, "userCmb");
                         request.SelectedIndex = 0;
@@ -275,6 +277,8 @@ namespace Enterprise.Tests
             answer.Start();
             Call(desk, "ارسالبهToolStripMenuItem_Click");
             answer.Stop();
+            // A dialog left to the finalizer after its owner is gone stops the test run.
+            dialogs.ForEach(d => d.Dispose());
             desk.Close();
 
             Assert.True(sent);
@@ -380,6 +384,7 @@ namespace Enterprise.Tests
             Assert.Equal("1405/01/10 10:00:00", first.Rows[0]["startDateTime"]);
 
             bool finished = false;
+            var dialogs = new List<Form>();
             var answer = new Timer { Interval = 200 };
             answer.Tick += (s, e) =>
             {
@@ -388,6 +393,7 @@ namespace Enterprise.Tests
                     if (open is CRM.Lead.Etmam && !finished)
                     {
                         finished = true;
+                        dialogs.Add(open);
                         Field<Telerik.WinControls.UI.RadDropDownList>(open, "radDropDownList1").SelectedIndex = 0;
                         open.BeginInvoke((Action)(() => Call(open, "buttonX1_Click")));
                     }
@@ -398,6 +404,8 @@ namespace Enterprise.Tests
             answer.Start();
             Call(info, "etmamBtn_Click");
             answer.Stop();
+            dialogs.ForEach(d => d.Dispose());
+            form.Close();
             desk.Close();
 
             Assert.True(finished);
@@ -408,7 +416,6 @@ namespace Enterprise.Tests
             Assert.Equal(84L, Convert.ToInt64(tasks.Rows[1]["levelPK"]));
             Assert.Equal(85L, Convert.ToInt64(tasks.Rows[1]["etmampk"]));
             Assert.StartsWith("اتمام به دلیل خرید کرد", tasks.Rows[1]["description"].ToString());
-            form.Close();
         }
     
 
