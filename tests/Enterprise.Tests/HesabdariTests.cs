@@ -184,6 +184,115 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "0", "150", "250", "بد" }, Row(grid, 1).Skip(3).ToArray());
             Assert.Equal(new[] { "0", "300", "50", "بس" }, Row(grid, 2).Skip(3).ToArray());
         }
+        // The voucher screen as a user fills it: new voucher, a date, a description, then lines of account, text and amount.
+        private static Hesabdari.SanadHesabdari NewVoucherOnScreen(string date, params object[][] lines)
+        {
+            // The voucher list joins each header to its type's name; nothing in the program fills SanadType.
+            MainAction.PublicIUD("delete from SanadType where code = 1");
+            MainAction.PublicIUD("insert into SanadType (code, name) values (1, N'سند حسابداری')");
+            Public.PublicVars.userPK = "1";
+            Public.PublicVars.fpStartDate = "1405/01/01";
+            Public.PublicVars.fpEndDate = "1405/12/29";
+            var sanad = new Hesabdari.SanadHesabdari();
+            sanad.Show();
+            Call(sanad, "toolStripButton1_Click");
+            Field<WindowsFormsControlLibrary1.Calendar>(sanad, "calendar2").SetDate(date);
+            Field<TextBox>(sanad, "textBox1").Text = "سند دستی";
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
+            foreach (object[] line in lines)
+            {
+                int i = grid.Rows.Add();
+                grid["kol", i].Tag = line[0];
+                grid["description", i].Value = line[1];
+                grid["bedehkar", i].Tag = grid["bedehkar", i].Value = line[2].ToString();
+                grid["bestankar", i].Tag = grid["bestankar", i].Value = line[3].ToString();
+            }
+            grid.CurrentCell = grid["description", 0];
+            return sanad;
+        }
+
+        [Fact]
+        public void An_unbalanced_voucher_is_kept_as_a_draft_whatever_status_is_chosen()
+        {
+            long cash = NewKol(9611, "صندوق نامتوازن");
+            long income = NewKol(9612, "درآمد نامتوازن");
+            var sanad = NewVoucherOnScreen("1405/09/02", new object[] { cash, "دریافت", 500, 0 }, new object[] { income, "درآمد", 0, 400 });
+            Field<ComboBox>(sanad, "comboBox1").SelectedIndex = 3;
+            Call(sanad, "buttonX1_Click");
+
+            long pk = Scalar("select pk from shheader where type = 1 and date = '1405/09/02'");
+            Assert.Equal(1, Scalar("select status from shheader where pk = " + pk));
+            Assert.Equal(1, Scalar("select max(status) from shbody where headerPK = " + pk));
+        }
+
+        [Fact]
+        public void The_chart_of_accounts_shows_each_moeen_under_its_kol_under_its_group()
+        {
+            MainAction.PublicIUD("insert into groups (code, fpCode, name) values (7, 1, N'بدهی ها')");
+            long group = Scalar("select max(pk) from groups where code = 7");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (9701, 1, N'حسابهای پرداختنی', " + group + ")");
+            long kol = Scalar("select max(pk) from kol where code = 9701");
+            MainAction.PublicIUD("insert into moeen (code, fpCode, name, kolPK) values (970101, 1, N'اسناد پرداختنی', " + kol + ")");
+
+            try
+            {
+                var chart = new Dossiers.Mali.Derakhtvareh2();
+                chart.Show();
+                var tree = Field<Telerik.WinControls.UI.RadTreeView>(chart, "treeView1");
+                var groupNode = tree.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "7 - بدهی ها");
+                var kolNode = groupNode.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "9701 - حسابهای پرداختنی");
+                Assert.Equal("970101 - اسناد پرداختنی", kolNode.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single().Text);
+            }
+            finally
+            {
+                // The other tests pick the first group.
+                MainAction.PublicIUD("delete from groups where pk = " + group);
+            }
+        }
+
+        [Fact]
+        public void A_voucher_of_several_lines_saved_on_the_voucher_screen_is_stored_with_its_lines_and_the_status_chosen()
+        {
+            long cash = NewKol(9601, "صندوق سند");
+            long bank = NewKol(9602, "بانک سند");
+            long income = NewKol(9603, "درآمد سند");
+            var sanad = NewVoucherOnScreen("1405/09/01", new object[] { cash, "دریافت نقد", 700, 0 }, new object[] { bank, "واریز", 300, 0 }, new object[] { income, "درآمد", 0, 1000 });
+            Call(sanad, "buttonX1_Click");
+
+            var header = MainAction.PublicSelect("select pk, status, date, description from shheader where type = 1 and date = '1405/09/01'").Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(2L, Convert.ToInt64(header["status"]));
+            var body = MainAction.PublicSelect("select kol, bedehkar, bestankar, bedBes, status from shbody where headerPK = " + header["pk"] + " order by radif").Rows.Cast<System.Data.DataRow>().ToArray();
+            Assert.Equal(new[] { cash, bank, income }, body.Select(r => Convert.ToInt64(r["kol"])).ToArray());
+            Assert.Equal(new[] { 700.0, 300.0, 0.0 }, body.Select(r => Convert.ToDouble(r["bedehkar"])).ToArray());
+            Assert.Equal(new long[] { 1, 1, 2 }, body.Select(r => Convert.ToInt64(r["bedBes"])).ToArray());
+            Assert.All(body, r => Assert.Equal(2L, Convert.ToInt64(r["status"])));
+
+            // Opened again from the list, the cash line becomes 600 and the income 900, and it is saved over itself.
+            var list = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid2");
+            Action open = () =>
+            {
+                list.CurrentCell = list["hesabdaricode", Enumerable.Range(0, list.Rows.Count).Single(i => Convert.ToString(list["pk1", i].Value) == header["pk"].ToString())];
+                sanad.GetType().GetMethod("grid2_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sanad, new object[] { list, new KeyEventArgs(Keys.Down) });
+            };
+            open();
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
+            Assert.Equal(4, grid.Rows.Count);
+            grid.CurrentCell = grid["bedehkar", 0];
+            grid["bedehkar", 0].Tag = grid["bedehkar", 0].Value = "600";
+            grid.CurrentCell = grid["bestankar", 2];
+            grid["bestankar", 2].Tag = grid["bestankar", 2].Value = "900";
+            Call(sanad, "buttonX1_Click");
+            Assert.Equal(new[] { 600.0, 300.0, 0.0 }, MainAction.PublicSelect("select bedehkar from shbody where headerPK = " + header["pk"] + " order by radif").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r[0])).ToArray());
+            Assert.Equal(900, Scalar("select sum(bestankar) from shbody where headerPK = " + header["pk"]));
+
+            // Deleted from the list, it leaves a copy to restore from.
+            open();
+            Call(sanad, "toolStripButton3_ButtonClick");
+            Assert.Equal(0, Scalar("select count(*) from shheader where pk = " + header["pk"]));
+            Assert.Equal(0, Scalar("select count(*) from shbody where headerPK = " + header["pk"]));
+            Assert.Equal(3, Scalar("select count(*) from SHBodyRecycle inner join SHHeaderRecycle on SHHeaderRecycle.pk = SHBodyRecycle.headerPK where SHHeaderRecycle.date = '1405/09/01'"));
+        }
+
     }
 
     /// <summary>

@@ -50,7 +50,7 @@ namespace Enterprise.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     if (form.Modal)
                     {
-                        messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                        messages.Add(MessageText(form));
                         form.DialogResult = answer;
                     }
             };
@@ -58,6 +58,204 @@ namespace Enterprise.Tests
             action();
             closer.Stop();
             return messages;
+        }
+
+        /// <summary>
+        /// Runs the action, choosing the given file in the open-file dialog that it shows and
+        /// answering every other message box with the given button; their texts are returned.
+        /// </summary>
+        private static List<string> ChoosingFile(string file, DialogResult answer, Action action)
+        {
+            var messages = new List<string>();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                    {
+                        var all = Descendants(form).ToList();
+                        var open = all.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+                        if (open != null)
+                        {
+                            // Mono's file dialog: its last plain combo box holds the file name.
+                            all.Where(c => c.GetType() == typeof(ComboBox)).Last().Text = file;
+                            open.PerformClick();
+                            continue;
+                        }
+                        messages.Add(MessageText(form));
+                        form.DialogResult = answer;
+                    }
+            };
+            closer.Start();
+            action();
+            closer.Stop();
+            return messages;
+        }
+
+        /// <summary>The text of a message box (Mono's message box draws it itself), or of a dialog's controls.</summary>
+        private static string MessageText(Form form)
+        {
+            var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text != null ? (string)text.GetValue(form) : string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text));
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
+            }
+        }
+
+        private static string ProductsWorkbook()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Sheet1");
+                sheet.Cell(1, 1).Value = "کد";
+                sheet.Cell(1, 2).Value = "نام کالا";
+                sheet.Cell(2, 1).Value = 1;
+                sheet.Cell(2, 2).Value = "پیچ گوشتی";
+                sheet.Cell(3, 1).Value = 2;
+                sheet.Cell(3, 2).Value = "آچار فرانسه";
+                book.SaveAs(file);
+            }
+            return file;
+        }
+
+        [Fact]
+        public void Products_read_from_a_workbook_are_stored_with_their_Persian_names_once_the_name_column_is_marked()
+        {
+            MainAction.PublicIUD("delete from products");
+            string file = ProductsWorkbook();
+            var import = new Public.DataImport("products");
+            import.Show();
+            ChoosingFile(file, DialogResult.OK, () => Call(import, "toolStripButton11_Click"));
+            System.IO.File.Delete(file);
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid1");
+            Assert.Equal(2, grid1.Rows.Count);
+
+            // The user marks the second column of the sheet as the product name.
+            grid1.CurrentCell = grid1[2, 0];
+            Call(import, "toolStripButton3_Click");
+            var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid2");
+            grid2.CurrentCell = grid2["colTitle", grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colName"].Value == "name").Index];
+            import.GetType().GetMethod("Grid2_Select", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(import, null);
+            Answering(DialogResult.Yes, () => Call(import, "buttonX1_Click"));
+
+            var names = MainAction.PublicSelect("select name from products where fpCode = 1 order by name").Rows.Cast<DataRow>().Select(r => (string)r["name"]).ToArray();
+            Assert.Equal(new[] { "آچار فرانسه", "پیچ گوشتی" }, names);
+        }
+
+        [Fact]
+        public void A_products_sheet_with_no_name_column_marked_is_refused_with_the_screens_message()
+        {
+            MainAction.PublicIUD("delete from products");
+            string file = ProductsWorkbook();
+            var import = new Public.DataImport("products");
+            import.Show();
+            ChoosingFile(file, DialogResult.OK, () => Call(import, "toolStripButton11_Click"));
+            System.IO.File.Delete(file);
+            var messages = Answering(DialogResult.Yes, () => Call(import, "buttonX1_Click"));
+
+            Assert.Contains(messages, m => m.Contains("ستون نام کالا به عنوان مهمترین ستون مشخص نشده است"));
+            Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from products").Rows[0][0]));
+        }
+
+        [Fact]
+        public void Settings_saved_on_the_settings_screen_come_back_when_it_is_opened_again()
+        {
+            MainAction.PublicIUD("delete from settingSelleTra");
+            MainAction.PublicIUD("delete from SettingKhazaneh");
+            var setting = new Public.Setting();
+            setting.Show();
+            Field<CheckBox>(setting, "checkBox1").Checked = true;
+            Field<DevComponents.Editors.IntegerInput>(setting, "integerInput9").Value = 12;
+            Answering(DialogResult.OK, () => Call(setting, "buttonX12_Click"));
+            setting.Close();
+
+            var again = new Public.Setting();
+            again.Show();
+            Assert.True(Field<CheckBox>(again, "checkBox1").Checked);
+            Assert.Equal(12, Field<DevComponents.Editors.IntegerInput>(again, "integerInput9").Value);
+            Assert.Equal("1", MainAction.PublicSelect("select lastPrice from settingSelleTra where fpCode = 1").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void The_seasonal_report_sums_the_small_untaxed_sales_of_real_persons_into_one_row()
+        {
+            MainAction.PublicIUD("delete from af");
+            MainAction.PublicIUD("delete from settingSelleTra");
+            MainAction.PublicIUD("insert into af (fpCode, part1, part2) values (1, 6, 3)");
+            MainAction.PublicIUD("insert into settingSelleTra (fpCode, mfMinPrice) values (1, 1000000)");
+            MainAction.PublicIUD("insert into contacts (fpCode, code, type, haName, haFamily, hahoType) values (1, 51, 'customer', N'مریم', N'کاظمی', 'haqiqi')");
+            foreach (var price in new[] { 300000, 400000 })
+            {
+                MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) select 1, 'foroosh', " + price / 1000 + ", '1403/04/05', max(pk) from contacts");
+                MainAction.PublicIUD("insert into factorBody (headerCode, totalPrice2, totalPrice3, afPercent) select max(pk), " + price + ", " + price + ", 0 from factorHeader");
+            }
+
+            var report = new Public.MoamelatFasli.MF2("1403/04/01", "1403/06/31", "کالای فصل", 0);
+            report.Show();
+            Answering(DialogResult.OK, () => Call(report, "toolStripButton11_Click"));
+
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(report, "grid1");
+            var row = Assert.Single(grid1.Rows.Cast<DataGridViewRow>());
+            Assert.Equal("کالای فصل", row.Cells["name"].Value);
+            Assert.Equal(700000L, Convert.ToInt64(row.Cells["price"].Tag));
+        }
+
+        [Fact]
+        public void The_opening_balances_screen_carries_a_cash_boxs_balance_of_the_chosen_year_into_the_current_one()
+        {
+            MainAction.PublicIUD("delete from evbera");
+            MainAction.PublicIUD("delete from shBody");
+            MainAction.PublicIUD("insert into companyFp (name, code, companyid) select N'1409', 8, 1 from companyFp where not exists (select 1 from companyFp where code = 8) limit 1");
+            MainAction.PublicIUD("insert into evbera (fpCode, code, name, kol, moeen) values (1, 7, N'صندوق', 101, 2), (8, 7, N'صندوق', 101, 2)");
+            MainAction.PublicIUD("insert into shBody (fpCode, kol, moeen, bedehkar, bestankar) values (1, 101, 2, 500000, 0), (1, 101, 2, 0, 120000)");
+            Public.PublicVars.fpCode = 8;
+
+            var screen = new Public.GetEftetahiyehData1();
+            screen.Show();
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(screen, "grid1");
+            grid1.CurrentCell = grid1["company", grid1.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fp"].Value == "1").Index];
+            Call(screen, "buttonX2_Click");
+            foreach (var box in Descendants(screen).OfType<CheckBox>())
+                box.Checked = box.Name == "checkBox1";
+            Answering(DialogResult.OK, () => Call(screen, "buttonX1_Click"));
+
+            Assert.Equal(380000.0, Convert.ToDouble(MainAction.PublicSelect("select avaledorePrice from evbera where fpCode = 8").Rows[0][0]));
+        }
+
+        [Fact]
+        public void Two_prices_asked_for_a_product_on_a_day_are_listed_side_by_side_on_its_row()
+        {
+            MainAction.PublicIUD("delete from estelamPriceHistory");
+            foreach (var asked in new[] { new[] { "250000", "علی" }, new[] { "270000", "رضا" } })
+            {
+                var entry = new Public.EstelamPriceHistoryNewEdit("new", 0L, "1403/03/01", 0L);
+                entry.Show();
+                Field<TextBox>(entry, "textBox1").Text = "پیچ گوشتی";
+                // The first asking makes the product; the second picks it from the dialog's list.
+                Field<TextBox>(entry, "textBox1").Tag = MainAction.PublicSelect("select coalesce(max(productPK), 0) from estelamPriceHistory").Rows[0][0].ToString();
+                Field<TextBox>(entry, "textBox2").Text = asked[1];
+                Field<NumericTextBox.NTextBox>(entry, "nTextBox1").Text = asked[0];
+                Answering(DialogResult.OK, () => Call(entry, "buttonX1_Click"));
+            }
+
+            var history = new Public.EstelamPriceHistory();
+            history.Show();
+            Field<WindowsFormsControlLibrary1.Calendar>(history, "calendar2").SetDate("1403/03/01");
+            Call(history, "buttonX1_Click");
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(history, "grid1");
+            var row = Assert.Single(grid1.Rows.Cast<DataGridViewRow>());
+            Assert.Equal("پیچ گوشتی", row.Cells["product"].Value);
+            Assert.StartsWith("250,000", (string)row.Cells[2].Value);
+            Assert.EndsWith("علی", (string)row.Cells[2].Value);
+            Assert.StartsWith("270,000", (string)row.Cells[3].Value);
         }
 
         [Fact]
