@@ -24,8 +24,10 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
-            // The tests of this class share one database: each starts with no receptions.
+            // The tests of this class share one database: each starts with no receptions and no tasks.
             Sql("delete from carreception");
+            Sql("delete from CRMTasksShenavar");
+            Sql("delete from CRMTasks");
         }
 
         public void Dispose()
@@ -232,6 +234,247 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { 21L, 22L }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["شماره پذیرش"].Value)).ToArray());
             Assert.Equal("رنو", grid.Rows[0].Cells["برند"].Value);
             form.Close();
+        }
+    
+
+        [Fact]
+        public void The_desk_sends_a_ticked_contact_to_a_user_as_a_floating_request()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (61, 1, N'سارا', N'امینی', 'customer', 5)");
+            Sql("insert into users (pk, name, family, active, fpCode) values (62, N'نادر', N'رحیمی', 1, 1)");
+            Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (63, N'پیگیری فروش', 1)");
+
+            var desk = new CRM.MizKar();
+            desk.Show();
+            Application.DoEvents();
+            var grid = Field<DataGridView>(desk, "grid1");
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk1"].Value) == 61).Index;
+            grid.CurrentCell = grid["name1", row];
+            grid["tik1", row].Value = true;
+
+            bool sent = false;
+            var dialogs = new List<Form>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form is CRM.ContactSendTo && !sent)
+                    {
+                        sent = true;
+                        dialogs.Add(form);
+                        var request = Field<ComboBox>(form, "requestCmb");
+                        var user = Field<ComboBox>(form, "userCmb");
+                        request.SelectedIndex = 0;
+                        user.SelectedIndex = user.Items.Cast<object>().ToList().FindIndex(u => u.ToString() == "رحیمی نادر");
+                        // Pressed after this tick, so the message it shows is answered by the next one.
+                        form.BeginInvoke((Action)(() => Call(form, "sendBtn_Click")));
+                    }
+                    else if (form.Modal && !(form is CRM.ContactSendTo))
+                        form.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            Call(desk, "ارسالبهToolStripMenuItem_Click");
+            answer.Stop();
+            // A dialog left to the finalizer after its owner is gone stops the test run.
+            dialogs.ForEach(d => d.Dispose());
+            desk.Close();
+
+            Assert.True(sent);
+            DataTable tasks = Select("select active, contactPK, userPK, requestPK, etmamPK, fpCode from CRMTasksShenavar");
+            Assert.Single(tasks.Rows);
+            Assert.Equal(61L, Convert.ToInt64(tasks.Rows[0]["contactPK"]));
+            Assert.Equal(62L, Convert.ToInt64(tasks.Rows[0]["userPK"]));
+            Assert.Equal(63L, Convert.ToInt64(tasks.Rows[0]["requestPK"]));
+            Assert.Equal(1L, Convert.ToInt64(tasks.Rows[0]["active"]));
+            Assert.Equal(0L, Convert.ToInt64(tasks.Rows[0]["etmamPK"]));
+        }
+
+        [Fact]
+        public void The_desk_sends_no_request_when_no_contact_is_ticked()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (66, 1, N'کاوه', N'مرادی', 'customer', 6)");
+            Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (67, N'تماس', 1)");
+
+            var desk = new CRM.MizKar();
+            desk.Show();
+            Application.DoEvents();
+            var grid = Field<DataGridView>(desk, "grid1");
+            grid.CurrentCell = grid["name1", 0];
+            bool dialog = false;
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form is CRM.ContactSendTo)
+                    {
+                        dialog = true;
+                        form.Close();
+                    }
+                    else if (form.Modal)
+                        form.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            Call(desk, "ارسالبهToolStripMenuItem_Click");
+            answer.Stop();
+            desk.Close();
+
+            Assert.False(dialog);
+            Assert.Empty(Select("select pk from CRMTasksShenavar").Rows);
+        }
+    
+
+        [Fact]
+        public void A_request_referred_to_another_user_closes_with_its_result_and_opens_for_him_in_the_same_session()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (72, 1, N'لیلا', N'صالحی', 'customer', 7)");
+            Sql("insert into users (pk, name, family, active, fpCode) values (74, N'بهرام', N'شریفی', 1, 1)");
+            Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (73, N'نصب', 1)");
+            Sql("insert into CRMTasksShenavar (pk, active, session, contactPK, etmamPK, userPK, requestPK, fori, priority, fpCode, startDateTime) values (71, 1, 9, 72, 0, 1, 73, 0, 2, 1, '1405/01/05 10:00')");
+
+            var form = new CRM.RequestAction(71, 72);
+            form.Show();
+            Application.DoEvents();
+            var action = Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestAction>(form, "crmRequestAction1");
+            Assert.Contains("صالحی", Field<Label>(action, "infoLbl").Text);
+            Field<TextBox>(action, "resultTxt").Text = "تماس گرفته شد";
+            var user = Field<ComboBox>(action, "userCmb");
+            user.SelectedIndex = user.Items.Cast<object>().ToList().FindIndex(u => u.ToString() == "بهرام شریفی");
+            Field<TextBox>(action, "startTxt").Text = "1405/01/06 09:00";
+            Call(action, "erjaBtn_Click");
+            Assert.True(form.IsDisposed);
+
+            DataTable tasks = Select("select pk, active, session, contactPK, userPK, requestPK, priority, result, startDateTime from CRMTasksShenavar order by pk");
+            Assert.Equal(2, tasks.Rows.Count);
+            Assert.Equal(0L, Convert.ToInt64(tasks.Rows[0]["active"]));
+            Assert.Equal("تماس گرفته شد", tasks.Rows[0]["result"]);
+            Assert.Equal(1L, Convert.ToInt64(tasks.Rows[1]["active"]));
+            Assert.Equal(9L, Convert.ToInt64(tasks.Rows[1]["session"]));
+            Assert.Equal(74L, Convert.ToInt64(tasks.Rows[1]["userPK"]));
+            Assert.Equal(72L, Convert.ToInt64(tasks.Rows[1]["contactPK"]));
+            Assert.Equal(73L, Convert.ToInt64(tasks.Rows[1]["requestPK"]));
+            Assert.Equal(2L, Convert.ToInt64(tasks.Rows[1]["priority"]));
+            Assert.Equal("1405/01/06 09:00", tasks.Rows[1]["startDateTime"]);
+        }
+    
+
+        [Fact]
+        public void A_leads_task_is_kept_and_finished_with_a_reason_into_the_work_plans_last_level()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (81, 0, N'پرویز', N'عباسی', 'lead', 0)");
+            Sql("insert into CRMLevels (pk, name, tarhKarPK, priority, FpCode) values (83, N'تماس اول', 82, 1, 1), (84, N'پایان', 82, 9, 1)");
+            Sql("insert into CRMEtmam (pk, name, fpCode) values (85, N'خرید کرد', 1)");
+
+            // The desk holds the lead lists that the finish refreshes.
+            var desk = new CRM.MizKar();
+            desk.Show();
+            Application.DoEvents();
+            var form = new CRM.Lead.LeadAction(0, 82, "فروش", 83, "تماس اول", 1, "مدیر", 81, "عباسی پرویز", "1405/01/10 10:00:00", 0, "lead", "0912");
+            form.Show();
+            Application.DoEvents();
+            var info = Field<WindowsFormsControlLibrary1.CRM1.Lead.LeadInfo>(form, "leadInfo1");
+            Field<TextBox>(info, "descriptionTxt").Text = "پیش فاکتور خواست";
+            Answering(DialogResult.OK, () => Call(info, "saveBtn_Click"));
+            DataTable first = Select("select pk, levelPK, contactPK, finished, description, startDateTime from CRMTasks");
+            Assert.Single(first.Rows);
+            Assert.Equal(83L, Convert.ToInt64(first.Rows[0]["levelPK"]));
+            Assert.Equal("1405/01/10 10:00:00", first.Rows[0]["startDateTime"]);
+
+            bool finished = false;
+            var dialogs = new List<Form>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open is CRM.Lead.Etmam && !finished)
+                    {
+                        finished = true;
+                        dialogs.Add(open);
+                        Field<Telerik.WinControls.UI.RadDropDownList>(open, "radDropDownList1").SelectedIndex = 0;
+                        open.BeginInvoke((Action)(() => Call(open, "buttonX1_Click")));
+                    }
+                    else if (open.Modal && !(open is CRM.Lead.Etmam))
+                        open.DialogResult = DialogResult.Yes;
+                }
+            };
+            answer.Start();
+            Call(info, "etmamBtn_Click");
+            answer.Stop();
+            dialogs.ForEach(d => d.Dispose());
+            form.Close();
+            desk.Close();
+
+            Assert.True(finished);
+            DataTable tasks = Select("select pk, levelPK, finished, erjaLevelPK, etmampk, description from CRMTasks order by pk");
+            Assert.Equal(2, tasks.Rows.Count);
+            Assert.Equal(1L, Convert.ToInt64(tasks.Rows[0]["finished"]));
+            Assert.Equal(84L, Convert.ToInt64(tasks.Rows[0]["erjaLevelPK"]));
+            Assert.Equal(84L, Convert.ToInt64(tasks.Rows[1]["levelPK"]));
+            Assert.Equal(85L, Convert.ToInt64(tasks.Rows[1]["etmampk"]));
+            Assert.StartsWith("اتمام به دلیل خرید کرد", tasks.Rows[1]["description"].ToString());
+        }
+    
+
+        [Fact]
+        public void A_receptions_QC_is_stored_once_and_opens_again_for_editing()
+        {
+            Sql("delete from carQC");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, shasiNo) values (901, 31, 1, N'هادی', '1405/04/02', 'QC1')");
+
+            var form = new CyleNia.QC();
+            form.Show();
+            Application.DoEvents();
+            var grid = Field<DataGridView>(form, "grid2");
+            grid.CurrentCell = grid["code2", grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk2"].Value) == 901).Index];
+            MethodInfo select = typeof(CyleNia.QC).GetMethod("Grid2_Select", BindingFlags.Instance | BindingFlags.NonPublic);
+            select.Invoke(form, null);
+            Field<TextBox>(form, "textBox9").Text = "تنظیم فرمان";
+            Field<NumericTextBox.NTextBox>(form, "nTextBox2").Text = "91000";
+            Field<CheckBox>(form, "checkBox7").Checked = true;
+            Answering(DialogResult.OK, () => Call(form, "buttonX9_Click"));
+
+            select.Invoke(form, null);
+            Assert.Equal("تنظیم فرمان", Field<TextBox>(form, "textBox9").Text);
+            Field<TextBox>(form, "textBox9").Text = "تنظیم فرمان و باد";
+            Answering(DialogResult.OK, () => Call(form, "buttonX9_Click"));
+            form.Close();
+
+            DataTable rows = Select("select receptionPK, anotherWorks, tahvilKarkard, cleanIN, fpCode from carQC");
+            Assert.Single(rows.Rows);
+            Assert.Equal(901L, Convert.ToInt64(rows.Rows[0]["receptionPK"]));
+            Assert.Equal("تنظیم فرمان و باد", rows.Rows[0]["anotherWorks"]);
+            Assert.Equal(91000L, Convert.ToInt64(rows.Rows[0]["tahvilKarkard"]));
+            Assert.Equal(1L, Convert.ToInt64(rows.Rows[0]["cleanIN"]));
+        }
+    
+
+        [Fact]
+        public void A_work_plan_with_an_expiry_is_kept_only_once_its_date_is_given()
+        {
+            Sql("delete from CRMTarhKar");
+
+            var form = new CRM.Lead.TarhKar();
+            form.Show();
+            Application.DoEvents();
+            Call(form, "toolStripButton1_Click");
+            Field<TextBox>(form, "textBox1").Text = "جشنواره بهار";
+            Field<CheckBox>(form, "checkBox2").Checked = true;
+            Answering(DialogResult.OK, () => Call(form, "buttonX1_Click"));
+            Assert.Empty(Select("select pk from CRMTarhKar").Rows);
+
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/12/29");
+            Answering(DialogResult.OK, () => Call(form, "buttonX1_Click"));
+            form.Close();
+
+            DataTable plans = Select("select name, etmamDate, active, fpCode from CRMTarhKar");
+            Assert.Single(plans.Rows);
+            Assert.Equal("جشنواره بهار", plans.Rows[0]["name"]);
+            Assert.Equal("1405/12/29", plans.Rows[0]["etmamDate"]);
+            Assert.Equal(1L, Convert.ToInt64(plans.Rows[0]["active"]));
         }
     }
 }
