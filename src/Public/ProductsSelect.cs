@@ -56,6 +56,18 @@ namespace Public
             return products;
         }
 
+        private static DataTable PeriodDepos()
+        {
+            DataTable depos = new DataTable();
+            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
+            using (SqlCommand cmd = new SqlCommand("select pk, name from depo where fpCode = @fpCode order by code", con))
+            {
+                cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
+                new SqlDataAdapter(cmd).Fill(depos);
+            }
+            return depos;
+        }
+
         private void buttonOK_Click(object sender, EventArgs e)
         {
             grid1.EndEdit();
@@ -79,6 +91,22 @@ namespace Public
                     break;
                 case "productsnogardesh":
                     frm = new Reports.SelleTra.ProductsNoGardesh(products);
+                    break;
+                case "cardexmr":
+                    // No screen asks for the dates and depots of a list of goods: the whole range over every depot of the period.
+                    frm = new Reports.Cardex.CardexMR1("1300/01/01", "1450/01/01", products, PeriodDepos());
+                    break;
+                case "mojoodianbar":
+                case "averageprice":
+                    frm = new Reports.SelleTra.MojoodiAnbar(products, wichForm.ToLower() == "averageprice", "1300/01/01", "1450/01/01", PeriodDepos());
+                    break;
+                case "barcodeprint":
+                    frm = new BarCode.BarcodePrint(products);
+                    break;
+                case "mainformfactor":
+                    // Read back by MainFormFactor's Activated event, which adds a row per product (serialNo left empty).
+                    products.Columns.Add("serialNo", typeof(string), "''");
+                    Selletra.MainFormFactor.selectGroupProducts = products;
                     break;
                 case "export":
                     // The chosen goods (all of them when "all" is ticked) go to an Excel file.
