@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The goods list (Public.ProductsSelect) handing the ticked goods to the report its caller names.
+    [Collection("PublicVars")]
+    public class ProductsSelectTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly FreshDatabase db;
+        private readonly string conString = Public.PublicVars.publicConString, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public ProductsSelectTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+        }
+
+        public void Dispose()
+        {
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.databaseType = databaseType;
+        }
+
+        private void Sql(string statement)
+        {
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
+        }
+
+        [Fact]
+        public void The_ticked_goods_open_in_the_stock_card_over_every_depot()
+        {
+            Sql("insert into productsScale (pk, thirdScale, fpCode) values (1, 1, 1)");
+            Sql("insert into products (pk, scale, fpCode, code, name, type) values (7, 1, 1, 100, N'پیچ', 1), (8, 1, 1, 101, N'مهره', 1)");
+            Sql("insert into depo (pk, fpCode, code, name) values (1, 1, 1, N'مرکزی'), (2, 1, 2, N'شعبه')");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values (1, 'kharid', 1, 0, '10:00:00', 1, '1405/02/01', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice) values (1, 7, 1, 1, 10, 1000), (1, 7, 1, 2, 4, 1000), (1, 8, 1, 1, 6, 500)");
+
+            var select = new Public.ProductsSelect("cardexMR");
+            select.Show();
+            Application.DoEvents();
+            var grid = (DataGridView)select.Controls.Find("grid1", true)[0];
+            Assert.Equal(2, grid.Rows.Count);
+            for (int i = 0; i < grid.Rows.Count; i++)
+                grid["tik", i].Value = grid["pk", i].Value.ToString() == "7";
+
+            DataTable shown = null;
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (var card in Application.OpenForms.OfType<Reports.Cardex.CardexMR1>().Where(f => f.Visible).ToList())
+                {
+                    shown = card.tbl.Copy();
+                    card.Close();
+                }
+            };
+            closer.Start();
+            typeof(Public.ProductsSelect).GetMethod("buttonOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, new object[] { null, EventArgs.Empty });
+            closer.Stop();
+
+            Assert.NotNull(shown);
+            Assert.Single(shown.Rows);
+            Assert.Equal(7L, shown.Rows[0]["pk"]);
+            Assert.Equal(14.0, shown.Rows[0]["mandeh"]);
+            Assert.True(select.IsDisposed);
+        }
+    }
+}
