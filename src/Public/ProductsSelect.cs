@@ -8,7 +8,7 @@ namespace Public
 {
     /// <summary>
     /// Lists the goods of the current fiscal period with a tick column. The ticked products (or
-    /// all of them) go, as a table of pk, code and name, to the screen that wichForm names.
+    /// all of them) go, as a table of pk, code, name and serialNo, to the screen that wichForm names.
     /// </summary>
     public partial class ProductsSelect : Form
     {
@@ -17,6 +17,7 @@ namespace Public
         /// </summary>
         public List<long> defProductsPK = new List<long>();
         private string wichForm = string.Empty;
+        private DataTable list = new DataTable();
 
         public ProductsSelect(string wichForm)
         {
@@ -29,11 +30,12 @@ namespace Public
             grid1.Rows.Clear();
             DataTable dt = new DataTable();
             using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand("select pk, code, name from products where type = 1 and fpCode = @fpCode order by name", con))
+            using (SqlCommand cmd = new SqlCommand("select pk, code, name, serialNo from products where type = 1 and fpCode = @fpCode order by name", con))
             {
                 cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
                 new SqlDataAdapter(cmd).Fill(dt);
             }
+            list = dt;
             foreach (DataRow row in dt.Rows)
             {
                 grid1.Rows.Add(defProductsPK.Contains(Convert.ToInt64(row["pk"])), row["code"].ToString(), row["name"].ToString(), row["pk"].ToString());
@@ -42,15 +44,13 @@ namespace Public
 
         private DataTable SelectedProducts()
         {
-            DataTable products = new DataTable();
-            products.Columns.Add("pk", typeof(long));
-            products.Columns.Add("code", typeof(string));
-            products.Columns.Add("name", typeof(string));
+            // serialNo too: ProductsNoGardesh and MainFormFactor read it.
+            DataTable products = list.Clone();
             for (int i = 0; i < grid1.Rows.Count; i++)
             {
                 if (checkBoxAll.Checked || Convert.ToBoolean(grid1["tik", i].Value))
                 {
-                    products.Rows.Add(Convert.ToInt64(grid1["pk", i].Value), grid1["code", i].Value.ToString(), grid1["name", i].Value.ToString());
+                    products.ImportRow(list.Select("pk = " + grid1["pk", i].Value)[0]);
                 }
             }
             return products;
@@ -104,8 +104,7 @@ namespace Public
                     frm = new BarCode.BarcodePrint(products);
                     break;
                 case "mainformfactor":
-                    // Read back by MainFormFactor's Activated event, which adds a row per product (serialNo left empty).
-                    products.Columns.Add("serialNo", typeof(string), "''");
+                    // Read back by MainFormFactor's Activated event, which adds a row per product.
                     Selletra.MainFormFactor.selectGroupProducts = products;
                     break;
                 case "export":
