@@ -36,8 +36,9 @@ namespace System.Data.SqlClient
 
         /// <summary>
         /// Turns a SQL Server connection string into one for the local MariaDB: the server named
-        /// in it is replaced by the local one, the database and the login are kept. Windows
-        /// authentication (Integrated Security, Trusted_Connection) logs in as root.
+        /// in it is replaced by the local one and the database is kept. The local server has only
+        /// its root login, so every login (a SQL Server user, Windows authentication, the web
+        /// shop's placeholder user) logs in as root.
         /// </summary>
         internal static string ToMariaDb(string sqlServer)
         {
@@ -47,14 +48,12 @@ namespace System.Data.SqlClient
                 database = IO.Path.GetFileName(Value(given, "AttachDbFilename"));
             if (database.Equals("master", StringComparison.OrdinalIgnoreCase))
                 database = "";
-            string user = Value(given, "User ID", "UID", "User");
             var target = new MySqlConnectionStringBuilder
             {
                 Server = Environment.GetEnvironmentVariable("ENTERPRISE_DB_HOST") ?? "127.0.0.1",
                 Port = uint.Parse(Environment.GetEnvironmentVariable("ENTERPRISE_DB_PORT") ?? "13306"),
                 Database = database,
-                UserID = user == "" ? "root" : user,
-                Password = Value(given, "Password", "PWD"),
+                UserID = "root",
                 CharacterSet = "utf8mb4",
             };
             return target.ConnectionString;
