@@ -9,8 +9,8 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The SMS queue (smsBuffer) sent through the gateway of settingSMS: here the local stand-in,
-    // stubs/HttpServices, that smsUrl points at.
+    // Messages the main window's timers send: SMS through the gateway of settingSMS, Telegram through
+    // the Bot API; here the local stand-in, stubs/HttpServices, that smsUrl and telegramUrl point at.
     [Collection("PublicVars")]
     public class SmsTests : IClassFixture<FreshDatabase>
     {
@@ -26,17 +26,34 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_queued_message_reaches_the_gateway_and_leaves_the_queue()
+        public void A_message_written_on_the_SMS_screen_reaches_the_gateway_through_the_main_window()
         {
             string con = FreshDatabase.Server + db.Name;
             string apiKey = "key" + Guid.NewGuid().ToString("N");
             string mobile = "0912" + new Random().Next(1000000, 9999999);
             FreshDatabase.Execute(con, "insert into settingSMS (fpCode, modemCompany, apiKeySMSIR, secretKeySMSIR, lineNoSMSIR) values (1, 'sms.ir', '" + apiKey + "', 'secret', '30001234')");
-            FreshDatabase.Execute(con, "insert into smsBuffer (text, mobile, fpCode, userPK, ip, computerName, reserve) values (N'فاکتور شما ثبت شد', '" + mobile + "', 1, 1, '127.0.0.1', 'pc1', 1)");
-            long pk = Convert.ToInt64(new Public.DBManagement.MainAction().PublicSelectThread("select pk from smsBuffer where mobile = '" + mobile + "'", con).Rows[0]["pk"]);
 
-            Public.PublicVars.startSMSAgain = false;
-            new Public.Class1().SendSMSDirectly1(pk, "فاکتور شما ثبت شد", mobile);
+            // The SMS screen queues the message; its "queued" message box is closed.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+            closer.Start();
+            using (var screen = new Public.SMSManual(mobile, null))
+            {
+                screen.Show();
+                screen.Controls.Find("textTxt", true)[0].Text = "فاکتور شما ثبت شد";
+                ((Button)screen.Controls.Find("sendBtn", true)[0]).PerformClick();
+            }
+            closer.Stop();
+
+            // The main window's SMS timer sends it.
+            Public.PublicVars.smsServer = 1;
+            Public.PublicVars.startSMSAgain = true;
+            using (var main = new MainForm.MainForm())
+            {
+                typeof(MainForm.MainForm).GetMethod("timer8_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+                for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !Public.PublicVars.startSMSAgain; System.Threading.Thread.Sleep(100))
+                    Application.DoEvents();
+            }
 
             Assert.True(Public.PublicVars.startSMSAgain);
             using (var client = new WebClient { Encoding = Encoding.UTF8 })
@@ -46,7 +63,7 @@ namespace Enterprise.Tests
                 Assert.Equal("فاکتور شما ثبت شد", message["text"].ToString());
                 Assert.Equal("30001234", message["lineNumber"].ToString());
             }
-            Assert.Equal(0, new Public.DBManagement.MainAction().PublicSelectThread("select pk from smsBuffer where pk = " + pk, con).Rows.Count);
+            Assert.Equal(0, new Public.DBManagement.MainAction().PublicSelectThread("select pk from smsBuffer where mobile = '" + mobile + "'", con).Rows.Count);
             DataTable history = new Public.DBManagement.MainAction().PublicSelectThread("select status, text from smsHistory where mobile = '" + mobile + "'", con);
             Assert.Equal("ارسال", history.Rows[0]["status"].ToString());
         }
