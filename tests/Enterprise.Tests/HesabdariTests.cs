@@ -187,9 +187,6 @@ namespace Enterprise.Tests
         // The voucher screen as a user fills it: new voucher, a date, a description, then lines of account, text and amount.
         private static Hesabdari.SanadHesabdari NewVoucherOnScreen(string date, params object[][] lines)
         {
-            // The voucher list joins each header to its type's name; nothing in the program fills SanadType.
-            MainAction.PublicIUD("delete from SanadType where code = 1");
-            MainAction.PublicIUD("insert into SanadType (code, name) values (1, N'سند حسابداری')");
             Public.PublicVars.userPK = "1";
             Public.PublicVars.fpStartDate = "1405/01/01";
             Public.PublicVars.fpEndDate = "1405/12/29";
