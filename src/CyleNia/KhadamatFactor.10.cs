@@ -434,8 +434,8 @@ namespace CyleNia
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {
                 double quantity;
-                if (!Convert.ToBoolean(grid1["bforooshM", i].Value) || grid1["bforooshMQuantity", i].Value == null
-                    || !double.TryParse(grid1["bforooshMQuantity", i].Value.ToString(), out quantity) || quantity <= 0)
+                if (!Convert.ToBoolean(grid1["bforooshm", i].Value) || grid1["bforooshmquantity", i].Value == null
+                    || !double.TryParse(grid1["bforooshmquantity", i].Value.ToString(), out quantity) || quantity <= 0)
                     continue;
                 radif++;
                 double uniqPrice = Convert.ToDouble(grid1["uniqPrice", i].Tag);

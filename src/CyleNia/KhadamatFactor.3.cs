@@ -202,13 +202,13 @@ namespace CyleNia
                     {
                         // A null or empty Tag on mostarname is normalised to "0" before anything
                         // reads it as a string.
-                        if (grid1["mostarname", grid1.CurrentCell.RowIndex].Tag == null)
+                        if (grid1["mostarName", grid1.CurrentCell.RowIndex].Tag == null)
                         {
-                            grid1["mostarname", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["mostarName", grid1.CurrentCell.RowIndex].Tag = "0";
                         }
-                        if (grid1["mostarname", grid1.CurrentCell.RowIndex].Tag.ToString() == string.Empty)
+                        if (grid1["mostarName", grid1.CurrentCell.RowIndex].Tag.ToString() == string.Empty)
                         {
-                            grid1["mostarname", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["mostarName", grid1.CurrentCell.RowIndex].Tag = "0";
                         }
 
                         if (status == "new")
@@ -375,7 +375,7 @@ namespace CyleNia
                                             // Non-numeric text with no anbarPK is not a valid
                                             // pick, so the search opens again. Text that comes
                                             // with an anbarPK is taken as a name already resolved.
-                                            if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["ANBARPK"].Value == null)
+                                            if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["anbarPK"].Value == null)
                                             {
                                                 long kalaPK1 = 0;
                                                 if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null)
@@ -445,25 +445,25 @@ namespace CyleNia
                 // the numeric copy that the arithmetic below depends on.
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "bigunitquantity")
                 {
-                    if (grid1["bigunitquantity", e.RowIndex].Value != null)
+                    if (grid1["bigUnitQuantity", e.RowIndex].Value != null)
                     {
-                        if (grid1["bigunitquantity", e.RowIndex].Value.ToString() != string.Empty)
-                            if (!Public.Class1.IsNumber(grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value.ToString()))
+                        if (grid1["bigUnitQuantity", e.RowIndex].Value.ToString() != string.Empty)
+                            if (!Public.Class1.IsNumber(grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString()))
                             {
-                                grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
-                                grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                                grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
                             }
                     }
                 }
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "littleunitquantity")
                 {
-                    if (grid1["littleunitquantity", e.RowIndex].Value != null)
+                    if (grid1["littleUnitQuantity", e.RowIndex].Value != null)
                     {
-                        if (grid1["littleunitquantity", e.RowIndex].Value.ToString() != string.Empty)
-                            if (!Public.Class1.IsNumber(grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value.ToString()))
+                        if (grid1["littleUnitQuantity", e.RowIndex].Value.ToString() != string.Empty)
+                            if (!Public.Class1.IsNumber(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString()))
                             {
-                                grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
-                                grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                                grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
                             }
                     }
                 }
@@ -530,9 +530,9 @@ namespace CyleNia
                 // the line, and the two permission checks below clamp against it.
                 if (grid1["mabnaUniqPrice", e.RowIndex].Value == null)
                 {
-                    if (grid1["UniqPrice", e.RowIndex].Value != null)
+                    if (grid1["uniqPrice", e.RowIndex].Value != null)
                     {
-                        grid1["mabnaUniqPrice", e.RowIndex].Tag = grid1["UniqPrice", e.RowIndex].Tag;
+                        grid1["mabnaUniqPrice", e.RowIndex].Tag = grid1["uniqPrice", e.RowIndex].Tag;
                         grid1["mabnaUniqPrice", e.RowIndex].Value = grid1["mabnaUniqPrice", e.RowIndex].Tag;
                     }
                 }
@@ -547,10 +547,10 @@ namespace CyleNia
                         {
                             if (grid1["mabnaUniqPrice", e.RowIndex].Value.ToString() != "0")
                             {
-                                if (Convert.ToDouble(grid1["UniqPrice", e.RowIndex].Tag) > Convert.ToDouble(grid1["mabnaUniqPrice", e.RowIndex].Value))
+                                if (Convert.ToDouble(grid1["uniqPrice", e.RowIndex].Tag) > Convert.ToDouble(grid1["mabnaUniqPrice", e.RowIndex].Value))
                                 {
-                                    grid1["UniqPrice", e.RowIndex].Tag = grid1["mabnaUniqPrice", e.RowIndex].Value;
-                                    grid1["UniqPrice", e.RowIndex].Value = Public.Class1.money(grid1["UniqPrice", e.RowIndex].Tag.ToString());
+                                    grid1["uniqPrice", e.RowIndex].Tag = grid1["mabnaUniqPrice", e.RowIndex].Value;
+                                    grid1["uniqPrice", e.RowIndex].Value = Public.Class1.money(grid1["uniqPrice", e.RowIndex].Tag.ToString());
                                 }
                             }
                         }
@@ -568,10 +568,10 @@ namespace CyleNia
                         {
                             if (grid1["mabnaUniqPrice", e.RowIndex].Value.ToString() != "0")
                             {
-                                if (Convert.ToDouble(grid1["UniqPrice", e.RowIndex].Tag) < Convert.ToDouble(grid1["mabnaUniqPrice", e.RowIndex].Value))
+                                if (Convert.ToDouble(grid1["uniqPrice", e.RowIndex].Tag) < Convert.ToDouble(grid1["mabnaUniqPrice", e.RowIndex].Value))
                                 {
-                                    grid1["UniqPrice", e.RowIndex].Tag = grid1["mabnaUniqPrice", e.RowIndex].Value;
-                                    grid1["UniqPrice", e.RowIndex].Value = Public.Class1.money(grid1["UniqPrice", e.RowIndex].Tag.ToString());
+                                    grid1["uniqPrice", e.RowIndex].Tag = grid1["mabnaUniqPrice", e.RowIndex].Value;
+                                    grid1["uniqPrice", e.RowIndex].Value = Public.Class1.money(grid1["uniqPrice", e.RowIndex].Tag.ToString());
                                 }
                             }
                         }
@@ -584,7 +584,7 @@ namespace CyleNia
                     // quantity, and fires when the result is at or below ns. For example, stock
                     // 12, quantity 5 and ns 7 give 7, which warns. The date range is meant to
                     // cover every possible date in the stored calendar.
-                    if (Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) > 0 && Convert.ToDouble(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) > 0)
+                    if (Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) > 0 && Convert.ToDouble(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) > 0)
                     {
                         if (dtSettingForooshGet.Rows.Count < 1)
                         {
@@ -600,7 +600,7 @@ namespace CyleNia
                                 {
                                     if (Convert.ToDouble(dtProduct.Rows[0]["ns"]) > 0)
                                     {
-                                        double mojudi = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", PublicVars.fpCode);
+                                        double mojudi = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", PublicVars.fpCode);
                                         mojudi = mojudi - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
                                         if (mojudi <= Convert.ToDouble(dtProduct.Rows[0]["ns"]))
                                         {
@@ -628,17 +628,17 @@ namespace CyleNia
                         if (grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value == null || grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value.ToString() == string.Empty || grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value.ToString() == "NaN"
                                   || grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
                         {
-                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                             {
-                                if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                 {
                                     // The price is fetched twice with the same arguments, once for
                                     // the unit price and once for the base. minForooshPriceState
                                     // is set by reference, and when it is true the fetched price
                                     // also becomes the line's minimum sale price.
-                                    grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = c1.GetProductForooshPrice(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(combo1PK[comboBox1.SelectedIndex]), ref minForooshPriceState, calendar2.GetDate() + " " + calendar2.Tag?.ToString(), "foroosh", 0, PublicVars.fpCode, PublicVars.publicConString);
+                                    grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = c1.GetProductForooshPrice(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(combo1PK[comboBox1.SelectedIndex]), ref minForooshPriceState, calendar2.GetDate() + " " + calendar2.Tag?.ToString(), "foroosh", 0, PublicVars.fpCode, PublicVars.publicConString);
 
-                                    grid1["mabnaUniqPrice", grid1.CurrentCell.RowIndex].Value = c1.GetProductForooshPrice(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(combo1PK[comboBox1.SelectedIndex]), ref minForooshPriceState, calendar2.GetDate() + " " + calendar2.Tag?.ToString(), "foroosh", 0, PublicVars.fpCode, PublicVars.publicConString);
+                                    grid1["mabnaUniqPrice", grid1.CurrentCell.RowIndex].Value = c1.GetProductForooshPrice(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(combo1PK[comboBox1.SelectedIndex]), ref minForooshPriceState, calendar2.GetDate() + " " + calendar2.Tag?.ToString(), "foroosh", 0, PublicVars.fpCode, PublicVars.publicConString);
 
                                     grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
                                     if (minForooshPriceState)
@@ -674,7 +674,7 @@ namespace CyleNia
                                     else
                                     {
                                         grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = dtProduct.Rows[0]["salePrice"].ToString();
-                                        grid1["mabnauniqPrice", grid1.CurrentCell.RowIndex].Value = dtProduct.Rows[0]["salePrice"].ToString();
+                                        grid1["mabnaUniqPrice", grid1.CurrentCell.RowIndex].Value = dtProduct.Rows[0]["salePrice"].ToString();
                                         grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
                                     }
                                 }
@@ -759,10 +759,10 @@ namespace CyleNia
                     // Quantity is counted in little units: quan = big × littleScale + little. For
                     // example, 2 big, 3 little and a littleScale of 12 give 27. totalPrice1 = quan
                     // × unit price.
-                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                     {
-                        grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                        grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
 
                         quantity = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
                         grid1["quan", grid1.CurrentCell.RowIndex].Value = quantity;
@@ -772,9 +772,9 @@ namespace CyleNia
                     }
                     else
                     {
-                        if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                        if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
-                            if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                            if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                             {
                                 // " " (a single space) is compared here rather than empty, so a
                                 // product cell that is empty or null is not excluded. A null Value
@@ -851,13 +851,13 @@ namespace CyleNia
                                     {
                                         DataTable dt1 = new DataTable();
                                         dt1 = SelectWithParameters("select quantity from ns where productpk = @productPK and depopk = @depoPK  and fpCode = @fpCode",
-                                              QueryParameter("@productPK", grid1["kalapk", grid1.CurrentCell.RowIndex].Value), QueryParameter("@depoPK", grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), QueryParameter("@fpCode", PublicVars.fpCode));
+                                              QueryParameter("@productPK", grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), QueryParameter("@depoPK", grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), QueryParameter("@fpCode", PublicVars.fpCode));
                                         if (dt1.Rows.Count < 1)
                                         {
                                         }
                                         else
                                         {
-                                            if (Reports.Cardex.Cardex.CardexQuickWithFPCode(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value),
+                                            if (Reports.Cardex.Cardex.CardexQuickWithFPCode(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value),
                                                 PublicVars.fpCode, PublicVars.publicConString) - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) < Convert.ToDouble(dt1.Rows[0]["quantity"]))
                                             {
                                                 MessageBox.Show("کاربر گرامی ، موجودی کالا از مقدار نقطه سفارش که تعداد " + dt1.Rows[0]["quantity"].ToString() + " می باشد ، کمتر شده است؛ لذا نسبت به سفارش و تهیه این کالا اقدام فرمائید ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -885,8 +885,8 @@ namespace CyleNia
                         if (dtSettingForooshGet.Rows[0]["noPermitMojoodiManfi"].ToString() == "1")
                         {
                             bool CheckMojoodiBarayeFactorForooshi = false;
-                            double mojodiii = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", PublicVars.fpCode)
-                                + GetRHProductCount(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value));
+                            double mojodiii = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", PublicVars.fpCode)
+                                + GetRHProductCount(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value));
                             if (mojodiii - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) < 0)
                             {
                                 CheckMojoodiBarayeFactorForooshi = true;
@@ -937,7 +937,7 @@ namespace CyleNia
                                         dt1 = SelectWithParameters("select avg(uniqPrice) as average from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
                                             " where factorHeader.fpCode = @fpCode and (factorHeader.factorType = 'kharid' or factorHeader.factorType = 'bforoosh') " +
                                             " and factorBody.productPK = @productPK and factorHeader.date <= @date",
-                                            QueryParameter("@fpCode", PublicVars.fpCode), QueryParameter("@productPK", grid1["kalapk", grid1.CurrentCell.RowIndex].Value), QueryParameter("@date", calendar2.GetDate()));
+                                            QueryParameter("@fpCode", PublicVars.fpCode), QueryParameter("@productPK", grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), QueryParameter("@date", calendar2.GetDate()));
                                         if (dt1.Rows.Count < 1)
                                         {
                                         }
@@ -1013,53 +1013,53 @@ namespace CyleNia
 
                 // The null check reads CurrentCell's row but writes to e.RowIndex. When the two
                 // rows differ, the type on the current row can stay null.
-                if (grid1["takhfiftype", grid1.CurrentCell.RowIndex].Tag == null)
+                if (grid1["takhfifType", grid1.CurrentCell.RowIndex].Tag == null)
                 {
-                    grid1["takhfiftype", e.RowIndex].Tag = "-1";
-                    grid1["takhfiftype", e.RowIndex].Value = "-1";
+                    grid1["takhfifType", e.RowIndex].Tag = "-1";
+                    grid1["takhfifType", e.RowIndex].Value = "-1";
                 }
 
                 if (grid1["takhfifPrice", e.RowIndex].Value != null)
                 {
-                    if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "2")
+                    if (grid1["takhfifType", e.RowIndex].Value.ToString() == "2")
                     {
                         // A percent discount above 100 is cleared to 0. Convert.ToInt16 throws on
                         // a fractional Tag such as "7.5", and that exception reaches the outer
                         // catch, which skips everything after it, including the invoice total.
-                        if (Convert.ToInt16(grid1["takhfifprice", e.RowIndex].Tag) > 100)
+                        if (Convert.ToInt16(grid1["takhfifPrice", e.RowIndex].Tag) > 100)
                         {
                             grid1["takhfifPrice", e.RowIndex].Tag = "0";
                             grid1["takhfifPrice", e.RowIndex].Value = "0";
                         }
                     }
-                    if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "0")
+                    if (grid1["takhfifType", e.RowIndex].Value.ToString() == "0")
                     {
-                        grid1["takhfifprice", e.RowIndex].Value = "0";
-                        grid1["takhfifprice", e.RowIndex].Tag = "0";
+                        grid1["takhfifPrice", e.RowIndex].Value = "0";
+                        grid1["takhfifPrice", e.RowIndex].Tag = "0";
                     }
 
-                    if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "1")
+                    if (grid1["takhfifType", e.RowIndex].Value.ToString() == "1")
                     {
                         // A fixed discount is formatted only once. A value that already contains
                         // separators is treated as formatted, so money is not applied twice.
-                        if (!grid1["takhfifprice", e.RowIndex].Value.ToString().Contains(","))
+                        if (!grid1["takhfifPrice", e.RowIndex].Value.ToString().Contains(","))
                         {
-                            grid1["takhfifprice", e.RowIndex].Tag = grid1["takhfifprice", e.RowIndex].Value;
-                            grid1["takhfifprice", e.RowIndex].Value = Public.Class1.money(grid1["takhfifprice", e.RowIndex].Tag.ToString());
+                            grid1["takhfifPrice", e.RowIndex].Tag = grid1["takhfifPrice", e.RowIndex].Value;
+                            grid1["takhfifPrice", e.RowIndex].Value = Public.Class1.money(grid1["takhfifPrice", e.RowIndex].Tag.ToString());
                         }
                         else
                         {
                         }
                     }
 
-                    if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "2")
+                    if (grid1["takhfifType", e.RowIndex].Value.ToString() == "2")
                     {
                         // A numeric percent gets a " % " suffix for display. Once suffixed, the
                         // value is no longer numeric, so later passes leave it as it is.
-                        if (Public.Class1.IsNumber(grid1["takhfifprice", e.RowIndex].Value.ToString()))
+                        if (Public.Class1.IsNumber(grid1["takhfifPrice", e.RowIndex].Value.ToString()))
                         {
-                            grid1["takhfifprice", e.RowIndex].Tag = grid1["takhfifprice", e.RowIndex].Value;
-                            grid1["takhfifprice", e.RowIndex].Value = grid1["takhfifprice", e.RowIndex].Value?.ToString() + " % ";
+                            grid1["takhfifPrice", e.RowIndex].Tag = grid1["takhfifPrice", e.RowIndex].Value;
+                            grid1["takhfifPrice", e.RowIndex].Value = grid1["takhfifPrice", e.RowIndex].Value?.ToString() + " % ";
                         }
                         else
                         {
@@ -1115,13 +1115,13 @@ namespace CyleNia
                         if (grid1["af", grid1.CurrentCell.RowIndex].Value.ToString() == "محاسبه شود")
                         {
                             double afPercent = 0;
-                            if (grid1["afPercent", grid1.CurrentCell.RowIndex].Value != null)
+                            if (grid1["afpercent", grid1.CurrentCell.RowIndex].Value != null)
                             {
                                 // An afPercent of "0" or null is looked up again: the product's
                                 // afMaliat and afAvarez are used, or the global af table when both
                                 // are "0". Any other value is used as already stored. An empty af
                                 // table or dtProduct throws, and this step is skipped.
-                                if (grid1["afPercent", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
+                                if (grid1["afpercent", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
                                 {
                                     if (dtProduct.Rows[0]["afavarez"].ToString() == "0" && dtProduct.Rows[0]["afMaliat"].ToString() == "0")
                                     {

@@ -495,7 +495,7 @@ namespace CyleNia
                                                         // Tag of 1234.7 is stored as 1234. afPrice and the
                                                         // percentages stay as double.
                                                         data.takhfifPrice = Convert.ToInt64(this.grid1["takhfifPrice", i].Tag);
-                                                        data.takhfifType = Convert.ToInt64(this.grid1["takhfiftype", i].Value);
+                                                        data.takhfifType = Convert.ToInt64(this.grid1["takhfifType", i].Value);
                                                         data.totalPrice1 = Convert.ToInt64(this.grid1["totalPrice1", i].Tag);
                                                         data.totalPrice2 = Convert.ToInt64(this.grid1["totalPrice2", i].Tag);
                                                         data.totalPrice3 = Convert.ToInt64(this.grid1["totalPrice3", i].Tag);
@@ -566,11 +566,11 @@ namespace CyleNia
                                                         data.littleUnitQuantity = Convert.ToDouble(this.grid2["littleUnitQuantity1", i].Tag);
                                                         data.productPK = Convert.ToInt64(this.grid2["kalaPK1", i].Value);
                                                         data.takhfifPrice = Convert.ToInt64(this.grid2["takhfifPrice1", i].Tag);
-                                                        data.takhfifType = Convert.ToInt64(this.grid2["takhfiftype1", i].Value);
+                                                        data.takhfifType = Convert.ToInt64(this.grid2["takhfifType1", i].Value);
                                                         data.totalPrice1 = Convert.ToInt64(this.grid2["totalPrice1_1", i].Tag);
                                                         data.totalPrice2 = Convert.ToInt64(this.grid2["totalPrice2_1", i].Tag);
                                                         data.totalPrice3 = Convert.ToInt64(this.grid2["totalPrice3_1", i].Tag);
-                                                        data.afPercent = Convert.ToDouble(this.grid2["afpercent1", i].Value);
+                                                        data.afPercent = Convert.ToDouble(this.grid2["afPercent1", i].Value);
                                                         data.afPrice = Convert.ToDouble(this.grid2["afPrice1", i].Tag);
                                                         data.uniqPrice = Convert.ToInt64(this.grid2["uniqPrice1", i].Tag);
                                                         data.quantity = Convert.ToDouble(this.grid2["quan1", i].Value);
@@ -876,7 +876,7 @@ namespace CyleNia
                                                         data.littleUnitQuantity = Convert.ToDouble(this.grid1["littleUnitQuantity", i].Tag);
                                                         data.productPK = Convert.ToInt64(this.grid1["kalaPK", i].Value);
                                                         data.takhfifPrice = Convert.ToInt64(this.grid1["takhfifPrice", i].Tag);
-                                                        data.takhfifType = Convert.ToInt64(this.grid1["takhfiftype", i].Value);
+                                                        data.takhfifType = Convert.ToInt64(this.grid1["takhfifType", i].Value);
                                                         data.totalPrice1 = Convert.ToInt64(this.grid1["totalPrice1", i].Tag);
                                                         data.totalPrice2 = Convert.ToInt64(this.grid1["totalPrice2", i].Tag);
                                                         data.totalPrice3 = Convert.ToInt64(this.grid1["totalPrice3", i].Tag);
@@ -917,20 +917,20 @@ namespace CyleNia
                                                         // when the flag is set and the quantity is non-empty
                                                         // and not "0". They are stored as 'tag%value%', for
                                                         // example a tag "12" and a value "3" give '12%3%'.
-                                                        if (Convert.ToBoolean(this.grid1["bforooshM", i].Value))
+                                                        if (Convert.ToBoolean(this.grid1["bforooshm", i].Value))
                                                         {
-                                                            if (this.grid1["bforooshMQuantity", i].Value != null)
+                                                            if (this.grid1["bforooshmquantity", i].Value != null)
                                                             {
-                                                                if (this.grid1["bforooshMQuantity", i].Value.ToString() != string.Empty)
+                                                                if (this.grid1["bforooshmquantity", i].Value.ToString() != string.Empty)
                                                                 {
-                                                                    if (this.grid1["bforooshMQuantity", i].Value.ToString() != "0")
+                                                                    if (this.grid1["bforooshmquantity", i].Value.ToString() != "0")
                                                                     {
-                                                                        if (this.grid1["bforooshMQuantity", i].Tag == null)
+                                                                        if (this.grid1["bforooshmquantity", i].Tag == null)
                                                                         {
-                                                                            this.grid1["bforooshMQuantity", i].Tag = "";
+                                                                            this.grid1["bforooshmquantity", i].Tag = "";
                                                                         }
                                                                         smFactorBodyMainAction = ",bforooshM = 1";
-                                                                        smFactorBodyMainQuantityAction = ",bforooshMQuantity = '" + SqlText(this.grid1["bforooshMQuantity", i].Tag) + "%" + SqlText(this.grid1["bforooshMQuantity", i].Value) + "%'";
+                                                                        smFactorBodyMainQuantityAction = ",bforooshMQuantity = '" + SqlText(this.grid1["bforooshmquantity", i].Tag) + "%" + SqlText(this.grid1["bforooshmquantity", i].Value) + "%'";
                                                                         cr = true;
                                                                     }
                                                                 }
@@ -1022,11 +1022,11 @@ namespace CyleNia
                                                         data.littleUnitQuantity = Convert.ToDouble(this.grid2["littleUnitQuantity1", i].Tag);
                                                         data.productPK = Convert.ToInt64(this.grid2["kalaPK1", i].Value);
                                                         data.takhfifPrice = Convert.ToInt64(this.grid2["takhfifPrice1", i].Tag);
-                                                        data.takhfifType = Convert.ToInt64(this.grid2["takhfiftype1", i].Value);
+                                                        data.takhfifType = Convert.ToInt64(this.grid2["takhfifType1", i].Value);
                                                         data.totalPrice1 = Convert.ToInt64(this.grid2["totalPrice1_1", i].Tag);
                                                         data.totalPrice2 = Convert.ToInt64(this.grid2["totalPrice2_1", i].Tag);
                                                         data.totalPrice3 = Convert.ToInt64(this.grid2["totalPrice3_1", i].Tag);
-                                                        data.afPercent = Convert.ToInt64(this.grid2["afpercent1", i].Value);
+                                                        data.afPercent = Convert.ToInt64(this.grid2["afPercent1", i].Value);
                                                         data.afPrice = Convert.ToDouble(this.grid2["afPrice1", i].Tag);
                                                         data.uniqPrice = Convert.ToInt64(this.grid2["uniqPrice1", i].Tag);
                                                         data.quantity = Convert.ToDouble(this.grid2["quan1", i].Value);
@@ -1060,26 +1060,26 @@ namespace CyleNia
                                                     {
                                                         string smFactorBodyMainAction = string.Empty;
                                                         string smFactorBodyMainQuantityAction = string.Empty;
-                                                        if (Convert.ToBoolean(this.grid2["bforooshM1", i].Value))
+                                                        if (Convert.ToBoolean(this.grid2["bforooshm1", i].Value))
                                                         {
-                                                            if (this.grid2["bforooshMQuantity1", i].Value != null)
+                                                            if (this.grid2["bforooshmquantity1", i].Value != null)
                                                             {
-                                                                if (this.grid2["bforooshMQuantity1", i].Value.ToString() != string.Empty)
+                                                                if (this.grid2["bforooshmquantity1", i].Value.ToString() != string.Empty)
                                                                 {
-                                                                    if (this.grid2["bforooshMQuantity1", i].Value.ToString() != "0")
+                                                                    if (this.grid2["bforooshmquantity1", i].Value.ToString() != "0")
                                                                     {
-                                                                        if (this.grid2["bforooshMQuantity1", i].Tag == null)
+                                                                        if (this.grid2["bforooshmquantity1", i].Tag == null)
                                                                         {
-                                                                            this.grid2["bforooshMQuantity1", i].Tag = "";
+                                                                            this.grid2["bforooshmquantity1", i].Tag = "";
                                                                         }
                                                                         smFactorBodyMainAction = ",bforooshM = 1";
-                                                                        smFactorBodyMainQuantityAction = ",bforooshMQuantity = '" + SqlText(this.grid2["bforooshMQuantity1", i].Tag) + "%" + SqlText(this.grid2["bforooshMQuantity1", i].Value) + "%'";
+                                                                        smFactorBodyMainQuantityAction = ",bforooshMQuantity = '" + SqlText(this.grid2["bforooshmquantity1", i].Tag) + "%" + SqlText(this.grid2["bforooshmquantity1", i].Value) + "%'";
                                                                         cr = true;
                                                                     }
                                                                 }
                                                             }
                                                         }
-                                                        Public.DBManagement.MainAction.PublicIUD("update factorBody set productPK = " + SqlNumber(this.grid2["kalaPK1", i].Value) + " ,littleUnitQuantity = " + SqlNumber(this.grid2["littleUnitQuantity1", i].Tag) + " , uniqPrice = " + SqlNumber(this.grid2["uniqPrice1", i].Tag) + " , totalPrice1 =  " + SqlNumber(this.grid2["totalPrice1_1", i].Tag) + " , takhfifType = " + SqlNumber(this.grid2["takhfifType1", i].Value) + " , takhfifPrice = " + SqlNumber(this.grid2["takhfifPrice1", i].Tag) + smFactorBodyMainAction + smFactorBodyMainQuantityAction + ",edited = '1', editedDate = '" + Public.Class1.GetCurrentDate() + "', totalPrice2 = " + SqlNumber(this.grid2["totalPrice2_1", i].Tag) + ", takhfifat = " + SqlNumber(this.grid2["takhfifat1", i].Tag) + ", totalPrice23 = " + SqlNumber(this.grid2["totalPrice23_1", i].Tag) + ", takhfifatPercent = '" + SqlText(this.grid2["takhfifatPercent1", i].Value) + "', totalPrice3 = " + SqlNumber(this.grid2["totalPrice3_1", i].Tag) + ", afPrice = " + SqlNumber(this.grid2["afPrice1", i].Tag) + ", description = '" + Convert.ToString(this.grid2["description1", i].Value).Replace("'", "''") + "', quantity = " + SqlNumber(this.grid2["quan1", i].Value) + " , afpercent = " + SqlNumber(this.grid2["afpercent1", i].Value) + ", af = " + af.ToString() + ", cyleniaUserPK = " + SqlNumber(this.grid2["tamirkar", i].Tag) + " , cyleniaSherkatPercent = " + SqlNumber(this.grid2["sherkatPercent", i].Value) + ", cyleniaTamirkarPercent = " + SqlNumber(this.grid2["tamirkarPercent", i].Value) + "  where fpCode = " + Public.PublicVars.fpCode.ToString() + " and  pk = " + SqlNumber(this.grid2["pk1", i].Value));
+                                                        Public.DBManagement.MainAction.PublicIUD("update factorBody set productPK = " + SqlNumber(this.grid2["kalaPK1", i].Value) + " ,littleUnitQuantity = " + SqlNumber(this.grid2["littleUnitQuantity1", i].Tag) + " , uniqPrice = " + SqlNumber(this.grid2["uniqPrice1", i].Tag) + " , totalPrice1 =  " + SqlNumber(this.grid2["totalPrice1_1", i].Tag) + " , takhfifType = " + SqlNumber(this.grid2["takhfifType1", i].Value) + " , takhfifPrice = " + SqlNumber(this.grid2["takhfifPrice1", i].Tag) + smFactorBodyMainAction + smFactorBodyMainQuantityAction + ",edited = '1', editedDate = '" + Public.Class1.GetCurrentDate() + "', totalPrice2 = " + SqlNumber(this.grid2["totalPrice2_1", i].Tag) + ", takhfifat = " + SqlNumber(this.grid2["takhfifat1", i].Tag) + ", totalPrice23 = " + SqlNumber(this.grid2["totalPrice23_1", i].Tag) + ", takhfifatPercent = '" + SqlText(this.grid2["takhfifatPercent1", i].Value) + "', totalPrice3 = " + SqlNumber(this.grid2["totalPrice3_1", i].Tag) + ", afPrice = " + SqlNumber(this.grid2["afPrice1", i].Tag) + ", description = '" + Convert.ToString(this.grid2["description1", i].Value).Replace("'", "''") + "', quantity = " + SqlNumber(this.grid2["quan1", i].Value) + " , afpercent = " + SqlNumber(this.grid2["afPercent1", i].Value) + ", af = " + af.ToString() + ", cyleniaUserPK = " + SqlNumber(this.grid2["tamirkar", i].Tag) + " , cyleniaSherkatPercent = " + SqlNumber(this.grid2["sherkatPercent", i].Value) + ", cyleniaTamirkarPercent = " + SqlNumber(this.grid2["tamirkarPercent", i].Value) + "  where fpCode = " + Public.PublicVars.fpCode.ToString() + " and  pk = " + SqlNumber(this.grid2["pk1", i].Value));
                                                         // Share amounts are recomputed from the new final
                                                         // total. For example, totalPrice3 150000 with
                                                         // sahmSherkat 40 gives 60000. The percent columns

@@ -72,7 +72,7 @@ namespace CyleNia
                             // Only the serial number comes from the database here. Code and name
                             // come from the grid cells, so a missing product row just leaves the
                             // serial empty.
-                            dtsrch = DBManagement.MainAction.PublicSelect("select serialNo from products where pk = " + grid1["kalapk", i].Value + " and fpCode = " + PublicVars.fpCode);
+                            dtsrch = DBManagement.MainAction.PublicSelect("select serialNo from products where pk = " + grid1["kalaPK", i].Value + " and fpCode = " + PublicVars.fpCode);
                             if (dtsrch.Rows.Count < 1)
                                 serial = String.Empty;
                             else

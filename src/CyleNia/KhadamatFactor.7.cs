@@ -78,7 +78,7 @@ namespace CyleNia
                         }
                         else
                         {
-                            table2 = Public.DBManagement.MainAction.PublicSelect("select serialNo from products where pk = " + this.grid1["kalapk", i].Value?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                            table2 = Public.DBManagement.MainAction.PublicSelect("select serialNo from products where pk = " + this.grid1["kalaPK", i].Value?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                             if (table2.Rows.Count < 1)
                             {
                                 str = string.Empty;

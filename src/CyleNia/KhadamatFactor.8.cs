@@ -69,7 +69,7 @@ namespace CyleNia
 
                         else
                         {
-                            p = MainAction.PublicSelect("select serialNo from products" + $" where pk = {long.Parse(grid1["kalapk", j].Value?.ToString())} and fpCode = {PublicVars.fpCode.ToString()}");
+                            p = MainAction.PublicSelect("select serialNo from products" + $" where pk = {long.Parse(grid1["kalaPK", j].Value?.ToString())} and fpCode = {PublicVars.fpCode.ToString()}");
                             r["serial"] = p.Rows[0]["serialNo"];
                             r["name"] = grid1["product", j].Value.ToString().Trim();
                         }
