@@ -126,6 +126,35 @@ namespace CyleNia
         }
 
         /// <summary>
+        /// A service line typed in grid2: the quantity and unit price keep their numbers in the
+        /// Tags, and the line's totals (no discount, no tax until one is given) follow from them.
+        /// </summary>
+        private void grid2_CellValidated(object sender, DataGridViewCellEventArgs e)
+        {
+            int row = e.RowIndex;
+            if (grid2["product1", row].Value == null)
+                return;
+            double quantity, price, takhfif;
+            double.TryParse(Convert.ToString(grid2["littleUnitQuantity1", row].Value).Replace(",", ""), out quantity);
+            double.TryParse(Convert.ToString(grid2["uniqPrice1", row].Value).Replace(",", ""), out price);
+            double.TryParse(Convert.ToString(grid2["takhfifPrice1", row].Tag ?? grid2["takhfifPrice1", row].Value).Replace(",", ""), out takhfif);
+            grid2["littleUnitQuantity1", row].Tag = quantity;
+            grid2["quan1", row].Value = quantity;
+            SetMoney(grid2["uniqPrice1", row], price);
+            SetMoney(grid2["takhfifPrice1", row], takhfif);
+            SetMoney(grid2["totalPrice1_1", row], quantity * price);
+            SetMoney(grid2["totalPrice2_1", row], quantity * price - takhfif);
+            SetMoney(grid2["takhfifat1", row], 0);
+            if (grid2["takhfifatPercent1", row].Value == null)
+                grid2["takhfifatPercent1", row].Value = string.Empty;
+            SetMoney(grid2["totalPrice23_1", row], quantity * price - takhfif);
+            SetMoney(grid2["afPrice1", row], 0);
+            SetMoney(grid2["totalPrice3_1", row], quantity * price - takhfif);
+            grid2["edited1", row].Value = "1";
+            CalculateTotalPrice();
+        }
+
+        /// <summary>
         /// Loads the saved invoice pk: its header, its customer and reception, its discount
         /// schemes, its parts lines (grid1) and its service lines (grid2), for editing.
         /// </summary>

@@ -1002,6 +1002,7 @@ namespace CyleNia
             this.Activated += this.KhadamatFactor_Activated;
             this.comboBoxEx1.KeyDown += this.comboBoxEx1_KeyDown;
             this.grid1.CellValidated += this.grid1_CellValidated;
+            this.grid2.CellValidated += this.grid2_CellValidated;
             this.grid1.KeyDown += this.grid1_KeyDown;
             this.comboBox1.TextChanged += this.comboBox1_TextChanged;
             this.nTextBox1.KeyPress += this.nTextBox1_KeyPress;

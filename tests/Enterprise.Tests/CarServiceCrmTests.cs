@@ -476,5 +476,80 @@ namespace Enterprise.Tests
             Assert.Equal("1405/12/29", plans.Rows[0]["etmamDate"]);
             Assert.Equal(1L, Convert.ToInt64(plans.Rows[0]["active"]));
         }
+    
+        [Fact]
+        public void A_service_invoice_with_a_service_and_a_part_is_stored_with_its_lines_and_totals()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (661, 1, N'سارا', N'امینی', 'customer', 661)");
+            Sql("insert into productsUnits (pk, name, fpCode) values (665, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (666, 665, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (671, 6710, N'فیلتر روغن', 1, 666, 1), (672, 6720, N'تعویض روغن', 2, 666, 1)");
+            Sql("insert into depo (pk, code, name, fpCode) values (663, 6630, N'انبار قطعات', 1)");
+
+            var form = new CyleNia.KhadamatFactor("cylenia", "advance");
+            form.Show();
+            Application.DoEvents();
+            var customer = Field<ComboBox>(form, "comboBox1");
+            customer.SelectedIndex = Field<List<long>>(form, "combo1PK").IndexOf(661);
+
+            // The part: picked in the product and depot pickers, then its quantity and price typed.
+            var parts = Field<DataGridView>(form, "grid1");
+            parts.CurrentCell = parts["product", 0];
+            CyleNia.KhadamatFactor.productPk = "671"; CyleNia.KhadamatFactor.productCode = "6710"; CyleNia.KhadamatFactor.productName = "فیلتر روغن";
+            Call(form, "KhadamatFactor_Activated");
+            form.GetType().GetMethod("GetUnit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            Validated(form, parts, "product");
+            parts.CurrentCell = parts["depo", 0];
+            CyleNia.KhadamatFactor.depoPk = "663"; CyleNia.KhadamatFactor.depoCode = "6630"; CyleNia.KhadamatFactor.depoName = "انبار قطعات";
+            Call(form, "KhadamatFactor_Activated");
+            Validated(form, parts, "depo");
+            Type(form, parts, "littleUnitQuantity", "2");
+            Type(form, parts, "uniqPrice", "150000");
+
+            // The service: the screen has no service picker, so its name and key are put in the line as a picker would, then its quantity and price typed.
+            var services = Field<DataGridView>(form, "grid2");
+            services.CurrentCell = services["product1", 0];
+            services["product1", 0].Value = "تعویض روغن"; services["product1", 0].Tag = "6720"; services["kalaPK1", 0].Value = "672";
+            Type(form, services, "littleUnitQuantity1", "1");
+            Type(form, services, "uniqPrice1", "400000");
+
+            Assert.Equal("700,000", Field<Label>(form, "label6").Text);
+            Answering(DialogResult.OK, () => Call(form, "toolStripButton2_Click"));
+            form.Close();
+
+            DataTable header = Select("select pk, factorType, customerPK from factorHeader");
+            Assert.Single(header.Rows);
+            Assert.Equal("cylenia", header.Rows[0]["factorType"]);
+            Assert.Equal(661L, Convert.ToInt64(header.Rows[0]["customerPK"]));
+            DataTable lines = Select("select recordType, productPK, depoPK, quantity, uniqPrice, totalPrice1, totalPrice3 from factorBody where headerCode = " + header.Rows[0]["pk"] + " order by recordType");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal("factor", lines.Rows[0]["recordType"]);
+            Assert.Equal(671L, Convert.ToInt64(lines.Rows[0]["productPK"]));
+            Assert.Equal(663L, Convert.ToInt64(lines.Rows[0]["depoPK"]));
+            Assert.Equal(2.0, Convert.ToDouble(lines.Rows[0]["quantity"]));
+            Assert.Equal(300000.0, Convert.ToDouble(lines.Rows[0]["totalPrice1"]));
+            Assert.Equal(300000.0, Convert.ToDouble(lines.Rows[0]["totalPrice3"]));
+            Assert.Equal("khadamat", lines.Rows[1]["recordType"]);
+            Assert.Equal(672L, Convert.ToInt64(lines.Rows[1]["productPK"]));
+            Assert.Equal(400000.0, Convert.ToDouble(lines.Rows[1]["totalPrice1"]));
+            Assert.Equal(400000.0, Convert.ToDouble(lines.Rows[1]["totalPrice3"]));
+        }
+
+        /// <summary>Types the text into the cell as a user does, and raises the grid's validation of it.</summary>
+        private static void Type(Form form, DataGridView grid, string column, string text)
+        {
+            grid.CurrentCell = grid[column, grid.CurrentCell.RowIndex];
+            grid.CurrentCell.Value = text;
+            Validated(form, grid, column);
+        }
+
+        private static void Validated(Form form, DataGridView grid, string column)
+        {
+            MethodInfo handler = form.GetType().GetMethod(grid.Name + "_CellValidated", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (handler != null)
+                handler.Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, grid.CurrentCell.RowIndex) });
+        }
     }
 }
