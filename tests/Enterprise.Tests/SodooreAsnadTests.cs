@@ -83,6 +83,45 @@ namespace Enterprise.Tests
             Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from shBody").Rows[0][0]));
         }
 
+        [Fact]
+        public void A_sales_invoice_voucher_debits_the_customer_and_credits_sales_with_the_invoice_total()
+        {
+            Public.SodooreAsnad.sanadHesabdariType = -1;
+            Public.SodooreAsnad.saleMaliType = string.Empty;
+            Array.Clear(Public.SodooreAsnad.btsDefCodes, 0, 6);
+            Array.Clear(Public.SodooreAsnad.mojoodiyeKalaDefCodes, 0, 6);
+            foreach (string table in new[] { "depo", "settingForoosh", "settingSabtMojoodi", "ForooshDefCodes", "factorHeader", "factorBody", "products", "productsUnits", "productsScale", "kol", "moeen", "tafsili1", "bahayeTamamShodehDefCodes", "mojoodiyeKalaDefCodes" })
+                MainAction.PublicIUD("delete from " + table);
+            // What the user defines first: sales settings, the default sales, cost-of-goods and stock accounts
+            // (as DefineSpecialCodes stores them: the kol's pk), and a product with its unit scale.
+            MainAction.PublicIUD("insert into settingForoosh (fpCode, sanadHesabdariType) values (1, 1)");
+            MainAction.PublicIUD("insert into settingSabtMojoodi (fpCode, type) values (1, N'advari')");
+            MainAction.PublicIUD("insert into ForooshDefCodes (fpCode, kol, moeen, tafsili1) values (1, 601, 1, 0)");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (501, 1, N'بهای تمام شده', 1)");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (105, 1, N'موجودی کالا', 1)");
+            MainAction.PublicIUD("insert into bahayeTamamShodehDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) select 1, pk, 0, 0, 0, 0, 0 from kol where code = 501");
+            MainAction.PublicIUD("insert into mojoodiyeKalaDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) select 1, pk, 0, 0, 0, 0, 0 from kol where code = 105");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار')");
+            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
+            MainAction.PublicIUD("insert into productsScale (fpCode, bigUnit, bigScale, littleUnit, littleScale, thirdUnit, thirdScale) select 1, pk, 1, pk, 1, pk, 1 from productsUnits");
+            MainAction.PublicIUD("insert into products (fpCode, code, name, scale) select 1, 1, N'کالا', max(pk) from productsScale");
+            // Invoice 21 with two lines, its date stored as the invoice screens store it (date and time).
+            MainAction.PublicIUD("insert into factorHeader (fpCode, code, date, time, customerPK) select 1, 21, N'1403/02/10 10:00', N'10:00', max(pk) from contacts");
+            foreach (string line in new[] { "1, 300000", "2, 200000" })
+                MainAction.PublicIUD("insert into factorBody (fpCode, headerCode, productPK, depoPK, recordType, littleUnitQuantity, bigUnitQuantity, totalPrice1) select 1, (select max(pk) from factorHeader), (select max(pk) from products), (select max(pk) from depo), N'factor', 0, " + line);
+            long pk = Convert.ToInt64(MainAction.PublicSelect("select max(pk) from factorHeader").Rows[0][0]);
+
+            using (new MessageBoxAnswer())
+                Public.SodooreAsnad.Foroosh(pk.ToString(), new DataTable(), 1);
+
+            var header = MainAction.PublicSelect("select pk, type from shHeader where fpCode = 1").Rows.Cast<DataRow>().Single();
+            Assert.Equal(4L, Convert.ToInt64(header["type"]));
+            var customer = MainAction.PublicSelect("select bedehkar, bestankar, sourcepk from shBody where kol = 103 and moeen = 1 and tafsili1 = 7 and headerPK = " + header["pk"]).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 500000.0, 0.0, pk }, customer.ItemArray.Select(Normal).ToArray());
+            var sales = MainAction.PublicSelect("select sum(bedehkar), sum(bestankar), count(*) from shBody where kol = 601 and moeen = 1 and headerPK = " + header["pk"]).Rows[0];
+            Assert.Equal(new object[] { 0.0, 500000.0, 2L }, new[] { Convert.ToDouble(sales[0]), Convert.ToDouble(sales[1]), (object)Convert.ToInt64(sales[2]) });
+        }
+
         private static object Normal(object value)
         {
             return value is double || value is float ? Convert.ToDouble(value) : (object)Convert.ToInt64(value);
