@@ -652,7 +652,7 @@ namespace Public
                 {
                     if (this.grid1.Columns[i].Name.ToString().ToLower() == colName.ToLower())
                     {
-                        value = this.grid1[colName, rowIndex].Value.ToString();
+                        value = this.grid1[i, rowIndex].Value.ToString();
                         break;
                     }
                 }

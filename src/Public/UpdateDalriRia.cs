@@ -341,6 +341,7 @@ brand1Code bigint,
 brand2Code bigint,
 ersal nvarchar(MAX),
 quarantee nvarchar(MAX),
+minForooshPrice float DEFAULT 0,
 code bigint)", conString);
 
                 }

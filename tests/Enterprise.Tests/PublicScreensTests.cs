@@ -165,6 +165,58 @@ namespace Enterprise.Tests
             Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from products").Rows[0][0]));
         }
 
+        /// <summary>Marks the grid's column at the given index as the import field of that name.</summary>
+        private static void Mark(Public.DataImport import, int column, string field)
+        {
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid1");
+            grid1.CurrentCell = grid1[column, 0];
+            Call(import, "toolStripButton3_Click");
+            var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid2");
+            grid2.CurrentCell = grid2["colTitle", grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colName"].Value == field).Index];
+            import.GetType().GetMethod("Grid2_Select", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(import, null);
+        }
+
+        [Fact]
+        public void Contacts_read_from_a_workbook_are_stored_with_their_Persian_names_and_accounts_under_the_contacts_kol()
+        {
+            // A fiscal year of its own, with the default codes (the contacts' kol 17) the program makes for it.
+            MainAction.PublicIUD("insert into companyFp (name, code, companyid, dateStart, dateEnd) values (N'1408', 6, 9, N'1408/01/01', N'1408/12/29')");
+            Public.CreateDefaultCodes.fpc = 6;
+            Public.CreateDefaultCodes.Create();
+            Public.PublicVars.fpCode = 6;
+
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Sheet1");
+                sheet.Cell(1, 1).Value = "نام";
+                sheet.Cell(1, 2).Value = "نام خانوادگی";
+                sheet.Cell(1, 3).Value = "نوع";
+                sheet.Cell(2, 1).Value = "علی";
+                sheet.Cell(2, 2).Value = "رضایی";
+                sheet.Cell(2, 3).Value = "customer";
+                sheet.Cell(3, 1).Value = "مریم";
+                sheet.Cell(3, 2).Value = "کریمی";
+                sheet.Cell(3, 3).Value = "customer";
+                book.SaveAs(file);
+            }
+            var import = new Public.DataImport("contacts");
+            import.Show();
+            ChoosingFile(file, DialogResult.OK, () => Call(import, "toolStripButton11_Click"));
+            System.IO.File.Delete(file);
+            Mark(import, 1, "HAName");
+            Mark(import, 2, "HAFamily");
+            Mark(import, 3, "type");
+            var messages = Answering(DialogResult.Yes, () => Call(import, "buttonX1_Click"));
+
+            var contacts = MainAction.PublicSelect("select contacts.HAName, contacts.HAFamily, contacts.type, moeen.name as account, kol.code as kolCode from contacts left join moeen on moeen.pk = contacts.moeen left join kol on kol.pk = contacts.kol where contacts.fpCode = 6 and contacts.code > 0 order by contacts.code");
+            Assert.True(contacts.Rows.Count == 2, string.Join(" | ", messages));
+            Assert.Equal(new[] { "علی رضایی", "مریم کریمی" }, contacts.Rows.Cast<DataRow>().Select(r => r["HAName"] + " " + r["HAFamily"]).ToArray());
+            Assert.Equal(new[] { "علی رضایی", "مریم کریمی" }, contacts.Rows.Cast<DataRow>().Select(r => r["account"].ToString()).ToArray());
+            Assert.All(contacts.Rows.Cast<DataRow>(), r => Assert.Equal(17L, Convert.ToInt64(r["kolCode"])));
+            Assert.All(contacts.Rows.Cast<DataRow>(), r => Assert.Equal("customer", r["type"]));
+        }
+
         [Fact]
         public void Settings_saved_on_the_settings_screen_come_back_when_it_is_opened_again()
         {

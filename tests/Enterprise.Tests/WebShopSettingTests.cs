@@ -111,6 +111,17 @@ namespace Enterprise.Tests
                 Assert.Equal("S-2", shop.Rows[1]["serial"].ToString());
                 Assert.Equal(Public.DBManagement.MainAction.PublicSelect("select pk from products where code = 102").Rows[0][0].ToString(), shop.Rows[1]["pkHesabdari"].ToString());
                 Assert.Equal("1", shop.Rows[1]["active"].ToString());
+
+                // A price changed in the program reaches the shop's row on the next send.
+                Public.DBManagement.MainAction.PublicIUD("update products set minForooshPrice = 250000 where code = 102");
+                setting = new Customization.WordPress.Setting();
+                setting.Show();
+                Application.DoEvents();
+                ((DevComponents.DotNetBar.ButtonX)setting.Controls.Find("buttonX4", true)[0]).PerformClick();
+                setting.Close();
+                shop = Public.DBManagement.MainAction.PublicSelectWithConString("select * from Products order by code", FreshDatabase.Server + shopName);
+                Assert.Equal(250000.0, Convert.ToDouble(shop.Rows[1]["Price"]));
+                Assert.Equal(0.0, Convert.ToDouble(shop.Rows[0]["Price"]));
             }
             finally
             {
