@@ -145,5 +145,72 @@ namespace Enterprise.Tests
             Assert.Contains("پیچ", text);
             Assert.Contains("مهره", text);
         }
+
+        /// <summary>
+        /// Types a value into a cell of the invoice lines and leaves it, as a user does: the
+        /// screen's own CellEndEdit/CellValidated handlers fill in the rest of the line.
+        /// </summary>
+        private static void Type(Selletra.MainFormFactor form, DataGridView grid, int row, string column, string value)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid[column, row].Value = value;
+            var args = new DataGridViewCellEventArgs(grid.Columns[column].Index, row);
+            foreach (string handler in new[] { "grid1_CellEndEdit", "grid1_CellValidated" })
+            {
+                MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (m != null) m.Invoke(form, new object[] { grid, args });
+            }
+        }
+
+        [Fact]
+        public void A_sales_invoice_of_two_lines_typed_on_the_screen_is_stored_with_its_totals()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code) values (1, N'سارا', N'امینی', 9201)");
+            long contactPK = Count("select max(pk) from contacts");
+            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
+            MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, littleScale, bigScale) values (1, " + Count("select max(pk) from productsUnits") + ", 0, 1, 1)");
+            long scale = Count("select max(pk) from productsScale");
+            MainAction.PublicIUD("insert into products (fpCode, code, name, scale) values (1, 7201, N'لوله', " + scale + "), (1, 7202, N'شیر', " + scale + ")");
+            MainAction.PublicIUD("delete from depo");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+
+            var form = OpenInvoices("foroosh");
+            var grid = Field<DataGridView>(form, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                Call(form, "toolStripButton1_Click");
+                // The save takes the grid's last line for the empty line a user types into; under
+                // Mono the grid adds none itself, so one is inserted with "درج سطر" first.
+                Call(form, "toolStripButton34_Click");
+                // The customer picker hands its choice back through the screen's customerPK.
+                Selletra.MainFormFactor.customerPK = contactPK;
+                Call(form, "MainForm_Activated");
+                Type(form, grid, 0, "product", "7201");
+                Type(form, grid, 0, "depo", "1");
+                Type(form, grid, 0, "littleUnitQuantity", "2");
+                Type(form, grid, 0, "uniqPrice", "15000");
+                // "درج سطر" inserts an empty line above the current one.
+                Call(form, "toolStripButton34_Click");
+                Type(form, grid, 0, "product", "7202");
+                Type(form, grid, 0, "depo", "1");
+                Type(form, grid, 0, "littleUnitQuantity", "3");
+                Type(form, grid, 0, "uniqPrice", "4000");
+                Call(form, "toolStripButton2_Click");
+            });
+            Answering(DialogResult.Yes, form.Close);
+
+            DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'foroosh'");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(contactPK, Convert.ToInt64(header.Rows[0]["customerPK"]));
+            DataTable body = MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice1, b.totalPrice3 from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[0]["pk"] + " order by p.code");
+            Assert.Equal(2, body.Rows.Count);
+            Assert.Equal(2.0, Convert.ToDouble(body.Rows[0]["quantity"]));
+            Assert.Equal(30000.0, Convert.ToDouble(body.Rows[0]["totalPrice1"]));
+            Assert.Equal(3.0, Convert.ToDouble(body.Rows[1]["quantity"]));
+            Assert.Equal(12000.0, Convert.ToDouble(body.Rows[1]["totalPrice3"]));
+            Assert.Equal(42000.0, Convert.ToDouble(MainAction.PublicSelect("select sum(totalPrice3) from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0][0]));
+        }
     }
 }
