@@ -339,16 +339,16 @@ namespace Tolid
                 // The raw number, with commas removed, goes into Tag, and Value gets the
                 // money-formatted text. The quantity math below reads Tag, not Value. Example:
                 // typing "1,250" stores Tag "1250" and displays the result of money("1250").
-                if (grid1["bigunitquantity", e.RowIndex].Value != null)
+                if (grid1["bigUnitQuantity", e.RowIndex].Value != null)
                 {
-                    grid1["bigunitquantity", e.RowIndex].Tag = grid1["bigunitquantity", e.RowIndex].Value.ToString().Replace(",", "");
-                    grid1["bigunitquantity", e.RowIndex].Value = Public.Class1.money(grid1["bigunitquantity", e.RowIndex].Tag.ToString());
+                    grid1["bigUnitQuantity", e.RowIndex].Tag = grid1["bigUnitQuantity", e.RowIndex].Value.ToString().Replace(",", "");
+                    grid1["bigUnitQuantity", e.RowIndex].Value = Public.Class1.money(grid1["bigUnitQuantity", e.RowIndex].Tag.ToString());
                 }
 
-                if (grid1["littleunitquantity", e.RowIndex].Value != null)
+                if (grid1["littleUnitQuantity", e.RowIndex].Value != null)
                 {
-                    grid1["littleunitquantity", e.RowIndex].Tag = grid1["littleunitquantity", e.RowIndex].Value.ToString().Replace(",", "");
-                    grid1["littleunitquantity", e.RowIndex].Value = Public.Class1.money(grid1["littleunitquantity", e.RowIndex].Tag.ToString());
+                    grid1["littleUnitQuantity", e.RowIndex].Tag = grid1["littleUnitQuantity", e.RowIndex].Value.ToString().Replace(",", "");
+                    grid1["littleUnitQuantity", e.RowIndex].Value = Public.Class1.money(grid1["littleUnitQuantity", e.RowIndex].Tag.ToString());
                 }
 
 

@@ -256,17 +256,17 @@ namespace Tolid
 
 
 
-                if (grid2["bigunitquantity2", e.RowIndex].Value != null)
+                if (grid2["bigUnitQuantity2", e.RowIndex].Value != null)
                 {
-                    grid2["bigunitquantity2", e.RowIndex].Tag = grid2["bigunitquantity2", e.RowIndex].Value.ToString().Replace(",", "");
-                    grid2["bigunitquantity2", e.RowIndex].Value = Class1.money(grid2["bigunitquantity2", e.RowIndex].Tag.ToString());
+                    grid2["bigUnitQuantity2", e.RowIndex].Tag = grid2["bigUnitQuantity2", e.RowIndex].Value.ToString().Replace(",", "");
+                    grid2["bigUnitQuantity2", e.RowIndex].Value = Class1.money(grid2["bigUnitQuantity2", e.RowIndex].Tag.ToString());
                 }
 
 
-                if (grid2["littleunitquantity2", e.RowIndex].Value != null)
+                if (grid2["littleUnitQuantity2", e.RowIndex].Value != null)
                 {
-                    grid2["littleunitquantity2", e.RowIndex].Tag = grid2["littleunitquantity2", e.RowIndex].Value.ToString().Replace(",", "");
-                    grid2["littleunitquantity2", e.RowIndex].Value = Class1.money(grid2["littleunitquantity2", e.RowIndex].Tag.ToString());
+                    grid2["littleUnitQuantity2", e.RowIndex].Tag = grid2["littleUnitQuantity2", e.RowIndex].Value.ToString().Replace(",", "");
+                    grid2["littleUnitQuantity2", e.RowIndex].Value = Class1.money(grid2["littleUnitQuantity2", e.RowIndex].Tag.ToString());
                 }
                 // Conversion or lookup failures while computing the total are swallowed here. This
                 // lets the default-filling steps below still run for the row.

@@ -514,7 +514,7 @@ namespace Tolid
                         quan = Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value),
                         unitPK = Convert.ToInt64(grid1["unitPK", grid1.CurrentCell.RowIndex].Value),
                         unitName = Convert.ToString(grid1["unit", grid1.CurrentCell.RowIndex].Value),
-                        unitScale = Convert.ToDouble(grid1["unitscale", grid1.CurrentCell.RowIndex].Value),
+                        unitScale = Convert.ToDouble(grid1["unitScale", grid1.CurrentCell.RowIndex].Value),
                         unitType = Convert.ToString(grid1["unitType", grid1.CurrentCell.RowIndex].Value)
                     });
         }

@@ -209,5 +209,51 @@ namespace Enterprise.Tests
             Assert.Equal(4L, Convert.ToInt64(stored.Rows[0]["type"]));
             Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["scale"]));
         }
+            // Types a value into a cell of the grid and leaves it, as the user does.
+        private static void Type(object form, DataGridView grid, int row, string column, string value)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid[column, row].Value = value;
+            form.GetType().GetMethod("grid1_CellValidated", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
+        [Fact]
+        public void A_production_formula_is_stored_with_its_product_and_materials()
+        {
+            Basics();
+            Sql("delete from tolidFormuleHeader"); Sql("delete from tolidFormuleBody"); Sql("delete from tolidFormuleReplace");
+            Sql("insert into products (pk, code, name, type, fpCode, scale) values (701, 21, N'چوب', 1, 1, 1), (702, 22, N'میز', 1, 1, 1)");
+
+            var form = new Tolid.TolidFormule();
+            var messages = Answering(DialogResult.OK, () =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "textBox1").Text = "ساخت میز";
+                // The product picker hands the chosen product back through these fields.
+                Tolid.TolidFormule.productPK3 = 702; Tolid.TolidFormule.productCode3 = "22"; Tolid.TolidFormule.productName3 = "میز"; Tolid.TolidFormule.serialNo3 = "";
+                Call(form, "TolidFormule_Activated");
+                Field<Telerik.WinControls.UI.RadDropDownList>(form, "radDropDownList1").SelectedIndex = 0;
+                Field<Control>(form, "nTextBox1").Text = "1";
+                var grid = Field<DataGridView>(form, "grid1");
+                int row = grid.Rows.Add();
+                Type(form, grid, row, "code", "21");
+                Type(form, grid, row, "depo", "1");
+                Type(form, grid, row, "littleUnitQuantity", "4");
+                Call(form, "toolStripButton8_Click");
+                form.Close();
+            });
+
+            DataTable header = Select("select pk, productPK, depoPK, quantity from tolidFormuleHeader");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(702L, Convert.ToInt64(header.Rows[0]["productPK"]));
+            DataTable body = Select("select productPK, depoPK, quan, headerPK from tolidFormuleBody");
+            Assert.Single(body.Rows);
+            Assert.Equal(701L, Convert.ToInt64(body.Rows[0]["productPK"]));
+            Assert.Equal(1L, Convert.ToInt64(body.Rows[0]["depoPK"]));
+            Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quan"]));
+            Assert.Equal(Convert.ToInt64(header.Rows[0]["pk"]), Convert.ToInt64(body.Rows[0]["headerPK"]));
+        }
     }
 }
