@@ -255,21 +255,24 @@ namespace Enterprise.Tests
             Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quan"]));
             Assert.Equal(Convert.ToInt64(header.Rows[0]["pk"]), Convert.ToInt64(body.Rows[0]["headerPK"]));
         }
-            [Fact]
-        public void A_production_order_stores_the_product_and_the_materials_its_formula_needs()
+            // A table made of four pieces of wood (formula 1, batch of one), and the given stock of wood.
+        private void TableFormula(int woodInStock)
         {
             Basics();
             Sql("delete from tolidFormuleHeader"); Sql("delete from tolidFormuleBody"); Sql("delete from tolidDastoorHeader"); Sql("delete from tolidDastoorBody");
             Sql("insert into products (pk, code, name, type, fpCode, scale) values (701, 21, N'چوب', 1, 1, 1), (702, 22, N'میز', 1, 1, 1)");
             Sql("insert into tolidFormuleHeader (pk, code, name, productPK, depoPK, quantity, sarbar, hoquq, fpCode, active) values (1, 1, N'ساخت میز', 702, 1, 1, 0, 0, 1, 1)");
             Sql("insert into tolidFormuleBody (pk, headerPK, productPK, depoPK, quan, bigUnitQuantity, littleUnitQuantity, unitPK, unitScale, unitType, fpCode) values (1, 1, 701, 1, 4, 0, 4, 1, 1, '0', 1)");
-            // Ten pieces of wood in stock, from the opening balance.
             Sql("delete from factorHeader"); Sql("delete from factorBody");
             Sql("insert into factorHeader (pk, factorType, date, fpCode) values (1, 'avaledore', '1400/01/01 08:00:00', 1)");
-            Sql("insert into factorBody (headerCode, productPK, depoPK, quantity, fpCode) values (1, 701, 1, 10, 1)");
+            Sql("insert into factorBody (headerCode, productPK, depoPK, quantity, fpCode) values (1, 701, 1, " + woodInStock + ", 1)");
+        }
 
+        // Orders the given number of tables on the production order screen and saves it.
+        private List<string> OrderTables(string quantity)
+        {
             var form = new Tolid.TolidDastoor();
-            var messages = Answering(DialogResult.OK, () =>
+            return Answering(DialogResult.OK, () =>
             {
                 form.Show();
                 Application.DoEvents();
@@ -277,13 +280,20 @@ namespace Enterprise.Tests
                 // The product picker hands the chosen product back through these fields.
                 Tolid.TolidDastoor.productPK = "702"; Tolid.TolidDastoor.productCode = "22"; Tolid.TolidDastoor.productName = "میز"; Tolid.TolidDastoor.serialNo = "";
                 Call(form, "TolidDastoor_Activated");
-                Field<Control>(form, "nTextBox1").Text = "2";
+                Field<Control>(form, "nTextBox1").Text = quantity;
                 var formulas = Field<DataGridView>(form, "grid2");
                 formulas.CurrentCell = formulas["codef", 0];
                 form.GetType().GetMethod("Grid2_Select", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 Call(form, "toolStripButton8_Click");
                 form.Close();
             });
+        }
+
+        [Fact]
+        public void A_production_order_stores_the_product_and_the_materials_its_formula_needs()
+        {
+            TableFormula(10);
+            var messages = OrderTables("2");
 
             DataTable header = Select("select pk, productPK, quantity, formulePK from tolidDastoorHeader");
             Assert.True(header.Rows.Count == 1, string.Join(" | ", messages));
@@ -296,6 +306,15 @@ namespace Enterprise.Tests
             string today = Public.Class1.GetCurrentDate();
             Assert.Equal(2.0, Reports.Cardex.Cardex.CardexQuick(1, 702, "1300/01/01", today, 1));
             Assert.Equal(2.0, Reports.Cardex.Cardex.CardexQuick(1, 701, "1300/01/01", today, 1));
+        }
+
+        [Fact]
+        public void A_production_order_needing_more_material_than_in_stock_is_refused()
+        {
+            TableFormula(7);
+            var messages = OrderTables("2");
+            Assert.Contains(messages, m => m.Contains("مواد اولیه کافی جهت تولید وجود ندارند"));
+            Assert.Empty(Select("select pk from tolidDastoorHeader").Rows);
         }
     }
 }
