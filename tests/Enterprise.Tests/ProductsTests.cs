@@ -209,5 +209,112 @@ namespace Enterprise.Tests
             Assert.Equal(4L, Convert.ToInt64(stored.Rows[0]["type"]));
             Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["scale"]));
         }
+            // Types a value into a cell of the grid and leaves it, as the user does.
+        private static void Type(object form, DataGridView grid, int row, string column, string value)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid[column, row].Value = value;
+            form.GetType().GetMethod("grid1_CellValidated", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
+        [Fact]
+        public void A_production_formula_is_stored_with_its_product_and_materials()
+        {
+            Basics();
+            Sql("delete from tolidFormuleHeader"); Sql("delete from tolidFormuleBody"); Sql("delete from tolidFormuleReplace");
+            Sql("insert into products (pk, code, name, type, fpCode, scale) values (701, 21, N'چوب', 1, 1, 1), (702, 22, N'میز', 1, 1, 1)");
+
+            var form = new Tolid.TolidFormule();
+            var messages = Answering(DialogResult.OK, () =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "textBox1").Text = "ساخت میز";
+                // The product picker hands the chosen product back through these fields.
+                Tolid.TolidFormule.productPK3 = 702; Tolid.TolidFormule.productCode3 = "22"; Tolid.TolidFormule.productName3 = "میز"; Tolid.TolidFormule.serialNo3 = "";
+                Call(form, "TolidFormule_Activated");
+                Field<Telerik.WinControls.UI.RadDropDownList>(form, "radDropDownList1").SelectedIndex = 0;
+                Field<Control>(form, "nTextBox1").Text = "1";
+                var grid = Field<DataGridView>(form, "grid1");
+                int row = grid.Rows.Add();
+                Type(form, grid, row, "code", "21");
+                Type(form, grid, row, "depo", "1");
+                Type(form, grid, row, "littleUnitQuantity", "4");
+                Call(form, "toolStripButton8_Click");
+                form.Close();
+            });
+
+            DataTable header = Select("select pk, productPK, depoPK, quantity from tolidFormuleHeader");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(702L, Convert.ToInt64(header.Rows[0]["productPK"]));
+            DataTable body = Select("select productPK, depoPK, quan, headerPK from tolidFormuleBody");
+            Assert.Single(body.Rows);
+            Assert.Equal(701L, Convert.ToInt64(body.Rows[0]["productPK"]));
+            Assert.Equal(1L, Convert.ToInt64(body.Rows[0]["depoPK"]));
+            Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quan"]));
+            Assert.Equal(Convert.ToInt64(header.Rows[0]["pk"]), Convert.ToInt64(body.Rows[0]["headerPK"]));
+        }
+            // A table made of four pieces of wood (formula 1, batch of one), and the given stock of wood.
+        private void TableFormula(int woodInStock)
+        {
+            Basics();
+            Sql("delete from tolidFormuleHeader"); Sql("delete from tolidFormuleBody"); Sql("delete from tolidDastoorHeader"); Sql("delete from tolidDastoorBody");
+            Sql("insert into products (pk, code, name, type, fpCode, scale) values (701, 21, N'چوب', 1, 1, 1), (702, 22, N'میز', 1, 1, 1)");
+            Sql("insert into tolidFormuleHeader (pk, code, name, productPK, depoPK, quantity, sarbar, hoquq, fpCode, active) values (1, 1, N'ساخت میز', 702, 1, 1, 0, 0, 1, 1)");
+            Sql("insert into tolidFormuleBody (pk, headerPK, productPK, depoPK, quan, bigUnitQuantity, littleUnitQuantity, unitPK, unitScale, unitType, fpCode) values (1, 1, 701, 1, 4, 0, 4, 1, 1, '0', 1)");
+            Sql("delete from factorHeader"); Sql("delete from factorBody");
+            Sql("insert into factorHeader (pk, factorType, date, fpCode) values (1, 'avaledore', '1400/01/01 08:00:00', 1)");
+            Sql("insert into factorBody (headerCode, productPK, depoPK, quantity, fpCode) values (1, 701, 1, " + woodInStock + ", 1)");
+        }
+
+        // Orders the given number of tables on the production order screen and saves it.
+        private List<string> OrderTables(string quantity)
+        {
+            var form = new Tolid.TolidDastoor();
+            return Answering(DialogResult.OK, () =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Call(form, "toolStripButton1_Click");
+                // The product picker hands the chosen product back through these fields.
+                Tolid.TolidDastoor.productPK = "702"; Tolid.TolidDastoor.productCode = "22"; Tolid.TolidDastoor.productName = "میز"; Tolid.TolidDastoor.serialNo = "";
+                Call(form, "TolidDastoor_Activated");
+                Field<Control>(form, "nTextBox1").Text = quantity;
+                var formulas = Field<DataGridView>(form, "grid2");
+                formulas.CurrentCell = formulas["codef", 0];
+                form.GetType().GetMethod("Grid2_Select", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Call(form, "toolStripButton8_Click");
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void A_production_order_stores_the_product_and_the_materials_its_formula_needs()
+        {
+            TableFormula(10);
+            var messages = OrderTables("2");
+
+            DataTable header = Select("select pk, productPK, quantity, formulePK from tolidDastoorHeader");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(702L, Convert.ToInt64(header.Rows[0]["productPK"]));
+            Assert.Equal(2.0, Convert.ToDouble(header.Rows[0]["quantity"]));
+            DataTable body = Select("select productPK, quantity, headerPK from tolidDastoorBody");
+            Assert.True(body.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(701L, Convert.ToInt64(body.Rows[0]["productPK"]));
+            Assert.Equal(8L, Convert.ToInt64(body.Rows[0]["quantity"]));
+            string today = Public.Class1.GetCurrentDate();
+            Assert.Equal(2.0, Reports.Cardex.Cardex.CardexQuick(1, 702, "1300/01/01", today, 1));
+            Assert.Equal(2.0, Reports.Cardex.Cardex.CardexQuick(1, 701, "1300/01/01", today, 1));
+        }
+
+        [Fact]
+        public void A_production_order_needing_more_material_than_in_stock_is_refused()
+        {
+            TableFormula(7);
+            var messages = OrderTables("2");
+            Assert.Contains(messages, m => m.Contains("مواد اولیه کافی جهت تولید وجود ندارند"));
+            Assert.Empty(Select("select pk from tolidDastoorHeader").Rows);
+        }
     }
 }
