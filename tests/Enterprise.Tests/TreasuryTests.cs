@@ -138,8 +138,12 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
-            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "daryaftBank", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "varizNaqdi", "settingKhazaneh", "shHeader", "shBody" })
+            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "daryaftBank", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "varizNaqdi", "settingKhazaneh", "shHeader", "shBody", "hazineh", "daramad", "hazinehDefCodes", "sayerDaramadhaDefCodes", "moeen" })
                 Sql("delete from " + table);
+            // The expense and income screens load their cash-box and bank pictures from beside the running program (here the test runner).
+            foreach (string picture in new[] { "evbera.png", "bank.png" })
+                if (!System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, picture)))
+                    System.IO.File.Copy(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, picture), System.IO.Path.Combine(Application.StartupPath, picture));
         }
 
         public void Dispose()
@@ -412,6 +416,69 @@ namespace Enterprise.Tests
             Assert.Equal(2, lines.Rows.Count);
             Assert.Equal(new object[] { 1L, 3L, 5L, 200000.0, 0.0 }, lines.Rows[0].ItemArray.Select(v => v is double ? v : (object)System.Convert.ToInt64(v)));
             Assert.Equal(new object[] { 1L, 1L, 1L, 0.0, 200000.0 }, lines.Rows[1].ItemArray.Select(v => v is double ? v : (object)System.Convert.ToInt64(v)));
+            form.Close();
+        }
+
+        // An expense (or other income) heading under account 8, paid from (or into) the cash box, with the treasury posting vouchers.
+        private T OpenHeadings<T>(string defCodes, List<string> messages) where T : Form, new()
+        {
+            Basics();
+            Public.PublicVars.fpStartDate = "1405/01/01";
+            Public.PublicVars.fpEndDate = "1405/12/29";
+            Sql("insert into " + defCodes + " (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 8, 0, 0, 0, 0, 0)");
+            Sql("insert into moeen (pk, code, kolPK, fpCode, name) values (81, 1, 8, 1, N'اجاره')");
+            Sql("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
+            var form = new T();
+            messages.AddRange(ClosingMessages(() => form.Show()));
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/03/10");
+            Field<Control>(form, "nTextBox4").Text = "اجاره خرداد";
+            Field<Control>(form, "nTextBox1").Text = "800000";
+            Field<RadioButton>(form, "radioButton2").Checked = true;
+            var headings = Field<DataGridView>(form, "grid2");
+            headings.CurrentCell = headings["name2", 0];
+            var boxes = Field<DataGridView>(form, "grid3");
+            boxes.CurrentCell = boxes["name3", boxes.Rows.Cast<DataGridViewRow>().First(r => r.Cells["type3"].Tag.ToString() == "evbera").Index];
+            return form;
+        }
+
+        private static IEnumerable<object> Line(DataRow row)
+        {
+            return row.ItemArray.Select(v => v is double ? v : (object)System.Convert.ToInt64(v));
+        }
+
+        [Fact]
+        public void An_expense_paid_from_the_cash_box_is_saved_and_posted_debit_expense_credit_cash_box()
+        {
+            var messages = new List<string>();
+            var form = OpenHeadings<Khazaneh.Hazineh>("hazinehDefCodes", messages);
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+
+            DataTable hazineh = Public.ParamSql.Select("select price, hazinehPK, bedKol, bedMoeen, besKol, besMoeen, besTafsili1, description from hazineh");
+            Assert.True(hazineh.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(800000.0, System.Convert.ToDouble(hazineh.Rows[0]["price"]));
+            Assert.Equal(new long[] { 81, 8, 81, 1, 1, 1 }, new[] { "hazinehPK", "bedKol", "bedMoeen", "besKol", "besMoeen", "besTafsili1" }.Select(c => System.Convert.ToInt64(hazineh.Rows[0][c])));
+            DataTable lines = Public.ParamSql.Select("select kol, moeen, tafsili1, bedehkar, bestankar from shBody order by bedehkar desc");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(new object[] { 8L, 81L, 0L, 800000.0, 0.0 }, Line(lines.Rows[0]));
+            Assert.Equal(new object[] { 1L, 1L, 1L, 0.0, 800000.0 }, Line(lines.Rows[1]));
+            form.Close();
+        }
+
+        [Fact]
+        public void Other_income_paid_into_the_cash_box_is_saved_and_posted_debit_cash_box_credit_income()
+        {
+            var messages = new List<string>();
+            var form = OpenHeadings<Khazaneh.Daramad>("sayerDaramadhaDefCodes", messages);
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+
+            DataTable daramad = Public.ParamSql.Select("select price, daramadPK, besKol, besMoeen, bedKol, bedMoeen, bedTafsili1 from daramad");
+            Assert.True(daramad.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(800000.0, System.Convert.ToDouble(daramad.Rows[0]["price"]));
+            Assert.Equal(new long[] { 81, 8, 81, 1, 1, 1 }, new[] { "daramadPK", "besKol", "besMoeen", "bedKol", "bedMoeen", "bedTafsili1" }.Select(c => System.Convert.ToInt64(daramad.Rows[0][c])));
+            DataTable lines = Public.ParamSql.Select("select kol, moeen, tafsili1, bedehkar, bestankar from shBody order by bedehkar desc");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(new object[] { 1L, 1L, 1L, 800000.0, 0.0 }, Line(lines.Rows[0]));
+            Assert.Equal(new object[] { 8L, 81L, 0L, 0.0, 800000.0 }, Line(lines.Rows[1]));
             form.Close();
         }
 
