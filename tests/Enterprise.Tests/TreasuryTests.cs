@@ -330,6 +330,24 @@ namespace Enterprise.Tests
             form.Close();
         }
 
+        [Fact]
+        public void A_payment_in_cash_is_posted_debit_supplier_credit_cash_box()
+        {
+            var messages = new List<string>();
+            Sql("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
+            var form = Open<Khazaneh.Pardakht>(messages);
+            Sql("update contacts set kol = 2, moeen = 4, tafsili1 = 21 where pk = 21");
+            Field<Control>(form, "nTextBox1").Text = "300000";
+            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+
+            Assert.True(Public.ParamSql.Select("select * from pardakht").Rows.Count == 1, string.Join(" | ", messages));
+            DataTable lines = Public.ParamSql.Select("select kol, moeen, tafsili1, bedehkar, bestankar from shBody order by bedehkar desc");
+            Assert.True(lines.Rows.Count == 2, string.Join(" | ", messages));
+            Assert.Equal(new object[] { 2L, 4L, 21L, 300000.0, 0.0 }, Line(lines.Rows[0]));
+            Assert.Equal(new object[] { 1L, 1L, 1L, 0.0, 300000.0 }, Line(lines.Rows[1]));
+            form.Close();
+        }
+
         private static void Invoke(object form, string method, params object[] args)
         {
             form.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
