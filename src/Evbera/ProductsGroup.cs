@@ -73,7 +73,7 @@ namespace Evbera
         private void Grid1_Refresh()
         {
             this.grid1.Rows.Clear();
-            foreach (DataRow r in Class1.SalesSelect("select pk, name from evberaProductsGroup where fpCode = @p0 order by pk", PublicVars.fpCode).Rows)
+            foreach (DataRow r in Class1.Select("select pk, name from evberaProductsGroup where fpCode = @p0 order by pk", PublicVars.fpCode).Rows)
                 this.grid1.Rows.Add(r["pk"], r["name"]);
         }
 
@@ -102,7 +102,7 @@ namespace Evbera
         {
             if (this.grid1.CurrentRow == null || !this.NameIsValid())
                 return;
-            Class1.SalesExecute("update evberaProductsGroup set name = @p0 where pk = @p1", this.nameTXT.Text.Trim(), Convert.ToInt64(this.grid1.CurrentRow.Cells["pk"].Value));
+            Class1.Execute("update evberaProductsGroup set name = @p0 where pk = @p1", this.nameTXT.Text.Trim(), Convert.ToInt64(this.grid1.CurrentRow.Cells["pk"].Value));
             this.Grid1_Refresh();
         }
 
@@ -118,7 +118,7 @@ namespace Evbera
             }
             if (MessageBox.Show("آیا گروه حذف شود؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) != DialogResult.Yes)
                 return;
-            Class1.SalesExecute("delete from evberaProductsGroup where pk = @p0", pk);
+            Class1.Execute("delete from evberaProductsGroup where pk = @p0", pk);
             this.Grid1_Refresh();
         }
 

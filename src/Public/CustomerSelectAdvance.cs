@@ -60,7 +60,7 @@ namespace Public
         private void CustomerSelectAdvance_Load(object sender, EventArgs e)
         {
             this.Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            foreach (DataRow r in Class1.SalesSelect("select pk, code, HAName, HAFamily, HOName from contacts where type = 'customer' and fpCode = @p0 order by HAFamily, HAName, HOName", PublicVars.fpCode).Rows)
+            foreach (DataRow r in Class1.Select("select pk, code, HAName, HAFamily, HOName from contacts where type = 'customer' and fpCode = @p0 order by HAFamily, HAName, HOName", PublicVars.fpCode).Rows)
             {
                 string name = (r["HAFamily"] + " " + r["HAName"] + " " + r["HOName"]).Trim();
                 this.grid1.Rows.Add(false, r["code"], name, r["pk"]);

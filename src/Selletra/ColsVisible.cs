@@ -46,7 +46,7 @@ namespace Selletra
 
         private void ColsVisible_Load(object sender, EventArgs e)
         {
-            DataTable dt = Class1.SalesSelect("select * from kfcolsVisible where factorType = @p0 and userPK = @p1 and fpCode = @p2", this.factorType, PublicVars.userPK, PublicVars.fpCode);
+            DataTable dt = Class1.Select("select * from kfcolsVisible where factorType = @p0 and userPK = @p1 and fpCode = @p2", this.factorType, PublicVars.userPK, PublicVars.fpCode);
             foreach (DataColumn col in dt.Columns)
             {
                 if (Array.IndexOf(keys, col.ColumnName.ToLower()) >= 0)
@@ -59,7 +59,7 @@ namespace Selletra
 
         private void saveButton_Click(object sender, EventArgs e)
         {
-            Class1.SalesExecute("delete from kfcolsVisible where factorType = @p0 and userPK = @p1 and fpCode = @p2", this.factorType, PublicVars.userPK, PublicVars.fpCode);
+            Class1.Execute("delete from kfcolsVisible where factorType = @p0 and userPK = @p1 and fpCode = @p2", this.factorType, PublicVars.userPK, PublicVars.fpCode);
             string cols = "factorType, userPK, fpCode";
             string vals = "@p0, @p1, @p2";
             object[] values = new object[this.list1.Items.Count + 3];
@@ -72,7 +72,7 @@ namespace Selletra
                 vals += ", @p" + (i + 3);
                 values[i + 3] = this.list1.GetItemChecked(i) ? 1 : 0;
             }
-            Class1.SalesExecute("insert into kfcolsVisible (" + cols + ") values (" + vals + ")", values);
+            Class1.Execute("insert into kfcolsVisible (" + cols + ") values (" + vals + ")", values);
             this.Close();
         }
     }

@@ -85,10 +85,10 @@ namespace Selletra
         private void ResidHavaleh_Load(object sender, EventArgs e)
         {
             this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            this.product.DataSource = Class1.SalesSelect("select pk, name from products where fpCode = @p0 order by name", PublicVars.fpCode);
+            this.product.DataSource = Class1.Select("select pk, name from products where fpCode = @p0 order by name", PublicVars.fpCode);
             this.product.DisplayMember = "name";
             this.product.ValueMember = "pk";
-            this.depo.DataSource = Class1.SalesSelect("select pk, name from depo where fpCode = @p0 order by name", PublicVars.fpCode);
+            this.depo.DataSource = Class1.Select("select pk, name from depo where fpCode = @p0 order by name", PublicVars.fpCode);
             this.depo.DisplayMember = "name";
             this.depo.ValueMember = "pk";
             this.NewDocument();
@@ -118,7 +118,7 @@ namespace Selletra
 
         private void LoadDocument(long pk)
         {
-            DataTable header = Class1.SalesSelect("select * from factorHeader where pk = @p0 and factorType = @p1", pk, this.factorType);
+            DataTable header = Class1.Select("select * from factorHeader where pk = @p0 and factorType = @p1", pk, this.factorType);
             if (header.Rows.Count == 0)
                 return;
             DataRow h = header.Rows[0];
@@ -127,7 +127,7 @@ namespace Selletra
             this.calendar1.SetDate(h["date"].ToString());
             this.descriptionTXT.Text = h["description"].ToString();
             this.grid1.Rows.Clear();
-            foreach (DataRow r in Class1.SalesSelect("select productPK, depoPK, quantity, description from factorBody where headerCode = @p0 order by pk", pk).Rows)
+            foreach (DataRow r in Class1.Select("select productPK, depoPK, quantity, description from factorBody where headerCode = @p0 order by pk", pk).Rows)
             {
                 this.grid1.Rows.Add(Num(r["productPK"]), Num(r["depoPK"]), r["quantity"], r["description"]);
             }
@@ -172,21 +172,21 @@ namespace Selletra
             }
             if (this.headerPK == 0)
             {
-                Class1.SalesExecute("insert into factorHeader (factorType, fpCode, code, date, time, description, userPK, active) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 1)",
+                Class1.Execute("insert into factorHeader (factorType, fpCode, code, date, time, description, userPK, active) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 1)",
                     this.factorType, PublicVars.fpCode, code, this.calendar1.GetDate(), DateTime.Now.ToString("HH:mm:ss"), this.descriptionTXT.Text.Trim(), PublicVars.userPK);
                 this.headerPK = Class1.SalesScalar("select max(pk) from factorHeader where factorType = @p0 and fpCode = @p1 and code = @p2", this.factorType, PublicVars.fpCode, code);
             }
             else
             {
-                Class1.SalesExecute("update factorHeader set code = @p0, date = @p1, description = @p2, userPK = @p3 where pk = @p4",
+                Class1.Execute("update factorHeader set code = @p0, date = @p1, description = @p2, userPK = @p3 where pk = @p4",
                     code, this.calendar1.GetDate(), this.descriptionTXT.Text.Trim(), PublicVars.userPK, this.headerPK);
-                Class1.SalesExecute("delete from factorBody where headerCode = @p0", this.headerPK);
+                Class1.Execute("delete from factorBody where headerCode = @p0", this.headerPK);
             }
             foreach (DataGridViewRow row in this.grid1.Rows)
             {
                 if (row.IsNewRow)
                     continue;
-                Class1.SalesExecute("insert into factorBody (headerCode, productPK, depoPK, quantity, description, fpCode, userPK) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                Class1.Execute("insert into factorBody (headerCode, productPK, depoPK, quantity, description, fpCode, userPK) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
                     this.headerPK, Convert.ToInt64(row.Cells["product"].Value), Convert.ToInt64(row.Cells["depo"].Value),
                     Convert.ToDouble(row.Cells["quantity"].Value), Convert.ToString(row.Cells["description"].Value), PublicVars.fpCode, PublicVars.userPK);
             }
@@ -199,8 +199,8 @@ namespace Selletra
                 return;
             if (MessageBox.Show("آیا سند حذف شود؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) != DialogResult.Yes)
                 return;
-            Class1.SalesExecute("delete from factorBody where headerCode = @p0", this.headerPK);
-            Class1.SalesExecute("delete from factorHeader where pk = @p0", this.headerPK);
+            Class1.Execute("delete from factorBody where headerCode = @p0", this.headerPK);
+            Class1.Execute("delete from factorHeader where pk = @p0", this.headerPK);
             this.NewDocument();
         }
 
@@ -214,7 +214,7 @@ namespace Selletra
             string sql = direction < 0
                 ? "select pk from factorHeader where factorType = @p0 and fpCode = @p1 and code < @p2 order by code desc"
                 : "select pk from factorHeader where factorType = @p0 and fpCode = @p1 and code > @p2 order by code";
-            DataTable dt = Class1.SalesSelect(sql, this.factorType, PublicVars.fpCode, code);
+            DataTable dt = Class1.Select(sql, this.factorType, PublicVars.fpCode, code);
             if (dt.Rows.Count > 0)
                 this.LoadDocument(Convert.ToInt64(dt.Rows[0][0]));
         }
@@ -224,7 +224,7 @@ namespace Selletra
             long code;
             if (e.KeyCode == Keys.Return && long.TryParse(this.codeTXT.Text.Trim(), out code))
             {
-                DataTable dt = Class1.SalesSelect("select pk from factorHeader where factorType = @p0 and fpCode = @p1 and code = @p2", this.factorType, PublicVars.fpCode, code);
+                DataTable dt = Class1.Select("select pk from factorHeader where factorType = @p0 and fpCode = @p1 and code = @p2", this.factorType, PublicVars.fpCode, code);
                 if (dt.Rows.Count > 0)
                     this.LoadDocument(Convert.ToInt64(dt.Rows[0][0]));
             }

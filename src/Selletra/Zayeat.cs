@@ -105,10 +105,10 @@ namespace Selletra
         private void Zayeat_Load(object sender, EventArgs e)
         {
             this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            this.product.DataSource = Class1.SalesSelect("select pk, name from products where fpCode = @p0 order by name", PublicVars.fpCode);
+            this.product.DataSource = Class1.Select("select pk, name from products where fpCode = @p0 order by name", PublicVars.fpCode);
             this.product.DisplayMember = "name";
             this.product.ValueMember = "pk";
-            this.depo.DataSource = Class1.SalesSelect("select pk, name from depo where fpCode = @p0 order by name", PublicVars.fpCode);
+            this.depo.DataSource = Class1.Select("select pk, name from depo where fpCode = @p0 order by name", PublicVars.fpCode);
             this.depo.DisplayMember = "name";
             this.depo.ValueMember = "pk";
             if (dPK == 0)
@@ -171,7 +171,7 @@ namespace Selletra
 
         private void LoadDocument(long pk)
         {
-            DataTable header = Class1.SalesSelect("select * from factorHeader where pk = @p0 and factorType = 'zayeat'", pk);
+            DataTable header = Class1.Select("select * from factorHeader where pk = @p0 and factorType = 'zayeat'", pk);
             if (header.Rows.Count == 0)
                 return;
             DataRow h = header.Rows[0];
@@ -185,12 +185,12 @@ namespace Selletra
             this.grid1.Rows.Clear();
             this.depo2PK = 0;
             this.depo2Label.Text = string.Empty;
-            foreach (DataRow r in Class1.SalesSelect("select productPK, depoPK, depo2PK, quantity, description from factorBody where headerCode = @p0 order by pk", pk).Rows)
+            foreach (DataRow r in Class1.Select("select productPK, depoPK, depo2PK, quantity, description from factorBody where headerCode = @p0 order by pk", pk).Rows)
             {
                 this.grid1.Rows.Add(Num(r["productPK"]), Num(r["depoPK"]), r["quantity"], r["description"]);
                 this.depo2PK = Num(r["depo2PK"]);
             }
-            DataTable depo2 = Class1.SalesSelect("select code, name from depo where pk = @p0", this.depo2PK);
+            DataTable depo2 = Class1.Select("select code, name from depo where pk = @p0", this.depo2PK);
             if (depo2.Rows.Count > 0)
                 this.depo2Label.Text = depo2.Rows[0]["code"] + " - " + depo2.Rows[0]["name"];
             this.SetHazineh();
@@ -241,7 +241,7 @@ namespace Selletra
             int hazineh = this.hazinehCHK.Checked ? 1 : 0;
             if (this.headerPK == 0)
             {
-                Class1.SalesExecute("insert into factorHeader (factorType, fpCode, code, date, time, description, userPK, active, iszayeatHazineh, zayeatkol, zayeatmoeen, zayeattafsili1, zayeattafsili2, zayeattafsili3, zayeattafsili4) " +
+                Class1.Execute("insert into factorHeader (factorType, fpCode, code, date, time, description, userPK, active, iszayeatHazineh, zayeatkol, zayeatmoeen, zayeattafsili1, zayeattafsili2, zayeattafsili3, zayeattafsili4) " +
                     "values ('zayeat', @p0, @p1, @p2, @p3, @p4, @p5, 1, @p6, @p7, @p8, @p9, @p10, @p11, @p12)",
                     PublicVars.fpCode, code, this.calendar1.GetDate(), DateTime.Now.ToString("HH:mm:ss"), this.descriptionTXT.Text.Trim(), PublicVars.userPK, hazineh,
                     this.codes[0], this.codes[1], this.codes[2], this.codes[3], this.codes[4], this.codes[5]);
@@ -249,17 +249,17 @@ namespace Selletra
             }
             else
             {
-                Class1.SalesExecute("delete from shBody where type = 55 and sourcePK = @p0", this.headerPK);
-                Class1.SalesExecute("update factorHeader set code = @p0, date = @p1, description = @p2, userPK = @p3, iszayeatHazineh = @p4, zayeatkol = @p5, zayeatmoeen = @p6, zayeattafsili1 = @p7, zayeattafsili2 = @p8, zayeattafsili3 = @p9, zayeattafsili4 = @p10 where pk = @p11",
+                Class1.Execute("delete from shBody where type = 55 and sourcePK = @p0", this.headerPK);
+                Class1.Execute("update factorHeader set code = @p0, date = @p1, description = @p2, userPK = @p3, iszayeatHazineh = @p4, zayeatkol = @p5, zayeatmoeen = @p6, zayeattafsili1 = @p7, zayeattafsili2 = @p8, zayeattafsili3 = @p9, zayeattafsili4 = @p10 where pk = @p11",
                     code, this.calendar1.GetDate(), this.descriptionTXT.Text.Trim(), PublicVars.userPK, hazineh,
                     this.codes[0], this.codes[1], this.codes[2], this.codes[3], this.codes[4], this.codes[5], this.headerPK);
-                Class1.SalesExecute("delete from factorBody where headerCode = @p0", this.headerPK);
+                Class1.Execute("delete from factorBody where headerCode = @p0", this.headerPK);
             }
             foreach (DataGridViewRow row in this.grid1.Rows)
             {
                 if (row.IsNewRow)
                     continue;
-                Class1.SalesExecute("insert into factorBody (headerCode, productPK, depoPK, depo2PK, quantity, description, fpCode, userPK) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
+                Class1.Execute("insert into factorBody (headerCode, productPK, depoPK, depo2PK, quantity, description, fpCode, userPK) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
                     this.headerPK, Convert.ToInt64(row.Cells["product"].Value), Convert.ToInt64(row.Cells["depo"].Value), hazineh == 1 ? 0 : this.depo2PK,
                     Convert.ToDouble(row.Cells["quantity"].Value), Convert.ToString(row.Cells["description"].Value), PublicVars.fpCode, PublicVars.userPK);
             }
@@ -274,9 +274,9 @@ namespace Selletra
                 return;
             if (MessageBox.Show("آیا سند حذف شود؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) != DialogResult.Yes)
                 return;
-            Class1.SalesExecute("delete from shBody where type = 55 and sourcePK = @p0", this.headerPK);
-            Class1.SalesExecute("delete from factorBody where headerCode = @p0", this.headerPK);
-            Class1.SalesExecute("delete from factorHeader where pk = @p0", this.headerPK);
+            Class1.Execute("delete from shBody where type = 55 and sourcePK = @p0", this.headerPK);
+            Class1.Execute("delete from factorBody where headerCode = @p0", this.headerPK);
+            Class1.Execute("delete from factorHeader where pk = @p0", this.headerPK);
             this.NewDocument();
         }
 
@@ -290,7 +290,7 @@ namespace Selletra
             string sql = direction < 0
                 ? "select pk from factorHeader where factorType = 'zayeat' and fpCode = @p0 and code < @p1 order by code desc"
                 : "select pk from factorHeader where factorType = 'zayeat' and fpCode = @p0 and code > @p1 order by code";
-            DataTable dt = Class1.SalesSelect(sql, PublicVars.fpCode, code);
+            DataTable dt = Class1.Select(sql, PublicVars.fpCode, code);
             if (dt.Rows.Count > 0)
                 this.LoadDocument(Convert.ToInt64(dt.Rows[0][0]));
         }
@@ -300,7 +300,7 @@ namespace Selletra
             long code;
             if (e.KeyCode == Keys.Return && long.TryParse(this.codeTXT.Text.Trim(), out code))
             {
-                DataTable dt = Class1.SalesSelect("select pk from factorHeader where factorType = 'zayeat' and fpCode = @p0 and code = @p1", PublicVars.fpCode, code);
+                DataTable dt = Class1.Select("select pk from factorHeader where factorType = 'zayeat' and fpCode = @p0 and code = @p1", PublicVars.fpCode, code);
                 if (dt.Rows.Count > 0)
                     this.LoadDocument(Convert.ToInt64(dt.Rows[0][0]));
             }

@@ -76,7 +76,7 @@ namespace UserManagement
         {
             this.Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
             this.descriptionTXT.Text = this.description;
-            foreach (DataRow row in Class1.SalesSelect("select pk, code, name, family from users where active = 1 and fpCode = @p0 and pk <> @p1 order by family, name", PublicVars.fpCode, PublicVars.userPK).Rows)
+            foreach (DataRow row in Class1.Select("select pk, code, name, family from users where active = 1 and fpCode = @p0 and pk <> @p1 order by family, name", PublicVars.fpCode, PublicVars.userPK).Rows)
             {
                 this.grid1.Rows.Add(false, row["code"].ToString(), (row["name"] + " " + row["family"]).Trim(), row["pk"].ToString());
             }
@@ -90,7 +90,7 @@ namespace UserManagement
             {
                 if (!Convert.ToBoolean(this.grid1["tik", i].Value))
                     continue;
-                Class1.SalesExecute("insert into UsersCartable (fpCode, source, sourcePK, price, customerPK, description, fromUserPK, toUserPK, date, time, ctSource, ctPK, seen) " +
+                Class1.Execute("insert into UsersCartable (fpCode, source, sourcePK, price, customerPK, description, fromUserPK, toUserPK, date, time, ctSource, ctPK, seen) " +
                     "values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, 0)",
                     PublicVars.fpCode, this.source, this.sourcePK, this.price, this.customerPK, this.descriptionTXT.Text.Trim(), PublicVars.userPK,
                     Convert.ToInt64(this.grid1["pk", i].Value), Class1.GetCurrentDate(), DateTime.Now.ToString("HH:mm:ss"), ctSource, ctPK);

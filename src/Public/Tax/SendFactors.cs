@@ -80,7 +80,7 @@ namespace Public.Tax
         {
             this.grid1.Rows.Clear();
             Class1 cls = new Class1();
-            DataTable dt = Class1.SalesSelect("select pk, code, factorType, date, customerPK, taxAction, taxStatus, taxRefno from factorHeader " +
+            DataTable dt = Class1.Select("select pk, code, factorType, date, customerPK, taxAction, taxStatus, taxRefno from factorHeader " +
                 "where fpCode = @p0 and (factorType = 'foroosh' or factorType = 'bforoosh') and date >= @p1 and date <= @p2 order by date, code",
                 PublicVars.fpCode, this.calendar1.GetDate(), this.calendar2.GetDate() + " 23:59:59");
             foreach (DataRow r in dt.Rows)
@@ -98,7 +98,7 @@ namespace Public.Tax
         /// </summary>
         private DataRow GetUs()
         {
-            DataTable us = Class1.SalesSelect("select maliatYektaCode, nationalCode, maliatPrivateKey from us where fpCode = @p0", PublicVars.fpCode);
+            DataTable us = Class1.Select("select maliatYektaCode, nationalCode, maliatPrivateKey from us where fpCode = @p0", PublicVars.fpCode);
             if (us.Rows.Count == 0 || us.Rows[0]["maliatYektaCode"].ToString() == string.Empty || us.Rows[0]["maliatPrivateKey"].ToString() == string.Empty)
             {
                 MessageBox.Show("شناسه یکتای حافظه مالیاتی و کلید خصوصی شرکت تعریف نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -73,7 +73,7 @@ namespace Reports.SelleTra
             {
                 long count = Class1.SalesScalar("select count(*) from factorHeader where fpCode = @p0 and factorType = @p1 and date >= @p2 and date <= @p3",
                     PublicVars.fpCode, type, this.calendar1.GetDate(), this.calendar2.GetDate() + " 99");
-                DataTable sums = Class1.SalesSelect("select sum(factorBody.totalPrice2) as t2, sum(factorBody.totalPrice3) as t3 from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode " +
+                DataTable sums = Class1.Select("select sum(factorBody.totalPrice2) as t2, sum(factorBody.totalPrice3) as t3 from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode " +
                     "where factorHeader.fpCode = @p0 and factorHeader.factorType = @p1 and factorHeader.date >= @p2 and factorHeader.date <= @p3",
                     PublicVars.fpCode, type, this.calendar1.GetDate(), this.calendar2.GetDate() + " 99");
                 double t2 = sums.Rows.Count == 0 || sums.Rows[0]["t2"] == DBNull.Value ? 0 : Convert.ToDouble(sums.Rows[0]["t2"]);

@@ -41,7 +41,7 @@ namespace Reports.SelleTra
         private void NSDepo_Load(object sender, EventArgs e)
         {
             this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            DataTable depos = Class1.SalesSelect("select pk, name from depo where fpCode = @p0 order by name", PublicVars.fpCode);
+            DataTable depos = Class1.Select("select pk, name from depo where fpCode = @p0 order by name", PublicVars.fpCode);
             DataRow all = depos.NewRow();
             all["pk"] = 0L;
             all["name"] = "همه انبارها";
