@@ -7,15 +7,29 @@ using Public;
 namespace Dossiers.Mali
 {
     /// <summary>
-    /// Defines the third-level detail accounts (tafsili3) under a chosen second-level account:
-    /// lists those linked to it through Tafsili3Related, and opens HesabMng to add or edit one.
-    /// An account used in an accounting document can't be deleted.
+    /// Defines the detail accounts of one level (tafsili3 here, tafsili1 and tafsili2 in the classes
+    /// built on it) under a chosen account of the level above: lists those linked to it through
+    /// tafsiliNRelated, and opens HesabMng to add or edit one. An account used in an accounting
+    /// document can't be deleted.
     /// </summary>
     public partial class Tafsili3Define : Form
     {
-        public Tafsili3Define()
+        private readonly string table;
+        private readonly string parentTable;
+
+        public Tafsili3Define() : this(3, "tafsili2", "حساب تفصیلی 2")
+        {
+        }
+
+        protected Tafsili3Define(int level, string parentTable, string parentTitle)
         {
             InitializeComponent();
+            table = "tafsili" + level;
+            this.parentTable = parentTable;
+            Name = GetType().Name;
+            Text = "معرفی تفصیلی " + level;
+            name2.HeaderText = parentTitle;
+            name.HeaderText = "نام حساب تفصیلی " + level;
         }
 
         private DataTable Select(string query, long pk)
@@ -31,7 +45,7 @@ namespace Dossiers.Mali
             return dt;
         }
 
-        private long Tafsili2PK()
+        private long ParentPK()
         {
             return grid2.CurrentCell == null ? 0 : Convert.ToInt64(grid2["pk2", grid2.CurrentCell.RowIndex].Value);
         }
@@ -39,7 +53,7 @@ namespace Dossiers.Mali
         private void grid1_Refresh()
         {
             grid1.Rows.Clear();
-            DataTable dt = Select("select tafsili3.pk, tafsili3.code, tafsili3.name from tafsili3Related inner join tafsili3 on tafsili3Related.tafsili3PK = tafsili3.pk where tafsili3Related.tafsili2PK = @pk and tafsili3.fpCode = @fpCode order by tafsili3.name", Tafsili2PK());
+            DataTable dt = Select(string.Format("select {0}.pk, {0}.code, {0}.name from {0}Related inner join {0} on {0}Related.{0}PK = {0}.pk where {0}Related.{1}PK = @pk and {0}.fpCode = @fpCode order by {0}.name", table, parentTable), ParentPK());
             foreach (DataRow row in dt.Rows)
             {
                 grid1.Rows.Add(row["code"].ToString(), row["name"].ToString(), row["pk"].ToString());
@@ -49,7 +63,7 @@ namespace Dossiers.Mali
         private void Tafsili3Define_Load(object sender, EventArgs e)
         {
             this.Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            DataTable dt = Select("select pk, code, name from tafsili2 where fpCode = @fpCode order by name", 0);
+            DataTable dt = Select("select pk, code, name from " + parentTable + " where fpCode = @fpCode order by name", 0);
             foreach (DataRow row in dt.Rows)
             {
                 grid2.Rows.Add(row["code"].ToString(), row["name"].ToString(), row["pk"].ToString());
@@ -64,16 +78,16 @@ namespace Dossiers.Mali
 
         private void buttonNew_Click(object sender, EventArgs e)
         {
-            if (Tafsili2PK() == 0)
+            if (ParentPK() == 0)
             {
                 return;
             }
-            if (!Convert.ToBoolean(Class1.HasAccessIUD("tafsili3Definenew")))
+            if (!Convert.ToBoolean(Class1.HasAccessIUD(table + "DefineNew")))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            new HesabMng("new", "tafsili3", Tafsili2PK(), 0).ShowDialog();
+            new HesabMng("new", table, ParentPK(), 0).ShowDialog();
             grid1_Refresh();
         }
 
@@ -83,12 +97,12 @@ namespace Dossiers.Mali
             {
                 return;
             }
-            if (!Convert.ToBoolean(Class1.HasAccessIUD("tafsili3DefineEdit")))
+            if (!Convert.ToBoolean(Class1.HasAccessIUD(table + "DefineEdit")))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            new HesabMng("edit", "tafsili3", Tafsili2PK(), Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value)).ShowDialog();
+            new HesabMng("edit", table, ParentPK(), Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value)).ShowDialog();
             grid1_Refresh();
         }
 
@@ -98,13 +112,13 @@ namespace Dossiers.Mali
             {
                 return;
             }
-            if (!Convert.ToBoolean(Class1.HasAccessIUD("tafsili3DefineDel")))
+            if (!Convert.ToBoolean(Class1.HasAccessIUD(table + "DefineDel")))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             long pk = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
-            if (Select("select pk from shbody where tafsili3 = @pk and fpCode = @fpCode", pk).Rows.Count > 0)
+            if (Select("select pk from shbody where " + table + " = @pk and fpCode = @fpCode", pk).Rows.Count > 0)
             {
                 MessageBox.Show("کاربر گرامی ، کدی که می خواهید حذف کنید در سندهای حسابداری استفاده شده و قابل حذف نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -116,7 +130,7 @@ namespace Dossiers.Mali
             using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
             {
                 con.Open();
-                foreach (string query in new[] { "delete from tafsili3 where pk = @pk and fpCode = @fpCode", "delete from tafsili3Related where tafsili3PK = @pk and fpCode = @fpCode" })
+                foreach (string query in new[] { "delete from " + table + " where pk = @pk and fpCode = @fpCode", string.Format("delete from {0}Related where {0}PK = @pk and fpCode = @fpCode", table) })
                 {
                     using (SqlCommand cmd = new SqlCommand(query, con))
                     {
