@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -62,6 +65,108 @@ namespace Enterprise.Tests
                 Assert.True(saved.Rows.Count == 1, string.Join("|", shown));
                 Assert.Equal("سایبان ۳ در ۴", saved.Rows[0]["name"].ToString());
             }
+        }
+    }
+
+    // CylaNo's own order screen (Customization.CylaNo.MainFormFactor), on a database of its own.
+    [Collection("PublicVars")]
+    public class CylaNoOrderTests : IClassFixture<FreshDatabase>
+    {
+        public CylaNoOrderTests(FreshDatabase db)
+        {
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.fpCode = 1;
+        }
+
+        private static List<string> Answering(DialogResult answer, Action action)
+        {
+            var messages = new List<string>();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                    {
+                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        messages.Add(form.GetType().Name + ": " + (text != null ? text.GetValue(form) : form.Text));
+                        form.DialogResult = answer;
+                    }
+            };
+            closer.Start();
+            try { action(); }
+            finally { closer.Stop(); }
+            return messages;
+        }
+
+        private static void Call(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Types a value into a cell of the order's rows and leaves it, as a user does.</summary>
+        private static void Type(Form form, DataGridView grid, int row, string column, string value)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid[column, row].Value = value;
+            form.GetType().GetMethod("grid1_CellValidated", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
+        // The order screen as ShortCut/CRMMainForm open it; the row's price comes from the product's
+        // stored dimensions, fabric, iron and accessories (the "fixed cover" project type).
+        [Fact]
+        public void An_order_of_two_rows_is_priced_from_each_products_area_fabric_iron_and_accessories_and_saved_with_its_totals()
+        {
+            Public.PublicVars.userPK = "1";
+            Public.CreateDefaultCodes.fpc = 1;
+            Public.CreateDefaultCodes.Create();
+            string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
+            if (!System.IO.File.Exists(icon))
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mainLogo.ico"), icon);
+            Public.DBManagement.MainAction.PublicIUD("insert into cylaNoZarayeb (fpCode, zaribPerimeter, zarib1CoveredFloor, zarib2CoveredFloor) values (1, 2, 1.1, 0.5)");
+            Public.DBManagement.MainAction.PublicIUD("insert into dibatszarayeb (fpCode, zaribFabricPrice, euro, ironConstruction, zaribBenefit) values (1, 1.2, 50000, '30', 1.3)");
+            Public.DBManagement.MainAction.PublicIUD("insert into mehler (fpCode, name, price) values (1, N'برزنت', 10)");
+            long fabric = Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select max(pk) from mehler").Rows[0][0]);
+            Public.DBManagement.MainAction.PublicIUD("insert into productsUnits (fpCode, name) values (1, N'عدد')");
+            Public.DBManagement.MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, littleScale, bigScale) values (1, (select max(pk) from productsUnits), 0, 1, 1)");
+            Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, scale) values (1, 8101, N'سایبان ثابت', (select max(pk) from productsScale)), (1, 8102, N'سایبان بزرگ', (select max(pk) from productsScale))");
+            Public.DBManagement.MainAction.PublicIUD("insert into cylanoProducts (productPK, fpCode, width, length, surfaceFactor, fabricPriceEuroPK, fabrication_m2, iron1, priceAccessories) values" +
+                " ((select pk from products where code = 8101), 1, 2, 3, 1.5, " + fabric + ", 100, 4, 50), ((select pk from products where code = 8102), 1, 4, 5, 1, " + fabric + ", 200, 2, 1000)");
+            Public.DBManagement.MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            Public.DBManagement.MainAction.PublicIUD("insert into contacts (fpCode, HAname, hafamily, code) values (1, N'رضا', N'کریمی', 9301)");
+            long contact = Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select max(pk) from contacts").Rows[0][0]);
+
+            Customization.CylaNo.MainFormFactor form = null;
+            string total = null;
+            var shown = Answering(DialogResult.OK, () => { form = new Customization.CylaNo.MainFormFactor("foroosh", "advance"); form.Show(); Application.DoEvents(); });
+            var grid = (DataGridView)form.Controls.Find("grid1", true)[0];
+            shown.AddRange(Answering(DialogResult.OK, () =>
+            {
+                Customization.CylaNo.MainFormFactor.customerPK = contact;
+                Call(form, "MainForm_Activated");
+                Type(form, grid, 0, "product", "8101");
+                Type(form, grid, 0, "depo", "1");
+                Type(form, grid, 0, "littleUnitQuantity", "2");
+                grid.Rows.Add();
+                Type(form, grid, 1, "product", "8102");
+                Type(form, grid, 1, "depo", "1");
+                Type(form, grid, 1, "littleUnitQuantity", "1");
+                total = ((Label)form.Controls.Find("label6", true)[0]).Tag.ToString();
+                Call(form, "toolStripButton2_Click");
+            }));
+            Answering(DialogResult.Yes, form.Close);
+            DataTable body = Public.DBManagement.MainAction.PublicSelect("select p.code, b.quantity, b.uniqPrice, b.totalPrice3, c.a, c.b from factorBody b join products p on p.pk = b.productPK left join cylaNoFactorBody c on c.bodyPK = b.pk order by p.code");
+
+            Assert.True(body.Rows.Count == 2, string.Join(" | ", shown));
+            // 2 x 3 m (as in CylaNoTests): 11624171 each, two of them. 4 x 5 m, surface factor 1:
+            // fabric (20*1.1 + 18*0.5) m2 * 600000, fabrication 20*200, iron 20*2*30, accessories
+            // 1000, then the benefit factor: 24188060.
+            Assert.Equal(new object[] { 2.0, 11624171.0, 23248342.0, 3.0, 2.0 }, body.Rows[0].ItemArray.Skip(1).Select(Convert.ToDouble).Cast<object>().ToArray());
+            Assert.Equal(new object[] { 1.0, 24188060.0, 24188060.0, 5.0, 4.0 }, body.Rows[1].ItemArray.Skip(1).Select(Convert.ToDouble).Cast<object>().ToArray());
+            Assert.Equal(23248342.0 + 24188060.0, Convert.ToDouble(total));
+            Assert.Equal("pooshSabet", Public.DBManagement.MainAction.PublicSelect("select factorType from cylaNoFactorHeader").Rows[0][0]);
         }
     }
 }

@@ -219,7 +219,7 @@ namespace Customization.CylaNo
                     close = true;
                     if (status == "new")
                     {
-                        if (grid1["kalapk", 0].Value != null)
+                        if (grid1["kalaPK", 0].Value != null)
                         {
                             if (MessageBox.Show("این فاکتور هنوز ثبت نشده است ، آیا می خواهید خارج شوید؟", "توحه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                             {
@@ -283,7 +283,7 @@ namespace Customization.CylaNo
             // Every column named here must exist in grid1, or the lookup returns null and the
             // handler throws. "quan" is stored as totalQuantity and "kalaCode" as productCode.
             Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_af = grid1.Columns["af"].Width;
-            Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_bigUnitQuantity = grid1.Columns["bigunitQuantity"].Width;
+            Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_bigUnitQuantity = grid1.Columns["bigUnitQuantity"].Width;
             Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_depo = grid1.Columns["depo"].Width;
             Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_description = grid1.Columns["description"].Width;
             Public.DBManagement.MainDB.KFColsWidth.KFColsWidth_fpCode = Public.PublicVars.fpCode;

@@ -175,5 +175,81 @@ namespace Customization.CylaNo
             nTextBox15.Text = Class1.HNTransportCalc(person, day, transport).ToString();
             nTextBox14.Text = Class1.HNTotal2Calc(person, day, transport, salary, food, jarsaqil, bar, zaribSood, other).ToString();
         }
+
+        /// <summary>
+        /// Resets the form for a new invoice (the load presses it when no invoice is handed in).
+        /// When the current invoice is unsaved and its first row has a product, the user must
+        /// confirm with Yes.
+        /// </summary>
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            if (status == "new" && grid1.Rows.Count > 0 && grid1["kalaPK", 0].Value != null)
+            {
+                if (MessageBox.Show("این فاکتور هنوز ثبت نشده است ، آیا می خواهید فاکتور جدید ثبت کنید ", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) != DialogResult.Yes)
+                {
+                    return;
+                }
+            }
+            comboBox1.Tag = null;
+            comboBox1.Text = "";
+            textBox2.Tag = null;
+            textBox2.Text = "";
+            projectPK = 0;
+            shenavarTbl.Rows.Clear();
+            toolStripStatusLabel1.Text = string.Empty;
+            groupPanel1.Enabled = true;
+            toolStripButton2.Enabled = true;
+            toolStripButton3.Enabled = true;
+            groupPanel2.Enabled = true;
+            toolStrip2.Enabled = true;
+            grid1.Enabled = true;
+            residHavalehPK1 = 0;
+            deletedRowsPK.Clear();
+            motoriName = string.Empty;
+            motoriTel = string.Empty;
+            motoriPardakht = false;
+            ashkhasName = string.Empty;
+            hazinehDescription = "";
+            label21.Text = string.Empty;
+            label21.Tag = "0";
+            label7.Tag = "0";
+            textBox1.Text = string.Empty;
+            status = "new";
+            headerPK = 0;
+            firstFactorNo = 0;
+            nTextBox1.Text = Public.Class1.maxNumberFactor(factorType, Public.PublicVars.fpCode).ToString();
+            // The invoice date is set only when it is empty, so a date already entered is carried
+            // over to the next invoice.
+            if (calendar2.GetDate() == string.Empty)
+            {
+                calendar2.SetDate(Public.Class1.GetCurrentDate());
+                calendar2.Tag = Public.Class1.GetCurrentTime();
+            }
+            grid1.Rows.Clear();
+            grid1.Rows.Add();
+            grid3.Rows.Clear();
+            nTextBox2.Text = "0";
+            nTextBox2.Tag = "0";
+            nTextBox3.Text = string.Empty;
+            nTextBox4.Text = "0.0";
+            comboBox5.SelectedIndex = 0;
+            comboBox3.SelectedIndex = 0;
+            comboBox3.Tag = "0";
+            label6.Text = "0";
+            label8.Text = "0";
+            label9.Text = "0";
+            // The order's own part: crew costs, lighting, fitting, texts and pictures.
+            foreach (NumericTextBox.NTextBox box in new[] { nTextBox5, nTextBox6, nTextBox7, nTextBox8, nTextBox9, nTextBox10, nTextBox11, nTextBox12, nTextBox13, nTextBox18, nTextBox19, nTextBox26 })
+                box.Text = "0";
+            foreach (TextBox box in new[] { textBox6, textBox7, textBox8, textBox9, textBox10, textBox11 })
+                box.Text = string.Empty;
+            foreach (Control box in new Control[] { richTextBoxEx1, richTextBoxEx2, richTextBoxEx3, richTextBoxEx4, richTextBoxEx5, richTextBoxEx6, richTextBoxEx7, richTextBoxEx8 })
+                box.Text = string.Empty;
+            pictureBox1.Tag = 0;
+            pictureBox2.Tag = 0;
+            pictureBox3.Tag = 0;
+            uPK = Convert.ToInt64(Public.PublicVars.userPK);
+            nTextBox1.Focus();
+        }
     }
 }

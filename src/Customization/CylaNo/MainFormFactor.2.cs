@@ -287,7 +287,7 @@ namespace Customization.CylaNo
                         {
                             System.Data.DataRow rw = outPut.NewRow();
                             System.Data.DataTable dt = new System.Data.DataTable();
-                            dt = Public.DBManagement.MainAction.PublicSelect("select name from products where pk = " + Convert.ToInt64(grid1["kalapk", i].Value).ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                            dt = Public.DBManagement.MainAction.PublicSelect("select name from products where pk = " + Convert.ToInt64(grid1["kalaPK", i].Value).ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                             if (dt.Rows.Count < 1)
                             {
                             }
@@ -303,7 +303,7 @@ namespace Customization.CylaNo
                             System.Collections.ArrayList places = new System.Collections.ArrayList();
                             // Only the A5 slip appends each storage place of the product to the
                             // description.
-                            places = Public.Class1.GetProductPlaceInDepo(Convert.ToInt64(grid1["anbarpk", i].Value), Convert.ToInt64(grid1["kalapk", i].Value), Public.PublicVars.fpCode);
+                            places = Public.Class1.GetProductPlaceInDepo(Convert.ToInt64(grid1["anbarPK", i].Value), Convert.ToInt64(grid1["kalaPK", i].Value), Public.PublicVars.fpCode);
                             string desMablagh = string.Empty;
                             for (int n = 0; n < places.Count; n++)
                             {
@@ -406,7 +406,7 @@ namespace Customization.CylaNo
                         {
                             System.Data.DataRow rw = outPut.NewRow();
                             System.Data.DataTable dt = new System.Data.DataTable();
-                            dt = Public.DBManagement.MainAction.PublicSelect("select name from products where pk = " + Convert.ToInt64(grid1["kalapk", i].Value).ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                            dt = Public.DBManagement.MainAction.PublicSelect("select name from products where pk = " + Convert.ToInt64(grid1["kalaPK", i].Value).ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                             if (dt.Rows.Count < 1)
                             {
                             }

@@ -84,10 +84,10 @@ namespace Customization.CylaNo
                     // total column takes the same value as the unit price. For example, a
                     // totalPrice of 250000 puts 250000 in uniqPrice and in all four totals. Tag
                     // keeps the raw value and Value keeps the money-formatted text.
-                    grid1["bigunitQuantity", 0].Tag = "0";
-                    grid1["bigunitQuantity", 0].Value = "0";
-                    grid1["littleunitQuantity", 0].Tag = "1";
-                    grid1["littleunitQuantity", 0].Value = "1";
+                    grid1["bigUnitQuantity", 0].Tag = "0";
+                    grid1["bigUnitQuantity", 0].Value = "0";
+                    grid1["littleUnitQuantity", 0].Tag = "1";
+                    grid1["littleUnitQuantity", 0].Value = "1";
                     grid1["quan", 0].Tag = "1";
                     grid1["quan", 0].Value = "1";
                     grid1["uniqPrice", 0].Tag = tbl2.Rows[0]["totalPrice"];
@@ -113,10 +113,10 @@ namespace Customization.CylaNo
                     grid1["anbarPK", 1].Value = depoPK;
                     grid1["depo", 1].Tag = depoPK;
                     grid1["depo", 1].Value = Public.Class1.GetDepoName(depoPK);
-                    grid1["bigunitQuantity", 1].Tag = "0";
-                    grid1["bigunitQuantity", 1].Value = "0";
-                    grid1["littleunitQuantity", 1].Tag = "1";
-                    grid1["littleunitQuantity", 1].Value = "1";
+                    grid1["bigUnitQuantity", 1].Tag = "0";
+                    grid1["bigUnitQuantity", 1].Value = "0";
+                    grid1["littleUnitQuantity", 1].Tag = "1";
+                    grid1["littleUnitQuantity", 1].Value = "1";
                     grid1["quan", 1].Tag = "1";
                     grid1["quan", 1].Value = "1";
                     grid1["uniqPrice", 1].Tag = tbl2.Rows[0]["motorPrice"];
@@ -142,10 +142,10 @@ namespace Customization.CylaNo
                     grid1["anbarPK", 2].Value = depoPK;
                     grid1["depo", 2].Tag = depoPK;
                     grid1["depo", 2].Value = Public.Class1.GetDepoName(depoPK);
-                    grid1["bigunitQuantity", 2].Tag = "0";
-                    grid1["bigunitQuantity", 2].Value = "0";
-                    grid1["littleunitQuantity", 2].Tag = "1";
-                    grid1["littleunitQuantity", 2].Value = "1";
+                    grid1["bigUnitQuantity", 2].Tag = "0";
+                    grid1["bigUnitQuantity", 2].Value = "0";
+                    grid1["littleUnitQuantity", 2].Tag = "1";
+                    grid1["littleUnitQuantity", 2].Value = "1";
                     grid1["quan", 2].Tag = "1";
                     grid1["quan", 2].Value = "1";
                     grid1["uniqPrice", 2].Tag = tbl2.Rows[0]["boxPrice"];
@@ -173,10 +173,10 @@ namespace Customization.CylaNo
                     grid1["anbarPK", 3].Value = depoPK;
                     grid1["depo", 3].Tag = depoPK;
                     grid1["depo", 3].Value = Public.Class1.GetDepoName(depoPK);
-                    grid1["bigunitQuantity", 3].Tag = "0";
-                    grid1["bigunitQuantity", 3].Value = "0";
-                    grid1["littleunitQuantity", 3].Tag = "1";
-                    grid1["littleunitQuantity", 3].Value = "1";
+                    grid1["bigUnitQuantity", 3].Tag = "0";
+                    grid1["bigUnitQuantity", 3].Value = "0";
+                    grid1["littleUnitQuantity", 3].Tag = "1";
+                    grid1["littleUnitQuantity", 3].Value = "1";
                     grid1["quan", 3].Tag = "1";
                     grid1["quan", 3].Value = "1";
                     grid1["uniqPrice", 3].Tag = tbl2.Rows[0]["hamlPrice"];
@@ -752,9 +752,9 @@ namespace Customization.CylaNo
                 grid1.Columns["uniqPriceArzi"].Visible = false;
                 grid1.Columns["arzPrice"].Visible = false;
                 grid1.Columns["hazineh"].Visible = false;
-                grid1.Columns["bigunitquantity"].Visible = false;
+                grid1.Columns["bigUnitQuantity"].Visible = false;
                 grid1.Columns["quan"].Visible = false;
-                grid1.Columns["btuniqPrice"].Visible = false;
+                grid1.Columns["btUniqPrice"].Visible = false;
                 grid1.Columns["product"].HeaderText = "خدمات";
                 grid1.Columns["littleUnitQuantity"].HeaderText = "تعداد";
            

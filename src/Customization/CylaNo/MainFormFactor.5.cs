@@ -38,7 +38,7 @@ namespace Customization.CylaNo
                 // Rows[0] is read with no count check, so each productPK must exist for the
                 // current fpCode.
                 dtProducts = MainAction.PublicSelect("select * from products where pk = " + Convert.ToInt64(dt.Rows[i]["productPK"]) + " and fpCode = " + PublicVars.fpCode);
-                grid1["kalapk", i].Value = dt.Rows[i]["productPK"].ToString();
+                grid1["kalaPK", i].Value = dt.Rows[i]["productPK"].ToString();
                 grid1["product", i].Value = dtProducts.Rows[0]["name"].ToString();
                 grid1["product", i].Tag = dtProducts.Rows[0]["code"].ToString();
                 grid1["kalaCode", i].Value = dtProducts.Rows[0]["code"].ToString();
@@ -48,7 +48,7 @@ namespace Customization.CylaNo
                 // The depot row is also read at Rows[0], so each depoPK must exist for the current
                 // fpCode.
                 dtDepo = MainAction.PublicSelect("select * from depo where pk = " + Convert.ToInt64(dt.Rows[i]["depopk"]) + " and fpCode = " + PublicVars.fpCode);
-                grid1["anbarpk", i].Value = dt.Rows[i]["depoPK"].ToString();
+                grid1["anbarPK", i].Value = dt.Rows[i]["depoPK"].ToString();
                 grid1["depo", i].Value = dtDepo.Rows[0]["code"].ToString() + " " + dtDepo.Rows[0]["name"].ToString();
                 grid1["depo", i].Tag = dtDepo.Rows[0]["code"].ToString();
 
@@ -81,7 +81,7 @@ namespace Customization.CylaNo
             {
                 // As with receipts, Rows[0] assumes the product exists for the current fpCode.
                 dtProducts = MainAction.PublicSelect("select * from products where pk = " + Convert.ToInt64(dt.Rows[i]["productPK"]) + " and fpCode = " + PublicVars.fpCode);
-                grid1["kalapk", i].Value = dt.Rows[i]["productPK"].ToString();
+                grid1["kalaPK", i].Value = dt.Rows[i]["productPK"].ToString();
                 grid1["product", i].Value = dtProducts.Rows[0]["name"].ToString();
                 grid1["product", i].Tag = dtProducts.Rows[0]["code"].ToString();
                 grid1["kalaCode", i].Value = dtProducts.Rows[0]["code"].ToString();
@@ -107,8 +107,8 @@ namespace Customization.CylaNo
                 // Widths are compared at a scale of a * 100, so widthNum is held at that scale.
                 // For a = 1.25 the searches use 125: the first finds the smallest width at or
                 // above it, the next the largest at or below it.
-                dtWTop = MainAction.PublicSelect("select * from cylanoWidth where widthNum >= " + Convert.ToDouble(grid1["a", grid1.CurrentCell.RowIndex].Value) * 100 + " and productPK = " + Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + PublicVars.fpCode + " order by widthNum asc");
-                dtWBot = MainAction.PublicSelect("select * from cylanoWidth where widthNum <= " + Convert.ToDouble(grid1["a", grid1.CurrentCell.RowIndex].Value) * 100 + " and productPK = " + Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + PublicVars.fpCode + " order by widthNum desc");
+                dtWTop = MainAction.PublicSelect("select * from cylanoWidth where widthNum >= " + Convert.ToDouble(grid1["a", grid1.CurrentCell.RowIndex].Value) * 100 + " and productPK = " + Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + PublicVars.fpCode + " order by widthNum asc");
+                dtWBot = MainAction.PublicSelect("select * from cylanoWidth where widthNum <= " + Convert.ToDouble(grid1["a", grid1.CurrentCell.RowIndex].Value) * 100 + " and productPK = " + Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + PublicVars.fpCode + " order by widthNum desc");
 
                 long szTop = 0;
                 double szTopD = 0d;
@@ -149,8 +149,8 @@ namespace Customization.CylaNo
                     szTop = Convert.ToInt64(dtWTop.Rows[0]["pk"]);
                 }
 
-                dtLTop = MainAction.PublicSelect("select * from cylanoLength where lengthNum >= " + Convert.ToDouble(grid1["b", grid1.CurrentCell.RowIndex].Value) * 100 + " and productPK = " + Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + PublicVars.fpCode + " order by lengthNum asc ");
-                dtLBot = MainAction.PublicSelect("select * from cylanoLength where lengthNum <= " + Convert.ToDouble(grid1["b", grid1.CurrentCell.RowIndex].Value) * 100 + " and productPK = " + Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + PublicVars.fpCode + " order by lengthNum desc");
+                dtLTop = MainAction.PublicSelect("select * from cylanoLength where lengthNum >= " + Convert.ToDouble(grid1["b", grid1.CurrentCell.RowIndex].Value) * 100 + " and productPK = " + Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + PublicVars.fpCode + " order by lengthNum asc ");
+                dtLBot = MainAction.PublicSelect("select * from cylanoLength where lengthNum <= " + Convert.ToDouble(grid1["b", grid1.CurrentCell.RowIndex].Value) * 100 + " and productPK = " + Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + PublicVars.fpCode + " order by lengthNum desc");
 
                 double lTop = 0;
                 double lBot = 0;
@@ -229,10 +229,10 @@ namespace Customization.CylaNo
             try
             {
                 // An empty big-unit cell is set to "0" and the line counts little units alone.
-                if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                    grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                     quantity = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
                     grid1["quan", grid1.CurrentCell.RowIndex].Value = quantity;
                     grid1["totalPrice1", grid1.CurrentCell.RowIndex].Tag = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag);
@@ -242,9 +242,9 @@ namespace Customization.CylaNo
                 {
                     // These checks read the formatted Value text, but the sums read the Tags. Both
                     // must be kept in step whenever a quantity is edited.
-                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                     {
-                        if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
                             // A product cell holding a single space means no product, so quantity
                             // and total are left as they were.

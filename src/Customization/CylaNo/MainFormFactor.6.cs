@@ -171,7 +171,7 @@ namespace Customization.CylaNo
                                     if (dt.Rows[0]["afcalc"].ToString() == "2")
                                     {
                                         DataTable dt2 = new DataTable();
-                                        dt2 = Public.DBManagement.MainAction.PublicSelect("select af from products where pk = " + ToSqlNumber(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                                        dt2 = Public.DBManagement.MainAction.PublicSelect("select af from products where pk = " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                                         if (dt2.Rows.Count < 1)
                                         {
                                         }
@@ -274,7 +274,7 @@ namespace Customization.CylaNo
                                     {
                                         // Non-numeric text is kept when anbarPK is already set.
                                         // Otherwise the warehouse search opens.
-                                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["ANBARPK"].Value == null)
+                                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["anbarPK"].Value == null)
                                         {
                                             long pkKala = 0;
                                             if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null)
@@ -525,20 +525,20 @@ namespace Customization.CylaNo
                     // Null or empty entries are left for the later defaults.
                     if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "bigunitquantity")
                     {
-                        if (grid1["bigunitquantity", e.RowIndex].Value != null && grid1["bigunitquantity", e.RowIndex].Value.ToString() != string.Empty)
-                            if (!Public.Class1.IsNumber(grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value.ToString()))
+                        if (grid1["bigUnitQuantity", e.RowIndex].Value != null && grid1["bigUnitQuantity", e.RowIndex].Value.ToString() != string.Empty)
+                            if (!Public.Class1.IsNumber(grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString()))
                             {
-                                grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
-                                grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                                grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
                             }
                     }
                     if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "littleunitquantity")
                     {
-                        if (grid1["littleunitquantity", e.RowIndex].Value != null && grid1["littleunitquantity", e.RowIndex].Value.ToString() != string.Empty)
-                            if (!Public.Class1.IsNumber(grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value.ToString()))
+                        if (grid1["littleUnitQuantity", e.RowIndex].Value != null && grid1["littleUnitQuantity", e.RowIndex].Value.ToString() != string.Empty)
+                            if (!Public.Class1.IsNumber(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString()))
                             {
-                                grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
-                                grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                                grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
                             }
                     }
                     if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "uniqpricehazineh")
@@ -646,7 +646,7 @@ namespace Customization.CylaNo
                         {
                             // The reorder check runs on unit-price edits for foroosh and bkharid
                             // rows that have a positive quantity and a chosen product.
-                            if (Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) > 0 && Convert.ToDouble(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) > 0)
+                            if (Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) > 0 && Convert.ToDouble(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) > 0)
                             {
                                 DataTable dt = new DataTable();
                                 dt = Public.DBManagement.MainAction.PublicSelect("select mojoodiLesThanNS from settingSelleTra where fpCode = " + Public.PublicVars.fpCode.ToString());
@@ -658,7 +658,7 @@ namespace Customization.CylaNo
                                     if (dt.Rows[0]["mojoodiLesThanNS"].ToString() == "1")
                                     {
                                         DataTable dt2 = new DataTable();
-                                        dt2 = Public.DBManagement.MainAction.PublicSelect("select ns from products where pk = " + ToSqlNumber(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                                        dt2 = Public.DBManagement.MainAction.PublicSelect("select ns from products where pk = " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                                         if (dt2.Rows.Count < 1)
                                         {
                                         }
@@ -671,7 +671,7 @@ namespace Customization.CylaNo
                                                 // then removed. The warning fires at or below ns.
                                                 // For example, stock 30, quan 25 and ns 5 leave 5,
                                                 // which warns.
-                                                double mojoodi = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", Public.PublicVars.fpCode);
+                                                double mojoodi = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", Public.PublicVars.fpCode);
 
                                                 mojoodi -= Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
                                                 if (mojoodi <= Convert.ToDouble(dt2.Rows[0]["ns"]))
@@ -993,9 +993,9 @@ namespace Customization.CylaNo
                         dtD.Dispose();
                     }
                     // Only the Value is defaulted here; the Tag keeps whatever it held.
-                    if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                    if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                     {
-                        grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                     }
 
                     try
@@ -1004,10 +1004,10 @@ namespace Customization.CylaNo
                         // With no big-unit entry, quan is the small-unit Tag alone. This branch
                         // and the ones below read the quantity Tags, so those must already be
                         // comma-free numbers.
-                        if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                         {
-                            grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                            grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                             quantity = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
                             grid1["quan", grid1.CurrentCell.RowIndex].Value = quantity;
                             grid1["totalPrice1", grid1.CurrentCell.RowIndex].Tag = (Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag));
@@ -1015,16 +1015,16 @@ namespace Customization.CylaNo
                         }
                         else
                         {
-                            if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                            if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                             {
-                                if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                 {
                                     // A product cell holding a single space is treated as having
                                     // no product, and quan is left as it was.
                                     if (grid1["product", grid1.CurrentCell.RowIndex].Value.ToString() != " ")
                                     {
                                         DataTable dt = new DataTable();
-                                        dt = Public.DBManagement.MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + Public.PublicVars.fpCode.ToString() + " and products.pk= " + ToSqlNumber(grid1["kalapk", grid1.CurrentCell.RowIndex].Value));
+                                        dt = Public.DBManagement.MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + Public.PublicVars.fpCode.ToString() + " and products.pk= " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value));
                                         if (dt.Rows.Count > 0)
                                         {
                                             // Total quantity in small units: big units times
@@ -1049,7 +1049,7 @@ namespace Customization.CylaNo
                                     if (grid1["product", grid1.CurrentCell.RowIndex].Value.ToString() != " ")
                                     {
                                         DataTable dt = new DataTable();
-                                        dt = Public.DBManagement.MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + Public.PublicVars.fpCode.ToString() + " and products.code= " + ToSqlNumber(grid1["kalapk", grid1.CurrentCell.RowIndex].Value));
+                                        dt = Public.DBManagement.MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + Public.PublicVars.fpCode.ToString() + " and products.code= " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value));
                                         if (dt.Rows.Count > 0)
                                         {
                                             double quant = Convert.ToDouble(grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(dt.Rows[0]["littleScale"]);
@@ -1069,7 +1069,7 @@ namespace Customization.CylaNo
                             {
                                 // Here the small-unit entry is "0". The scale row is looked up by
                                 // the product code in the product Tag rather than by kalaPK.
-                                if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                 {
                                     DataTable dt = new DataTable();
                                     dt = Public.DBManagement.MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + Public.PublicVars.fpCode.ToString() + " and products.code= " + ToSqlNumber(grid1["product", grid1.CurrentCell.RowIndex].Tag));
@@ -1112,7 +1112,7 @@ namespace Customization.CylaNo
                                 // this quantity only warns; it does not stop the entry. A missing
                                 // anbarPK converts to 0. Exceptions from the stock report are
                                 // swallowed here and the recalculation goes on.
-                                double mojoodi = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", Public.PublicVars.fpCode);
+                                double mojoodi = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", Public.PublicVars.fpCode);
                                 if (mojoodi - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) < 0)
                                 {
                                     MessageBox.Show("موجودی این کالا منفی می شود ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -1144,7 +1144,7 @@ namespace Customization.CylaNo
                                     if (dt.Rows[0]["mojoodiLesThanNS"].ToString() == "1")
                                     {
                                         DataTable dtNs = new DataTable();
-                                        dtNs = Public.DBManagement.MainAction.PublicSelect("select quantity from ns where productpk = " + ToSqlNumber(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) + " and depopk = " + ToSqlNumber(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value) + "  and fpCode = " + Public.PublicVars.fpCode.ToString());
+                                        dtNs = Public.DBManagement.MainAction.PublicSelect("select quantity from ns where productpk = " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and depopk = " + ToSqlNumber(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value) + "  and fpCode = " + Public.PublicVars.fpCode.ToString());
                                         if (dtNs.Rows.Count < 1)
                                         {
                                         }
@@ -1155,7 +1155,7 @@ namespace Customization.CylaNo
                                             // row is strictly below that point. For example, stock
                                             // 30, quan 25 and quantity 5 leave 5, which does not
                                             // warn, unlike the product-level check above.
-                                            double mojoodi = Reports.Cardex.Cardex.CardexQuickWithFPCode(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), Public.PublicVars.fpCode, Public.PublicVars.publicConString) - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
+                                            double mojoodi = Reports.Cardex.Cardex.CardexQuickWithFPCode(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Public.PublicVars.fpCode, Public.PublicVars.publicConString) - Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
                                             if (mojoodi < Convert.ToDouble(dtNs.Rows[0]["quantity"]))
                                             {
                                                 MessageBox.Show("کاربر گرامی ، موجودی کالا از مقدار نقطه سفارش که تعداد " + dtNs.Rows[0]["quantity"].ToString() + " می باشد ، کمتر شده است؛ لذا نسبت به سفارش و تهیه این کالا اقدام فرمائید ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -1192,7 +1192,7 @@ namespace Customization.CylaNo
                                         // Average purchase price over kharid lines for this
                                         // product, up to the invoice date. The invoice date is
                                         // passed as quoted text.
-                                        dt2 = Public.DBManagement.MainAction.PublicSelect("select avg(uniqPrice) as average from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk  where factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString() + " and (factorHeader.factorType = 'kharid') and factorBody.productPK = " + ToSqlNumber(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) + " and factorHeader.date <='" + ToSqlText(calendar2.GetDate()) + "'");
+                                        dt2 = Public.DBManagement.MainAction.PublicSelect("select avg(uniqPrice) as average from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk  where factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString() + " and (factorHeader.factorType = 'kharid') and factorBody.productPK = " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and factorHeader.date <='" + ToSqlText(calendar2.GetDate()) + "'");
                                         if (dt2.Rows.Count < 1)
                                         {
                                         }
@@ -1270,20 +1270,20 @@ namespace Customization.CylaNo
                     }
                     // A null takhfiftype Tag sets the type to "-1". That value matches none of the
                     // types handled below, so no discount formatting applies.
-                    if (grid1["takhfiftype", grid1.CurrentCell.RowIndex].Tag == null)
+                    if (grid1["takhfifType", grid1.CurrentCell.RowIndex].Tag == null)
                     {
-                        grid1["takhfiftype", e.RowIndex].Tag = "-1";
-                        grid1["takhfiftype", e.RowIndex].Value = "-1";
+                        grid1["takhfifType", e.RowIndex].Tag = "-1";
+                        grid1["takhfifType", e.RowIndex].Value = "-1";
                     }
                     if (grid1["takhfifPrice", e.RowIndex].Value != null)
                     {
 
-                        if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "2")
+                        if (grid1["takhfifType", e.RowIndex].Value.ToString() == "2")
                         {
 
                             // A percentage above 100 is reset to 0. The check reads the Tag, which
                             // holds the bare number, because the Value carries the " % " suffix.
-                            if (Convert.ToInt16(grid1["takhfifprice", e.RowIndex].Tag) > 100)
+                            if (Convert.ToInt16(grid1["takhfifPrice", e.RowIndex].Tag) > 100)
                             {
                                 grid1["takhfifPrice", e.RowIndex].Tag = "0";
                                 grid1["takhfifPrice", e.RowIndex].Value = "0";
@@ -1291,39 +1291,39 @@ namespace Customization.CylaNo
 
                         }
                         // Type "0" means no discount, so the amount is forced to 0.
-                        if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "0")
+                        if (grid1["takhfifType", e.RowIndex].Value.ToString() == "0")
                         {
-                            grid1["takhfifprice", e.RowIndex].Value = "0";
-                            grid1["takhfifprice", e.RowIndex].Tag = "0";
+                            grid1["takhfifPrice", e.RowIndex].Value = "0";
+                            grid1["takhfifPrice", e.RowIndex].Tag = "0";
                         }
 
 
 
-                        if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "1")
+                        if (grid1["takhfifType", e.RowIndex].Value.ToString() == "1")
                         {
                             // A fixed amount is formatted only while it has no thousands
                             // separator. A value already formatted on an earlier pass is therefore
                             // not copied back into the Tag with commas.
-                            if (!grid1["takhfifprice", e.RowIndex].Value.ToString().Contains(","))
+                            if (!grid1["takhfifPrice", e.RowIndex].Value.ToString().Contains(","))
                             {
 
-                                grid1["takhfifprice", e.RowIndex].Tag = grid1["takhfifprice", e.RowIndex].Value;
-                                grid1["takhfifprice", e.RowIndex].Value = Public.Class1.money(grid1["takhfifprice", e.RowIndex].Tag.ToString());
+                                grid1["takhfifPrice", e.RowIndex].Tag = grid1["takhfifPrice", e.RowIndex].Value;
+                                grid1["takhfifPrice", e.RowIndex].Value = Public.Class1.money(grid1["takhfifPrice", e.RowIndex].Tag.ToString());
                             }
                             else
                             {
                             }
 
                         }
-                        if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "2")
+                        if (grid1["takhfifType", e.RowIndex].Value.ToString() == "2")
                         {
                             // The suffix is added only to text that passes IsNumber. If IsNumber
                             // rejects the suffixed text, a later pass leaves both Tag and display
                             // as they are.
-                            if (Public.Class1.IsNumber(grid1["takhfifprice", e.RowIndex].Value.ToString()))
+                            if (Public.Class1.IsNumber(grid1["takhfifPrice", e.RowIndex].Value.ToString()))
                             {
-                                grid1["takhfifprice", e.RowIndex].Tag = grid1["takhfifprice", e.RowIndex].Value;
-                                grid1["takhfifprice", e.RowIndex].Value = grid1["takhfifprice", e.RowIndex].Value?.ToString() + " % ";
+                                grid1["takhfifPrice", e.RowIndex].Tag = grid1["takhfifPrice", e.RowIndex].Value;
+                                grid1["takhfifPrice", e.RowIndex].Value = grid1["takhfifPrice", e.RowIndex].Value?.ToString() + " % ";
                             }
                             else
                             {
@@ -1368,13 +1368,13 @@ namespace Customization.CylaNo
                         if (grid1["af", grid1.CurrentCell.RowIndex].Value.ToString() == "محاسبه شود")
                         {
                             double afPercent;
-                            if (grid1["afPercent", grid1.CurrentCell.RowIndex].Value != null)
+                            if (grid1["afpercent", grid1.CurrentCell.RowIndex].Value != null)
                             {
                                 // A stored percent of "0" is treated as unset and replaced by
                                 // part1 plus part2 from the af settings. The af table must have a
                                 // row; otherwise the exception ends the handler through the outer
                                 // catch.
-                                if (grid1["afPercent", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
+                                if (grid1["afpercent", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
                                 {
                                     DataTable dt219 = new DataTable();
                                     dt219 = Public.DBManagement.MainAction.PublicSelect("select * from af where fpCode = " + Public.PublicVars.fpCode.ToString());
@@ -1447,7 +1447,7 @@ namespace Customization.CylaNo
                         double a1 = Convert.ToDouble(grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Tag) / Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
                         double a2 = Convert.ToDouble(grid1["afPrice", grid1.CurrentCell.RowIndex].Tag) / Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
                         double a3 = Convert.ToDouble(grid1["hazineh", grid1.CurrentCell.RowIndex].Tag) / Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
-                        grid1["btUniqPrice", grid1.CurrentCell.RowIndex].Tag = Math.Round(Convert.ToDouble(grid1["UniqPrice", grid1.CurrentCell.RowIndex].Tag) - a1 + a2 + a3);
+                        grid1["btUniqPrice", grid1.CurrentCell.RowIndex].Tag = Math.Round(Convert.ToDouble(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag) - a1 + a2 + a3);
                         grid1["btUniqPrice", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["btUniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
                     }
 

@@ -122,7 +122,7 @@ namespace Customization.CylaNo
                 // digits only, and type "2" (percent) also allows '.'. ToString() is used so the
                 // check matches whether the type was stored as a string (Escape) or as an int
                 // (Return).
-                if (grid1["takhfiftype", grid1.CurrentCell.RowIndex].Value.ToString() == "1")
+                if (grid1["takhfifType", grid1.CurrentCell.RowIndex].Value.ToString() == "1")
                 {
                     if (d == true)
                     {
@@ -133,7 +133,7 @@ namespace Customization.CylaNo
                     }
                 }
 
-                if (grid1["takhfiftype", grid1.CurrentCell.RowIndex].Value.ToString() == "2")
+                if (grid1["takhfifType", grid1.CurrentCell.RowIndex].Value.ToString() == "2")
                 {
                     if (d == true)
                     {
@@ -184,7 +184,7 @@ namespace Customization.CylaNo
                     // d comes from the column being edited (e.ColumnIndex), while wichCol below
                     // comes from CurrentCell. A column missing from this list makes the lookup
                     // throw, and the empty catch then leaves d and wichCol as they were.
-                    if (grid1.Columns["littleunitquantity"].Index == e.ColumnIndex || grid1.Columns["bigunitquantity"].Index == e.ColumnIndex || grid1.Columns["uniqPrice"].Index == e.ColumnIndex || grid1.Columns["totalPrice1"].Index == e.ColumnIndex || grid1.Columns["takhfifPrice"].Index == e.ColumnIndex || grid1.Columns["totalPrice2"].Index == e.ColumnIndex || grid1.Columns["totalPrice3"].Index == e.ColumnIndex || grid1.Columns["hazineh"].Index == e.ColumnIndex || grid1.Columns["uniqPriceArzi"].Index == e.ColumnIndex || grid1.Columns["arzPrice"].Index == e.ColumnIndex || grid1.Columns["a"].Index == e.ColumnIndex || grid1.Columns["b"].Index == e.ColumnIndex)
+                    if (grid1.Columns["littleUnitQuantity"].Index == e.ColumnIndex || grid1.Columns["bigUnitQuantity"].Index == e.ColumnIndex || grid1.Columns["uniqPrice"].Index == e.ColumnIndex || grid1.Columns["totalPrice1"].Index == e.ColumnIndex || grid1.Columns["takhfifPrice"].Index == e.ColumnIndex || grid1.Columns["totalPrice2"].Index == e.ColumnIndex || grid1.Columns["totalPrice3"].Index == e.ColumnIndex || grid1.Columns["hazineh"].Index == e.ColumnIndex || grid1.Columns["uniqPriceArzi"].Index == e.ColumnIndex || grid1.Columns["arzPrice"].Index == e.ColumnIndex || grid1.Columns["a"].Index == e.ColumnIndex || grid1.Columns["b"].Index == e.ColumnIndex)
                     {
                         d = true;
                     }
@@ -337,10 +337,10 @@ namespace Customization.CylaNo
                     }
                     if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "bigunitquantity")
                     {
-                        if (grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                         {
-                            grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                            grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                         }
 
 
@@ -348,10 +348,10 @@ namespace Customization.CylaNo
                     }
                     if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "littleunitquantity")
                     {
-                        if (grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                         {
-                            grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                            grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                         }
                     }
 
@@ -393,7 +393,7 @@ namespace Customization.CylaNo
                         // A negative takhfiftype marks a row whose discount type is not chosen
                         // yet, so the type combo opens. Convert.ToInt16 turns a null value into 0,
                         // so empty rows do not open it.
-                        if (Convert.ToInt16(grid1["takhfiftype", grid1.CurrentCell.RowIndex].Value) < 0)
+                        if (Convert.ToInt16(grid1["takhfifType", grid1.CurrentCell.RowIndex].Value) < 0)
                         {
                             combo1ExShow();
                         }
@@ -411,9 +411,9 @@ namespace Customization.CylaNo
                     }
                     if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "depo")
                     {
-                        if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                        if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                         {
-                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                             {
                                 DataTable sisK = new DataTable();
                                 sisK = Public.DBManagement.MainAction.PublicSelect("select kalatekrari from SettingSelleTra where fpCode = " + Public.PublicVars.fpCode);
@@ -425,7 +425,7 @@ namespace Customization.CylaNo
                                 {
                                     for (int i = 0; i < grid1.Rows.Count - 1; i++)
                                     {
-                                        if (grid1["kalapk", i].Value.ToString() == grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString())
+                                        if (grid1["kalaPK", i].Value.ToString() == grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString())
                                         {
                                             if (i != grid1.CurrentCell.RowIndex)
                                             {
@@ -447,9 +447,9 @@ namespace Customization.CylaNo
                         if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "uniqprice")
                         {
 
-                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                             {
-                                if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                 {
                                     if (grid1["quan", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                     {
@@ -465,7 +465,7 @@ namespace Customization.CylaNo
                                             // this line's quantity. For example, a balance of 5
                                             // with quan 7 gives -2, which shows the warning. It
                                             // only warns, and the price cell is still entered.
-                                            mand = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", Public.PublicVars.fpCode);
+                                            mand = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", Public.PublicVars.fpCode);
                                             mand -= Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
                                             if (mand < 0)
                                             {

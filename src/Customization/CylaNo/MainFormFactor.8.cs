@@ -25,7 +25,7 @@ namespace Customization.CylaNo
                     // A new document counts as unsaved only if the grid has more than two rows or
                     // the first row has a value in kalapk. A blank starting grid switches without
                     // asking.
-                    if (grid1.Rows.Count > 2 || grid1["kalapk", 0].Value != null)
+                    if (grid1.Rows.Count > 2 || grid1["kalaPK", 0].Value != null)
                     {
                         if (MessageBox.Show("شما در حال وارد کردن سند جدید هستید و هنوز ذخیره نکرده اید ، آیا مطمئن هستید که می خواهید لغو کنید؟", "توجه",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign) == DialogResult.Yes)
@@ -451,7 +451,7 @@ INNER JOIN  ProductsUnits ON ProductsScale.littleUnit = ProductsUnits.pk
 
                         grid1["description", i].Value = tt.Rows[i]["bodydescription"];
 
-                        grid1["minforooshPrice", i].Value = tt.Rows[i]["minForooshPrice"];
+                        grid1["minForooshPrice", i].Value = tt.Rows[i]["minForooshPrice"];
                         grid1["canSaveZeroPrice", i].Value = tt.Rows[i]["canSaveZeroPrice"];
                         grid1["pk", i].Value = tt.Rows[i]["bodypk"].ToString();
                         // Loaded rows start as unedited.

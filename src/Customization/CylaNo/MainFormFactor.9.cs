@@ -652,7 +652,7 @@ namespace Customization.CylaNo
                                         body.littleUnitQuantity = Convert.ToDouble(this.grid1["littleUnitQuantity", row].Tag);
                                         body.productPK = Convert.ToInt64(this.grid1["kalaPK", row].Value);
                                         body.takhfifPrice = Convert.ToInt64(this.grid1["takhfifPrice", row].Tag);
-                                        body.takhfifType = Convert.ToInt64(this.grid1["takhfiftype", row].Value);
+                                        body.takhfifType = Convert.ToInt64(this.grid1["takhfifType", row].Value);
                                         body.totalPrice1 = Convert.ToInt64(this.grid1["totalPrice1", row].Tag);
                                         body.totalPrice2 = Convert.ToInt64(this.grid1["totalPrice2", row].Tag);
                                         body.totalPrice3 = Convert.ToInt64(this.grid1["totalPrice3", row].Tag);
@@ -1147,7 +1147,7 @@ namespace Customization.CylaNo
                                             body2.littleUnitQuantity = Convert.ToDouble(this.grid1["littleUnitQuantity", editRow].Tag);
                                             body2.productPK = Convert.ToInt64(this.grid1["kalaPK", editRow].Value);
                                             body2.takhfifPrice = Convert.ToInt64(this.grid1["takhfifPrice", editRow].Tag);
-                                            body2.takhfifType = Convert.ToInt64(this.grid1["takhfiftype", editRow].Value);
+                                            body2.takhfifType = Convert.ToInt64(this.grid1["takhfifType", editRow].Value);
                                             body2.totalPrice1 = Convert.ToInt64(this.grid1["totalPrice1", editRow].Tag);
                                             body2.totalPrice2 = Convert.ToInt64(this.grid1["totalPrice2", editRow].Tag);
                                             body2.totalPrice3 = Convert.ToInt64(this.grid1["totalPrice3", editRow].Tag);

@@ -372,10 +372,10 @@ namespace Customization.CylaNo
             this.serial.Name = "serial";
             this.serial.HeaderText = "serial";
             this.grid1.Columns.Add(this.serial);
-            this.A.Name = "A";
+            this.A.Name = "a";
             this.A.HeaderText = "A";
             this.grid1.Columns.Add(this.A);
-            this.B.Name = "B";
+            this.B.Name = "b";
             this.B.HeaderText = "B";
             this.grid1.Columns.Add(this.B);
             this.mostarName.Name = "mostarName";
@@ -907,6 +907,10 @@ namespace Customization.CylaNo
             this.label7.Text = "label7";
             this.label7.AutoSize = true;
             this.flow1.Controls.Add(this.label7);
+            this.comboBox3.Items.AddRange(new object[] {
+                "بدون تخفیف",
+                "مبلغی",
+                "درصدی"});
             this.comboBox3.Name = "comboBox3";
             this.flow1.Controls.Add(this.comboBox3);
             this.label8.Name = "label8";
@@ -965,6 +969,10 @@ namespace Customization.CylaNo
             this.label24.Text = "label24";
             this.label24.AutoSize = true;
             this.flow1.Controls.Add(this.label24);
+            this.comboBox5.Items.AddRange(new object[] {
+                "بدون هزینه",
+                "مبلغی",
+                "درصدی"});
             this.comboBox5.Name = "comboBox5";
             this.flow1.Controls.Add(this.comboBox5);
             this.label25.Name = "label25";
@@ -1132,6 +1140,14 @@ namespace Customization.CylaNo
             this.label33.Text = "label33";
             this.label33.AutoSize = true;
             this.flow1.Controls.Add(this.label33);
+            // The project types Class1.maxNumberFactor and the row pricing read from the items' Tag.
+            this.comboBoxEx2.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "پوشش ثابت", Tag = "pooshSabet" });
+            this.comboBoxEx2.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "پوشش متحرک", Tag = "pooshMot" });
+            this.comboBoxEx2.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "ماتیس", Tag = "matis" });
+            this.comboBoxEx2.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "بازو", Tag = "bazoo" });
+            this.comboBoxEx2.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "سفارش", Tag = "order" });
+            this.comboBoxEx2.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "تب", Tag = "tab" });
+            this.comboBoxEx2.SelectedIndex = 0;
             this.comboBoxEx2.Name = "comboBoxEx2";
             this.flow1.Controls.Add(this.comboBoxEx2);
             this.nTextBox7.Name = "nTextBox7";
@@ -1338,6 +1354,7 @@ namespace Customization.CylaNo
             this.grid1.Leave += new System.EventHandler(this.grid1_Leave);
             this.comboBox2.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
             this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
             this.Controls.Add(this.flow1);
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.toolStrip2);
