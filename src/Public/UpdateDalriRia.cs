@@ -201,7 +201,8 @@ userName nvarchar(50),
 password nvarchar(50),
 type nvarchar(50),
 mobile nvarchar(50),
-address nvarchar(max))", conString);
+address nvarchar(max),
+active bigint)", conString);
 
                 }
             }

@@ -75,7 +75,7 @@ class Session(socketserver.StreamRequestHandler):
                         if not chunk:
                             break
                         f.write(chunk)
-                self.reply('226 stored')
+                self.reply('226 Transfer complete.')
             elif cmd == 'RETR':
                 _, real = self.local(arg)
                 if not os.path.isfile(real):

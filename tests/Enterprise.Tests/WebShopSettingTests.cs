@@ -80,6 +80,17 @@ namespace Enterprise.Tests
             Assert.Equal("caryadaki", saved.Rows[0]["senf"].ToString());
             Assert.Equal("owner", saved.Rows[0]["username"].ToString());
             Assert.Equal("pw2", saved.Rows[0]["password"].ToString());
+
+            // Opened again, the screen shows what was saved.
+            var again = new Customization.DalriRia.Setting();
+            again.Show();
+            Application.DoEvents();
+            Assert.False(again.IsDisposed);
+            Assert.Equal("owner", Find(again, "textBox1").Text);
+            Assert.Equal("pw2", Find(again, "textBox2").Text);
+            Assert.Equal("caryadaki", ((Telerik.WinControls.UI.RadDropDownList)Find(again, "radDropDownList2")).SelectedItem.Tag);
+            again.Close();
+            Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia");
         }
 
         [Fact]
@@ -126,6 +137,89 @@ namespace Enterprise.Tests
             finally
             {
                 FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shopName);
+            }
+        }
+
+        [Fact]
+        public void A_picture_added_to_a_product_on_the_DalriRia_screen_is_sent_to_the_shops_FTP_folder()
+        {
+            answer.Dispose();
+            string shop = "dalririadb";
+            FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database if exists " + shop);
+            FreshDatabase.Execute(FreshDatabase.Server + "master", "create database " + shop);
+            string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "product-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var bitmap = new System.Drawing.Bitmap(40, 30))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(bitmap)) g.Clear(System.Drawing.Color.Red);
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            var shown = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    // The file picker (Mono's dialog form): the picture's path typed into its
+                    // name box and its Open button pressed.
+                    var picker = form.GetType().GetField("owner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(form) as FileDialog;
+                    if (picker != null)
+                    {
+                        var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(picker)).Text = picture;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(picker)).PerformClick();
+                        continue;
+                    }
+                    var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    shown.Add(form.GetType().Name + ": " + (text != null ? text.GetValue(form) : form.Text));
+                    form.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try
+            {
+                Public.UpdateDalriRia.conString = FreshDatabase.Server + shop;
+                Public.UpdateDalriRia.DoUpdate();
+                // The shop's own lists (made on the shop's site): its owner, a country, a product type and a brand.
+                foreach (string row in new[] { "insert into customers (type, username, password, active) values ('owner', 'owner', 'pw', 1)",
+                    "insert into ProductCountry (name, code) values (N'ایران', 1)", "insert into ProductType (name, code) values (N'قطعه', 1)", "insert into ProductBrand (name, code) values (N'سایپا', 1)" })
+                    Public.DBManagement.MainAction.PublicIUDWithConString(row, FreshDatabase.Server + shop);
+                Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia");
+                Public.DBManagement.MainAction.PublicIUD("insert into settingDalriRia (fpCode, senf, username, password) values (1, 'caryadaki', 'owner', 'pw')");
+                Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, serialNo, minForooshPrice, type) values (1, 201, N'چراغ جلو', 'H-1', 0, 1)");
+                // The shop site's picture folder on its FTP server.
+                string ftp = "ftp://" + System.Configuration.ConfigurationManager.AppSettings["webShopFtpHost"] + "/httpdocs";
+                foreach (string folder in new[] { ftp, ftp + "/wwwroot", ftp + "/wwwroot/products" })
+                    Public.Class1.CreateFolderFtp(folder, "webshop", "");
+
+                var setting = new Customization.DalriRia.Setting();
+                setting.Show();
+                Application.DoEvents();
+                Control Find(string n) => setting.Controls.Find(n, true).FirstOrDefault() ?? throw new Exception("no " + n);
+                ((DevComponents.DotNetBar.ButtonX)Find("buttonX4")).PerformClick();
+                var grid1 = (DataGridView)Find("grid1");
+                grid1.CurrentCell = grid1["code", 0];
+                setting.GetType().GetMethod("grid1_MouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(setting, new object[] { grid1, null });
+                ((DevComponents.DotNetBar.ButtonX)Find("buttonX7")).PerformClick();
+                ((DevComponents.DotNetBar.ButtonX)Find("buttonX5")).PerformClick();
+                setting.Close();
+
+                DataTable images = Public.DBManagement.MainAction.PublicSelectWithConString("select * from ProductImages", FreshDatabase.Server + shop);
+                Assert.True(images.Rows.Count == 1, string.Join(" | ", shown));
+                string file = images.Rows[0]["pk"] + ".png";
+                Assert.Equal(file, images.Rows[0]["fileName"].ToString());
+                Assert.Equal(Public.DBManagement.MainAction.PublicSelectWithConString("select pk from Products where code = 201", FreshDatabase.Server + shop).Rows[0][0].ToString(), images.Rows[0]["productPK"].ToString());
+                byte[] sent = new Public.Class1().DownloadFileFTPToByteArray(ftp + "/wwwroot/products/" + file, "webshop", "");
+                Assert.NotNull(sent);
+                new Public.Class1().DeleteFileFTP(ftp + "/wwwroot/products/", file, "webshop", "");
+                using (var image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(sent)))
+                    Assert.Equal(new System.Drawing.Size(40, 30), image.Size);
+            }
+            finally
+            {
+                timer.Stop();
+                Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from products where code = 201");
+                FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shop);
+                System.IO.File.Delete(picture);
             }
         }
     }

@@ -315,30 +315,30 @@ namespace Customization.DalriRia
                 // quotes. An empty numeric box or an item without a Tag leaves a gap in the
                 // statement, so it fails. No item selected at all throws before the statement is
                 // sent.
-                Public.DBManagement.MainAction.PublicIUDWithConString("update products set active = " + active + ", [percent] = " + nTextBox2.SimpleText + ", Price = " + nTextBox1.SimpleText + ", shortDescription = '" + textBox6.Text.Trim().Replace("'", "''") + "',longDescription = '" + textBox7.Text.Trim().Replace("'", "''") + "',englishName = '" + textBox13.Text.Trim().Replace("'", "''") + "',ersal = '" + textBox14.Text.Trim().Replace("'", "''") + "',quarantee = '" + textBox15.Text.Trim().Replace("'", "''") + "',countryCode = " + radDropDownList3.SelectedItem.Tag?.ToString() + ",typeCode = " + radDropDownList4.SelectedItem.Tag?.ToString() + ",brandCode = " + radDropDownList10.SelectedItem.Tag?.ToString() + " where pk = " + grid1["pkweb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
+                Public.DBManagement.MainAction.PublicIUDWithConString("update products set active = " + active + ", [percent] = " + nTextBox2.SimpleText + ", Price = " + nTextBox1.SimpleText + ", shortDescription = '" + textBox6.Text.Trim().Replace("'", "''") + "',longDescription = '" + textBox7.Text.Trim().Replace("'", "''") + "',englishName = '" + textBox13.Text.Trim().Replace("'", "''") + "',ersal = '" + textBox14.Text.Trim().Replace("'", "''") + "',quarantee = '" + textBox15.Text.Trim().Replace("'", "''") + "',countryCode = " + radDropDownList3.SelectedItem.Tag?.ToString() + ",typeCode = " + radDropDownList4.SelectedItem.Tag?.ToString() + ",brandCode = " + radDropDownList10.SelectedItem.Tag?.ToString() + " where pk = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
                 // Links to models, groups and properties are replaced, not merged. All rows for
                 // the product are deleted, then one row is inserted for each ticked or filled grid
                 // line. A failure partway leaves the product with only some of its links.
-                Public.DBManagement.MainAction.PublicIUDWithConString("delete from ProductToModel where productPK = " + grid1["pkweb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
+                Public.DBManagement.MainAction.PublicIUDWithConString("delete from ProductToModel where productPK = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
                 for (int i = 0; i < grid7.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(grid7["tik7", i].Value) == true)
                     {
                         Public.DBManagement.MainDB.DalriRia.ProductToModel pm = new Public.DBManagement.MainDB.DalriRia.ProductToModel();
-                        pm.productPK = Convert.ToInt64(grid1["pkweb", grid1.CurrentCell.RowIndex].Value);
+                        pm.productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                         pm.modelCode = Convert.ToInt64(grid7["modelCode7", i].Tag);
                         pm.Insert(conStringWeb);
                     }
                 }
 
-                Public.DBManagement.MainAction.PublicIUDWithConString("delete from ProductToGroup where productPK = " + grid1["pkweb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
+                Public.DBManagement.MainAction.PublicIUDWithConString("delete from ProductToGroup where productPK = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
                 for (int i = 0; i < grid3.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(grid3["tik3", i].Value) == true)
                     {
                         Public.DBManagement.MainDB.DalriRia.ProductToGroup.Reset();
                         Public.DBManagement.MainDB.DalriRia.ProductToGroup.ProductToGroup_group2PK = Convert.ToInt64(grid3["pkWeb3", i].Value);
-                        Public.DBManagement.MainDB.DalriRia.ProductToGroup.ProductToGroup_productPK = Convert.ToInt64(grid1["pkweb", grid1.CurrentCell.RowIndex].Value);
+                        Public.DBManagement.MainDB.DalriRia.ProductToGroup.ProductToGroup_productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                         Public.DBManagement.MainDB.DalriRia.ProductToGroup.Insert(conStringWeb);
                     }
                 }
@@ -354,7 +354,7 @@ namespace Customization.DalriRia
                         {
                             Public.DBManagement.MainDB.DalriRia.ProductToProperty.Reset();
                             Public.DBManagement.MainDB.DalriRia.ProductToProperty.ProductToProperty_name = grid4["value4", i].Value.ToString().Trim();
-                            Public.DBManagement.MainDB.DalriRia.ProductToProperty.ProductToProperty_productPK = Convert.ToInt64(grid1["pkweb", grid1.CurrentCell.RowIndex].Value);
+                            Public.DBManagement.MainDB.DalriRia.ProductToProperty.ProductToProperty_productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                             Public.DBManagement.MainDB.DalriRia.ProductToProperty.ProductToProperty_propertyPK = Convert.ToInt64(grid4["pk4", i].Value);
                             Public.DBManagement.MainDB.DalriRia.ProductToProperty.ProductToProperty_mainProperty = Convert.ToInt64(grid4["mainProperty4", i].Tag);
                             Public.DBManagement.MainDB.DalriRia.ProductToProperty.Insert(conStringWeb);
@@ -402,7 +402,7 @@ namespace Customization.DalriRia
                         // gets a unique name.
                         Public.DBManagement.MainDB.DalriRia.ProductImages.ProductImages_fileName = "0";
                         Public.DBManagement.MainDB.DalriRia.ProductImages.ProductImages_altText = ProductImages.Rows[i]["alttext"].ToString();
-                        Public.DBManagement.MainDB.DalriRia.ProductImages.ProductImages_productPK = Convert.ToInt64(grid1["pkweb", grid1.CurrentCell.RowIndex].Value);
+                        Public.DBManagement.MainDB.DalriRia.ProductImages.ProductImages_productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                         Public.DBManagement.MainDB.DalriRia.ProductImages.Insert(conStringWeb);
                         Public.Class1 cl = new Public.Class1();
                         // The new row's pk is taken as maxNumber minus 1. This only holds if
@@ -528,7 +528,7 @@ namespace Customization.DalriRia
                     dr["status"] = "new";
                     dr["fileName"] = fd.FileName;
                     dr["image"] = image;
-                    dr["pkWeb"] = Convert.ToInt64(grid1["pkweb", grid1.CurrentCell.RowIndex].Value);
+                    dr["pkWeb"] = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                     ProductImages.Rows.Add(dr);
                 }
             }

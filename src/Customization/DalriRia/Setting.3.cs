@@ -28,7 +28,7 @@ namespace Customization.DalriRia
                     // that is being switched on.
                     if (Convert.ToBoolean(grid1["tik", i].Value))
                     {
-                        DBManagement.MainAction.PublicIUDWithConString("update products set active = 1 where pk = " + Convert.ToInt64(grid1["pkweb", i].Value).ToString(), conStringWeb);
+                        DBManagement.MainAction.PublicIUDWithConString("update products set active = 1 where pk = " + Convert.ToInt64(grid1["pkWeb", i].Value).ToString(), conStringWeb);
                     }
                 }
                 progressBar1.Visible = false;
@@ -56,7 +56,7 @@ namespace Customization.DalriRia
                     // Same as activation, but this sets active to 0 for the ticked web products.
                     if (Convert.ToBoolean(grid1["tik", i].Value))
                     {
-                        DBManagement.MainAction.PublicIUDWithConString("update products set active = 0 where pk = " + Convert.ToInt64(grid1["pkweb", i].Value).ToString(), conStringWeb);
+                        DBManagement.MainAction.PublicIUDWithConString("update products set active = 0 where pk = " + Convert.ToInt64(grid1["pkWeb", i].Value).ToString(), conStringWeb);
                     }
                 }
                 progressBar1.Visible = false;
@@ -180,11 +180,11 @@ namespace Customization.DalriRia
                     {
                         if (grid7.Rows.Count - 1 == grid7.CurrentCell.RowIndex)
                         {
-                            grid7.CurrentCell = grid7["modelcode7", grid7.CurrentCell.RowIndex];
+                            grid7.CurrentCell = grid7["modelCode7", grid7.CurrentCell.RowIndex];
                         }
                         else
                         {
-                            grid7.CurrentCell = grid7["modelcode7", grid7.CurrentCell.RowIndex + 1];
+                            grid7.CurrentCell = grid7["modelCode7", grid7.CurrentCell.RowIndex + 1];
                         }
                     }
                     catch
@@ -614,7 +614,7 @@ namespace Customization.DalriRia
                 {
                     for (int j = 0; j < grid7.Rows.Count; j++)
                     {
-                        if (grid7["modelcode7", j].Value.ToString().ToLower() == dt.Rows[0]["name"].ToString().ToLower())
+                        if (grid7["modelCode7", j].Value.ToString().ToLower() == dt.Rows[0]["name"].ToString().ToLower())
                         {
                             grid7["tik7", j].Value = true;
                             break;

@@ -432,6 +432,11 @@ namespace Customization.DalriRia
             this.radDropDownList1.Name = "radDropDownList1";
             this.flow1.Controls.Add(this.radDropDownList1);
             this.superTabControl1.Name = "superTabControl1";
+            this.superTabItem1.Name = "superTabItem1";
+            this.superTabItem2.Name = "superTabItem2";
+            this.superTabItem3.Name = "superTabItem3";
+            this.superTabItem4.Name = "superTabItem4";
+            this.superTabControl1.Tabs.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.superTabItem1, this.superTabItem2, this.superTabItem3, this.superTabItem4 });
             this.superTabControl1.Size = new System.Drawing.Size(900, 240);
             this.flow1.Controls.Add(this.superTabControl1);
             this.superTabControlPanel1.Name = "superTabControlPanel1";

@@ -261,8 +261,8 @@ namespace Customization.DalriRia
 					grid1.Rows.Add(dataTable.Rows.Count);
 					for (int i = 0; i < dataTable.Rows.Count; i++)
 					{
-						grid1["pkhesabdari", i].Value = dataTable.Rows[i]["pkHesabdari"];
-						grid1["pkweb", i].Value = dataTable.Rows[i]["pk"];
+						grid1["pkHesabdari", i].Value = dataTable.Rows[i]["pkHesabdari"];
+						grid1["pkWeb", i].Value = dataTable.Rows[i]["pk"];
 						grid1["code", i].Value = dataTable.Rows[i]["code"];
 						grid1["name", i].Value = (dataTable.Rows[i]["name"] + Environment.NewLine + dataTable.Rows[i]["serial"]).Trim();
 					}
@@ -504,7 +504,7 @@ namespace Customization.DalriRia
 						grid3.Rows.Add(dataTable.Rows.Count);
 						for (int i = 0; i < dataTable.Rows.Count; i++)
 						{
-							grid3["pkweb3", i].Value = dataTable.Rows[i]["group2PK"];
+							grid3["pkWeb3", i].Value = dataTable.Rows[i]["group2PK"];
 							grid3["group1_3", i].Value = dataTable.Rows[i]["group1Name"].ToString();
 							grid3["group2_3", i].Value = dataTable.Rows[i]["group2Name"].ToString();
 						}
@@ -601,10 +601,10 @@ namespace Customization.DalriRia
                     grid7.Rows.Add(dataTable.Rows.Count);
                     for (int i = 0; i < dataTable.Rows.Count; i++)
                     {
-                        grid7["brandcode7", i].Tag = dataTable.Rows[i]["brandCode"].ToString();
-                        grid7["brandcode7", i].Value = dataTable.Rows[i]["brandName"].ToString();
-                        grid7["modelcode7", i].Tag = dataTable.Rows[i]["modelCode"].ToString();
-                        grid7["modelcode7", i].Value = dataTable.Rows[i]["modelName"].ToString();
+                        grid7["brandCode7", i].Tag = dataTable.Rows[i]["brandCode"].ToString();
+                        grid7["brandCode7", i].Value = dataTable.Rows[i]["brandName"].ToString();
+                        grid7["modelCode7", i].Tag = dataTable.Rows[i]["modelCode"].ToString();
+                        grid7["modelCode7", i].Value = dataTable.Rows[i]["modelName"].ToString();
                     }
                 }
             }

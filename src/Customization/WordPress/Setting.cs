@@ -232,26 +232,26 @@ namespace Customization.WordPress
                         productImageQuality = 50;
                     }
                 }
-                MainAction.PublicIUDWithConString("update products set active = " + active.ToString() + ", [percent] = " + nTextBox2.SimpleText + ", Price = " + nTextBox1.SimpleText + ", shortDescription = '" + textBox6.Text.Trim().Replace("'", "''") + "',longDescription = '" + textBox7.Text.Trim().Replace("'", "''") + "',englishName = '" + textBox13.Text.Trim().Replace("'", "''") + "',ersal = '" + textBox14.Text.Trim().Replace("'", "''") + "',quarantee = '" + textBox15.Text.Trim().Replace("'", "''") + "',countryCode = " + radDropDownList3.SelectedItem.Tag?.ToString() + ",typeCode = " + radDropDownList4.SelectedItem.Tag?.ToString() + ",brandCode = " + radDropDownList10.SelectedItem.Tag?.ToString() + " where pk = " + grid1["pkweb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
-                MainAction.PublicIUDWithConString("delete from ProductToModel where productPK = " + grid1["pkweb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
+                MainAction.PublicIUDWithConString("update products set active = " + active.ToString() + ", [percent] = " + nTextBox2.SimpleText + ", Price = " + nTextBox1.SimpleText + ", shortDescription = '" + textBox6.Text.Trim().Replace("'", "''") + "',longDescription = '" + textBox7.Text.Trim().Replace("'", "''") + "',englishName = '" + textBox13.Text.Trim().Replace("'", "''") + "',ersal = '" + textBox14.Text.Trim().Replace("'", "''") + "',quarantee = '" + textBox15.Text.Trim().Replace("'", "''") + "',countryCode = " + radDropDownList3.SelectedItem.Tag?.ToString() + ",typeCode = " + radDropDownList4.SelectedItem.Tag?.ToString() + ",brandCode = " + radDropDownList10.SelectedItem.Tag?.ToString() + " where pk = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
+                MainAction.PublicIUDWithConString("delete from ProductToModel where productPK = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
                 for (int i = 0; i < grid7.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(grid7["tik7", i].Value) == true)
                     {
                         MainDB.DalriRia.ProductToModel ProductToModel = new MainDB.DalriRia.ProductToModel();
-                        ProductToModel.productPK = Convert.ToInt64(grid1["pkweb", grid1.CurrentCell.RowIndex].Value);
+                        ProductToModel.productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                         ProductToModel.modelCode = Convert.ToInt64(grid7["modelCode7", i].Tag);
                         ProductToModel.Insert(conStringWeb);
                     }
                 }
-                MainAction.PublicIUDWithConString("delete from ProductToGroup where productPK = " + grid1["pkweb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
+                MainAction.PublicIUDWithConString("delete from ProductToGroup where productPK = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
                 for (int i = 0; i < grid3.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(grid3["tik3", i].Value) == true)
                     {
                         MainDB.DalriRia.ProductToGroup.Reset();
                         MainDB.DalriRia.ProductToGroup.ProductToGroup_group2PK = Convert.ToInt64(grid3["pkWeb3", i].Value);
-                        MainDB.DalriRia.ProductToGroup.ProductToGroup_productPK = Convert.ToInt64(grid1["pkweb", grid1.CurrentCell.RowIndex].Value);
+                        MainDB.DalriRia.ProductToGroup.ProductToGroup_productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                         MainDB.DalriRia.ProductToGroup.Insert(conStringWeb);
                     }
                 }
@@ -264,7 +264,7 @@ namespace Customization.WordPress
                         {
                             MainDB.DalriRia.ProductToProperty.Reset();
                             MainDB.DalriRia.ProductToProperty.ProductToProperty_name = grid4["value4", i].Value.ToString().Trim();
-                            MainDB.DalriRia.ProductToProperty.ProductToProperty_productPK = Convert.ToInt64(grid1["pkweb", grid1.CurrentCell.RowIndex].Value);
+                            MainDB.DalriRia.ProductToProperty.ProductToProperty_productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                             MainDB.DalriRia.ProductToProperty.ProductToProperty_propertyPK = Convert.ToInt64(grid4["pk4", i].Value);
                             MainDB.DalriRia.ProductToProperty.ProductToProperty_mainProperty = Convert.ToInt64(grid4["mainProperty4", i].Tag);
                             MainDB.DalriRia.ProductToProperty.Insert(conStringWeb);
@@ -302,7 +302,7 @@ namespace Customization.WordPress
                         MainDB.DalriRia.ProductImages.ProductImages_address = "products";
                         MainDB.DalriRia.ProductImages.ProductImages_fileName = "0";
                         MainDB.DalriRia.ProductImages.ProductImages_altText = ProductImages.Rows[i]["alttext"].ToString();
-                        MainDB.DalriRia.ProductImages.ProductImages_productPK = Convert.ToInt64(grid1["pkweb", grid1.CurrentCell.RowIndex].Value);
+                        MainDB.DalriRia.ProductImages.ProductImages_productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                         MainDB.DalriRia.ProductImages.Insert(conStringWeb);
                         Class1 Class1 = new Class1();
                         long max = Class1.maxNumberWithConString("pk", "ProductImages", conStringWeb);
@@ -405,7 +405,7 @@ namespace Customization.WordPress
                     row["status"] = "new";
                     row["fileName"] = openFileDialog1.FileName;
                     row["image"] = byteArray;
-                    row["pkWeb"] = Convert.ToInt64(grid1["pkweb", grid1.CurrentCell.RowIndex].Value);
+                    row["pkWeb"] = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                     ProductImages.Rows.Add(row);
                 }
             }
@@ -624,7 +624,7 @@ namespace Customization.WordPress
                         progressBar1.Value = i;
                         if (Convert.ToBoolean(grid1["tik", i].Value) == true)
                         {
-                            MainAction.PublicIUDWithConString("update products set active = 1 where pk = " + grid1["pkweb", i].Value?.ToString(), conStringWeb);
+                            MainAction.PublicIUDWithConString("update products set active = 1 where pk = " + grid1["pkWeb", i].Value?.ToString(), conStringWeb);
                         }
                     }
                     progressBar1.Visible = false;
@@ -650,7 +650,7 @@ namespace Customization.WordPress
                         progressBar1.Value = i;
                         if (Convert.ToBoolean(grid1["tik", i].Value) == true)
                         {
-                            MainAction.PublicIUDWithConString("update products set active = 0 where pk = " + grid1["pkweb", i].Value?.ToString(), conStringWeb);
+                            MainAction.PublicIUDWithConString("update products set active = 0 where pk = " + grid1["pkWeb", i].Value?.ToString(), conStringWeb);
                         }
                     }
                     progressBar1.Visible = false;
