@@ -295,7 +295,7 @@ namespace WindowsFormsControlLibrary1
                 }
                 var factorBodyDt = new DataTable();
                 factorBodyDt = Public.DBManagement.MainAction.PublicSelect(
-                                                                           "select pk,date,time,code,unitpk,bigUnitQuantity,littleUnitQuantity,totalPrice3,uniqPrice from factorHeader inner join factorBody on factorHeader.pk = factorBody.headercode inner join products on products.pk = factorBody.productPK  where factorHeader.fpCode = " +
+                                                                           "select factorHeader.pk,date,time,factorHeader.code,unitpk,bigUnitQuantity,littleUnitQuantity,totalPrice3,uniqPrice from factorHeader inner join factorBody on factorHeader.pk = factorBody.headercode inner join products on products.pk = factorBody.productPK  where factorHeader.fpCode = " +
                                                                            Public.PublicVars.fpCode + " and factorHeader.date >'" +
                                                                            firstDate1 + "' and factorHeader.date < '" +
                                                                            secondDate1 +
