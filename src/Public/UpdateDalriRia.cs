@@ -525,7 +525,7 @@ code bigint)", conString);
                     // date is stored as text, so sorting or comparing it depends on the format the
                     // writer uses.
                     mainAction.PublicIUDThread(@"CREATE TABLE FactorHeader(pk bigint NOT NULL IDENTITY (1, 1),
-date nvarchar(25),factorType nvarchar(50),code bigint,customerPK bigint,finalPrice float,fish nvarchar(50))", conString);
+date nvarchar(25),factorType nvarchar(50),code bigint,customerPK bigint,finalPrice float,fish nvarchar(50),winfactorPK bigint DEFAULT 0)", conString);
 
                 }
             }

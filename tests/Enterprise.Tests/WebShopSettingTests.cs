@@ -222,5 +222,63 @@ namespace Enterprise.Tests
                 System.IO.File.Delete(picture);
             }
         }
+
+        [Fact]
+        public void An_order_placed_on_the_DalriRia_shop_is_listed_and_taken_into_the_program_as_a_sales_invoice_for_its_customer()
+        {
+            string shop = "dalririadb";
+            string web = FreshDatabase.Server + shop;
+            FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database if exists " + shop);
+            FreshDatabase.Execute(FreshDatabase.Server + "master", "create database " + shop);
+            try
+            {
+                Public.UpdateDalriRia.conString = web;
+                Public.UpdateDalriRia.DoUpdate();
+                Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from factorHeader; delete from factorBody");
+                Public.DBManagement.MainAction.PublicIUD("insert into settingDalriRia (fpCode, senf, username, password) values (1, 'caryadaki', 'owner', 'pw')");
+                Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, serialNo, minForooshPrice, type) values (1, 301, N'آینه بغل', 'M-1', 0, 1)");
+                Public.DBManagement.MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار')");
+                string product = Public.DBManagement.MainAction.PublicSelect("select pk from products where code = 301").Rows[0][0].ToString();
+                // On the shop: its owner, the product sent to it, a customer and the customer's
+                // order of two mirrors paid through the bank gateway.
+                foreach (string row in new[] { "insert into customers (type, username, password, active) values ('owner', 'owner', 'pw', 1)",
+                    "insert into Products (name, code, pkHesabdari, active) values (N'آینه بغل', 301, " + product + ", 1)",
+                    "insert into customers (type, name, mobile, address) values ('customer', N'علی محمدی', '09120000001', N'تهران')",
+                    "insert into FactorHeader (date, factorType, code, customerPK, finalPrice, fish) values ('1403/03/10 12:00:00', 'dargah', 1, 2, 900000, 'F-77')",
+                    "insert into FactorBody (headerPK, productPK, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3) values (1, 1, 2, 450000, 900000, 900000, 900000)" })
+                    Public.DBManagement.MainAction.PublicIUDWithConString(row, web);
+
+                var setting = new Customization.DalriRia.Setting();
+                setting.Show();
+                Application.DoEvents();
+                Control Find(string n) => setting.Controls.Find(n, true)[0];
+                ((WindowsFormsControlLibrary1.Calendar)Find("calendar1")).SetDate("1403/03/01");
+                ((WindowsFormsControlLibrary1.Calendar)Find("calendar2")).SetDate("1403/03/31");
+                ((Telerik.WinControls.UI.RadDropDownList)Find("radDropDownList9")).SelectedIndex = 1;
+                ((DevComponents.DotNetBar.ButtonX)Find("buttonX15")).PerformClick();
+                var orders = (DataGridView)Find("grid6");
+                Assert.Equal("علی محمدی", orders["customer6", 0].Value);
+                Assert.Equal("F-77", orders["fish6", 0].Value);
+                orders["tik6", 0].Value = true;
+                orders.CurrentCell = orders["date6", 0];
+                ((ToolStripButton)typeof(Customization.DalriRia.Setting).GetField("toolStripButton8", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(setting)).PerformClick();
+                setting.Close();
+
+                DataTable invoice = Public.DBManagement.MainAction.PublicSelect("select h.pk, h.factorType, h.webSiteFactorPK, c.haName, c.haMobile from factorHeader h join contacts c on c.pk = h.customerPK");
+                Assert.True(invoice.Rows.Count == 1, string.Join(" | ", answer.Shown));
+                Assert.Equal("foroosh", invoice.Rows[0]["factorType"]);
+                Assert.Equal("1", invoice.Rows[0]["webSiteFactorPK"].ToString());
+                Assert.Equal("09120000001", invoice.Rows[0]["haMobile"]);
+                DataTable lines = Public.DBManagement.MainAction.PublicSelect("select productPK, quantity, totalPrice3 from factorBody where headerCode = " + invoice.Rows[0]["pk"]);
+                Assert.Equal(new object[] { product, "2", "900000" }, lines.Rows[0].ItemArray.Select(v => v.ToString()).ToArray());
+                // The order is marked as taken, so it is no longer listed as not transferred.
+                Assert.Equal(invoice.Rows[0]["pk"].ToString(), Public.DBManagement.MainAction.PublicSelectWithConString("select winfactorPK from FactorHeader", web).Rows[0][0].ToString());
+            }
+            finally
+            {
+                Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from products where code = 301");
+                FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shop);
+            }
+        }
     }
 }

@@ -616,12 +616,21 @@ namespace Customization.DalriRia
             this.panelEx21.Name = "panelEx21";
             this.panelEx21.Size = new System.Drawing.Size(900, 240);
             this.flow1.Controls.Add(this.panelEx21);
+            // The shop's orders listed by transfer state and by payment type (buttonX15 reads the items' Tag).
+            this.radDropDownList9.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "همه", Tag = "all" });
+            this.radDropDownList9.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "منتقل نشده", Tag = "nottransfered" });
+            this.radDropDownList9.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "منتقل شده", Tag = "transfered" });
+            this.radDropDownList9.SelectedIndex = 0;
             this.radDropDownList9.Name = "radDropDownList9";
             this.flow1.Controls.Add(this.radDropDownList9);
             this.label34.Name = "label34";
             this.label34.Text = "label34";
             this.label34.AutoSize = true;
             this.flow1.Controls.Add(this.label34);
+            this.radDropDownList5.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "همه", Tag = "all" });
+            this.radDropDownList5.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "حواله", Tag = "havaleh" });
+            this.radDropDownList5.Items.Add(new Telerik.WinControls.UI.RadListDataItem() { Text = "درگاه بانکی", Tag = "dargah" });
+            this.radDropDownList5.SelectedIndex = 0;
             this.radDropDownList5.Name = "radDropDownList5";
             this.flow1.Controls.Add(this.radDropDownList5);
             this.buttonX15.Name = "buttonX15";
