@@ -100,6 +100,11 @@ namespace Public
                 case "averageprice":
                     frm = new Reports.SelleTra.MojoodiAnbar(products, wichForm.ToLower() == "averageprice", "1300/01/01", "1450/01/01", PeriodDepos());
                     break;
+                case "gardeshkala":
+                    // Cardex.GardeshKala sums each product's purchases, sales, returns and opening stock (every product when "all" is ticked).
+                    frm = new Form { Text = "گردش کالا", RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterScreen, Size = new System.Drawing.Size(1000, 500) };
+                    frm.Controls.Add(new DataGridView { Name = "grid1", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = new Reports.Cardex.Cardex().GardeshKala("1300/01/01", "1450/01/01", products, checkBoxAll.Checked) });
+                    break;
                 case "barcodeprint":
                     frm = new BarCode.BarcodePrint(products);
                     break;

@@ -27,7 +27,9 @@ namespace Enterprise.Tests
             seeded = true;
             // Bought 10 at 1,000 from Karimi (owed 10,000), sold 3 at 1,500 to Rezaei (owing 4,500).
             Sql("insert into productsScale (pk, thirdScale, fpCode) values (1, 1, 1)");
-            Sql("insert into products (pk, scale, fpCode, code, name, type) values (7, 1, 1, 100, N'پیچ', 1)");
+            // Nut (9) has no document at all.
+            Sql("insert into brand (pk, fpCode, code, name) values (1, 1, 1, N'عمومی')");
+            Sql("insert into products (pk, scale, fpCode, code, name, type, brandPK) values (7, 1, 1, 100, N'پیچ', 1, 1), (9, 1, 1, 101, N'مهره', 1, 1)");
             Sql("insert into depo (pk, fpCode, code, name) values (1, 1, 1, N'مرکزی')");
             Sql("insert into contacts (pk, fpCode, haname, haFamily, type, code, kol, moeen, tafsili1) values" +
                 " (21, 1, N'علی', N'رضایی', 'customer', 1, 1, 1, 21), (22, 1, N'حسن', N'کریمی', 'customer', 2, 1, 1, 22)");
@@ -186,6 +188,120 @@ namespace Enterprise.Tests
             Assert.Equal(4500.0, Reports.SoodoZian.SoodoZianShow.forooshNaKhales);
             Assert.Equal(1500.0, Reports.SoodoZian.SoodoZianShow.SZKhales);
             Assert.Equal(0.0, new Reports.SoodoZian.SoodoZianCalc("1404/01/01 00:00:01", "1404/12/29 23:59:59", 0, "all").calc(true));
+        }
+
+        private static System.Data.DataTable Goods(params long[] pks)
+        {
+            // The goods list as ProductsSelect hands it on.
+            var goods = new System.Data.DataTable();
+            goods.Columns.Add("pk", typeof(long));
+            goods.Columns.Add("name", typeof(string));
+            goods.Columns.Add("serialNo", typeof(string));
+            foreach (long pk in pks)
+                goods.Rows.Add(pk, pk == 7 ? "پیچ" : "مهره", "");
+            return goods;
+        }
+
+        private static int RowOf(DataGridView grid, string column, long pk, bool byTag)
+        {
+            for (int i = 0; i < grid.Rows.Count; i++)
+                if (Convert.ToInt64(byTag ? grid[column, i].Tag : grid[column, i].Value) == pk)
+                    return i;
+            return -1;
+        }
+
+        [Fact]
+        public void Stock_by_warehouse_shows_what_is_left_in_each_depot_and_the_goods_without_movement_are_the_untouched_ones()
+        {
+            var depos = new System.Data.DataTable();
+            depos.Columns.Add("pk", typeof(long));
+            depos.Columns.Add("name", typeof(string));
+            depos.Rows.Add(1L, "مرکزی");
+            using (var answer = new MessageBoxAnswer())
+            {
+                using (var stock = new Reports.SelleTra.MojoodiAnbar(Goods(7, 9), false, "1405/01/01", "1405/12/29", depos))
+                {
+                    DataGridView grid = Shown(stock);
+                    Assert.Equal(2, grid.Rows.Count);
+                    Assert.Equal(7.0, Convert.ToDouble(grid["1", RowOf(grid, "code", 7, true)].Tag));
+                    Assert.Equal(0.0, Convert.ToDouble(grid["1", RowOf(grid, "code", 9, true)].Tag));
+                }
+                using (var earlier = new Reports.SelleTra.MojoodiAnbar(Goods(7), false, "1404/01/01", "1404/12/29", depos))
+                    Assert.Equal(0.0, Convert.ToDouble(Shown(earlier)["1", 0].Tag));
+                using (var still = new Reports.SelleTra.ProductsNoGardesh(Goods(7, 9)))
+                {
+                    DataGridView grid = Shown(still);
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.Equal("9", grid["pk", 0].Value);
+                }
+                Assert.Empty(answer.Shown);
+            }
+        }
+
+        [Fact]
+        public void The_turnover_of_the_goods_ticked_in_the_goods_list_sums_their_purchases_and_sales()
+        {
+            var select = new Public.ProductsSelect("gardeshkala");
+            DataGridView list = Shown(select);
+            for (int i = 0; i < list.Rows.Count; i++)
+                list["tik", i].Value = list["pk", i].Value.ToString() == "7";
+            System.Data.DataTable shown = null;
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.Modal && form.Text == "گردش کالا")
+                    {
+                        shown = (System.Data.DataTable)Find<DataGridView>(form, "grid1").DataSource;
+                        form.Close();
+                        break;
+                    }
+            };
+            closer.Start();
+            typeof(Public.ProductsSelect).GetMethod("buttonOK_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(select, new object[] { null, EventArgs.Empty });
+            closer.Stop();
+
+            Assert.NotNull(shown);
+            Assert.Single(shown.Rows);
+            Assert.Equal(7L, shown.Rows[0]["productPK"]);
+            Assert.Equal(10.0, shown.Rows[0]["kharidQuantity"]);
+            Assert.Equal(10000.0, shown.Rows[0]["kharidPrice"]);
+            Assert.Equal(3.0, shown.Rows[0]["forooshQuantity"]);
+            Assert.Equal(4500.0, shown.Rows[0]["forooshPrice"]);
+        }
+
+        [Fact]
+        public void The_profit_of_an_invoice_of_a_product_and_the_trade_of_each_customer_follow_the_documents()
+        {
+            using (var answer = new MessageBoxAnswer())
+            {
+                using (var invoice = new Reports.SoodoZian.SZFactor("foroosh", new List<string> { "foroosh" }))
+                {
+                    invoice.Show();
+                    Application.DoEvents();
+                    Find<NumericTextBox.NTextBox>(invoice, "nTextBox2").Text = "1";
+                    Find<DevComponents.DotNetBar.ButtonX>(invoice, "buttonX1").PerformClick();
+                    DataGridView grid = Find<DataGridView>(invoice, "grid1");
+                    Assert.Equal(1, grid.Rows.Count);
+                    // 3 sold at 1,500 that cost 1,000 each.
+                    Assert.Equal(1500.0, Convert.ToDouble(grid["sz", 0].Tag));
+                    Assert.Equal("سود", Find<Control>(invoice, "label2").Text);
+                }
+                using (var product = new Reports.SoodoZian.SZKalaGrid("1405/01/01", "1405/12/29", "1405/01/01", Goods(7), "standard"))
+                {
+                    DataGridView grid = Shown(product);
+                    Assert.Equal(1500.0, Convert.ToDouble(grid["sz", 0].Tag));
+                }
+                using (var none = new Reports.SoodoZian.SZKalaGrid("1404/01/01", "1404/12/29", "1404/01/01", Goods(7), "standard"))
+                    Assert.Equal(0.0, Convert.ToDouble(Shown(none)["sz", 0].Tag));
+                using (var customers = new Reports.SoodoZian.SZCustomers())
+                {
+                    DataGridView grid = Shown(customers);
+                    Assert.Equal(4500.0, grid["salePrice", RowOf(grid, "pk", 21, false)].Tag);
+                    Assert.Equal(10000.0, grid["buyPrice", RowOf(grid, "pk", 22, false)].Tag);
+                }
+                Assert.Empty(answer.Shown);
+            }
         }
     }
 }
