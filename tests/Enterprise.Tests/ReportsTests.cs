@@ -63,9 +63,13 @@ namespace Enterprise.Tests
             depos.Rows.Add(2L);
             var valued = new Reports.Cardex.CardexMR1("1405/01/01", "1405/12/29", products, depos);
             Assert.Equal(7000.0, valued.getInfo(true));
-            Assert.Equal(7.0, valued.tbl.Rows[0]["mandeh"]);
-            Assert.Equal(12.0, valued.tbl.Rows[0]["inQuantity"]);
+            // A row a depot: the central one took 10 and gave out 5, the branch took the 2 sent to it.
+            Assert.Equal(1L, valued.tbl.Rows[0]["pk"]);
+            Assert.Equal(5.0, valued.tbl.Rows[0]["mandeh"]);
+            Assert.Equal(10.0, valued.tbl.Rows[0]["inQuantity"]);
             Assert.Equal(5.0, valued.tbl.Rows[0]["outQuantity"]);
+            Assert.Equal(2.0, valued.tbl.Rows[1]["mandeh"]);
+            Assert.Equal(2000.0, valued.tbl.Rows[1]["rmandeh"]);
         }
 
         [Fact]

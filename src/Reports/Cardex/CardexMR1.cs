@@ -7,9 +7,10 @@ namespace Reports.Cardex
 {
     /// <summary>
     /// Quantity and value (rial) stock card of a list of products over a list of depots between two
-    /// dates: one row a product with its inputs, outputs and what remains, valued by the stock
-    /// card's running average (Cardex.proccess). SoodoZianCalc and the management report read the
-    /// remaining value of the whole list from tbl["rmandeh"] or getInfo.
+    /// dates: one row a depot with the inputs, outputs and what remains of those products in it,
+    /// valued by the stock card's running average (Cardex.proccess); a row opens the goods of its
+    /// depot (CardexMR2). SoodoZianCalc and the management report read the remaining value of the
+    /// whole list from tbl["rmandeh"] or getInfo.
     /// </summary>
     public class CardexMR1 : Form
     {
@@ -47,13 +48,13 @@ namespace Reports.Cardex
             if (clearTbl)
                 tbl.Rows.Clear();
             double total = 0;
-            foreach (DataRow product in productsList.Rows)
+            foreach (DataRow depo in depos.Rows)
             {
-                long productPK = Convert.ToInt64(product["pk"]);
+                long depoPK = Convert.ToInt64(depo["pk"]);
                 double inQuantity = 0, outQuantity = 0, mandeh = 0, rinput = 0, routput = 0, rmandeh = 0, amani = 0;
-                foreach (DataRow depo in depos.Rows)
+                foreach (DataRow product in productsList.Rows)
                 {
-                    long depoPK = Convert.ToInt64(depo["pk"]);
+                    long productPK = Convert.ToInt64(product["pk"]);
                     DataView card = Cardex.proccess(depoPK, productPK, firstDate, secondDate, new DataTable(), new DataTable(), PublicVars.fpCode, 1);
                     for (int i = 0; i < card.Count; i++)
                     {
@@ -72,7 +73,7 @@ namespace Reports.Cardex
                     if (calcAmani)
                         amani += Cardex.CardexAmaniQuickWithFPCode(depoPK, productPK, PublicVars.fpCode, PublicVars.publicConString);
                 }
-                tbl.Rows.Add(productPK, Class1.GetProductName(productPK), inQuantity, outQuantity, mandeh, rinput, routput, rmandeh, amani);
+                tbl.Rows.Add(depoPK, Class1.GetDepoName(depoPK), inQuantity, outQuantity, mandeh, rinput, routput, rmandeh, amani);
                 total += rmandeh;
             }
             return total;
@@ -91,6 +92,12 @@ namespace Reports.Cardex
                 Close();
         }
 
+        private void grid1_DoubleClick(object sender, EventArgs e)
+        {
+            if (grid1.CurrentRow != null)
+                new CardexMR2(firstDate, secondDate, grid1["pk", grid1.CurrentRow.Index].Value.ToString(), productsList).ShowDialog();
+        }
+
         private void InitializeComponent()
         {
             this.grid1 = new DataGridView();
@@ -98,6 +105,7 @@ namespace Reports.Cardex
             this.grid1.ReadOnly = true;
             this.grid1.AllowUserToAddRows = false;
             this.grid1.Name = "grid1";
+            this.grid1.DoubleClick += new EventHandler(this.grid1_DoubleClick);
             this.ClientSize = new System.Drawing.Size(1000, 500);
             this.Controls.Add(this.grid1);
             this.KeyPreview = true;
