@@ -270,9 +270,47 @@ namespace Enterprise.Tests
             Assert.Equal(4500.0, shown.Rows[0]["forooshPrice"]);
         }
 
+        private static Dictionary<long, double> ProductsProfitShown(string date1, string date2)
+        {
+            var shown = new Dictionary<long, double>();
+            using (var form = new Reports.SoodoZian.SZFrmMsg())
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate(date1);
+                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate(date2);
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open.Modal)
+                        {
+                            // Anything else shown (a message) leaves the figures out and fails the test.
+                            if (open is Reports.SoodoZian.SZKalaGrid)
+                            {
+                                DataGridView grid = Find<DataGridView>(open, "grid1");
+                                for (int i = 0; i < grid.Rows.Count; i++)
+                                    shown[Convert.ToInt64(grid["pk", i].Value)] = Convert.ToDouble(grid["sz", i].Tag);
+                            }
+                            open.Close();
+                            break;
+                        }
+                };
+                closer.Start();
+                Find<Button>(form, "buttonX4").PerformClick();
+                closer.Stop();
+            }
+            return shown;
+        }
+
         [Fact]
         public void The_profit_of_an_invoice_of_a_product_and_the_trade_of_each_customer_follow_the_documents()
         {
+            // Each product's profit, from the main window's profit screen.
+            Dictionary<long, double> products = ProductsProfitShown("1405/01/01", "1405/12/29");
+            Assert.Equal(1500.0, products[7]);
+            Assert.Equal(0.0, products[9]);
+            Assert.Equal(0.0, ProductsProfitShown("1404/01/01", "1404/12/29")[7]);
             using (var answer = new MessageBoxAnswer())
             {
                 using (var invoice = new Reports.SoodoZian.SZFactor("foroosh", new List<string> { "foroosh" }))
@@ -287,13 +325,6 @@ namespace Enterprise.Tests
                     Assert.Equal(1500.0, Convert.ToDouble(grid["sz", 0].Tag));
                     Assert.Equal("سود", Find<Control>(invoice, "label2").Text);
                 }
-                using (var product = new Reports.SoodoZian.SZKalaGrid("1405/01/01", "1405/12/29", "1405/01/01", Goods(7), "standard"))
-                {
-                    DataGridView grid = Shown(product);
-                    Assert.Equal(1500.0, Convert.ToDouble(grid["sz", 0].Tag));
-                }
-                using (var none = new Reports.SoodoZian.SZKalaGrid("1404/01/01", "1404/12/29", "1404/01/01", Goods(7), "standard"))
-                    Assert.Equal(0.0, Convert.ToDouble(Shown(none)["sz", 0].Tag));
                 using (var customers = new Reports.SoodoZian.SZCustomers())
                 {
                     DataGridView grid = Shown(customers);

@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
+using Public;
 
 namespace Reports.SoodoZian
 {
     /// <summary>
-    /// Asks for the period of the profit and loss and how taxes and services count, then works it out (SoodoZianCalc).
+    /// Asks for the period of the profit and loss and how taxes and services count, then works it out (SoodoZianCalc);
+    /// it also opens the profit of an invoice, of the customers, of each product (its months and seasons open from
+    /// there) and of all invoices, which the main window reaches through here only.
     /// </summary>
     public class SZFrmMsg : Form
     {
@@ -15,6 +19,10 @@ namespace Reports.SoodoZian
         private RadioButton radioButton2;
         private RadioButton radioButton3;
         private Button buttonX1;
+        private Button buttonX2;
+        private Button buttonX3;
+        private Button buttonX4;
+        private Button buttonX5;
 
         public SZFrmMsg()
         {
@@ -28,6 +36,28 @@ namespace Reports.SoodoZian
             if (calendar2.GetDate() == string.Empty)
                 calendar2.SetDate("1450/01/01");
             new SoodoZianCalc(calendar1.GetDate(), calendar2.GetDate(), checkBox1.Checked ? 1 : 0, radioButton1.Checked ? "all" : radioButton2.Checked ? "sherkat" : "").ShowDialog();
+        }
+
+        private void buttonX2_Click(object sender, EventArgs e)
+        {
+            new SZFactor("foroosh", new List<string> { "foroosh" }).ShowDialog();
+        }
+
+        private void buttonX3_Click(object sender, EventArgs e)
+        {
+            new SZCustomers().ShowDialog();
+        }
+
+        private void buttonX4_Click(object sender, EventArgs e)
+        {
+            string date1 = calendar1.GetDate() == string.Empty ? "1300/01/01" : calendar1.GetDate();
+            string date2 = calendar2.GetDate() == string.Empty ? "1450/01/01" : calendar2.GetDate();
+            new SZKalaGrid(date1, date2 + " 23:59:59", date1, Class1.Select("select pk from products where type = 1 and fpCode = @p0", PublicVars.fpCode), "standard").ShowDialog();
+        }
+
+        private void buttonX5_Click(object sender, EventArgs e)
+        {
+            new SZAllFactors().ShowDialog();
         }
 
         private void SZFrmMsg_KeyDown(object sender, KeyEventArgs e)
@@ -72,8 +102,16 @@ namespace Reports.SoodoZian
             this.buttonX1.Location = new System.Drawing.Point(20, 200);
             this.buttonX1.Name = "buttonX1";
             this.buttonX1.Click += new EventHandler(this.buttonX1_Click);
-            this.Controls.AddRange(new Control[] { label1, label2, this.calendar1, this.calendar2, this.buttonX1 });
-            this.ClientSize = new System.Drawing.Size(330, 240);
+            this.buttonX2 = new Button { Name = "buttonX2", Text = "سود و زیان فاکتور", Location = new System.Drawing.Point(20, 235), Width = 140 };
+            this.buttonX2.Click += new EventHandler(this.buttonX2_Click);
+            this.buttonX3 = new Button { Name = "buttonX3", Text = "مشتریان", Location = new System.Drawing.Point(170, 235), Width = 140 };
+            this.buttonX3.Click += new EventHandler(this.buttonX3_Click);
+            this.buttonX4 = new Button { Name = "buttonX4", Text = "سود و زیان کالاها", Location = new System.Drawing.Point(20, 265), Width = 140 };
+            this.buttonX4.Click += new EventHandler(this.buttonX4_Click);
+            this.buttonX5 = new Button { Name = "buttonX5", Text = "همه فاکتورها", Location = new System.Drawing.Point(170, 265), Width = 140 };
+            this.buttonX5.Click += new EventHandler(this.buttonX5_Click);
+            this.Controls.AddRange(new Control[] { label1, label2, this.calendar1, this.calendar2, this.buttonX1, this.buttonX2, this.buttonX3, this.buttonX4, this.buttonX5 });
+            this.ClientSize = new System.Drawing.Size(330, 300);
             this.KeyPreview = true;
             this.RightToLeft = RightToLeft.Yes;
             this.StartPosition = FormStartPosition.CenterScreen;
