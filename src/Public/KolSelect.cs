@@ -7,49 +7,73 @@ using System.Windows.Forms;
 namespace Public
 {
     /// <summary>
-    /// Picker for the accounts in the current fiscal period, with a search box. The
-    /// chosen key and code are written to static fields of the calling screen named by wichForm.
+    /// Picker for the accounts of one level (kol here; moeen and the detail levels in the classes built
+    /// on it, under the account of the level above given by parentPK) in the current fiscal period, with
+    /// a search box. The chosen key and code are written to static fields of the calling screen named
+    /// by wichForm.
     /// </summary>
     public partial class KolSelect : Form
     {
-        private string wichForm = string.Empty;
-        private string accessUsersValue = string.Empty;
+        private static readonly string[] tables = { "kol", "moeen", "tafsili1", "tafsili2", "tafsili3", "tafsili4" };
+        private static readonly string[] titles = { "کل", "معین", "تفصیلی 1", "تفصیلی 2", "تفصیلی 3", "تفصیلی 4" };
+        protected readonly string wichForm = string.Empty;
+        private readonly string accessUsersValue = string.Empty;
+        private readonly int level;
+        private readonly long parentPK;
 
-        public KolSelect(string wichForm, string accessUsersValue)
+        public KolSelect(string wichForm, string accessUsersValue) : this(wichForm, accessUsersValue, 0, 0)
+        {
+        }
+
+        public KolSelect(string wichForm) : this(wichForm, string.Empty)
+        {
+        }
+
+        protected KolSelect(string wichForm, string accessUsersValue, int level, long parentPK)
         {
             this.accessUsersValue = accessUsersValue;
             this.wichForm = wichForm;
+            this.level = level;
+            this.parentPK = parentPK;
             InitializeComponent();
-        }
-
-        public KolSelect(string wichForm)
-        {
-            this.wichForm = wichForm;
-            InitializeComponent();
+            Name = GetType().Name;
+            Text = "انتخاب حساب " + titles[level];
+            name.HeaderText = "نام حساب " + titles[level];
         }
 
         private void grid1_Refresh()
         {
             grid1.Rows.Clear();
+            string query = level == 0 ? "select pk, code, name from kol where fpCode = @fpCode order by code"
+                : level == 1 ? "select pk, code, name from moeen where kolPK = @parentPK and fpCode = @fpCode order by code"
+                : string.Format("select {0}.pk, {0}.code, {0}.name from {0}Related inner join {0} on {0}Related.{0}PK = {0}.pk where {0}Related.{1}PK = @parentPK and {0}.fpCode = @fpCode order by {0}.name, {0}.code", tables[level], tables[level - 1]);
             DataTable dt = new DataTable();
             using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand("select pk, code, name from kol where fpCode = @fpCode order by code", con))
+            using (SqlCommand cmd = new SqlCommand(query, con))
             {
+                cmd.Parameters.AddWithValue("@parentPK", parentPK);
                 cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
                 new SqlDataAdapter(cmd).Fill(dt);
             }
             Class1 cls = new Class1();
+            long[] keys = new long[tables.Length];
+            if (level > 0)
+            {
+                keys[level - 1] = parentPK;
+            }
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 long rowPK = Convert.ToInt64(dt.Rows[i]["pk"]);
-                if (cls.DetermineAccessCustomersHesabdari(rowPK, 0, 0, 0, 0, 0, accessUsersValue) == "allow")
+                keys[level] = rowPK;
+                if (cls.DetermineAccessCustomersHesabdari(keys[0], keys[1], keys[2], keys[3], keys[4], keys[5], accessUsersValue) == "allow")
                 {
                     grid1.Rows.Add(dt.Rows[i]["code"].ToString(), dt.Rows[i]["name"].ToString(), rowPK.ToString());
                 }
             }
         }
 
-        void returnForm(long pk, long code)
+        /// <summary>Writes the chosen account to the calling screen.</summary>
+        protected virtual void Chosen(long pk, long code)
         {
             if (wichForm == "SanadHesabdari")
             {
@@ -65,6 +89,11 @@ namespace Public
             {
                 WindowsFormsControlLibrary1.HesabdariCodes.SetKolCode(code);
             }
+        }
+
+        void returnForm(long pk, long code)
+        {
+            Chosen(pk, code);
             this.Close();
         }
 

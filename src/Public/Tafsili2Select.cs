@@ -1,59 +1,19 @@
-using System;
-using System.Data;
-using System.Data.SqlClient;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace Public
 {
     /// <summary>
-    /// Picker for the accounts linked to the tafsili1 given by tafsili1PK in the current fiscal period, with a search box. The
-    /// chosen key and code are written to static fields of the calling screen named by wichForm.
+    /// Picker for the tafsili2 accounts linked to the tafsili1 given by tafsili1PK, as KolSelect picks at the top level.
     /// </summary>
-    public partial class Tafsili2Select : Form
+    public class Tafsili2Select : KolSelect
     {
-        private long tafsili1PK;
-        private string wichForm = string.Empty;
-        private string accessUsersValue = string.Empty;
-
-        public Tafsili2Select(string wichForm, long tafsili1PK, string accessUsersValue)
+        public Tafsili2Select(string wichForm, long tafsili1PK, string accessUsersValue) : base(wichForm, accessUsersValue, 3, tafsili1PK)
         {
-            this.accessUsersValue = accessUsersValue;
-            this.tafsili1PK = tafsili1PK;
-            this.wichForm = wichForm;
-            InitializeComponent();
         }
 
-        public Tafsili2Select(string wichForm, long tafsili1PK)
+        public Tafsili2Select(string wichForm, long tafsili1PK) : this(wichForm, tafsili1PK, string.Empty)
         {
-            this.tafsili1PK = tafsili1PK;
-            this.wichForm = wichForm;
-            InitializeComponent();
         }
 
-        private void grid1_Refresh()
-        {
-            grid1.Rows.Clear();
-            DataTable dt = new DataTable();
-            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand("select tafsili2.pk, tafsili2.code, tafsili2.name from tafsili2Related inner join tafsili2 on tafsili2Related.tafsili2PK = tafsili2.pk where tafsili2Related.tafsili1PK = @parentPK and tafsili2.fpCode = @fpCode order by tafsili2.name, tafsili2.code", con))
-            {
-                cmd.Parameters.AddWithValue("@parentPK", tafsili1PK);
-                cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
-                new SqlDataAdapter(cmd).Fill(dt);
-            }
-            Class1 cls = new Class1();
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                long rowPK = Convert.ToInt64(dt.Rows[i]["pk"]);
-                if (cls.DetermineAccessCustomersHesabdari(0, 0, tafsili1PK, rowPK, 0, 0, accessUsersValue) == "allow")
-                {
-                    grid1.Rows.Add(dt.Rows[i]["code"].ToString(), dt.Rows[i]["name"].ToString(), rowPK.ToString());
-                }
-            }
-        }
-
-        void returnForm(long pk, long code)
+        protected override void Chosen(long pk, long code)
         {
             if (wichForm == "SanadHesabdari")
             {
@@ -64,69 +24,6 @@ namespace Public
             {
                 CodesSelect.tafsili2PK = pk;
                 CodesSelect.tafsili2Code = code;
-            }
-            this.Close();
-        }
-
-        private void ReturnCurrentRow()
-        {
-            if (grid1.CurrentCell == null || !grid1.Rows[grid1.CurrentCell.RowIndex].Visible)
-            {
-                return;
-            }
-            returnForm(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["code", grid1.CurrentCell.RowIndex].Value));
-        }
-
-        private void Tafsili2Select_Load(object sender, EventArgs e)
-        {
-            this.Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            grid1_Refresh();
-            textBox1.Focus();
-            textBox1.Select();
-        }
-
-        private void textBox1_TextChanged(object sender, EventArgs e)
-        {
-            string filter = textBox1.Text.Trim().Replace("ی", "ي");
-            for (int i = 0; i < grid1.Rows.Count; i++)
-            {
-                grid1.Rows[i].Visible = filter == string.Empty
-                    || grid1["name", i].Value.ToString().Replace("ی", "ي").Contains(filter)
-                    || grid1["code", i].Value.ToString().Contains(filter);
-            }
-        }
-
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Down || e.KeyCode == Keys.Next)
-            {
-                grid1.Focus();
-            }
-        }
-
-        private void grid1_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Return)
-            {
-                e.Handled = true;
-                ReturnCurrentRow();
-            }
-            if (e.KeyCode == Keys.Up && grid1.CurrentCell != null && grid1.CurrentCell.RowIndex == 0)
-            {
-                textBox1.Focus();
-            }
-        }
-
-        private void grid1_MouseDoubleClick(object sender, MouseEventArgs e)
-        {
-            ReturnCurrentRow();
-        }
-
-        private void Tafsili2Select_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Escape)
-            {
-                this.Close();
             }
         }
     }

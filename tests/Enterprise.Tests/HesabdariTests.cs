@@ -65,6 +65,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_detail_account_picker_lists_only_the_accounts_of_the_moeen_given_and_hands_the_chosen_one_to_the_voucher()
+        {
+            MainAction.PublicIUD("insert into tafsili1 (code, fpCode, name) values (3101, 1, N'شخص الف'), (3102, 1, N'شخص ب')");
+            long first = Scalar("select pk from tafsili1 where code = 3101");
+            MainAction.PublicIUD("insert into tafsili1Related (moeenPK, tafsili1PK, fpCode) values (77, " + first + ", 1), (78, " + (first + 1) + ", 1)");
+            var picker = new Public.Tafsili1Select("SanadHesabdari", 77);
+            picker.Show();
+            DataGridView grid = (DataGridView)picker.Controls.Find("grid1", true)[0];
+            Assert.Equal(new[] { "شخص الف" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["name"].Value)).ToArray());
+
+            grid.CurrentCell = grid[0, 0];
+            typeof(Public.KolSelect).GetMethod("grid1_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { grid, new KeyEventArgs(Keys.Return) });
+            Assert.Equal(first, Hesabdari.SanadHesabdari.tafsili1PK);
+            Assert.Equal(3101, Hesabdari.SanadHesabdari.tafsili1Code);
+        }
+
+        [Fact]
         public void The_kol_screen_defines_a_kol_account_in_its_group_and_renames_it_under_the_same_code()
         {
             MainAction.PublicIUD("insert into groups (code, fpCode, name) values (1, 1, N'دارایی های جاری')");
