@@ -1,12 +1,11 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace Public
 {
     /// <summary>
-    /// The cities (city) offered in the contacts screen's city list.
+    /// The cities (city) offered in the contacts screen's city list; the contacts screen's other
+    /// lists of names (ContactsAshnaee, ContactsVIP) are this screen on their own table.
     /// Names are added and deleted here; the screen that opened it reloads its list after it closes.
     /// </summary>
     public class City : Form
@@ -15,10 +14,20 @@ namespace Public
         private TextBox textBox1;
         private Button buttonAdd;
         private Button buttonDelete;
+        private readonly string table;
+        private readonly bool ofPeriod;
 
-        public City()
+        public City() : this("city", "شهر", false)
         {
+        }
+
+        /// <summary>The list of names in table; ofPeriod: only those of the current fiscal period are listed.</summary>
+        protected City(string table, string title, bool ofPeriod)
+        {
+            this.table = table;
+            this.ofPeriod = ofPeriod;
             InitializeComponent();
+            Text = title;
             Grid1_Refresh();
         }
 
@@ -34,12 +43,12 @@ namespace Public
             ClientSize = new System.Drawing.Size(380, 340);
             RightToLeft = RightToLeft.Yes;
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "شهر";
         }
 
         private void Grid1_Refresh()
         {
-            grid1.DataSource = Select("select pk, name from city order by name");
+            grid1.DataSource = ofPeriod ? Class1.Select("select pk, name from " + table + " where fpCode = @p0 order by name", PublicVars.fpCode)
+                : Class1.Select("select pk, name from " + table + " order by name");
             grid1.Columns["pk"].Visible = false;
         }
 
@@ -47,8 +56,7 @@ namespace Public
         {
             if (textBox1.Text.Trim() == "")
                 return;
-            Execute("insert into city (fpCode, name) values (@fpCode, @name)",
-                new SqlParameter("@fpCode", Public.PublicVars.fpCode), new SqlParameter("@name", textBox1.Text.Trim()));
+            Class1.Execute("insert into " + table + " (fpCode, name) values (@p0, @p1)", PublicVars.fpCode, textBox1.Text.Trim());
             textBox1.Text = "";
             Grid1_Refresh();
         }
@@ -57,31 +65,8 @@ namespace Public
         {
             if (grid1.CurrentRow == null)
                 return;
-            Execute("delete from city where pk = @pk", new SqlParameter("@pk", Convert.ToInt64(grid1.CurrentRow.Cells["pk"].Value)));
+            Class1.Execute("delete from " + table + " where pk = @p0", Convert.ToInt64(grid1.CurrentRow.Cells["pk"].Value));
             Grid1_Refresh();
-        }
-
-        private static DataTable Select(string query, params SqlParameter[] parameters)
-        {
-            using (SqlConnection connection = new SqlConnection(Public.PublicVars.publicConString))
-            using (SqlCommand command = new SqlCommand(query, connection))
-            {
-                command.Parameters.AddRange(parameters);
-                DataTable table = new DataTable();
-                new SqlDataAdapter(command).Fill(table);
-                return table;
-            }
-        }
-
-        private static void Execute(string query, params SqlParameter[] parameters)
-        {
-            using (SqlConnection connection = new SqlConnection(Public.PublicVars.publicConString))
-            using (SqlCommand command = new SqlCommand(query, connection))
-            {
-                command.Parameters.AddRange(parameters);
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
         }
     }
 }

@@ -31,6 +31,23 @@ namespace Enterprise.Tests
             return (TextBox[])form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        /// <summary>The VIP groups' list (one of the contacts screen's lists of names) adds a name in the current fiscal period, lists only that period's, and deletes the chosen one.</summary>
+        [Fact]
+        public void A_VIP_group_is_added_in_the_period_listed_with_its_own_period_only_and_deleted()
+        {
+            Public.ParamSql.Execute("insert into contactsVIP (fpCode, name) values (2, N'گروه دوره دیگر')");
+            var form = new Dossiers.Contacts.ContactsVIP();
+            form.Show();
+            form.Controls.OfType<TextBox>().Single().Text = "مشتریان طلایی";
+            form.Controls.OfType<Button>().Single(b => b.Text == "ثبت").PerformClick();
+            DataGridView grid = form.Controls.OfType<DataGridView>().Single();
+            Assert.Equal(new[] { "مشتریان طلایی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name"].Value.ToString()).ToArray());
+
+            form.Controls.OfType<Button>().Single(b => b.Text == "حذف").PerformClick();
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.Single(Public.ParamSql.Select("select pk from contactsVIP").Rows);
+        }
+
         /// <summary>A customer added on the screen is saved with its type and codes and shown again when a caller opens it by contactPK.</summary>
         [Fact]
         public void AddedCustomerIsSavedAndReopened()
