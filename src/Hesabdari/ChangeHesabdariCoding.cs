@@ -77,7 +77,7 @@ namespace Hesabdari
                         values.Add(fromPath[i]);
                     }
                 }
-                HesabdariSql.Execute("update shbody set " + string.Join(", ", set) + " where " + where, values.ToArray());
+                ParamSql.Execute("update shbody set " + string.Join(", ", set) + " where " + where, values.ToArray());
                 MessageBox.Show("انتقال انجام شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Close();
             }

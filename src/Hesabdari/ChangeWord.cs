@@ -29,8 +29,8 @@ namespace Hesabdari
             }
             try
             {
-                HesabdariSql.Execute("update shbody set description = replace(description, @p0, @p1) where fpCode = @p2", textBox1.Text, textBox2.Text, PublicVars.fpCode);
-                HesabdariSql.Execute("update shheader set description = replace(description, @p0, @p1) where fpCode = @p2", textBox1.Text, textBox2.Text, PublicVars.fpCode);
+                ParamSql.Execute("update shbody set description = replace(description, @p0, @p1) where fpCode = @p2", textBox1.Text, textBox2.Text, PublicVars.fpCode);
+                ParamSql.Execute("update shheader set description = replace(description, @p0, @p1) where fpCode = @p2", textBox1.Text, textBox2.Text, PublicVars.fpCode);
                 MessageBox.Show("تغییر کلمه انجام شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Close();
             }

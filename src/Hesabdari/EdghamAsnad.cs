@@ -33,7 +33,7 @@ namespace Hesabdari
         private void RefreshList()
         {
             grid1.Rows.Clear();
-            DataTable dt = HesabdariSql.Select("select pk, code, date, description from shheader where fpCode = @p0 and type = 1 order by code", PublicVars.fpCode);
+            DataTable dt = ParamSql.Select("select pk, code, date, description from shheader where fpCode = @p0 and type = 1 order by code", PublicVars.fpCode);
             foreach (DataRow row in dt.Rows)
             {
                 grid1.Rows.Add(false, row["pk"].ToString(), row["code"].ToString(), row["date"].ToString(), row["description"].ToString());
@@ -61,15 +61,15 @@ namespace Hesabdari
                 int radif = 0;
                 foreach (long header in headers)
                 {
-                    DataTable lines = HesabdariSql.Select("select pk from shbody where headerPK = @p0 order by radif, pk", header);
+                    DataTable lines = ParamSql.Select("select pk from shbody where headerPK = @p0 order by radif, pk", header);
                     foreach (DataRow line in lines.Rows)
                     {
                         radif++;
-                        HesabdariSql.Execute("update shbody set headerPK = @p0, radif = @p1 where pk = @p2", target, radif, line["pk"]);
+                        ParamSql.Execute("update shbody set headerPK = @p0, radif = @p1 where pk = @p2", target, radif, line["pk"]);
                     }
                     if (header != target)
                     {
-                        HesabdariSql.Execute("delete from shheader where pk = @p0", header);
+                        ParamSql.Execute("delete from shheader where pk = @p0", header);
                     }
                 }
                 Public.DBManagement.MainDB.UsersHistory.Reset();

@@ -77,9 +77,9 @@ namespace Hesabdari
             {
                 string description = textBox2.Text.Trim() == string.Empty ? "حساب به حساب" : textBox2.Text.Trim();
                 long code = new Class1().maxNumber("code", "shheader", PublicVars.fpCode, PublicVars.publicConString);
-                HesabdariSql.Execute("insert into shheader (type, fpcode, date, code, description, status, hesabdariCode, mabna, time) values (57, @p0, @p1, @p2, @p3, 2, @p2, @p2, @p4)",
+                ParamSql.Execute("insert into shheader (type, fpcode, date, code, description, status, hesabdariCode, mabna, time) values (57, @p0, @p1, @p2, @p3, 2, @p2, @p2, @p4)",
                     PublicVars.fpCode, calendar1.GetDate(), code, description, Class1.GetCurrentTime());
-                long headerPK = Convert.ToInt64(HesabdariSql.Select("select max(pk) from shheader where code = @p0 and fpCode = @p1", code, PublicVars.fpCode).Rows[0][0]);
+                long headerPK = Convert.ToInt64(ParamSql.Select("select max(pk) from shheader where code = @p0 and fpCode = @p1", code, PublicVars.fpCode).Rows[0][0]);
                 InsertLine(headerPK, 1, toCodes, description, price, 0);
                 InsertLine(headerPK, 2, fromCodes, description, 0, price);
                 Public.DBManagement.MainDB.UsersHistory.Reset();
@@ -102,7 +102,7 @@ namespace Hesabdari
 
         private static void InsertLine(long headerPK, int radif, long[] hesab, string description, double bedehkar, double bestankar)
         {
-            HesabdariSql.Execute("insert into shbody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, description, bedehkar, bestankar, bedBes, status, type, fpCode, radif) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, 2, 57, @p11, @p12)",
+            ParamSql.Execute("insert into shbody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, description, bedehkar, bestankar, bedBes, status, type, fpCode, radif) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, 2, 57, @p11, @p12)",
                 headerPK, hesab[0], hesab[1], hesab[2], hesab[3], hesab[4], hesab[5], description, bedehkar, bestankar, bedehkar > 0 ? 1 : 2, PublicVars.fpCode, radif);
         }
 

@@ -28,7 +28,7 @@ namespace Hesabdari
             string date1 = calendar1.GetDate() == string.Empty ? "1300/01/01" : calendar1.GetDate();
             string date2 = calendar2.GetDate() == string.Empty ? "1450/01/01" : calendar2.GetDate();
             grid1.Rows.Clear();
-            DataTable dt = HesabdariSql.Select("select cheque.number, cheque.price, cheque.date, cheque.sarresidDate, cheque.source, cheque.description, " +
+            DataTable dt = ParamSql.Select("select cheque.number, cheque.price, cheque.date, cheque.sarresidDate, cheque.source, cheque.description, " +
                 "(select count(*) from shbody where shbody.fpCode = cheque.fpCode and shbody.chequeNumber = cheque.number) as lineCount, " +
                 "(select count(*) from shbody where shbody.fpCode = cheque.fpCode and shbody.chequeNumber = cheque.number and (shbody.bedehkar = cheque.price or shbody.bestankar = cheque.price)) as matched " +
                 "from cheque where cheque.fpCode = @p0 and cheque.date >= @p1 and cheque.date <= @p2 order by cheque.date", PublicVars.fpCode, date1, date2 + " 23:59:59");

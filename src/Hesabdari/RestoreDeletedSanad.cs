@@ -33,7 +33,7 @@ namespace Hesabdari
         private void RefreshList()
         {
             grid1.Rows.Clear();
-            DataTable dt = HesabdariSql.Select("select pk, code, date, description from SHHeaderRecycle where fpCode = @p0 order by pk", PublicVars.fpCode);
+            DataTable dt = ParamSql.Select("select pk, code, date, description from SHHeaderRecycle where fpCode = @p0 order by pk", PublicVars.fpCode);
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 grid1.Rows.Add(false, dt.Rows[i]["pk"].ToString(), dt.Rows[i]["code"].ToString(), dt.Rows[i]["date"].ToString(), dt.Rows[i]["description"].ToString());
@@ -69,24 +69,24 @@ namespace Hesabdari
 
         private static void Restore(long recyclePK)
         {
-            DataTable header = HesabdariSql.Select("select * from SHHeaderRecycle where pk = @p0", recyclePK);
+            DataTable header = ParamSql.Select("select * from SHHeaderRecycle where pk = @p0", recyclePK);
             if (header.Rows.Count < 1)
                 return;
             DataRow h = header.Rows[0];
             long fpCode = Convert.ToInt64(h["fpCode"]);
             long code = Convert.ToInt64(h["code"]);
-            if (HesabdariSql.Select("select pk from shheader where code = @p0 and fpCode = @p1", code, fpCode).Rows.Count > 0)
+            if (ParamSql.Select("select pk from shheader where code = @p0 and fpCode = @p1", code, fpCode).Rows.Count > 0)
             {
                 code = new Class1().maxNumber("code", "shheader", fpCode, PublicVars.publicConString);
             }
-            HesabdariSql.Execute("insert into shheader (type, fpcode, date, code, description, status, hesabdariCode, mabna, shenavar, time) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
+            ParamSql.Execute("insert into shheader (type, fpcode, date, code, description, status, hesabdariCode, mabna, shenavar, time) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
                 h["type"], fpCode, h["date"], code, h["description"], h["status"], code, h["mabna"], h["shenavar"], h["time"]);
-            long headerPK = Convert.ToInt64(HesabdariSql.Select("select max(pk) from shheader where code = @p0 and fpCode = @p1", code, fpCode).Rows[0][0]);
-            HesabdariSql.Execute("insert into shbody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, description, atf, bedehkar, bestankar, status, type, fpCode, sourcepk, sourceState, bedBes, shenavar, shenavarTitle, chequeNumber, radif) " +
+            long headerPK = Convert.ToInt64(ParamSql.Select("select max(pk) from shheader where code = @p0 and fpCode = @p1", code, fpCode).Rows[0][0]);
+            ParamSql.Execute("insert into shbody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, description, atf, bedehkar, bestankar, status, type, fpCode, sourcepk, sourceState, bedBes, shenavar, shenavarTitle, chequeNumber, radif) " +
                 "select @p0, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, description, atf, bedehkar, bestankar, status, type, fpCode, sourcePK, sourceState, bedbes, shenavar, shenavarTitle, chequeNumber, radif from SHBodyRecycle where headerPK = @p1 order by radif, pk",
                 headerPK, recyclePK);
-            HesabdariSql.Execute("delete from SHBodyRecycle where headerPK = @p0", recyclePK);
-            HesabdariSql.Execute("delete from SHHeaderRecycle where pk = @p0", recyclePK);
+            ParamSql.Execute("delete from SHBodyRecycle where headerPK = @p0", recyclePK);
+            ParamSql.Execute("delete from SHHeaderRecycle where pk = @p0", recyclePK);
         }
 
         private void RestoreDeletedSanad_KeyDown(object sender, KeyEventArgs e)

@@ -30,7 +30,7 @@ namespace Hesabdari
                 nTextBox1.Focus();
                 return;
             }
-            DataTable headers = HesabdariSql.Select("select pk, code from shheader where fpCode = @p0 and type = 1 and code >= @p1 and code <= @p2 order by code", PublicVars.fpCode, from, to);
+            DataTable headers = ParamSql.Select("select pk, code from shheader where fpCode = @p0 and type = 1 and code >= @p1 and code <= @p2 order by code", PublicVars.fpCode, from, to);
             if (headers.Rows.Count < 1)
             {
                 MessageBox.Show("سندی یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -54,14 +54,14 @@ namespace Hesabdari
                     Public.DBManagement.MainDB.UsersHistory.Insert(PublicVars.publicConString);
 
                     Class1.SaveDeletedSanadHesabdari(pk, PublicVars.fpCode);
-                    DataTable body = HesabdariSql.Select("select pk from shbody where headerPK = @p0 and fpCode = @p1", pk, PublicVars.fpCode);
+                    DataTable body = ParamSql.Select("select pk from shbody where headerPK = @p0 and fpCode = @p1", pk, PublicVars.fpCode);
                     foreach (DataRow line in body.Rows)
                     {
                         SodooreAsnad.DeleteShenavarHesabdari(Convert.ToInt64(line["pk"]), 1, PublicVars.fpCode);
                     }
                     Class1.DeleteImage(pk, "sanadhesabdari", PublicVars.fpCode);
-                    HesabdariSql.Execute("delete from shheader where pk = @p0", pk);
-                    HesabdariSql.Execute("delete from shbody where headerPK = @p0", pk);
+                    ParamSql.Execute("delete from shheader where pk = @p0", pk);
+                    ParamSql.Execute("delete from shbody where headerPK = @p0", pk);
                 }
                 Close();
             }

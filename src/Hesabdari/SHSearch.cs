@@ -78,7 +78,7 @@ namespace Hesabdari
                 where += " and (shbody.bedehkar = @p" + values.Count + " or shbody.bestankar = @p" + values.Count + ")";
                 values.Add(amount);
             }
-            DataTable dt = HesabdariSql.Select("select distinct shheader.pk from shheader inner join shbody on shbody.headerPK = shheader.pk where " + where, values.ToArray());
+            DataTable dt = ParamSql.Select("select distinct shheader.pk from shheader inner join shbody on shbody.headerPK = shheader.pk where " + where, values.ToArray());
             long[] result = new long[dt.Rows.Count];
             for (int i = 0; i < dt.Rows.Count; i++)
             {

@@ -69,7 +69,7 @@ namespace Hesabdari
                 where += " and (SHBodyRecycle.description like @p" + values.Count + " or SHHeaderRecycle.description like @p" + values.Count + ")";
                 values.Add("%" + textBox1.Text.Trim() + "%");
             }
-            DataTable dt = HesabdariSql.Select("select distinct SHHeaderRecycle.pk, SHHeaderRecycle.code, SHHeaderRecycle.date, SHHeaderRecycle.description from SHHeaderRecycle " +
+            DataTable dt = ParamSql.Select("select distinct SHHeaderRecycle.pk, SHHeaderRecycle.code, SHHeaderRecycle.date, SHHeaderRecycle.description from SHHeaderRecycle " +
                 "inner join SHBodyRecycle on SHBodyRecycle.headerPK = SHHeaderRecycle.pk where " + where + " order by SHHeaderRecycle.date, SHHeaderRecycle.code", values.ToArray());
             grid1.Rows.Clear();
             foreach (DataRow row in dt.Rows)

@@ -23,10 +23,10 @@ namespace Hesabdari
                 return;
             try
             {
-                DataTable dt = HesabdariSql.Select("select pk from shheader where fpCode = @p0 order by date, code, pk", PublicVars.fpCode);
+                DataTable dt = ParamSql.Select("select pk from shheader where fpCode = @p0 order by date, code, pk", PublicVars.fpCode);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    HesabdariSql.Execute("update shheader set code = @p0 where pk = @p1", i + 1, dt.Rows[i]["pk"]);
+                    ParamSql.Execute("update shheader set code = @p0 where pk = @p1", i + 1, dt.Rows[i]["pk"]);
                 }
                 MessageBox.Show("شماره اسناد مرتب شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Close();

@@ -65,7 +65,7 @@ namespace Hesabdari.CytaRo
                     values.Add(Convert.ToInt64(levels[i]));
                 }
             }
-            DataTable dt = HesabdariSql.Select("select shheader.code, shheader.date, shbody.description, shbody.bedehkar, shbody.bestankar from shbody inner join shheader on shbody.headerPK = shheader.pk where shheader.fpCode = @p0" + mainQuery + where +
+            DataTable dt = ParamSql.Select("select shheader.code, shheader.date, shbody.description, shbody.bedehkar, shbody.bestankar from shbody inner join shheader on shbody.headerPK = shheader.pk where shheader.fpCode = @p0" + mainQuery + where +
                 " and shheader.date >= @p1 and shheader.date <= @p2 order by shheader.date, shheader.code, shbody.radif, shbody.pk", values.ToArray());
             grid1.Rows.Clear();
             double balance = 0, totalBed = 0, totalBes = 0;

@@ -72,7 +72,7 @@ namespace Hesabdari.CytaRo
             string forbidden = new Class1().ForbiddenCoding(Convert.ToInt64(PublicVars.userPK ?? "0"));
             if (forbidden != string.Empty)
                 where += " and " + forbidden;
-            DataTable dt = HesabdariSql.Select("select kol.pk, kol.code, kol.name, sum(shbody.bedehkar) as totalBed, sum(shbody.bestankar) as totalBes " +
+            DataTable dt = ParamSql.Select("select kol.pk, kol.code, kol.name, sum(shbody.bedehkar) as totalBed, sum(shbody.bestankar) as totalBes " +
                 "from shbody inner join shheader on shbody.headerPK = shheader.pk inner join kol on kol.pk = shbody.kol " +
                 "where shheader.fpCode = @p0" + mainQuery + where + " and shheader.date >= @p1 and shheader.date <= @p2 " +
                 "group by kol.pk, kol.code, kol.name order by kol.code", PublicVars.fpCode, firstDate, secondDate);

@@ -77,7 +77,7 @@ namespace Hesabdari.CytaRo
             string forbidden = new Class1().ForbiddenCoding(Convert.ToInt64(PublicVars.userPK ?? "0"));
             if (forbidden != string.Empty)
                 where += " and " + forbidden;
-            DataTable dt = HesabdariSql.Select("select tafsili3.pk, tafsili3.code, tafsili3.name, sum(shbody.bedehkar) as totalBed, sum(shbody.bestankar) as totalBes " +
+            DataTable dt = ParamSql.Select("select tafsili3.pk, tafsili3.code, tafsili3.name, sum(shbody.bedehkar) as totalBed, sum(shbody.bestankar) as totalBes " +
                 "from shbody inner join shheader on shbody.headerPK = shheader.pk inner join tafsili3 on tafsili3.pk = shbody.tafsili3 " +
                 "where shheader.fpCode = @p0" + mainQuery + where + " and shheader.date >= @p1 and shheader.date <= @p2 " +
                 "group by tafsili3.pk, tafsili3.code, tafsili3.name order by tafsili3.code", PublicVars.fpCode, firstDate, secondDate);
@@ -102,7 +102,7 @@ namespace Hesabdari.CytaRo
             if (grid1.CurrentCell == null)
                 return;
             string pk = grid1["code", grid1.CurrentCell.RowIndex].Tag.ToString();
-            if (HesabdariSql.Select("select tafsili4Related.pk from tafsili4Related where tafsili3pk = @p0", Convert.ToInt64(pk)).Rows.Count < 1)
+            if (ParamSql.Select("select tafsili4Related.pk from tafsili4Related where tafsili3pk = @p0", Convert.ToInt64(pk)).Rows.Count < 1)
             {
                 Daftar daftar = new Daftar(firstDate, secondDate, Level(kolPK), Level(moeenPK), Level(tafsili1PK), Level(tafsili2PK), pk, "-1", mainQuery);
                 daftar.ShowDialog();

@@ -36,7 +36,7 @@ namespace Hesabdari.HesabhayeMovaqat
             Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
             calendar1.SetDate(PublicVars.fpEndDate);
             grid1.Rows.Clear();
-            DataTable dt = HesabdariSql.Select("select pk, code, name from kol where fpCode = @p0 order by code", PublicVars.fpCode);
+            DataTable dt = ParamSql.Select("select pk, code, name from kol where fpCode = @p0 order by code", PublicVars.fpCode);
             foreach (DataRow row in dt.Rows)
             {
                 grid1.Rows.Add(false, row["pk"].ToString(), row["code"].ToString(), row["name"].ToString());
@@ -80,14 +80,14 @@ namespace Hesabdari.HesabhayeMovaqat
             {
                 string date = calendar1.GetDate();
                 long code = new Class1().maxNumber("code", "shheader", PublicVars.fpCode, PublicVars.publicConString);
-                HesabdariSql.Execute("insert into shheader (type, fpcode, date, code, description, status, hesabdariCode, mabna, time) values (67, @p0, @p1, @p2, @p3, 2, @p2, @p2, @p4)",
+                ParamSql.Execute("insert into shheader (type, fpcode, date, code, description, status, hesabdariCode, mabna, time) values (67, @p0, @p1, @p2, @p3, 2, @p2, @p2, @p4)",
                     PublicVars.fpCode, date, code, "بستن حسابهای موقت", Class1.GetCurrentTime());
-                long headerPK = Convert.ToInt64(HesabdariSql.Select("select max(pk) from shheader where code = @p0 and fpCode = @p1", code, PublicVars.fpCode).Rows[0][0]);
+                long headerPK = Convert.ToInt64(ParamSql.Select("select max(pk) from shheader where code = @p0 and fpCode = @p1", code, PublicVars.fpCode).Rows[0][0]);
                 int radif = 0;
                 double net = 0;
                 foreach (long kol in kols)
                 {
-                    DataTable balances = HesabdariSql.Select("select shbody.kol, shbody.moeen, shbody.tafsili1, shbody.tafsili2, shbody.tafsili3, shbody.tafsili4, sum(shbody.bedehkar) as bed, sum(shbody.bestankar) as bes " +
+                    DataTable balances = ParamSql.Select("select shbody.kol, shbody.moeen, shbody.tafsili1, shbody.tafsili2, shbody.tafsili3, shbody.tafsili4, sum(shbody.bedehkar) as bed, sum(shbody.bestankar) as bes " +
                         "from shbody inner join shheader on shbody.headerPK = shheader.pk where shheader.fpCode = @p0 and shbody.kol = @p1 and shheader.date <= @p2 and shheader.pk <> @p3 " +
                         "group by shbody.kol, shbody.moeen, shbody.tafsili1, shbody.tafsili2, shbody.tafsili3, shbody.tafsili4", PublicVars.fpCode, kol, date, headerPK);
                     foreach (DataRow row in balances.Rows)
@@ -116,7 +116,7 @@ namespace Hesabdari.HesabhayeMovaqat
 
         private static void InsertLine(long headerPK, int radif, object kol, object moeen, object tafsili1, object tafsili2, object tafsili3, object tafsili4, double bedehkar, double bestankar)
         {
-            HesabdariSql.Execute("insert into shbody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, description, bedehkar, bestankar, status, type, fpCode, radif) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, 2, 67, @p10, @p11)",
+            ParamSql.Execute("insert into shbody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, description, bedehkar, bestankar, status, type, fpCode, radif) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, 2, 67, @p10, @p11)",
                 headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, "بستن حسابهای موقت", bedehkar, bestankar, PublicVars.fpCode, radif);
         }
 

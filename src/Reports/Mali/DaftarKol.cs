@@ -28,7 +28,7 @@ namespace Reports.Mali
         private void DaftarKol_Load(object sender, EventArgs e)
         {
             Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            DataTable dt = Hesabdari.HesabdariSql.Select("select pk, code, name from kol where fpCode = @p0 order by code", PublicVars.fpCode);
+            DataTable dt = Public.ParamSql.Select("select pk, code, name from kol where fpCode = @p0 order by code", PublicVars.fpCode);
             combo1PK = new long[dt.Rows.Count];
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -49,11 +49,11 @@ namespace Reports.Mali
             string to = calendar2.GetDate() == string.Empty ? "1450/01/01" : calendar2.GetDate();
             long kol = combo1PK[comboBox1.SelectedIndex];
             grid1.Rows.Clear();
-            DataTable before = Hesabdari.HesabdariSql.Select("select sum(shbody.bedehkar) as bed, sum(shbody.bestankar) as bes from shbody inner join shheader on shbody.headerPK = shheader.pk where shheader.fpCode = @p0 and shbody.kol = @p1 and shheader.date < @p2", PublicVars.fpCode, kol, from);
+            DataTable before = Public.ParamSql.Select("select sum(shbody.bedehkar) as bed, sum(shbody.bestankar) as bes from shbody inner join shheader on shbody.headerPK = shheader.pk where shheader.fpCode = @p0 and shbody.kol = @p1 and shheader.date < @p2", PublicVars.fpCode, kol, from);
             double balance = Number(before.Rows[0]["bed"]) - Number(before.Rows[0]["bes"]);
             double totalBed = Math.Max(balance, 0), totalBes = Math.Max(-balance, 0);
             grid1.Rows.Add(string.Empty, from, "مانده از قبل", Class1.money(totalBed.ToString()), Class1.money(totalBes.ToString()), Class1.money(Math.Abs(balance).ToString()), Mahiat(balance));
-            DataTable dt = Hesabdari.HesabdariSql.Select("select shheader.code, shheader.date, shheader.description, sum(shbody.bedehkar) as bed, sum(shbody.bestankar) as bes from shbody inner join shheader on shbody.headerPK = shheader.pk " +
+            DataTable dt = Public.ParamSql.Select("select shheader.code, shheader.date, shheader.description, sum(shbody.bedehkar) as bed, sum(shbody.bestankar) as bes from shbody inner join shheader on shbody.headerPK = shheader.pk " +
                 "where shheader.fpCode = @p0 and shbody.kol = @p1 and shheader.date >= @p2 and shheader.date <= @p3 group by shheader.pk, shheader.code, shheader.date, shheader.description order by shheader.date, shheader.code", PublicVars.fpCode, kol, from, to);
             foreach (DataRow row in dt.Rows)
             {

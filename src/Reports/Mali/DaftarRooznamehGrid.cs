@@ -35,7 +35,7 @@ namespace Reports.Mali
             label1.Text = "از تاریخ " + firstDate + " تا تاریخ " + secondDate;
             List<object> values = new List<object> { PublicVars.fpCode, firstDate, secondDate };
             string forbidden = string.Empty;
-            DataTable dte = Hesabdari.HesabdariSql.Select("select * from forbiddenCoding where userPK = @p0 and fpCode = @p1", PublicVars.userPK ?? "0", PublicVars.fpCode);
+            DataTable dte = Public.ParamSql.Select("select * from forbiddenCoding where userPK = @p0 and fpCode = @p1", PublicVars.userPK ?? "0", PublicVars.fpCode);
             string[] levels = { "kol", "moeen", "tafsili1", "tafsili2", "tafsili3", "tafsili4" };
             foreach (DataRow row in dte.Rows)
             {
@@ -47,7 +47,7 @@ namespace Reports.Mali
                 }
                 forbidden += " and (" + string.Join(" or ", differs) + ")";
             }
-            DataTable dt = Hesabdari.HesabdariSql.Select("select shheader.date, shheader.code, kol.code as kolCode, kol.name as kolName, moeen.code as moeenCode, moeen.name as moeenName, sum(shbody.bedehkar) as bed, sum(shbody.bestankar) as bes " +
+            DataTable dt = Public.ParamSql.Select("select shheader.date, shheader.code, kol.code as kolCode, kol.name as kolName, moeen.code as moeenCode, moeen.name as moeenName, sum(shbody.bedehkar) as bed, sum(shbody.bestankar) as bes " +
                 "from shheader inner join shbody on shheader.pk = shbody.headerPK inner join kol on kol.pk = shbody.kol left join moeen on moeen.pk = shbody.moeen " +
                 "where shheader.fpCode = @p0 and shheader.date >= @p1 and shheader.date <= @p2" + forbidden +
                 " group by shheader.pk, shheader.date, shheader.code, kol.code, kol.name, moeen.code, moeen.name order by shheader.date, shheader.code, sum(shbody.bestankar), kol.code, moeen.code", values.ToArray());

@@ -27,7 +27,7 @@ namespace Reports.Mali
         private void ShenavarReport2Temp_Load(object sender, EventArgs e)
         {
             Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            DataTable dt = Hesabdari.HesabdariSql.Select("select shheader.code, shheader.date, shbody.description, shbody.bedehkar, shbody.bestankar from shbody inner join shheader on shbody.headerPK = shheader.pk " +
+            DataTable dt = Public.ParamSql.Select("select shheader.code, shheader.date, shbody.description, shbody.bedehkar, shbody.bestankar from shbody inner join shheader on shbody.headerPK = shheader.pk " +
                 "where shheader.fpCode = @p0 and shheader.date >= @p1 and shheader.date <= @p2 and " + shenavarQuery + " and shbody.shenavarTitle = @p3 order by shheader.date, shheader.code",
                 PublicVars.fpCode, firstDate, secondDate, titleEnglish);
             double totalBed = 0, totalBes = 0;

@@ -80,7 +80,7 @@ namespace Hesabdari.ReportsHesabdari.TarazAzemayeshi
             string forbidden = new Class1().ForbiddenCoding(Convert.ToInt64(PublicVars.userPK ?? "0"));
             if (forbidden != string.Empty)
                 forbidden = " and " + forbidden;
-            return HesabdariSql.Select("select kol.code, kol.name, " +
+            return ParamSql.Select("select kol.code, kol.name, " +
                 "sum(case when shheader.date < @p1 then shbody.bedehkar else 0 end) as bedBefore, sum(case when shheader.date < @p1 then shbody.bestankar else 0 end) as besBefore, " +
                 "sum(case when shheader.date >= @p1 then shbody.bedehkar else 0 end) as bed, sum(case when shheader.date >= @p1 then shbody.bestankar else 0 end) as bes " +
                 "from shbody inner join shheader on shbody.headerPK = shheader.pk inner join kol on kol.pk = shbody.kol " +

@@ -26,7 +26,7 @@ namespace Hesabdari.ReportsHesabdari.TarazAzemayeshi
         {
             Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
             grid1.Rows.Clear();
-            DataTable dt = HesabdariSql.Select("select pk, code, name, tazShow, tazPriority from kol where fpCode = @p0 order by tazPriority, code", PublicVars.fpCode);
+            DataTable dt = ParamSql.Select("select pk, code, name, tazShow, tazPriority from kol where fpCode = @p0 order by tazPriority, code", PublicVars.fpCode);
             foreach (DataRow row in dt.Rows)
             {
                 grid1.Rows.Add(row["tazShow"].ToString() == "1", row["pk"].ToString(), row["code"].ToString(), row["name"].ToString(), row["tazPriority"].ToString());
@@ -42,7 +42,7 @@ namespace Hesabdari.ReportsHesabdari.TarazAzemayeshi
                 {
                     long priority;
                     long.TryParse(Convert.ToString(row.Cells["tazPriority"].Value), out priority);
-                    HesabdariSql.Execute("update kol set tazShow = @p0, tazPriority = @p1 where pk = @p2",
+                    ParamSql.Execute("update kol set tazShow = @p0, tazPriority = @p1 where pk = @p2",
                         Convert.ToBoolean(row.Cells["tazShow"].Value) ? 1 : 0, priority, Convert.ToInt64(row.Cells["pk"].Value));
                 }
                 Close();
