@@ -17,27 +17,12 @@ namespace Public
             InitializeComponent();
         }
 
-        private static DataTable Select(string query, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand(query, con))
-            {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                new SqlDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-
         private void DeleteAsnadTotal_Load(object sender, EventArgs e)
         {
             this.Text += "-" + PublicVars.fpName + "-" + PublicVars.userName;
             calendar1.SetDate(PublicVars.fpStartDate);
             calendar2.SetDate(PublicVars.fpEndDate);
-            DataTable dt = Select("select shheader.type, max(SanadType.name) as name, count(*) as cnt from shheader left join SanadType on SanadType.code = shheader.type where shheader.fpCode = @p0 group by shheader.type order by shheader.type", PublicVars.fpCode);
+            DataTable dt = ParamSql.Select("select shheader.type, max(SanadType.name) as name, count(*) as cnt from shheader left join SanadType on SanadType.code = shheader.type where shheader.fpCode = @p0 group by shheader.type order by shheader.type", PublicVars.fpCode);
             foreach (DataRow row in dt.Rows)
             {
                 grid1.Rows.Add(false, row["type"].ToString(), row["name"].ToString(), row["cnt"].ToString());
@@ -53,7 +38,7 @@ namespace Public
             {
                 if (Convert.ToBoolean(grid1["tik", i].Value))
                 {
-                    headers.Merge(Select("select pk, code from shheader where fpCode = @p0 and type = @p1 and date >= @p2 and date <= @p3", PublicVars.fpCode, Convert.ToInt64(grid1["type", i].Value), date1, date2 + " 23:59:59"));
+                    headers.Merge(ParamSql.Select("select pk, code from shheader where fpCode = @p0 and type = @p1 and date >= @p2 and date <= @p3", PublicVars.fpCode, Convert.ToInt64(grid1["type", i].Value), date1, date2 + " 23:59:59"));
                 }
             }
             if (headers.Rows.Count < 1)

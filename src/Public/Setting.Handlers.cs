@@ -111,42 +111,15 @@ namespace Public
 
         #region Reading and keeping values
 
-        private static DataTable Select(string query, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (SqlConnection cnn = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand(query, cnn))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                cnn.Open();
-                using (SqlDataReader reader = cmd.ExecuteReader())
-                    dt.Load(reader);
-            }
-            return dt;
-        }
-
-        private static void Execute(string query, params object[] values)
-        {
-            using (SqlConnection cnn = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand(query, cnn))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                cnn.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         /// <summary>
         /// Keeps one value in the fiscal period's row of a settings table, adding the row when there is none.
         /// </summary>
         public static void SaveValue(string table, string column, object value)
         {
-            if (Select("select pk from " + table + " where fpCode = @p0", PublicVars.fpCode).Rows.Count == 0)
-                Execute("insert into " + table + "(fpCode," + column + ") values(@p0,@p1)", PublicVars.fpCode, value);
+            if (ParamSql.Select("select pk from " + table + " where fpCode = @p0", PublicVars.fpCode).Rows.Count == 0)
+                ParamSql.Execute("insert into " + table + "(fpCode," + column + ") values(@p0,@p1)", PublicVars.fpCode, value);
             else
-                Execute("update " + table + " set " + column + " = @p1 where fpCode = @p0", PublicVars.fpCode, value);
+                ParamSql.Execute("update " + table + " set " + column + " = @p1 where fpCode = @p0", PublicVars.fpCode, value);
         }
 
         /// <summary>
@@ -154,7 +127,7 @@ namespace Public
         /// </summary>
         public static string LoadValue(string table, string column)
         {
-            DataTable dt = Select("select " + column + " from " + table + " where fpCode = @p0", PublicVars.fpCode);
+            DataTable dt = ParamSql.Select("select " + column + " from " + table + " where fpCode = @p0", PublicVars.fpCode);
             return dt.Rows.Count == 0 ? string.Empty : dt.Rows[0][0].ToString();
         }
 
@@ -199,7 +172,7 @@ namespace Public
                     r.Checked = true;
             }
             calendar1.SetDate(LoadValue("SettingPublic", "eftetahiyehDate"));
-            DataTable logo = Select("select printLogo from SettingPublic1 where fpCode = @p0", PublicVars.fpCode);
+            DataTable logo = ParamSql.Select("select printLogo from SettingPublic1 where fpCode = @p0", PublicVars.fpCode);
             if (logo.Rows.Count > 0 && logo.Rows[0][0] != DBNull.Value)
             {
                 printLogo = (byte[])logo.Rows[0][0];
@@ -335,15 +308,15 @@ namespace Public
         private void RefreshPricePolicy()
         {
             grid10.Rows.Clear();
-            foreach (DataRow row in Select("select pk,typeText,priority from SettingForooshPricePolicy where fpCode = @p0 order by priority", PublicVars.fpCode).Rows)
+            foreach (DataRow row in ParamSql.Select("select pk,typeText,priority from SettingForooshPricePolicy where fpCode = @p0 order by priority", PublicVars.fpCode).Rows)
                 grid10.Rows.Add(row["typeText"], row["priority"], row["pk"]);
         }
 
         private void AddPricePolicy(string type, string typeText)
         {
-            DataTable dt = Select("select type from SettingForooshPricePolicy where fpCode = @p0", PublicVars.fpCode);
+            DataTable dt = ParamSql.Select("select type from SettingForooshPricePolicy where fpCode = @p0", PublicVars.fpCode);
             if (dt.Select("type = '" + type + "'").Length == 0)
-                Execute("insert into SettingForooshPricePolicy(type,priority,fpCode,typeText) values(@p0,@p1,@p2,@p3)", type, dt.Rows.Count + 1, PublicVars.fpCode, typeText);
+                ParamSql.Execute("insert into SettingForooshPricePolicy(type,priority,fpCode,typeText) values(@p0,@p1,@p2,@p3)", type, dt.Rows.Count + 1, PublicVars.fpCode, typeText);
             RefreshPricePolicy();
         }
 
@@ -356,8 +329,8 @@ namespace Public
             int i = grid10.CurrentRow.Index;
             int j = i + step;
             if (j < 0 || j >= grid10.Rows.Count) return;
-            Execute("update SettingForooshPricePolicy set priority = @p0 where pk = @p1", grid10.Rows[j].Cells["priority10"].Value, grid10.Rows[i].Cells["pk10"].Value);
-            Execute("update SettingForooshPricePolicy set priority = @p0 where pk = @p1", grid10.Rows[i].Cells["priority10"].Value, grid10.Rows[j].Cells["pk10"].Value);
+            ParamSql.Execute("update SettingForooshPricePolicy set priority = @p0 where pk = @p1", grid10.Rows[j].Cells["priority10"].Value, grid10.Rows[i].Cells["pk10"].Value);
+            ParamSql.Execute("update SettingForooshPricePolicy set priority = @p0 where pk = @p1", grid10.Rows[i].Cells["priority10"].Value, grid10.Rows[j].Cells["pk10"].Value);
             RefreshPricePolicy();
             grid10.CurrentCell = grid10.Rows[j].Cells["type10"];
         }
@@ -374,7 +347,7 @@ namespace Public
         private void toolStripButton21_Click(object sender, EventArgs e)
         {
             if (grid10.CurrentRow == null) return;
-            Execute("delete from SettingForooshPricePolicy where pk = @p0", grid10.CurrentRow.Cells["pk10"].Value);
+            ParamSql.Execute("delete from SettingForooshPricePolicy where pk = @p0", grid10.CurrentRow.Cells["pk10"].Value);
             RefreshPricePolicy();
         }
 
@@ -413,7 +386,7 @@ namespace Public
         // The text messages sent (SMSHistory).
         private void toolStripButton11_Click(object sender, EventArgs e)
         {
-            radGridView1.DataSource = Select("select SMSHistory.text,SMSHistory.mobile,users.UserName as userName,SMSHistory.ip,SMSHistory.computerName,SMSHistory.date,SMSHistory.time,SMSHistory.status,SMSHistory.pk from SMSHistory left join users on users.pk = SMSHistory.userPK where SMSHistory.fpCode = @p0 order by SMSHistory.pk desc", PublicVars.fpCode);
+            radGridView1.DataSource = ParamSql.Select("select SMSHistory.text,SMSHistory.mobile,users.UserName as userName,SMSHistory.ip,SMSHistory.computerName,SMSHistory.date,SMSHistory.time,SMSHistory.status,SMSHistory.pk from SMSHistory left join users on users.pk = SMSHistory.userPK where SMSHistory.fpCode = @p0 order by SMSHistory.pk desc", PublicVars.fpCode);
         }
 
         // Sends the ticked messages again: each goes back into the queue.
@@ -428,13 +401,13 @@ namespace Public
         // The text messages waiting to be sent (smsBuffer).
         private void toolStripButton14_Click(object sender, EventArgs e)
         {
-            radGridView2.DataSource = Select("select smsBuffer.text,smsBuffer.mobile,smsBuffer.sendDateTime,smsBuffer.reserve,users.UserName as userName,smsBuffer.ip,smsBuffer.computerName,smsBuffer.pk from smsBuffer left join users on users.pk = smsBuffer.userPK where smsBuffer.fpCode = @p0 order by smsBuffer.pk", PublicVars.fpCode);
+            radGridView2.DataSource = ParamSql.Select("select smsBuffer.text,smsBuffer.mobile,smsBuffer.sendDateTime,smsBuffer.reserve,users.UserName as userName,smsBuffer.ip,smsBuffer.computerName,smsBuffer.pk from smsBuffer left join users on users.pk = smsBuffer.userPK where smsBuffer.fpCode = @p0 order by smsBuffer.pk", PublicVars.fpCode);
         }
 
         private void toolStripButton15_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow row in Ticked(radGridView2))
-                Execute("delete from smsBuffer where pk = @p0", row.Cells["pk"].Value);
+                ParamSql.Execute("delete from smsBuffer where pk = @p0", row.Cells["pk"].Value);
             toolStripButton14_Click(sender, e);
         }
 
@@ -442,20 +415,20 @@ namespace Public
         private void toolStripButton17_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow row in Ticked(radGridView2))
-                Execute("update smsBuffer set reserve = 0 where pk = @p0", row.Cells["pk"].Value);
+                ParamSql.Execute("update smsBuffer set reserve = 0 where pk = @p0", row.Cells["pk"].Value);
             toolStripButton14_Click(sender, e);
         }
 
         // The Telegram messages not sent yet (SMHistory).
         private void toolStripButton27_Click(object sender, EventArgs e)
         {
-            radGridView4.DataSource = Select("select messageText as messagetext,sanadType as type,busy,pk as pk4 from SMHistory where smType = 'telegram' and sent = 0 and fpCode = @p0 order by pk", PublicVars.fpCode);
+            radGridView4.DataSource = ParamSql.Select("select messageText as messagetext,sanadType as type,busy,pk as pk4 from SMHistory where smType = 'telegram' and sent = 0 and fpCode = @p0 order by pk", PublicVars.fpCode);
         }
 
         private void toolStripButton28_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow row in Ticked(radGridView4))
-                Execute("delete from SMHistory where pk = @p0", row.Cells["pk4"].Value);
+                ParamSql.Execute("delete from SMHistory where pk = @p0", row.Cells["pk4"].Value);
             toolStripButton27_Click(sender, e);
         }
 
@@ -463,14 +436,14 @@ namespace Public
         private void toolStripButton30_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow row in Ticked(radGridView4))
-                Execute("update SMHistory set busy = 0 where pk = @p0", row.Cells["pk4"].Value);
+                ParamSql.Execute("update SMHistory set busy = 0 where pk = @p0", row.Cells["pk4"].Value);
             toolStripButton27_Click(sender, e);
         }
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             if (radGridView4.CurrentRow == null) return;
-            Execute("update SMHistory set busy = 0 where pk = @p0", radGridView4.CurrentRow.Cells["pk4"].Value);
+            ParamSql.Execute("update SMHistory set busy = 0 where pk = @p0", radGridView4.CurrentRow.Cells["pk4"].Value);
             toolStripButton27_Click(sender, e);
         }
 
@@ -493,7 +466,7 @@ namespace Public
         private void حذفازبافرToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (radGridView4.CurrentRow == null) return;
-            Execute("delete from SMHistory where pk = @p0", radGridView4.CurrentRow.Cells["pk4"].Value);
+            ParamSql.Execute("delete from SMHistory where pk = @p0", radGridView4.CurrentRow.Cells["pk4"].Value);
             toolStripButton27_Click(sender, e);
         }
 
@@ -505,7 +478,7 @@ namespace Public
         private void radDropDownList1_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
             if (radDropDownList1.SelectedItem == null) return;
-            DataTable dt = Select("select pattern from smsPattern where part = @p0 and fpCode = @p1", radDropDownList1.SelectedItem.Tag.ToString(), PublicVars.fpCode);
+            DataTable dt = ParamSql.Select("select pattern from smsPattern where part = @p0 and fpCode = @p1", radDropDownList1.SelectedItem.Tag.ToString(), PublicVars.fpCode);
             richTextBox2.Text = dt.Rows.Count == 0 ? string.Empty : dt.Rows[0]["pattern"].ToString();
         }
 
@@ -513,8 +486,8 @@ namespace Public
         {
             if (radDropDownList1.SelectedItem == null) return;
             string part = radDropDownList1.SelectedItem.Tag.ToString();
-            Execute("delete from smsPattern where part = @p0 and fpCode = @p1", part, PublicVars.fpCode);
-            Execute("insert into smsPattern(part,fpCode,pattern) values(@p0,@p1,@p2)", part, PublicVars.fpCode, richTextBox2.Text);
+            ParamSql.Execute("delete from smsPattern where part = @p0 and fpCode = @p1", part, PublicVars.fpCode);
+            ParamSql.Execute("insert into smsPattern(part,fpCode,pattern) values(@p0,@p1,@p2)", part, PublicVars.fpCode, richTextBox2.Text);
             Class1.SuccessMessage();
         }
 
@@ -532,7 +505,7 @@ namespace Public
         private void RefreshHolidays()
         {
             grid9.Rows.Clear();
-            foreach (DataRow row in Select("select date from holidays order by date").Rows)
+            foreach (DataRow row in ParamSql.Select("select date from holidays order by date").Rows)
                 grid9.Rows.Add(row["date"]);
         }
 
@@ -540,8 +513,8 @@ namespace Public
         {
             string date = calendar2.GetDate();
             if (date == string.Empty) return;
-            Execute("delete from holidays where date = @p0", date);
-            Execute("insert into holidays(date) values(@p0)", date);
+            ParamSql.Execute("delete from holidays where date = @p0", date);
+            ParamSql.Execute("insert into holidays(date) values(@p0)", date);
             RefreshHolidays();
             RefreshBrands();
         }
@@ -549,7 +522,7 @@ namespace Public
         private void buttonX53_Click(object sender, EventArgs e)
         {
             if (grid9.CurrentRow == null) return;
-            Execute("delete from holidays where date = @p0", Convert.ToString(grid9.CurrentRow.Cells["date9"].Value));
+            ParamSql.Execute("delete from holidays where date = @p0", Convert.ToString(grid9.CurrentRow.Cells["date9"].Value));
             RefreshHolidays();
             RefreshBrands();
         }
@@ -561,7 +534,7 @@ namespace Public
         private void RefreshBrands()
         {
             radDropDownList3.Items.Clear();
-            foreach (DataRow row in Select("select pk,description from carBrand where fpCode = @p0 order by description", PublicVars.fpCode).Rows)
+            foreach (DataRow row in ParamSql.Select("select pk,description from carBrand where fpCode = @p0 order by description", PublicVars.fpCode).Rows)
             {
                 var item = new Telerik.WinControls.UI.RadListDataItem();
                 item.Text = row["description"].ToString();
@@ -574,7 +547,7 @@ namespace Public
         private void radDropDownList3_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
             if (radDropDownList3.SelectedItem == null) return;
-            DataTable dt = Select("select * from SettingCyleniaNobatdehi where brandPK = @p0 and fpCode = @p1", radDropDownList3.SelectedItem.Tag, PublicVars.fpCode);
+            DataTable dt = ParamSql.Select("select * from SettingCyleniaNobatdehi where brandPK = @p0 and fpCode = @p1", radDropDownList3.SelectedItem.Tag, PublicVars.fpCode);
             time1.SetTime(dt.Rows.Count == 0 ? string.Empty : dt.Rows[0]["time1"].ToString());
             time2.SetTime(dt.Rows.Count == 0 ? string.Empty : dt.Rows[0]["time2"].ToString());
             integerInput18.Value = dt.Rows.Count == 0 ? 0 : Convert.ToInt32(dt.Rows[0]["timeLen"]);
@@ -584,8 +557,8 @@ namespace Public
         private void buttonX47_Click(object sender, EventArgs e)
         {
             if (radDropDownList3.SelectedItem == null) return;
-            Execute("delete from SettingCyleniaNobatdehi where brandPK = @p0 and fpCode = @p1", radDropDownList3.SelectedItem.Tag, PublicVars.fpCode);
-            Execute("insert into SettingCyleniaNobatdehi(fpCode,brandPK,time1,time2,timeLen,quantity) values(@p0,@p1,@p2,@p3,@p4,@p5)",
+            ParamSql.Execute("delete from SettingCyleniaNobatdehi where brandPK = @p0 and fpCode = @p1", radDropDownList3.SelectedItem.Tag, PublicVars.fpCode);
+            ParamSql.Execute("insert into SettingCyleniaNobatdehi(fpCode,brandPK,time1,time2,timeLen,quantity) values(@p0,@p1,@p2,@p3,@p4,@p5)",
                 PublicVars.fpCode, radDropDownList3.SelectedItem.Tag, time1.GetTime(), time2.GetTime(), integerInput18.Value, integerInput19.Value);
             Class1.SuccessMessage();
         }

@@ -28,21 +28,6 @@ namespace Public
             calendar2.SetDate(PublicVars.fpEndDate);
         }
 
-        private static DataTable Select(string query, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand(query, con))
-            {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                new SqlDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-
         private void buttonX1_Click(object sender, EventArgs e)
         {
             string date1 = calendar1.GetDate() == string.Empty ? "1300/01/01" : calendar1.GetDate();
@@ -64,8 +49,8 @@ namespace Public
                     }
                     string type = factorTypes[t];
                     DataTable docs = type == "daryaft" || type == "pardakht"
-                        ? Select("select pk, shenavar from " + type + " where fpCode = @p0 and date >= @p1 and date <= @p2 order by date", PublicVars.fpCode, date1, date2)
-                        : Select("select pk, shenavar from factorHeader where fpCode = @p0 and factorType = @p1 and date >= @p2 and date <= @p3 order by date", PublicVars.fpCode, type, date1, date2);
+                        ? ParamSql.Select("select pk, shenavar from " + type + " where fpCode = @p0 and date >= @p1 and date <= @p2 order by date", PublicVars.fpCode, date1, date2)
+                        : ParamSql.Select("select pk, shenavar from factorHeader where fpCode = @p0 and factorType = @p1 and date >= @p2 and date <= @p3 order by date", PublicVars.fpCode, type, date1, date2);
                     progressBar1.Maximum = Math.Max(docs.Rows.Count, 1);
                     progressBar1.Value = 0;
                     foreach (DataRow doc in docs.Rows)
