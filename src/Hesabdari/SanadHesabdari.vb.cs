@@ -465,7 +465,6 @@ namespace Hesabdari
             var template = new Public.Class1();
             template.GridTemplate(grid1, "public");
             template.GridTemplate(grid2, "public");
-            grid1.AllowUserToAddRows = true;
             this.Text = this.Text + "-" + Public.PublicVars.fpName + "-" + Public.PublicVars.userName;
             if (!Public.Class1.HasAccess("SanadHesabdari"))
             {

@@ -121,7 +121,6 @@ namespace Public
         {
             grid.RightToLeft = RightToLeft.Yes;
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            grid.AllowUserToAddRows = false;
             grid.RowHeadersVisible = false;
             grid.BackgroundColor = Color.White;
             grid.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(240, 245, 255);

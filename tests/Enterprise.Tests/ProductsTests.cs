@@ -240,6 +240,10 @@ namespace Enterprise.Tests
                 int row = grid.Rows.Add();
                 Type(form, grid, row, "code", "21");
                 Type(form, grid, row, "depo", "1");
+                // An empty unit cell opens the unit picker, which hands its choice back through these fields.
+                Type(form, grid, row, "unit", "");
+                Tolid.TolidFormule.unitPK1 = 1; Tolid.TolidFormule.unitName1 = "عدد"; Tolid.TolidFormule.unitScale1 = 1; Tolid.TolidFormule.unitNameBig1 = "عدد";
+                Call(form, "TolidFormule_Activated");
                 Type(form, grid, row, "littleUnitQuantity", "4");
                 Call(form, "toolStripButton8_Click");
                 form.Close();

@@ -181,8 +181,8 @@ namespace Enterprise.Tests
             List<string> shown = Answering(DialogResult.OK, () =>
             {
                 Call(form, "toolStripButton1_Click");
-                // The save takes the grid's last line for the empty line a user types into; under
-                // Mono the grid adds none itself, so one is inserted with "درج سطر" first.
+                // The save leaves out the grid's empty last line, which a value set from code does
+                // not turn into a line: a line is inserted with "درج سطر" first.
                 Call(form, "toolStripButton34_Click");
                 // The customer picker hands its choice back through the screen's customerPK.
                 Selletra.MainFormFactor.customerPK = contactPK;

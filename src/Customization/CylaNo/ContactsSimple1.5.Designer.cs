@@ -374,6 +374,7 @@ namespace Customization.CylaNo
             this.flow1.Controls.Add(this.label3);
             this.comboBoxEx2.Name = "comboBoxEx2";
             this.flow1.Controls.Add(this.comboBoxEx2);
+            this.grid1.AllowUserToAddRows = false;
             this.grid1.Name = "grid1";
             this.grid1.Size = new System.Drawing.Size(900, 240);
             this.flow1.Controls.Add(this.grid1);
@@ -547,6 +548,7 @@ namespace Customization.CylaNo
             this.label29.Text = "label29";
             this.label29.AutoSize = true;
             this.flow1.Controls.Add(this.label29);
+            this.grid3.AllowUserToAddRows = false;
             this.grid3.Name = "grid3";
             this.grid3.Size = new System.Drawing.Size(900, 240);
             this.flow1.Controls.Add(this.grid3);
@@ -602,9 +604,11 @@ namespace Customization.CylaNo
             this.flow1.Controls.Add(this.tabControlPanel8);
             this.callerIDForContact1.Name = "callerIDForContact1";
             this.flow1.Controls.Add(this.callerIDForContact1);
+            this.grid4.AllowUserToAddRows = false;
             this.grid4.Name = "grid4";
             this.grid4.Size = new System.Drawing.Size(900, 240);
             this.flow1.Controls.Add(this.grid4);
+            this.grid5.AllowUserToAddRows = false;
             this.grid5.Name = "grid5";
             this.grid5.Size = new System.Drawing.Size(900, 240);
             this.flow1.Controls.Add(this.grid5);
@@ -648,6 +652,7 @@ namespace Customization.CylaNo
             this.checkBox1.Text = "checkBox1";
             this.checkBox1.AutoSize = true;
             this.flow1.Controls.Add(this.checkBox1);
+            this.grid6.AllowUserToAddRows = false;
             this.grid6.Name = "grid6";
             this.grid6.Size = new System.Drawing.Size(900, 240);
             this.flow1.Controls.Add(this.grid6);

@@ -113,7 +113,6 @@ namespace Dossiers.Mali
             Class1 cls = new Class1();
             cls.GridTemplate(grid1, "public");
             cls.GridTemplate(grid2, "public");
-            grid2.AllowUserToAddRows = true;
             this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
             // A user without the view right sees a message and the form closes during Load, before
             // Shown would fill grid1.

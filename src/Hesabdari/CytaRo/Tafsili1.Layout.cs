@@ -61,6 +61,7 @@ namespace Hesabdari.CytaRo
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.جمعخطوطرنگیشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SuspendLayout();
+            this.grid1.AllowUserToAddRows = false;
             this.grid1.Name = "grid1";
             this.toolStrip1.Name = "toolStrip1";
             this.toolStripButton1.Name = "toolStripButton1";
