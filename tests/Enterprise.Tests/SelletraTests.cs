@@ -212,5 +212,39 @@ namespace Enterprise.Tests
             Assert.Equal(12000.0, Convert.ToDouble(body.Rows[1]["totalPrice3"]));
             Assert.Equal(42000.0, Convert.ToDouble(MainAction.PublicSelect("select sum(totalPrice3) from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0][0]));
         }
+
+        /// <summary>A product of one unit (code 1) with the given code and name; its key.</summary>
+        private static long Product(int code, string name)
+        {
+            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
+            MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, littleScale, bigScale, thirdScale) values (1, " + Count("select max(pk) from productsUnits") + ", 0, 1, 1, 1)");
+            MainAction.PublicIUD("insert into products (fpCode, code, name, scale, type) values (1, " + code + ", N'" + name + "', " + Count("select max(pk) from productsScale") + ", 1)");
+            return Count("select max(pk) from products");
+        }
+
+        [Fact]
+        public void The_opening_stock_invoice_is_made_again_from_the_products_opening_stock_and_stocks_the_depot()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("delete from depo");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            long depo = Count("select max(pk) from depo");
+            long product = Product(7301, "سیم");
+            // As the product file stores a good's opening stock in a depot.
+            MainAction.PublicIUD("insert into productsAvvaleDore (productPK, fpCode, depoPK, quantity, uniqPrice) values (" + product + ", 1, " + depo + ", 12, 5000)");
+
+            var form = new Reports.SelleTra.FactorAvvaleDore();
+            form.Show();
+            Answering(DialogResult.Yes, () => Call(form, "rebuildButton_Click"));
+            DataGridView grid = Field<DataGridView>(form, "grid1");
+            int rows = grid.Rows.Count;
+            string quantity = Convert.ToString(grid["quantity", 0].Value);
+            form.Close();
+
+            Assert.Equal(1, rows);
+            Assert.Equal("12", quantity);
+            Assert.Equal(12.0, Reports.Cardex.Cardex.CardexQuick(depo, product, "1300/01/01", "1450/01/01", 1));
+        }
     }
 }
