@@ -207,7 +207,7 @@ namespace Public
                 toType, newCode, GetCurrentDate() + " " + GetCurrentTime(), GetCurrentTime(), sourcePK.ToString(), CurrentUserPK(), PublicVars.userName, GetCurrentDate(), sourcePK);
             long newPK = Long(Scalar("select max(pk) from factorHeader where fpCode = @p0 and factorType = @p1 and code = @p2", fpCode, toType, newCode));
             Execute("insert into factorBody (headerCode, fpCode, productPK, depoPK, unitPK, radif, quantity, bigUnitQuantity, littleUnitQuantity, uniqPrice, totalPrice1, takhfifType, takhfifPrice, totalPrice2, af, afPercent, afPrice, afPart1Percent, afPart2Percent, totalPrice3, description, recordType, userPK) " +
-                "select @p0, fpCode, productPK, depoPK, unitPK, radif, quantity, bigUnitQuantity, littleUnitQuantity, uniqPrice, totalPrice1, takhfifType, takhfifPrice, totalPrice2, af, afPercent, afPrice, afPart1Percent, afPart2Percent, totalPrice3, description, recordType, @p1 from factorBody where fpCode = @p2 and headerCode = @p3 order by radif, pk",
+                "select @p0, fpCode, productPK, depoPK, unitPK, radif, quantity, bigUnitQuantity, littleUnitQuantity, uniqPrice, totalPrice1, takhfifType, takhfifPrice, totalPrice2, af, afPercent, afPrice, afPart1Percent, afPart2Percent, totalPrice3, description, case when recordType = 'order' then 'factor' else recordType end, @p1 from factorBody where fpCode = @p2 and headerCode = @p3 order by radif, pk",
                 newPK, CurrentUserPK(), fpCode, sourcePK);
             MessageBox.Show("فاکتور شماره " + newCode + " ایجاد شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
             return newPK;

@@ -150,7 +150,7 @@ namespace Enterprise.Tests
         /// Types a value into a cell of the invoice lines and leaves it, as a user does: the
         /// screen's own CellEndEdit/CellValidated handlers fill in the rest of the line.
         /// </summary>
-        private static void Type(Selletra.MainFormFactor form, DataGridView grid, int row, string column, string value)
+        private static void Type(object form, DataGridView grid, int row, string column, string value)
         {
             grid.CurrentCell = grid[column, row];
             grid[column, row].Value = value;
@@ -245,6 +245,59 @@ namespace Enterprise.Tests
             Assert.Equal(1, rows);
             Assert.Equal("12", quantity);
             Assert.Equal(12.0, Reports.Cardex.Cardex.CardexQuick(depo, product, "1300/01/01", "1450/01/01", 1));
+        }
+            [Fact]
+        public void An_order_typed_on_the_order_screen_is_stored_and_turned_into_a_sales_invoice()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code) values (1, N'مینا', N'رسولی', 9401)");
+            long contactPK = Count("select max(pk) from contacts");
+            long product = Product(7401, "لامپ");
+            MainAction.PublicIUD("delete from depo");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            long depo = Count("select max(pk) from depo");
+
+            // As the customer's account opens one of its orders; "جدید" starts a new one.
+            var orders = new Selletra.Orders(contactPK, 0, "", 0);
+            Answering(DialogResult.OK, () => { orders.Show(); Application.DoEvents(); });
+            var order = Field<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
+            var grid = Field<DataGridView>(order, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                Call(order, "toolStripButton1_Click");
+                // Under Mono a value set on the grid's add-row makes no line: "درج سطر" inserts one.
+                grid.CurrentCell = grid["product", 0];
+                Call(order, "toolStripButton34_Click");
+                Type(order, grid, 0, "product", "7401");
+                Type(order, grid, 0, "depo", "1");
+                Type(order, grid, 0, "littleUnitQuantity", "4");
+                Type(order, grid, 0, "uniqPrice", "2500");
+                // Leaving the price cell, as a user does, works out the line's totals.
+                Type(order, grid, 0, "description", "فوری");
+                Call(order, "buttonX1_Click");
+            });
+            DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'order'");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
+            long orderPK = Convert.ToInt64(header.Rows[0]["pk"]);
+            DataTable body = MainAction.PublicSelect("select productPK, quantity, totalPrice3 from factorBody where headerCode = " + orderPK);
+            Assert.Equal(product, Convert.ToInt64(body.Rows[0]["productPK"]));
+            Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quantity"]));
+            Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
+
+            // The order opened again, "فاکتور فروش" makes a sales invoice of it.
+            order.PutOrder(orderPK);
+            Answering(DialogResult.OK, () => Call(order, "فاکتورفروشToolStripMenuItem_Click"));
+            orders.Close();
+
+            DataTable invoice = MainAction.PublicSelect("select h.customerPK, b.depoPK, b.recordType, b.quantity, b.totalPrice3 from factorHeader h join factorBody b on b.headerCode = h.pk where h.factorType = 'foroosh'");
+            Assert.Equal(1, invoice.Rows.Count);
+            Assert.Equal(contactPK, Convert.ToInt64(invoice.Rows[0]["customerPK"]));
+            Assert.Equal(4.0, Convert.ToDouble(invoice.Rows[0]["quantity"]));
+            Assert.Equal(10000.0, Convert.ToDouble(invoice.Rows[0]["totalPrice3"]));
+            // An invoice line: it leaves the order's depot and counts in the sales reports.
+            Assert.Equal(depo, Convert.ToInt64(invoice.Rows[0]["depoPK"]));
+            Assert.Equal("factor", invoice.Rows[0]["recordType"]);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace WindowsFormsControlLibrary1.KF
                 {
                     // Any exception from here on is swallowed, which can leave d updated while
                     // wichCol keeps its old value.
-                    if (grid1.Columns["littleunitquantity"].Index == e.ColumnIndex || grid1.Columns["bigunitquantity"].Index == e.ColumnIndex ||
+                    if (grid1.Columns["littleUnitQuantity"].Index == e.ColumnIndex || grid1.Columns["bigUnitQuantity"].Index == e.ColumnIndex ||
                         grid1.Columns["uniqPrice"].Index == e.ColumnIndex || grid1.Columns["totalPrice1"].Index == e.ColumnIndex ||
                         grid1.Columns["takhfifPrice"].Index == e.ColumnIndex || grid1.Columns["totalPrice2"].Index == e.ColumnIndex ||
                         grid1.Columns["totalPrice3"].Index == e.ColumnIndex || grid1.Columns["hazineh"].Index == e.ColumnIndex ||
@@ -103,7 +103,7 @@ namespace WindowsFormsControlLibrary1.KF
                     {
                         // A null takhfiftype converts to 0, so the discount-type combo is not
                         // offered.
-                        if(Convert.ToInt16(grid1["takhfiftype", grid1.CurrentCell.RowIndex].Value)<0)
+                        if(Convert.ToInt16(grid1["takhfifType", grid1.CurrentCell.RowIndex].Value)<0)
                         {
                             // The combo opens only when the type is negative and the current user
                             // passes SetTakhfifAccess.
@@ -135,9 +135,9 @@ namespace WindowsFormsControlLibrary1.KF
                     }
                     if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "depo")
                     {
-                        if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                        if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                         {
-                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                             {
                                 DataTable dataTableSetting = new DataTable();
                                 dataTableSetting = MainAction.PublicSelect("select kalatekrari from SettingSelleTra where fpCode = " + fpCode1.ToString());
@@ -151,7 +151,7 @@ namespace WindowsFormsControlLibrary1.KF
                                     // duplicates give three dialogs.
                                     for (int i = 0; i < grid1.Rows.Count - 1; i++)
                                     {
-                                        if (grid1["kalapk", i].Value.ToString() == grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString())
+                                        if (grid1["kalaPK", i].Value.ToString() == grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString())
                                         {
                                             if (i != grid1.CurrentCell.RowIndex)
                                             { MessageBox.Show("این کالا در خط " + (i + 1).ToString() + " تکرار شده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign); }
@@ -163,9 +163,9 @@ namespace WindowsFormsControlLibrary1.KF
                     }
                     if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "uniqprice")
                     {
-                        if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                        if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                         {
-                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                             {
                                 // A null quan throws here, and the catch skips the stock check.
                                 if (grid1["quan", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
@@ -181,7 +181,7 @@ namespace WindowsFormsControlLibrary1.KF
                                         // example, a balance of 10, 4 already on this header and a
                                         // row quantity of 15 gives 10 + 4 - 15 = -1, which shows
                                         // the warning. The warning never blocks the edit.
-                                        moj = Cardex.CardexQuick(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", fpCode1) + GetRHProductCount(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value));
+                                        moj = Cardex.CardexQuick(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", fpCode1) + GetRHProductCount(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value));
                                         moj -= Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
                                         if (moj < 0)
                                         {
@@ -243,20 +243,20 @@ namespace WindowsFormsControlLibrary1.KF
                     if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "bigunitquantity")
                     {
                         // Only a null value is replaced. An empty string is left as it is.
-                        if (grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                         {
                             // Tag and Value are both set to "0" so that code reading either one
                             // sees zero.
-                            grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                            grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                         }
                     }
                     if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "littleunitquantity")
                     {
-                        if (grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                         {
-                            grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                            grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                         }
                     }
                 }

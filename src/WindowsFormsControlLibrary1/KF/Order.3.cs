@@ -181,7 +181,7 @@ namespace WindowsFormsControlLibrary1.KF
                                 }
                                 else
                                 {
-                                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["ANBARPK"].Value == null)
+                                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["anbarPK"].Value == null)
                                     {
                                         Int64 kalaPK = 0;
                                         if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null)
@@ -266,24 +266,24 @@ namespace WindowsFormsControlLibrary1.KF
 
                         if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "bigunitquantity")
                         {
-                            if (grid1["bigunitquantity", e.RowIndex].Value != null &&
-                                        grid1["bigunitquantity", e.RowIndex].Value.ToString() != string.Empty)
-                                if (!Public.Class1.IsNumber(grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value.ToString()))
+                            if (grid1["bigUnitQuantity", e.RowIndex].Value != null &&
+                                        grid1["bigUnitQuantity", e.RowIndex].Value.ToString() != string.Empty)
+                                if (!Public.Class1.IsNumber(grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString()))
                                 {
-                                    grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
-                                    grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
                                 }
 
                         }
 
                         if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower().ToLower() == "littleunitquantity")
                         {
-                            if (grid1["littleunitquantity", e.RowIndex].Value != null &&
-                                        grid1["littleunitquantity", e.RowIndex].Value.ToString() != string.Empty)
-                                if (!Public.Class1.IsNumber(grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value.ToString()))
+                            if (grid1["littleUnitQuantity", e.RowIndex].Value != null &&
+                                        grid1["littleUnitQuantity", e.RowIndex].Value.ToString() != string.Empty)
+                                if (!Public.Class1.IsNumber(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString()))
                                 {
-                                    grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
-                                    grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                                    grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                    grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
                                 }
                         }
 
@@ -456,7 +456,7 @@ namespace WindowsFormsControlLibrary1.KF
                         if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "uniqprice")
                         {
                             if (Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) > 0 &&
-                                Convert.ToDouble(grid1["kalapk", grid1.CurrentCell.RowIndex].Value) > 0)
+                                Convert.ToDouble(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) > 0)
                             {
                                 if ((dtSettings.Rows.Count < 1))
                                 {
@@ -471,7 +471,7 @@ namespace WindowsFormsControlLibrary1.KF
                                     {
                                         if (Convert.ToDouble(dssk.Rows[0]["ns"]) > 0)
                                         {
-                                            double am = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value),
+                                            double am = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value),
                                                 "1300/01/01", "1450/01/01", fpCode1);
                                             am -= Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
                                             if (am <= Convert.ToDouble(dssk.Rows[0]["ns"]))
@@ -500,11 +500,11 @@ namespace WindowsFormsControlLibrary1.KF
                         }
                         if (grid1["mojoodiNow", grid1.CurrentCell.RowIndex].Tag.ToString() == "0")
                         {
-                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                             {
-                                if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
+                                if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
                                 {
-                                    grid1["mojoodiNow", grid1.CurrentCell.RowIndex].Tag = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value),
+                                    grid1["mojoodiNow", grid1.CurrentCell.RowIndex].Tag = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value),
                                       "1300/01/01", "1450/01/01", fpCode1);
                                     grid1["mojoodiNow", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["mojoodiNow",
                                         grid1.CurrentCell.RowIndex].Tag.ToString());
@@ -640,11 +640,11 @@ namespace WindowsFormsControlLibrary1.KF
                                 grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value == null ||
                                 grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value.ToString() == string.Empty) || grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value.ToString() == "NaN")
                             {
-                                if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                                if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                                 {
-                                    if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                    if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                     {
-                                        grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = cs.GetProductForooshPrice(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value),
+                                        grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = cs.GetProductForooshPrice(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value),
                                             customerPK1, ref minForooshPriceState, date1 + " 00:00:00", "foroosh", 0, fpCode1, Public.PublicVars.publicConString);
 
                                         grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
@@ -731,17 +731,17 @@ namespace WindowsFormsControlLibrary1.KF
                         }
 
 
-                        if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                         {
-                            grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                         }
 
                         try
                         {
-                            if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                            if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                             {
-                                grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                                grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                                grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                                 quantity = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
                                 grid1["quan", grid1.CurrentCell.RowIndex].Value = quantity;
                                 grid1["totalPrice1", grid1.CurrentCell.RowIndex].Tag = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag)
@@ -751,9 +751,9 @@ namespace WindowsFormsControlLibrary1.KF
                             else
                             {
 
-                                if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                 {
-                                    if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                    if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                     {
                                         if (grid1["product", grid1.CurrentCell.RowIndex].Value.ToString() != " ")
                                         {
@@ -797,7 +797,7 @@ namespace WindowsFormsControlLibrary1.KF
                                 }
                                 else
                                 {
-                                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                     {
                                         DataTable scale = new DataTable();
                                         scale = MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + fpCode1 + " and products.code= " + grid1["product", grid1.CurrentCell.RowIndex].Tag + "");
@@ -832,9 +832,9 @@ namespace WindowsFormsControlLibrary1.KF
                         if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "littleunitquantity" || grid1.Columns[e.ColumnIndex].Name.ToLower()
                             == "uniqprice")
                         {
-                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                             {
-                                if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                                if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                                 {
                                     DataTable dtTekrariBaresh = new DataTable();
                                     dtTekrariBaresh = MainAction.PublicSelect("select kalatekrari from SettingSelleTra where fpCode = " + fpCode1);
@@ -842,7 +842,7 @@ namespace WindowsFormsControlLibrary1.KF
                                     {
                                         for (int i = 0; i < grid1.Rows.Count - 1; i++)
                                         {
-                                            if (grid1["kalapk", i].Value.ToString() == grid1["kalapk",
+                                            if (grid1["kalaPK", i].Value.ToString() == grid1["kalaPK",
                                                 grid1.CurrentCell.RowIndex].Value.ToString())
                                             {
                                                 if (!(i == grid1.CurrentCell.RowIndex))
@@ -870,7 +870,7 @@ namespace WindowsFormsControlLibrary1.KF
                                 {
                                     DataTable dsns = new DataTable();
                                     dsns = MainAction.PublicSelect("select quantity from ns where productpk = " +
-                                        grid1["kalapk", grid1.CurrentCell.RowIndex].Value + " and depopk = " + grid1["anbarpk", grid1.CurrentCell.RowIndex].Value
+                                        grid1["kalaPK", grid1.CurrentCell.RowIndex].Value + " and depopk = " + grid1["anbarPK", grid1.CurrentCell.RowIndex].Value
                                         + "  and fpCode = " + fpCode1);
                                     if (dsns.Rows.Count < 1)
                                     {
@@ -878,8 +878,8 @@ namespace WindowsFormsControlLibrary1.KF
                                     }
                                     else
                                     {
-                                        if (Reports.Cardex.Cardex.CardexQuickWithFPCode(Convert.ToInt64(grid1["anbarpk", grid1.CurrentCell.RowIndex].Value),
-                                            Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value),
+                                        if (Reports.Cardex.Cardex.CardexQuickWithFPCode(Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value),
+                                            Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value),
                                             fpCode1, Public.PublicVars.publicConString) -
                                             Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value) < Convert.ToDouble(dsns.Rows[0]["quantity"]))
                                         {
@@ -909,7 +909,7 @@ namespace WindowsFormsControlLibrary1.KF
                                     DataTable dtAveragePrice = new DataTable();
                                     dtAveragePrice = MainAction.PublicSelect("select avg(uniqPrice) as average from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
                                         " where factorHeader.fpCode = " + fpCode1 + " and " +
-                                        "(factorHeader.factorType = 'kharid') and factorBody.productPK = " + grid1["kalapk", grid1.CurrentCell.RowIndex].Value + " and factorHeader.date <='" + (date1 ?? string.Empty).Replace("'", "''") + "'");
+                                        "(factorHeader.factorType = 'kharid') and factorBody.productPK = " + grid1["kalaPK", grid1.CurrentCell.RowIndex].Value + " and factorHeader.date <='" + (date1 ?? string.Empty).Replace("'", "''") + "'");
                                     if (dtAveragePrice.Rows.Count < 1)
                                     {
 
@@ -986,42 +986,42 @@ namespace WindowsFormsControlLibrary1.KF
                         {
 
                         }
-                        if (grid1["takhfiftype", grid1.CurrentCell.RowIndex].Tag == null)
+                        if (grid1["takhfifType", grid1.CurrentCell.RowIndex].Tag == null)
                         {
-                            grid1["takhfiftype", e.RowIndex].Tag = "-1";
-                            grid1["takhfiftype", e.RowIndex].Value = "-1";
+                            grid1["takhfifType", e.RowIndex].Tag = "-1";
+                            grid1["takhfifType", e.RowIndex].Value = "-1";
                         }
                         if (grid1["takhfifPrice", e.RowIndex].Value != null)
                         {
-                            if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "2")
+                            if (grid1["takhfifType", e.RowIndex].Value.ToString() == "2")
                             {
-                                if (Convert.ToInt16(grid1["takhfifprice", e.RowIndex].Tag) > 100)
+                                if (Convert.ToInt16(grid1["takhfifPrice", e.RowIndex].Tag) > 100)
                                 {
                                     grid1["takhfifPrice", e.RowIndex].Tag = "0";
                                     grid1["takhfifPrice", e.RowIndex].Value = "0";
                                 }
                             }
 
-                            if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "0")
+                            if (grid1["takhfifType", e.RowIndex].Value.ToString() == "0")
                             {
-                                grid1["takhfifprice", e.RowIndex].Value = "0";
-                                grid1["takhfifprice", e.RowIndex].Tag = "0";
+                                grid1["takhfifPrice", e.RowIndex].Value = "0";
+                                grid1["takhfifPrice", e.RowIndex].Tag = "0";
                             }
-                            if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "1")
+                            if (grid1["takhfifType", e.RowIndex].Value.ToString() == "1")
                             {
-                                if (!grid1["takhfifprice", e.RowIndex].Value.ToString().Contains(","))
+                                if (!grid1["takhfifPrice", e.RowIndex].Value.ToString().Contains(","))
                                 {
-                                    grid1["takhfifprice", e.RowIndex].Tag = grid1["takhfifprice", e.RowIndex].Value;
-                                    grid1["takhfifprice", e.RowIndex].Value = Public.Class1.money(grid1["takhfifprice", e.RowIndex].Tag.ToString());
+                                    grid1["takhfifPrice", e.RowIndex].Tag = grid1["takhfifPrice", e.RowIndex].Value;
+                                    grid1["takhfifPrice", e.RowIndex].Value = Public.Class1.money(grid1["takhfifPrice", e.RowIndex].Tag.ToString());
                                 }
                             }
 
-                            if (grid1["takhfiftype", e.RowIndex].Value.ToString() == "2")
+                            if (grid1["takhfifType", e.RowIndex].Value.ToString() == "2")
                             {
-                                if (Public.Class1.IsNumber(grid1["takhfifprice", e.RowIndex].Value.ToString()))
+                                if (Public.Class1.IsNumber(grid1["takhfifPrice", e.RowIndex].Value.ToString()))
                                 {
-                                    grid1["takhfifprice", e.RowIndex].Tag = grid1["takhfifprice", e.RowIndex].Value;
-                                    grid1["takhfifprice", e.RowIndex].Value = grid1["takhfifprice", e.RowIndex].Value + " % ";
+                                    grid1["takhfifPrice", e.RowIndex].Tag = grid1["takhfifPrice", e.RowIndex].Value;
+                                    grid1["takhfifPrice", e.RowIndex].Value = grid1["takhfifPrice", e.RowIndex].Value + " % ";
                                 }
                             }
 
@@ -1060,9 +1060,9 @@ namespace WindowsFormsControlLibrary1.KF
                             if (grid1["af", grid1.CurrentCell.RowIndex].Value.ToString() == "محاسبه شود")
                             {
                                 double totalAfPercent;
-                                if (grid1["afPercent", grid1.CurrentCell.RowIndex].Value != null)
+                                if (grid1["afpercent", grid1.CurrentCell.RowIndex].Value != null)
                                 {
-                                    if (grid1["afPercent", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
+                                    if (grid1["afpercent", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
                                     {
                                         DataTable dtAF = new DataTable();
                                         dtAF = MainAction.PublicSelect("select * from af where fpCode = " + fpCode1);

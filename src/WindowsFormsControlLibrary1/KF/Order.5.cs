@@ -157,8 +157,9 @@ namespace WindowsFormsControlLibrary1.KF
                             d.headerCode = newPK;
                             d.littleUnitQuantity = Convert.ToDouble(grid1["littleUnitQuantity", i].Tag);
                             d.productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
+                            d.depoPK = Convert.ToInt64(grid1["anbarPK", i].Value);
                             d.takhfifPrice = Convert.ToInt64(grid1["takhfifPrice", i].Tag);
-                            d.takhfifType = Convert.ToInt64(grid1["takhfiftype", i].Value);
+                            d.takhfifType = Convert.ToInt64(grid1["takhfifType", i].Value);
                             d.totalPrice1 = Convert.ToInt64(grid1["totalPrice1", i].Tag);
                             d.totalPrice2 = Convert.ToInt64(grid1["totalPrice2", i].Tag);
                             d.totalPrice3 = Convert.ToInt64(grid1["totalPrice3", i].Tag);
@@ -310,8 +311,9 @@ namespace WindowsFormsControlLibrary1.KF
                                 fd.mostarName = grid1["mostarName", i].Value.ToString().Trim();
                                 fd.littleUnitQuantity = Convert.ToDouble(grid1["littleUnitQuantity", i].Tag);
                                 fd.productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
+                                fd.depoPK = Convert.ToInt64(grid1["anbarPK", i].Value);
                                 fd.takhfifPrice = Convert.ToInt64(grid1["takhfifPrice", i].Tag);
-                                fd.takhfifType = Convert.ToInt64(grid1["takhfiftype", i].Value);
+                                fd.takhfifType = Convert.ToInt64(grid1["takhfifType", i].Value);
                                 fd.totalPrice1 = Convert.ToInt64(grid1["totalPrice1", i].Tag);
                                 fd.totalPrice2 = Convert.ToInt64(grid1["totalPrice2", i].Tag);
                                 fd.totalPrice3 = Convert.ToInt64(grid1["totalPrice3", i].Tag);

@@ -407,7 +407,7 @@ public partial class Order : UserControl
                     grid1["totalPrice3", i].Tag = dataTable.Rows[i]["totalPrice3"];
                     grid1["totalPrice3", i].Value = Class1.money(dataTable.Rows[i]["totalPrice3"].ToString());
                     grid1["description", i].Value = dataTable.Rows[i]["bodydescription"];
-                    grid1["minforooshPrice", i].Value = dataTable.Rows[i]["minForooshPrice"];
+                    grid1["minForooshPrice", i].Value = dataTable.Rows[i]["minForooshPrice"];
                     grid1["canSaveZeroPrice", i].Value = dataTable.Rows[i]["canSaveZeroPrice"];
                     grid1["mojoodi", i].Tag = dataTable.Rows[i]["mojoodi"];
                     grid1["mojoodi", i].Value = Class1.money(dataTable.Rows[i]["mojoodi"].ToString());

@@ -51,11 +51,11 @@ namespace WindowsFormsControlLibrary1.KF
             {
                 // An empty big quantity is written back as "0", and the line is priced on the
                 // small quantity alone without a database lookup.
-                if (grid1["bigunitQuantity", (grid1).CurrentCell.RowIndex].Value == null)
+                if (grid1["bigUnitQuantity", (grid1).CurrentCell.RowIndex].Value == null)
                 {
 
-                    grid1["bigunitQuantity", (grid1).CurrentCell.RowIndex].Tag = "0";
-                    grid1["bigunitQuantity", (grid1).CurrentCell.RowIndex].Value = "0";
+                    grid1["bigUnitQuantity", (grid1).CurrentCell.RowIndex].Tag = "0";
+                    grid1["bigUnitQuantity", (grid1).CurrentCell.RowIndex].Value = "0";
 
                     quantity = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
                     grid1["quan", grid1.CurrentCell.RowIndex].Value = quantity;
@@ -66,9 +66,9 @@ namespace WindowsFormsControlLibrary1.KF
                 {
                     // These checks compare the displayed text with "0", so they rely on Value
                     // holding exactly "0" for zero.
-                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                     {
-                        if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
                             // A product cell holding a single space counts as no product, and
                             // nothing is recalculated then.
@@ -314,14 +314,14 @@ namespace WindowsFormsControlLibrary1.KF
 
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "bigunitquantity")
                 {
-                    grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = null;
-                    grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = null;
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = null;
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = null;
                 }
 
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "littleunitquantity")
                 {
-                    grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = null;
-                    grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = null;
+                    grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = null;
+                    grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = null;
                 }
                
             }
