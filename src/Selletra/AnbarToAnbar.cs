@@ -372,9 +372,9 @@ namespace Selletra
                         }
                         else
                         {
-                            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                             {
-                                double bts = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["deposourcepk", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", Public.PublicVars.fpCode);
+                                double bts = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["depoSourcePK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", Public.PublicVars.fpCode);
                                 MessageBox.Show("حداکثر تعداد مجاز :  " + bts.ToString(), "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                         }
@@ -387,7 +387,7 @@ namespace Selletra
                 {
                     for (int i = 0; i < grid1.Rows.Count; i++)
                     {
-                        if (Convert.ToDouble(grid1["kalapk", i].Value) == Convert.ToDouble(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value))
+                        if (Convert.ToDouble(grid1["kalaPK", i].Value) == Convert.ToDouble(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value))
                         {
                             if (grid1.CurrentCell.RowIndex != i)
                             {
@@ -481,11 +481,11 @@ namespace Selletra
                 Public.Class1 fun = new Public.Class1();
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "depodestination" || grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "description")
                 {
-                    if (grid1["depodestination", grid1.CurrentCell.RowIndex].Value != null)
+                    if (grid1["depoDestination", grid1.CurrentCell.RowIndex].Value != null)
                     {
-                        if (grid1["depodestination", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                        if (grid1["depoDestination", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
-                            grid1["depoPlace", grid1.CurrentCell.RowIndex].Value = fun.GetProductPlaceInDepoText(Convert.ToInt64(grid1["depodestinationPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), prdPlaceText).Trim();
+                            grid1["depoPlace", grid1.CurrentCell.RowIndex].Value = fun.GetProductPlaceInDepoText(Convert.ToInt64(grid1["depoDestinationPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), prdPlaceText).Trim();
                         }
                     }
                 }
@@ -540,7 +540,7 @@ namespace Selletra
                 {
                     if (depoCode != string.Empty)
                     {
-                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depodestination"].Value = depoCode + " " + depoName;
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Value = depoCode + " " + depoName;
                         grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Tag = depoCode;
                         grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestinationPK"].Value = depoPk;
                         grid1.Columns["depoDestination"].Selected = true;
@@ -971,8 +971,8 @@ namespace Selletra
                                         ent1.Columns.Add("depoPK", typeof(long));
                                         ent1.Columns.Add("btsType", typeof(string));
                                         DataRow lnt = ent1.NewRow();
-                                        lnt["productPK"] = Convert.ToInt64(grid1["kalapk", i].Value);
-                                        lnt["depoPK"] = Convert.ToInt64(grid1["depoSourcepk", i].Value);
+                                        lnt["productPK"] = Convert.ToInt64(grid1["kalaPK", i].Value);
+                                        lnt["depoPK"] = Convert.ToInt64(grid1["depoSourcePK", i].Value);
                                         lnt["btsType"] = string.Empty;
                                         ent1.Rows.Add(lnt);
 
@@ -989,10 +989,10 @@ namespace Selletra
                                         }
                                         Public.DBManagement.MainDB.AnbarToAnbar.Reset();
                                         Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_date = calendar2.GetDate() + " " + calendar2.Tag?.ToString();
-                                        Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_depoDestination = Convert.ToInt64(grid1["depoDestinationpk", i].Value);
-                                        Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_depoSource = Convert.ToInt64(grid1["depoSourcepk", i].Value);
+                                        Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_depoDestination = Convert.ToInt64(grid1["depoDestinationPK", i].Value);
+                                        Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_depoSource = Convert.ToInt64(grid1["depoSourcePK", i].Value);
                                         Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_fpCode = Public.PublicVars.fpCode;
-                                        Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_productPK = Convert.ToInt64(grid1["kalapk", i].Value);
+                                        Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
                                         Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_quantity = Convert.ToDouble(grid1["quantity", i].Tag);
                                         Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_sanadNo = Convert.ToInt64(lastNumber);
                                         Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_time = calendar2.Tag.ToString();
@@ -1091,8 +1091,8 @@ namespace Selletra
                                             ent1.Columns.Add("depoPK", typeof(long));
                                             ent1.Columns.Add("btsType", typeof(string));
                                             DataRow lnt = ent1.NewRow();
-                                            lnt["productPK"] = Convert.ToInt64(grid1["kalapk", i].Value);
-                                            lnt["depoPK"] = Convert.ToInt64(grid1["depoSourcepk", i].Value);
+                                            lnt["productPK"] = Convert.ToInt64(grid1["kalaPK", i].Value);
+                                            lnt["depoPK"] = Convert.ToInt64(grid1["depoSourcePK", i].Value);
                                             lnt["btsType"] = string.Empty;
                                             ent1.Rows.Add(lnt);
 
@@ -1109,10 +1109,10 @@ namespace Selletra
                                             }
                                             Public.DBManagement.MainDB.AnbarToAnbar.Reset();
                                             Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_date = calendar2.GetDate() + " " + calendar2.Tag.ToString();
-                                            Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_depoDestination = Convert.ToInt64(grid1["depoDestinationpk", i].Value);
-                                            Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_depoSource = Convert.ToInt64(grid1["depoSourcepk", i].Value);
+                                            Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_depoDestination = Convert.ToInt64(grid1["depoDestinationPK", i].Value);
+                                            Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_depoSource = Convert.ToInt64(grid1["depoSourcePK", i].Value);
                                             Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_fpCode = Public.PublicVars.fpCode;
-                                            Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_productPK = Convert.ToInt64(grid1["kalapk", i].Value);
+                                            Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
                                             Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_quantity = Convert.ToDouble(grid1["quantity", i].Tag);
                                             Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_sanadNo = Convert.ToInt64(nTextBox1.SimpleText);
                                             Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_time = calendar2.Tag.ToString();
@@ -1145,8 +1145,8 @@ namespace Selletra
                                             ent1.Columns.Add("depoPK", typeof(long));
                                             ent1.Columns.Add("btsType", typeof(string));
                                             DataRow lnt = ent1.NewRow();
-                                            lnt["productPK"] = Convert.ToInt64(grid1["kalapk", i].Value);
-                                            lnt["depoPK"] = Convert.ToInt64(grid1["depoSourcepk", i].Value);
+                                            lnt["productPK"] = Convert.ToInt64(grid1["kalaPK", i].Value);
+                                            lnt["depoPK"] = Convert.ToInt64(grid1["depoSourcePK", i].Value);
                                             lnt["btsType"] = string.Empty;
                                             ent1.Rows.Add(lnt);
 
@@ -1165,7 +1165,7 @@ namespace Selletra
                                             {
                                                 grid1["description", i].Value = "";
                                             }
-                                            Public.DBManagement.MainAction.PublicIUD("update anbartoanbar set depoDestination = " + Convert.ToInt64(grid1["depoDestinationpk", i].Value).ToString() + ",depoSource = " + Convert.ToInt64(grid1["depoSourcepk", i].Value).ToString() + ",productPK = " + Convert.ToInt64(grid1["kalapk", i].Value).ToString() + ",rowDescription = '" + grid1["description", i].Value.ToString().Replace("'", "''") + "',uniqPrice = " + Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["outPrice"]).ToString() + ",totalDescription = '" + textBox1.Text.Trim().Replace("'", "''") + "',sanadNo = " + nTextBox1.SimpleText + ",totalPrice = " + cntnt.ToString() + ",shenavar = '" + Public.Class1.MakeShenavarToString(shenavarTbl) + "',quantity = " + Convert.ToDouble(grid1["quantity", i].Tag).ToString() + " where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + grid1["pk", i].Value?.ToString());
+                                            Public.DBManagement.MainAction.PublicIUD("update anbartoanbar set depoDestination = " + Convert.ToInt64(grid1["depoDestinationPK", i].Value).ToString() + ",depoSource = " + Convert.ToInt64(grid1["depoSourcePK", i].Value).ToString() + ",productPK = " + Convert.ToInt64(grid1["kalaPK", i].Value).ToString() + ",rowDescription = '" + grid1["description", i].Value.ToString().Replace("'", "''") + "',uniqPrice = " + Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["outPrice"]).ToString() + ",totalDescription = '" + textBox1.Text.Trim().Replace("'", "''") + "',sanadNo = " + nTextBox1.SimpleText + ",totalPrice = " + cntnt.ToString() + ",shenavar = '" + Public.Class1.MakeShenavarToString(shenavarTbl) + "',quantity = " + Convert.ToDouble(grid1["quantity", i].Tag).ToString() + " where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + grid1["pk", i].Value?.ToString());
                                         }
                                         Public.DBManagement.MainAction.PublicIUD("update anbartoanbar set radif = " + (i + 1).ToString() + " where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + grid1["pk", i].Value?.ToString());
                                     }
@@ -1254,7 +1254,7 @@ namespace Selletra
                                     break;
                                 }
                             }
-                            grid1["depoSourcepk", i].Value = dt.Rows[i]["depoSource"].ToString();
+                            grid1["depoSourcePK", i].Value = dt.Rows[i]["depoSource"].ToString();
                             grid1["description", i].Value = dt.Rows[i]["rowDescription"].ToString();
                             for (int j = 0; j < depo.Rows.Count; j++)
                             {
@@ -1264,7 +1264,7 @@ namespace Selletra
                                     grid1["depoDestination", i].Value = depo.Rows[j]["code"].ToString() + " " + depo.Rows[j]["name"].ToString();
                                 }
                             }
-                            grid1["depoDestinationpk", i].Value = dt.Rows[i]["depoDestination"].ToString();
+                            grid1["depoDestinationPK", i].Value = dt.Rows[i]["depoDestination"].ToString();
                             grid1["product", i].Tag = dt.Rows[i]["code"].ToString();
                             grid1["product", i].Value = dt.Rows[i]["code"].ToString() + " " + dt.Rows[i]["name"].ToString();
                             grid1["kalaPK", i].Value = dt.Rows[i]["productpk"].ToString();
@@ -1274,11 +1274,11 @@ namespace Selletra
                             try
                             {
                                 Public.Class1 fun = new Public.Class1();
-                                if (grid1["depodestination", i].Value != null)
+                                if (grid1["depoDestination", i].Value != null)
                                 {
-                                    if (grid1["depodestination", i].Value.ToString() != "0")
+                                    if (grid1["depoDestination", i].Value.ToString() != "0")
                                     {
-                                        grid1["depoPlace", i].Value = fun.GetProductPlaceInDepoText(Convert.ToInt64(grid1["depodestinationPK", i].Value), Convert.ToInt64(grid1["kalaPK", i].Value), prdPlaceText).Trim();
+                                        grid1["depoPlace", i].Value = fun.GetProductPlaceInDepoText(Convert.ToInt64(grid1["depoDestinationPK", i].Value), Convert.ToInt64(grid1["kalaPK", i].Value), prdPlaceText).Trim();
                                     }
                                 }
                             }
@@ -1388,7 +1388,7 @@ namespace Selletra
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "depodestination")
                 {
                     wichFocus = "depodestination";
-                    Public.DepoSearch1 sr = new Public.DepoSearch1("AnbarToAnbar", Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value));
+                    Public.DepoSearch1 sr = new Public.DepoSearch1("AnbarToAnbar", Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value));
                     sr.ShowDialog();
                 }
             }
@@ -2482,7 +2482,7 @@ namespace Selletra
             dataGridViewCellStyle6.Font = new Font("B Mitra", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(178)));
             this.Product.DefaultCellStyle = dataGridViewCellStyle6;
             this.Product.HeaderText = "کالا";
-            this.Product.Name = "Product";
+            this.Product.Name = "product";
             this.Product.Width = 300;
             // 
             // serial

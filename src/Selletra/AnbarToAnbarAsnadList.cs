@@ -86,7 +86,7 @@ namespace Selletra
                 {
                     this.progressBar1.Value = i;
                     this.grid1["sanadNo", i].Value = table.Rows[i]["sanadNo"].ToString();
-                    this.grid1["date", i].Value = table.Rows[i]["date"].ToString();
+                    this.grid1["Date", i].Value = table.Rows[i]["date"].ToString();
                 }
             }
             // This runs on both branches, so the bar is hidden after an empty result too.
@@ -302,7 +302,7 @@ namespace Selletra
                 // visible.
                 for (int index = 0; index < this.grid1.Rows.Count; index++)
                 {
-                    if (this.grid1["sanadNo", index].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["date", index].Value.ToString().Contains(this.textBox1.Text.Trim()))
+                    if (this.grid1["sanadNo", index].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["Date", index].Value.ToString().Contains(this.textBox1.Text.Trim()))
                     {
                         this.grid1.Rows[index].Visible = true;
                     }

@@ -151,10 +151,10 @@ namespace Selletra
                 double quantity = 0;
                 // With no big quantity, it is set to zero and quan equals the little quantity. A
                 // null Tag converts to 0.
-                if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                    grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                     quantity = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
                     grid1["quan", grid1.CurrentCell.RowIndex].Value = quantity;
                 }
@@ -162,9 +162,9 @@ namespace Selletra
                 {
                     // A zero big quantity means the total is just the little quantity, with no
                     // unit lookup.
-                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                     {
-                        if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
                             if (grid1["product", grid1.CurrentCell.RowIndex].Value.ToString() != " ")
                             {
@@ -372,7 +372,7 @@ namespace Selletra
             }
             if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "lastcustomer")
             {
-                grid1["lastcustomer", grid1.CurrentCell.RowIndex].Value = Public.Class1.GetLastKharidCustomer(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), calendar2.GetDate());
+                grid1["lastCustomer", grid1.CurrentCell.RowIndex].Value = Public.Class1.GetLastKharidCustomer(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), calendar2.GetDate());
             }
         }
 

@@ -421,7 +421,7 @@ namespace Selletra
                 {
                     DataRow dataRow = deletedRows.NewRow();
                     dataRow["pk"] = grid1["pk", grid1.CurrentCell.RowIndex].Value;
-                    dataRow["productpk"] = grid1["kalapk", grid1.CurrentCell.RowIndex].Value;
+                    dataRow["productpk"] = grid1["kalaPK", grid1.CurrentCell.RowIndex].Value;
                     // headerPK is recorded as sanadpk, the key the edit save uses to delete this
                     // line's cost columns.
                     dataRow["sanadpk"] = headerPK;

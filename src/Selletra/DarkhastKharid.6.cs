@@ -264,8 +264,8 @@ namespace Selletra
                     prRow["minPrice"] = GetMinPrice(i);
                     prRow["managerPrice"] = grid1["managerQuantity", i].Value + "|" + GetManagerColHeaderName(i) + " " + Public.Class1.money(GetManagerPrice(i).ToString());
                     prRow["unit"] = grid1["unit", i].Value.ToString();
-                    prRow["bigunitquantity"] =Convert.ToDouble(grid1["bigunitquantity", i].Tag);
-                    prRow["littleunitquantity"] = Convert.ToDouble(grid1["littleunitquantity", i].Tag);
+                    prRow["bigunitquantity"] =Convert.ToDouble(grid1["bigUnitQuantity", i].Tag);
+                    prRow["littleunitquantity"] = Convert.ToDouble(grid1["littleUnitQuantity", i].Tag);
                     prRow["description"] = grid1["description", i].Value.ToString();
                     prlist.Rows.Add(prRow);
                 }
@@ -685,8 +685,8 @@ namespace Selletra
                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_fpCode = Public.PublicVars.fpCode;
                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "darkhastKharid";
                         Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
-                        Public.DBManagement.MainAction.PublicIUD("update products set minForooshPrice = " + grid1["forooshPrice", i].Tag + " where pk = " + grid1["kalapk", i].Value + " and fpCode = " + Public.PublicVars.fpCode);
-                        Public.DBManagement.MainAction.PublicIUD("update dkbody set minsalePrice = " + grid1["forooshPrice", i].Tag + " where productPK = " + grid1["kalapk", i].Value + " and fpCode = " + Public.PublicVars.fpCode);
+                        Public.DBManagement.MainAction.PublicIUD("update products set minForooshPrice = " + grid1["forooshPrice", i].Tag + " where pk = " + grid1["kalaPK", i].Value + " and fpCode = " + Public.PublicVars.fpCode);
+                        Public.DBManagement.MainAction.PublicIUD("update dkbody set minsalePrice = " + grid1["forooshPrice", i].Tag + " where productPK = " + grid1["kalaPK", i].Value + " and fpCode = " + Public.PublicVars.fpCode);
                         grid1["product", i].Style.BackColor = Color.Yellow;
                     }
                 }
@@ -696,7 +696,7 @@ namespace Selletra
 
         private void دریکنگاهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
             {
                 Reports.OneView frm = new Reports.OneView(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value));
                 frm.ShowDialog();

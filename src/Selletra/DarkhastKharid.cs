@@ -318,8 +318,8 @@ namespace Selletra
                     row["unit"] = grid1["unit", i].Value.ToString();
                     // Both quantities are read from the cell Tag, not the displayed Value. A
                     // missing Tag converts to 0.
-                    row["bigunitquantity"] = Convert.ToDouble(grid1["bigunitquantity", i].Tag);
-                    row["littleunitquantity"] = Convert.ToDouble(grid1["littleunitquantity", i].Tag);
+                    row["bigunitquantity"] = Convert.ToDouble(grid1["bigUnitQuantity", i].Tag);
+                    row["littleunitquantity"] = Convert.ToDouble(grid1["littleUnitQuantity", i].Tag);
                     row["description"] = grid1["description", i].Value.ToString();
 
                     dt.Rows.Add(row);
