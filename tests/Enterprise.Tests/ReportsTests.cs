@@ -63,9 +63,13 @@ namespace Enterprise.Tests
             depos.Rows.Add(2L);
             var valued = new Reports.Cardex.CardexMR1("1405/01/01", "1405/12/29", products, depos);
             Assert.Equal(7000.0, valued.getInfo(true));
-            Assert.Equal(7.0, valued.tbl.Rows[0]["mandeh"]);
-            Assert.Equal(12.0, valued.tbl.Rows[0]["inQuantity"]);
+            // A row a depot: the central one took 10 and gave out 5, the branch took the 2 sent to it.
+            Assert.Equal(1L, valued.tbl.Rows[0]["pk"]);
+            Assert.Equal(5.0, valued.tbl.Rows[0]["mandeh"]);
+            Assert.Equal(10.0, valued.tbl.Rows[0]["inQuantity"]);
             Assert.Equal(5.0, valued.tbl.Rows[0]["outQuantity"]);
+            Assert.Equal(2.0, valued.tbl.Rows[1]["mandeh"]);
+            Assert.Equal(2000.0, valued.tbl.Rows[1]["rmandeh"]);
         }
 
         [Fact]
@@ -123,6 +127,36 @@ namespace Enterprise.Tests
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(1500.0, grid["sz", 0].Value);
                 Assert.Equal(2000.0, grid["sz", 1].Value);
+            }
+        }
+
+        [Fact]
+        public void The_sales_comparison_lists_the_sales_made_below_the_average_purchase_price()
+        {
+            Sql("insert into productsScale (pk, thirdScale, fpCode) values (3, 1, 1)");
+            Sql("insert into products (pk, scale, fpCode, code, name, type) values (10, 3, 1, 102, N'واشر', 1)");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
+                " (6, 'kharid', 1, 21, '10:00:00', 4, '1405/08/01', 1), (7, 'foroosh', 1, 22, '11:00:00', 4, '1405/08/02', 1), (8, 'foroosh', 1, 23, '11:00:00', 5, '1405/08/03', 1)");
+            // Bought 2 for 2,000 (1,000 each); sold one for 800 and one for 1,200.
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3) values" +
+                " (6, 10, 1, 1, 2, 1000, 2000, 2000, 2000), (7, 10, 1, 1, 1, 800, 800, 800, 800), (8, 10, 1, 1, 1, 1200, 1200, 1200, 1200)");
+
+            using (var compare = new Reports.SelleTra.ForooshCompare1("1405/08/01", "1405/08/30"))
+            {
+                compare.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var grid = (System.Windows.Forms.DataGridView)compare.Controls.Find("grid1", true)[0];
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("10", grid["pk", 0].Value);
+                Assert.Equal(1000.0, System.Convert.ToDouble(grid["kharidAverage", 0].Tag));
+                Assert.Equal(800.0, System.Convert.ToDouble(grid["foroosh", 0].Tag));
+                Assert.Equal("4", grid["factor", 0].Value);
+            }
+            using (var none = new Reports.SelleTra.ForooshCompare1("1404/08/01", "1404/08/30"))
+            {
+                none.Show();
+                System.Windows.Forms.Application.DoEvents();
+                Assert.Equal(0, ((System.Windows.Forms.DataGridView)none.Controls.Find("grid1", true)[0]).Rows.Count);
             }
         }
     }
