@@ -136,21 +136,23 @@ namespace Enterprise.Tests
             Sql("insert into productsScale (pk, thirdScale, fpCode) values (3, 1, 1)");
             Sql("insert into products (pk, scale, fpCode, code, name, type) values (10, 3, 1, 102, N'واشر', 1)");
             Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
-                " (6, 'kharid', 1, 21, '10:00:00', 4, '1405/08/01', 1), (7, 'foroosh', 1, 22, '11:00:00', 4, '1405/08/02', 1), (8, 'foroosh', 1, 23, '11:00:00', 5, '1405/08/03', 1)");
-            // Bought 2 for 2,000 (1,000 each); sold one for 800 and one for 1,200.
+                " (6, 'kharid', 1, 21, '10:00:00', 4, '1405/08/01', 1), (7, 'foroosh', 1, 22, '11:00:00', 4, '1405/08/02', 1), (8, 'foroosh', 1, 23, '11:00:00', 5, '1405/08/03', 1), (9, 'foroosh', 1, 23, '11:00:00', 6, '1405/08/04', 1)");
+            // Bought 4 for 4,000 (1,000 each); sold one for 800, one for 1,200 and two for 1,800 (900 each).
             Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3) values" +
-                " (6, 10, 1, 1, 2, 1000, 2000, 2000, 2000), (7, 10, 1, 1, 1, 800, 800, 800, 800), (8, 10, 1, 1, 1, 1200, 1200, 1200, 1200)");
+                " (6, 10, 1, 1, 4, 1000, 4000, 4000, 4000), (7, 10, 1, 1, 1, 800, 800, 800, 800), (8, 10, 1, 1, 1, 1200, 1200, 1200, 1200), (9, 10, 1, 1, 2, 900, 1800, 1800, 1800)");
 
             using (var compare = new Reports.SelleTra.ForooshCompare1("1405/08/01", "1405/08/30"))
             {
                 compare.Show();
                 System.Windows.Forms.Application.DoEvents();
                 var grid = (System.Windows.Forms.DataGridView)compare.Controls.Find("grid1", true)[0];
-                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal("10", grid["pk", 0].Value);
                 Assert.Equal(1000.0, System.Convert.ToDouble(grid["kharidAverage", 0].Tag));
                 Assert.Equal(800.0, System.Convert.ToDouble(grid["foroosh", 0].Tag));
                 Assert.Equal("4", grid["factor", 0].Value);
+                Assert.Equal(900.0, System.Convert.ToDouble(grid["foroosh", 1].Tag));
+                Assert.Equal("6", grid["factor", 1].Value);
             }
             using (var none = new Reports.SelleTra.ForooshCompare1("1404/08/01", "1404/08/30"))
             {

@@ -82,9 +82,11 @@ namespace Reports.SelleTra
                                 // The average depends only on the product and the range, so every
                                 // j gets the same value.
                                 averagePrice = Public.Class1.GetAveragePriceKharid(true, 0, Convert.ToInt64(dt.Rows[i]["productPK"]), date1, date2, Public.PublicVars.fpCode);
-                                // Only lines whose totalPrice2 is strictly below the average are
-                                // kept; an equal price is not listed.
-                                if (Convert.ToDouble(dtProduct.Rows[j]["totalPrice2"]) < averagePrice)
+                                // totalPrice2 is the line's amount: its price a unit is set against
+                                // the average. Only lines strictly below the average are kept; an
+                                // equal price is not listed.
+                                double forooshPrice = Convert.ToDouble(dtProduct.Rows[j]["totalPrice2"]) / Convert.ToDouble(dtProduct.Rows[j]["quantity"]);
+                                if (forooshPrice < averagePrice)
                                 {
                                     DataRow rowInfo = dtInfo.NewRow();
                                     rowInfo["productPK"] = dt.Rows[i]["productPK"].ToString();
@@ -93,7 +95,7 @@ namespace Reports.SelleTra
                                     // becomes 1235, while the comparison above uses the unrounded
                                     // value.
                                     rowInfo["kharidAverage"] = Math.Round(averagePrice);
-                                    rowInfo["foroosh"] = dtProduct.Rows[j]["totalPrice2"];
+                                    rowInfo["foroosh"] = forooshPrice;
                                     rowInfo["factor"] = dtProduct.Rows[j]["code"];
                                     rowInfo["factorPK"] = dtProduct.Rows[j]["headerPK"];
                                     rowInfo["date"] = dtProduct.Rows[j]["date"];
