@@ -211,7 +211,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void Stock_by_warehouse_shows_what_is_left_in_each_depot_and_the_goods_without_movement_are_the_untouched_ones()
+        public void The_stock_card_and_stock_by_warehouse_show_what_is_left_and_the_goods_without_movement_are_the_untouched_ones()
         {
             var depos = new System.Data.DataTable();
             depos.Columns.Add("pk", typeof(long));
@@ -228,6 +228,14 @@ namespace Enterprise.Tests
                 }
                 using (var earlier = new Reports.SelleTra.MojoodiAnbar(Goods(7), false, "1404/01/01", "1404/12/29", depos))
                     Assert.Equal(0.0, Convert.ToDouble(Shown(earlier)["1", 0].Tag));
+                // One product's card, as the product search hands it on: every contact, every depot.
+                using (var card = new Reports.SelleTra.CardexOneProductGrid(7, "1300/01/01", "1450/01/01", new System.Collections.ArrayList { "21", "22" }, true, new System.Data.DataTable(), true))
+                {
+                    DataGridView grid = Shown(card);
+                    Assert.Equal(2, grid.Rows.Count);
+                    Assert.Equal(10.0, Convert.ToDouble(grid["mandehQuantity", 0].Value));
+                    Assert.Equal(7.0, Convert.ToDouble(grid["mandehQuantity", 1].Value));
+                }
                 using (var still = new Reports.SelleTra.ProductsNoGardesh(Goods(7, 9)))
                 {
                     DataGridView grid = Shown(still);
