@@ -58,6 +58,8 @@ namespace System.Data.SqlClient
                     t.RemoveRange(i, end - i + 1);
                     i--;
                 }
+                else if (k.Is("delete") && (p < 0 || t[p].Text == ";") && n >= 0 && (t[n].Kind == Kind.Word || t[n].Kind == Kind.Name) && !t[n].Is("from") && !t[n].Is("top"))
+                    k.Text = "delete from"; // T-SQL's FROM after DELETE is optional
                 else if (k.Kind == Kind.Sym && k.Text == "+" && ((p >= 0 && t[p].Kind == Kind.Str) || (n >= 0 && t[n].Kind == Kind.Str)))
                     k.Text = "||";
                 else if (k.Is("identity") && n >= 0 && t[n].Text == "(")
