@@ -21,6 +21,14 @@ namespace Enterprise.Tests
             PublicVars.publicDBName = db.Name;
             PublicVars.fpCode = 1;
             PublicVars.userPK = "1";
+            // As the main window sets it at its start, for the invoice screens opened from it.
+            Selletra.MainFormFactor.fpCode1 = 1;
+            // The period's default accounts and invoice settings, which the program makes for a new period.
+            if (Count("select count(*) from settingSelleTra") == 0)
+            {
+                Public.CreateDefaultCodes.fpc = 1;
+                Public.CreateDefaultCodes.Create();
+            }
             // The invoice screen loads its icon from beside the running program (here the test runner).
             string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
             if (!System.IO.File.Exists(icon))
@@ -211,6 +219,140 @@ namespace Enterprise.Tests
             Assert.Equal(3.0, Convert.ToDouble(body.Rows[1]["quantity"]));
             Assert.Equal(12000.0, Convert.ToDouble(body.Rows[1]["totalPrice3"]));
             Assert.Equal(42000.0, Convert.ToDouble(MainAction.PublicSelect("select sum(totalPrice3) from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0][0]));
+        }
+    
+
+        /// <summary>
+        /// A clean start: no invoices or products; one customer (its pk returned), the products of
+        /// the codes given, each counted by the piece, and the central warehouse (code 1).
+        /// </summary>
+        private static long Start(params int[] productCodes)
+        {
+            foreach (string table in new[] { "factorHeader", "factorBody", "products", "productsUnits", "productsScale", "depo" })
+                MainAction.PublicIUD("delete from " + table);
+            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
+            long unit = Count("select max(pk) from productsUnits");
+            MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, thirdUnit, littleScale, bigScale, thirdScale) values (1, " + unit + ", " + unit + ", " + unit + ", 1, 1, 1)");
+            long scale = Count("select max(pk) from productsScale");
+            foreach (int code in productCodes)
+                MainAction.PublicIUD("insert into products (fpCode, code, name, scale, type) values (1, " + code + ", N'کالا " + code + "', " + scale + ", 1)");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'مینا', N'رحیمی', 9301, 'customer')");
+            return Count("select max(pk) from contacts");
+        }
+
+        private static long ProductPK(int code)
+        {
+            return Count("select pk from products where code = " + code);
+        }
+
+        /// <summary>
+        /// Opens the invoice screen of the type, starts a new invoice for the customer, types one
+        /// line (product code, quantity, price) from warehouse 1 and saves it; the messages shown
+        /// are returned.
+        /// </summary>
+        private static List<string> TypeInvoice(string factorType, long customerPK, int productCode, int quantity, int price)
+        {
+            var form = OpenInvoices(factorType);
+            var grid = Field<DataGridView>(form, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                Call(form, "toolStripButton1_Click");
+                Call(form, "toolStripButton34_Click");
+                Selletra.MainFormFactor.customerPK = customerPK;
+                Call(form, "MainForm_Activated");
+                Type(form, grid, 0, "product", productCode.ToString());
+                Type(form, grid, 0, "depo", "1");
+                Type(form, grid, 0, "littleUnitQuantity", quantity.ToString());
+                Type(form, grid, 0, "uniqPrice", price.ToString());
+                Call(form, "toolStripButton2_Click");
+            });
+            Answering(DialogResult.Yes, form.Close);
+            return shown;
+        }
+
+        private static double Stock(long productPK)
+        {
+            return Reports.Cardex.Cardex.CardexQuickNoDepo(productPK, "1300/01/01", "1450/01/01", 1);
+        }
+
+        [Fact]
+        public void A_purchase_invoice_typed_on_the_screen_raises_the_stock_of_its_product()
+        {
+            long supplier = Start(7301);
+            List<string> shown = TypeInvoice("kharid", supplier, 7301, 5, 2000);
+
+            Assert.True(shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
+            Assert.Equal(supplier, Count("select customerPK from factorHeader where factorType = 'kharid'"));
+            Assert.Equal(5.0, Stock(ProductPK(7301)));
+        }
+    
+
+        [Fact]
+        public void A_sales_return_brings_its_goods_back_into_stock_and_a_purchase_return_takes_them_out()
+        {
+            long customer = Start(7401);
+            OpeningStock(7401);
+
+            List<string> shown = TypeInvoice("bforoosh", customer, 7401, 2, 3000);
+            shown.AddRange(TypeInvoice("bkharid", customer, 7401, 3, 2500));
+
+            // The screen tells of each saved invoice once its lines and vouchers are stored.
+            Assert.True(shown.Count(m => m.EndsWith("فاکتور با شماره 1 ثبت شد")) == 2, string.Join(" | ", shown));
+            Assert.Equal(2, Count("select count(*) from factorHeader where factorType in ('bforoosh', 'bkharid')"));
+            Assert.Equal(9.0, Stock(ProductPK(7401)));
+        }
+    
+
+        /// <summary>Ten pieces of the product in the central warehouse, as the opening stock of the period.</summary>
+        private static void OpeningStock(int productCode)
+        {
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date) values ('avaledore', 1, 0, 1, '1405/01/01 08:00')");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, quantity, fpCode) values (" + Count("select max(pk) from factorHeader") + ", " + ProductPK(productCode) + ", " + Count("select pk from depo") + ", 10, 1)");
+        }
+
+        [Fact]
+        public void A_pro_forma_invoice_turned_into_a_sales_invoice_takes_the_next_sales_number_and_its_goods_out_of_stock()
+        {
+            long customer = Start(7501);
+            OpeningStock(7501);
+            TypeInvoice("pishfactorforoosh", customer, 7501, 4, 3000);
+            long proForma = Count("select pk from factorHeader where factorType = 'pishfactorforoosh'");
+            Assert.Equal(10.0, Stock(ProductPK(7501)));
+
+            var form = OpenInvoices("pishfactorforoosh");
+            var invoices = Field<DataGridView>(form, "grid2");
+            invoices.CurrentCell = invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk2"].Value) == proForma).Cells["code2"];
+            List<string> shown = Answering(DialogResult.Yes, () => Call(form, "ConvertToForooshBtn_Click"));
+            Answering(DialogResult.Yes, form.Close);
+
+            DataTable header = MainAction.PublicSelect("select factorType, code from factorHeader where pk = " + proForma);
+            Assert.True(header.Rows[0]["factorType"].ToString() == "foroosh", string.Join(" | ", shown));
+            Assert.Equal(1L, Convert.ToInt64(header.Rows[0]["code"]));
+            Assert.Equal(6.0, Stock(ProductPK(7501)));
+        }
+
+        [Fact]
+        public void Changing_an_invoice_s_date_on_the_screen_the_customer_statement_opens_stores_the_new_date_and_time()
+        {
+            long customer = Start(7601);
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time) values ('foroosh', 1, " + customer + ", 1, '1405/02/01 10:00:00', '10:00:00')");
+            long invoice = Count("select max(pk) from factorHeader");
+
+            // As the statement's "تغییر تاریخ یا ساعت سند" opens it, with the row's pk and source.
+            var form = new Selletra.ChangeFactorDateTime(invoice, "foroosh");
+            List<string> shown = Answering(DialogResult.Yes, () =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/15");
+                Field<MaskedTextBox>(form, "maskedTextBox1").Text = "11";
+                Call(form, "buttonX1_Click");
+            });
+
+            DataTable header = MainAction.PublicSelect("select date, time from factorHeader where pk = " + invoice);
+            Assert.True(header.Rows[0]["date"].ToString() == "1405/03/15 11:00:00", string.Join(" | ", shown));
+            Assert.Equal("11:00:00", header.Rows[0]["time"].ToString());
         }
     }
 }

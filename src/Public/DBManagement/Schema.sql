@@ -2454,7 +2454,6 @@ CREATE TABLE [factorBody] (
     [bigUnitQuantity] float NULL DEFAULT 0,
     [arzPrice] float NULL DEFAULT 0,
     [bforooshM] bigint NULL DEFAULT 0,
-    [productName] nvarchar(max) NULL,
     [takhfifType] bigint NULL DEFAULT 0,
     [af] bigint NULL DEFAULT 0,
     [CyleNiaUserPK] bigint NULL DEFAULT 0,
@@ -2464,7 +2463,7 @@ CREATE TABLE [factorBody] (
     [kharidPrice] float NULL DEFAULT 0,
     [sood] float NULL DEFAULT 0,
     [canSaveZeroPrice] bigint NULL DEFAULT 0,
-    [tahvil] nvarchar(max) NULL,
+    [tahvil] bigint NULL DEFAULT 0,
     [totalPrice23] float NULL DEFAULT 0,
     [edited] nvarchar(max) NULL,
     [editedDate] nvarchar(max) NULL,
@@ -2484,7 +2483,7 @@ CREATE TABLE [factorBody] (
     [bforooshMQuantity] float NULL DEFAULT 0,
     [featurePK] bigint NULL DEFAULT 0,
     [tahvilQuantity] float NULL DEFAULT 0,
-    [tahvilDepoUser] nvarchar(max) NULL
+    [tahvilDepoUser] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [factorBodyRec] (
@@ -2613,7 +2612,7 @@ CREATE TABLE [factorHeader] (
     [panevisText] nvarchar(max) NULL,
     [edited] nvarchar(max) NULL,
     [editedDate] nvarchar(max) NULL,
-    [defDepo] nvarchar(max) NULL,
+    [defDepo] bigint NULL DEFAULT 0,
     [createddate] nvarchar(max) NULL,
     [created] nvarchar(max) NULL,
     [zayeatkol] bigint NULL DEFAULT 0,
@@ -2623,7 +2622,7 @@ CREATE TABLE [factorHeader] (
     [zayeattafsili3] bigint NULL DEFAULT 0,
     [zayeattafsili4] bigint NULL DEFAULT 0,
     [webSiteFactorPK] bigint NULL DEFAULT 0,
-    [lock] nvarchar(max) NULL,
+    [lock] bigint NULL DEFAULT 0,
     [sanadNo] bigint NULL DEFAULT 0,
     [saqfForooshMSG] nvarchar(max) NULL
 );
