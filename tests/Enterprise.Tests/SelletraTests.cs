@@ -188,10 +188,8 @@ namespace Enterprise.Tests
             var grid = Field<DataGridView>(form, "grid1");
             List<string> shown = Answering(DialogResult.OK, () =>
             {
+                // A new invoice starts with one empty line.
                 Call(form, "toolStripButton1_Click");
-                // The save leaves out the grid's empty last line, which a value set from code does
-                // not turn into a line: a line is inserted with "درج سطر" first.
-                Call(form, "toolStripButton34_Click");
                 // The customer picker hands its choice back through the screen's customerPK.
                 Selletra.MainFormFactor.customerPK = contactPK;
                 Call(form, "MainForm_Activated");
@@ -258,7 +256,6 @@ namespace Enterprise.Tests
             List<string> shown = Answering(DialogResult.OK, () =>
             {
                 Call(form, "toolStripButton1_Click");
-                Call(form, "toolStripButton34_Click");
                 Selletra.MainFormFactor.customerPK = customerPK;
                 Call(form, "MainForm_Activated");
                 Type(form, grid, 0, "product", productCode.ToString());
@@ -353,6 +350,59 @@ namespace Enterprise.Tests
             DataTable header = MainAction.PublicSelect("select date, time from factorHeader where pk = " + invoice);
             Assert.True(header.Rows[0]["date"].ToString() == "1405/03/15 11:00:00", string.Join(" | ", shown));
             Assert.Equal("11:00:00", header.Rows[0]["time"].ToString());
+        }
+    
+
+        [Fact]
+        public void The_lists_of_invoices_by_customer_and_by_product_show_the_customer_s_and_the_product_s_invoices()
+        {
+            long customer = Start(7701, 7702);
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'بهرام', N'نادری', 9302, 'customer')");
+            long other = Count("select max(pk) from contacts");
+            foreach (long[] invoice in new[] { new[] { 11, customer, ProductPK(7701) }, new[] { 12, other, ProductPK(7701) }, new[] { 13, customer, ProductPK(7702) } })
+            {
+                MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date) values ('foroosh', 1, " + invoice[1] + ", " + invoice[0] + ", '1405/02/0" + (invoice[0] - 10) + " 10:00:00')");
+                MainAction.PublicIUD("insert into factorBody (headerCode, productPK, quantity, uniqPrice, totalPrice3, fpCode) values (" + Count("select max(pk) from factorHeader") + ", " + invoice[2] + ", 2, 500, 1000, 1)");
+            }
+
+            var host = new Form();
+            var byCustomer = new WindowsFormsControlLibrary1.KF.FactorsListCustomer();
+            var byProduct = new WindowsFormsControlLibrary1.KF.FactorsListProduct();
+            host.Controls.Add(byCustomer);
+            host.Controls.Add(byProduct);
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                host.Show();
+                byCustomer.StartGetInfo(customer);
+                byProduct.StartGetInfo(ProductPK(7701));
+            });
+            var byCustomerCodes = Field<DataGridView>(byCustomer, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sanadCode"].Value).ToList();
+            var byProductRows = Field<DataGridView>(byProduct, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sanadCode"].Value + " " + r.Cells["customer"].Value).ToList();
+            host.Close();
+
+            Assert.True(byCustomerCodes.SequenceEqual(new object[] { "11", "13" }), string.Join(" | ", shown));
+            Assert.Equal(new[] { "11 رحیمی مینا", "12 نادری بهرام" }, byProductRows);
+        }
+    
+
+        [Fact]
+        public void An_invoice_whose_lines_are_all_deleted_is_refused_and_nothing_is_stored()
+        {
+            long customer = Start();
+            var form = OpenInvoices("foroosh");
+            List<string> shown = Answering(DialogResult.Yes, () =>
+            {
+                Selletra.MainFormFactor.customerPK = customer;
+                Call(form, "MainForm_Activated");
+                // A new invoice starts with one empty line; "حذف سطر" takes it away.
+                Field<DataGridView>(form, "grid1").CurrentCell = Field<DataGridView>(form, "grid1")["product", 0];
+                Call(form, "toolStripButton5_Click");
+                Call(form, "toolStripButton2_Click");
+            });
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Contains(shown, m => m.Contains("هیچ سطری ثبت نشده است"));
+            Assert.Equal(0, Count("select count(*) from factorHeader"));
         }
     }
 }

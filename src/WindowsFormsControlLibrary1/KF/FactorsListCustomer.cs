@@ -234,9 +234,7 @@ namespace WindowsFormsControlLibrary1.KF
                         grid1["exType", i].Value = dt.Rows[i]["exType"].ToString();
                         grid1["exPK", i].Value = dt.Rows[i]["exPK"].ToString();
                         grid1["pk", i].Value = dt.Rows[i]["headerPK"].ToString();
-                        // The column named "sanadCode" is found because DataGridView looks up
-                        // column names without regard to case.
-                        grid1["sanadcode", i].Value = dt.Rows[i]["factorCode"].ToString();
+                        grid1["sanadCode", i].Value = dt.Rows[i]["factorCode"].ToString();
                         grid1["date", i].Value = dt.Rows[i]["date"].ToString();
                         // The tarhkar column is set only for these two exType values and stays
                         // blank for all others.
@@ -289,7 +287,7 @@ namespace WindowsFormsControlLibrary1.KF
             {
                 // Orders also need the customer and the linked exPK and exType values, which are
                 // read from the hidden and visible row cells.
-                Orders frm = new Orders(customerPK1, Convert.ToInt64(grid1["expk", grid1.CurrentCell.RowIndex].Value), grid1["exType", grid1.CurrentCell.RowIndex].Value.ToString(), Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
+                Orders frm = new Orders(customerPK1, Convert.ToInt64(grid1["exPK", grid1.CurrentCell.RowIndex].Value), grid1["exType", grid1.CurrentCell.RowIndex].Value.ToString(), Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
                 frm.ShowDialog();
                 GetInfo(customerPK1);
             }

@@ -239,8 +239,8 @@ namespace WindowsFormsControlLibrary1.KF
                         this.grid1["exPK", i].Value = table.Rows[i]["exPK"].ToString();
                         // The header pk, not the shown invoice number, is what GotoSource passes
                         // to open the invoice.
-                        this.grid1["sanadcode", i].Tag = table.Rows[i]["headerPK"].ToString();
-                        this.grid1["sanadcode", i].Value = table.Rows[i]["factorCode"].ToString();
+                        this.grid1["sanadCode", i].Tag = table.Rows[i]["headerPK"].ToString();
+                        this.grid1["sanadCode", i].Value = table.Rows[i]["factorCode"].ToString();
                         this.grid1["date", i].Value = table.Rows[i]["date"].ToString();
                         this.grid1["customer", i].Tag = table.Rows[i]["customerPK"].ToString();
                         this.grid1["customer", i].Value = (table.Rows[i]["haFamily"].ToString() + " " + table.Rows[i]["haName"].ToString() + " " + table.Rows[i]["hoName"].ToString()).Trim();
@@ -273,7 +273,7 @@ namespace WindowsFormsControlLibrary1.KF
             {
                 // Orders need the customer pk, the exPK and exType values, and the header pk, all
                 // taken from the hidden columns and Tags filled in GetInfo.
-                new Orders(Convert.ToInt64(this.grid1["customer", this.grid1.CurrentCell.RowIndex].Tag), Convert.ToInt64(this.grid1["expk", this.grid1.CurrentCell.RowIndex].Value), this.grid1["exType", this.grid1.CurrentCell.RowIndex].Value.ToString(), Convert.ToInt64(this.grid1["sanadCode", this.grid1.CurrentCell.RowIndex].Tag)).ShowDialog();
+                new Orders(Convert.ToInt64(this.grid1["customer", this.grid1.CurrentCell.RowIndex].Tag), Convert.ToInt64(this.grid1["exPK", this.grid1.CurrentCell.RowIndex].Value), this.grid1["exType", this.grid1.CurrentCell.RowIndex].Value.ToString(), Convert.ToInt64(this.grid1["sanadCode", this.grid1.CurrentCell.RowIndex].Tag)).ShowDialog();
                 this.GetInfo(this.productPK1);
             }
         }
