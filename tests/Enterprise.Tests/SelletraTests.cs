@@ -158,7 +158,7 @@ namespace Enterprise.Tests
         /// Types a value into a cell of the invoice lines and leaves it, as a user does: the
         /// screen's own CellEndEdit/CellValidated handlers fill in the rest of the line.
         /// </summary>
-        private static void Type(Selletra.MainFormFactor form, DataGridView grid, int row, string column, string value)
+        private static void Type(object form, DataGridView grid, int row, string column, string value)
         {
             grid.CurrentCell = grid[column, row];
             grid[column, row].Value = value;
@@ -218,7 +218,6 @@ namespace Enterprise.Tests
             Assert.Equal(12000.0, Convert.ToDouble(body.Rows[1]["totalPrice3"]));
             Assert.Equal(42000.0, Convert.ToDouble(MainAction.PublicSelect("select sum(totalPrice3) from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0][0]));
         }
-    
 
         /// <summary>
         /// A clean start: no invoices or products; one customer (its pk returned), the products of
@@ -276,30 +275,28 @@ namespace Enterprise.Tests
         [Fact]
         public void A_purchase_invoice_typed_on_the_screen_raises_the_stock_of_its_product()
         {
-            long supplier = Start(7301);
-            List<string> shown = TypeInvoice("kharid", supplier, 7301, 5, 2000);
+            long supplier = Start(7311);
+            List<string> shown = TypeInvoice("kharid", supplier, 7311, 5, 2000);
 
             Assert.True(shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
             Assert.Equal(supplier, Count("select customerPK from factorHeader where factorType = 'kharid'"));
-            Assert.Equal(5.0, Stock(ProductPK(7301)));
+            Assert.Equal(5.0, Stock(ProductPK(7311)));
         }
-    
 
         [Fact]
         public void A_sales_return_brings_its_goods_back_into_stock_and_a_purchase_return_takes_them_out()
         {
-            long customer = Start(7401);
-            OpeningStock(7401);
+            long customer = Start(7411);
+            OpeningStock(7411);
 
-            List<string> shown = TypeInvoice("bforoosh", customer, 7401, 2, 3000);
-            shown.AddRange(TypeInvoice("bkharid", customer, 7401, 3, 2500));
+            List<string> shown = TypeInvoice("bforoosh", customer, 7411, 2, 3000);
+            shown.AddRange(TypeInvoice("bkharid", customer, 7411, 3, 2500));
 
             // The screen tells of each saved invoice once its lines and vouchers are stored.
             Assert.True(shown.Count(m => m.EndsWith("فاکتور با شماره 1 ثبت شد")) == 2, string.Join(" | ", shown));
             Assert.Equal(2, Count("select count(*) from factorHeader where factorType in ('bforoosh', 'bkharid')"));
-            Assert.Equal(9.0, Stock(ProductPK(7401)));
+            Assert.Equal(9.0, Stock(ProductPK(7411)));
         }
-    
 
         /// <summary>Ten pieces of the product in the central warehouse, as the opening stock of the period.</summary>
         private static void OpeningStock(int productCode)
@@ -311,11 +308,11 @@ namespace Enterprise.Tests
         [Fact]
         public void A_pro_forma_invoice_turned_into_a_sales_invoice_takes_the_next_sales_number_and_its_goods_out_of_stock()
         {
-            long customer = Start(7501);
-            OpeningStock(7501);
-            TypeInvoice("pishfactorforoosh", customer, 7501, 4, 3000);
+            long customer = Start(7511);
+            OpeningStock(7511);
+            TypeInvoice("pishfactorforoosh", customer, 7511, 4, 3000);
             long proForma = Count("select pk from factorHeader where factorType = 'pishfactorforoosh'");
-            Assert.Equal(10.0, Stock(ProductPK(7501)));
+            Assert.Equal(10.0, Stock(ProductPK(7511)));
 
             var form = OpenInvoices("pishfactorforoosh");
             var invoices = Field<DataGridView>(form, "grid2");
@@ -326,13 +323,13 @@ namespace Enterprise.Tests
             DataTable header = MainAction.PublicSelect("select factorType, code from factorHeader where pk = " + proForma);
             Assert.True(header.Rows[0]["factorType"].ToString() == "foroosh", string.Join(" | ", shown));
             Assert.Equal(1L, Convert.ToInt64(header.Rows[0]["code"]));
-            Assert.Equal(6.0, Stock(ProductPK(7501)));
+            Assert.Equal(6.0, Stock(ProductPK(7511)));
         }
 
         [Fact]
         public void Changing_an_invoice_s_date_on_the_screen_the_customer_statement_opens_stores_the_new_date_and_time()
         {
-            long customer = Start(7601);
+            long customer = Start(7611);
             MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time) values ('foroosh', 1, " + customer + ", 1, '1405/02/01 10:00:00', '10:00:00')");
             long invoice = Count("select max(pk) from factorHeader");
 
@@ -351,15 +348,14 @@ namespace Enterprise.Tests
             Assert.True(header.Rows[0]["date"].ToString() == "1405/03/15 11:00:00", string.Join(" | ", shown));
             Assert.Equal("11:00:00", header.Rows[0]["time"].ToString());
         }
-    
 
         [Fact]
         public void The_lists_of_invoices_by_customer_and_by_product_show_the_customer_s_and_the_product_s_invoices()
         {
-            long customer = Start(7701, 7702);
+            long customer = Start(7711, 7712);
             MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'بهرام', N'نادری', 9302, 'customer')");
             long other = Count("select max(pk) from contacts");
-            foreach (long[] invoice in new[] { new[] { 11, customer, ProductPK(7701) }, new[] { 12, other, ProductPK(7701) }, new[] { 13, customer, ProductPK(7702) } })
+            foreach (long[] invoice in new[] { new[] { 11, customer, ProductPK(7711) }, new[] { 12, other, ProductPK(7711) }, new[] { 13, customer, ProductPK(7712) } })
             {
                 MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date) values ('foroosh', 1, " + invoice[1] + ", " + invoice[0] + ", '1405/02/0" + (invoice[0] - 10) + " 10:00:00')");
                 MainAction.PublicIUD("insert into factorBody (headerCode, productPK, quantity, uniqPrice, totalPrice3, fpCode) values (" + Count("select max(pk) from factorHeader") + ", " + invoice[2] + ", 2, 500, 1000, 1)");
@@ -374,7 +370,7 @@ namespace Enterprise.Tests
             {
                 host.Show();
                 byCustomer.StartGetInfo(customer);
-                byProduct.StartGetInfo(ProductPK(7701));
+                byProduct.StartGetInfo(ProductPK(7711));
             });
             var byCustomerCodes = Field<DataGridView>(byCustomer, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sanadCode"].Value).ToList();
             var byProductRows = Field<DataGridView>(byProduct, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sanadCode"].Value + " " + r.Cells["customer"].Value).ToList();
@@ -383,7 +379,6 @@ namespace Enterprise.Tests
             Assert.True(byCustomerCodes.SequenceEqual(new object[] { "11", "13" }), string.Join(" | ", shown));
             Assert.Equal(new[] { "11 رحیمی مینا", "12 نادری بهرام" }, byProductRows);
         }
-    
 
         [Fact]
         public void An_invoice_whose_lines_are_all_deleted_is_refused_and_nothing_is_stored()
@@ -403,6 +398,93 @@ namespace Enterprise.Tests
 
             Assert.Contains(shown, m => m.Contains("هیچ سطری ثبت نشده است"));
             Assert.Equal(0, Count("select count(*) from factorHeader"));
+        }
+
+        /// <summary>A product of one unit (code 1) with the given code and name; its key.</summary>
+        private static long Product(int code, string name)
+        {
+            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
+            MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, littleScale, bigScale, thirdScale) values (1, " + Count("select max(pk) from productsUnits") + ", 0, 1, 1, 1)");
+            MainAction.PublicIUD("insert into products (fpCode, code, name, scale, type) values (1, " + code + ", N'" + name + "', " + Count("select max(pk) from productsScale") + ", 1)");
+            return Count("select max(pk) from products");
+        }
+
+        [Fact]
+        public void The_opening_stock_invoice_is_made_again_from_the_products_opening_stock_and_stocks_the_depot()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("delete from depo");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            long depo = Count("select max(pk) from depo");
+            long product = Product(7301, "سیم");
+            // As the product file stores a good's opening stock in a depot.
+            MainAction.PublicIUD("insert into productsAvvaleDore (productPK, fpCode, depoPK, quantity, uniqPrice) values (" + product + ", 1, " + depo + ", 12, 5000)");
+
+            var form = new Reports.SelleTra.FactorAvvaleDore();
+            form.Show();
+            Answering(DialogResult.Yes, () => Call(form, "rebuildButton_Click"));
+            DataGridView grid = Field<DataGridView>(form, "grid1");
+            int rows = grid.Rows.Count;
+            string quantity = Convert.ToString(grid["quantity", 0].Value);
+            form.Close();
+
+            Assert.Equal(1, rows);
+            Assert.Equal("12", quantity);
+            Assert.Equal(12.0, Reports.Cardex.Cardex.CardexQuick(depo, product, "1300/01/01", "1450/01/01", 1));
+        }
+            [Fact]
+        public void An_order_typed_on_the_order_screen_is_stored_and_turned_into_a_sales_invoice()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code) values (1, N'مینا', N'رسولی', 9401)");
+            long contactPK = Count("select max(pk) from contacts");
+            long product = Product(7401, "لامپ");
+            MainAction.PublicIUD("delete from depo");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            long depo = Count("select max(pk) from depo");
+
+            // As the customer's account opens one of its orders; "جدید" starts a new one.
+            var orders = new Selletra.Orders(contactPK, 0, "", 0);
+            Answering(DialogResult.OK, () => { orders.Show(); Application.DoEvents(); });
+            var order = Field<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
+            var grid = Field<DataGridView>(order, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                Call(order, "toolStripButton1_Click");
+                // Under Mono a value set on the grid's add-row makes no line: "درج سطر" inserts one.
+                grid.CurrentCell = grid["product", 0];
+                Call(order, "toolStripButton34_Click");
+                Type(order, grid, 0, "product", "7401");
+                Type(order, grid, 0, "depo", "1");
+                Type(order, grid, 0, "littleUnitQuantity", "4");
+                Type(order, grid, 0, "uniqPrice", "2500");
+                // Leaving the price cell, as a user does, works out the line's totals.
+                Type(order, grid, 0, "description", "فوری");
+                Call(order, "buttonX1_Click");
+            });
+            DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'order'");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
+            long orderPK = Convert.ToInt64(header.Rows[0]["pk"]);
+            DataTable body = MainAction.PublicSelect("select productPK, quantity, totalPrice3 from factorBody where headerCode = " + orderPK);
+            Assert.Equal(product, Convert.ToInt64(body.Rows[0]["productPK"]));
+            Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quantity"]));
+            Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
+
+            // The order opened again, "فاکتور فروش" makes a sales invoice of it.
+            order.PutOrder(orderPK);
+            Answering(DialogResult.OK, () => Call(order, "فاکتورفروشToolStripMenuItem_Click"));
+            orders.Close();
+
+            DataTable invoice = MainAction.PublicSelect("select h.customerPK, b.depoPK, b.recordType, b.quantity, b.totalPrice3 from factorHeader h join factorBody b on b.headerCode = h.pk where h.factorType = 'foroosh'");
+            Assert.Equal(1, invoice.Rows.Count);
+            Assert.Equal(contactPK, Convert.ToInt64(invoice.Rows[0]["customerPK"]));
+            Assert.Equal(4.0, Convert.ToDouble(invoice.Rows[0]["quantity"]));
+            Assert.Equal(10000.0, Convert.ToDouble(invoice.Rows[0]["totalPrice3"]));
+            // An invoice line: it leaves the order's depot and counts in the sales reports.
+            Assert.Equal(depo, Convert.ToInt64(invoice.Rows[0]["depoPK"]));
+            Assert.Equal("factor", invoice.Rows[0]["recordType"]);
         }
     }
 }
