@@ -173,16 +173,7 @@ namespace Enterprise.Tests
         [Fact]
         public void A_sales_invoice_of_two_lines_typed_on_the_screen_is_stored_with_its_totals()
         {
-            MainAction.PublicIUD("delete from factorHeader");
-            MainAction.PublicIUD("delete from factorBody");
-            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code) values (1, N'سارا', N'امینی', 9201)");
-            long contactPK = Count("select max(pk) from contacts");
-            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
-            MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, littleScale, bigScale) values (1, " + Count("select max(pk) from productsUnits") + ", 0, 1, 1)");
-            long scale = Count("select max(pk) from productsScale");
-            MainAction.PublicIUD("insert into products (fpCode, code, name, scale) values (1, 7201, N'لوله', " + scale + "), (1, 7202, N'شیر', " + scale + ")");
-            MainAction.PublicIUD("delete from depo");
-            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            long contactPK = Start(7201, 7202);
 
             var form = OpenInvoices("foroosh");
             var grid = Field<DataGridView>(form, "grid1");
@@ -208,7 +199,7 @@ namespace Enterprise.Tests
             Answering(DialogResult.Yes, form.Close);
 
             DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'foroosh'");
-            Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.True(header.Rows.Count == 1 && shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
             Assert.Equal(contactPK, Convert.ToInt64(header.Rows[0]["customerPK"]));
             DataTable body = MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice1, b.totalPrice3 from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[0]["pk"] + " order by p.code");
             Assert.Equal(2, body.Rows.Count);
