@@ -299,5 +299,45 @@ namespace Enterprise.Tests
             Assert.Equal(depo, Convert.ToInt64(invoice.Rows[0]["depoPK"]));
             Assert.Equal("factor", invoice.Rows[0]["recordType"]);
         }
+            [Fact]
+        public void A_transfer_typed_on_the_transfer_screen_moves_the_stock_from_one_depot_to_the_other()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("delete from anbartoanbar");
+            MainAction.PublicIUD("delete from depo");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی'), (1, 2, N'انبار فروشگاه')");
+            long central = Count("select min(pk) from depo"), shop = Count("select max(pk) from depo");
+            long product = Product(7501, "کابل");
+            // Ten bought into the central depot at 1000.
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'بهرام', N'نادری', 9501, 'customer')");
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, active) values ('kharid', 1, " + Count("select max(pk) from contacts") + ", 1, '1405/02/01 10:00:00', 1)");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, fpCode, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3, recordType) values (" + Count("select max(pk) from factorHeader") + ", " + product + ", " + central + ", 1, 10, 1000, 10000, 10000, 10000, 'factor')");
+            // The row the invoice screen makes on its first opening; the transfer lines read it.
+            if (Count("select count(*) from settingSelleTra where fpCode = 1") == 0)
+                MainAction.PublicIUD("insert into settingSelleTra (fpCode, showDepo) values (1, 1)");
+
+            var form = new Selletra.AnbarToAnbar();
+            Answering(DialogResult.OK, () => { form.Show(); Application.DoEvents(); });
+            var grid = Field<DataGridView>(form, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/01");
+                grid.Rows.Add();
+                Type(form, grid, 0, "depoSource", "1");
+                Type(form, grid, 0, "product", "7501");
+                Type(form, grid, 0, "quantity", "4");
+                Type(form, grid, 0, "depoDestination", "2");
+                Call(form, "toolStripButton2_Click");
+            });
+            form.Close();
+
+            DataTable transfer = MainAction.PublicSelect("select depoSource, depoDestination, quantity from anbartoanbar");
+            Assert.True(transfer.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(4.0, Convert.ToDouble(transfer.Rows[0]["quantity"]));
+            Assert.Equal(shop, Convert.ToInt64(transfer.Rows[0]["depoDestination"]));
+            Assert.Equal(6.0, Reports.Cardex.Cardex.CardexQuick(central, product, "1300/01/01", "1450/01/01", 1));
+            Assert.Equal(4.0, Reports.Cardex.Cardex.CardexQuick(shop, product, "1300/01/01", "1450/01/01", 1));
+        }
     }
 }
