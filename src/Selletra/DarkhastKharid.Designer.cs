@@ -116,8 +116,6 @@ namespace Selletra
             this.مشخصاتشخصToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripDropDownButton2 = new System.Windows.Forms.ToolStripButton();
-            System.Windows.Forms.DataGridViewTextBoxColumn depo = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            System.Windows.Forms.DataGridViewTextBoxColumn anbarPK = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1.Name = "panel1";
             this.panel6.Name = "panel6";
             this.panel5.Name = "panel5";
@@ -252,17 +250,12 @@ namespace Selletra
             this.مشخصاتشخصToolStripMenuItem.Name = "مشخصاتشخصToolStripMenuItem";
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripDropDownButton2.Name = "toolStripDropDownButton2";
-            depo.Name = "depo";
-            depo.HeaderText = "depo";
-            anbarPK.Name = "anbarPK";
-            anbarPK.HeaderText = "anbarPK";
-            anbarPK.Visible = false;
             this.kalaPK.Visible = false;
             this.vahedPK.Visible = false;
             this.edited.Visible = false;
             this.pk.Visible = false;
             this.pk2.Visible = false;
-            this.grid1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.tik, this.code, this.product, this.serial, this.unit, this.bigUnitQuantity, this.littleUnitQuantity, this.tamirkar, this.mojoodiInSanadTime, this.mojoodiNow, this.estelam, this.description, this.minPrice, this.lastCustomer, this.lastKharid, this.forooshPrice, this.managerQuantity, this.kalaPK, this.vahedPK, this.managerCol, this.quan, this.edited, this.pk, depo, anbarPK });
+            this.grid1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.tik, this.code, this.product, this.serial, this.unit, this.bigUnitQuantity, this.littleUnitQuantity, this.tamirkar, this.mojoodiInSanadTime, this.mojoodiNow, this.estelam, this.description, this.minPrice, this.lastCustomer, this.lastKharid, this.forooshPrice, this.managerQuantity, this.kalaPK, this.vahedPK, this.managerCol, this.quan, this.edited, this.pk });
             this.grid2.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.tik2, this.name2, this.code2, this.pk2 });
             this.grid1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grid1.ContextMenuStrip = this.contextMenuStrip1;

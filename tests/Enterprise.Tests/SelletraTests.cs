@@ -155,7 +155,7 @@ namespace Enterprise.Tests
             grid.CurrentCell = grid[column, row];
             grid[column, row].Value = value;
             var args = new DataGridViewCellEventArgs(grid.Columns[column].Index, row);
-            foreach (string handler in new[] { "grid1_CellEndEdit", "grid1_CellValidated" })
+            foreach (string handler in new[] { "grid1_CellEndEdit", "grid1_CellValidated", "dataGridViewX1_CellValidated" })
             {
                 MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                 if (m != null) m.Invoke(form, new object[] { grid, args });
@@ -338,6 +338,50 @@ namespace Enterprise.Tests
             Assert.Equal(shop, Convert.ToInt64(transfer.Rows[0]["depoDestination"]));
             Assert.Equal(6.0, Reports.Cardex.Cardex.CardexQuick(central, product, "1300/01/01", "1450/01/01", 1));
             Assert.Equal(4.0, Reports.Cardex.Cardex.CardexQuick(shop, product, "1300/01/01", "1450/01/01", 1));
+        }
+            [Fact]
+        public void A_purchase_request_typed_on_its_screen_is_stored_and_listed()
+        {
+            MainAction.PublicIUD("delete from DKHeader");
+            MainAction.PublicIUD("delete from DKBody");
+            long product = Product(7601, "پیچ گوشتی");
+
+            var form = new Selletra.DarkhastKharid();
+            Answering(DialogResult.OK, () => { form.Show(); Application.DoEvents(); });
+            var grid = Field<DataGridView>(form, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                // "جدید" numbers and dates a new request and picks the first user as its receiver.
+                Call(form, "toolStripButton1_Click");
+                grid.Rows.Add();
+                Type(form, grid, 0, "code", "7601");
+                // Tabbing on through the product's name notes its stock at the request's time.
+                Type(form, grid, 0, "product", Convert.ToString(grid["product", 0].Value));
+                Type(form, grid, 0, "littleUnitQuantity", "6");
+                Type(form, grid, 0, "estelam", "تلفنی");
+                Call(form, "toolStripButton2_Click");
+            });
+
+            DataTable header = MainAction.PublicSelect("select pk, code, userPK from DKHeader");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(1L, Convert.ToInt64(header.Rows[0]["userPK"]));
+            DataTable body = MainAction.PublicSelect("select productPK, quantity, estelam from DKBody where headerPK = " + header.Rows[0]["pk"]);
+            Assert.True(body.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(product, Convert.ToInt64(body.Rows[0]["productPK"]));
+            Assert.Equal(6.0, Convert.ToDouble(body.Rows[0]["quantity"]));
+
+            // The list of requests hands the chosen one back to the screen, which shows it again.
+            var list = new Selletra.DarkhastKharidList("1300/01/01", "1450/01/01", "darkhastKharid");
+            list.Show();
+            DataGridView rows = Field<DataGridView>(list, "grid1");
+            Assert.Equal(1, rows.Rows.Count);
+            rows.CurrentCell = rows["code", 0];
+            // Enter on the chosen row.
+            list.GetType().GetMethod("DarkhastKharidList_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { list, new KeyEventArgs(Keys.Return) });
+            Answering(DialogResult.OK, () => Call(form, "ResidHavaleh_Activated"));
+            string code = Convert.ToString(grid["code", 0].Value);
+            Answering(DialogResult.Yes, form.Close);
+            Assert.Equal("7601", code);
         }
     }
 }
