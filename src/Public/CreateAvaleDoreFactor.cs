@@ -52,7 +52,7 @@ namespace Public
             {
                 con.Open();
                 long headerPK = HeaderPK(con);
-                using (SqlCommand cmd = new SqlCommand("insert into factorBody (headerCode, productPK, fpCode, depoPK, recordType, quantity, littleUnitQuantity, uniqprice, btUniqPrice, totalPrice1, unitPK, uniqPriceArzi, arzPrice, arzPK, description) values (@header, @product, @fpCode, @depo, 'avaledore', @quantity, @quantity, @price, @price, @total, @unit, @uniqPriceArzi, @arzPrice, @arz, @description)", con))
+                using (SqlCommand cmd = new SqlCommand("insert into factorBody (headerCode, productPK, fpCode, depoPK, recordType, quantity, littleUnitQuantity, uniqprice, btUniqPrice, totalPrice1, unitPK, uniqPriceArzi, arzPrice, arzPK, description) values (@header, @product, @fpCode, @depo, 'factor', @quantity, @quantity, @price, @price, @total, @unit, @uniqPriceArzi, @arzPrice, @arz, @description)", con))
                 {
                     cmd.Parameters.AddWithValue("@header", headerPK);
                     cmd.Parameters.AddWithValue("@product", productPK);
@@ -76,7 +76,7 @@ namespace Public
             using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
             {
                 con.Open();
-                using (SqlCommand cmd = new SqlCommand("delete from factorBody where recordType = 'avaledore' and fpCode = @fpCode and productPK = @product and depoPK = @depo and headerCode in (select pk from factorHeader where factorType = 'avaledore' and fpCode = @fpCode)", con))
+                using (SqlCommand cmd = new SqlCommand("delete from factorBody where fpCode = @fpCode and productPK = @product and depoPK = @depo and headerCode in (select pk from factorHeader where factorType = 'avaledore' and fpCode = @fpCode)", con))
                 {
                     cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
                     cmd.Parameters.AddWithValue("@product", productPK);
