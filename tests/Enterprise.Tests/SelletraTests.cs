@@ -330,7 +330,19 @@ namespace Enterprise.Tests
                 Type(form, grid, 0, "depoDestination", "2");
                 Call(form, "toolStripButton2_Click");
             });
+            // The list of transfers ("لیست اسناد") hands the chosen one back to the screen.
+            var list = new Selletra.AnbarToAnbarAsnadList("AnbarToAnbar");
+            list.Show();
+            Application.DoEvents();
+            DataGridView documents = Field<DataGridView>(list, "grid1");
+            string listed = documents.Rows.Count + " " + documents["Date", 0].Value;
+            documents.CurrentCell = documents["sanadNo", 0];
+            list.GetType().GetMethod("grid1Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+            Answering(DialogResult.OK, () => Call(form, "AnbarToAnbar_Activated"));
+            string reloaded = Convert.ToString(grid["quantity", 0].Value);
             form.Close();
+            Assert.Equal("1 1405/03/01", listed);
+            Assert.Equal("4", reloaded);
 
             DataTable transfer = MainAction.PublicSelect("select depoSource, depoDestination, quantity from anbartoanbar");
             Assert.True(transfer.Rows.Count == 1, string.Join(" | ", shown));
