@@ -285,8 +285,15 @@ namespace Enterprise.Tests
             Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quantity"]));
             Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
 
-            // The order opened again, "فاکتور فروش" makes a sales invoice of it.
-            order.PutOrder(orderPK);
+            // The customer's orders ("لیست سفارشات") hand it back to the screen; "فاکتور فروش"
+            // makes a sales invoice of it.
+            var list = new Selletra.OrdersList(new List<long> { contactPK }, "1300/01/01", "1450/01/01", "order", "", 0);
+            list.Show();
+            DataGridView listed = Field<DataGridView>(list, "grid1");
+            Assert.Equal(1, listed.Rows.Count);
+            listed.CurrentCell = listed["code", 0];
+            list.GetType().GetMethod("Grid1_Select", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+            Assert.Equal(orderPK, Field<long>(order, "orderPK"));
             Answering(DialogResult.OK, () => Call(order, "فاکتورفروشToolStripMenuItem_Click"));
             orders.Close();
 
