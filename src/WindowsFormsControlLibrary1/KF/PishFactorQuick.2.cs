@@ -145,25 +145,25 @@ namespace WindowsFormsControlLibrary1.KF
                 {
                     // A missing or empty Tag is treated as zero, so the test below can call
                     // ToString on both cells without a null check.
-                    if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Tag == null)
+                    if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag == null)
                     {
-                        grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                        grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                     }
-                    if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == string.Empty)
+                    if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == string.Empty)
                     {
-                        grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                        grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                     }
-                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag == null)
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag == null)
                     {
-                        grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag = 0;
+                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = 0;
                     }
                     // The row is refused only when both quantities are zero. The big unit quantity
                     // is checked through its Tag, but the little unit quantity is checked through
                     // its Value. Cancelling keeps the cell in edit, and EndEdit is then called to
                     // try to commit it.
-                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == "0" && grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == "0" && grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
                     {
                         e.Cancel = true;
                         grid1.EndEdit();
@@ -228,7 +228,7 @@ namespace WindowsFormsControlLibrary1.KF
                 MainAction.PublicIUD("delete from kfcolswidth where userPK = " + PublicVars.userPK + " and fpcode = " + fpCode1);
                 MainDB.KFColsWidth.Reset();
                 MainDB.KFColsWidth.KFColsWidth_af = grid1.Columns["af"].Width;
-                MainDB.KFColsWidth.KFColsWidth_bigUnitQuantity = grid1.Columns["bigunitQuantity"].Width;
+                MainDB.KFColsWidth.KFColsWidth_bigUnitQuantity = grid1.Columns["bigUnitQuantity"].Width;
                 MainDB.KFColsWidth.KFColsWidth_description = grid1.Columns["description"].Width;
                 MainDB.KFColsWidth.KFColsWidth_fpCode = fpCode1;
                 MainDB.KFColsWidth.KFColsWidth_littleUnitQuantity = grid1.Columns["littleUnitQuantity"].Width;
@@ -382,20 +382,20 @@ namespace WindowsFormsControlLibrary1.KF
                 }
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "bigunitquantity")
                 {
-                    grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = null;
-                    grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = null;
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = null;
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = null;
                 }
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "littleunitquantity")
                 {
-                    grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = null;
-                    grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = null;
+                    grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = null;
+                    grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = null;
                 }
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "kharidprice")
                 {
                     // The purchase price resets to "0" rather than null, unlike the other columns,
                     // so later reads of this cell always find a number string.
-                    grid1["kharidprice", grid1.CurrentCell.RowIndex].Tag = "0";
-                    grid1["kharidprice", grid1.CurrentCell.RowIndex].Value = "0";
+                    grid1["kharidPrice", grid1.CurrentCell.RowIndex].Tag = "0";
+                    grid1["kharidPrice", grid1.CurrentCell.RowIndex].Value = "0";
                 }
 
             }
@@ -434,11 +434,11 @@ namespace WindowsFormsControlLibrary1.KF
                 }
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "kharidprice")
                 {
-                    if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value != null)
+                    if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                     {
-                        if (grid1["kalapk", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
+                        if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
                         {
-                            Public.EstelamPriceList estelamPriceList = new Public.EstelamPriceList(Convert.ToInt64(grid1["kalapk", grid1.CurrentCell.RowIndex].Value), "pishfactorquick");
+                            Public.EstelamPriceList estelamPriceList = new Public.EstelamPriceList(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "pishfactorquick");
                             estelamPriceList.ShowDialog();
                             // The price list dialog reports its choice through SetKharidPrice
                             // while it is open modally. Zero means nothing was picked.

@@ -27,7 +27,7 @@ namespace WindowsFormsControlLibrary1.KF
                 bool canModify = true;
                 if (status == "new")
                 {
-                    if (grid1.Rows.Count > 2 || grid1["kalapk", 0].Value != null)
+                    if (grid1.Rows.Count > 2 || grid1["kalaPK", 0].Value != null)
                     {
                         if (MessageBox.Show("شما در حال وارد کردن سند جدید هستید و هنوز ذخیره نکرده اید ، آیا مطمئن هستید که می خواهید لغو کنید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                         {
@@ -171,13 +171,13 @@ namespace WindowsFormsControlLibrary1.KF
                             grid1["af", i].Value = "محاسبه شود";
                         }
                         grid1["afpercent", i].Value = dtf.Rows[i]["bodyafPercent"];
-                        grid1["afPart1percent", i].Value = dtf.Rows[i]["afPart1percent"];
-                        grid1["afPart2percent", i].Value = dtf.Rows[i]["afPart2percent"];
+                        grid1["afPart1Percent", i].Value = dtf.Rows[i]["afPart1percent"];
+                        grid1["afPart2Percent", i].Value = dtf.Rows[i]["afPart2percent"];
                         grid1["totalPrice3", i].Tag = dtf.Rows[i]["totalPrice3"];
                         grid1["totalPrice3", i].Value = Public.Class1.money(dtf.Rows[i]["totalPrice3"].ToString());
 
                         grid1["description", i].Value = dtf.Rows[i]["bodydescription"];
-                        grid1["minforooshPrice", i].Value = dtf.Rows[i]["minForooshPrice"];
+                        grid1["minForooshPrice", i].Value = dtf.Rows[i]["minForooshPrice"];
                         grid1["canSaveZeroPrice", i].Value = dtf.Rows[i]["canSaveZeroPrice"];
                         grid1["pk", i].Value = dtf.Rows[i]["bodypk"].ToString();
 
@@ -543,7 +543,7 @@ namespace WindowsFormsControlLibrary1.KF
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
 
-            if (status == "new" && grid1["kalapk", 0].Value != null)
+            if (status == "new" && grid1["kalaPK", 0].Value != null)
             {
                 if (MessageBox.Show("این فاکتور هنوز ثبت نشده است ، آیا می خواهید فاکتور جدید ثبت کنید ", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                 {

@@ -447,7 +447,7 @@ namespace WindowsFormsControlLibrary1.KF
 
 
                                             //!محصول جدید
-                                            grid1["kalapk", i].Value = SubmitNewProduct(i);
+                                            grid1["kalaPK", i].Value = SubmitNewProduct(i);
                                         }
                                         else
                                         {
@@ -455,7 +455,7 @@ namespace WindowsFormsControlLibrary1.KF
 
                                             if (grid1["kalaPK", i].Value.ToString() == string.Empty || grid1["kalaPK", i].Value.ToString() == "0")
                                             {
-                                                grid1["kalapk", i].Value = SubmitNewProduct(i);
+                                                grid1["kalaPK", i].Value = SubmitNewProduct(i);
                                             }
 
                                         }
@@ -508,7 +508,7 @@ namespace WindowsFormsControlLibrary1.KF
                                         fb.productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
                                         fb.takhfifPrice = Convert.ToInt64(grid1["takhfifPrice", i].Tag);
 
-                                        fb.takhfifType = Convert.ToInt64(grid1["takhfiftype", i].Value);
+                                        fb.takhfifType = Convert.ToInt64(grid1["takhfifType", i].Value);
 
                                         fb.totalPrice1 = Convert.ToInt64(grid1["totalPrice1", i].Tag);
                                         fb.totalPrice2 = Convert.ToInt64(grid1["totalPrice2", i].Tag);
@@ -660,14 +660,14 @@ namespace WindowsFormsControlLibrary1.KF
                                     if (grid1["kalaPK", i].Value == null)
                                     {
                                         //! محصول جدید
-                                        grid1["kalapk", i].Value = SubmitNewProduct(i);
+                                        grid1["kalaPK", i].Value = SubmitNewProduct(i);
                                     }
                                     else
                                     {
                                         //! محصول جدید
                                         if (grid1["kalaPK", i].Value.ToString() == string.Empty || grid1["kalaPK", i].Value.ToString() == "0")
                                         {
-                                            grid1["kalapk", i].Value = SubmitNewProduct(i);
+                                            grid1["kalaPK", i].Value = SubmitNewProduct(i);
                                         }
 
                                     }
@@ -750,7 +750,7 @@ namespace WindowsFormsControlLibrary1.KF
                                             fb.productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
                                             fb.takhfifPrice = Convert.ToInt64(grid1["takhfifPrice", i].Tag);
 
-                                            fb.takhfifType = Convert.ToInt64(grid1["takhfiftype", i].Value);
+                                            fb.takhfifType = Convert.ToInt64(grid1["takhfifType", i].Value);
 
                                             fb.totalPrice1 = Convert.ToInt64(grid1["totalPrice1", i].Tag);
                                             fb.totalPrice2 = Convert.ToInt64(grid1["totalPrice2", i].Tag);

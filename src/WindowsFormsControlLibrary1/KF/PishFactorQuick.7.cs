@@ -74,7 +74,7 @@ namespace WindowsFormsControlLibrary1.KF
                     {
                         // Only a negative discount type opens the discount prompt, and only for
                         // users that SetTakhfifAccess allows.
-                        if (Convert.ToInt16( grid1["takhfiftype", grid1.CurrentCell.RowIndex].Value) < 0)
+                        if (Convert.ToInt16( grid1["takhfifType", grid1.CurrentCell.RowIndex].Value) < 0)
                         {
                             if (Public.Class1.SetTakhfifAccess(Convert.ToInt64(Public.PublicVars.userPK)))
                             {
@@ -116,18 +116,18 @@ namespace WindowsFormsControlLibrary1.KF
                     {
                         // Only a null quantity becomes "0"; Tag and Value are both set so later
                         // reads of either see zero.
-                        if (grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                         {
-                            grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                            grid1["bigunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                         }
                     }
                     if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "littleunitquantity")
                     {
-                        if (grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                         {
-                            grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                            grid1["littleunitquantity", grid1.CurrentCell.RowIndex].Value = "0";
+                            grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                            grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                         }
                     }
                 }

@@ -24,10 +24,10 @@ namespace WindowsFormsControlLibrary1.KF
             {
                 // An empty big-unit cell is treated as zero. It is filled with "0" so later passes
                 // take the "0" branch instead of failing on null.
-                if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                    grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                     quantity = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
                     grid1["quan", grid1.CurrentCell.RowIndex].Value = quantity;
                     grid1["totalPrice1", grid1.CurrentCell.RowIndex].Tag = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag);
@@ -37,9 +37,9 @@ namespace WindowsFormsControlLibrary1.KF
                 {
                     // The check reads the formatted Value text, but the arithmetic below uses the
                     // Tag. The two must stay in step.
-                    if (grid1["bigunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                     {
-                        if (grid1["littleunitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
                             long productCode;
                             if (grid1["product", grid1.CurrentCell.RowIndex].Value.ToString() != " " && long.TryParse(Convert.ToString(grid1["product", grid1.CurrentCell.RowIndex].Tag), out productCode))

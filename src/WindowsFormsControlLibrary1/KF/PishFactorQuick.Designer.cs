@@ -366,7 +366,6 @@ namespace WindowsFormsControlLibrary1.KF
             this.addressTxt.Name = "addressTxt";
             this.label17.Name = "label17";
             this.radDropDownList1.Name = "radDropDownList1";
-            this.radDropDownList1.Items.AddRange(new Telerik.WinControls.UI.RadListDataItem { Text = "حقیقی" }, new Telerik.WinControls.UI.RadListDataItem { Text = "حقوقی" });
             this.mobileTxt.Name = "mobileTxt";
             this.label19.Name = "label19";
             this.grid3.Name = "grid3";
@@ -685,7 +684,6 @@ namespace WindowsFormsControlLibrary1.KF
             this.comboBox5.Location = new System.Drawing.Point(116, 98);
             this.comboBox5.Size = new System.Drawing.Size(170, 24);
             this.comboBox5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox5.Items.AddRange(new object[] {"بدون هزینه","مبلغی","درصدی"});
             this.panelEx1.Controls.Add(this.comboBox5);
             this.label25.Location = new System.Drawing.Point(292, 98);
             this.label25.Size = new System.Drawing.Size(100, 24);
@@ -720,7 +718,6 @@ namespace WindowsFormsControlLibrary1.KF
             this.comboBox3.Location = new System.Drawing.Point(292, 128);
             this.comboBox3.Size = new System.Drawing.Size(170, 24);
             this.comboBox3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox3.Items.AddRange(new object[] {"بدون تخفیف","مبلغی","درصدی"});
             this.panelEx1.Controls.Add(this.comboBox3);
             this.label9.Location = new System.Drawing.Point(468, 128);
             this.label9.Size = new System.Drawing.Size(100, 24);

@@ -281,20 +281,20 @@ namespace WindowsFormsControlLibrary1.KF
                     // the write. The two are expected to be the same row.
                     if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "bigunitquantity")
                     {
-                        if (grid1.Rows[e.RowIndex].Cells["bigunitquantity"].Value != null && grid1.Rows[e.RowIndex].Cells["bigunitquantity"].Value.ToString() != string.Empty)
-                        if (!Class1.IsNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigunitquantity"].Value.ToString()))
+                        if (grid1.Rows[e.RowIndex].Cells["bigUnitQuantity"].Value != null && grid1.Rows[e.RowIndex].Cells["bigUnitQuantity"].Value.ToString() != string.Empty)
+                        if (!Class1.IsNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigUnitQuantity"].Value.ToString()))
                         {
-                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigunitquantity"].Value = "0";
-                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigunitquantity"].Tag = "0";
+                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigUnitQuantity"].Value = "0";
+                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigUnitQuantity"].Tag = "0";
                         }
                     }
                     if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "littleunitquantity")
                     {
-                        if (grid1.Rows[e.RowIndex].Cells["littleunitquantity"].Value != null && grid1.Rows[e.RowIndex].Cells["littleunitquantity"].Value.ToString() != string.Empty)
-                            if (!Class1.IsNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleunitquantity"].Value.ToString()))
+                        if (grid1.Rows[e.RowIndex].Cells["littleUnitQuantity"].Value != null && grid1.Rows[e.RowIndex].Cells["littleUnitQuantity"].Value.ToString() != string.Empty)
+                            if (!Class1.IsNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Value.ToString()))
                             {
-                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleunitquantity"].Value = "0";
-                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleunitquantity"].Tag = "0";
+                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Value = "0";
+                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Tag = "0";
                        
                         }
                     }
@@ -304,7 +304,7 @@ namespace WindowsFormsControlLibrary1.KF
                         // quan is the value from the previous pass, because the quantity is
                         // recomputed further down.
                         if(Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["quan"].Value) > 0 
-                            && Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value) > 0)
+                            && Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value) > 0)
                         {
                             if (dtsetting.Rows.Count < 1)
                             {
@@ -327,7 +327,7 @@ namespace WindowsFormsControlLibrary1.KF
                                             // quantity on this line is subtracted before the
                                             // comparison. Example: stock 10, quan 4, ns 6 gives 6
                                             // ≤ 6, so the warning is shown.
-                                            Double mojoodi = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value), "1300/01/01", "1450/01/01", fpCode1);
+                                            Double mojoodi = Reports.Cardex.Cardex.CardexQuickNoDepo(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value), "1300/01/01", "1450/01/01", fpCode1);
                                             mojoodi -= Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["quan"].Value);
    
                                             if(mojoodi <= Convert.ToDouble(dtProduct.Rows[0]["ns"]))
@@ -472,16 +472,16 @@ namespace WindowsFormsControlLibrary1.KF
                         }
                         if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Value.ToString() == "0" || grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Value == null || grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Value.ToString() == string.Empty || grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Value.ToString()=="NaN"  )
                         {
-                            if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value != null)
+                            if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value != null)
                             {
-                                if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value.ToString() != "0")
+                                if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value.ToString() != "0")
                                 {
 
                                     // With no price, or with "0", "" or "NaN", the price is looked
                                     // up for this product, customer (nameTxt.Tag) and date-time.
                                     // minForooshPriceState is a field set by reference here and
                                     // read again in the minimum-price block below.
-                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Tag = class1.GetProductForooshPrice(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value), Convert.ToInt64(nameTxt.Tag),ref minForooshPriceState, calendar2.GetDate() + " " + calendar2.Tag, "foroosh", 0, fpCode1, Public.PublicVars.publicConString);
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Tag = class1.GetProductForooshPrice(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value), Convert.ToInt64(nameTxt.Tag),ref minForooshPriceState, calendar2.GetDate() + " " + calendar2.Tag, "foroosh", 0, fpCode1, Public.PublicVars.publicConString);
                                     grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Value = Class1.money(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Tag.ToString());
 
                                     // When the lookup reports that a minimum price applies, the
@@ -597,9 +597,9 @@ namespace WindowsFormsControlLibrary1.KF
                     }
                     // Only Value is set here, not Tag. The quantity formula reads Tag, so it
                     // depends on the earlier steps having already filled it.
-                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleunitQuantity"].Value == null)
+                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Value == null)
                     {
-                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleunitQuantity"].Value = "0";
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Value = "0";
                     }
                     // Quantity is the big count times the unit's littleScale, plus the little
                     // count. Example: big 2, littleScale 12, little 3 gives 27. With a unit price
@@ -607,10 +607,10 @@ namespace WindowsFormsControlLibrary1.KF
                     // quantity and in the cell quan.
                     try
                     {
-                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigunitQuantity"].Value == null)
+                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigUnitQuantity"].Value == null)
                         {
-                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigunitQuantity"].Tag = "0";
-                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigunitQuantity"].Value = "0";
+                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigUnitQuantity"].Tag = "0";
+                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigUnitQuantity"].Value = "0";
                             quantity = Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Tag);
 
                             grid1.Rows[grid1.CurrentCell.RowIndex].Cells["quan"].Value = quantity;
@@ -623,7 +623,7 @@ namespace WindowsFormsControlLibrary1.KF
                             // Both sides of this test check the little quantity. The branch is
                             // taken when the little quantity is not "0", and the else branch
                             // covers little "0".
-                            if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleunitQuantity"].Value.ToString() != "0" && grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleunitQuantity"].Value.ToString() != "0")
+                            if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Value.ToString() != "0" && grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Value.ToString() != "0")
                             {
                                 // The comparison is with a single space, not with empty text.
                                 if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value.ToString() != " ")
@@ -658,7 +658,7 @@ namespace WindowsFormsControlLibrary1.KF
                                 // When the little quantity is "0", the scale lookup is still
                                 // needed if a big quantity is present. Otherwise the line is
                                 // little quantity × price, which is 0.
-                                if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigunitQuantity"].Value.ToString() != "0")
+                                if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["bigUnitQuantity"].Value.ToString() != "0")
                                 {
                                     System.Data.DataTable dtchid = new System.Data.DataTable();
                                     dtchid = SelectWithParameters("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + fpCode1.ToString() + " and products.code= @productCode",
@@ -714,7 +714,7 @@ namespace WindowsFormsControlLibrary1.KF
                                     // less-than, unlike the all-warehouse check above, which uses
                                     // less-than-or-equal.
                                     ns = SelectWithParameters("select quantity from ns where productpk = @kalaPK and depopk = @anbarPK  and fpCode = " + fpCode1.ToString(),
-                                        new SqlParameter("@kalaPK", grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value ?? DBNull.Value),
+                                        new SqlParameter("@kalaPK", grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value ?? DBNull.Value),
                                         new SqlParameter("@anbarPK", grid1.Rows[grid1.CurrentCell.RowIndex].Cells["anbarpk"].Value ?? DBNull.Value));
                                     if (ns.Rows.Count < 1)
                                     {
@@ -724,7 +724,7 @@ namespace WindowsFormsControlLibrary1.KF
                                     {
                                         // Only the first ns row is used, and quan has already been
                                         // recomputed above, so this warning uses the new quantity.
-                                        if (Reports.Cardex.Cardex.CardexQuickWithFPCode(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["anbarpk"].Value), Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value), fpCode1, Public.PublicVars.publicConString) - Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["quan"].Value) < Convert.ToDouble(ns.Rows[0]["quantity"]))
+                                        if (Reports.Cardex.Cardex.CardexQuickWithFPCode(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["anbarpk"].Value), Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value), fpCode1, Public.PublicVars.publicConString) - Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["quan"].Value) < Convert.ToDouble(ns.Rows[0]["quantity"]))
                                             MessageBox.Show("کاربر گرامی ، موجودی کالا از مقدار نقطه سفارش که تعداد " + ns.Rows[0]["quantity"].ToString() + " می باشد ، کمتر شده است؛ لذا نسبت به سفارش و تهیه این کالا اقدام فرمائید ", "توجه", MessageBoxButtons.OK,
                                             MessageBoxIcon.Asterisk,
                                             MessageBoxDefaultButton.Button1,
@@ -760,7 +760,7 @@ namespace WindowsFormsControlLibrary1.KF
                                     dtaverage = SelectWithParameters("select avg(uniqPrice) as average from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
                                             " where factorHeader.fpCode = " + fpCode1.ToString() + " and (factorHeader.factorType = 'kharid') and factorBody.productPK = @kalaPK"
                                             + " and factorHeader.date <= @date",
-                                            new SqlParameter("@kalaPK", grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value ?? DBNull.Value),
+                                            new SqlParameter("@kalaPK", grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value ?? DBNull.Value),
                                             new SqlParameter("@date", (object)calendar2.GetDate() ?? DBNull.Value));
 
                                     if (dtaverage.Rows.Count < 1)
@@ -832,54 +832,54 @@ namespace WindowsFormsControlLibrary1.KF
                     catch { }
                     // A missing discount type is given "-1". The checks below treat it as neither
                     // a fixed nor a percentage discount, so the discount value is left as typed.
-                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["takhfiftype"].Tag == null)
+                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["takhfifType"].Tag == null)
                     {
-                        grid1.Rows[e.RowIndex].Cells["takhfiftype"].Tag = "-1";
-                        grid1.Rows[e.RowIndex].Cells["takhfiftype"].Value = "-1";
+                        grid1.Rows[e.RowIndex].Cells["takhfifType"].Tag = "-1";
+                        grid1.Rows[e.RowIndex].Cells["takhfifType"].Value = "-1";
                     }
                     if (grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Value != null)
                     {
-                        if (grid1.Rows[e.RowIndex].Cells["takhfiftype"].Value.ToString() == "2")
+                        if (grid1.Rows[e.RowIndex].Cells["takhfifType"].Value.ToString() == "2")
                         {
 
                             // Convert.ToInt16 on the Tag throws for fractional text such as
                             // "12.5". The outer catch then ends the pass here.
-                            if (Convert.ToInt16(grid1.Rows[e.RowIndex].Cells["takhfifprice"].Tag) > 100)
+                            if (Convert.ToInt16(grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Tag) > 100)
                             {
                                 grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Tag = "0";
                                 grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Value = "0";
                             }
                         }
-                        if (grid1.Rows[e.RowIndex].Cells["takhfiftype"].Value.ToString() == "0")
+                        if (grid1.Rows[e.RowIndex].Cells["takhfifType"].Value.ToString() == "0")
                         {
 
-                            grid1.Rows[e.RowIndex].Cells["takhfifprice"].Value = "0";
-                            grid1.Rows[e.RowIndex].Cells["takhfifprice"].Tag = "0";
+                            grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Value = "0";
+                            grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Tag = "0";
                         }
-                        if (grid1.Rows[e.RowIndex].Cells["takhfiftype"].Value.ToString() == "1")
+                        if (grid1.Rows[e.RowIndex].Cells["takhfifType"].Value.ToString() == "1")
                         {
 
 
                             // A value that already contains a comma has been formatted before.
                             // Reformatting it would put the formatted string, commas included,
                             // into Tag.
-                            if (!grid1.Rows[e.RowIndex].Cells["takhfifprice"].Value.ToString().Contains(","))
+                            if (!grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Value.ToString().Contains(","))
                             {
-                                grid1.Rows[e.RowIndex].Cells["takhfifprice"].Tag = grid1.Rows[e.RowIndex].Cells["takhfifprice"].Value;
-                                grid1.Rows[e.RowIndex].Cells["takhfifprice"].Value = Class1.money(grid1.Rows[e.RowIndex].Cells["takhfifprice"].Tag.ToString());
+                                grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Tag = grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Value;
+                                grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Value = Class1.money(grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Tag.ToString());
                             }
 
 
                         }
-                        if (grid1.Rows[e.RowIndex].Cells["takhfiftype"].Value.ToString() == "2")
+                        if (grid1.Rows[e.RowIndex].Cells["takhfifType"].Value.ToString() == "2")
                         {
 
                             // After this the Value holds text like "10 % ". That string fails
                             // IsNumber on the next pass, so the Tag keeps the last plain number.
-                            if (Class1.IsNumber(grid1.Rows[e.RowIndex].Cells["takhfifprice"].Value.ToString()))
+                            if (Class1.IsNumber(grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Value.ToString()))
                             {
-                                grid1.Rows[e.RowIndex].Cells["takhfifprice"].Tag = grid1.Rows[e.RowIndex].Cells["takhfifprice"].Value;
-                                grid1.Rows[e.RowIndex].Cells["takhfifprice"].Value = grid1.Rows[e.RowIndex].Cells["takhfifprice"].Value?.ToString() + " % ";
+                                grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Tag = grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Value;
+                                grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Value = grid1.Rows[e.RowIndex].Cells["takhfifPrice"].Value?.ToString() + " % ";
                             }
                         }
 
@@ -905,14 +905,14 @@ namespace WindowsFormsControlLibrary1.KF
                         if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["af"].Value.ToString() == "محاسبه شود")
                         {
                             double afPercent = 0;
-                            if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["afPercent"].Value != null)
+                            if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["afpercent"].Value != null)
                             {
                                 // An afPercent of "0" means no rate has been chosen for the line
                                 // yet. The rate is then taken from the product's afMaliat plus
                                 // afAvarez, or from the fpCode's af settings row when the product
                                 // has no row or both of its rates are "0". Any other value is kept
                                 // as the user's own rate.
-                                if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["afPercent"].Value.ToString() == "0")
+                                if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["afpercent"].Value.ToString() == "0")
                                 {
                                     if(dtProduct.Rows.Count == 0)
                                     {
