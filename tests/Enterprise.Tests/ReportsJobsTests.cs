@@ -211,7 +211,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void Stock_by_warehouse_shows_what_is_left_in_each_depot_and_the_goods_without_movement_are_the_untouched_ones()
+        public void The_stock_card_and_stock_by_warehouse_show_what_is_left_and_the_goods_without_movement_are_the_untouched_ones()
         {
             var depos = new System.Data.DataTable();
             depos.Columns.Add("pk", typeof(long));
@@ -228,6 +228,14 @@ namespace Enterprise.Tests
                 }
                 using (var earlier = new Reports.SelleTra.MojoodiAnbar(Goods(7), false, "1404/01/01", "1404/12/29", depos))
                     Assert.Equal(0.0, Convert.ToDouble(Shown(earlier)["1", 0].Tag));
+                // One product's card, as the product search hands it on: every contact, every depot.
+                using (var card = new Reports.SelleTra.CardexOneProductGrid(7, "1300/01/01", "1450/01/01", new System.Collections.ArrayList { "21", "22" }, true, new System.Data.DataTable(), true))
+                {
+                    DataGridView grid = Shown(card);
+                    Assert.Equal(2, grid.Rows.Count);
+                    Assert.Equal(10.0, Convert.ToDouble(grid["mandehQuantity", 0].Value));
+                    Assert.Equal(7.0, Convert.ToDouble(grid["mandehQuantity", 1].Value));
+                }
                 using (var still = new Reports.SelleTra.ProductsNoGardesh(Goods(7, 9)))
                 {
                     DataGridView grid = Shown(still);
@@ -270,9 +278,47 @@ namespace Enterprise.Tests
             Assert.Equal(4500.0, shown.Rows[0]["forooshPrice"]);
         }
 
+        private static Dictionary<long, double> ProductsProfitShown(string date1, string date2)
+        {
+            var shown = new Dictionary<long, double>();
+            using (var form = new Reports.SoodoZian.SZFrmMsg())
+            {
+                form.Show();
+                Application.DoEvents();
+                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate(date1);
+                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate(date2);
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open.Modal)
+                        {
+                            // Anything else shown (a message) leaves the figures out and fails the test.
+                            if (open is Reports.SoodoZian.SZKalaGrid)
+                            {
+                                DataGridView grid = Find<DataGridView>(open, "grid1");
+                                for (int i = 0; i < grid.Rows.Count; i++)
+                                    shown[Convert.ToInt64(grid["pk", i].Value)] = Convert.ToDouble(grid["sz", i].Tag);
+                            }
+                            open.Close();
+                            break;
+                        }
+                };
+                closer.Start();
+                Find<Button>(form, "buttonX4").PerformClick();
+                closer.Stop();
+            }
+            return shown;
+        }
+
         [Fact]
         public void The_profit_of_an_invoice_of_a_product_and_the_trade_of_each_customer_follow_the_documents()
         {
+            // Each product's profit, from the main window's profit screen.
+            Dictionary<long, double> products = ProductsProfitShown("1405/01/01", "1405/12/29");
+            Assert.Equal(1500.0, products[7]);
+            Assert.Equal(0.0, products[9]);
+            Assert.Equal(0.0, ProductsProfitShown("1404/01/01", "1404/12/29")[7]);
             using (var answer = new MessageBoxAnswer())
             {
                 using (var invoice = new Reports.SoodoZian.SZFactor("foroosh", new List<string> { "foroosh" }))
@@ -287,13 +333,6 @@ namespace Enterprise.Tests
                     Assert.Equal(1500.0, Convert.ToDouble(grid["sz", 0].Tag));
                     Assert.Equal("سود", Find<Control>(invoice, "label2").Text);
                 }
-                using (var product = new Reports.SoodoZian.SZKalaGrid("1405/01/01", "1405/12/29", "1405/01/01", Goods(7), "standard"))
-                {
-                    DataGridView grid = Shown(product);
-                    Assert.Equal(1500.0, Convert.ToDouble(grid["sz", 0].Tag));
-                }
-                using (var none = new Reports.SoodoZian.SZKalaGrid("1404/01/01", "1404/12/29", "1404/01/01", Goods(7), "standard"))
-                    Assert.Equal(0.0, Convert.ToDouble(Shown(none)["sz", 0].Tag));
                 using (var customers = new Reports.SoodoZian.SZCustomers())
                 {
                     DataGridView grid = Shown(customers);
