@@ -54,7 +54,7 @@ namespace Selletra
         {
             DataTable table = new DataTable();
             using (SqlConnection con = new SqlConnection(Public.PublicVars.publicConString))
-            using (SqlDataAdapter da = new SqlDataAdapter("select DKHeader.pk, DKHeader.code, DKHeader.date, contacts.HAName, contacts.HAFamily, contacts.HOName from DKHeader left join contacts on DKHeader.customerPK = contacts.pk where DKHeader.fpCode = @fpCode and DKHeader.date >= @firstDate and DKHeader.date <= @secondDate order by DKHeader.code", con))
+            using (SqlDataAdapter da = new SqlDataAdapter("select DKHeader.pk, DKHeader.code, DKHeader.date, users.name, users.family from DKHeader left join users on DKHeader.userPK = users.pk where DKHeader.fpCode = @fpCode and DKHeader.date >= @firstDate and DKHeader.date <= @secondDate order by DKHeader.code", con))
             {
                 da.SelectCommand.Parameters.AddWithValue("@fpCode", Public.PublicVars.fpCode);
                 da.SelectCommand.Parameters.AddWithValue("@firstDate", this.firstDate);
@@ -63,7 +63,7 @@ namespace Selletra
             }
             foreach (DataRow row in table.Rows)
             {
-                this.grid1.Rows.Add(row["pk"], row["code"], row["date"], (row["HAFamily"] + " " + row["HAName"] + " " + row["HOName"]).Trim());
+                this.grid1.Rows.Add(row["pk"], row["code"], row["date"], (row["family"] + " " + row["name"]).Trim());
             }
         }
 

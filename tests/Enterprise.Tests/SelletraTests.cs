@@ -394,6 +394,8 @@ namespace Enterprise.Tests
             list.Show();
             DataGridView rows = Field<DataGridView>(list, "grid1");
             Assert.Equal(1, rows.Rows.Count);
+            // Its receiver, the user chosen on the screen.
+            Assert.Equal("سیستم مدیر", rows["customer", 0].Value);
             rows.CurrentCell = rows["code", 0];
             // Enter on the chosen row.
             list.GetType().GetMethod("DarkhastKharidList_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { list, new KeyEventArgs(Keys.Return) });
