@@ -163,7 +163,7 @@ namespace Enterprise.Tests
             grid.CurrentCell = grid[column, row];
             grid[column, row].Value = value;
             var args = new DataGridViewCellEventArgs(grid.Columns[column].Index, row);
-            foreach (string handler in new[] { "grid1_CellEndEdit", "grid1_CellValidated" })
+            foreach (string handler in new[] { "grid1_CellEndEdit", "grid1_CellValidated", "dataGridViewX1_CellValidated" })
             {
                 MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                 if (m != null) m.Invoke(form, new object[] { grid, args });
@@ -463,8 +463,15 @@ namespace Enterprise.Tests
             Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quantity"]));
             Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
 
-            // The order opened again, "فاکتور فروش" makes a sales invoice of it.
-            order.PutOrder(orderPK);
+            // The customer's orders ("لیست سفارشات") hand it back to the screen; "فاکتور فروش"
+            // makes a sales invoice of it.
+            var list = new Selletra.OrdersList(new List<long> { contactPK }, "1300/01/01", "1450/01/01", "order", "", 0);
+            list.Show();
+            DataGridView listed = Field<DataGridView>(list, "grid1");
+            Assert.Equal(1, listed.Rows.Count);
+            listed.CurrentCell = listed["code", 0];
+            list.GetType().GetMethod("Grid1_Select", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+            Assert.Equal(orderPK, Field<long>(order, "orderPK"));
             Answering(DialogResult.OK, () => Call(order, "فاکتورفروشToolStripMenuItem_Click"));
             orders.Close();
 
@@ -476,6 +483,104 @@ namespace Enterprise.Tests
             // An invoice line: it leaves the order's depot and counts in the sales reports.
             Assert.Equal(depo, Convert.ToInt64(invoice.Rows[0]["depoPK"]));
             Assert.Equal("factor", invoice.Rows[0]["recordType"]);
+        }
+            [Fact]
+        public void A_transfer_typed_on_the_transfer_screen_moves_the_stock_from_one_depot_to_the_other()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("delete from anbartoanbar");
+            MainAction.PublicIUD("delete from depo");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی'), (1, 2, N'انبار فروشگاه')");
+            long central = Count("select min(pk) from depo"), shop = Count("select max(pk) from depo");
+            long product = Product(7501, "کابل");
+            // Ten bought into the central depot at 1000.
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'بهرام', N'نادری', 9501, 'customer')");
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, active) values ('kharid', 1, " + Count("select max(pk) from contacts") + ", 1, '1405/02/01 10:00:00', 1)");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, fpCode, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3, recordType) values (" + Count("select max(pk) from factorHeader") + ", " + product + ", " + central + ", 1, 10, 1000, 10000, 10000, 10000, 'factor')");
+            // The row the invoice screen makes on its first opening; the transfer lines read it.
+            if (Count("select count(*) from settingSelleTra where fpCode = 1") == 0)
+                MainAction.PublicIUD("insert into settingSelleTra (fpCode, showDepo) values (1, 1)");
+
+            var form = new Selletra.AnbarToAnbar();
+            Answering(DialogResult.OK, () => { form.Show(); Application.DoEvents(); });
+            var grid = Field<DataGridView>(form, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/01");
+                grid.Rows.Add();
+                Type(form, grid, 0, "depoSource", "1");
+                Type(form, grid, 0, "product", "7501");
+                Type(form, grid, 0, "quantity", "4");
+                Type(form, grid, 0, "depoDestination", "2");
+                Call(form, "toolStripButton2_Click");
+            });
+            // The list of transfers ("لیست اسناد") hands the chosen one back to the screen.
+            var list = new Selletra.AnbarToAnbarAsnadList("AnbarToAnbar");
+            list.Show();
+            Application.DoEvents();
+            DataGridView documents = Field<DataGridView>(list, "grid1");
+            string listed = documents.Rows.Count + " " + documents["Date", 0].Value;
+            documents.CurrentCell = documents["sanadNo", 0];
+            list.GetType().GetMethod("grid1Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+            Answering(DialogResult.OK, () => Call(form, "AnbarToAnbar_Activated"));
+            string reloaded = Convert.ToString(grid["quantity", 0].Value);
+            form.Close();
+            Assert.Equal("1 1405/03/01", listed);
+            Assert.Equal("4", reloaded);
+
+            DataTable transfer = MainAction.PublicSelect("select depoSource, depoDestination, quantity from anbartoanbar");
+            Assert.True(transfer.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(4.0, Convert.ToDouble(transfer.Rows[0]["quantity"]));
+            Assert.Equal(shop, Convert.ToInt64(transfer.Rows[0]["depoDestination"]));
+            Assert.Equal(6.0, Reports.Cardex.Cardex.CardexQuick(central, product, "1300/01/01", "1450/01/01", 1));
+            Assert.Equal(4.0, Reports.Cardex.Cardex.CardexQuick(shop, product, "1300/01/01", "1450/01/01", 1));
+        }
+            [Fact]
+        public void A_purchase_request_typed_on_its_screen_is_stored_and_listed()
+        {
+            MainAction.PublicIUD("delete from DKHeader");
+            MainAction.PublicIUD("delete from DKBody");
+            long product = Product(7601, "پیچ گوشتی");
+
+            var form = new Selletra.DarkhastKharid();
+            Answering(DialogResult.OK, () => { form.Show(); Application.DoEvents(); });
+            var grid = Field<DataGridView>(form, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                // "جدید" numbers and dates a new request and picks the first user as its receiver.
+                Call(form, "toolStripButton1_Click");
+                grid.Rows.Add();
+                Type(form, grid, 0, "code", "7601");
+                // Tabbing on through the product's name notes its stock at the request's time.
+                Type(form, grid, 0, "product", Convert.ToString(grid["product", 0].Value));
+                Type(form, grid, 0, "littleUnitQuantity", "6");
+                Type(form, grid, 0, "estelam", "تلفنی");
+                Call(form, "toolStripButton2_Click");
+            });
+
+            DataTable header = MainAction.PublicSelect("select pk, code, userPK from DKHeader");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(1L, Convert.ToInt64(header.Rows[0]["userPK"]));
+            DataTable body = MainAction.PublicSelect("select productPK, quantity, estelam from DKBody where headerPK = " + header.Rows[0]["pk"]);
+            Assert.True(body.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(product, Convert.ToInt64(body.Rows[0]["productPK"]));
+            Assert.Equal(6.0, Convert.ToDouble(body.Rows[0]["quantity"]));
+
+            // The list of requests hands the chosen one back to the screen, which shows it again.
+            var list = new Selletra.DarkhastKharidList("1300/01/01", "1450/01/01", "darkhastKharid");
+            list.Show();
+            DataGridView rows = Field<DataGridView>(list, "grid1");
+            Assert.Equal(1, rows.Rows.Count);
+            // Its receiver, the user chosen on the screen.
+            Assert.Equal("سیستم مدیر", rows["customer", 0].Value);
+            rows.CurrentCell = rows["code", 0];
+            // Enter on the chosen row.
+            list.GetType().GetMethod("DarkhastKharidList_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { list, new KeyEventArgs(Keys.Return) });
+            Answering(DialogResult.OK, () => Call(form, "ResidHavaleh_Activated"));
+            string code = Convert.ToString(grid["code", 0].Value);
+            Answering(DialogResult.Yes, form.Close);
+            Assert.Equal("7601", code);
         }
     }
 }
