@@ -582,5 +582,49 @@ namespace Enterprise.Tests
             Answering(DialogResult.Yes, form.Close);
             Assert.Equal("7601", code);
         }
+
+        [Fact]
+        public void A_quick_pro_forma_of_two_products_picked_from_the_list_is_stored_with_its_totals()
+        {
+            long customer = Start(7701, 7702);
+            var form = new CRM.PishFactorForoosh();
+            Answering(DialogResult.OK, () => { form.Show(); Application.DoEvents(); });
+            var quick = Field<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
+            var grid = Field<DataGridView>(quick, "grid1");
+            Action<string, DataGridView, KeyEventArgs> key = (handler, sender, e) =>
+                quick.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(quick, new object[] { sender, e });
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                // The customer's name typed, and Enter on the customer it lists.
+                Field<TextBox>(quick, "nameTxt").Text = "مینا";
+                var customers = Field<DataGridView>(quick, "grid4");
+                customers.CurrentCell = customers["name4", 0];
+                key("grid4_KeyDown", customers, new KeyEventArgs(Keys.Return));
+                foreach (string code in new[] { "7701", "7702" })
+                {
+                    // Part of the product's name typed in the line's product cell, and Enter on the product it lists.
+                    grid.CurrentCell = grid["product", 0];
+                    quick.GetType().GetMethod("grid1_KeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(quick, new object[] { new TextBox { Text = code }, new KeyEventArgs(Keys.D1) });
+                    var products = Field<DataGridView>(quick, "grid3");
+                    products.CurrentCell = products["name3", 0];
+                    key("grid3_KeyDown", products, new KeyEventArgs(Keys.Return));
+                    Type(quick, grid, 0, "littleUnitQuantity", code == "7701" ? "2" : "3");
+                    Type(quick, grid, 0, "uniqPrice", code == "7701" ? "15000" : "4000");
+                    // "درج سطر": the next product goes into an empty line above.
+                    if (code == "7701")
+                        Call(quick, "toolStripButton34_Click");
+                }
+                Call(quick, "toolStripButton2_Click");
+            });
+            Answering(DialogResult.Yes, form.Close);
+
+            DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'pishfactorquick'");
+            Assert.True(header.Rows.Count == 1 && shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
+            Assert.Equal(customer, Convert.ToInt64(header.Rows[0]["customerPK"]));
+            // The lines hold the products picked (none made from the typed text).
+            DataTable body = MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice3 from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[0]["pk"] + " order by p.code");
+            Assert.Equal(2, Count("select count(*) from products"));
+            Assert.Equal(new[] { "7701 2 30000", "7702 3 12000" }, body.Rows.Cast<DataRow>().Select(r => r["code"] + " " + Convert.ToDouble(r["quantity"]) + " " + Convert.ToDouble(r["totalPrice3"])).ToArray());
+        }
     }
 }

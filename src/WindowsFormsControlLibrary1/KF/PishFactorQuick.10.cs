@@ -9,15 +9,16 @@ namespace WindowsFormsControlLibrary1.KF
 {
     /// <summary>
     /// The pieces of the quick pro-forma no file held: the row checks before a save, the customer
-    /// lookup as the name is typed, the product list as a line's product is typed, the user list
+    /// lookup as the name is typed, the product list as a line's product is typed and its choice, the user list
     /// for follow-ups, the saved footnotes, the columns the user chose to see and the side line
     /// about the current product.
     /// </summary>
     public partial class PishFactorQuick
     {
         /// <summary>
-        /// The lines of the pro-forma (the last grid row is the new-row placeholder) need a product,
-        /// a unit and a unit price: every line on a new pro-forma, the edited ones on an edit.
+        /// The lines of the pro-forma (the last grid row is the new-row placeholder) need a product:
+        /// one picked from the list, or a typed name the save makes a new product of. Every line on
+        /// a new pro-forma, the edited ones on an edit.
         /// </summary>
         private void CheckRows(bool editedOnly)
         {
@@ -28,21 +29,16 @@ namespace WindowsFormsControlLibrary1.KF
                 checkDataStatus = false;
                 return;
             }
-            string[,] cols = { { "product", "کالا" }, { "unit", "واحد کالا" }, { "uniqPrice", "مبلغ واحد" } };
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {
                 if (editedOnly && Convert.ToString(grid1["edited", i].Value) != "1")
                     continue;
-                for (int c = 0; c < cols.GetLength(0); c++)
+                if (Convert.ToString(grid1["product", i].Value).Trim() == string.Empty)
                 {
-                    object tag = grid1[cols[c, 0], i].Tag;
-                    if (tag == null || tag.ToString() == string.Empty)
-                    {
-                        MessageBox.Show(cols[c, 1] + " در خط شماره  " + (i + 1).ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        grid1.Rows[i].Cells[cols[c, 0]].Selected = true;
-                        checkDataStatus = false;
-                        return;
-                    }
+                    MessageBox.Show("کالا در خط شماره  " + (i + 1).ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    grid1.Rows[i].Cells["product"].Selected = true;
+                    checkDataStatus = false;
+                    return;
                 }
             }
         }
@@ -125,6 +121,36 @@ namespace WindowsFormsControlLibrary1.KF
             string lastKharid = Public.Class1.GetPriceLastKharid(productPK, date)[0];
             long days = Public.Class1.GetLastForooshTime(productPK, date, fpCode1);
             toolStripStatusLabel1.Text = "آخرین قیمت خرید: " + Public.Class1.money(lastKharid) + " | روز از آخرین فروش: " + days.ToString();
+        }
+
+        /// <summary>
+        /// The product chosen in grid3 goes into the current line as a loaded line holds it: its pk
+        /// in kalaPK, its code in kalaCode and the product cell's Tag, its name in the cell.
+        /// </summary>
+        private void Grid3_Select()
+        {
+            if (grid3.CurrentCell == null || grid1.CurrentCell == null)
+                return;
+            int r = grid3.CurrentCell.RowIndex, i = grid1.CurrentCell.RowIndex;
+            grid1.EndEdit();
+            grid1["kalaPK", i].Value = grid3["code3", r].Tag;
+            grid1["kalaCode", i].Value = grid3["code3", r].Value;
+            grid1["product", i].Tag = grid3["code3", r].Value;
+            grid1["product", i].Value = grid3["name3", r].Value;
+            grid1["serial", i].Value = grid3["serial3", r].Value;
+            grid3.Visible = false;
+            grid1.Focus();
+        }
+
+        private void grid3_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+                Grid3_Select();
+        }
+
+        private void grid3_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            Grid3_Select();
         }
 
         /// <summary>Typing in a line's product cell lists the matching products in grid3.</summary>

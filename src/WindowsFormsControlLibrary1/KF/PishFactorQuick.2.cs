@@ -132,7 +132,7 @@ namespace WindowsFormsControlLibrary1.KF
                     // The name is family, first name and other name followed by "-" and the
                     // customer code. Trim removes only the outer spaces, so empty name parts leave
                     // inner spaces behind.
-                    grid2["customername2", i].Value = (data2.Rows[i]["hafamily"].ToString() + " " + data2.Rows[i]["haname"].ToString() + " " + data2.Rows[i]["honame"].ToString()+"-"+data2.Rows[i]["customercode"].ToString()).Trim();
+                    grid2["customerName2", i].Value = (data2.Rows[i]["hafamily"].ToString() + " " + data2.Rows[i]["haname"].ToString() + " " + data2.Rows[i]["honame"].ToString()+"-"+data2.Rows[i]["customercode"].ToString()).Trim();
                 }
             }
         }

@@ -899,6 +899,8 @@ namespace WindowsFormsControlLibrary1.KF
             this.grid2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grid2_KeyDown);
             this.grid2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.grid2_MouseClick);
             this.grid3.VisibleChanged += new System.EventHandler(this.grid3_VisibleChanged);
+            this.grid3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grid3_KeyDown);
+            this.grid3.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.grid3_MouseDoubleClick);
             this.grid4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grid4_KeyDown);
             this.grid4.KeyUp += new System.Windows.Forms.KeyEventHandler(this.grid4_KeyUp);
             this.grid4.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.grid4_MouseDoubleClick);
