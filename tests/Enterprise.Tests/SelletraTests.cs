@@ -595,10 +595,10 @@ namespace Enterprise.Tests
                 quick.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(quick, new object[] { sender, e });
             List<string> shown = Answering(DialogResult.OK, () =>
             {
-                // The customer's name typed, and Enter on the customer it lists.
+                // The customer's name typed, and Enter on the customer among those it lists.
                 Field<TextBox>(quick, "nameTxt").Text = "مینا";
                 var customers = Field<DataGridView>(quick, "grid4");
-                customers.CurrentCell = customers["name4", 0];
+                customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk4"].Value) == customer).Cells["name4"];
                 key("grid4_KeyDown", customers, new KeyEventArgs(Keys.Return));
                 foreach (string code in new[] { "7701", "7702" })
                 {

@@ -519,8 +519,8 @@ namespace WindowsFormsControlLibrary1.KF
             this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton34, this.toolStripSeparator5, this.toolStripButton5, this.toolStripButton8, this.toolStripButton9, this.toolStripButton10, this.toolStripSeparator3, this.toolStripButton17, this.toolStripButton25, this.toolStripButton24, this.toolStripButton32, this.toolStripButton33, this.toolStripButton44, this.toolStripButton45 });
             this.toolStrip3.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton12, this.toolStripButton7 });
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripStatusLabel1 });
-            this.toolStripButton2.Text = "toolStripButton2";
-            this.toolStripButton1.Text = "toolStripButton1";
+            this.toolStripButton2.Text = "ثبت";
+            this.toolStripButton1.Text = "جدید";
             this.toolStripButton3.Text = "toolStripButton3";
             this.toolStripButton14.Text = "toolStripButton14";
             this.simpleA5PortrateBtn.Text = "simpleA5PortrateBtn";
@@ -557,8 +557,8 @@ namespace WindowsFormsControlLibrary1.KF
             this.toolStripButton16.Text = "toolStripButton16";
             this.معرفیکالاToolStripMenuItem.Text = "معرفیکالاToolStripMenuItem";
             this.toolStripMenuItem1.Text = "toolStripMenuItem1";
-            this.toolStripButton34.Text = "toolStripButton34";
-            this.toolStripButton5.Text = "toolStripButton5";
+            this.toolStripButton34.Text = "درج سطر";
+            this.toolStripButton5.Text = "حذف سطر";
             this.toolStripButton9.Text = "toolStripButton9";
             this.toolStripButton17.Text = "toolStripButton17";
             this.toolStripButton24.Text = "toolStripButton24";
