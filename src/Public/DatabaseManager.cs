@@ -75,7 +75,10 @@ namespace Public
                     }
                     catch
                     {
-                        CreateFromSchema(conn, DatabaseName);
+                        // The attached file came with the default chart of accounts and settings;
+                        // a database made from the schema gets them for its first fiscal period.
+                        if (CreateFromSchema(conn, DatabaseName))
+                            CreateDefaults(DatabaseName);
                     }
 
                     // ---------- اتصال دیتابیس بکاپ ----------
@@ -116,15 +119,15 @@ namespace Public
         /// <summary>
         /// When the attach failed and the server has no database of that name (a first start, with
         /// no file to attach), creates it and runs the schema in it. A database that is there
-        /// already is left as it is.
+        /// already is left as it is. True when it was made here.
         /// </summary>
-        private static void CreateFromSchema(SqlConnection conn, string name)
+        private static bool CreateFromSchema(SqlConnection conn, string name)
         {
             using (SqlCommand cmd = new SqlCommand("select name from master.dbo.sysdatabases where name = @name", conn))
             {
                 cmd.Parameters.AddWithValue("@name", name);
                 if (cmd.ExecuteScalar() != null || !File.Exists(SchemaFile))
-                    return;
+                    return false;
             }
             using (SqlCommand cmd = new SqlCommand($"CREATE DATABASE [{name}]", conn))
                 cmd.ExecuteNonQuery();
@@ -134,6 +137,26 @@ namespace Public
                 db.Open();
                 cmd.CommandTimeout = 0;
                 cmd.ExecuteNonQuery();
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Seeds the first fiscal period of a database just made with CreateDefaultCodes (which
+        /// writes through PublicVars.publicConString).
+        /// </summary>
+        private static void CreateDefaults(string name)
+        {
+            string conString = PublicVars.publicConString;
+            PublicVars.publicConString = $"Server={ServerName};Database={name};Integrated Security=True;TrustServerCertificate=True;";
+            try
+            {
+                CreateDefaultCodes.fpc = 1;
+                CreateDefaultCodes.Create();
+            }
+            finally
+            {
+                PublicVars.publicConString = conString;
             }
         }
     }

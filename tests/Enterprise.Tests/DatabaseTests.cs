@@ -7,9 +7,11 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The program's backup database on the SQL Server stand-in: made by AttachDatabase from the
-    /// shipped schema, then written and read the way MainAction and the MainDB classes do.
+    /// The program's databases on the SQL Server stand-in: made by AttachDatabase from the shipped
+    /// schema (the main one with its first period's defaults), then written and read the way
+    /// MainAction and the MainDB classes do.
     /// </summary>
+    [Collection("PublicVars")]
     public class DatabaseTests
     {
         // The backup database as the program's settings name it (App.config).
@@ -20,7 +22,13 @@ namespace Enterprise.Tests
         {
             var action = new MainAction();
             action.PublicIUDThread("drop database if exists [SGBack.mdf]", "Data Source=127.0.0.1,13306;Initial Catalog=master;User ID=root;Password=");
+            action.PublicIUDThread("drop database if exists [sg.mdf]", "Data Source=127.0.0.1,13306;Initial Catalog=master;User ID=root;Password=");
+            PublicVars.GetDatabaseType(); // as the program's start does before it
             Assert.True(DatabaseManager.AttachDatabase());
+            // The main database gets the default accounts and sales settings an invoice's save reads.
+            string sg = SGBack.Replace("SGBack.mdf", "sg.mdf");
+            Assert.Single(action.PublicSelectThread("select pk from settingSelleTra where fpCode = 1", sg).Rows);
+            Assert.NotEmpty(action.PublicSelectThread("select pk from kol where fpCode = 1", sg).Rows);
             Assert.Equal("admin", action.PublicSelectThread("select UserName from users where fpCode = 1", SGBack).Rows[0]["UserName"]);
 
             new TelegramAccounts { apiID = "۱۲۳۴", apiHash = "a'b", mobile = "09120000000", dbName = "فروشگاه مرکزی", fpCode = 1 }.Insert(SGBack);
