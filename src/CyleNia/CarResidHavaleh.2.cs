@@ -187,7 +187,7 @@ namespace CyleNia
 				{
 					// Non-numeric text, such as a resolved "code name", is accepted only if a
 					// warehouse key is already stored. Otherwise the search opens.
-					if (this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["ANBARPK"].Value == null)
+					if (this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["anbarPK"].Value == null)
 					{
 						long kala_PK=0;
 						if (grid1["kalaPK",grid1.CurrentCell.RowIndex].Value==null)
@@ -230,18 +230,18 @@ namespace CyleNia
 				double num = 0.0;
 				// A missing big quantity is treated as 0, so the total is just the little
 				// quantity.
-				if (this.grid1["bigunitQuantity", this.grid1.CurrentCell.RowIndex].Value == null)
+				if (this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Value == null)
 				{
-					this.grid1["bigunitQuantity", this.grid1.CurrentCell.RowIndex].Tag = "0";
-					this.grid1["bigunitQuantity", this.grid1.CurrentCell.RowIndex].Value = "0";
+					this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag = "0";
+					this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Value = "0";
 					num = Convert.ToDouble(this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag);
 					this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value = num;
 				}
-				else if (this.grid1["bigunitQuantity", this.grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+				else if (this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Value.ToString() != "0")
 				{
 					// Compared against the displayed Value. "0" passes through the money
 					// formatting unchanged, so this test still holds.
-					if (this.grid1["littleunitQuantity", this.grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+					if (this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Value.ToString() != "0")
 					{
 						global::System.Data.DataTable scaleTable = new global::System.Data.DataTable();
 						// A product cell holding a single space counts as no product, and quan is
@@ -292,7 +292,7 @@ namespace CyleNia
 					// Convert.ToInt64 turns a null anbarpk into 0, which matches no warehouse. The
 					// catch covers values that cannot be converted, and both cases show the same
 					// message.
-					dataTable4 = global::Public.DBManagement.MainAction.PublicSelect("select pk from depo where pk = " + global::System.Convert.ToInt64(this.grid1["anbarpk", this.grid1.CurrentCell.RowIndex].Value).ToString() + " and fpcode = " + global::Public.PublicVars.fpCode.ToString());
+					dataTable4 = global::Public.DBManagement.MainAction.PublicSelect("select pk from depo where pk = " + global::System.Convert.ToInt64(this.grid1["anbarPK", this.grid1.CurrentCell.RowIndex].Value).ToString() + " and fpcode = " + global::Public.PublicVars.fpCode.ToString());
 					if (dataTable4.Rows.Count == 0)
 					{
 						global::System.Windows.Forms.MessageBox.Show("انبار صحیح وارد نشده است ", "توجه", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -313,7 +313,7 @@ namespace CyleNia
 					// The date range is passed as fixed strings covering the whole period, so this
 					// is the warehouse's full balance for the product. The row's total is
 					// subtracted, and a result below zero warns.
-					if (global::Reports.Cardex.Cardex.CardexQuick(global::System.Convert.ToInt64(this.grid1["anbarpk", this.grid1.CurrentCell.RowIndex].Value), global::System.Convert.ToInt64(this.grid1["kalaPK", this.grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", global::Public.PublicVars.fpCode) - global::System.Convert.ToDouble(this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value) < 0.0)
+					if (global::Reports.Cardex.Cardex.CardexQuick(global::System.Convert.ToInt64(this.grid1["anbarPK", this.grid1.CurrentCell.RowIndex].Value), global::System.Convert.ToInt64(this.grid1["kalaPK", this.grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", global::Public.PublicVars.fpCode) - global::System.Convert.ToDouble(this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value) < 0.0)
 					{
 						flag = true;
 						global::System.Windows.Forms.MessageBox.Show("موجودی این کالا منفی می شود ", "توجه", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk, global::System.Windows.Forms.MessageBoxDefaultButton.Button1, global::System.Windows.Forms.MessageBoxOptions.RightAlign);
@@ -366,7 +366,7 @@ namespace CyleNia
 				if ((this.factorType == "foroosh" || this.factorType == "bkharid" || this.factorType == "cylenia") && this.grid1.Columns[e.ColumnIndex].Name.ToLower() == "littleunitquantity")
 				{
 					bool flag2 = false;
-					if (global::Reports.Cardex.Cardex.CardexQuick(global::System.Convert.ToInt64(this.grid1["anbarpk", this.grid1.CurrentCell.RowIndex].Value), global::System.Convert.ToInt64(this.grid1["kalaPK", this.grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", global::Public.PublicVars.fpCode) - global::System.Convert.ToDouble(this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value) < 0.0)
+					if (global::Reports.Cardex.Cardex.CardexQuick(global::System.Convert.ToInt64(this.grid1["anbarPK", this.grid1.CurrentCell.RowIndex].Value), global::System.Convert.ToInt64(this.grid1["kalaPK", this.grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", global::Public.PublicVars.fpCode) - global::System.Convert.ToDouble(this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value) < 0.0)
 					{
 						flag2 = true;
 						global::System.Windows.Forms.MessageBox.Show("موجودی این کالا منفی می شود ", "توجه", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk, global::System.Windows.Forms.MessageBoxDefaultButton.Button1, global::System.Windows.Forms.MessageBoxOptions.RightAlign);

@@ -309,7 +309,7 @@ namespace CyleNia
                 DataTable dt = new DataTable();
                 // The warehouse must exist within the current fpCode. The anbarPK value is looked
                 // up, not the depo Tag.
-                dt = SelectWithParameters("select pk from depo where pk = @depoPK and fpcode = " + PublicVars.fpCode.ToString(), new SqlParameter("@depoPK", grid1["anbarpk", i].Value ?? DBNull.Value));
+                dt = SelectWithParameters("select pk from depo where pk = @depoPK and fpcode = " + PublicVars.fpCode.ToString(), new SqlParameter("@depoPK", grid1["anbarPK", i].Value ?? DBNull.Value));
                 if (dt.Rows.Count == 0)
                 {
                     MessageBox.Show("انبار در خط شماره  " + rowNo.ToString() + " صحیح نیست ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -438,7 +438,7 @@ namespace CyleNia
                             return;
                         }
                         DataTable dt = new DataTable();
-                        dt = SelectWithParameters("select pk from depo where pk = @depoPK and fpcode = " + PublicVars.fpCode.ToString(), new SqlParameter("@depoPK", grid1["anbarpk", i].Value ?? DBNull.Value));
+                        dt = SelectWithParameters("select pk from depo where pk = @depoPK and fpcode = " + PublicVars.fpCode.ToString(), new SqlParameter("@depoPK", grid1["anbarPK", i].Value ?? DBNull.Value));
                         if (dt.Rows.Count == 0)
                         {
                             MessageBox.Show("انبار در خط شماره  " + rowNo.ToString() + " صحیح نیست ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -231,8 +231,8 @@ namespace CyleNia
                     row["code"] =this.grid1["code",i].Value.ToString();
                     row["name"] =this.grid1["product", i].Value.ToString() + Environment.NewLine + this.grid1["serial", i].Value.ToString();
                     row["unit"] =this.grid1["unit", i].Value.ToString();
-                    row["bigunitquantity"] = Convert.ToDouble(this.grid1["bigunitquantity", i].Tag);
-                    row["littleunitquantity"] = Convert.ToDouble(this.grid1["littleunitquantity", i].Tag);
+                    row["bigunitquantity"] = Convert.ToDouble(this.grid1["bigUnitQuantity", i].Tag);
+                    row["littleunitquantity"] = Convert.ToDouble(this.grid1["littleUnitQuantity", i].Tag);
                     row["description"] = this.grid1["description", i].Value.ToString();
                     dt.Rows.Add(row);
                 }//for
@@ -361,8 +361,8 @@ namespace CyleNia
                 this.grid1["serial", rowIndex].Value = dt.Rows[0]["serialNo"].ToString();
                 this.grid1["depo", rowIndex].Value = string.Empty;
                 this.grid1["tamirkar", rowIndex].Value = string.Empty;
-                this.grid1["bigunitQuantity", rowIndex].Value = "0";
-                this.grid1["bigunitQuantity", rowIndex].Tag = "0";
+                this.grid1["bigUnitQuantity", rowIndex].Value = "0";
+                this.grid1["bigUnitQuantity", rowIndex].Tag = "0";
                 this.grid1["littleUnitQuantity", rowIndex].Tag = "1";
                 this.grid1["littleUnitQuantity", rowIndex].Value = "1";
                 this.grid1["edited", rowIndex].Value = "1";
@@ -420,19 +420,19 @@ namespace CyleNia
                 try
                 {
                     double quan = 0;
-                    if (this.grid1["bigunitQuantity", rowIndex].Value == null)
+                    if (this.grid1["bigUnitQuantity", rowIndex].Value == null)
                     {
-                        this.grid1["bigunitQuantity", rowIndex].Tag = "0";
-                        this.grid1["bigunitQuantity", rowIndex].Value = "0";
+                        this.grid1["bigUnitQuantity", rowIndex].Tag = "0";
+                        this.grid1["bigUnitQuantity", rowIndex].Value = "0";
                         quan = Convert.ToDouble(this.grid1["littleUnitQuantity", rowIndex].Tag);
                         this.grid1["quan", rowIndex].Value = quan;
                     }
-                    else if (this.grid1["bigunitQuantity", rowIndex].Value.ToString() != "0")
+                    else if (this.grid1["bigUnitQuantity", rowIndex].Value.ToString() != "0")
                     {
                         //baraye vahede buzorg
                         //inja mohasebe mi konim ke in ekdar az kala chand vahed nepta shode
 
-                        if ((this.grid1["littleunitQuantity", rowIndex].Value.ToString() != "0"))//age vahed kochak hat vale sefr nabud
+                        if ((this.grid1["littleUnitQuantity", rowIndex].Value.ToString() != "0"))//age vahed kochak hat vale sefr nabud
                         {
                             if (this.grid1["product", rowIndex].Value.ToString() != " ")
                             {
@@ -488,8 +488,8 @@ namespace CyleNia
                             bool isDuplicate = false;
                             for (int i = 0; i < this.grid1.Rows.Count; i++)
                             {
-                                if (this.grid1["kalapk", i].Value == null) { continue; }
-                                if (this.grid1["kalapk", i].Value.ToString() == dt.Rows[0]["pk"].ToString())
+                                if (this.grid1["kalaPK", i].Value == null) { continue; }
+                                if (this.grid1["kalaPK", i].Value.ToString() == dt.Rows[0]["pk"].ToString())
                                 {//duplicate
                                     isDuplicate = true;
 

@@ -454,8 +454,8 @@ namespace CyleNia
 					dataRow["unit"] = this.grid1["unit", i].Value.ToString();
 					// Quantities are read from the cell Tag, not the displayed Value. A null Tag
 					// converts to 0.
-					dataRow["bigunitquantity"] = Convert.ToDouble(this.grid1["bigunitquantity", i].Tag);
-					dataRow["littleunitquantity"] = Convert.ToDouble(this.grid1["littleunitquantity", i].Tag);
+					dataRow["bigunitquantity"] = Convert.ToDouble(this.grid1["bigUnitQuantity", i].Tag);
+					dataRow["littleunitquantity"] = Convert.ToDouble(this.grid1["littleUnitQuantity", i].Tag);
 					dataRow["description"] = this.grid1["description", i].Value.ToString();
 					dataTable.Rows.Add(dataRow);
 				}

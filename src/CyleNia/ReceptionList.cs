@@ -87,6 +87,16 @@ namespace CyleNia
                 Selletra.DarkhastKharid.receptionPK = pk;
                 Selletra.DarkhastKharid.receptionCode = code;
             }
+            if (this.sourceForm == "CarResidHavaleh")
+            {
+                CarResidHavaleh.receptionPK = pk;
+                CarResidHavaleh.receptionCode = code;
+            }
+            if (this.sourceForm == "QC")
+            {
+                QC.receptionPK = pk;
+                QC.receptionCode = code;
+            }
             this.Close();
         }
     }

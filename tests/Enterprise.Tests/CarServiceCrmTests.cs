@@ -537,6 +537,88 @@ namespace Enterprise.Tests
             Assert.Equal(400000.0, Convert.ToDouble(lines.Rows[1]["totalPrice3"]));
         }
 
+        [Fact]
+        public void A_delivery_note_gives_the_picked_receptions_car_its_parts_from_the_depot()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into users (pk, name, family, active, fpCode) values (691, N'جواد', N'مکانیک', 1, 1)");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (681, 1, N'امیر', N'رستمی', 'customer', 681)");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, customerPK, shasiNo) values (682, 41, 1, N'امیر رستمی', '1405/05/01', 681, 'HV1')");
+            Sql("insert into productsUnits (pk, name, fpCode) values (685, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, littleScale, fpCode) values (686, 685, 1, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (687, 6870, N'لنت ترمز', 1, 686, 1)");
+            Sql("insert into depo (pk, code, name, fpCode) values (683, 6830, N'انبار قطعات', 1)");
+
+            var form = new CyleNia.CarResidHavaleh("havalehcarfix");
+            form.Show();
+            Application.DoEvents();
+            // The reception is picked in the list that the button beside its box opens.
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open is CyleNia.ReceptionList || open is CyleNia.TamirkarList)
+                    {
+                        var list = Field<DataGridView>(open, "grid1");
+                        if (open is CyleNia.TamirkarList)
+                            list.CurrentCell = list["code", list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 691).Index];
+                        else
+                            list.CurrentCell = list[1, 0];
+                        string choose = open is CyleNia.TamirkarList ? "ReturnCurrentRow" : "Choose";
+                        open.BeginInvoke((Action)(() => open.GetType().GetMethod(choose, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(open, null)));
+                    }
+                    else if (open.Modal)
+                        open.DialogResult = DialogResult.No;
+                }
+            };
+            answer.Start();
+            Call(form, "buttonX2_Click");
+            Call(form, "ResidHavaleh_Activated");
+            Assert.Equal("41", Field<NumericTextBox.NTextBox>(form, "nTextBox3").Text);
+            Assert.Equal("رستمی امیر", Field<NumericTextBox.NTextBox>(form, "nTextBox4").Text);
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/05/02");
+
+            var grid = Field<DataGridView>(form, "grid1");
+            Call(form, "grid1_Enter");
+            // Typing into the grid's empty last row makes it a line, as Rows.Add does here.
+            grid.Rows.Add();
+            grid.CurrentCell = grid["code", 0];
+            grid.CurrentCell.Value = "6870";
+            ValidatedBy(form, grid, "dataGridViewX1_CellValidated");
+            grid.CurrentCell = grid["depo", 0];
+            grid.CurrentCell.Value = "6830";
+            ValidatedBy(form, grid, "dataGridViewX1_CellValidated");
+            grid.CurrentCell = grid["littleUnitQuantity", 0];
+            grid.CurrentCell.Value = "3";
+            ValidatedBy(form, grid, "dataGridViewX1_CellValidated");
+            Call(form, "ResidHavaleh_Activated");
+            Call(form, "toolStripButton2_Click");
+            answer.Stop();
+            form.Close();
+
+            DataTable header = Select("select pk, code, factorType, carReceptionPK, customerPK, defDepo, active from factorHeader");
+            Assert.Single(header.Rows);
+            Assert.Equal("havalehcarfix", header.Rows[0]["factorType"]);
+            Assert.Equal(682L, Convert.ToInt64(header.Rows[0]["carReceptionPK"]));
+            Assert.Equal(681L, Convert.ToInt64(header.Rows[0]["customerPK"]));
+            Assert.Equal(683L, Convert.ToInt64(header.Rows[0]["defDepo"]));
+            DataTable lines = Select("select productPK, depoPK, quantity, unitPK, userPK from factorBody where headerCode = " + header.Rows[0]["pk"]);
+            Assert.Single(lines.Rows);
+            Assert.Equal(687L, Convert.ToInt64(lines.Rows[0]["productPK"]));
+            Assert.Equal(683L, Convert.ToInt64(lines.Rows[0]["depoPK"]));
+            Assert.Equal(3.0, Convert.ToDouble(lines.Rows[0]["quantity"]));
+            Assert.Equal(685L, Convert.ToInt64(lines.Rows[0]["unitPK"]));
+            Assert.Equal(691L, Convert.ToInt64(lines.Rows[0]["userPK"]));
+        }
+
+        private static void ValidatedBy(Form form, DataGridView grid, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex) });
+        }
+
         /// <summary>Types the text into the cell as a user does, and raises the grid's validation of it.</summary>
         private static void Type(Form form, DataGridView grid, string column, string text)
         {

@@ -2484,7 +2484,7 @@ CREATE TABLE [factorBody] (
     [bforooshMQuantity] float NULL DEFAULT 0,
     [featurePK] bigint NULL DEFAULT 0,
     [tahvilQuantity] float NULL DEFAULT 0,
-    [tahvilDepoUser] nvarchar(max) NULL
+    [tahvilDepoUser] bigint NULL DEFAULT 0
 );
 
 CREATE TABLE [factorBodyRec] (
@@ -2623,7 +2623,7 @@ CREATE TABLE [factorHeader] (
     [zayeattafsili3] bigint NULL DEFAULT 0,
     [zayeattafsili4] bigint NULL DEFAULT 0,
     [webSiteFactorPK] bigint NULL DEFAULT 0,
-    [lock] nvarchar(max) NULL,
+    [lock] bigint NULL DEFAULT 0,
     [sanadNo] bigint NULL DEFAULT 0,
     [saqfForooshMSG] nvarchar(max) NULL
 );
