@@ -126,14 +126,26 @@ namespace CyleNia
         }
 
         /// <summary>
-        /// A service line typed in grid2: the quantity and unit price keep their numbers in the
-        /// Tags, and the line's totals (no discount, no tax until one is given) follow from them.
+        /// A service line typed in grid2: a service code typed in the service cell becomes that
+        /// service (type 2), as a part's code does in grid1; the quantity and unit price keep their
+        /// numbers in the Tags, and the line's totals (no discount, no tax until one is given)
+        /// follow from them.
         /// </summary>
         private void grid2_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             int row = e.RowIndex;
             if (grid2["product1", row].Value == null)
                 return;
+            if (grid2.Columns[e.ColumnIndex].Name == "product1" && Public.Class1.IsNumber(grid2["product1", row].Value.ToString()))
+            {
+                DataTable service = Public.ParamSql.Select("select pk, code, name from products where fpCode = @p0 and code = @p1 and type = 2", Public.PublicVars.fpCode, Convert.ToInt64(grid2["product1", row].Value));
+                if (service.Rows.Count > 0)
+                {
+                    grid2["product1", row].Value = service.Rows[0]["name"].ToString();
+                    grid2["product1", row].Tag = service.Rows[0]["code"].ToString();
+                    grid2["kalaPK1", row].Value = service.Rows[0]["pk"].ToString();
+                }
+            }
             double quantity, price, takhfif;
             double.TryParse(Convert.ToString(grid2["littleUnitQuantity1", row].Value).Replace(",", ""), out quantity);
             double.TryParse(Convert.ToString(grid2["uniqPrice1", row].Value).Replace(",", ""), out price);

@@ -508,10 +508,11 @@ namespace Enterprise.Tests
             Type(form, parts, "littleUnitQuantity", "2");
             Type(form, parts, "uniqPrice", "150000");
 
-            // The service: the screen has no service picker, so its name and key are put in the line as a picker would, then its quantity and price typed.
+            // The service: its code typed, then its quantity and price.
             var services = Field<DataGridView>(form, "grid2");
             services.CurrentCell = services["product1", 0];
-            services["product1", 0].Value = "تعویض روغن"; services["product1", 0].Tag = "6720"; services["kalaPK1", 0].Value = "672";
+            Type(form, services, "product1", "6720");
+            Assert.Equal("تعویض روغن", services["product1", 0].Value);
             Type(form, services, "littleUnitQuantity1", "1");
             Type(form, services, "uniqPrice1", "400000");
 
