@@ -420,6 +420,118 @@ namespace Enterprise.Tests
     
 
         [Fact]
+        public void A_request_finished_with_a_reason_closes_its_whole_session()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (751, 1, N'فرهاد', N'کاظمی', 'customer', 751)");
+            Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (752, N'شکایت', 1)");
+            Sql("delete from CRMEtmam");
+            Sql("insert into CRMEtmam (pk, name, fpCode) values (753, N'حل شد', 1)");
+            Sql("insert into CRMTasksShenavar (pk, active, session, contactPK, etmamPK, userPK, requestPK, fpCode, startDateTime) values" +
+                " (754, 0, 12, 751, 0, 1, 752, 1, '1405/01/05 10:00'), (755, 1, 12, 751, 0, 1, 752, 1, '1405/01/06 10:00'), (756, 1, 13, 751, 0, 1, 752, 1, '1405/01/06 11:00')");
+
+            // The desk holds the request lists that the finish refreshes.
+            var desk = new CRM.MizKar();
+            desk.Show();
+            Application.DoEvents();
+            var form = new CRM.RequestAction(755, 751);
+            form.Show();
+            Application.DoEvents();
+            var action = Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestAction>(form, "crmRequestAction1");
+            Field<TextBox>(action, "resultTxt").Text = "پیگیری و حل شد";
+
+            bool finished = false;
+            var dialogs = new List<Form>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open is CRM.Lead.Etmam && !finished)
+                    {
+                        finished = true;
+                        dialogs.Add(open);
+                        Field<Telerik.WinControls.UI.RadDropDownList>(open, "radDropDownList1").SelectedIndex = 0;
+                        open.BeginInvoke((Action)(() => Call(open, "buttonX1_Click")));
+                    }
+                    else if (open.Modal && !(open is CRM.Lead.Etmam))
+                        open.DialogResult = DialogResult.Yes;
+                }
+            };
+            answer.Start();
+            Call(action, "etmamBtn_Click");
+            answer.Stop();
+            dialogs.ForEach(d => d.Dispose());
+            form.Close();
+            desk.Close();
+
+            Assert.True(finished);
+            DataTable tasks = Select("select pk, active, etmamPK, etmamText, result from CRMTasksShenavar order by pk");
+            Assert.Equal(new[] { 0L, 0L, 1L }, tasks.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["active"])).ToArray());
+            Assert.Equal(753L, Convert.ToInt64(tasks.Rows[1]["etmamPK"]));
+            Assert.Equal("حل شد", tasks.Rows[1]["etmamText"]);
+            Assert.Equal("پیگیری و حل شد", tasks.Rows[1]["result"]);
+            Assert.Equal(0L, Convert.ToInt64(tasks.Rows[2]["etmamPK"]));
+        }
+
+        [Fact]
+        public void A_new_lead_is_put_in_a_work_plan_with_its_starting_user()
+        {
+            Sql("delete from CRMTarhKarContacts");
+            Sql("delete from CRMTarhKar");
+            Sql("insert into users (pk, name, family, active, fpCode) values (761, N'رضا', N'فروشنده', 1, 1)");
+            Sql("insert into CRMTarhKar (pk, name, fpCode, active, etmamDate) values (762, N'نمایشگاه', 1, 1, '1450/01/01')");
+
+            var define = new CRM.Lead.LeadDefine();
+            define.Show();
+            Application.DoEvents();
+            Field<TextBox>(define, "haFamilyTxt").Text = "یزدانی";
+            Field<TextBox>(define, "mobileTxt").Text = "09350000000";
+            Answering(DialogResult.OK, () => Call(define, "saveBtn_Click"));
+            DataTable lead = Select("select pk, type, code, fpCode from contacts where haFamily = N'یزدانی'");
+            Assert.Single(lead.Rows);
+            Assert.Equal("lead", lead.Rows[0]["type"]);
+            long leadPK = Convert.ToInt64(lead.Rows[0]["pk"]);
+
+            var plan = new CRM.Lead.TarhKar();
+            plan.Show();
+            Application.DoEvents();
+            var plans = Field<DataGridView>(plan, "grid1");
+            plans.CurrentCell = plans["name", plans.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 762).Index];
+            plan.GetType().GetMethod("Grid1_Select", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(plan, null);
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open is CRM.Lead.TarhKarContactsDefine)
+                    {
+                        var contacts = Field<DataGridView>(open, "grid1");
+                        int row = contacts.Rows.Cast<DataGridViewRow>().First(r => (long)r.Tag == leadPK).Index;
+                        contacts[0, row].Value = true;
+                        open.BeginInvoke((Action)(() => Call(open, "okBtn_Click")));
+                    }
+                    else if (open.Modal)
+                        open.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            Call(plan, "toolStripButton5_Click");
+            // The user list hands the starting user back; the new lead is ticked for it.
+            CRM.Lead.TarhKar.starterUserPK = 761;
+            CRM.Lead.TarhKar.starterUserName = "رضا فروشنده";
+            Call(plan, "TarhKar_Activated");
+            Call(plan, "buttonX1_Click");
+            answer.Stop();
+            plan.Close();
+
+            DataTable members = Select("select tarhKarPK, contactPK, userPK, fpCode from CRMTarhKarContacts");
+            Assert.Single(members.Rows);
+            Assert.Equal(762L, Convert.ToInt64(members.Rows[0]["tarhKarPK"]));
+            Assert.Equal(leadPK, Convert.ToInt64(members.Rows[0]["contactPK"]));
+            Assert.Equal(761L, Convert.ToInt64(members.Rows[0]["userPK"]));
+        }
+
+        [Fact]
         public void A_receptions_QC_is_stored_once_and_opens_again_for_editing()
         {
             Sql("delete from carQC");
