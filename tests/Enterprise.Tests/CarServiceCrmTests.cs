@@ -724,6 +724,24 @@ namespace Enterprise.Tests
             Assert.Equal(3.0, Convert.ToDouble(lines.Rows[0]["quantity"]));
             Assert.Equal(685L, Convert.ToInt64(lines.Rows[0]["unitPK"]));
             Assert.Equal(691L, Convert.ToInt64(lines.Rows[0]["userPK"]));
+
+            // Opened again from its list, its quantity changed and saved.
+            CyleNia.CarResidHavaleh.dPK = Convert.ToInt64(header.Rows[0]["pk"]);
+            var again = new CyleNia.CarResidHavaleh("havalehcarfix");
+            again.Show();
+            Application.DoEvents();
+            Call(again, "ResidHavaleh_Activated");
+            var grid2 = Field<DataGridView>(again, "grid1");
+            Assert.Equal("لنت ترمز", grid2["product", 0].Value);
+            Call(again, "grid1_Enter");
+            grid2.CurrentCell = grid2["littleUnitQuantity", 0];
+            grid2.CurrentCell.Value = "5";
+            answer.Start();
+            ValidatedBy(again, grid2, "dataGridViewX1_CellValidated");
+            Call(again, "toolStripButton2_Click");
+            answer.Stop();
+            again.Close();
+            Assert.Equal(5.0, Convert.ToDouble(Select("select quantity from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0]["quantity"]));
         }
 
         private static void ValidatedBy(Form form, DataGridView grid, string handler)
