@@ -21,6 +21,14 @@ namespace Enterprise.Tests
             PublicVars.publicDBName = db.Name;
             PublicVars.fpCode = 1;
             PublicVars.userPK = "1";
+            // As the main window sets it at its start, for the invoice screens opened from it.
+            Selletra.MainFormFactor.fpCode1 = 1;
+            // The period's default accounts and invoice settings, which the program makes for a new period.
+            if (Count("select count(*) from settingSelleTra") == 0)
+            {
+                Public.CreateDefaultCodes.fpc = 1;
+                Public.CreateDefaultCodes.Create();
+            }
             // The invoice screen loads its icon from beside the running program (here the test runner).
             string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
             if (!System.IO.File.Exists(icon))
@@ -150,12 +158,12 @@ namespace Enterprise.Tests
         /// Types a value into a cell of the invoice lines and leaves it, as a user does: the
         /// screen's own CellEndEdit/CellValidated handlers fill in the rest of the line.
         /// </summary>
-        private static void Type(Selletra.MainFormFactor form, DataGridView grid, int row, string column, string value)
+        private static void Type(object form, DataGridView grid, int row, string column, string value)
         {
             grid.CurrentCell = grid[column, row];
             grid[column, row].Value = value;
             var args = new DataGridViewCellEventArgs(grid.Columns[column].Index, row);
-            foreach (string handler in new[] { "grid1_CellEndEdit", "grid1_CellValidated" })
+            foreach (string handler in new[] { "grid1_CellEndEdit", "grid1_CellValidated", "dataGridViewX1_CellValidated" })
             {
                 MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                 if (m != null) m.Invoke(form, new object[] { grid, args });
@@ -165,25 +173,14 @@ namespace Enterprise.Tests
         [Fact]
         public void A_sales_invoice_of_two_lines_typed_on_the_screen_is_stored_with_its_totals()
         {
-            MainAction.PublicIUD("delete from factorHeader");
-            MainAction.PublicIUD("delete from factorBody");
-            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code) values (1, N'سارا', N'امینی', 9201)");
-            long contactPK = Count("select max(pk) from contacts");
-            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
-            MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, littleScale, bigScale) values (1, " + Count("select max(pk) from productsUnits") + ", 0, 1, 1)");
-            long scale = Count("select max(pk) from productsScale");
-            MainAction.PublicIUD("insert into products (fpCode, code, name, scale) values (1, 7201, N'لوله', " + scale + "), (1, 7202, N'شیر', " + scale + ")");
-            MainAction.PublicIUD("delete from depo");
-            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            long contactPK = Start(7201, 7202);
 
             var form = OpenInvoices("foroosh");
             var grid = Field<DataGridView>(form, "grid1");
             List<string> shown = Answering(DialogResult.OK, () =>
             {
+                // A new invoice starts with one empty line.
                 Call(form, "toolStripButton1_Click");
-                // The save takes the grid's last line for the empty line a user types into; under
-                // Mono the grid adds none itself, so one is inserted with "درج سطر" first.
-                Call(form, "toolStripButton34_Click");
                 // The customer picker hands its choice back through the screen's customerPK.
                 Selletra.MainFormFactor.customerPK = contactPK;
                 Call(form, "MainForm_Activated");
@@ -202,7 +199,7 @@ namespace Enterprise.Tests
             Answering(DialogResult.Yes, form.Close);
 
             DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'foroosh'");
-            Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.True(header.Rows.Count == 1 && shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
             Assert.Equal(contactPK, Convert.ToInt64(header.Rows[0]["customerPK"]));
             DataTable body = MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice1, b.totalPrice3 from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[0]["pk"] + " order by p.code");
             Assert.Equal(2, body.Rows.Count);
@@ -211,6 +208,379 @@ namespace Enterprise.Tests
             Assert.Equal(3.0, Convert.ToDouble(body.Rows[1]["quantity"]));
             Assert.Equal(12000.0, Convert.ToDouble(body.Rows[1]["totalPrice3"]));
             Assert.Equal(42000.0, Convert.ToDouble(MainAction.PublicSelect("select sum(totalPrice3) from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0][0]));
+        }
+
+        /// <summary>
+        /// A clean start: no invoices or products; one customer (its pk returned), the products of
+        /// the codes given, each counted by the piece, and the central warehouse (code 1).
+        /// </summary>
+        private static long Start(params int[] productCodes)
+        {
+            foreach (string table in new[] { "factorHeader", "factorBody", "products", "productsUnits", "productsScale", "depo" })
+                MainAction.PublicIUD("delete from " + table);
+            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
+            long unit = Count("select max(pk) from productsUnits");
+            MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, thirdUnit, littleScale, bigScale, thirdScale) values (1, " + unit + ", " + unit + ", " + unit + ", 1, 1, 1)");
+            long scale = Count("select max(pk) from productsScale");
+            foreach (int code in productCodes)
+                MainAction.PublicIUD("insert into products (fpCode, code, name, scale, type) values (1, " + code + ", N'کالا " + code + "', " + scale + ", 1)");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'مینا', N'رحیمی', 9301, 'customer')");
+            return Count("select max(pk) from contacts");
+        }
+
+        private static long ProductPK(int code)
+        {
+            return Count("select pk from products where code = " + code);
+        }
+
+        /// <summary>
+        /// Opens the invoice screen of the type, starts a new invoice for the customer, types one
+        /// line (product code, quantity, price) from warehouse 1 and saves it; the messages shown
+        /// are returned.
+        /// </summary>
+        private static List<string> TypeInvoice(string factorType, long customerPK, int productCode, int quantity, int price)
+        {
+            var form = OpenInvoices(factorType);
+            var grid = Field<DataGridView>(form, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                Call(form, "toolStripButton1_Click");
+                Selletra.MainFormFactor.customerPK = customerPK;
+                Call(form, "MainForm_Activated");
+                Type(form, grid, 0, "product", productCode.ToString());
+                Type(form, grid, 0, "depo", "1");
+                Type(form, grid, 0, "littleUnitQuantity", quantity.ToString());
+                Type(form, grid, 0, "uniqPrice", price.ToString());
+                Call(form, "toolStripButton2_Click");
+            });
+            Answering(DialogResult.Yes, form.Close);
+            return shown;
+        }
+
+        private static double Stock(long productPK)
+        {
+            return Reports.Cardex.Cardex.CardexQuickNoDepo(productPK, "1300/01/01", "1450/01/01", 1);
+        }
+
+        [Fact]
+        public void A_purchase_invoice_typed_on_the_screen_raises_the_stock_of_its_product()
+        {
+            long supplier = Start(7311);
+            List<string> shown = TypeInvoice("kharid", supplier, 7311, 5, 2000);
+
+            Assert.True(shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
+            Assert.Equal(supplier, Count("select customerPK from factorHeader where factorType = 'kharid'"));
+            Assert.Equal(5.0, Stock(ProductPK(7311)));
+        }
+
+        [Fact]
+        public void A_sales_return_brings_its_goods_back_into_stock_and_a_purchase_return_takes_them_out()
+        {
+            long customer = Start(7411);
+            OpeningStock(7411);
+
+            List<string> shown = TypeInvoice("bforoosh", customer, 7411, 2, 3000);
+            shown.AddRange(TypeInvoice("bkharid", customer, 7411, 3, 2500));
+
+            // The screen tells of each saved invoice once its lines and vouchers are stored.
+            Assert.True(shown.Count(m => m.EndsWith("فاکتور با شماره 1 ثبت شد")) == 2, string.Join(" | ", shown));
+            Assert.Equal(2, Count("select count(*) from factorHeader where factorType in ('bforoosh', 'bkharid')"));
+            Assert.Equal(9.0, Stock(ProductPK(7411)));
+        }
+
+        /// <summary>Ten pieces of the product in the central warehouse, as the opening stock of the period.</summary>
+        private static void OpeningStock(int productCode)
+        {
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date) values ('avaledore', 1, 0, 1, '1405/01/01 08:00')");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, quantity, fpCode) values (" + Count("select max(pk) from factorHeader") + ", " + ProductPK(productCode) + ", " + Count("select pk from depo") + ", 10, 1)");
+        }
+
+        [Fact]
+        public void A_pro_forma_invoice_turned_into_a_sales_invoice_takes_the_next_sales_number_and_its_goods_out_of_stock()
+        {
+            long customer = Start(7511);
+            OpeningStock(7511);
+            TypeInvoice("pishfactorforoosh", customer, 7511, 4, 3000);
+            long proForma = Count("select pk from factorHeader where factorType = 'pishfactorforoosh'");
+            Assert.Equal(10.0, Stock(ProductPK(7511)));
+
+            var form = OpenInvoices("pishfactorforoosh");
+            var invoices = Field<DataGridView>(form, "grid2");
+            invoices.CurrentCell = invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk2"].Value) == proForma).Cells["code2"];
+            List<string> shown = Answering(DialogResult.Yes, () => Call(form, "ConvertToForooshBtn_Click"));
+            Answering(DialogResult.Yes, form.Close);
+
+            DataTable header = MainAction.PublicSelect("select factorType, code from factorHeader where pk = " + proForma);
+            Assert.True(header.Rows[0]["factorType"].ToString() == "foroosh", string.Join(" | ", shown));
+            Assert.Equal(1L, Convert.ToInt64(header.Rows[0]["code"]));
+            Assert.Equal(6.0, Stock(ProductPK(7511)));
+        }
+
+        [Fact]
+        public void Changing_an_invoice_s_date_on_the_screen_the_customer_statement_opens_stores_the_new_date_and_time()
+        {
+            long customer = Start(7611);
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time) values ('foroosh', 1, " + customer + ", 1, '1405/02/01 10:00:00', '10:00:00')");
+            long invoice = Count("select max(pk) from factorHeader");
+
+            // As the statement's "تغییر تاریخ یا ساعت سند" opens it, with the row's pk and source.
+            var form = new Selletra.ChangeFactorDateTime(invoice, "foroosh");
+            List<string> shown = Answering(DialogResult.Yes, () =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/15");
+                Field<MaskedTextBox>(form, "maskedTextBox1").Text = "11";
+                Call(form, "buttonX1_Click");
+            });
+
+            DataTable header = MainAction.PublicSelect("select date, time from factorHeader where pk = " + invoice);
+            Assert.True(header.Rows[0]["date"].ToString() == "1405/03/15 11:00:00", string.Join(" | ", shown));
+            Assert.Equal("11:00:00", header.Rows[0]["time"].ToString());
+        }
+
+        [Fact]
+        public void The_lists_of_invoices_by_customer_and_by_product_show_the_customer_s_and_the_product_s_invoices()
+        {
+            long customer = Start(7711, 7712);
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'بهرام', N'نادری', 9302, 'customer')");
+            long other = Count("select max(pk) from contacts");
+            foreach (long[] invoice in new[] { new[] { 11, customer, ProductPK(7711) }, new[] { 12, other, ProductPK(7711) }, new[] { 13, customer, ProductPK(7712) } })
+            {
+                MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date) values ('foroosh', 1, " + invoice[1] + ", " + invoice[0] + ", '1405/02/0" + (invoice[0] - 10) + " 10:00:00')");
+                MainAction.PublicIUD("insert into factorBody (headerCode, productPK, quantity, uniqPrice, totalPrice3, fpCode) values (" + Count("select max(pk) from factorHeader") + ", " + invoice[2] + ", 2, 500, 1000, 1)");
+            }
+
+            var host = new Form();
+            var byCustomer = new WindowsFormsControlLibrary1.KF.FactorsListCustomer();
+            var byProduct = new WindowsFormsControlLibrary1.KF.FactorsListProduct();
+            host.Controls.Add(byCustomer);
+            host.Controls.Add(byProduct);
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                host.Show();
+                byCustomer.StartGetInfo(customer);
+                byProduct.StartGetInfo(ProductPK(7711));
+            });
+            var byCustomerCodes = Field<DataGridView>(byCustomer, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sanadCode"].Value).ToList();
+            var byProductRows = Field<DataGridView>(byProduct, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sanadCode"].Value + " " + r.Cells["customer"].Value).ToList();
+            host.Close();
+
+            Assert.True(byCustomerCodes.SequenceEqual(new object[] { "11", "13" }), string.Join(" | ", shown));
+            Assert.Equal(new[] { "11 رحیمی مینا", "12 نادری بهرام" }, byProductRows);
+        }
+
+        [Fact]
+        public void An_invoice_whose_lines_are_all_deleted_is_refused_and_nothing_is_stored()
+        {
+            long customer = Start();
+            var form = OpenInvoices("foroosh");
+            List<string> shown = Answering(DialogResult.Yes, () =>
+            {
+                Selletra.MainFormFactor.customerPK = customer;
+                Call(form, "MainForm_Activated");
+                // A new invoice starts with one empty line; "حذف سطر" takes it away.
+                Field<DataGridView>(form, "grid1").CurrentCell = Field<DataGridView>(form, "grid1")["product", 0];
+                Call(form, "toolStripButton5_Click");
+                Call(form, "toolStripButton2_Click");
+            });
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Contains(shown, m => m.Contains("هیچ سطری ثبت نشده است"));
+            Assert.Equal(0, Count("select count(*) from factorHeader"));
+        }
+
+        /// <summary>A product of one unit (code 1) with the given code and name; its key.</summary>
+        private static long Product(int code, string name)
+        {
+            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
+            MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, littleScale, bigScale, thirdScale) values (1, " + Count("select max(pk) from productsUnits") + ", 0, 1, 1, 1)");
+            MainAction.PublicIUD("insert into products (fpCode, code, name, scale, type) values (1, " + code + ", N'" + name + "', " + Count("select max(pk) from productsScale") + ", 1)");
+            return Count("select max(pk) from products");
+        }
+
+        [Fact]
+        public void The_opening_stock_invoice_is_made_again_from_the_products_opening_stock_and_stocks_the_depot()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("delete from depo");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            long depo = Count("select max(pk) from depo");
+            long product = Product(7301, "سیم");
+            // As the product file stores a good's opening stock in a depot.
+            MainAction.PublicIUD("insert into productsAvvaleDore (productPK, fpCode, depoPK, quantity, uniqPrice) values (" + product + ", 1, " + depo + ", 12, 5000)");
+
+            var form = new Reports.SelleTra.FactorAvvaleDore();
+            form.Show();
+            Answering(DialogResult.Yes, () => Call(form, "rebuildButton_Click"));
+            DataGridView grid = Field<DataGridView>(form, "grid1");
+            int rows = grid.Rows.Count;
+            string quantity = Convert.ToString(grid["quantity", 0].Value);
+            form.Close();
+
+            Assert.Equal(1, rows);
+            Assert.Equal("12", quantity);
+            Assert.Equal(12.0, Reports.Cardex.Cardex.CardexQuick(depo, product, "1300/01/01", "1450/01/01", 1));
+        }
+            [Fact]
+        public void An_order_typed_on_the_order_screen_is_stored_and_turned_into_a_sales_invoice()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code) values (1, N'مینا', N'رسولی', 9401)");
+            long contactPK = Count("select max(pk) from contacts");
+            long product = Product(7401, "لامپ");
+            MainAction.PublicIUD("delete from depo");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            long depo = Count("select max(pk) from depo");
+
+            // As the customer's account opens one of its orders; "جدید" starts a new one.
+            var orders = new Selletra.Orders(contactPK, 0, "", 0);
+            Answering(DialogResult.OK, () => { orders.Show(); Application.DoEvents(); });
+            var order = Field<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
+            var grid = Field<DataGridView>(order, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                Call(order, "toolStripButton1_Click");
+                // Under Mono a value set on the grid's add-row makes no line: "درج سطر" inserts one.
+                grid.CurrentCell = grid["product", 0];
+                Call(order, "toolStripButton34_Click");
+                Type(order, grid, 0, "product", "7401");
+                Type(order, grid, 0, "depo", "1");
+                Type(order, grid, 0, "littleUnitQuantity", "4");
+                Type(order, grid, 0, "uniqPrice", "2500");
+                // Leaving the price cell, as a user does, works out the line's totals.
+                Type(order, grid, 0, "description", "فوری");
+                Call(order, "buttonX1_Click");
+            });
+            DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'order'");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
+            long orderPK = Convert.ToInt64(header.Rows[0]["pk"]);
+            DataTable body = MainAction.PublicSelect("select productPK, quantity, totalPrice3 from factorBody where headerCode = " + orderPK);
+            Assert.Equal(product, Convert.ToInt64(body.Rows[0]["productPK"]));
+            Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quantity"]));
+            Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
+
+            // The customer's orders ("لیست سفارشات") hand it back to the screen; "فاکتور فروش"
+            // makes a sales invoice of it.
+            var list = new Selletra.OrdersList(new List<long> { contactPK }, "1300/01/01", "1450/01/01", "order", "", 0);
+            list.Show();
+            DataGridView listed = Field<DataGridView>(list, "grid1");
+            Assert.Equal(1, listed.Rows.Count);
+            listed.CurrentCell = listed["code", 0];
+            list.GetType().GetMethod("Grid1_Select", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+            Assert.Equal(orderPK, Field<long>(order, "orderPK"));
+            Answering(DialogResult.OK, () => Call(order, "فاکتورفروشToolStripMenuItem_Click"));
+            orders.Close();
+
+            DataTable invoice = MainAction.PublicSelect("select h.customerPK, b.depoPK, b.recordType, b.quantity, b.totalPrice3 from factorHeader h join factorBody b on b.headerCode = h.pk where h.factorType = 'foroosh'");
+            Assert.Equal(1, invoice.Rows.Count);
+            Assert.Equal(contactPK, Convert.ToInt64(invoice.Rows[0]["customerPK"]));
+            Assert.Equal(4.0, Convert.ToDouble(invoice.Rows[0]["quantity"]));
+            Assert.Equal(10000.0, Convert.ToDouble(invoice.Rows[0]["totalPrice3"]));
+            // An invoice line: it leaves the order's depot and counts in the sales reports.
+            Assert.Equal(depo, Convert.ToInt64(invoice.Rows[0]["depoPK"]));
+            Assert.Equal("factor", invoice.Rows[0]["recordType"]);
+        }
+            [Fact]
+        public void A_transfer_typed_on_the_transfer_screen_moves_the_stock_from_one_depot_to_the_other()
+        {
+            MainAction.PublicIUD("delete from factorHeader");
+            MainAction.PublicIUD("delete from factorBody");
+            MainAction.PublicIUD("delete from anbartoanbar");
+            MainAction.PublicIUD("delete from depo");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی'), (1, 2, N'انبار فروشگاه')");
+            long central = Count("select min(pk) from depo"), shop = Count("select max(pk) from depo");
+            long product = Product(7501, "کابل");
+            // Ten bought into the central depot at 1000.
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'بهرام', N'نادری', 9501, 'customer')");
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, active) values ('kharid', 1, " + Count("select max(pk) from contacts") + ", 1, '1405/02/01 10:00:00', 1)");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, fpCode, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3, recordType) values (" + Count("select max(pk) from factorHeader") + ", " + product + ", " + central + ", 1, 10, 1000, 10000, 10000, 10000, 'factor')");
+            // The row the invoice screen makes on its first opening; the transfer lines read it.
+            if (Count("select count(*) from settingSelleTra where fpCode = 1") == 0)
+                MainAction.PublicIUD("insert into settingSelleTra (fpCode, showDepo) values (1, 1)");
+
+            var form = new Selletra.AnbarToAnbar();
+            Answering(DialogResult.OK, () => { form.Show(); Application.DoEvents(); });
+            var grid = Field<DataGridView>(form, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/01");
+                grid.Rows.Add();
+                Type(form, grid, 0, "depoSource", "1");
+                Type(form, grid, 0, "product", "7501");
+                Type(form, grid, 0, "quantity", "4");
+                Type(form, grid, 0, "depoDestination", "2");
+                Call(form, "toolStripButton2_Click");
+            });
+            // The list of transfers ("لیست اسناد") hands the chosen one back to the screen.
+            var list = new Selletra.AnbarToAnbarAsnadList("AnbarToAnbar");
+            list.Show();
+            Application.DoEvents();
+            DataGridView documents = Field<DataGridView>(list, "grid1");
+            string listed = documents.Rows.Count + " " + documents["Date", 0].Value;
+            documents.CurrentCell = documents["sanadNo", 0];
+            list.GetType().GetMethod("grid1Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+            Answering(DialogResult.OK, () => Call(form, "AnbarToAnbar_Activated"));
+            string reloaded = Convert.ToString(grid["quantity", 0].Value);
+            form.Close();
+            Assert.Equal("1 1405/03/01", listed);
+            Assert.Equal("4", reloaded);
+
+            DataTable transfer = MainAction.PublicSelect("select depoSource, depoDestination, quantity from anbartoanbar");
+            Assert.True(transfer.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(4.0, Convert.ToDouble(transfer.Rows[0]["quantity"]));
+            Assert.Equal(shop, Convert.ToInt64(transfer.Rows[0]["depoDestination"]));
+            Assert.Equal(6.0, Reports.Cardex.Cardex.CardexQuick(central, product, "1300/01/01", "1450/01/01", 1));
+            Assert.Equal(4.0, Reports.Cardex.Cardex.CardexQuick(shop, product, "1300/01/01", "1450/01/01", 1));
+        }
+            [Fact]
+        public void A_purchase_request_typed_on_its_screen_is_stored_and_listed()
+        {
+            MainAction.PublicIUD("delete from DKHeader");
+            MainAction.PublicIUD("delete from DKBody");
+            long product = Product(7601, "پیچ گوشتی");
+
+            var form = new Selletra.DarkhastKharid();
+            Answering(DialogResult.OK, () => { form.Show(); Application.DoEvents(); });
+            var grid = Field<DataGridView>(form, "grid1");
+            List<string> shown = Answering(DialogResult.OK, () =>
+            {
+                // "جدید" numbers and dates a new request and picks the first user as its receiver.
+                Call(form, "toolStripButton1_Click");
+                grid.Rows.Add();
+                Type(form, grid, 0, "code", "7601");
+                // Tabbing on through the product's name notes its stock at the request's time.
+                Type(form, grid, 0, "product", Convert.ToString(grid["product", 0].Value));
+                Type(form, grid, 0, "littleUnitQuantity", "6");
+                Type(form, grid, 0, "estelam", "تلفنی");
+                Call(form, "toolStripButton2_Click");
+            });
+
+            DataTable header = MainAction.PublicSelect("select pk, code, userPK from DKHeader");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(1L, Convert.ToInt64(header.Rows[0]["userPK"]));
+            DataTable body = MainAction.PublicSelect("select productPK, quantity, estelam from DKBody where headerPK = " + header.Rows[0]["pk"]);
+            Assert.True(body.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(product, Convert.ToInt64(body.Rows[0]["productPK"]));
+            Assert.Equal(6.0, Convert.ToDouble(body.Rows[0]["quantity"]));
+
+            // The list of requests hands the chosen one back to the screen, which shows it again.
+            var list = new Selletra.DarkhastKharidList("1300/01/01", "1450/01/01", "darkhastKharid");
+            list.Show();
+            DataGridView rows = Field<DataGridView>(list, "grid1");
+            Assert.Equal(1, rows.Rows.Count);
+            // Its receiver, the user chosen on the screen.
+            Assert.Equal("سیستم مدیر", rows["customer", 0].Value);
+            rows.CurrentCell = rows["code", 0];
+            // Enter on the chosen row.
+            list.GetType().GetMethod("DarkhastKharidList_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { list, new KeyEventArgs(Keys.Return) });
+            Answering(DialogResult.OK, () => Call(form, "ResidHavaleh_Activated"));
+            string code = Convert.ToString(grid["code", 0].Value);
+            Answering(DialogResult.Yes, form.Close);
+            Assert.Equal("7601", code);
         }
     }
 }
