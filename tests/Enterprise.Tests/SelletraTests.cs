@@ -605,6 +605,8 @@ namespace Enterprise.Tests
                     // Part of the product's name typed in the line's product cell, and Enter on the product it lists.
                     grid.CurrentCell = grid["product", 0];
                     quick.GetType().GetMethod("grid1_KeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(quick, new object[] { new TextBox { Text = code }, new KeyEventArgs(Keys.D1) });
+                    // Down takes the focus to the list: the cell is left with the text typed.
+                    Type(quick, grid, 0, "product", code);
                     var products = Field<DataGridView>(quick, "grid3");
                     products.CurrentCell = products["name3", 0];
                     key("grid3_KeyDown", products, new KeyEventArgs(Keys.Return));
@@ -622,9 +624,10 @@ namespace Enterprise.Tests
             Assert.True(header.Rows.Count == 1 && shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
             Assert.Equal(customer, Convert.ToInt64(header.Rows[0]["customerPK"]));
             // The lines hold the products picked (none made from the typed text).
-            DataTable body = MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice3 from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[0]["pk"] + " order by p.code");
+            DataTable body = MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice3, b.unitPK from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[0]["pk"] + " order by p.code");
             Assert.Equal(2, Count("select count(*) from products"));
-            Assert.Equal(new[] { "7701 2 30000", "7702 3 12000" }, body.Rows.Cast<DataRow>().Select(r => r["code"] + " " + Convert.ToDouble(r["quantity"]) + " " + Convert.ToDouble(r["totalPrice3"])).ToArray());
+            long scale = Count("select pk from productsScale");
+            Assert.Equal(new[] { "7701 2 30000 " + scale, "7702 3 12000 " + scale }, body.Rows.Cast<DataRow>().Select(r => r["code"] + " " + Convert.ToDouble(r["quantity"]) + " " + Convert.ToDouble(r["totalPrice3"]) + " " + r["unitPK"]).ToArray());
         }
     }
 }

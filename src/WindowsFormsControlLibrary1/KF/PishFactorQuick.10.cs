@@ -125,7 +125,8 @@ namespace WindowsFormsControlLibrary1.KF
 
         /// <summary>
         /// The product chosen in grid3 goes into the current line as a loaded line holds it: its pk
-        /// in kalaPK, its code in kalaCode and the product cell's Tag, its name in the cell.
+        /// in kalaPK, its code in kalaCode and the product cell's Tag, its name in the cell, its
+        /// unit (the typed text, validated as the list took the focus, left the unit at "0").
         /// </summary>
         private void Grid3_Select()
         {
@@ -138,6 +139,7 @@ namespace WindowsFormsControlLibrary1.KF
             grid1["product", i].Tag = grid3["code3", r].Value;
             grid1["product", i].Value = grid3["name3", r].Value;
             grid1["serial", i].Value = grid3["serial3", r].Value;
+            GetUnit();
             grid3.Visible = false;
             grid1.Focus();
         }
