@@ -9,9 +9,9 @@ namespace WindowsFormsControlLibrary1.KF
 {
     /// <summary>
     /// The pieces of the quick pro-forma no file held: the row checks before a save, the customer
-    /// lookup as the name is typed, the product list as a line's product is typed and its choice, the user list
-    /// for follow-ups, the saved footnotes, the columns the user chose to see and the side line
-    /// about the current product.
+    /// lookup as the name is typed, the product list as a line's product is typed and its choice,
+    /// the user list for follow-ups, the saved footnotes, the columns the user chose to see and the
+    /// side line about the current product.
     /// </summary>
     public partial class PishFactorQuick
     {
