@@ -81,6 +81,86 @@ namespace Enterprise.Tests
             return messages;
         }
 
+        /// <summary>
+        /// Runs the action; a dialog of type T it opens gets its name box filled with the given text
+        /// and its button pressed, as the user does. Message boxes are answered OK; their texts are
+        /// returned.
+        /// </summary>
+        private static List<string> Naming<T>(string text, Action action) where T : Form
+        {
+            var messages = new List<string>();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal && form is T && form.Tag == null)
+                    {
+                        form.Tag = text;
+                        Field<TextBox>(form, "textBox1").Text = text;
+                        form.BeginInvoke(new Action(() => Field<Button>(form, "button1").PerformClick()));
+                    }
+                    else if (form.Modal && !(form is T))
+                    {
+                        messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + " " + form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
+                        form.DialogResult = DialogResult.OK;
+                    }
+            };
+            closer.Start();
+            action();
+            closer.Stop();
+            return messages;
+        }
+
+        [Fact]
+        public void Groups_and_a_sub_group_are_defined_products_put_in_them_and_the_product_screen_shows_them()
+        {
+            Basics();
+            Sql("delete from productGroupLevel");
+            Sql("insert into products (pk, code, name, type, fpCode) values (801, 31, N'آچار فرانسه', 1, 1)");
+            var groups = new Dossiers.Product.ProductsGroup(1);
+            groups.Show();
+            Application.DoEvents();
+            Naming<Dossiers.Product.NewGroup>("ابزار", () => Call(groups, "toolStripButton1_Click"));
+            var tree = Field<TreeView>(groups, "treeView1");
+            tree.SelectedNode = tree.Nodes[0];
+            Naming<Dossiers.Product.NewGroup>("آچار", () => Call(groups, "toolStripButton3_Click"));
+            groups.Close();
+            DataTable levels = Select("select pk, parent, name, type from productGroupLevel order by parent");
+            Assert.Equal(2, levels.Rows.Count);
+            long root = Convert.ToInt64(levels.Rows[0]["pk"]), sub = Convert.ToInt64(levels.Rows[1]["pk"]);
+            Assert.Equal(0L, Convert.ToInt64(levels.Rows[0]["parent"]));
+            Assert.Equal(root, Convert.ToInt64(levels.Rows[1]["parent"]));
+            Assert.Equal("آچار", levels.Rows[1]["name"].ToString());
+
+            var toGroup = new Dossiers.Products.ProductsToGroup();
+            toGroup.Show();
+            Application.DoEvents();
+            Field<ComboBox>(toGroup, "comboBox1").SelectedItem = "آچار";
+            var list = Field<DataGridView>(toGroup, "grid1");
+            Assert.Single(list.Rows);
+            list["tik", 0].Value = true;
+            Answering(DialogResult.OK, () => Call(toGroup, "button1_Click"));
+            toGroup.Close();
+            Assert.Equal(sub, Convert.ToInt64(Select("select [group] from products where pk = 801").Rows[0][0]));
+
+            var products = new Dossiers.Product.Products();
+            TreeView productTree = null;
+            var inGroup = new List<string>();
+            Answering(DialogResult.OK, () =>
+            {
+                products.Show();
+                Application.DoEvents();
+                productTree = Field<TreeView>(products, "treeView1");
+                Call(products, "treeView1_Enter");
+                productTree.SelectedNode = productTree.Nodes[0].Nodes[0];
+                Application.DoEvents();
+                inGroup = Field<Telerik.WinControls.UI.RadGridView>(products, "radGridView3").Rows.Select(r => r.Cells["Name"].Value.ToString()).ToList();
+                products.Close();
+            });
+            Assert.Equal("ابزار", productTree.Nodes[0].Text);
+            Assert.Equal(new[] { "آچار فرانسه" }, inGroup);
+        }
+
         [Fact]
         public void Foreign_currency_prices_rise_by_the_percent_given_on_the_ticked_products()
         {

@@ -1217,7 +1217,7 @@ namespace Dossiers.Product
             this.serial.Name = "serial";
             this.grid1.Columns.Add(this.serial);
             this.barcode.Name = "barcode";
-            this.grid7.Columns.Add(this.barcode);
+            this.grid1.Columns.Add(this.barcode);
             this.gardesh.Name = "gardesh";
             this.grid1.Columns.Add(this.gardesh);
             this.type.Name = "type";
