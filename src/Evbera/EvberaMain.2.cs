@@ -30,7 +30,7 @@ namespace Evbera
                             double takhfif = 0;
                             if (Convert.ToDouble(grid2["takhfifPercent2", i].Tag) > 0)
                             {
-                                takhfif = Convert.ToDouble(grid2["uniqprice2", i].Tag) * Convert.ToDouble(grid2["takhfifPercent2", i].Tag) / 100.0;
+                                takhfif = Convert.ToDouble(grid2["uniqPrice2", i].Tag) * Convert.ToDouble(grid2["takhfifPercent2", i].Tag) / 100.0;
                             }
                             else if (Convert.ToDouble(grid2["takhfifPrice2", i].Tag) > 0)
                             {
@@ -62,9 +62,9 @@ namespace Evbera
                     }
                     else if (price > 0)
                     {
-                        grid2["uniqpriceWOutTakhfif", grid2.Rows.Count - 1].Value = price;
-                        grid2["uniqprice2", grid2.Rows.Count - 1].Tag = price;
-                        grid2["uniqprice2", grid2.Rows.Count - 1].Value = Class1.money(grid2["uniqprice2", grid2.Rows.Count - 1].Tag.ToString());
+                        grid2["uniqPriceWOutTakhfif", grid2.Rows.Count - 1].Value = price;
+                        grid2["uniqPrice2", grid2.Rows.Count - 1].Tag = price;
+                        grid2["uniqPrice2", grid2.Rows.Count - 1].Value = Class1.money(grid2["uniqPrice2", grid2.Rows.Count - 1].Tag.ToString());
                         grid2["totalPrice1_2", grid2.Rows.Count - 1].Tag = price * Convert.ToDouble(grid2["quantity2", grid2.Rows.Count - 1].Value);
                         grid2["totalPrice1_2", grid2.Rows.Count - 1].Value = Class1.money(grid2["totalPrice1_2", grid2.Rows.Count - 1].Tag.ToString());
                         grid2["takhfifPercent2", grid2.Rows.Count - 1].Tag = 0;
@@ -446,15 +446,15 @@ namespace Evbera
                 }
                 if (focus == "grid2uniqprice")
                 {
-                    if (grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag == null)
+                    if (grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag == null)
                     {
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag = number;
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Value = number;
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag = number;
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Value = number;
                     }
                     else
                     {
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag = grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag + number;
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Value = Class1.money(grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag.ToString());
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag = grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag + number;
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Value = Class1.money(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag.ToString());
                     }
                 }
                 OtherCalculate();

@@ -141,7 +141,7 @@ namespace Evbera
             }
             if (focus == "grid2uniqprice")
             {
-                if (grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag.ToString().Contains("."))
+                if (grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag.ToString().Contains("."))
                 {
                 }
                 else
@@ -168,11 +168,11 @@ namespace Evbera
                 }
                 if (focus == "grid2uniqprice")
                 {
-                    grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag =
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag.ToString().Substring(0,
-                            grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag.ToString().Length - 1);
-                    grid2["uniqprice2", grid2.CurrentCell.RowIndex].Value =
-                        Public.Class1.money(grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag.ToString());
+                    grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag =
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag.ToString().Substring(0,
+                            grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag.ToString().Length - 1);
+                    grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Value =
+                        Public.Class1.money(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag.ToString());
                 }
                 // This runs for every focus value, ahead of the text-box branches below. If it
                 // throws, the empty catch ends the handler and those branches are skipped.
@@ -330,10 +330,10 @@ namespace Evbera
                 }
                 if (focus == "grid2uniqprice")
                 {
-                    grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag =
-                        Convert.ToDouble(grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag) + 1;
-                    grid2["uniqprice2", grid2.CurrentCell.RowIndex].Value =
-                        Public.Class1.money(grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag.ToString());
+                    grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag =
+                        Convert.ToDouble(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag) + 1;
+                    grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Value =
+                        Public.Class1.money(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag.ToString());
                 }
                 OtherCalculate();
             }
@@ -350,8 +350,8 @@ namespace Evbera
                     }
                     if (focus == "grid2uniqprice")
                     {
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag = 0;
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Value = "0";
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag = 0;
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Value = "0";
                     }
                 }
                 catch
@@ -423,17 +423,17 @@ namespace Evbera
                 }
                 if (focus == "grid2uniqprice")
                 {
-                    if (Convert.ToDouble(grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag) < 1)
+                    if (Convert.ToDouble(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag) < 1)
                     {
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag = 0;
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Value = "0";
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag = 0;
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Value = "0";
                     }
                     else
                     {
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag =
-                            Convert.ToDouble(grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag) - 1;
-                        grid2["uniqprice2", grid2.CurrentCell.RowIndex].Value =
-                            Public.Class1.money(grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag.ToString());
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag =
+                            Convert.ToDouble(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag) - 1;
+                        grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Value =
+                            Public.Class1.money(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag.ToString());
                     }
                 }
                 OtherCalculate();
@@ -463,7 +463,7 @@ namespace Evbera
                 // percent gives 20 per unit, so the total is 600 - 60 = 540. With 0 percent and
                 // takhfifPrice2 15, the total is 600 - 45 = 555.
                 takhfifPriceee =
-                    Convert.ToDouble(grid2["uniqprice2", grid2.CurrentCell.RowIndex].Tag) *
+                    Convert.ToDouble(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag) *
                     Convert.ToDouble(grid2["takhfifPercent2", grid2.CurrentCell.RowIndex].Tag) / 100;
             }
             else if (Convert.ToDouble(grid2["takhfifPrice2", grid2.CurrentCell.RowIndex].Tag) > 0)

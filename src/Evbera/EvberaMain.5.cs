@@ -206,7 +206,7 @@ namespace Evbera
                                 // 1500 and quantity 3 give (12000 - 1500) * 3 = 31500.
                                 // Convert.ToInt64 rounds a double to the nearest whole number,
                                 // with halves going to the even one.
-                                body.totalPrice2 = Convert.ToInt64((double)(Convert.ToDouble(this.grid2["uniqPriceWoutTakhfif", rowIndex].Tag) - discount)) * Convert.ToInt64(this.grid2["quantity2", rowIndex].Tag);
+                                body.totalPrice2 = Convert.ToInt64((double)(Convert.ToDouble(this.grid2["uniqPriceWOutTakhfif", rowIndex].Tag) - discount)) * Convert.ToInt64(this.grid2["quantity2", rowIndex].Tag);
                             }
                             body.totalPrice3 = Convert.ToInt64(this.grid2["totalPrice2", rowIndex].Tag);
                             productTbl = DBManagement.MainAction.PublicSelect("select scale from products where products.pk = " + Convert.ToInt64(this.grid2["pk2", rowIndex].Value).ToString() + " and products.fpCode = " + PublicVars.fpCode.ToString());

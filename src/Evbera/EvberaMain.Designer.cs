@@ -456,6 +456,7 @@ namespace Evbera
             this.buttonX53.Text = "buttonX53";
             flow.Controls.Add(this.buttonX53);
             this.grid2.Name = "grid2";
+            this.grid2.AllowUserToAddRows = false;
             this.grid2.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid2);
             this.buttonX65.Name = "buttonX65";
@@ -610,6 +611,7 @@ namespace Evbera
             this.toolStripButton10.DropDownItems.Add(this.تنظیمقلمToolStripMenuItem);
             this.تنظیمقلمToolStripMenuItem.Text = "تنظیمقلمToolStripMenuItem";
             this.grid3.Name = "grid3";
+            this.grid3.AllowUserToAddRows = false;
             this.grid3.Size = new System.Drawing.Size(600, 260);
             flow.Controls.Add(this.grid3);
             this.pk2.Name = "pk2";
@@ -667,6 +669,7 @@ namespace Evbera
             flow.Controls.Add(this.label14);
             this.naqdPriceTXT.Name = "naqdPriceTXT";
             this.naqdPriceTXT.Size = new System.Drawing.Size(140, 24);
+            this.naqdPriceTXT.Text = "0";
             flow.Controls.Add(this.naqdPriceTXT);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(140, 24);
@@ -674,6 +677,7 @@ namespace Evbera
             flow.Controls.Add(this.label13);
             this.bankPriceTXT.Name = "bankPriceTXT";
             this.bankPriceTXT.Size = new System.Drawing.Size(140, 24);
+            this.bankPriceTXT.Text = "0";
             flow.Controls.Add(this.bankPriceTXT);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(140, 24);

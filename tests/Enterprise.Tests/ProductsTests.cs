@@ -82,25 +82,22 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Runs the action; a dialog of type T it opens gets its name box filled with the given text
-        /// and its button pressed, as the user does. Message boxes are answered OK; their texts are
-        /// returned.
+        /// Runs the action; each dialog it opens is handed once to fill, which fills it and presses
+        /// its button as the user does (returning true), or is answered OK. The texts of the
+        /// dialogs answered are returned.
         /// </summary>
-        private static List<string> Naming<T>(string text, Action action) where T : Form
+        private static List<string> Handling(Func<Form, bool> fill, Action action)
         {
             var messages = new List<string>();
             var closer = new Timer { Interval = 200 };
             closer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    if (form.Modal && form is T && form.Tag == null)
+                    if (form.Modal && form.Tag == null)
                     {
-                        form.Tag = text;
-                        Field<TextBox>(form, "textBox1").Text = text;
-                        form.BeginInvoke(new Action(() => Field<Button>(form, "button1").PerformClick()));
-                    }
-                    else if (form.Modal && !(form is T))
-                    {
+                        form.Tag = "seen";
+                        if (fill(form))
+                            continue;
                         messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + " " + form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
                         form.DialogResult = DialogResult.OK;
                     }
@@ -109,6 +106,16 @@ namespace Enterprise.Tests
             action();
             closer.Stop();
             return messages;
+        }
+
+        // Fills a group's name into the NewGroup dialog and presses its button.
+        private static bool NewGroupNamed(Form form, string name)
+        {
+            if (!(form is Dossiers.Product.NewGroup))
+                return false;
+            Field<TextBox>(form, "textBox1").Text = name;
+            form.BeginInvoke(new Action(() => Field<Button>(form, "button1").PerformClick()));
+            return true;
         }
 
         [Fact]
@@ -120,10 +127,10 @@ namespace Enterprise.Tests
             var groups = new Dossiers.Product.ProductsGroup(1);
             groups.Show();
             Application.DoEvents();
-            Naming<Dossiers.Product.NewGroup>("ابزار", () => Call(groups, "toolStripButton1_Click"));
+            Handling(f => NewGroupNamed(f, "ابزار"), () => Call(groups, "toolStripButton1_Click"));
             var tree = Field<TreeView>(groups, "treeView1");
             tree.SelectedNode = tree.Nodes[0];
-            Naming<Dossiers.Product.NewGroup>("آچار", () => Call(groups, "toolStripButton3_Click"));
+            Handling(f => NewGroupNamed(f, "آچار"), () => Call(groups, "toolStripButton3_Click"));
             groups.Close();
             DataTable levels = Select("select pk, parent, name, type from productGroupLevel order by parent");
             Assert.Equal(2, levels.Rows.Count);
@@ -159,6 +166,80 @@ namespace Enterprise.Tests
             });
             Assert.Equal("ابزار", productTree.Nodes[0].Text);
             Assert.Equal(new[] { "آچار فرانسه" }, inGroup);
+        }
+
+        [Fact]
+        public void A_till_invoice_made_with_the_buttons_defined_for_a_group_is_stored_with_its_rows_and_totals()
+        {
+            Basics();
+            foreach (string table in new[] { "evberaProductsGroup", "evberaButtons", "evbera", "settingEvberaMale", "settingSelleTra", "contacts", "factorHeader", "factorBody" })
+                Sql("delete from " + table);
+            // The sales settings, whose footer lines the till's print reads.
+            Sql("insert into settingSelleTra (fpCode, printpanevis1) values (1, N'با تشکر')");
+            Sql("insert into products (pk, code, name, type, fpCode, scale, defualtDepo, salePrice, minForooshPrice) values (901, 41, N'نان', 1, 1, 1, 1, 5000, 5000)");
+            Sql("insert into contacts (pk, code, HAName, HAFamily, type, fpCode) values (71, 1, N'علی', N'رضایی', 'customer', 1)");
+            Sql("insert into evbera (pk, name, fpCode) values (1, N'صندوق یک', 1)");
+
+            // The till's groups, then a product on the first button of the group.
+            var groups = new Evbera.ProductsGroup();
+            groups.Show();
+            Application.DoEvents();
+            Field<TextBox>(groups, "nameTXT").Text = "نانوایی";
+            Call(groups, "addButton_Click");
+            groups.Close();
+            var buttons = new Evbera.DefineButtons();
+            Handling(f => false, () => { buttons.Show(); Application.DoEvents(); });
+            Call(buttons, "buttonItem6_Click");
+            // The product picker hands the chosen product back through these fields.
+            typeof(Evbera.DefineButtons).GetField("wichButton", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(buttons, "buttonX1");
+            Evbera.DefineButtons.productPK = 901; Evbera.DefineButtons.productName = "نان";
+            Call(buttons, "DefineButtons_Activated");
+            Evbera.DefineButtons.productPK = 0;
+            Handling(f => false, () => Call(buttons, "toolStripButton1_Click"));
+            buttons.Close();
+            DataTable stored = Select("select buttonName, productPK from evberaButtons");
+            Assert.Equal("buttonX1", stored.Rows.Cast<DataRow>().Single()["buttonName"].ToString());
+
+            // The till: the default customer is asked for once, the button pressed twice, saved and printed.
+            var till = new Evbera.EvberaMain();
+            string printed = System.IO.Path.GetTempFileName();
+            var messages = Handling(f =>
+            {
+                var viewer = f.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().SingleOrDefault();
+                if (viewer != null)
+                    viewer.Report.ExportDocument("txt", printed);
+                if (f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f)?.ToString() == "آیا فاکتور چاپ شود؟")
+                {
+                    f.DialogResult = DialogResult.Yes;
+                    return true;
+                }
+                if (!(f is Evbera.DefualtCustomer))
+                    return false;
+                Field<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                f.BeginInvoke(new Action(() => Field<Button>(f, "button1").PerformClick()));
+                return true;
+            }, () =>
+            {
+                till.Show();
+                Application.DoEvents();
+                Field<ComboBox>(till, "comboBox1").SelectedIndex = 0;
+                Call(till, "buttonX1_Click");
+                Call(till, "buttonX1_Click");
+                Call(till, "buttonX72_Click");
+                till.Close();
+            });
+
+            DataTable header = Select("select pk, customerPK, factorType from factorHeader");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(71L, Convert.ToInt64(header.Rows[0]["customerPK"]));
+            DataTable body = Select("select productPK, quantity, uniqPrice, totalPrice3, headerCode from factorBody");
+            Assert.Single(body.Rows);
+            Assert.Equal(2.0, Convert.ToDouble(body.Rows[0]["quantity"]));
+            Assert.Equal(5000.0, Convert.ToDouble(body.Rows[0]["uniqPrice"]));
+            Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
+            Assert.Equal(Convert.ToInt64(header.Rows[0]["pk"]), Convert.ToInt64(body.Rows[0]["headerCode"]));
+            string print = System.IO.File.ReadAllText(printed);
+            Assert.True(print.Contains("نان") && print.Contains("10000"), print + string.Join(" | ", messages));
         }
 
         [Fact]
