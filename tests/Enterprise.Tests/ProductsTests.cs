@@ -243,6 +243,78 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_feature_defined_under_its_heading_is_attached_to_a_new_product_with_its_price()
+        {
+            Basics();
+            Sql("delete from featuresHeader"); Sql("delete from features"); Sql("delete from productFeatures");
+            var headers = new Dossiers.Products.FeaturesHeader();
+            headers.Show();
+            Application.DoEvents();
+            Field<TextBox>(headers, "textBox1").Text = "رنگ";
+            Call(headers, "button1_Click");
+            headers.Close();
+            var features = new Dossiers.Products.Features();
+            Handling(f => false, () =>
+            {
+                features.Show();
+                Application.DoEvents();
+                Field<Telerik.WinControls.UI.RadDropDownList>(features, "radDropDownList1").SelectedIndex = 0;
+                Field<TextBox>(features, "textBox1").Text = "قرمز";
+                Call(features, "buttonX1_Click");
+                features.Close();
+            });
+            DataTable feature = Select("select features.pk, featuresHeader.name from features inner join featuresHeader on featuresHeader.pk = features.headerPK where features.name = N'قرمز'");
+            Assert.Equal("رنگ", feature.Rows.Cast<DataRow>().Single()["name"].ToString());
+
+            var form = new Dossiers.Product.Products();
+            var messages = Handling(f => false, () =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Call(form, "toolStripButton1_Click");
+                Field<Control>(form, "textBox1").Text = "پیراهن";
+                var list = Field<DataGridView>(form, "grid7");
+                list["tik7", 0].Value = true;
+                Field<Control>(form, "nTextBox16").Text = "120000";
+                Call(form, "buttonX7_Click");
+                Call(form, "toolStripButton2_Click_1");
+                form.Close();
+            });
+            DataTable attached = Select("select products.name, productFeatures.featurePK, productFeatures.minForooshPrice from productFeatures inner join products on products.pk = productFeatures.productPK");
+            Assert.True(attached.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal("پیراهن", attached.Rows[0]["name"].ToString());
+            Assert.Equal("-" + feature.Rows[0]["pk"], attached.Rows[0]["featurePK"].ToString());
+            Assert.Equal(120000.0, Convert.ToDouble(attached.Rows[0]["minForooshPrice"]));
+        }
+
+        [Fact]
+        public void A_place_defined_in_a_depot_holds_the_products_ticked_for_it()
+        {
+            Basics();
+            Sql("delete from ProductPlaceGroupLevel"); Sql("delete from ProductToPlace");
+            Sql("insert into products (pk, code, name, type, fpCode) values (811, 51, N'پیچ', 1, 1), (812, 52, N'مهره', 1, 1)");
+            var places = new Dossiers.Products.ProductsPlace();
+            var messages = Handling(f => false, () =>
+            {
+                places.Show();
+                Application.DoEvents();
+                Field<TextBox>(places, "textBoxPlace").Text = "قفسه الف";
+                Call(places, "buttonAddPlace_Click");
+                var tree = Field<TreeView>(places, "treeView1");
+                tree.SelectedNode = tree.Nodes[0];
+                var list = Field<DataGridView>(places, "grid1");
+                list["tik", list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == "مهره").Index].Value = true;
+                Call(places, "buttonSave_Click");
+                places.Close();
+            });
+            DataTable placed = Select("select ProductToPlace.productPK, ProductToPlace.depoPK, ProductPlaceGroupLevel.name from ProductToPlace inner join ProductPlaceGroupLevel on ProductPlaceGroupLevel.pk = ProductToPlace.placePK");
+            Assert.True(placed.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(812L, Convert.ToInt64(placed.Rows[0]["productPK"]));
+            Assert.Equal(1L, Convert.ToInt64(placed.Rows[0]["depoPK"]));
+            Assert.Equal("قفسه الف", placed.Rows[0]["name"].ToString());
+        }
+
+        [Fact]
         public void Foreign_currency_prices_rise_by_the_percent_given_on_the_ticked_products()
         {
             Sql("insert into arz (name, fpCode) values (N'دلار', 1)");
