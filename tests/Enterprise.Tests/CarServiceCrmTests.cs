@@ -420,6 +420,118 @@ namespace Enterprise.Tests
     
 
         [Fact]
+        public void A_request_finished_with_a_reason_closes_its_whole_session()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (751, 1, N'فرهاد', N'کاظمی', 'customer', 751)");
+            Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (752, N'شکایت', 1)");
+            Sql("delete from CRMEtmam");
+            Sql("insert into CRMEtmam (pk, name, fpCode) values (753, N'حل شد', 1)");
+            Sql("insert into CRMTasksShenavar (pk, active, session, contactPK, etmamPK, userPK, requestPK, fpCode, startDateTime) values" +
+                " (754, 0, 12, 751, 0, 1, 752, 1, '1405/01/05 10:00'), (755, 1, 12, 751, 0, 1, 752, 1, '1405/01/06 10:00'), (756, 1, 13, 751, 0, 1, 752, 1, '1405/01/06 11:00')");
+
+            // The desk holds the request lists that the finish refreshes.
+            var desk = new CRM.MizKar();
+            desk.Show();
+            Application.DoEvents();
+            var form = new CRM.RequestAction(755, 751);
+            form.Show();
+            Application.DoEvents();
+            var action = Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestAction>(form, "crmRequestAction1");
+            Field<TextBox>(action, "resultTxt").Text = "پیگیری و حل شد";
+
+            bool finished = false;
+            var dialogs = new List<Form>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open is CRM.Lead.Etmam && !finished)
+                    {
+                        finished = true;
+                        dialogs.Add(open);
+                        Field<Telerik.WinControls.UI.RadDropDownList>(open, "radDropDownList1").SelectedIndex = 0;
+                        open.BeginInvoke((Action)(() => Call(open, "buttonX1_Click")));
+                    }
+                    else if (open.Modal && !(open is CRM.Lead.Etmam))
+                        open.DialogResult = DialogResult.Yes;
+                }
+            };
+            answer.Start();
+            Call(action, "etmamBtn_Click");
+            answer.Stop();
+            dialogs.ForEach(d => d.Dispose());
+            form.Close();
+            desk.Close();
+
+            Assert.True(finished);
+            DataTable tasks = Select("select pk, active, etmamPK, etmamText, result from CRMTasksShenavar order by pk");
+            Assert.Equal(new[] { 0L, 0L, 1L }, tasks.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["active"])).ToArray());
+            Assert.Equal(753L, Convert.ToInt64(tasks.Rows[1]["etmamPK"]));
+            Assert.Equal("حل شد", tasks.Rows[1]["etmamText"]);
+            Assert.Equal("پیگیری و حل شد", tasks.Rows[1]["result"]);
+            Assert.Equal(0L, Convert.ToInt64(tasks.Rows[2]["etmamPK"]));
+        }
+
+        [Fact]
+        public void A_new_lead_is_put_in_a_work_plan_with_its_starting_user()
+        {
+            Sql("delete from CRMTarhKarContacts");
+            Sql("delete from CRMTarhKar");
+            Sql("insert into users (pk, name, family, active, fpCode) values (761, N'رضا', N'فروشنده', 1, 1)");
+            Sql("insert into CRMTarhKar (pk, name, fpCode, active, etmamDate) values (762, N'نمایشگاه', 1, 1, '1450/01/01')");
+
+            var define = new CRM.Lead.LeadDefine();
+            define.Show();
+            Application.DoEvents();
+            Field<TextBox>(define, "haFamilyTxt").Text = "یزدانی";
+            Field<TextBox>(define, "mobileTxt").Text = "09350000000";
+            Answering(DialogResult.OK, () => Call(define, "saveBtn_Click"));
+            DataTable lead = Select("select pk, type, code, fpCode from contacts where haFamily = N'یزدانی'");
+            Assert.Single(lead.Rows);
+            Assert.Equal("lead", lead.Rows[0]["type"]);
+            long leadPK = Convert.ToInt64(lead.Rows[0]["pk"]);
+
+            var plan = new CRM.Lead.TarhKar();
+            plan.Show();
+            Application.DoEvents();
+            var plans = Field<DataGridView>(plan, "grid1");
+            plans.CurrentCell = plans["name", plans.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 762).Index];
+            plan.GetType().GetMethod("Grid1_Select", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(plan, null);
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open is CRM.Lead.TarhKarContactsDefine)
+                    {
+                        var contacts = Field<DataGridView>(open, "grid1");
+                        int row = contacts.Rows.Cast<DataGridViewRow>().First(r => (long)r.Tag == leadPK).Index;
+                        contacts[0, row].Value = true;
+                        open.BeginInvoke((Action)(() => Call(open, "okBtn_Click")));
+                    }
+                    else if (open.Modal)
+                        open.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            Call(plan, "toolStripButton5_Click");
+            // The user list hands the starting user back; the new lead is ticked for it.
+            CRM.Lead.TarhKar.starterUserPK = 761;
+            CRM.Lead.TarhKar.starterUserName = "رضا فروشنده";
+            Call(plan, "TarhKar_Activated");
+            Call(plan, "buttonX1_Click");
+            answer.Stop();
+            plan.Close();
+
+            DataTable members = Select("select tarhKarPK, contactPK, userPK, fpCode from CRMTarhKarContacts");
+            Assert.Single(members.Rows);
+            Assert.Equal(762L, Convert.ToInt64(members.Rows[0]["tarhKarPK"]));
+            Assert.Equal(leadPK, Convert.ToInt64(members.Rows[0]["contactPK"]));
+            Assert.Equal(761L, Convert.ToInt64(members.Rows[0]["userPK"]));
+        }
+
+        [Fact]
         public void A_receptions_QC_is_stored_once_and_opens_again_for_editing()
         {
             Sql("delete from carQC");
@@ -508,10 +620,11 @@ namespace Enterprise.Tests
             Type(form, parts, "littleUnitQuantity", "2");
             Type(form, parts, "uniqPrice", "150000");
 
-            // The service: the screen has no service picker, so its name and key are put in the line as a picker would, then its quantity and price typed.
+            // The service: its code typed, then its quantity and price.
             var services = Field<DataGridView>(form, "grid2");
             services.CurrentCell = services["product1", 0];
-            services["product1", 0].Value = "تعویض روغن"; services["product1", 0].Tag = "6720"; services["kalaPK1", 0].Value = "672";
+            Type(form, services, "product1", "6720");
+            Assert.Equal("تعویض روغن", services["product1", 0].Value);
             Type(form, services, "littleUnitQuantity1", "1");
             Type(form, services, "uniqPrice1", "400000");
 
@@ -535,6 +648,106 @@ namespace Enterprise.Tests
             Assert.Equal(672L, Convert.ToInt64(lines.Rows[1]["productPK"]));
             Assert.Equal(400000.0, Convert.ToDouble(lines.Rows[1]["totalPrice1"]));
             Assert.Equal(400000.0, Convert.ToDouble(lines.Rows[1]["totalPrice3"]));
+        }
+
+        [Fact]
+        public void A_delivery_note_gives_the_picked_receptions_car_its_parts_from_the_depot()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into users (pk, name, family, active, fpCode) values (691, N'جواد', N'مکانیک', 1, 1)");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (681, 1, N'امیر', N'رستمی', 'customer', 681)");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, customerPK, shasiNo) values (682, 41, 1, N'امیر رستمی', '1405/05/01', 681, 'HV1')");
+            Sql("insert into productsUnits (pk, name, fpCode) values (685, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, littleScale, fpCode) values (686, 685, 1, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (687, 6870, N'لنت ترمز', 1, 686, 1)");
+            Sql("insert into depo (pk, code, name, fpCode) values (683, 6830, N'انبار قطعات', 1)");
+
+            var form = new CyleNia.CarResidHavaleh("havalehcarfix");
+            form.Show();
+            Application.DoEvents();
+            // The reception is picked in the list that the button beside its box opens.
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open is CyleNia.ReceptionList || open is CyleNia.TamirkarList)
+                    {
+                        var list = Field<DataGridView>(open, "grid1");
+                        if (open is CyleNia.TamirkarList)
+                            list.CurrentCell = list["code", list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 691).Index];
+                        else
+                            list.CurrentCell = list[1, 0];
+                        string choose = open is CyleNia.TamirkarList ? "ReturnCurrentRow" : "Choose";
+                        open.BeginInvoke((Action)(() => open.GetType().GetMethod(choose, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(open, null)));
+                    }
+                    else if (open.Modal)
+                        open.DialogResult = DialogResult.No;
+                }
+            };
+            answer.Start();
+            Call(form, "buttonX2_Click");
+            Call(form, "ResidHavaleh_Activated");
+            Assert.Equal("41", Field<NumericTextBox.NTextBox>(form, "nTextBox3").Text);
+            Assert.Equal("رستمی امیر", Field<NumericTextBox.NTextBox>(form, "nTextBox4").Text);
+            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/05/02");
+
+            var grid = Field<DataGridView>(form, "grid1");
+            Call(form, "grid1_Enter");
+            // Typing into the grid's empty last row makes it a line, as Rows.Add does here.
+            grid.Rows.Add();
+            grid.CurrentCell = grid["code", 0];
+            grid.CurrentCell.Value = "6870";
+            ValidatedBy(form, grid, "dataGridViewX1_CellValidated");
+            grid.CurrentCell = grid["depo", 0];
+            grid.CurrentCell.Value = "6830";
+            ValidatedBy(form, grid, "dataGridViewX1_CellValidated");
+            grid.CurrentCell = grid["littleUnitQuantity", 0];
+            grid.CurrentCell.Value = "3";
+            ValidatedBy(form, grid, "dataGridViewX1_CellValidated");
+            Call(form, "ResidHavaleh_Activated");
+            Call(form, "toolStripButton2_Click");
+            answer.Stop();
+            form.Close();
+
+            DataTable header = Select("select pk, code, factorType, carReceptionPK, customerPK, defDepo, active from factorHeader");
+            Assert.Single(header.Rows);
+            Assert.Equal("havalehcarfix", header.Rows[0]["factorType"]);
+            Assert.Equal(682L, Convert.ToInt64(header.Rows[0]["carReceptionPK"]));
+            Assert.Equal(681L, Convert.ToInt64(header.Rows[0]["customerPK"]));
+            Assert.Equal(683L, Convert.ToInt64(header.Rows[0]["defDepo"]));
+            DataTable lines = Select("select productPK, depoPK, quantity, unitPK, userPK from factorBody where headerCode = " + header.Rows[0]["pk"]);
+            Assert.Single(lines.Rows);
+            Assert.Equal(687L, Convert.ToInt64(lines.Rows[0]["productPK"]));
+            Assert.Equal(683L, Convert.ToInt64(lines.Rows[0]["depoPK"]));
+            Assert.Equal(3.0, Convert.ToDouble(lines.Rows[0]["quantity"]));
+            Assert.Equal(685L, Convert.ToInt64(lines.Rows[0]["unitPK"]));
+            Assert.Equal(691L, Convert.ToInt64(lines.Rows[0]["userPK"]));
+
+            // Opened again from its list, its quantity changed and saved.
+            CyleNia.CarResidHavaleh.dPK = Convert.ToInt64(header.Rows[0]["pk"]);
+            var again = new CyleNia.CarResidHavaleh("havalehcarfix");
+            again.Show();
+            Application.DoEvents();
+            Call(again, "ResidHavaleh_Activated");
+            var grid2 = Field<DataGridView>(again, "grid1");
+            Assert.Equal("لنت ترمز", grid2["product", 0].Value);
+            Call(again, "grid1_Enter");
+            grid2.CurrentCell = grid2["littleUnitQuantity", 0];
+            grid2.CurrentCell.Value = "5";
+            answer.Start();
+            ValidatedBy(again, grid2, "dataGridViewX1_CellValidated");
+            Call(again, "toolStripButton2_Click");
+            answer.Stop();
+            again.Close();
+            Assert.Equal(5.0, Convert.ToDouble(Select("select quantity from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0]["quantity"]));
+        }
+
+        private static void ValidatedBy(Form form, DataGridView grid, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex) });
         }
 
         /// <summary>Types the text into the cell as a user does, and raises the grid's validation of it.</summary>

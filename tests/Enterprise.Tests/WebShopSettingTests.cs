@@ -80,6 +80,17 @@ namespace Enterprise.Tests
             Assert.Equal("caryadaki", saved.Rows[0]["senf"].ToString());
             Assert.Equal("owner", saved.Rows[0]["username"].ToString());
             Assert.Equal("pw2", saved.Rows[0]["password"].ToString());
+
+            // Opened again, the screen shows what was saved.
+            var again = new Customization.DalriRia.Setting();
+            again.Show();
+            Application.DoEvents();
+            Assert.False(again.IsDisposed);
+            Assert.Equal("owner", Find(again, "textBox1").Text);
+            Assert.Equal("pw2", Find(again, "textBox2").Text);
+            Assert.Equal("caryadaki", ((Telerik.WinControls.UI.RadDropDownList)Find(again, "radDropDownList2")).SelectedItem.Tag);
+            again.Close();
+            Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia");
         }
 
         [Fact]
@@ -126,6 +137,147 @@ namespace Enterprise.Tests
             finally
             {
                 FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shopName);
+            }
+        }
+
+        [Fact]
+        public void A_picture_added_to_a_product_on_the_DalriRia_screen_is_sent_to_the_shops_FTP_folder()
+        {
+            answer.Dispose();
+            string shop = "dalririadb";
+            FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database if exists " + shop);
+            FreshDatabase.Execute(FreshDatabase.Server + "master", "create database " + shop);
+            string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "product-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var bitmap = new System.Drawing.Bitmap(40, 30))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(bitmap)) g.Clear(System.Drawing.Color.Red);
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            var shown = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    // The file picker (Mono's dialog form): the picture's path typed into its
+                    // name box and its Open button pressed.
+                    var picker = form.GetType().GetField("owner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(form) as FileDialog;
+                    if (picker != null)
+                    {
+                        var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(picker)).Text = picture;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(picker)).PerformClick();
+                        continue;
+                    }
+                    var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    shown.Add(form.GetType().Name + ": " + (text != null ? text.GetValue(form) : form.Text));
+                    form.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try
+            {
+                Public.UpdateDalriRia.conString = FreshDatabase.Server + shop;
+                Public.UpdateDalriRia.DoUpdate();
+                // The shop's own lists (made on the shop's site): its owner, a country, a product type and a brand.
+                foreach (string row in new[] { "insert into customers (type, username, password, active) values ('owner', 'owner', 'pw', 1)",
+                    "insert into ProductCountry (name, code) values (N'ایران', 1)", "insert into ProductType (name, code) values (N'قطعه', 1)", "insert into ProductBrand (name, code) values (N'سایپا', 1)" })
+                    Public.DBManagement.MainAction.PublicIUDWithConString(row, FreshDatabase.Server + shop);
+                Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia");
+                Public.DBManagement.MainAction.PublicIUD("insert into settingDalriRia (fpCode, senf, username, password) values (1, 'caryadaki', 'owner', 'pw')");
+                Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, serialNo, minForooshPrice, type) values (1, 201, N'چراغ جلو', 'H-1', 0, 1)");
+                // The shop site's picture folder on its FTP server.
+                string ftp = "ftp://" + System.Configuration.ConfigurationManager.AppSettings["webShopFtpHost"] + "/httpdocs";
+                foreach (string folder in new[] { ftp, ftp + "/wwwroot", ftp + "/wwwroot/products" })
+                    Public.Class1.CreateFolderFtp(folder, "webshop", "");
+
+                var setting = new Customization.DalriRia.Setting();
+                setting.Show();
+                Application.DoEvents();
+                Control Find(string n) => setting.Controls.Find(n, true).FirstOrDefault() ?? throw new Exception("no " + n);
+                ((DevComponents.DotNetBar.ButtonX)Find("buttonX4")).PerformClick();
+                var grid1 = (DataGridView)Find("grid1");
+                grid1.CurrentCell = grid1["code", 0];
+                setting.GetType().GetMethod("grid1_MouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(setting, new object[] { grid1, null });
+                ((DevComponents.DotNetBar.ButtonX)Find("buttonX7")).PerformClick();
+                ((DevComponents.DotNetBar.ButtonX)Find("buttonX5")).PerformClick();
+                setting.Close();
+
+                DataTable images = Public.DBManagement.MainAction.PublicSelectWithConString("select * from ProductImages", FreshDatabase.Server + shop);
+                Assert.True(images.Rows.Count == 1, string.Join(" | ", shown));
+                string file = images.Rows[0]["pk"] + ".png";
+                Assert.Equal(file, images.Rows[0]["fileName"].ToString());
+                Assert.Equal(Public.DBManagement.MainAction.PublicSelectWithConString("select pk from Products where code = 201", FreshDatabase.Server + shop).Rows[0][0].ToString(), images.Rows[0]["productPK"].ToString());
+                byte[] sent = new Public.Class1().DownloadFileFTPToByteArray(ftp + "/wwwroot/products/" + file, "webshop", "");
+                Assert.NotNull(sent);
+                new Public.Class1().DeleteFileFTP(ftp + "/wwwroot/products/", file, "webshop", "");
+                using (var image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(sent)))
+                    Assert.Equal(new System.Drawing.Size(40, 30), image.Size);
+            }
+            finally
+            {
+                timer.Stop();
+                Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from products where code = 201");
+                FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shop);
+                System.IO.File.Delete(picture);
+            }
+        }
+
+        [Fact]
+        public void An_order_placed_on_the_DalriRia_shop_is_listed_and_taken_into_the_program_as_a_sales_invoice_for_its_customer()
+        {
+            string shop = "dalririadb";
+            string web = FreshDatabase.Server + shop;
+            FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database if exists " + shop);
+            FreshDatabase.Execute(FreshDatabase.Server + "master", "create database " + shop);
+            try
+            {
+                Public.UpdateDalriRia.conString = web;
+                Public.UpdateDalriRia.DoUpdate();
+                Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from factorHeader; delete from factorBody");
+                Public.DBManagement.MainAction.PublicIUD("insert into settingDalriRia (fpCode, senf, username, password) values (1, 'caryadaki', 'owner', 'pw')");
+                Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, serialNo, minForooshPrice, type) values (1, 301, N'آینه بغل', 'M-1', 0, 1)");
+                Public.DBManagement.MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار')");
+                string product = Public.DBManagement.MainAction.PublicSelect("select pk from products where code = 301").Rows[0][0].ToString();
+                // On the shop: its owner, the product sent to it, a customer and the customer's
+                // order of two mirrors paid through the bank gateway.
+                foreach (string row in new[] { "insert into customers (type, username, password, active) values ('owner', 'owner', 'pw', 1)",
+                    "insert into Products (name, code, pkHesabdari, active) values (N'آینه بغل', 301, " + product + ", 1)",
+                    "insert into customers (type, name, mobile, address) values ('customer', N'علی محمدی', '09120000001', N'تهران')",
+                    "insert into FactorHeader (date, factorType, code, customerPK, finalPrice, fish) values ('1403/03/10 12:00:00', 'dargah', 1, 2, 900000, 'F-77')",
+                    "insert into FactorBody (headerPK, productPK, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3) values (1, 1, 2, 450000, 900000, 900000, 900000)" })
+                    Public.DBManagement.MainAction.PublicIUDWithConString(row, web);
+
+                var setting = new Customization.DalriRia.Setting();
+                setting.Show();
+                Application.DoEvents();
+                Control Find(string n) => setting.Controls.Find(n, true)[0];
+                ((WindowsFormsControlLibrary1.Calendar)Find("calendar1")).SetDate("1403/03/01");
+                ((WindowsFormsControlLibrary1.Calendar)Find("calendar2")).SetDate("1403/03/31");
+                ((Telerik.WinControls.UI.RadDropDownList)Find("radDropDownList9")).SelectedIndex = 1;
+                ((DevComponents.DotNetBar.ButtonX)Find("buttonX15")).PerformClick();
+                var orders = (DataGridView)Find("grid6");
+                Assert.Equal("علی محمدی", orders["customer6", 0].Value);
+                Assert.Equal("F-77", orders["fish6", 0].Value);
+                orders["tik6", 0].Value = true;
+                orders.CurrentCell = orders["date6", 0];
+                ((ToolStripButton)typeof(Customization.DalriRia.Setting).GetField("toolStripButton8", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(setting)).PerformClick();
+                setting.Close();
+
+                DataTable invoice = Public.DBManagement.MainAction.PublicSelect("select h.pk, h.factorType, h.webSiteFactorPK, c.haName, c.haMobile from factorHeader h join contacts c on c.pk = h.customerPK");
+                Assert.True(invoice.Rows.Count == 1, string.Join(" | ", answer.Shown));
+                Assert.Equal("foroosh", invoice.Rows[0]["factorType"]);
+                Assert.Equal("1", invoice.Rows[0]["webSiteFactorPK"].ToString());
+                Assert.Equal("09120000001", invoice.Rows[0]["haMobile"]);
+                DataTable lines = Public.DBManagement.MainAction.PublicSelect("select productPK, quantity, totalPrice3 from factorBody where headerCode = " + invoice.Rows[0]["pk"]);
+                Assert.Equal(new object[] { product, "2", "900000" }, lines.Rows[0].ItemArray.Select(v => v.ToString()).ToArray());
+                // The order is marked as taken, so it is no longer listed as not transferred.
+                Assert.Equal(invoice.Rows[0]["pk"].ToString(), Public.DBManagement.MainAction.PublicSelectWithConString("select winfactorPK from FactorHeader", web).Rows[0][0].ToString());
+            }
+            finally
+            {
+                Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from products where code = 301");
+                FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shop);
             }
         }
     }
