@@ -189,7 +189,6 @@ namespace Enterprise.Tests
             groups.Close();
             var buttons = new Evbera.DefineButtons();
             Handling(f => false, () => { buttons.Show(); Application.DoEvents(); });
-            Call(buttons, "buttonItem6_Click");
             // The product picker hands the chosen product back through these fields.
             typeof(Evbera.DefineButtons).GetField("wichButton", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(buttons, "buttonX1");
             Evbera.DefineButtons.productPK = 901; Evbera.DefineButtons.productName = "نان";
