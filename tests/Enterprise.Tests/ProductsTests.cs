@@ -81,6 +81,238 @@ namespace Enterprise.Tests
             return messages;
         }
 
+        /// <summary>
+        /// Runs the action; each dialog it opens is handed once to fill, which fills it and presses
+        /// its button as the user does (returning true), or is answered OK. The texts of the
+        /// dialogs answered are returned.
+        /// </summary>
+        private static List<string> Handling(Func<Form, bool> fill, Action action)
+        {
+            var messages = new List<string>();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal && form.Tag == null)
+                    {
+                        form.Tag = "seen";
+                        if (fill(form))
+                            continue;
+                        messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + " " + form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
+                        form.DialogResult = DialogResult.OK;
+                    }
+            };
+            closer.Start();
+            action();
+            closer.Stop();
+            return messages;
+        }
+
+        // Fills a group's name into the NewGroup dialog and presses its button.
+        private static bool NewGroupNamed(Form form, string name)
+        {
+            if (!(form is Dossiers.Product.NewGroup))
+                return false;
+            Field<TextBox>(form, "textBox1").Text = name;
+            form.BeginInvoke(new Action(() => Field<Button>(form, "button1").PerformClick()));
+            return true;
+        }
+
+        [Fact]
+        public void Groups_and_a_sub_group_are_defined_products_put_in_them_and_the_product_screen_shows_them()
+        {
+            Basics();
+            Sql("delete from productGroupLevel");
+            Sql("insert into products (pk, code, name, type, fpCode) values (801, 31, N'آچار فرانسه', 1, 1)");
+            var groups = new Dossiers.Product.ProductsGroup(1);
+            groups.Show();
+            Application.DoEvents();
+            Handling(f => NewGroupNamed(f, "ابزار"), () => Call(groups, "toolStripButton1_Click"));
+            var tree = Field<TreeView>(groups, "treeView1");
+            tree.SelectedNode = tree.Nodes[0];
+            Handling(f => NewGroupNamed(f, "آچار"), () => Call(groups, "toolStripButton3_Click"));
+            groups.Close();
+            DataTable levels = Select("select pk, parent, name, type from productGroupLevel order by parent");
+            Assert.Equal(2, levels.Rows.Count);
+            long root = Convert.ToInt64(levels.Rows[0]["pk"]), sub = Convert.ToInt64(levels.Rows[1]["pk"]);
+            Assert.Equal(0L, Convert.ToInt64(levels.Rows[0]["parent"]));
+            Assert.Equal(root, Convert.ToInt64(levels.Rows[1]["parent"]));
+            Assert.Equal("آچار", levels.Rows[1]["name"].ToString());
+
+            var toGroup = new Dossiers.Products.ProductsToGroup();
+            toGroup.Show();
+            Application.DoEvents();
+            Field<ComboBox>(toGroup, "comboBox1").SelectedItem = "آچار";
+            var list = Field<DataGridView>(toGroup, "grid1");
+            Assert.Single(list.Rows);
+            list["tik", 0].Value = true;
+            Answering(DialogResult.OK, () => Call(toGroup, "button1_Click"));
+            toGroup.Close();
+            Assert.Equal(sub, Convert.ToInt64(Select("select [group] from products where pk = 801").Rows[0][0]));
+
+            var products = new Dossiers.Product.Products();
+            TreeView productTree = null;
+            var inGroup = new List<string>();
+            Answering(DialogResult.OK, () =>
+            {
+                products.Show();
+                Application.DoEvents();
+                productTree = Field<TreeView>(products, "treeView1");
+                Call(products, "treeView1_Enter");
+                productTree.SelectedNode = productTree.Nodes[0].Nodes[0];
+                Application.DoEvents();
+                inGroup = Field<Telerik.WinControls.UI.RadGridView>(products, "radGridView3").Rows.Select(r => r.Cells["Name"].Value.ToString()).ToList();
+                products.Close();
+            });
+            Assert.Equal("ابزار", productTree.Nodes[0].Text);
+            Assert.Equal(new[] { "آچار فرانسه" }, inGroup);
+        }
+
+        [Fact]
+        public void A_till_invoice_made_with_the_buttons_defined_for_a_group_is_stored_with_its_rows_and_totals()
+        {
+            Basics();
+            foreach (string table in new[] { "evberaProductsGroup", "evberaButtons", "evbera", "settingEvberaMale", "settingSelleTra", "contacts", "factorHeader", "factorBody" })
+                Sql("delete from " + table);
+            // The sales settings, whose footer lines the till's print reads.
+            Sql("insert into settingSelleTra (fpCode, printpanevis1) values (1, N'با تشکر')");
+            Sql("insert into products (pk, code, name, type, fpCode, scale, defualtDepo, salePrice, minForooshPrice) values (901, 41, N'نان', 1, 1, 1, 1, 5000, 5000)");
+            Sql("insert into contacts (pk, code, HAName, HAFamily, type, fpCode) values (71, 1, N'علی', N'رضایی', 'customer', 1)");
+            Sql("insert into evbera (pk, name, fpCode) values (1, N'صندوق یک', 1)");
+
+            // The till's groups, then a product on the first button of the group.
+            var groups = new Evbera.ProductsGroup();
+            groups.Show();
+            Application.DoEvents();
+            Field<TextBox>(groups, "nameTXT").Text = "نانوایی";
+            Call(groups, "addButton_Click");
+            groups.Close();
+            var buttons = new Evbera.DefineButtons();
+            Handling(f => false, () => { buttons.Show(); Application.DoEvents(); });
+            // The product picker hands the chosen product back through these fields.
+            typeof(Evbera.DefineButtons).GetField("wichButton", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(buttons, "buttonX1");
+            Evbera.DefineButtons.productPK = 901; Evbera.DefineButtons.productName = "نان";
+            Call(buttons, "DefineButtons_Activated");
+            Evbera.DefineButtons.productPK = 0;
+            Handling(f => false, () => Call(buttons, "toolStripButton1_Click"));
+            buttons.Close();
+            DataTable stored = Select("select buttonName, productPK from evberaButtons");
+            Assert.Equal("buttonX1", stored.Rows.Cast<DataRow>().Single()["buttonName"].ToString());
+
+            // The till: the default customer is asked for once, the button pressed twice, saved and printed.
+            var till = new Evbera.EvberaMain();
+            string printed = System.IO.Path.GetTempFileName();
+            var messages = Handling(f =>
+            {
+                var viewer = f.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().SingleOrDefault();
+                if (viewer != null)
+                    viewer.Report.ExportDocument("txt", printed);
+                if (f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f)?.ToString() == "آیا فاکتور چاپ شود؟")
+                {
+                    f.DialogResult = DialogResult.Yes;
+                    return true;
+                }
+                if (!(f is Evbera.DefualtCustomer))
+                    return false;
+                Field<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                f.BeginInvoke(new Action(() => Field<Button>(f, "button1").PerformClick()));
+                return true;
+            }, () =>
+            {
+                till.Show();
+                Application.DoEvents();
+                Field<ComboBox>(till, "comboBox1").SelectedIndex = 0;
+                Call(till, "buttonX1_Click");
+                Call(till, "buttonX1_Click");
+                Call(till, "buttonX72_Click");
+                till.Close();
+            });
+
+            DataTable header = Select("select pk, customerPK, factorType from factorHeader");
+            Assert.True(header.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(71L, Convert.ToInt64(header.Rows[0]["customerPK"]));
+            DataTable body = Select("select productPK, quantity, uniqPrice, totalPrice3, headerCode from factorBody");
+            Assert.Single(body.Rows);
+            Assert.Equal(2.0, Convert.ToDouble(body.Rows[0]["quantity"]));
+            Assert.Equal(5000.0, Convert.ToDouble(body.Rows[0]["uniqPrice"]));
+            Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
+            Assert.Equal(Convert.ToInt64(header.Rows[0]["pk"]), Convert.ToInt64(body.Rows[0]["headerCode"]));
+            string print = System.IO.File.ReadAllText(printed);
+            Assert.True(print.Contains("نان") && print.Contains("10000"), print + string.Join(" | ", messages));
+        }
+
+        [Fact]
+        public void A_feature_defined_under_its_heading_is_attached_to_a_new_product_with_its_price()
+        {
+            Basics();
+            Sql("delete from featuresHeader"); Sql("delete from features"); Sql("delete from productFeatures");
+            var headers = new Dossiers.Products.FeaturesHeader();
+            headers.Show();
+            Application.DoEvents();
+            Field<TextBox>(headers, "textBox1").Text = "رنگ";
+            Call(headers, "button1_Click");
+            headers.Close();
+            var features = new Dossiers.Products.Features();
+            Handling(f => false, () =>
+            {
+                features.Show();
+                Application.DoEvents();
+                Field<Telerik.WinControls.UI.RadDropDownList>(features, "radDropDownList1").SelectedIndex = 0;
+                Field<TextBox>(features, "textBox1").Text = "قرمز";
+                Call(features, "buttonX1_Click");
+                features.Close();
+            });
+            DataTable feature = Select("select features.pk, featuresHeader.name from features inner join featuresHeader on featuresHeader.pk = features.headerPK where features.name = N'قرمز'");
+            Assert.Equal("رنگ", feature.Rows.Cast<DataRow>().Single()["name"].ToString());
+
+            var form = new Dossiers.Product.Products();
+            var messages = Handling(f => false, () =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Call(form, "toolStripButton1_Click");
+                Field<Control>(form, "textBox1").Text = "پیراهن";
+                var list = Field<DataGridView>(form, "grid7");
+                list["tik7", 0].Value = true;
+                Field<Control>(form, "nTextBox16").Text = "120000";
+                Call(form, "buttonX7_Click");
+                Call(form, "toolStripButton2_Click_1");
+                form.Close();
+            });
+            DataTable attached = Select("select products.name, productFeatures.featurePK, productFeatures.minForooshPrice from productFeatures inner join products on products.pk = productFeatures.productPK");
+            Assert.True(attached.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal("پیراهن", attached.Rows[0]["name"].ToString());
+            Assert.Equal("-" + feature.Rows[0]["pk"], attached.Rows[0]["featurePK"].ToString());
+            Assert.Equal(120000.0, Convert.ToDouble(attached.Rows[0]["minForooshPrice"]));
+        }
+
+        [Fact]
+        public void A_place_defined_in_a_depot_holds_the_products_ticked_for_it()
+        {
+            Basics();
+            Sql("delete from ProductPlaceGroupLevel"); Sql("delete from ProductToPlace");
+            Sql("insert into products (pk, code, name, type, fpCode) values (811, 51, N'پیچ', 1, 1), (812, 52, N'مهره', 1, 1)");
+            var places = new Dossiers.Products.ProductsPlace();
+            var messages = Handling(f => false, () =>
+            {
+                places.Show();
+                Application.DoEvents();
+                Field<TextBox>(places, "textBoxPlace").Text = "قفسه الف";
+                Call(places, "buttonAddPlace_Click");
+                var tree = Field<TreeView>(places, "treeView1");
+                tree.SelectedNode = tree.Nodes[0];
+                var list = Field<DataGridView>(places, "grid1");
+                list["tik", list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == "مهره").Index].Value = true;
+                Call(places, "buttonSave_Click");
+                places.Close();
+            });
+            DataTable placed = Select("select ProductToPlace.productPK, ProductToPlace.depoPK, ProductPlaceGroupLevel.name from ProductToPlace inner join ProductPlaceGroupLevel on ProductPlaceGroupLevel.pk = ProductToPlace.placePK");
+            Assert.True(placed.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(812L, Convert.ToInt64(placed.Rows[0]["productPK"]));
+            Assert.Equal(1L, Convert.ToInt64(placed.Rows[0]["depoPK"]));
+            Assert.Equal("قفسه الف", placed.Rows[0]["name"].ToString());
+        }
+
         [Fact]
         public void Foreign_currency_prices_rise_by_the_percent_given_on_the_ticked_products()
         {
