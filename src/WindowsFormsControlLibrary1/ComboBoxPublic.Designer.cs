@@ -136,7 +136,7 @@ namespace WindowsFormsControlLibrary1
             this.name.DefaultCellStyle = dataGridViewCellStyle5;
             this.name.FillWeight = 60F;
             this.name.HeaderText = "نام";
-            this.name.Name = "name";
+            this.name.Name = "Name";
             this.name.ReadOnly = true;
             // 
             // pk

@@ -529,8 +529,7 @@ namespace WindowsFormsControlLibrary1
             {
                 dt = Public.DBManagement.MainAction.PublicSelect("select * from brand where fpCode = " + Public.PublicVars.fpCode + " order by name");
                 // Values appended to the grid must match the columns defined in
-                // InitializeComponent: tik (check box), code, name and the hidden pk. Name lookups
-                // such as "Name" resolve case-insensitively to the "name" column.
+                // InitializeComponent: tik (check box), code, Name and the hidden pk.
                 if (dt.Rows.Count > 0)
                 {
                     grid1.Rows.Add(dt.Rows.Count);
@@ -651,7 +650,7 @@ namespace WindowsFormsControlLibrary1
                     // Matches are substrings of either the name or the code text and are
                     // case-sensitive. Rows that don't match are hidden, not removed, so ticks on
                     // hidden rows are kept and still count in GetSelectedItems.
-                    if (grid1["name", i].Value.ToString().Contains(textBox1.Text.Trim()) || grid1["code", i].Value.ToString().Contains(textBox1.Text.Trim()))
+                    if (grid1["Name", i].Value.ToString().Contains(textBox1.Text.Trim()) || grid1["code", i].Value.ToString().Contains(textBox1.Text.Trim()))
                     {
                         grid1.Rows[i].Visible = true;
                     }

@@ -161,5 +161,36 @@ namespace Enterprise.Tests
                 Assert.Equal(0, ((System.Windows.Forms.DataGridView)none.Controls.Find("grid1", true)[0]).Rows.Count);
             }
         }
+
+        [Fact]
+        public void The_receipt_and_delivery_report_lists_each_note_with_what_came_in_or_went_out()
+        {
+            Sql("insert into productsScale (pk, thirdScale, fpCode) values (4, 1, 1)");
+            Sql("insert into products (pk, scale, fpCode, code, name, type) values (11, 4, 1, 103, N'بست', 1)");
+            Sql("insert into depo (pk, fpCode, code, name) values (3, 1, 3, N'انبار')");
+            Sql("insert into contacts (pk, fpCode, haname, haFamily, type, code) values (31, 1, N'علی', N'رضایی', 'customer', 1)");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
+                " (12, 'resid', 1, 31, '10:00:00', 1, '1405/10/01', 1), (13, 'havaleh', 1, 31, '11:00:00', 1, '1405/10/02', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity) values (12, 11, 1, 3, 8), (13, 11, 1, 3, 3)");
+
+            // Its depot, customer and goods lists are filled as it opens.
+            using (var answer = new MessageBoxAnswer())
+            using (var report = new Reports.SelleTra.RHReport1())
+            {
+                report.Show();
+                System.Windows.Forms.Application.DoEvents();
+                ((WindowsFormsControlLibrary1.Calendar)report.Controls.Find("calendar1", true)[0]).SetDate("1405/10/01");
+                ((WindowsFormsControlLibrary1.Calendar)report.Controls.Find("calendar2", true)[0]).SetDate("1405/10/30");
+                ((System.Windows.Forms.Button)report.Controls.Find("buttonX2", true)[0]).PerformClick();
+                Assert.Empty(answer.Shown);
+                var grid = (System.Windows.Forms.DataGridView)report.Controls.Find("grid1", true)[0];
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("رسید", grid["factorType", 0].Value);
+                Assert.Equal(8.0, System.Convert.ToDouble(grid["input", 0].Value));
+                Assert.Equal("حواله", grid["factorType", 1].Value);
+                Assert.Equal(3.0, System.Convert.ToDouble(grid["output", 1].Value));
+                Assert.Equal("انبار", grid["depo", 1].Value);
+            }
+        }
     }
 }
