@@ -144,5 +144,23 @@ namespace Enterprise.Tests
             var grid = Field<DataGridView>(form, "grid1");
             Assert.Equal(new[] { "222", "333" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["number"].Value)).ToArray());
         }
+
+        [Fact]
+        public void The_account_browser_lists_the_accounts_with_nothing_under_them_after_a_blank_row()
+        {
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (3, 1, N'سرمایه')");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (4, 1, N'فروش')");
+            MainAction.PublicIUD("insert into moeen (code, kolPK, fpCode, name) values (31, " + Scalar("select pk from kol where code = 3") + ", 1, N'سرمایه اولیه')");
+
+            var form = new Hesabdari.CytaRo.TarazMain("");
+            form.Show();
+            var grid = Field<DataGridView>(form, "grid3");
+            var accounts = Enumerable.Range(1, grid.Rows.Count - 1).Select(i => grid["name3", i].Value + "/" + grid["levelEn3", i].Value).ToList();
+            Assert.Null(grid["name3", 0].Value);
+            Assert.Contains("31-سرمایه اولیه/moeen", accounts);
+            Assert.Contains("4-فروش/kol", accounts);
+            Assert.DoesNotContain("3-سرمایه/kol", accounts);
+            Assert.Equal("عنوان (" + accounts.Count + ")", grid.Columns["name3"].HeaderText);
+        }
     }
 }

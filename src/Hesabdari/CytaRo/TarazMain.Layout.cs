@@ -167,6 +167,9 @@ namespace Hesabdari.CytaRo
             this.grid3.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.grid3.Dock = System.Windows.Forms.DockStyle.Top;
             this.grid3.Height = 220;
+            this.grid1.AllowUserToAddRows = false;
+            this.grid2.AllowUserToAddRows = false;
+            this.grid3.AllowUserToAddRows = false;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton1, this.toolStripSeparator2, this.toolStripButton2, this.toolStripButton6, this.toolStripLabel1, this.searchBox });
             this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton3, this.toolStripSeparator1, this.toolStripButton4 });
             this.toolStrip3.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton5, this.toolStripSeparator3, this.toolStripButton7, this.searchBox3 });
