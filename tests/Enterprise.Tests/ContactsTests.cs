@@ -57,16 +57,7 @@ namespace Enterprise.Tests
             Boxes(form, "fieldBoxes")[0].Text = "علی";
             Boxes(form, "fieldBoxes")[1].Text = "رضایی";
             Boxes(form, "codeBoxes")[1].Text = "7";
-            var closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Modal)
-                        f.DialogResult = DialogResult.OK;
-            };
-            closer.Start();
-            form.GetType().GetMethod("Save", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-            closer.Stop();
+            Save(form);
             form.Close();
 
             DataTable dt = Public.ParamSql.Select("select pk, type, code, moeen from contacts where HAFamily = @p0", "رضایی");
@@ -85,6 +76,61 @@ namespace Enterprise.Tests
             shenasaee.Show();
             var grid = (DataGridView)shenasaee.GetType().GetField("grid1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shenasaee);
             Assert.Equal(0, grid.Rows.Count);
+        }
+
+        // Presses the save button, closing the message it shows.
+        private static void Save(Form form)
+        {
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Modal)
+                        f.DialogResult = DialogResult.OK;
+            };
+            closer.Start();
+            form.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "ثبت").PerformClick();
+            closer.Stop();
+        }
+
+        /// <summary>
+        /// A person added on the screen of a fresh fiscal year (its default contact codes: kol 17) gets an account of its own
+        /// under them, its code and name, and a receipt from it posts its side to that account; the list is captioned in Persian.
+        /// </summary>
+        [Fact]
+        public void An_added_person_gets_an_account_under_the_default_contact_codes_that_a_receipt_posts_to()
+        {
+            Public.ParamSql.Execute("insert into companyFp (name, code, companyid, dateStart, dateEnd) values (N'1407', 4, 9, N'1407/01/01', N'1407/12/29')");
+            Public.CreateDefaultCodes.fpc = 4;
+            Public.CreateDefaultCodes.Create();
+            Public.PublicVars.fpCode = 4;
+            Public.PublicVars.userPK = "1";
+            Public.ParamSql.Execute("insert into evbera (fpCode, name, kol, moeen, tafsili1, priority) values (4, N'صندوق مرکزی', 1, 1, 1, 1)");
+
+            var form = new Dossiers.Contacts.ContactsSimple1("customer");
+            form.Show();
+            Boxes(form, "fieldBoxes")[0].Text = "مریم";
+            Boxes(form, "fieldBoxes")[1].Text = "احمدی";
+            Save(form);
+
+            DataRow contact = Public.ParamSql.Select("select contacts.pk, contacts.code, contacts.kol, contacts.tafsili1, moeen.pk as account, moeen.code as accountCode, moeen.name, moeen.kolPK" +
+                " from contacts left join moeen on moeen.pk = contacts.moeen where contacts.HAFamily = @p0 and contacts.fpCode = 4", "احمدی").Rows.Cast<DataRow>().Single();
+            long kol = Convert.ToInt64(Public.ParamSql.Scalar("select kol from contactsDefCodes where fpCode = 4"));
+            Assert.Equal(17L, Convert.ToInt64(Public.ParamSql.Scalar("select code from kol where pk = @p0", kol)));
+            Assert.Equal(new object[] { kol, kol, contact["code"].ToString(), "مریم احمدی", 0L },
+                new object[] { Convert.ToInt64(contact["kol"]), Convert.ToInt64(contact["kolPK"]), contact["accountCode"].ToString(), contact["name"], Convert.ToInt64(contact["tafsili1"]) });
+            var grid = (DataGridView)form.GetType().GetField("grid1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.Equal(new[] { "کد", "نام", "نام خانوادگی", "نام شرکت", "موبایل", "تلفن منزل", "کد ملی", "آدرس منزل", "کل", "معین", "تفصیلی 1", "تفصیلی 2", "تفصیلی 3", "تفصیلی 4" },
+                grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray());
+            form.Close();
+
+            // A cash receipt from the person, its voucher issued as the receipt screen issues it.
+            Public.ParamSql.Execute("insert into daryaft (fpCode, code, date, time, naqd, customerPK, evberaPK, relatedFactorPK) values (4, 1, N'1407/02/10', N'10:00', 500000, @p0, (select max(pk) from evbera), 0)", contact["pk"]);
+            Public.SodooreAsnad.DaryaftNaqd(Convert.ToInt64(Public.ParamSql.Scalar("select max(pk) from daryaft")), new DataTable(), 4);
+
+            DataTable lines = Public.ParamSql.Select("select kol, moeen, bestankar from shBody where fpCode = 4 and bestankar > 0");
+            Assert.Equal(new object[] { kol, Convert.ToInt64(contact["account"]), 500000.0 },
+                lines.Rows.Cast<DataRow>().Select(r => new object[] { Convert.ToInt64(r["kol"]), Convert.ToInt64(r["moeen"]), Convert.ToDouble(r["bestankar"]) }).Single());
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Dossiers.Contacts
         public static long tafsili4Code;
 
         private static readonly string[] fields = { "HAName", "HAFamily", "hoName", "HAMobile", "HAHomeTel", "haNationalCode", "HAHomeAddress" };
-        private static readonly string[] fieldTitles = { "نام", "نام خانوادگی", "نام شرکت", "موبایل", "تلفن", "کد ملی", "آدرس" };
+        private static readonly string[] fieldTitles = { "نام", "نام خانوادگی", "نام شرکت", "موبایل", "تلفن منزل", "کد ملی", "آدرس منزل" };
         private static readonly string[] codes = { "kol", "moeen", "tafsili1", "tafsili2", "tafsili3", "tafsili4" };
         private static readonly string[] codeTitles = { "کل", "معین", "تفصیلی 1", "تفصیلی 2", "تفصیلی 3", "تفصیلی 4" };
 
@@ -116,6 +116,12 @@ namespace Dossiers.Contacts
         private void list1_Refresh(long pk)
         {
             grid1.DataSource = ParamSql.Select("select pk, code, HAName, HAFamily, hoName, HAMobile, HAHomeTel, haNationalCode, HAHomeAddress, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4 from contacts where type = @p0 and fpCode = @p1 order by HAFamily, HAName", type, PublicVars.fpCode);
+            grid1.Columns["pk"].Visible = false;
+            grid1.Columns["code"].HeaderText = "کد";
+            for (int i = 0; i < fields.Length; i++)
+                grid1.Columns[fields[i]].HeaderText = fieldTitles[i];
+            for (int i = 0; i < codes.Length; i++)
+                grid1.Columns[codes[i]].HeaderText = codeTitles[i];
             grid1.ClearSelection();
             ShowContact(null);
             foreach (DataGridViewRow row in grid1.Rows)
@@ -154,11 +160,12 @@ namespace Dossiers.Contacts
                 long pk = currentPK;
                 if (pk == 0)
                 {
-                    values[n] = new Class1().maxNumber("code", "contacts", PublicVars.fpCode, PublicVars.publicConString);
-                    values[n + 1] = type;
-                    values[n + 2] = PublicVars.fpCode;
-                    ParamSql.Execute("insert into contacts(code, type, fpCode) values(@p" + n + ", @p" + (n + 1) + ", @p" + (n + 2) + ")", values);
+                    // A new contact gets its account under the period's default contact codes, unless its codes are typed.
+                    Class1.CreateContact(0, 0, new Class1().maxNumber("code", "contacts", PublicVars.fpCode, PublicVars.publicConString), (string)values[0], (string)values[1],
+                        (string)values[2], (string)values[4], (string)values[6], (string)values[5], "", (string)values[3], "", "", 0, "", "", 0, "", type, "", "", PublicVars.fpCode);
                     pk = Convert.ToInt64(ParamSql.Scalar("select max(pk) from contacts where fpCode = @p0", PublicVars.fpCode));
+                    if (Array.TrueForAll(codeBoxes, b => b.Text.Trim() == "" || b.Text.Trim() == "0"))
+                        sets = sets.Substring(0, sets.IndexOf(", " + codes[0] + " = "));
                 }
                 values[n] = pk;
                 ParamSql.Execute("update contacts set " + sets + " where pk = @p" + n, values);
