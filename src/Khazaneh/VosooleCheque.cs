@@ -61,7 +61,8 @@ namespace Khazaneh
         public void RefreshGrids()
         {
             grid1.Rows.Clear();
-            DataTable dt = ParamSql.Select("select cheque.pk, cheque.number, cheque.sarresidDate, cheque.price, bank2.name as bankName from cheque left join bank2 on bank2.pk = cheque.bank" +
+            DataTable dt = ParamSql.Select("select cheque.pk, cheque.number, cheque.sarresidDate, cheque.price, coalesce(bank2.name, bank1.name) as bankName from cheque" +
+                " left join bank2 on bank2.pk = cheque.bank and cheque.dahandeh > 0 left join bank1 on bank1.pk = cheque.bank and cheque.dahandeh <= 0" +
                 " where cheque.state = @p0 and cheque.fpCode = @p1 order by cheque.sarresidDate", waitingState, PublicVars.fpCode);
             foreach (DataRow row in dt.Rows)
             {

@@ -59,6 +59,25 @@ namespace Enterprise.Tests
             Assert.Equal(2, ((DataGridView)all.Controls.Find("grid1", true)[0]).Rows.Count);
         }
 
+        // Our cheque, drawn on our bank (bank1) whose key a customers' bank (bank2) shares: the payable list, the cheque book
+        // and the screen that collects it name our bank.
+        [Fact]
+        public void Our_cheques_are_listed_under_our_bank()
+        {
+            Sql("insert into bank1 (pk, fpCode, name, code) values (41, 1, N'ملت جاری', 1)");
+            Sql("insert into bank2 (pk, fpCode, name, code) values (41, 1, N'ملی', 41)");
+            Sql("insert into cheque (price, state, dahandeh, girandeh, number, sarresidDate, fpCode, source, bank, date) values (300000, 6, 0, 0, '900501', '1405/05/01', 1, 'pardakht', 41, '1405/01/15')");
+
+            foreach (Form list in new Form[] { new Reports.khazaneh.AsnadPardakhtaniUS(), new Reports.khazaneh.DaftarTotalCheques(), new Khazaneh.VosooleChequeUs() })
+            {
+                list.Show();
+                Application.DoEvents();
+                var grid = (DataGridView)list.Controls.Find("grid1", false)[0];
+                Assert.Equal("ملت جاری", grid["bank", Enumerable.Range(0, grid.Rows.Count).Single(i => (string)grid["number", i].Value == "900501")].Value);
+                list.Close();
+            }
+        }
+
         [Fact]
         public void The_bank_balances_are_their_accounts_debit_less_credit()
         {

@@ -34,9 +34,9 @@ namespace Reports.khazaneh
         /// </summary>
         public void GetInfo()
         {
-            string query = "select cheque.pk, cheque.number, cheque.sarresidDate, cheque.price, cheque.state, cheque.date, bank2.name as bankName," +
+            string query = "select cheque.pk, cheque.number, cheque.sarresidDate, cheque.price, cheque.state, cheque.date, coalesce(bank2.name, bank1.name) as bankName," +
                 " d.HAFamily as dFamily, d.HAName as dName, d.HOName as dHOName, g.HAFamily as gFamily, g.HAName as gName, g.HOName as gHOName" +
-                " from cheque left join bank2 on bank2.pk = cheque.bank left join contacts d on d.pk = cheque.dahandeh left join contacts g on g.pk = cheque.girandeh" +
+                " from cheque left join bank2 on bank2.pk = cheque.bank and cheque.dahandeh > 0 left join bank1 on bank1.pk = cheque.bank and cheque.dahandeh <= 0 left join contacts d on d.pk = cheque.dahandeh left join contacts g on g.pk = cheque.girandeh" +
                 " where cheque.fpCode = @p0";
             object[] values = new object[states.Length + 1];
             values[0] = PublicVars.fpCode;
