@@ -160,13 +160,28 @@ namespace Enterprise.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     // The file picker (Mono's dialog form): the picture's path typed into its
-                    // name box and its Open button pressed.
-                    var picker = form.GetType().GetField("owner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(form) as FileDialog;
+                    // name box and its Open button pressed. Its file view hands each thumbnail of the
+                    // folder's pictures to the screen from a thread that holds the view's lock
+                    // meanwhile, and Open waits for that lock: so Open is pressed only once the view
+                    // is filled and the lock is free, holding it, and the two never wait on each other.
+                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    var picker = form.GetType().GetField("owner", flags)?.GetValue(form) as FileDialog;
                     if (picker != null)
                     {
-                        var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(picker)).Text = picture;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(picker)).PerformClick();
+                        object view = typeof(FileDialog).GetField("mwfFileView", flags).GetValue(picker);
+                        object thumbnails = view.GetType().GetField("thumbCreator", flags).GetValue(view);
+                        object busy = thumbnails?.GetType().GetField("lockobject", flags).GetValue(thumbnails);
+                        if (busy == null || !System.Threading.Monitor.TryEnter(busy))
+                            continue;
+                        try
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(picker)).Text = picture;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(picker)).PerformClick();
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(busy);
+                        }
                         continue;
                     }
                     var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -198,7 +213,10 @@ namespace Enterprise.Tests
                 ((DevComponents.DotNetBar.ButtonX)Find("buttonX4")).PerformClick();
                 var grid1 = (DataGridView)Find("grid1");
                 grid1.CurrentCell = grid1["code", 0];
-                setting.GetType().GetMethod("grid1_MouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(setting, new object[] { grid1, null });
+                // The product's row clicked.
+                System.Drawing.Rectangle cell = grid1.GetCellDisplayRectangle(grid1.Columns["code"].Index, 0, false);
+                typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid1, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
                 ((DevComponents.DotNetBar.ButtonX)Find("buttonX7")).PerformClick();
                 ((DevComponents.DotNetBar.ButtonX)Find("buttonX5")).PerformClick();
                 setting.Close();
