@@ -62,6 +62,13 @@ namespace Public
             { "lineNoSMSIRTextBox", "SettingSMS", "lineNoSMSIR" }, { "farazLineNoTextBox", "SettingSMS", "lineNoFaraz" },
             { "farazUserNameTextBox", "SettingSMS", "userNameFaraz" }, { "farazPasswordTextBox", "SettingSMS", "passwordFaraz" },
             { "farazApiKeyTxt", "SettingSMS", "farazApiKey" }, { "telegramTokenTxt", "SettingSMS", "telegramToken" },
+            { "cbModemCompany", "SettingSMS", "modemCompany" }, { "radDropDownList5", "SettingSMS", "protocol" },
+            { "radDropDownList6", "SettingSMS", "mode" }, { "checkBox40", "SettingSMS", "daryaftDel" },
+            { "checkBox46", "SettingSMS", "pishFactorForooshNewModir" },
+            { "textBox1", "SettingPublic1", "vahedPooli" }, { "radDropDownList2", "SettingPublic1", "barcodeType" },
+            { "comboBox2", "SettingPublic1", "customizationName" }, { "comboBox3", "SettingPublic1", "brandCharacter" },
+            { "integerInput24", "SettingCRM", "foriTime" }, { "radDropDownList7", "SettingCRM", "foriType" },
+            { "nTextBox1", "settingSelleTra", "mfMinPrice" },
         };
 
         // radio button, table, column, the value kept when it is chosen.
@@ -92,6 +99,9 @@ namespace Public
             { "radioButton32", "settingSelleTra", "afCalc", "1" }, { "radioButton33", "settingSelleTra", "afCalc", "2" },
             { "radioButton34", "settingSelleTra", "afCalc", "3" }, { "radioButton35", "settingSelleTra", "afCalc", "4" },
             { "radioButton42", "SettingKhazaneh", "daryaftPriceInsertType", "1" }, { "radioButton39", "SettingKhazaneh", "daryaftPriceInsertType", "2" },
+            { "radioButton22", "SettingPublic1", "customization", "0" }, { "radioButton23", "SettingPublic1", "customization", "1" },
+            { "radioButton41", "SettingPublic1", "brandShowType", "1" }, { "radioButton40", "SettingPublic1", "brandShowType", "2" },
+            { "radioButton38", "SettingPublic1", "brandShowType", "3" },
         };
 
         public Setting(string area)
@@ -137,13 +147,18 @@ namespace Public
             return found.Length == 0 ? null : found[0];
         }
 
+        // The brands' separator that the stock report reads as "space" is shown as the first item of comboBox3.
+        private const string space = "جای خالی";
+
         private static object ValueOf(Control c)
         {
             if (c is CheckBox)
                 return ((CheckBox)c).Checked ? 1 : 0;
             if (c is DevComponents.Editors.IntegerInput)
                 return ((DevComponents.Editors.IntegerInput)c).Value;
-            return c.Text.Trim();
+            if (c is NumericTextBox.NTextBox)
+                return ((NumericTextBox.NTextBox)c).SimpleText;
+            return c.Text.Trim() == space ? "space" : c.Text.Trim();
         }
 
         private void LoadValues()
@@ -163,7 +178,7 @@ namespace Public
                     ((DevComponents.Editors.IntegerInput)c).Value = n;
                 }
                 else
-                    c.Text = value;
+                    c.Text = value == "space" ? space : value;
             }
             for (int i = 0; i < choiceMap.GetLength(0); i++)
             {
@@ -212,6 +227,12 @@ namespace Public
                 Control c = Find(valueMap[i, 0]);
                 if (c != null)
                     SaveValue(valueMap[i, 1], valueMap[i, 2], ValueOf(c));
+            }
+            for (int i = 0; i < choiceMap.GetLength(0); i++)
+            {
+                RadioButton r = Find(choiceMap[i, 0]) as RadioButton;
+                if (r != null && r.Checked)
+                    SaveValue(choiceMap[i, 1], choiceMap[i, 2], choiceMap[i, 3]);
             }
         }
 

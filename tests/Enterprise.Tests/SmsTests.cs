@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
@@ -66,6 +67,78 @@ namespace Enterprise.Tests
             Assert.Equal(0, new Public.DBManagement.MainAction().PublicSelectThread("select pk from smsBuffer where mobile = '" + mobile + "'", con).Rows.Count);
             DataTable history = new Public.DBManagement.MainAction().PublicSelectThread("select status, text from smsHistory where mobile = '" + mobile + "'", con);
             Assert.Equal("ارسال", history.Rows[0]["status"].ToString());
+        }
+
+        [Fact]
+        public void The_modem_chosen_on_the_settings_screen_sends_a_message_written_on_the_SMS_screen_after_a_restart()
+        {
+            string mobile = "0935" + new Random().Next(1000000, 9999999);
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, "delete from settingSMS");
+            Public.PublicVars.setSMSServer(0);
+            // As Program.Main reads them: the main window checks the lock with them.
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+            closer.Start();
+            Form Opened<T>(Action press) where T : Form
+            {
+                press();
+                Application.DoEvents();
+                return Application.OpenForms.OfType<T>().Last();
+            }
+            try
+            {
+                // The settings screen, from the main window's menu: the gateway's modem and account, and
+                // the modem on this computer.
+                using (var main = new MainForm.MainForm())
+                {
+                    main.Show();
+                    var menu = (ToolStripMenuItem)typeof(MainForm.MainForm).GetField("تنظیماتنرمافزارToolStripMenuItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
+                    using (Form setting = Opened<Public.Setting>(menu.PerformClick))
+                    {
+                        Control Find(string name) => setting.Controls.Find(name, true)[0];
+                        ((Telerik.WinControls.UI.RadDropDownList)Find("cbModemCompany")).SelectedIndex = 2;
+                        Find("apiKeySMSIRTextBox").Text = "key" + mobile;
+                        Find("secretKeySMSIRTextBox").Text = "secret";
+                        Find("lineNoSMSIRTextBox").Text = "30007777";
+                        ((CheckBox)Find("checkBox36")).Checked = true;
+                        ((DevComponents.DotNetBar.ButtonX)Find("buttonX42")).PerformClick();
+                    }
+                }
+                Public.PublicVars.smsServer = 0;
+
+                // After a restart the screen shows the modem, and the main window sends through it.
+                using (var main = new MainForm.MainForm())
+                {
+                    main.Show();
+                    var menu = (ToolStripMenuItem)typeof(MainForm.MainForm).GetField("تنظیماتنرمافزارToolStripMenuItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
+                    using (Form setting = Opened<Public.Setting>(menu.PerformClick))
+                        Assert.Equal("FarazSMS.COM", setting.Controls.Find("cbModemCompany", true)[0].Text);
+                    var bubble = (DevComponents.DotNetBar.BubbleButton)typeof(MainForm.MainForm).GetField("bubbleButton15", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
+                    using (Form screen = Opened<Public.SMSManual>(() => typeof(DevComponents.DotNetBar.BubbleButton).GetMethod("PerformClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bubble, null)))
+                    {
+                        screen.Controls.Find("mobileTxt", true)[0].Text = mobile;
+                        screen.Controls.Find("textTxt", true)[0].Text = "نوبت شما فردا است";
+                        ((Button)screen.Controls.Find("sendBtn", true)[0]).PerformClick();
+                    }
+                    JArray sent = null;
+                    using (var client = new WebClient { Encoding = Encoding.UTF8 })
+                        for (DateTime end = DateTime.Now.AddSeconds(40); DateTime.Now < end && (sent == null || sent.Count == 0); System.Threading.Thread.Sleep(200))
+                        {
+                            Application.DoEvents();
+                            sent = (JArray)JObject.Parse(client.DownloadString(ConfigurationManager.AppSettings["smsUrl"] + "sent?mobile=" + mobile))["messages"];
+                        }
+                    var message = Assert.Single(sent);
+                    Assert.Equal("نوبت شما فردا است", message["text"].ToString());
+                    Assert.Equal("30007777", message["lineNumber"].ToString());
+                }
+            }
+            finally
+            {
+                closer.Stop();
+                Public.PublicVars.setSMSServer(0);
+            }
         }
 
         [Fact]
