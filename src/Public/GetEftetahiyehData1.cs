@@ -375,11 +375,11 @@ namespace Public
                         {
                             string status = string.Empty;
                             // The sign of the balance picks the side and the amount is stored
-                            // unsigned. For example, -2500 is stored as 2500 with status "bed",
-                            // 800 as 800 with "bes", and 0 as 0 with an empty status.
+                            // unsigned. Money held is a debit: 800 is stored as 800 with status
+                            // "bed", -2500 as 2500 with "bes", and 0 as 0 with an empty status.
                             if (result == 0) { status = ""; }
-                            if (result > 0) { status = "bes"; }
-                            if (result < 0) { status = "bed"; }
+                            if (result > 0) { status = "bed"; }
+                            if (result < 0) { status = "bes"; }
                             Public.DBManagement.MainAction.PublicIUD("update evbera set avaledorePrice = " + Math.Abs(result) + ",avaledoreStatus = '" + status + "' where code = " + dest.Rows[0]["code"] + " and fpCode= " + PublicVars.fpCode);
                         }
                     }
@@ -406,8 +406,8 @@ namespace Public
                         {
                             string status = string.Empty;
                             if (result == 0) { status = ""; }
-                            if (result > 0) { status = "bes"; }
-                            if (result < 0) { status = "bed"; }
+                            if (result > 0) { status = "bed"; }
+                            if (result < 0) { status = "bes"; }
                             Public.DBManagement.MainAction.PublicIUD("update bank1 set avaledorePrice = " + Math.Abs(result) + ",avaledoreStatus = '" + status + "' where code = " + sourceTable.Rows[i]["code"] + " and fpCode= " + PublicVars.fpCode);
                         }
                     }

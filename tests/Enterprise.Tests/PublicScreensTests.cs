@@ -261,25 +261,56 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void The_opening_balances_screen_carries_a_cash_boxs_balance_of_the_chosen_year_into_the_current_one()
+        public void A_cash_box_carried_from_the_chosen_year_opens_the_current_one_as_a_debit()
         {
+            // The next fiscal year, with its accounts as the program makes them for a new period.
+            MainAction.PublicIUD("insert into companyFp (name, code, companyid, dateStart) values (N'1409', 8, 1, '1409/01/01')");
+            Public.CreateDefaultCodes.fpc = 8;
+            Public.CreateDefaultCodes.Create();
             MainAction.PublicIUD("delete from evbera");
             MainAction.PublicIUD("delete from shBody");
-            MainAction.PublicIUD("insert into companyFp (name, code, companyid) select N'1409', 8, 1 from companyFp where not exists (select 1 from companyFp where code = 8) limit 1");
             MainAction.PublicIUD("insert into evbera (fpCode, code, name, kol, moeen) values (1, 7, N'صندوق', 101, 2), (8, 7, N'صندوق', 101, 2)");
             MainAction.PublicIUD("insert into shBody (fpCode, kol, moeen, bedehkar, bestankar) values (1, 101, 2, 500000, 0), (1, 101, 2, 0, 120000)");
             Public.PublicVars.fpCode = 8;
+            Public.PublicVars.userPK = "1";
 
-            var screen = new Public.GetEftetahiyehData1();
-            screen.Show();
-            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(screen, "grid1");
-            grid1.CurrentCell = grid1["company", grid1.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fp"].Value == "1").Index];
-            Call(screen, "buttonX2_Click");
-            foreach (var box in Descendants(screen).OfType<CheckBox>())
-                box.Checked = box.Name == "checkBox1";
-            Answering(DialogResult.OK, () => Call(screen, "buttonX1_Click"));
+            // From the main window: the opening balances screen, its carrying of another year's balances
+            // (the year chosen, the cash boxes alone), and the message boxes. Each window is driven by a
+            // timer of its own, as a timer does not tick again while its tick waits on a window.
+            var driven = new HashSet<Form>();
+            var shown = new List<string>();
+            EventHandler drive = (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !driven.Contains(f));
+                if (form == null)
+                    return;
+                driven.Add(form);
+                if (form is Public.AvaleDore)
+                    Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX1").PerformClick();
+                if (form is Public.GetEftetahiyehData1)
+                {
+                    var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(form, "grid1");
+                    grid1.CurrentCell = grid1["company", grid1.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fp"].Value == "1").Index];
+                    Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2").PerformClick();
+                    foreach (var box in Descendants(form).OfType<CheckBox>())
+                        box.Checked = box.Name == "checkBox1";
+                    Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX1").PerformClick();
+                }
+                shown.Add(MessageText(form));
+                form.Close();
+            };
+            var timers = Enumerable.Range(0, 3).Select(i => new Timer { Interval = 200 }).ToList();
+            timers.ForEach(t => { t.Tick += drive; t.Start(); });
+            using (var main = new MainForm.MainForm())
+                Field<DevComponents.DotNetBar.ButtonItem>(main, "buttonItem84").RaiseClick();
+            timers.ForEach(t => t.Stop());
 
-            Assert.Equal(380000.0, Convert.ToDouble(MainAction.PublicSelect("select avaledorePrice from evbera where fpCode = 8").Rows[0][0]));
+            DataTable box8 = MainAction.PublicSelect("select avaledorePrice, avaledoreStatus from evbera where fpCode = 8");
+            Assert.Equal(380000.0, Convert.ToDouble(box8.Rows[0]["avaledorePrice"]));
+            Assert.Equal("bed", box8.Rows[0]["avaledoreStatus"]);
+            DataTable line = MainAction.PublicSelect("select bedehkar, bestankar from shBody where type = 41 and fpCode = 8 and kol = 101 and moeen = 2");
+            Assert.True(line.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(new[] { 380000.0, 0.0 }, new[] { Convert.ToDouble(line.Rows[0]["bedehkar"]), Convert.ToDouble(line.Rows[0]["bestankar"]) });
         }
 
         [Fact]
