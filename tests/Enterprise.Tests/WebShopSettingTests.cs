@@ -27,6 +27,23 @@ namespace Enterprise.Tests
             answer.Dispose();
         }
 
+        /// <summary>The web shop's database (made by the SQL Server stand-in) emptied, as a new shop's.</summary>
+        private static void EmptyShop()
+        {
+            string web = FreshDatabase.Server + "dalririadb";
+            foreach (DataRow table in Public.DBManagement.MainAction.PublicSelectWithConString("select table_name from information_schema.tables", web).Rows)
+                Public.DBManagement.MainAction.PublicIUDWithConString("truncate table " + table[0], web);
+        }
+
+        /// <summary>The DalriRia shop's settings, opened as the user opens them: Ctrl+L on the main window.</summary>
+        private static Customization.DalriRia.Setting OpenDalriRia(MainForm.MainForm main)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(main, new object[] { new KeyEventArgs(Keys.Control | Keys.L) });
+            Application.DoEvents();
+            return Application.OpenForms.OfType<Customization.DalriRia.Setting>().Last();
+        }
+
         [Fact]
         public void The_WordPress_shops_database_setting_is_saved_once_per_period_and_read_back_on_opening()
         {
@@ -58,12 +75,11 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void The_DalriRia_shops_login_is_saved_once_per_period()
+        public void The_DalriRia_shops_login_is_saved_once_per_period_and_read_back_after_a_restart()
         {
             Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
-            var setting = new Customization.DalriRia.Setting();
-            setting.Show();
-            Application.DoEvents();
+            var main = new MainForm.MainForm();
+            var setting = OpenDalriRia(main);
             ((DevComponents.DotNetBar.ButtonX)Find(setting, "buttonX1")).PerformClick();
             Assert.Empty(Public.DBManagement.MainAction.PublicSelect("select * from settingDalriRia").Rows);
 
@@ -74,6 +90,7 @@ namespace Enterprise.Tests
             Find(setting, "textBox2").Text = "pw2";
             ((DevComponents.DotNetBar.ButtonX)Find(setting, "buttonX1")).PerformClick();
             setting.Close();
+            main.Dispose();
 
             DataTable saved = Public.DBManagement.MainAction.PublicSelect("select * from settingDalriRia where fpCode = 1");
             Assert.Single(saved.Rows);
@@ -81,15 +98,15 @@ namespace Enterprise.Tests
             Assert.Equal("owner", saved.Rows[0]["username"].ToString());
             Assert.Equal("pw2", saved.Rows[0]["password"].ToString());
 
-            // Opened again, the screen shows what was saved.
-            var again = new Customization.DalriRia.Setting();
-            again.Show();
-            Application.DoEvents();
+            // Opened again after a restart, the screen shows what was saved, its shop's database at hand.
+            main = new MainForm.MainForm();
+            var again = OpenDalriRia(main);
             Assert.False(again.IsDisposed);
             Assert.Equal("owner", Find(again, "textBox1").Text);
             Assert.Equal("pw2", Find(again, "textBox2").Text);
             Assert.Equal("caryadaki", ((Telerik.WinControls.UI.RadDropDownList)Find(again, "radDropDownList2")).SelectedItem.Tag);
             again.Close();
+            main.Dispose();
             Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia");
         }
 
@@ -145,8 +162,7 @@ namespace Enterprise.Tests
         {
             answer.Dispose();
             string shop = "dalririadb";
-            FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database if exists " + shop);
-            FreshDatabase.Execute(FreshDatabase.Server + "master", "create database " + shop);
+            EmptyShop();
             string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "product-" + Guid.NewGuid().ToString("N") + ".png");
             using (var bitmap = new System.Drawing.Bitmap(40, 30))
             {
@@ -192,8 +208,6 @@ namespace Enterprise.Tests
             timer.Start();
             try
             {
-                Public.UpdateDalriRia.conString = FreshDatabase.Server + shop;
-                Public.UpdateDalriRia.DoUpdate();
                 // The shop's own lists (made on the shop's site): its owner, a country, a product type and a brand.
                 foreach (string row in new[] { "insert into customers (type, username, password, active) values ('owner', 'owner', 'pw', 1)",
                     "insert into ProductCountry (name, code) values (N'ایران', 1)", "insert into ProductType (name, code) values (N'قطعه', 1)", "insert into ProductBrand (name, code) values (N'سایپا', 1)" })
@@ -236,7 +250,7 @@ namespace Enterprise.Tests
             {
                 timer.Stop();
                 Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from products where code = 201");
-                FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shop);
+                EmptyShop();
                 System.IO.File.Delete(picture);
             }
         }
@@ -246,12 +260,9 @@ namespace Enterprise.Tests
         {
             string shop = "dalririadb";
             string web = FreshDatabase.Server + shop;
-            FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database if exists " + shop);
-            FreshDatabase.Execute(FreshDatabase.Server + "master", "create database " + shop);
+            EmptyShop();
             try
             {
-                Public.UpdateDalriRia.conString = web;
-                Public.UpdateDalriRia.DoUpdate();
                 Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from factorHeader; delete from factorBody");
                 Public.DBManagement.MainAction.PublicIUD("insert into settingDalriRia (fpCode, senf, username, password) values (1, 'caryadaki', 'owner', 'pw')");
                 Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, serialNo, minForooshPrice, type) values (1, 301, N'آینه بغل', 'M-1', 0, 1)");
@@ -295,7 +306,7 @@ namespace Enterprise.Tests
             finally
             {
                 Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from products where code = 301");
-                FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shop);
+                EmptyShop();
             }
         }
     }
