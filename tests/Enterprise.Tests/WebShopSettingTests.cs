@@ -75,6 +75,68 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_site_update_puts_the_files_of_the_programs_WebSiteUpdate_folder_on_the_shops_FTP_folder()
+        {
+            answer.Dispose();
+            // The site's files beside the running program (here the test runner), as the build puts them beside the program.
+            string site = System.IO.Path.Combine(Application.StartupPath, "WebSiteUpdate");
+            string built = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebSiteUpdate");
+            foreach (string file in System.IO.Directory.GetFiles(built, "*", System.IO.SearchOption.AllDirectories))
+            {
+                string copy = site + file.Substring(built.Length);
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(copy));
+                System.IO.File.Copy(file, copy, true);
+            }
+            string host = System.Configuration.ConfigurationManager.AppSettings["webShopFtpHost"];
+            Public.Class1.CreateFolderFtp("ftp://" + host + "/site", "webshop", "");
+
+            // From the main window: the web shop's settings (its FTP server), their site update, and its press.
+            // Each window is driven by a timer of its own, as a timer does not tick again while its tick waits on a window.
+            var driven = new System.Collections.Generic.HashSet<Form>();
+            EventHandler drive = (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !driven.Contains(f));
+                if (form == null)
+                    return;
+                driven.Add(form);
+                if (form is Customization.Web.Setting)
+                {
+                    foreach (var box in new[] { new[] { "ftpIP", host }, new[] { "ftpFolder", "site" }, new[] { "ftpUserName", "webshop" } })
+                        form.Controls.Find(box[0], true)[0].Text = box[1];
+                    Descendants(form).OfType<Button>().First(b => b.Text == "بروزرسانی سایت").PerformClick();
+                }
+                if (form is Customization.Web.Update)
+                    ((DevComponents.DotNetBar.ButtonX)form.Controls.Find("buttonX3", true)[0]).PerformClick();
+                form.Close();
+            };
+            var timers = Enumerable.Range(0, 3).Select(i => new Timer { Interval = 200 }).ToList();
+            timers.ForEach(t => { t.Tick += drive; t.Start(); });
+            using (var main = new MainForm.MainForm())
+            {
+                var bubble = typeof(MainForm.MainForm).GetField("bubbleButton17", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
+                bubble.GetType().GetMethod("PerformClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bubble, null);
+            }
+            timers.ForEach(t => t.Stop());
+
+            foreach (string file in new[] { "index.html", "wwwroot/site.css" })
+            {
+                byte[] sent = new Public.Class1().DownloadFileFTPToByteArray("ftp://" + host + "/site/" + file, "webshop", "");
+                Assert.Equal(System.IO.File.ReadAllBytes(System.IO.Path.Combine(built, file)), sent);
+                new Public.Class1().DeleteFileFTP("ftp://" + host + "/site/" + System.IO.Path.GetDirectoryName(file), System.IO.Path.GetFileName(file), "webshop", "");
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
+            }
+        }
+
+        [Fact]
         public void The_DalriRia_shops_login_is_saved_once_per_period_and_read_back_after_a_restart()
         {
             Control Find(Form f, string name) => f.Controls.Find(name, true)[0];

@@ -202,6 +202,15 @@ namespace Customization.Web
             }
         }
 
+        /// <summary>
+        /// Sends the site's files (the WebSiteUpdate folder beside the program) to the shop's FTP folder.
+        /// </summary>
+        private void buttonX3_Click(object sender, EventArgs e)
+        {
+            GetSubDirectories();
+            Class1.SuccessMessage();
+        }
+
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
 
@@ -258,6 +267,7 @@ namespace Customization.Web
             this.buttonX3.Style = (DevComponents.DotNetBar.eDotNetBarStyle)9;
             this.buttonX3.TabIndex = 27;
             this.buttonX3.Text = "بروز رسانی سایت";
+            this.buttonX3.Click += new System.EventHandler(this.buttonX3_Click);
             // 
             // statusStrip1
             // 
