@@ -27,6 +27,23 @@ namespace Enterprise.Tests
             answer.Dispose();
         }
 
+        /// <summary>The web shop's database (made by the SQL Server stand-in) emptied, as a new shop's.</summary>
+        private static void EmptyShop()
+        {
+            string web = FreshDatabase.Server + "dalririadb";
+            foreach (DataRow table in Public.DBManagement.MainAction.PublicSelectWithConString("select table_name from information_schema.tables", web).Rows)
+                Public.DBManagement.MainAction.PublicIUDWithConString("truncate table " + table[0], web);
+        }
+
+        /// <summary>The DalriRia shop's settings, opened as the user opens them: Ctrl+L on the main window.</summary>
+        private static Customization.DalriRia.Setting OpenDalriRia(MainForm.MainForm main)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(main, new object[] { new KeyEventArgs(Keys.Control | Keys.L) });
+            Application.DoEvents();
+            return Application.OpenForms.OfType<Customization.DalriRia.Setting>().Last();
+        }
+
         [Fact]
         public void The_WordPress_shops_database_setting_is_saved_once_per_period_and_read_back_on_opening()
         {
@@ -58,12 +75,73 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void The_DalriRia_shops_login_is_saved_once_per_period()
+        public void The_site_update_puts_the_files_of_the_programs_WebSiteUpdate_folder_on_the_shops_FTP_folder()
+        {
+            answer.Dispose();
+            // The site's files beside the running program (here the test runner), as the build puts them beside the program.
+            string site = System.IO.Path.Combine(Application.StartupPath, "WebSiteUpdate");
+            string built = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebSiteUpdate");
+            foreach (string file in System.IO.Directory.GetFiles(built, "*", System.IO.SearchOption.AllDirectories))
+            {
+                string copy = site + file.Substring(built.Length);
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(copy));
+                System.IO.File.Copy(file, copy, true);
+            }
+            string host = System.Configuration.ConfigurationManager.AppSettings["webShopFtpHost"];
+            Public.Class1.CreateFolderFtp("ftp://" + host + "/site", "webshop", "");
+
+            // From the main window: the web shop's settings (its FTP server), their site update, and its press.
+            // Each window is driven by a timer of its own, as a timer does not tick again while its tick waits on a window.
+            var driven = new System.Collections.Generic.HashSet<Form>();
+            EventHandler drive = (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !driven.Contains(f));
+                if (form == null)
+                    return;
+                driven.Add(form);
+                if (form is Customization.Web.Setting)
+                {
+                    foreach (var box in new[] { new[] { "ftpIP", host }, new[] { "ftpFolder", "site" }, new[] { "ftpUserName", "webshop" } })
+                        form.Controls.Find(box[0], true)[0].Text = box[1];
+                    Descendants(form).OfType<Button>().First(b => b.Text == "بروزرسانی سایت").PerformClick();
+                }
+                if (form is Customization.Web.Update)
+                    ((DevComponents.DotNetBar.ButtonX)form.Controls.Find("buttonX3", true)[0]).PerformClick();
+                form.Close();
+            };
+            var timers = Enumerable.Range(0, 3).Select(i => new Timer { Interval = 200 }).ToList();
+            timers.ForEach(t => { t.Tick += drive; t.Start(); });
+            using (var main = new MainForm.MainForm())
+            {
+                var bubble = typeof(MainForm.MainForm).GetField("bubbleButton17", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
+                bubble.GetType().GetMethod("PerformClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bubble, null);
+            }
+            timers.ForEach(t => t.Stop());
+
+            foreach (string file in new[] { "index.html", "wwwroot/site.css" })
+            {
+                byte[] sent = new Public.Class1().DownloadFileFTPToByteArray("ftp://" + host + "/site/" + file, "webshop", "");
+                Assert.Equal(System.IO.File.ReadAllBytes(System.IO.Path.Combine(built, file)), sent);
+                new Public.Class1().DeleteFileFTP("ftp://" + host + "/site/" + System.IO.Path.GetDirectoryName(file), System.IO.Path.GetFileName(file), "webshop", "");
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
+            }
+        }
+
+        [Fact]
+        public void The_DalriRia_shops_login_is_saved_once_per_period_and_read_back_after_a_restart()
         {
             Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
-            var setting = new Customization.DalriRia.Setting();
-            setting.Show();
-            Application.DoEvents();
+            var main = new MainForm.MainForm();
+            var setting = OpenDalriRia(main);
             ((DevComponents.DotNetBar.ButtonX)Find(setting, "buttonX1")).PerformClick();
             Assert.Empty(Public.DBManagement.MainAction.PublicSelect("select * from settingDalriRia").Rows);
 
@@ -74,6 +152,7 @@ namespace Enterprise.Tests
             Find(setting, "textBox2").Text = "pw2";
             ((DevComponents.DotNetBar.ButtonX)Find(setting, "buttonX1")).PerformClick();
             setting.Close();
+            main.Dispose();
 
             DataTable saved = Public.DBManagement.MainAction.PublicSelect("select * from settingDalriRia where fpCode = 1");
             Assert.Single(saved.Rows);
@@ -81,15 +160,15 @@ namespace Enterprise.Tests
             Assert.Equal("owner", saved.Rows[0]["username"].ToString());
             Assert.Equal("pw2", saved.Rows[0]["password"].ToString());
 
-            // Opened again, the screen shows what was saved.
-            var again = new Customization.DalriRia.Setting();
-            again.Show();
-            Application.DoEvents();
+            // Opened again after a restart, the screen shows what was saved, its shop's database at hand.
+            main = new MainForm.MainForm();
+            var again = OpenDalriRia(main);
             Assert.False(again.IsDisposed);
             Assert.Equal("owner", Find(again, "textBox1").Text);
             Assert.Equal("pw2", Find(again, "textBox2").Text);
             Assert.Equal("caryadaki", ((Telerik.WinControls.UI.RadDropDownList)Find(again, "radDropDownList2")).SelectedItem.Tag);
             again.Close();
+            main.Dispose();
             Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia");
         }
 
@@ -145,8 +224,7 @@ namespace Enterprise.Tests
         {
             answer.Dispose();
             string shop = "dalririadb";
-            FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database if exists " + shop);
-            FreshDatabase.Execute(FreshDatabase.Server + "master", "create database " + shop);
+            EmptyShop();
             string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "product-" + Guid.NewGuid().ToString("N") + ".png");
             using (var bitmap = new System.Drawing.Bitmap(40, 30))
             {
@@ -160,13 +238,28 @@ namespace Enterprise.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     // The file picker (Mono's dialog form): the picture's path typed into its
-                    // name box and its Open button pressed.
-                    var picker = form.GetType().GetField("owner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(form) as FileDialog;
+                    // name box and its Open button pressed. Its file view hands each thumbnail of the
+                    // folder's pictures to the screen from a thread that holds the view's lock
+                    // meanwhile, and Open waits for that lock: so Open is pressed only once the view
+                    // is filled and the lock is free, holding it, and the two never wait on each other.
+                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    var picker = form.GetType().GetField("owner", flags)?.GetValue(form) as FileDialog;
                     if (picker != null)
                     {
-                        var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(picker)).Text = picture;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(picker)).PerformClick();
+                        object view = typeof(FileDialog).GetField("mwfFileView", flags).GetValue(picker);
+                        object thumbnails = view.GetType().GetField("thumbCreator", flags).GetValue(view);
+                        object busy = thumbnails?.GetType().GetField("lockobject", flags).GetValue(thumbnails);
+                        if (busy == null || !System.Threading.Monitor.TryEnter(busy))
+                            continue;
+                        try
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(picker)).Text = picture;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(picker)).PerformClick();
+                        }
+                        finally
+                        {
+                            System.Threading.Monitor.Exit(busy);
+                        }
                         continue;
                     }
                     var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -177,8 +270,6 @@ namespace Enterprise.Tests
             timer.Start();
             try
             {
-                Public.UpdateDalriRia.conString = FreshDatabase.Server + shop;
-                Public.UpdateDalriRia.DoUpdate();
                 // The shop's own lists (made on the shop's site): its owner, a country, a product type and a brand.
                 foreach (string row in new[] { "insert into customers (type, username, password, active) values ('owner', 'owner', 'pw', 1)",
                     "insert into ProductCountry (name, code) values (N'ایران', 1)", "insert into ProductType (name, code) values (N'قطعه', 1)", "insert into ProductBrand (name, code) values (N'سایپا', 1)" })
@@ -198,7 +289,10 @@ namespace Enterprise.Tests
                 ((DevComponents.DotNetBar.ButtonX)Find("buttonX4")).PerformClick();
                 var grid1 = (DataGridView)Find("grid1");
                 grid1.CurrentCell = grid1["code", 0];
-                setting.GetType().GetMethod("grid1_MouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(setting, new object[] { grid1, null });
+                // The product's row clicked.
+                System.Drawing.Rectangle cell = grid1.GetCellDisplayRectangle(grid1.Columns["code"].Index, 0, false);
+                typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid1, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
                 ((DevComponents.DotNetBar.ButtonX)Find("buttonX7")).PerformClick();
                 ((DevComponents.DotNetBar.ButtonX)Find("buttonX5")).PerformClick();
                 setting.Close();
@@ -218,7 +312,7 @@ namespace Enterprise.Tests
             {
                 timer.Stop();
                 Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from products where code = 201");
-                FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shop);
+                EmptyShop();
                 System.IO.File.Delete(picture);
             }
         }
@@ -228,12 +322,9 @@ namespace Enterprise.Tests
         {
             string shop = "dalririadb";
             string web = FreshDatabase.Server + shop;
-            FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database if exists " + shop);
-            FreshDatabase.Execute(FreshDatabase.Server + "master", "create database " + shop);
+            EmptyShop();
             try
             {
-                Public.UpdateDalriRia.conString = web;
-                Public.UpdateDalriRia.DoUpdate();
                 Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from factorHeader; delete from factorBody");
                 Public.DBManagement.MainAction.PublicIUD("insert into settingDalriRia (fpCode, senf, username, password) values (1, 'caryadaki', 'owner', 'pw')");
                 Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, serialNo, minForooshPrice, type) values (1, 301, N'آینه بغل', 'M-1', 0, 1)");
@@ -277,7 +368,7 @@ namespace Enterprise.Tests
             finally
             {
                 Public.DBManagement.MainAction.PublicIUD("delete from settingDalriRia; delete from products where code = 301");
-                FreshDatabase.Execute(FreshDatabase.Server + "master", "drop database " + shop);
+                EmptyShop();
             }
         }
     }
