@@ -172,21 +172,54 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void The_profit_of_a_period_is_the_sales_less_their_cost_and_an_empty_period_earns_nothing()
+        public void The_profit_screen_gives_the_period_then_the_goods_and_a_month_then_the_period_again_and_an_empty_period_earns_nothing()
         {
-            // The main window's profit screen: dates, then the figures open in their own window.
-            using (var answer = new MessageBoxAnswer())
+            // The main window's profit screen used as a user does: each result closed before the next button.
+            var shown = new List<string>();
+            string periodProfit = null, monthProfit = null;
             using (var form = new Reports.SoodoZian.SZFrmMsg())
             {
                 form.Show();
                 Application.DoEvents();
                 Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
                 Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/12/29");
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    Form open = null;
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Modal && f.Visible)
+                            open = f;
+                    // The calculation's window closes itself once its result is closed.
+                    if (open == null || open is Reports.SoodoZian.SoodoZianCalc)
+                        return;
+                    DataGridView grid = Find<DataGridView>(open, "grid1");
+                    if (open is Reports.SoodoZian.SZKalaGrid && !shown.Contains("SZMahaneh"))
+                    {
+                        // The row's menu: the product's profit over periods, by month.
+                        shown.Add(open.Name);
+                        grid.CurrentCell = grid["name", RowOf(grid, "pk", 7, false)];
+                        open.BeginInvoke((Action)(() => ((ToolStripMenuItem)grid.ContextMenuStrip.Items.Find("آمارفروشماهانهوفصلیToolStripMenuItem", false)[0]).DropDownItems.Find("ماهانهToolStripMenuItem1", false)[0].PerformClick()));
+                        return;
+                    }
+                    shown.Add(open.Name);
+                    if (open is Reports.SoodoZian.SoodoZianShow)
+                        periodProfit = grid["price", grid.Rows.Count - 1].Value.ToString();
+                    if (open is Reports.SoodoZian.SZMahaneh)
+                        monthProfit = grid["period", 0].FormattedValue + " " + grid["sz", 0].FormattedValue;
+                    open.Close();
+                };
+                closer.Start();
                 Find<Button>(form, "buttonX1").PerformClick();
-                Assert.Contains("سود و زیان از 1405/01/01", string.Join(" | ", answer.Shown));
+                Find<Button>(form, "buttonX4").PerformClick();
+                Find<Button>(form, "buttonX1").PerformClick();
+                closer.Stop();
             }
+            Assert.Equal(new[] { "SoodoZianShow", "SZKalaGrid", "SZMahaneh", "SZKalaGrid", "SoodoZianShow" }, shown);
+            // 3 sold at 1,500 that cost 1,000 each.
+            Assert.Equal("1,500", periodProfit);
+            Assert.Equal("1405/02 1500", monthProfit);
             Assert.Equal(4500.0, Reports.SoodoZian.SoodoZianShow.forooshNaKhales);
-            Assert.Equal(1500.0, Reports.SoodoZian.SoodoZianShow.SZKhales);
             Assert.Equal(0.0, new Reports.SoodoZian.SoodoZianCalc("1404/01/01 00:00:01", "1404/12/29 23:59:59", 0, "all").calc(true));
         }
 

@@ -577,7 +577,6 @@ namespace Reports.SoodoZian {
             this.backgroundWorker1.CancelAsync();
             this.backgroundWorker1.Dispose();
           }
-          this.Dispose();
           this.Close();
         }
       }
