@@ -11,6 +11,17 @@ namespace DevComponents.DotNetBar.Controls
     {
         public void BeginInit() { ((System.ComponentModel.ISupportInitialize)this).BeginInit(); }
         public void EndInit() { ((System.ComponentModel.ISupportInitialize)this).EndInit(); }
+
+        // Mono sizes an auto-sized row a few pixels short of the line its text is drawn in, and draws no line that
+        // does not fit (cells in a 12pt font stayed blank): such a row is kept as tall as its cells' fonts and margins.
+        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
+        {
+            base.OnRowsAdded(e);
+            if (AutoSizeRowsMode == DataGridViewAutoSizeRowsMode.None) return;
+            for (int r = e.RowIndex; r < e.RowIndex + e.RowCount; r++)
+                foreach (DataGridViewCell cell in Rows[r].Cells)
+                    Rows[r].Height = Math.Max(Rows[r].Height, cell.InheritedStyle.Font.Height + 6);
+        }
     }
 
     public class ComboBoxEx : ComboBox

@@ -66,6 +66,20 @@ namespace Enterprise.Tests
             return Find<DataGridView>(form, "grid1");
         }
 
+        // Whether the control, drawn as on screen, shows any pixel of the colour its text is written in.
+        private static bool Draws(Control control, System.Drawing.Color colour)
+        {
+            using (var bitmap = new System.Drawing.Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, control.Width, control.Height));
+                for (int x = 0; x < bitmap.Width; x++)
+                    for (int y = 0; y < bitmap.Height; y++)
+                        if (bitmap.GetPixel(x, y).ToArgb() == colour.ToArgb())
+                            return true;
+            }
+            return false;
+        }
+
         [Fact]
         public void Debtors_and_creditors_list_the_balances_of_the_documents_and_an_earlier_period_lists_nobody()
         {
@@ -121,6 +135,8 @@ namespace Enterprise.Tests
                 Assert.Empty(answer.Shown);
                 // 7 left at 1,000, Rezaei's 4,500, less Karimi's 10,000.
                 Assert.Equal(1500.0, Convert.ToDouble(Find<Label>(form, "label5").Tag));
+                // The creditors' row is written in red, in its column's 12pt font.
+                Assert.True(Draws(grid, System.Drawing.Color.Red));
             }
         }
 
