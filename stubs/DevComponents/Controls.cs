@@ -1,8 +1,11 @@
 // Stand-in for DevComponents DotNetBar: DevComponents.DotNetBar.Controls (DataGridViewX, ComboBoxEx, TextBoxX,
 // RichTextBoxEx, Line, ReflectionLabel, ProgressBarX, AnalogClockControl, ...), each on the nearest Windows Forms control.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
@@ -74,10 +77,61 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
+    // Text keeps DotNetBar's markup as the code wrote it; the label shows its words: <font color='...'> colours
+    // them, <b> makes them bold, <br> breaks the line, other tags are left out. Lines are placed as the style aligns them.
     public class ReflectionLabel : Label
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public bool ReflectionEnabled { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var lines = new List<List<Tuple<string, Color, bool>>> { new List<Tuple<string, Color, bool>>() };
+            var colours = new Stack<Color>();
+            colours.Push(ForeColor);
+            int bold = Font.Bold ? 1 : 0;
+            foreach (string part in Regex.Split(Text, "(<[^>]*>)"))
+            {
+                Match tag = Regex.Match(part, @"^<\s*(/?)\s*(\w+)([^>]*)>$");
+                if (!tag.Success)
+                {
+                    if (part != "") lines[lines.Count - 1].Add(Tuple.Create(part, colours.Peek(), bold > 0));
+                    continue;
+                }
+                string name = tag.Groups[2].Value.ToLower();
+                bool end = tag.Groups[1].Value == "/";
+                Match colour = Regex.Match(tag.Groups[3].Value, @"color\s*=\s*['""]?\s*([#\w]+)");
+                if (name == "br" && !end) lines.Add(new List<Tuple<string, Color, bool>>());
+                else if (name == "b") bold += end ? -1 : 1;
+                else if (name == "font" && end) { if (colours.Count > 1) colours.Pop(); }
+                else if (name == "font") colours.Push(colour.Success ? ColorTranslator.FromHtml(colour.Groups[1].Value) : colours.Peek());
+            }
+            bool rtl = RightToLeft == RightToLeft.Yes;
+            var flags = TextFormatFlags.NoPadding | TextFormatFlags.SingleLine | (rtl ? TextFormatFlags.RightToLeft : 0);
+            using (var boldFont = new Font(Font, FontStyle.Bold))
+            {
+                int lineHeight = boldFont.Height, y = Padding.Top;
+                int free = ClientSize.Height - Padding.Vertical - lineHeight * lines.Count;
+                if (BackgroundStyle.TextLineAlignment == eStyleTextAlignment.Center) y += free / 2;
+                if (BackgroundStyle.TextLineAlignment == eStyleTextAlignment.Far) y += free;
+                foreach (var line in lines)
+                {
+                    var widths = line.ConvertAll(run => TextRenderer.MeasureText(e.Graphics, run.Item1, run.Item3 ? boldFont : Font, Size.Empty, flags).Width);
+                    int width = widths.Sum(), x = ClientSize.Width - Padding.Horizontal - width;
+                    if (BackgroundStyle.TextAlignment == eStyleTextAlignment.Center) x /= 2;
+                    else if (BackgroundStyle.TextAlignment == eStyleTextAlignment.Near ^ rtl) x = 0;
+                    x += Padding.Left;
+                    // Right to left, the first words stand on the right.
+                    for (int i = 0, left = rtl ? x + width : x; i < line.Count; i++)
+                    {
+                        if (rtl) left -= widths[i];
+                        TextRenderer.DrawText(e.Graphics, line[i].Item1, line[i].Item3 ? boldFont : Font, new Point(left, y), line[i].Item2, flags);
+                        if (!rtl) left += widths[i];
+                    }
+                    y += lineHeight;
+                }
+            }
+        }
     }
 
     public class ProgressBarX : ProgressBar

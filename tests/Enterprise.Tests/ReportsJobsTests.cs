@@ -171,6 +171,10 @@ namespace Enterprise.Tests
                 Assert.Equal("10,000", shown["بستانکاران"]);
                 Assert.Equal("7,000", shown["ارزش انبار"]);
                 Assert.Contains("1,500", shown["سود و زیان"]);
+                // The profit box's markup shows its words in green.
+                foreach (Control box in boxes)
+                    if (box.Controls.Find("textBox1", true)[0].Text == "سود و زیان")
+                        Assert.True(Draws(box.Controls.Find("textBox2", true)[0], System.Drawing.Color.Green));
             }
         }
 
