@@ -386,6 +386,13 @@ namespace Enterprise.Tests
                     Assert.Equal(1500.0, Convert.ToDouble(grid["sz", 0].Tag));
                     Assert.Equal("سود", Find<Control>(invoice, "label2").Text);
                 }
+                // A product's profit invoice by invoice, at its average purchase price, names each invoice's customer.
+                using (var invoices = new Reports.SoodoZian.SZOneProduct(7, "1405/01/01", "1405/12/29"))
+                {
+                    DataGridView grid = Shown(invoices);
+                    Assert.Equal("علی رضایی", grid["customer", 0].Value.ToString().Trim());
+                    Assert.Equal(1500.0, grid["sz", 0].Value);
+                }
                 using (var customers = new Reports.SoodoZian.SZCustomers())
                 {
                     DataGridView grid = Shown(customers);

@@ -57,7 +57,7 @@ namespace Reports.SelleTra
             this.KeyPreview = true;
             this.RightToLeft = RightToLeft.Yes;
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "ForooshCompare1Date";
+            this.Text = "مغایرت فروش";
             this.Name = "ForooshCompare1Date";
             this.KeyDown += new KeyEventHandler(this.ForooshCompare1Date_KeyDown);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -28,7 +29,25 @@ namespace Reports.SoodoZian
             this.RightToLeft = RightToLeft.Yes;
             this.StartPosition = FormStartPosition.CenterParent;
             this.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) Close(); };
+            // Each column under the program's wording; the keys the rows are found by stay out of sight.
+            this.grid1.DataBindingComplete += delegate
+            {
+                foreach (DataGridViewColumn column in grid1.Columns)
+                {
+                    string header;
+                    if (Headers.TryGetValue(column.Name, out header))
+                        column.HeaderText = header;
+                    column.Visible = column.Name != "pk" && !column.Name.EndsWith("PK");
+                }
+            };
         }
+
+        private static readonly Dictionary<string, string> Headers = new Dictionary<string, string>
+        {
+            { "month", "ماه" }, { "period", "بازه زمانی" }, { "code", "شماره فاکتور" }, { "date", "تاریخ" },
+            { "customer", "مشتری" }, { "product", "کالا" }, { "quantity", "مقدار" }, { "totalPrice", "مبلغ" },
+            { "bts", "بهای تمام شده" }, { "sz", "سود و زیان" }
+        };
 
         /// <summary>
         /// Runs the report's select with its values as parameters @p0, @p1, ... and shows the rows.
@@ -150,7 +169,7 @@ namespace Reports.SoodoZian
                 "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
                 "where factorHeader.factorType = 'foroosh' and factorBody.productPK = @p0 and factorHeader.fpCode = @p1 and factorHeader.date >= @p2 and factorHeader.date <= @p3 " +
                 "group by factorHeader.pk, factorHeader.Code, factorHeader.date, factorHeader.customerPK order by factorHeader.date", productPK, PublicVars.fpCode, date1, date2 + " 23:59:59");
-            dt.Columns.Add("customer", typeof(string));
+            dt.Columns.Add("customer", typeof(string)).SetOrdinal(4);
             dt.Columns.Add("bts", typeof(double));
             dt.Columns.Add("sz", typeof(double));
             Class1 cls = new Class1();
@@ -173,6 +192,7 @@ namespace Reports.SoodoZian
                 row["bts"] = bts;
                 row["sz"] = Convert.ToDouble(row["totalPrice"]) - bts;
             }
+            grid1.DataSource = null;
             grid1.DataSource = dt;
             return dt;
         }

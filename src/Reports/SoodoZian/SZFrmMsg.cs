@@ -115,7 +115,7 @@ namespace Reports.SoodoZian
             this.KeyPreview = true;
             this.RightToLeft = RightToLeft.Yes;
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "SZFrmMsg";
+            this.Text = "سود و زیان";
             this.Name = "SZFrmMsg";
             this.KeyDown += new KeyEventHandler(this.SZFrmMsg_KeyDown);
         }
