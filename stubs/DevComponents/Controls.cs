@@ -15,15 +15,18 @@ namespace DevComponents.DotNetBar.Controls
         public void BeginInit() { ((System.ComponentModel.ISupportInitialize)this).BeginInit(); }
         public void EndInit() { ((System.ComponentModel.ISupportInitialize)this).EndInit(); }
 
-        // Mono sizes an auto-sized row a few pixels short of the line its text is drawn in, and draws no line that
-        // does not fit (cells in a 12pt font stayed blank): such a row is kept as tall as its cells' fonts and margins.
+        // Mono draws no text whose line does not fit its cell, and the fonts standing in for the screens' Persian ones
+        // are taller than those: a 12pt cell in a row of 22 pixels (the default, or Mono's auto-size) stayed blank.
+        // Each row is kept as tall as its cells' fonts and margins.
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
         {
             base.OnRowsAdded(e);
-            if (AutoSizeRowsMode == DataGridViewAutoSizeRowsMode.None) return;
+            int height = 0;
+            foreach (DataGridViewCell cell in Rows[e.RowIndex].Cells)
+                height = Math.Max(height, cell.InheritedStyle.Font.Height + 6);
             for (int r = e.RowIndex; r < e.RowIndex + e.RowCount; r++)
-                foreach (DataGridViewCell cell in Rows[r].Cells)
-                    Rows[r].Height = Math.Max(Rows[r].Height, cell.InheritedStyle.Font.Height + 6);
+                if (Rows[r].Height < height)
+                    Rows[r].Height = height;
         }
     }
 
