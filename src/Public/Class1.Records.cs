@@ -180,10 +180,14 @@ namespace Public
         }
 
         /// <summary>
-        /// The keys of the user in each fiscal period, found by the user's public code.
+        /// The keys of the user in each fiscal period: the users with the given user's public code,
+        /// or the user alone when it has none.
         /// </summary>
-        public long[] GetUsersPKsByPublicCode(long publicCode)
+        public long[] GetUsersPKsByPublicCode(long userPK)
         {
+            long publicCode = Long(Scalar("select publicCode from users where pk = @p0", userPK));
+            if (publicCode == 0)
+                return new[] { userPK };
             DataTable dt = Select("select pk from users where publicCode = @p0", publicCode);
             long[] keys = new long[dt.Rows.Count];
             for (int i = 0; i < keys.Length; i++)

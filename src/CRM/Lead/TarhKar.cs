@@ -452,6 +452,15 @@ namespace CRM.Lead
                     cont.CRMTarhKarContacts_deadTime = ctk.contacts[a].CRMTarhKarContacts_deadTime;
                     cont.Insert(Public.PublicVars.publicConString);
                 }
+                // The plan is also a request type of the floating requests (CRMTasksShenavar), which
+                // the desk sends contacts under.
+                Public.DBManagement.MainDB.CRMShenavarRequest request = new Public.DBManagement.MainDB.CRMShenavarRequest();
+                request.Reset();
+                request.name = this.textBox1.Text.Trim();
+                request.startDateTime = Public.Class1.GetCurrentDate() + " " + Public.Class1.GetCurrentTime();
+                request.userPK = Convert.ToInt64(Public.PublicVars.userPK);
+                request.fpCode = Public.PublicVars.fpCode;
+                request.Insert(Public.PublicVars.publicConString);
             }
             if (status == "edit")
             {
