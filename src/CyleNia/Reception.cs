@@ -8,8 +8,9 @@ namespace CyleNia
     using Public;
 
     /// <summary>
-    /// The car reception (a carreception row): the customer, the car (brand, model, type, colour,
-    /// plate, chassis and engine numbers, mileage), the owner's complaint and the expert's view.
+    /// The car reception (a carreception row): the customer, chosen in the customer list
+    /// (Public.CustomerSelect), the car (brand, the brand's model, type, colour, plate, chassis
+    /// and engine numbers, mileage), the owner's complaint and the expert's view.
     /// A new reception takes the next reception number of the fiscal period; a reception chosen
     /// elsewhere (receptionPK, receptionCode set before the screen is shown) opens for editing.
     /// </summary>
@@ -18,15 +19,19 @@ namespace CyleNia
         /// <summary>Set by another screen to open that reception; read once when the screen shows.</summary>
         public static long receptionPK = 0;
         public static long receptionCode = 0;
+        /// <summary>Set by Public.CustomerSelect to the customer chosen there.</summary>
+        public static long customerPK = 0;
         /// <summary>Set by Public.DoSave when the user chooses to save.</summary>
         public static bool doSave = false;
 
         private long pk = 0;
+        private long customer = 0;
         private readonly Dictionary<string, Control> fields = new Dictionary<string, Control>();
         private FlowLayoutPanel flow1;
         private ToolStrip toolStrip1;
         private ToolStripButton saveBtn;
         private ToolStripButton newBtn;
+        private Button customerBtn;
         private TextBox pcode;
         private WindowsFormsControlLibrary1.Calendar calendar1;
         private WindowsFormsControlLibrary1.Time time1;
@@ -43,6 +48,7 @@ namespace CyleNia
             this.saveBtn = new ToolStripButton();
             this.newBtn = new ToolStripButton();
             this.pcode = new TextBox();
+            this.customerBtn = new Button();
             this.calendar1 = new WindowsFormsControlLibrary1.Calendar();
             this.time1 = new WindowsFormsControlLibrary1.Time();
             this.saveBtn.Name = "saveBtn";
@@ -62,6 +68,11 @@ namespace CyleNia
             this.Add("تاریخ", this.calendar1);
             this.Add("ساعت", this.time1);
             this.AddText("name", "نام مشتری");
+            this.customerBtn.Name = "customerBtn";
+            this.customerBtn.Text = "انتخاب مشتری";
+            this.customerBtn.AutoSize = true;
+            this.customerBtn.Click += new EventHandler(this.customerBtn_Click);
+            this.Add(string.Empty, this.customerBtn);
             this.AddText("tel", "تلفن");
             this.AddText("mobile", "موبایل");
             this.AddText("address", "آدرس");
@@ -130,7 +141,30 @@ namespace CyleNia
                     box.SelectedIndex = -1;
                 }
             }
+            ((ComboBox)this.fields["brandPK"]).SelectedIndexChanged += (s, a) => this.ModelsOfBrand();
+            this.ModelsOfBrand();
             this.NewReception();
+        }
+
+        /// <summary>The model list holds the chosen brand's models.</summary>
+        private void ModelsOfBrand()
+        {
+            ComboBox models = (ComboBox)this.fields["modelPk"];
+            models.DataSource = ParamSql.Select("select pk, description from carModel where fpCode = @p0 and brandPK = @p1 order by description", PublicVars.fpCode, this.Value("brandPK"));
+            models.SelectedIndex = -1;
+        }
+
+        /// <summary>The customer is chosen in the customer list; its name becomes the reception's.</summary>
+        private void customerBtn_Click(object sender, EventArgs e)
+        {
+            customerPK = 0;
+            new CustomerSelect("Reception", new string[] { "customer" }).ShowDialog();
+            if (customerPK > 0)
+            {
+                this.customer = customerPK;
+                this.fields["name"].Text = new Class1().GetCustomerName(customerPK, PublicVars.publicConString);
+                customerPK = 0;
+            }
         }
 
         /// <summary>Opens the reception another screen chose, once.</summary>
@@ -165,6 +199,7 @@ namespace CyleNia
         private void NewReception()
         {
             this.pk = 0;
+            this.customer = 0;
             foreach (Control control in this.fields.Values)
             {
                 if (control is ComboBox)
@@ -196,6 +231,7 @@ namespace CyleNia
             }
             DataRow row = dt.Rows[0];
             this.pk = receptionPK;
+            this.customer = row["customerPK"] == DBNull.Value ? 0 : Convert.ToInt64(row["customerPK"]);
             this.pcode.Text = row["pcode"].ToString();
             this.calendar1.SetDate(row["pdate"].ToString());
             this.time1.SetTime(row["pTime"].ToString());
@@ -252,6 +288,8 @@ namespace CyleNia
             // The plate as one text, the way the lists show it: two digits, letter, three digits - region.
             columns.Add("pelakIran");
             values.Add((this.Value("pelakIran1") + " " + this.Value("pelakIran2") + " " + this.Value("pelakIran3") + " - " + this.Value("pelakIran4")).Trim(' ', '-'));
+            columns.Add("customerPK");
+            values.Add(this.customer);
             columns.Add("pdate");
             values.Add(this.calendar1.GetDate());
             columns.Add("pTime");

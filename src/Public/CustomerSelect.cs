@@ -74,6 +74,9 @@ namespace Public
                 case "mainformfactor":
                     Selletra.MainFormFactorServer.customerPK = pk;
                     break;
+                case "reception":
+                    CyleNia.Reception.customerPK = pk;
+                    break;
             }
             this.Close();
         }
