@@ -384,6 +384,7 @@ namespace CyleNia
                                                     if (dtReception.Rows.Count >= 1)
                                                     {
                                                         header.carReceptionPK = Convert.ToInt64(dtReception.Rows[0]["pk"]);
+                                                        this.nTextBox4.Tag = header.carReceptionPK;
                                                     }
                                                 }
                                                 // Each tax drop-down must have a selected item whose
