@@ -16,6 +16,8 @@ namespace Enterprise.Tests
         // Other test classes set the session once for all their tests: it is given back after each test.
         private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
         private readonly long fpCode = Public.PublicVars.fpCode;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private MainForm.MainForm main;
 
         public CarServiceCrmTests(FreshDatabase db)
         {
@@ -24,6 +26,8 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
+            Public.PublicVars.fpStartDate = "1405/01/01";
+            Public.PublicVars.fpEndDate = "1405/12/29";
             // The tests of this class share one database: each starts with no receptions and no tasks.
             Sql("delete from carreception");
             Sql("delete from CRMTasksShenavar");
@@ -32,10 +36,15 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            if (main != null)
+                main.Dispose();
             Public.PublicVars.publicConString = conString;
             Public.PublicVars.userPK = userPK;
             Public.PublicVars.fpCode = fpCode;
             Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
         }
 
         private void Sql(string statement)
@@ -65,16 +74,92 @@ namespace Enterprise.Tests
         /// <summary>Runs the action, answering every message box it shows with the given button.</summary>
         private static void Answering(DialogResult answer, Action action)
         {
-            var closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
+            Driving(answer, form => false, action);
+        }
+
+        /// <summary>
+        /// Runs the action; each window open meanwhile is handed to the user's hand (which tells
+        /// whether it took it), and every other modal window is answered with the given button.
+        /// </summary>
+        private static void Driving(DialogResult answer, Func<Form, bool> hand, Action action)
+        {
+            var driver = new Timer { Interval = 200 };
+            driver.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    if (form.Modal)
+                    if (!hand(form) && form.Modal)
                         form.DialogResult = answer;
             };
-            closer.Start();
+            driver.Start();
             action();
-            closer.Stop();
+            driver.Stop();
+        }
+
+        /// <summary>Clicks the main window's menu or ribbon item.</summary>
+        private void Press(string item)
+        {
+            if (main == null)
+            {
+                // As Program.Main reads them: the main window checks the lock with them.
+                Public.PublicVars.GetSoftLock();
+                Public.PublicVars.GetLockServer();
+                main = new MainForm.MainForm();
+                main.Show();
+                Application.DoEvents();
+            }
+            object control = Field<object>(main, item);
+            if (control is ToolStripItem)
+            {
+                ((ToolStripItem)control).PerformClick();
+                // Escape closes the menus that the item drops down again (under Xvfb they fail to paint).
+                for (var menu = (ToolStripItem)control; menu != null; menu = menu.OwnerItem)
+                    ((ToolStripDropDownItem)menu).HideDropDown();
+            }
+            else
+                ((DevComponents.DotNetBar.BaseItem)control).RaiseClick();
+        }
+
+        /// <summary>Presses the key on the control, as the message loop hands a key press on.</summary>
+        private static void Key(Control control, Keys key)
+        {
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref message))
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
+            Application.DoEvents();
+        }
+
+        /// <summary>Types the text into the first line's cell (in its editing control) and presses Enter.</summary>
+        private static void TypeInto(DataGridView grid, string column, string text)
+        {
+            grid.CurrentCell = grid[column, 0];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            Key(grid.EditingControl, Keys.Return);
+        }
+
+        /// <summary>The window is active again, as when a window it opened closes (Xvfb has no window manager to do it).</summary>
+        private static void Activate(Form form)
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>A hand that, in a list window of the type, picks once the row whose key column holds the key, with Enter.</summary>
+        private static Func<Form, bool> Picking<T>(string keyColumn, long key) where T : Form
+        {
+            bool picked = false;
+            return list =>
+            {
+                if (!(list is T))
+                    return false;
+                if (!picked)
+                {
+                    picked = true;
+                    var grid = Field<DataGridView>(list, "grid1");
+                    grid.CurrentCell = grid[0, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells[keyColumn].Value) == key).Index];
+                    list.BeginInvoke((Action)(() => Key(grid, Keys.Return)));
+                }
+                return true;
+            };
         }
 
         [Fact]
@@ -154,47 +239,56 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_car_received_takes_the_next_reception_number_and_opens_again_for_editing()
+        public void A_car_received_for_a_chosen_customer_takes_the_next_reception_number_and_opens_again_for_editing()
         {
             Sql("insert into carreception (pcode, fpCode, name, pdate) values (14, 1, N'قدیمی', '1405/01/01'), (90, 2, N'دوره دیگر', '1404/01/01')");
-            Sql("insert into carBrand (pk, description, fpCode) values (9, N'پراید', 1)");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (95, 1, N'مریم', N'توکلی', 'customer', 95)");
+            Sql("insert into carBrand (pk, description, fpCode) values (9, N'پراید', 1), (10, N'پژو', 1)");
+            Sql("insert into carModel (pk, description, brandPK, fpCode) values (91, N'131', 9, 1), (101, N'206', 10, 1)");
 
-            var form = new CyleNia.Reception();
-            form.Show();
-            Application.DoEvents();
-            Assert.Equal("15", Field<TextBox>(form, "pcode").Text);
-            var fields = Field<Dictionary<string, Control>>(form, "fields");
-            fields["name"].Text = "مریم توکلی";
-            fields["pelakIran1"].Text = "22";
-            fields["pelakIran2"].Text = "ب";
-            fields["pelakIran3"].Text = "365";
-            fields["pelakIran4"].Text = "11";
-            fields["karkardNow"].Text = "84000";
-            ((ComboBox)fields["brandPK"]).SelectedValue = 9L;
-            fields["malekProb"].Text = "صدای ترمز";
-            Answering(DialogResult.OK, () => Call(form, "saveBtn_Click"));
+            Press("cyleniaReceptionBtn");
+            var form = Application.OpenForms.OfType<CyleNia.Reception>().Single();
+            Func<string, Control> find = name => form.Controls.Find(name, true)[0];
+            Assert.Equal("15", find("pcode").Text);
+            Driving(DialogResult.OK, Picking<Public.CustomerSelect>("pk", 95), () => ((Button)find("customerBtn")).PerformClick());
+            Assert.Equal("مریم توکلی", find("name").Text);
+            find("pelakIran1").Text = "22";
+            find("pelakIran2").Text = "ب";
+            find("pelakIran3").Text = "365";
+            find("pelakIran4").Text = "11";
+            find("karkardNow").Text = "84000";
+            var brand = (ComboBox)find("brandPK");
+            var model = (ComboBox)find("modelPk");
+            brand.SelectedIndex = brand.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt64(r["pk"]) == 9);
+            Assert.Equal(new[] { "131" }, model.Items.Cast<DataRowView>().Select(r => r["description"].ToString()).ToArray());
+            model.SelectedIndex = 0;
+            find("malekProb").Text = "صدای ترمز";
+            Answering(DialogResult.OK, () => Field<ToolStripButton>(form, "saveBtn").PerformClick());
             form.Close();
 
-            DataTable rows = Select("select pk, pcode, name, pelakIran, karkardNow, brandPK, malekProb from carreception where fpCode = 1 and pcode = 15");
+            DataTable rows = Select("select pk, pcode, name, customerPK, pelakIran, karkardNow, brandPK, modelPk, malekProb from carreception where fpCode = 1 and pcode = 15");
             Assert.Single(rows.Rows);
+            Assert.Equal(95L, Convert.ToInt64(rows.Rows[0]["customerPK"]));
             Assert.Equal("22 ب 365 - 11", rows.Rows[0]["pelakIran"]);
             Assert.Equal(84000L, Convert.ToInt64(rows.Rows[0]["karkardNow"]));
-            Assert.Equal(9L, Convert.ToInt64(rows.Rows[0]["brandPK"]));
+            Assert.Equal(91L, Convert.ToInt64(rows.Rows[0]["modelPk"]));
 
             CyleNia.Reception.receptionPK = Convert.ToInt64(rows.Rows[0]["pk"]);
             var again = new CyleNia.Reception();
             again.Show();
             Application.DoEvents();
-            Call(again, "Reception_Activated");
-            var fields2 = Field<Dictionary<string, Control>>(again, "fields");
-            Assert.Equal("15", Field<TextBox>(again, "pcode").Text);
-            Assert.Equal("صدای ترمز", fields2["malekProb"].Text);
-            fields2["karkardNow"].Text = "85000";
-            Answering(DialogResult.OK, () => Call(again, "saveBtn_Click"));
+            Activate(again);
+            Assert.Equal("15", again.Controls.Find("pcode", true)[0].Text);
+            Assert.Equal("صدای ترمز", again.Controls.Find("malekProb", true)[0].Text);
+            Assert.Equal(91L, ((ComboBox)again.Controls.Find("modelPk", true)[0]).SelectedValue);
+            again.Controls.Find("karkardNow", true)[0].Text = "85000";
+            Answering(DialogResult.OK, () => Field<ToolStripButton>(again, "saveBtn").PerformClick());
             again.Close();
             Assert.Equal(0L, CyleNia.Reception.receptionPK);
-            Assert.Single(Select("select pk from carreception where fpCode = 1 and pcode = 15").Rows);
-            Assert.Equal(85000L, Convert.ToInt64(Select("select karkardNow from carreception where pcode = 15 and fpCode = 1").Rows[0]["karkardNow"]));
+            rows = Select("select karkardNow, customerPK from carreception where pcode = 15 and fpCode = 1");
+            Assert.Single(rows.Rows);
+            Assert.Equal(85000L, Convert.ToInt64(rows.Rows[0]["karkardNow"]));
+            Assert.Equal(95L, Convert.ToInt64(rows.Rows[0]["customerPK"]));
         }
 
         [Fact]
@@ -218,6 +312,57 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_service_invoice_on_a_reception_typed_by_its_number_shows_in_the_cars_history()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (711, 1, N'پیمان', N'رادان', 'customer', 711)");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, customerPK, shasiNo) values (712, 61, 1, N'پیمان رادان', '1405/06/01', 711, 'HIS1')");
+            Sql("insert into productsUnits (pk, name, fpCode) values (715, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (716, 715, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (717, 7170, N'تنظیم موتور', 2, 716, 1)");
+
+            Answering(DialogResult.OK, () =>
+            {
+                Press("cyleniaFactorBtn");
+                var invoice = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+                var customer = Field<ComboBox>(invoice, "comboBox1");
+                customer.SelectedIndex = customer.Items.Cast<object>().ToList().FindIndex(c => c.ToString().StartsWith("711 - "));
+                Field<NumericTextBox.NTextBox>(invoice, "nTextBox4").Text = "61";
+                // The services tab, then its grid.
+                Field<DevComponents.DotNetBar.TabControl>(invoice, "tabControl1").SelectedTab = Field<DevComponents.DotNetBar.TabItem>(invoice, "tabItem2");
+                var services = Field<DataGridView>(invoice, "grid2");
+                services.Focus();
+                TypeInto(services, "product1", "7170");
+                TypeInto(services, "littleUnitQuantity1", "1");
+                TypeInto(services, "uniqPrice1", "250000");
+                Field<ToolStripButton>(invoice, "toolStripButton2").PerformClick();
+                invoice.Close();
+            });
+            DataTable header = Select("select code, carReceptionPK from factorHeader");
+            Assert.Single(header.Rows);
+            Assert.Equal(712L, Convert.ToInt64(header.Rows[0]["carReceptionPK"]));
+
+            DataGridView history = null;
+            Driving(DialogResult.OK, open =>
+            {
+                if (!(open is CyleNia.Reports1.CarHistory))
+                    return false;
+                if (history == null)
+                {
+                    open.Controls.Find("textBox1", true)[0].Text = "HIS1";
+                    ((Button)open.Controls.Find("searchBtn", true)[0]).PerformClick();
+                    history = Field<DataGridView>(open, "grid1");
+                    open.Close();
+                }
+                return true;
+            }, () => Press("CyleNiaHistoryBtn"));
+            Assert.Single(history.Rows);
+            Assert.Equal(61L, Convert.ToInt64(history.Rows[0].Cells["شماره پذیرش"].Value));
+            Assert.Equal(Convert.ToInt64(header.Rows[0]["code"]), Convert.ToInt64(history.Rows[0].Cells["شماره فاکتور"].Value));
+        }
+
+        [Fact]
         public void The_receptions_list_shows_the_periods_receptions_between_the_dates()
         {
             Sql("insert into carBrand (pk, description, fpCode) values (12, N'رنو', 1)");
@@ -238,57 +383,73 @@ namespace Enterprise.Tests
     
 
         [Fact]
-        public void The_desk_sends_a_ticked_contact_to_a_user_as_a_floating_request()
+        public void A_work_plan_is_the_request_a_ticked_contact_is_sent_under_and_the_desk_lists_it_for_its_user()
         {
             Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (61, 1, N'سارا', N'امینی', 'customer', 5)");
-            Sql("insert into users (pk, name, family, active, fpCode) values (62, N'نادر', N'رحیمی', 1, 1)");
-            Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (63, N'پیگیری فروش', 1)");
+            Sql("delete from CRMShenavarRequest");
 
-            var desk = new CRM.MizKar();
-            desk.Show();
-            Application.DoEvents();
+            // The work plan is defined in its screen.
+            bool defined = false;
+            Driving(DialogResult.OK, open =>
+            {
+                if (!(open is CRM.Lead.TarhKar))
+                    return false;
+                if (!defined)
+                {
+                    defined = true;
+                    open.BeginInvoke((Action)(() =>
+                    {
+                        Field<ToolStripButton>(open, "toolStripButton1").PerformClick();
+                        Field<TextBox>(open, "textBox1").Text = "پیگیری فروش";
+                        Field<DevComponents.DotNetBar.ButtonX>(open, "buttonX1").PerformClick();
+                        open.Close();
+                    }));
+                }
+                return true;
+            }, () => Press("buttonItem174"));
+            DataTable request = Select("select pk, name, fpCode from CRMShenavarRequest");
+            Assert.Single(request.Rows);
+            Assert.Equal("پیگیری فروش", request.Rows[0]["name"]);
+
+            Answering(DialogResult.OK, () => Press("buttonItem158"));
+            var desk = Application.OpenForms.OfType<CRM.MizKar>().Single();
             var grid = Field<DataGridView>(desk, "grid1");
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk1"].Value) == 61).Index;
             grid.CurrentCell = grid["name1", row];
             grid["tik1", row].Value = true;
-
+            // Sent to the user at the desk himself, under the plan.
             bool sent = false;
-            var dialogs = new List<Form>();
-            var answer = new Timer { Interval = 200 };
-            answer.Tick += (s, e) =>
+            Driving(DialogResult.OK, open =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                if (!(open is CRM.ContactSendTo))
+                    return false;
+                if (!sent)
                 {
-                    if (form is CRM.ContactSendTo && !sent)
-                    {
-                        sent = true;
-                        dialogs.Add(form);
-                        var request = Field<ComboBox>(form, "requestCmb");
-                        var user = Field<ComboBox>(form, "userCmb");
-                        request.SelectedIndex = 0;
-                        user.SelectedIndex = user.Items.Cast<object>().ToList().FindIndex(u => u.ToString() == "رحیمی نادر");
-                        // Pressed after this tick, so the message it shows is answered by the next one.
-                        form.BeginInvoke((Action)(() => Call(form, "sendBtn_Click")));
-                    }
-                    else if (form.Modal && !(form is CRM.ContactSendTo))
-                        form.DialogResult = DialogResult.OK;
+                    sent = true;
+                    var plan = Field<ComboBox>(open, "requestCmb");
+                    var user = Field<ComboBox>(open, "userCmb");
+                    plan.SelectedIndex = plan.Items.Cast<object>().ToList().FindIndex(u => u.ToString() == "پیگیری فروش");
+                    user.SelectedIndex = user.Items.Cast<object>().ToList().FindIndex(u => u.ToString() == "سیستم مدیر");
+                    open.BeginInvoke((Action)(() => Field<Button>(open, "sendBtn").PerformClick()));
                 }
-            };
-            answer.Start();
-            Call(desk, "ارسالبهToolStripMenuItem_Click");
-            answer.Stop();
-            // A dialog left to the finalizer after its owner is gone stops the test run.
-            dialogs.ForEach(d => d.Dispose());
-            desk.Close();
-
+                return true;
+            }, () => Field<ToolStripMenuItem>(desk, "ارسالبهToolStripMenuItem").PerformClick());
             Assert.True(sent);
             DataTable tasks = Select("select active, contactPK, userPK, requestPK, etmamPK, fpCode from CRMTasksShenavar");
             Assert.Single(tasks.Rows);
             Assert.Equal(61L, Convert.ToInt64(tasks.Rows[0]["contactPK"]));
-            Assert.Equal(62L, Convert.ToInt64(tasks.Rows[0]["userPK"]));
-            Assert.Equal(63L, Convert.ToInt64(tasks.Rows[0]["requestPK"]));
+            Assert.Equal(1L, Convert.ToInt64(tasks.Rows[0]["userPK"]));
+            Assert.Equal(request.Rows[0]["pk"], tasks.Rows[0]["requestPK"]);
             Assert.Equal(1L, Convert.ToInt64(tasks.Rows[0]["active"]));
             Assert.Equal(0L, Convert.ToInt64(tasks.Rows[0]["etmamPK"]));
+
+            // The desk's list of the user's requests, read again, holds it.
+            Answering(DialogResult.OK, () => Field<ToolStripButton>(desk, "toolStripButton15").PerformClick());
+            var requests = Field<DataGridView>(Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestsList>(desk, "crmRequestsList1"), "grid1");
+            Assert.Single(requests.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
+            Assert.Equal(61L, Convert.ToInt64(requests["contactName", 0].Tag));
+            Assert.Equal("پیگیری فروش", requests["request", 0].Value);
+            desk.Close();
         }
 
         [Fact]
@@ -651,7 +812,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_delivery_note_gives_the_picked_receptions_car_its_parts_from_the_depot()
+        public void A_delivery_note_gives_the_picked_receptions_car_its_typed_parts_from_the_depot()
         {
             Sql("delete from factorBody");
             Sql("delete from factorHeader");
@@ -663,52 +824,28 @@ namespace Enterprise.Tests
             Sql("insert into products (pk, code, name, type, scale, fpCode) values (687, 6870, N'لنت ترمز', 1, 686, 1)");
             Sql("insert into depo (pk, code, name, fpCode) values (683, 6830, N'انبار قطعات', 1)");
 
-            var form = new CyleNia.CarResidHavaleh("havalehcarfix");
-            form.Show();
-            Application.DoEvents();
-            // The reception is picked in the list that the button beside its box opens.
-            var answer = new Timer { Interval = 200 };
-            answer.Tick += (s, e) =>
+            CyleNia.CarResidHavaleh form = null;
+            Func<Form, bool> reception = Picking<CyleNia.ReceptionList>("pk", 682), technician = Picking<CyleNia.TamirkarList>("pk", 691);
+            // The reception is picked in the list that the button beside its box opens; messages are answered No (no print).
+            Driving(DialogResult.No, open => reception(open) || technician(open), () =>
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open is CyleNia.ReceptionList || open is CyleNia.TamirkarList)
-                    {
-                        var list = Field<DataGridView>(open, "grid1");
-                        if (open is CyleNia.TamirkarList)
-                            list.CurrentCell = list["code", list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 691).Index];
-                        else
-                            list.CurrentCell = list[1, 0];
-                        string choose = open is CyleNia.TamirkarList ? "ReturnCurrentRow" : "Choose";
-                        open.BeginInvoke((Action)(() => open.GetType().GetMethod(choose, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(open, null)));
-                    }
-                    else if (open.Modal)
-                        open.DialogResult = DialogResult.No;
-                }
-            };
-            answer.Start();
-            Call(form, "buttonX2_Click");
-            Call(form, "ResidHavaleh_Activated");
-            Assert.Equal("41", Field<NumericTextBox.NTextBox>(form, "nTextBox3").Text);
-            Assert.Equal("رستمی امیر", Field<NumericTextBox.NTextBox>(form, "nTextBox4").Text);
-            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/05/02");
-
-            var grid = Field<DataGridView>(form, "grid1");
-            Call(form, "grid1_Enter");
-            // Typing into the grid's empty last row makes it a line, as Rows.Add does here.
-            grid.Rows.Add();
-            grid.CurrentCell = grid["code", 0];
-            grid.CurrentCell.Value = "6870";
-            ValidatedBy(form, grid, "dataGridViewX1_CellValidated");
-            grid.CurrentCell = grid["depo", 0];
-            grid.CurrentCell.Value = "6830";
-            ValidatedBy(form, grid, "dataGridViewX1_CellValidated");
-            grid.CurrentCell = grid["littleUnitQuantity", 0];
-            grid.CurrentCell.Value = "3";
-            ValidatedBy(form, grid, "dataGridViewX1_CellValidated");
-            Call(form, "ResidHavaleh_Activated");
-            Call(form, "toolStripButton2_Click");
-            answer.Stop();
+                Press("CyleNiaHavalehBtn");
+                form = Application.OpenForms.OfType<CyleNia.CarResidHavaleh>().Single();
+                Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2").PerformClick();
+                Activate(form);
+                Assert.Equal("41", Field<NumericTextBox.NTextBox>(form, "nTextBox3").Text);
+                Assert.Equal("رستمی امیر", Field<NumericTextBox.NTextBox>(form, "nTextBox4").Text);
+                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/05/02");
+                // The part's code, its depot's code and the quantity typed; the technician is then asked for.
+                var grid = Field<DataGridView>(form, "grid1");
+                grid.Focus();
+                TypeInto(grid, "code", "6870");
+                Assert.Equal("لنت ترمز", grid["product", 0].Value);
+                TypeInto(grid, "depo", "6830");
+                TypeInto(grid, "littleUnitQuantity", "3");
+                Activate(form);
+                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
+            });
             form.Close();
 
             DataTable header = Select("select pk, code, factorType, carReceptionPK, customerPK, defDepo, active from factorHeader");
@@ -725,29 +862,22 @@ namespace Enterprise.Tests
             Assert.Equal(685L, Convert.ToInt64(lines.Rows[0]["unitPK"]));
             Assert.Equal(691L, Convert.ToInt64(lines.Rows[0]["userPK"]));
 
-            // Opened again from its list, its quantity changed and saved.
+            // Opened again from its list, its quantity typed anew and saved.
             CyleNia.CarResidHavaleh.dPK = Convert.ToInt64(header.Rows[0]["pk"]);
             var again = new CyleNia.CarResidHavaleh("havalehcarfix");
             again.Show();
             Application.DoEvents();
-            Call(again, "ResidHavaleh_Activated");
+            Activate(again);
             var grid2 = Field<DataGridView>(again, "grid1");
             Assert.Equal("لنت ترمز", grid2["product", 0].Value);
-            Call(again, "grid1_Enter");
-            grid2.CurrentCell = grid2["littleUnitQuantity", 0];
-            grid2.CurrentCell.Value = "5";
-            answer.Start();
-            ValidatedBy(again, grid2, "dataGridViewX1_CellValidated");
-            Call(again, "toolStripButton2_Click");
-            answer.Stop();
+            grid2.Focus();
+            Answering(DialogResult.No, () =>
+            {
+                TypeInto(grid2, "littleUnitQuantity", "5");
+                Field<ToolStripButton>(again, "toolStripButton2").PerformClick();
+            });
             again.Close();
             Assert.Equal(5.0, Convert.ToDouble(Select("select quantity from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0]["quantity"]));
-        }
-
-        private static void ValidatedBy(Form form, DataGridView grid, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex) });
         }
 
         /// <summary>Types the text into the cell as a user does, and raises the grid's validation of it.</summary>
