@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,7 +10,9 @@ namespace Public
     /// <summary>
     /// A definition screen for one table of the current fiscal period: its rows in a grid, where
     /// rows are added, changed and deleted, and written back with Save. Units, the contact and
-    /// account groups and the CRM levels are screens of this kind.
+    /// account groups and the CRM levels are screens of this kind. The grid is filled row by row,
+    /// each row holding its DataRow in Tag (Mono's grid bound to a table adds a row to the table
+    /// as soon as its new row is entered, twice, and keeps what is typed there out of the table).
     /// </summary>
     public class TableEditForm : Form
     {
@@ -49,6 +52,8 @@ namespace Public
             grid1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             // A row whose list value (a group, a work plan) is not in the list shows blank.
             grid1.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+            // Made here, not by the first list cell's editor: Mono's grid ends the edit when the form's context is made.
+            this.BindingContext = new BindingContext();
 
             FlowLayoutPanel buttons = new FlowLayoutPanel();
             buttons.Dock = DockStyle.Bottom;
@@ -83,13 +88,42 @@ namespace Public
             return col;
         }
 
+        /// <summary>
+        /// A list cell over a table that shows the display column of the row its value names and keeps the
+        /// value of the row chosen (Mono's list cell shows the value itself and keeps the text chosen).
+        /// </summary>
+        private class LookupCell : DataGridViewComboBoxCell
+        {
+            private object Find(string column, object value, string result)
+            {
+                foreach (DataRow row in ((DataTable)DataSource).Rows)
+                {
+                    if (Convert.ToString(row[column]) == Convert.ToString(value))
+                        return row[result];
+                }
+                return null;
+            }
+
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return Convert.ToString(Find(ValueMember, value, DisplayMember));
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return Find(DisplayMember, formattedValue, ValueMember) ?? DBNull.Value;
+            }
+        }
+
         private void TableEditForm_Load(object sender, EventArgs e)
         {
             for (int i = 0; i < columns.Length; i++)
             {
                 DataGridViewColumn col = CreateColumn(columns[i]);
+                DataGridViewComboBoxColumn list = col as DataGridViewComboBoxColumn;
+                if (list != null && list.DataSource is DataTable)
+                    list.CellTemplate = new LookupCell { DataSource = list.DataSource, ValueMember = list.ValueMember, DisplayMember = list.DisplayMember };
                 col.Name = columns[i];
-                col.DataPropertyName = columns[i];
                 col.HeaderText = headers[i];
                 grid1.Columns.Add(col);
             }
@@ -108,7 +142,41 @@ namespace Public
                 c.AllowDBNull = true;
                 c.DefaultValue = c.DataType == typeof(string) ? (object)string.Empty : Convert.ChangeType(0, c.DataType);
             }
-            grid1.DataSource = data;
+            grid1.Rows.Clear();
+            foreach (DataRow row in data.Rows)
+            {
+                int i = grid1.Rows.Add();
+                grid1.Rows[i].Tag = row;
+                foreach (string c in columns)
+                    grid1[c, i].Value = row[c];
+            }
+        }
+
+        /// <summary>Writes the grid's rows into data: a new row that holds anything is added, an empty one left out.</summary>
+        private void ReadRows()
+        {
+            foreach (DataGridViewRow r in grid1.Rows)
+            {
+                if (r.IsNewRow)
+                    continue;
+                DataRow row = r.Tag as DataRow ?? data.NewRow();
+                bool empty = true;
+                foreach (string c in columns)
+                {
+                    object value = r.Cells[c].Value;
+                    if (value == null || value == DBNull.Value || value.ToString() == "")
+                        value = data.Columns[c].DefaultValue;
+                    else
+                        empty = false;
+                    if (!row[c].Equals(value))
+                        row[c] = value;
+                }
+                if (r.Tag == null && !empty)
+                {
+                    data.Rows.Add(row);
+                    r.Tag = row;
+                }
+            }
         }
 
         private void deleteBtn_Click(object sender, EventArgs e)
@@ -116,7 +184,11 @@ namespace Public
             foreach (DataGridViewRow row in grid1.SelectedRows)
             {
                 if (!row.IsNewRow)
+                {
+                    if (row.Tag != null)
+                        ((DataRow)row.Tag).Delete();
                     grid1.Rows.Remove(row);
+                }
             }
         }
 
@@ -125,6 +197,7 @@ namespace Public
             grid1.EndEdit();
             try
             {
+                ReadRows();
                 foreach (DataRow row in data.Rows)
                 {
                     if (row.RowState == DataRowState.Deleted)

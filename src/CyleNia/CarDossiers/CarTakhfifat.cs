@@ -23,9 +23,9 @@ namespace CyleNia.CarDossiers
 
         private void grid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || grid1.Rows[e.RowIndex].DataBoundItem == null)
+            if (e.RowIndex < 0 || grid1.Rows[e.RowIndex].Tag == null)
                 return;
-            object pk = ((System.Data.DataRowView)grid1.Rows[e.RowIndex].DataBoundItem)["pk"];
+            object pk = ((System.Data.DataRow)grid1.Rows[e.RowIndex].Tag)["pk"];
             if (pk == DBNull.Value)
                 return;
             new Body(Convert.ToInt64(pk)).ShowDialog();

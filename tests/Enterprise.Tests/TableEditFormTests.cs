@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The definition screens over one table (Public.TableEditForm), rows typed on the grid's new row
+    // as a user types them, on a fresh database.
+    [Collection("PublicVars")]
+    public class TableEditFormTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly List<string> messages = new List<string>();
+
+        public TableEditFormTests(FreshDatabase db)
+        {
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.fpCode = 1;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Close();
+        }
+
+        private static DataGridView Open(Form screen)
+        {
+            screen.Show();
+            Application.DoEvents();
+            DataGridView grid = screen.Controls.OfType<DataGridView>().Single();
+            grid.Focus();
+            return grid;
+        }
+
+        /// <summary>Moves to the cell (Tab, Enter or a click) and types the text into its editing control.</summary>
+        private static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+        }
+
+        /// <summary>Moves to the cell and picks the item shown as text in its list.</summary>
+        private static void Pick(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            var list = (ComboBox)grid.EditingControl;
+            list.SelectedIndex = list.FindStringExact(text);
+        }
+
+        /// <summary>Presses the screen's button; the message boxes it shows are noted and closed.</summary>
+        private void Press(Form screen, string text)
+        {
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                    {
+                        messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                        form.Close();
+                    }
+            };
+            closer.Start();
+            screen.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == text).PerformClick();
+            closer.Stop();
+        }
+
+        private static DataTable Select(string query)
+        {
+            return Public.DBManagement.MainAction.PublicSelect(query);
+        }
+
+        [Fact]
+        public void Units_a_unit_ratio_and_a_car_brand_typed_on_the_new_row_are_stored_once_and_a_brand_deleted_is_gone()
+        {
+            var units = new Dossiers.Product.Units();
+            DataGridView grid = Open(units);
+            Type(grid, grid.NewRowIndex, "code", "1");
+            Type(grid, 0, "name", "کیلوگرم");
+            Type(grid, grid.NewRowIndex, "code", "2");
+            Type(grid, 1, "name", "گرم");
+            grid.CurrentCell = grid["code", grid.NewRowIndex];
+            Press(units, "ثبت");
+            DataTable stored = Select("select code, name from ProductsUnits where fpCode = 1 order by pk");
+            Assert.Equal(new[] { "1 کیلوگرم", "2 گرم" }, stored.Rows.Cast<DataRow>().Select(r => r["code"] + " " + r["name"]));
+            units.Close();
+
+            var scale = new Dossiers.Product.ProductsScale();
+            grid = Open(scale);
+            Pick(grid, grid.NewRowIndex, "bigUnit", "کیلوگرم");
+            Type(grid, 0, "bigScale", "1");
+            Pick(grid, 0, "littleUnit", "گرم");
+            Type(grid, 0, "littleScale", "1000");
+            grid.CurrentCell = grid["bigUnit", grid.NewRowIndex];
+            Press(scale, "ثبت");
+            stored = Select("select bigUnit, bigScale, littleUnit, littleScale, thirdUnit from ProductsScale");
+            Assert.Single(stored.Rows);
+            Assert.Equal("1 1 2 1000 0", string.Join(" ", stored.Rows[0].ItemArray.Select(Convert.ToInt64)));
+            Assert.Equal("کیلوگرم", grid["bigUnit", 0].FormattedValue);
+            scale.Close();
+
+            var brand = new CyleNia.CarDossiers.CarBrand();
+            grid = Open(brand);
+            Type(grid, grid.NewRowIndex, "description", "پژو");
+            grid.CurrentCell = grid["description", grid.NewRowIndex];
+            Press(brand, "ثبت");
+            Assert.Equal("پژو", Select("select description from CarBrand where fpCode = 1").Rows.Cast<DataRow>().Single()[0]);
+            grid.CurrentCell = grid["description", 0];
+            Press(brand, "حذف");
+            Press(brand, "ثبت");
+            Assert.Empty(Select("select description from CarBrand").Rows);
+            Assert.Equal(Enumerable.Repeat("عملیات با موفقیت انجام شد", 4), messages);
+        }
+    }
+}
