@@ -169,7 +169,7 @@ namespace UserManagement
 						}
 						else if (Public.PublicVars.userIsAdmin)
 						{
-							grid2["curpassword", i].Value = dataTable.Rows[i]["passwordText"];
+							grid2["curPassword", i].Value = dataTable.Rows[i]["passwordText"];
 						}
 					}
 				}

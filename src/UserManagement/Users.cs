@@ -26,6 +26,7 @@ namespace UserManagement
         private Button button2;
         private Button button3;
         private Button button4;
+        private Button button5;
         private Label label1;
         private Label label2;
         private Label label3;
@@ -51,11 +52,27 @@ namespace UserManagement
         private void Users_Load(object sender, EventArgs e)
         {
             this.Text = this.Text + "-" + Public.PublicVars.fpName + "-" + Public.PublicVars.userName;
-            checkedListBox1.Items.Clear();
-            foreach (DataRow row in Public.ParamSql.Select("select pk, name from userGroups where fpCode = @p0 order by pk", Public.PublicVars.fpCode).Rows)
-                checkedListBox1.Items.Add(new GroupItem { pk = Convert.ToInt64(row["pk"]), name = row["name"].ToString() });
+            LoadGroups();
             Grid1_Refresh();
             ClearFields();
+        }
+
+        /// <summary>The groups of the fiscal period, those ticked staying ticked.</summary>
+        private void LoadGroups()
+        {
+            List<long> ticked = new List<long>();
+            foreach (GroupItem group in checkedListBox1.CheckedItems)
+                ticked.Add(group.pk);
+            checkedListBox1.Items.Clear();
+            foreach (DataRow row in Public.ParamSql.Select("select pk, name from userGroups where fpCode = @p0 order by pk", Public.PublicVars.fpCode).Rows)
+                checkedListBox1.Items.Add(new GroupItem { pk = Convert.ToInt64(row["pk"]), name = row["name"].ToString() }, ticked.Contains(Convert.ToInt64(row["pk"])));
+        }
+
+        /// <summary>Opens GroupsDefine, where new groups are made, and then lists them.</summary>
+        private void button5_Click(object sender, EventArgs e)
+        {
+            new GroupsDefine("new", 0).ShowDialog();
+            LoadGroups();
         }
 
         private void Grid1_Refresh()
@@ -233,6 +250,12 @@ namespace UserManagement
             this.label6.Name = "label6";
             this.label6.Size = new Size(150, 28);
             this.label6.Text = "گروه ها";
+            this.button5 = new Button();
+            this.button5.Location = new Point(206, 10);
+            this.button5.Name = "button5";
+            this.button5.Size = new Size(82, 30);
+            this.button5.Text = "گروه جدید";
+            this.button5.Click += new EventHandler(this.button5_Click);
             this.checkedListBox1.CheckOnClick = true;
             this.checkedListBox1.Location = new Point(230, 44);
             this.checkedListBox1.Name = "checkedListBox1";
@@ -259,7 +282,7 @@ namespace UserManagement
             this.grid1.Size = new Size(776, 300);
             this.ClientSize = new Size(800, 536);
             this.Controls.AddRange(new Control[] { grid1, textBox1, textBox2, textBox3, textBox4, textBox5, checkBox1, checkBox2, checkedListBox1,
-                button1, button2, button3, button4, label1, label2, label3, label4, label5, label6 });
+                button1, button2, button3, button4, button5, label1, label2, label3, label4, label5, label6 });
             this.KeyPreview = true;
             this.Name = "Users";
             this.RightToLeft = RightToLeft.Yes;
