@@ -140,9 +140,18 @@ namespace Enterprise.Tests
             form.Show();
             Application.DoEvents();
             var grid = Field<DataGridView>(form, "grid1");
-            var data = (DataTable)grid.DataSource;
-            data.Rows.Add(null, 51L, 8L, 81L, 12.5);
-            Answering(DialogResult.OK, () => Call(form, "saveBtn_Click"));
+            // Typed on the grid's new row: a technician, brand and model picked from their lists, then the percent.
+            foreach (var (column, text) in new[] { ("userPK", "صادقی"), ("brandPK", "سمند"), ("modelPK", "LX"), ("percent", "12.5") })
+            {
+                grid.CurrentCell = grid[column, 0];
+                grid.BeginEdit(true);
+                if (grid.EditingControl is ComboBox list)
+                    list.SelectedIndex = list.FindStringExact(text);
+                else
+                    grid.EditingControl.Text = text;
+            }
+            grid.CurrentCell = grid["userPK", grid.NewRowIndex];
+            Answering(DialogResult.OK, () => Field<Button>(form, "saveBtn").PerformClick());
             form.Close();
 
             DataTable rows = Select("select userPK, brandPK, modelPK, percent, fpCode from CyleniaUsersPercent");
