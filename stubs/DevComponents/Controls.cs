@@ -11,6 +11,44 @@ namespace DevComponents.DotNetBar.Controls
     {
         public void BeginInit() { ((System.ComponentModel.ISupportInitialize)this).BeginInit(); }
         public void EndInit() { ((System.ComponentModel.ISupportInitialize)this).EndInit(); }
+
+        // The grid is built on .NET's, which stores an edited value before CellValidated; Mono's stores
+        // it after. CellValidated of an edited cell waits here until its value is stored, or the edit ends.
+        private DataGridViewCellEventArgs validated;
+
+        private void RaiseValidated()
+        {
+            DataGridViewCellEventArgs e = validated;
+            validated = null;
+            if (e != null) base.OnCellValidated(e);
+        }
+
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            RaiseValidated();
+            base.OnCellValidating(e);
+        }
+
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            if (IsCurrentCellInEditMode && CurrentCell.ColumnIndex == e.ColumnIndex && CurrentCell.RowIndex == e.RowIndex)
+                validated = e;
+            else
+                base.OnCellValidated(e);
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (validated != null && validated.ColumnIndex == e.ColumnIndex && validated.RowIndex == e.RowIndex)
+                RaiseValidated();
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            RaiseValidated();
+            base.OnCellEndEdit(e);
+        }
     }
 
     public class ComboBoxEx : ComboBox
