@@ -1060,48 +1060,28 @@ namespace Selletra
         {
             try
             {
-                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "littleunitquantity")
+                string column = grid1.Columns[e.ColumnIndex].Name.ToLower();
+                if (column == "littleunitquantity" || column == "bigunitquantity")
                 {
-                    // A missing or empty Tag is treated as zero, so the test below can call
-                    // ToString on both cells without a null check.
-                    if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag == null)
-                    {
-                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
-                    }
-                    if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == string.Empty)
-                    {
-                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
-                        grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
-                    }
-                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag == null)
-                    {
-                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = 0;
-                    }
-                    // The row is refused only when both quantities are zero. The big unit quantity
-                    // is checked through its Tag, but the little unit quantity is checked through
-                    // its Value. Cancelling keeps the cell in edit, and EndEdit is then called to
-                    // try to commit it.
-                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == "0" && grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
-                    {
-                        e.Cancel = true;
-                        grid1.EndEdit();
-                    }
-                    else
-                    {
-                        e.Cancel = false;
-                    }
+                    // A quantity not typed counts as zero, so the save finds both Tags on a line of
+                    // which one quantity was typed. The typed text becomes the Tag once validated.
+                    if (grid1["littleUnitQuantity", e.RowIndex].Tag == null || grid1["littleUnitQuantity", e.RowIndex].Tag.ToString() == string.Empty)
+                        grid1["littleUnitQuantity", e.RowIndex].Tag = "0";
+                    if (grid1["bigUnitQuantity", e.RowIndex].Tag == null || grid1["bigUnitQuantity", e.RowIndex].Tag.ToString() == string.Empty)
+                        grid1["bigUnitQuantity", e.RowIndex].Tag = "0";
                 }
-
-
+                if (column == "littleunitquantity")
+                {
+                    // The line is refused only when both quantities are zero: the big unit by its
+                    // Tag, the little unit as typed. Cancelling keeps the cell in edit.
+                    string typed = Convert.ToString(e.FormattedValue).Replace(",", "").Trim();
+                    e.Cancel = grid1["bigUnitQuantity", e.RowIndex].Tag.ToString() == "0" && (typed == string.Empty || typed == "0");
+                }
             }
-
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
-
-
         }
         private void toolStripButton44_Click(object sender, EventArgs e)
         {
