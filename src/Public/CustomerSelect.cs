@@ -19,11 +19,13 @@ namespace Public
         public string accessCustomers = string.Empty;
         private string wichForm = string.Empty;
         private string[] types;
+        private Form caller;
 
         public CustomerSelect(string wichForm, string[] types)
         {
             this.wichForm = wichForm;
             this.types = types;
+            this.caller = Form.ActiveForm;
             InitializeComponent();
         }
 
@@ -72,7 +74,15 @@ namespace Public
                     EstelamKala.contactName = name;
                     break;
                 case "mainformfactor":
-                    Selletra.MainFormFactorServer.customerPK = pk;
+                    // The invoice and its server version both open the picker as "MainFormFactor";
+                    // the form that was active when the picker was made gets the customer.
+                    if (caller is Selletra.MainFormFactorServer)
+                        Selletra.MainFormFactorServer.customerPK = pk;
+                    else
+                        Selletra.MainFormFactor.customerPK = pk;
+                    break;
+                case "cylanomainformfactor":
+                    Customization.CylaNo.MainFormFactor.customerPK = pk;
                     break;
             }
             this.Close();
