@@ -2409,7 +2409,7 @@ namespace Customization.CylaNo
             this.grid1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid1_CellContentClick);
             this.nTextBox6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nTextBox6_KeyDown_1);
             this.checkBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.checkBox1_KeyDown);
-            this.comboBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox3_KeyDown);
+            this.comboBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox3_KeyDown_1);
             this.comboBox3.Enter += new System.EventHandler(this.comboBox3_Enter);
             this.comboBox3.Leave += new System.EventHandler(this.comboBox3_Leave);
             this.buttonX15.Click += new System.EventHandler(this.buttonX15_Click);

@@ -612,7 +612,8 @@ namespace Dossiers.Product
             this.buttonItem3.Text = "buttonItem3";
             this.textBox1.DragDrop += this.textBox1_DragDrop;
             this.toolStripButton1.Click += this.toolStripButton1_Click;
-            this.toolStripButton2.Click += this.toolStripButton2_Click;
+            this.toolStripButton2.Click += this.toolStripButton2_Click_1;
+            this.ToolStripMenuItem1.Click += this.ToolStripMenuItem1_Click_1;
             this.toolStripButton3.Click += this.toolStripButton3_Click;
             this.treeView1.AfterSelect += this.treeView1_AfterSelect;
             this.nTextBox1.Enter += this.nTextBox1_Enter;
@@ -671,7 +672,7 @@ namespace Dossiers.Product
             this.buttonX1.Click += this.buttonX1_Click;
             this.grid1.CellValidated += this.grid1_CellValidated;
             this.buttonX3.Click += this.buttonX3_Click;
-            this.nTextBox6.KeyDown += this.nTextBox6_KeyDown;
+            this.nTextBox6.KeyDown += this.nTextBox6_KeyDown_1;
             this.checkBox1.KeyDown += this.checkBox1_KeyDown;
             this.grid2.CellValidated += this.grid2_CellValidated;
             this.toolStripButton9.Click += this.toolStripButton9_Click;
@@ -688,7 +689,7 @@ namespace Dossiers.Product
             this.radGridView1.VisibleChanged += this.radGridView1_VisibleChanged;
             this.textBox5.Enter += this.textBox5_Enter;
             this.textBox5.Leave += this.textBox5_Leave;
-            this.textBox3.KeyDown += this.textBox3_KeyDown;
+            this.textBox3.KeyDown += this.textBox3_KeyDown_1;
             this.checkBox2.KeyDown += this.checkBox2_KeyDown;
             this.treeView1.Enter += this.treeView1_Enter;
             this.گذاشتنگروهدرنامکالاToolStripMenuItem1.Click += this.گذاشتنگروهدرنامکالاToolStripMenuItem1_Click;

@@ -1269,7 +1269,7 @@ namespace Dossiers.Product
             this.buttonX2.Click += this.buttonX2_Click;
             this.nTextBox1.KeyDown += this.nTextBox1_KeyDown;
             this.textBox1.KeyDown += this.textBox1_KeyDown;
-            this.comboBox3.KeyDown += this.comboBox3_KeyDown;
+            this.comboBox3.KeyDown += this.comboBox3_KeyDown_1;
             this.textBox4.TextChanged += this.textBox4_TextChanged;
             this.textBox4.Enter += this.textBox4_Enter;
             this.textBox4.Leave += this.textBox4_Leave;
@@ -1374,13 +1374,13 @@ namespace Dossiers.Product
             this.buttonX11.Click += this.buttonX11_Click;
             this.buttonX12.Click += this.buttonX12_Click;
             this.buttonX3.Click += this.buttonX3_Click;
-            this.nTextBox6.KeyDown += this.nTextBox6_KeyDown;
+            this.nTextBox6.KeyDown += this.nTextBox6_KeyDown_1;
             this.checkBox1.KeyDown += this.checkBox1_KeyDown;
             this.comboBox3.Enter += this.comboBox3_Enter;
             this.comboBox3.Leave += this.comboBox3_Leave;
             this.buttonX15.Click += this.buttonX15_Click;
             this.comboBox3.TextChanged += this.comboBox3_TextChanged;
-            this.buttonX16.Click += this.buttonX16_Click;
+            this.buttonX16.Click += this.buttonX16_Click_1;
             this.grid2.CellValidated += this.grid2_CellValidated;
             this.toolStripButton9.Click += this.toolStripButton9_Click;
             this.grid2.Enter += this.grid2_Enter;
@@ -1415,7 +1415,7 @@ namespace Dossiers.Product
             this.grid3.CellValidated += this.grid3_CellValidated;
             this.textBox5.Enter += this.textBox5_Enter;
             this.textBox5.Leave += this.textBox5_Leave;
-            this.textBox3.KeyDown += this.textBox3_KeyDown;
+            this.textBox3.KeyDown += this.textBox3_KeyDown_1;
             this.checkBox2.KeyDown += this.checkBox2_KeyDown;
             this.treeView1.Enter += this.treeView1_Enter;
             this.گذاشتنگروهدرنامکالاToolStripMenuItem1.Click += this.گذاشتنگروهدرنامکالاToolStripMenuItem1_Click;
@@ -1438,7 +1438,6 @@ namespace Dossiers.Product
             this.toolStripButton13.Click += this.toolStripButton13_Click;
             this.checkBox2.CheckedChanged += this.checkBox2_CheckedChanged;
             this.toolStripButton14.Click += this.toolStripButton14_Click;
-            this.grid3.CellValidated += this.grid3_CellValidated;
             this.tabControlPanel5.Click += this.tabControlPanel5_Click;
             this.grid3.Click += this.grid3_Click;
             this.toolStripDropDownButton1.Click += this.toolStripDropDownButton1_Click;
@@ -1461,7 +1460,8 @@ namespace Dossiers.Product
             this.textBox1.DragDrop += this.textBox1_DragDrop;
             this.Load += this.Products_Load;
             this.toolStripButton1.Click += this.toolStripButton1_Click;
-            this.toolStripButton2.Click += this.toolStripButton2_Click;
+            this.toolStripButton2.Click += this.toolStripButton2_Click_1;
+            this.ToolStripMenuItem1.Click += this.ToolStripMenuItem1_Click_1;
             flow.Dock = System.Windows.Forms.DockStyle.Fill;
             flow.AutoScroll = true;
             this.Controls.Add(flow);
