@@ -507,9 +507,9 @@ namespace Evbera
             if (grp.Rows.Count < 1)
             {
                 MessageBox.Show("هیچ گروهی تعریف نشده . لطفا ابتدا گروههای مورد نیاز خود را تعریف کنید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
-                // The form disposes itself when no group exists. After this returns, the caller
+                // The form closes itself when no group exists. After this returns, the caller
                 // must not use the form.
-                this.Dispose();
+                this.Close();
                 return;
             }
             grid3.Rows.Clear();
