@@ -100,7 +100,7 @@ namespace Enterprise.Tests
             Assert.False(PublicVars.hasLock);
 
             var form = OpenInvoices("foroosh");
-            List<string> shown = Answering(DialogResult.OK, () => Call(form, "toolStripButton2_Click"));
+            List<string> shown = Answering(DialogResult.OK, Field<ToolStripButton>(form, "toolStripButton2").PerformClick);
             Answering(DialogResult.Yes, form.Close);
 
             Assert.Contains(shown, m => m.StartsWith("ExamVersion"));
@@ -112,7 +112,7 @@ namespace Enterprise.Tests
         {
             MainAction.PublicIUD("delete from factorHeader");
             var form = OpenInvoices("foroosh");
-            List<string> shown = Answering(DialogResult.OK, () => Call(form, "toolStripButton2_Click"));
+            List<string> shown = Answering(DialogResult.OK, Field<ToolStripButton>(form, "toolStripButton2").PerformClick);
             Answering(DialogResult.Yes, form.Close);
 
             Assert.Contains(shown, m => m.Contains("مشتری انتخاب نشده است"));
@@ -170,33 +170,42 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Types a value into a cell of the invoice lines as a user does: into the cell's editing
+        /// control, then Enter, which the screen takes to the next column.
+        /// </summary>
+        private static void TypeIn(DataGridView grid, int row, string column, string value)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = value;
+            Message enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            grid.EditingControl.PreProcessMessage(ref enter);
+        }
+
+        /// <summary>
+        /// The customer button opens the picker, where the customer's row is chosen with Enter. The
+        /// window manager then activates the invoice again, which takes the choice; Xvfb has no
+        /// window manager, so that activation is raised here.
+        /// </summary>
+        private static void PickCustomer(Form form, long customerPK)
+        {
+            form.BeginInvoke(new Action(() =>
+            {
+                Form picker = Application.OpenForms.OfType<CustomerSelect>().Single();
+                var customers = Field<DataGridView>(picker, "grid1");
+                customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk"].Value) == customerPK).Cells["name"];
+                customers.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(customers, new object[] { new KeyEventArgs(Keys.Return) });
+            }));
+            Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX7").PerformClick();
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+        }
+
         [Fact]
         public void A_sales_invoice_of_two_lines_typed_on_the_screen_is_stored_with_its_totals()
         {
             long contactPK = Start(7201, 7202);
-
-            var form = OpenInvoices("foroosh");
-            var grid = Field<DataGridView>(form, "grid1");
-            List<string> shown = Answering(DialogResult.OK, () =>
-            {
-                // A new invoice starts with one empty line.
-                Call(form, "toolStripButton1_Click");
-                // The customer picker hands its choice back through the screen's customerPK.
-                Selletra.MainFormFactor.customerPK = contactPK;
-                Call(form, "MainForm_Activated");
-                Type(form, grid, 0, "product", "7201");
-                Type(form, grid, 0, "depo", "1");
-                Type(form, grid, 0, "littleUnitQuantity", "2");
-                Type(form, grid, 0, "uniqPrice", "15000");
-                // "درج سطر" inserts an empty line above the current one.
-                Call(form, "toolStripButton34_Click");
-                Type(form, grid, 0, "product", "7202");
-                Type(form, grid, 0, "depo", "1");
-                Type(form, grid, 0, "littleUnitQuantity", "3");
-                Type(form, grid, 0, "uniqPrice", "4000");
-                Call(form, "toolStripButton2_Click");
-            });
-            Answering(DialogResult.Yes, form.Close);
+            List<string> shown = TypeInvoice("foroosh", contactPK, new[] { 7201, 2, 15000 }, new[] { 7202, 3, 4000 });
 
             DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'foroosh'");
             Assert.True(header.Rows.Count == 1 && shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
@@ -235,24 +244,28 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Opens the invoice screen of the type, starts a new invoice for the customer, types one
-        /// line (product code, quantity, price) from warehouse 1 and saves it; the messages shown
-        /// are returned.
+        /// Opens the invoice screen of the type, presses "جدید", picks the customer, types the lines
+        /// (product code, quantity, price; from warehouse 1), each further one into an empty line
+        /// that "درج سطر" inserts above, and presses "ثبت"; the messages shown are returned.
         /// </summary>
-        private static List<string> TypeInvoice(string factorType, long customerPK, int productCode, int quantity, int price)
+        private static List<string> TypeInvoice(string factorType, long customerPK, params int[][] lines)
         {
             var form = OpenInvoices(factorType);
             var grid = Field<DataGridView>(form, "grid1");
             List<string> shown = Answering(DialogResult.OK, () =>
             {
-                Call(form, "toolStripButton1_Click");
-                Selletra.MainFormFactor.customerPK = customerPK;
-                Call(form, "MainForm_Activated");
-                Type(form, grid, 0, "product", productCode.ToString());
-                Type(form, grid, 0, "depo", "1");
-                Type(form, grid, 0, "littleUnitQuantity", quantity.ToString());
-                Type(form, grid, 0, "uniqPrice", price.ToString());
-                Call(form, "toolStripButton2_Click");
+                Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
+                PickCustomer(form, customerPK);
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    if (i > 0)
+                        Field<ToolStripButton>(form, "toolStripButton34").PerformClick();
+                    TypeIn(grid, 0, "product", lines[i][0].ToString());
+                    TypeIn(grid, 0, "depo", "1");
+                    TypeIn(grid, 0, "littleUnitQuantity", lines[i][1].ToString());
+                    TypeIn(grid, 0, "uniqPrice", lines[i][2].ToString());
+                }
+                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
             });
             Answering(DialogResult.Yes, form.Close);
             return shown;
@@ -266,12 +279,13 @@ namespace Enterprise.Tests
         [Fact]
         public void A_purchase_invoice_typed_on_the_screen_raises_the_stock_of_its_product()
         {
-            long supplier = Start(7311);
-            List<string> shown = TypeInvoice("kharid", supplier, 7311, 5, 2000);
+            long supplier = Start(7311, 7312);
+            List<string> shown = TypeInvoice("kharid", supplier, new[] { 7311, 5, 2000 }, new[] { 7312, 7, 1000 });
 
             Assert.True(shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
             Assert.Equal(supplier, Count("select customerPK from factorHeader where factorType = 'kharid'"));
             Assert.Equal(5.0, Stock(ProductPK(7311)));
+            Assert.Equal(7.0, Stock(ProductPK(7312)));
         }
 
         [Fact]
@@ -280,8 +294,8 @@ namespace Enterprise.Tests
             long customer = Start(7411);
             OpeningStock(7411);
 
-            List<string> shown = TypeInvoice("bforoosh", customer, 7411, 2, 3000);
-            shown.AddRange(TypeInvoice("bkharid", customer, 7411, 3, 2500));
+            List<string> shown = TypeInvoice("bforoosh", customer, new[] { 7411, 2, 3000 });
+            shown.AddRange(TypeInvoice("bkharid", customer, new[] { 7411, 3, 2500 }));
 
             // The screen tells of each saved invoice once its lines and vouchers are stored.
             Assert.True(shown.Count(m => m.EndsWith("فاکتور با شماره 1 ثبت شد")) == 2, string.Join(" | ", shown));
@@ -301,7 +315,7 @@ namespace Enterprise.Tests
         {
             long customer = Start(7511);
             OpeningStock(7511);
-            TypeInvoice("pishfactorforoosh", customer, 7511, 4, 3000);
+            TypeInvoice("pishfactorforoosh", customer, new[] { 7511, 4, 3000 });
             long proForma = Count("select pk from factorHeader where factorType = 'pishfactorforoosh'");
             Assert.Equal(10.0, Stock(ProductPK(7511)));
 
@@ -378,12 +392,11 @@ namespace Enterprise.Tests
             var form = OpenInvoices("foroosh");
             List<string> shown = Answering(DialogResult.Yes, () =>
             {
-                Selletra.MainFormFactor.customerPK = customer;
-                Call(form, "MainForm_Activated");
+                PickCustomer(form, customer);
                 // A new invoice starts with one empty line; "حذف سطر" takes it away.
                 Field<DataGridView>(form, "grid1").CurrentCell = Field<DataGridView>(form, "grid1")["product", 0];
-                Call(form, "toolStripButton5_Click");
-                Call(form, "toolStripButton2_Click");
+                Field<ToolStripButton>(form, "toolStripButton5").PerformClick();
+                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
             });
             Answering(DialogResult.Yes, form.Close);
 
