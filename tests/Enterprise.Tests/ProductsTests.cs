@@ -276,7 +276,7 @@ namespace Enterprise.Tests
                 list["tik7", 0].Value = true;
                 Field<Control>(form, "nTextBox16").Text = "120000";
                 Call(form, "buttonX7_Click");
-                Call(form, "toolStripButton2_Click_1");
+                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
                 form.Close();
             });
             DataTable attached = Select("select products.name, productFeatures.featurePK, productFeatures.minForooshPrice from productFeatures inner join products on products.pk = productFeatures.productPK");
@@ -380,25 +380,62 @@ namespace Enterprise.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                Call(form, "toolStripButton1_Click");
+                Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
                 Field<Control>(form, "textBox1").Text = name;
-                Call(form, "toolStripButton2_Click_1");
+                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
                 form.Close();
             });
             return messages;
         }
 
         [Fact]
-        public void A_new_product_is_stored_with_its_unit_brands_and_depot()
+        public void A_new_product_is_stored_with_its_unit_brands_depot_and_opening_stock()
         {
             Basics();
-            SaveProduct("پیچ");
-            DataTable stored = Select("select name, type, scale, defualtDepo from products");
-            Assert.Single(stored.Rows);
+            Sql("delete from brand2"); Sql("delete from productsAvvaleDore"); Sql("delete from factorHeader"); Sql("delete from factorBody");
+            var form = new Dossiers.Product.Products();
+            var messages = Handling(f =>
+            {
+                // Brand 2's list, opened by its button on the card: a name typed and "جدید" pressed.
+                if (!(f is Public.CodeNameDefine))
+                    return false;
+                f.BeginInvoke(new Action(() =>
+                {
+                    ((TextBox)typeof(Public.CodeNameDefine).GetField("textBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Text = "ایرانی";
+                    ((Button)typeof(Public.CodeNameDefine).GetField("buttonNew", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).PerformClick();
+                    f.Close();
+                }));
+                return true;
+            }, () =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
+                Field<Control>(form, "textBox1").Text = "پیچ";
+                Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX16").PerformClick();
+                Field<ComboBox>(form, "comboBox6").SelectedIndex = 0;
+                // The opening stock of the depot's line: its quantity and total price typed in their cells.
+                var stock = Field<DataGridView>(form, "grid3");
+                foreach (string[] typed in new[] { new[] { "quantity", "5" }, new[] { "price", "15000" } })
+                {
+                    stock.CurrentCell = stock[typed[0], 0];
+                    stock.BeginEdit(true);
+                    stock.EditingControl.Text = typed[1];
+                }
+                stock.CurrentCell = stock["depo", 0];
+                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
+                form.Close();
+            });
+            DataTable stored = Select("select products.name, type, scale, defualtDepo, brand2.name as brand2 from products inner join brand2 on brand2.pk = products.brand2PK");
+            Assert.True(stored.Rows.Count == 1, string.Join(" | ", messages));
             Assert.Equal("پیچ", stored.Rows[0]["name"].ToString());
             Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["type"]));
             Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["scale"]));
             Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["defualtDepo"]));
+            Assert.Equal("ایرانی", stored.Rows[0]["brand2"].ToString());
+            DataTable opening = Select("select depoPK, quantity, price from productsAvvaleDore");
+            Assert.Equal("1 5 15000", string.Join(";", opening.Rows.Cast<DataRow>().Select(r => r["depoPK"] + " " + Convert.ToDouble(r["quantity"]) + " " + Convert.ToDouble(r["price"]))));
+            Assert.Equal(5.0, Reports.Cardex.Cardex.CardexQuick(1, Convert.ToInt64(Select("select pk from products").Rows[0][0]), "1300/01/01", "1450/01/01", 1));
         }
 
         [Fact]
@@ -429,10 +466,10 @@ namespace Enterprise.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                Call(form, "toolStripButton1_Click");
+                Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
                 Field<Control>(form, "textBox1").Text = "نصب";
                 Field<ComboBox>(form, "comboBox2").SelectedIndex = 0;
-                Call(form, "toolStripButton2_Click_1");
+                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
                 form.Close();
             });
             DataTable stored = Select("select name, type, scale from products");
