@@ -242,6 +242,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_till_opened_from_the_menu_with_no_group_defined_says_so_and_closes_itself()
+        {
+            Sql("delete from evberaProductsGroup");
+            using (var main = new MainForm.MainForm())
+            {
+                // The till itself is left to close on its own; the messages it shows are answered.
+                var messages = Handling(f => f is Evbera.EvberaMain, Field<ToolStripMenuItem>(main, "صندوقToolStripMenuItem").PerformClick);
+                Assert.Contains(messages, m => m.Contains("هیچ گروهی تعریف نشده"));
+            }
+        }
+
+        [Fact]
         public void A_feature_defined_under_its_heading_is_attached_to_a_new_product_with_its_price()
         {
             Basics();
