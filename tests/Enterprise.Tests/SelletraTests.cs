@@ -245,7 +245,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Opens the invoice screen of the type, presses "جدید", picks the customer, types the lines
-        /// (product code, quantity, price; from warehouse 1), each further one into an empty line
+        /// (product code, quantity, price; from warehouse 1, by the piece), each further one into an empty line
         /// that "درج سطر" inserts above, and presses "ثبت"; the messages shown are returned.
         /// </summary>
         private static List<string> TypeInvoice(string factorType, long customerPK, params int[][] lines)
@@ -262,7 +262,8 @@ namespace Enterprise.Tests
                         Field<ToolStripButton>(form, "toolStripButton34").PerformClick();
                     TypeIn(grid, 0, "product", lines[i][0].ToString());
                     TypeIn(grid, 0, "depo", "1");
-                    TypeIn(grid, 0, "littleUnitQuantity", lines[i][1].ToString());
+                    // A fourth value of 1 types the quantity in the big units' cell.
+                    TypeIn(grid, 0, lines[i].Length > 3 && lines[i][3] == 1 ? "bigUnitQuantity" : "littleUnitQuantity", lines[i][1].ToString());
                     TypeIn(grid, 0, "uniqPrice", lines[i][2].ToString());
                 }
                 Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
@@ -280,7 +281,8 @@ namespace Enterprise.Tests
         public void A_purchase_invoice_typed_on_the_screen_raises_the_stock_of_its_product()
         {
             long supplier = Start(7311, 7312);
-            List<string> shown = TypeInvoice("kharid", supplier, new[] { 7311, 5, 2000 }, new[] { 7312, 7, 1000 });
+            // The second line's quantity in big units, its little units left empty.
+            List<string> shown = TypeInvoice("kharid", supplier, new[] { 7311, 5, 2000 }, new[] { 7312, 7, 1000, 1 });
 
             Assert.True(shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
             Assert.Equal(supplier, Count("select customerPK from factorHeader where factorType = 'kharid'"));
