@@ -1072,10 +1072,10 @@ namespace Selletra
                 }
                 if (column == "littleunitquantity")
                 {
-                    // The line is refused only when both quantities are zero: the big unit by its
-                    // Tag, the little unit as typed. Cancelling keeps the cell in edit.
+                    // A line of a product is refused only when both quantities are zero: the big
+                    // unit by its Tag, the little unit as typed. Cancelling keeps the cell in edit.
                     string typed = Convert.ToString(e.FormattedValue).Replace(",", "").Trim();
-                    e.Cancel = grid1["bigUnitQuantity", e.RowIndex].Tag.ToString() == "0" && (typed == string.Empty || typed == "0");
+                    e.Cancel = grid1["kalaPK", e.RowIndex].Value != null && grid1["bigUnitQuantity", e.RowIndex].Tag.ToString() == "0" && (typed == string.Empty || typed == "0");
                 }
             }
             catch (Exception ex)
