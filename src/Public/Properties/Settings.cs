@@ -238,7 +238,7 @@ namespace Public.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("560")]
         public int clockLeft {
             get {
                 return ((int)(this["clockLeft"]));
@@ -298,7 +298,7 @@ namespace Public.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("262")]
         public int clockTop {
             get {
                 return ((int)(this["clockTop"]));
