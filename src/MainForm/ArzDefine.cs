@@ -86,6 +86,8 @@ namespace MainForm
         {
             grid1.DataSource = Select("select arz.pk, arz.name, arzPrice.price from arz left join arzPrice on arzPrice.arzPK = arz.pk and arzPrice.date = (select max(p.date) from arzPrice p where p.arzPK = arz.pk) where arz.fpCode = @fpCode order by arz.name");
             grid1.Columns["pk"].Visible = false;
+            grid1.Columns["name"].HeaderText = "نام ارز";
+            grid1.Columns["price"].HeaderText = "نرخ";
         }
 
         private long CurrentPK()

@@ -62,6 +62,10 @@ namespace UserManagement
         {
             grid1.DataSource = Public.ParamSql.Select("select pk, code, name, family, UserName, mobile, active, admin from users where fpCode = @p0 order by code", Public.PublicVars.fpCode);
             grid1.Columns["pk"].Visible = false;
+            string[] columns = { "code", "name", "family", "UserName", "mobile", "active", "admin" };
+            string[] headers = { "کد", "نام", "نام خانوادگی", "نام کاربری", "موبایل", "فعال", "مدیر سیستم" };
+            for (int i = 0; i < columns.Length; i++)
+                grid1.Columns[columns[i]].HeaderText = headers[i];
         }
 
         private void ClearFields()
