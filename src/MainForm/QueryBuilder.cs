@@ -16,7 +16,7 @@ namespace MainForm
 
         public QueryBuilder()
         {
-            this.Text = "Query";
+            this.Text = "اجرای دستور روی بانک اطلاعاتی";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Size = new Size(800, 560);
             textBox1 = new TextBox();
@@ -25,7 +25,7 @@ namespace MainForm
             textBox1.Height = 120;
             textBox1.ScrollBars = ScrollBars.Vertical;
             Button runBtn = new Button();
-            runBtn.Text = "Run (F5)";
+            runBtn.Text = "(F5) اجرا";
             runBtn.Dock = DockStyle.Top;
             runBtn.Click += delegate { Run(); };
             grid1 = new DataGridView();

@@ -102,7 +102,6 @@ namespace UserManagement
             this.tabControl5.Tabs.Add(this.tabItem6);
             this.tabControl5.Tabs.Add(this.tabItem18);
             this.tabControl5.Tabs.Add(this.tabItem19);
-            this.tabControl5.Text = "tabControl5";
             // 
             // tabControlPanel18
             // 
