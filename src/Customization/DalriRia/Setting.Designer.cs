@@ -328,13 +328,13 @@ namespace Customization.DalriRia
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Text = "progressBar1";
             this.کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem.Name = "کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem";
-            this.کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem.Text = "کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem";
+            this.کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem.Text = "کالاهای انتخاب شده را غیرفعال کن";
             this.contextMenuStrip1.Items.Add(this.کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem);
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Text = "toolStripMenuItem1";
+            this.toolStripMenuItem1.Text = "کالاهای انتخاب شده را فعال کن";
             this.contextMenuStrip1.Items.Add(this.toolStripMenuItem1);
             this.کالاهایانتخابشدهرابهگروههایخاصیاختصاصبدهToolStripMenuItem.Name = "کالاهایانتخابشدهرابهگروههایخاصیاختصاصبدهToolStripMenuItem";
-            this.کالاهایانتخابشدهرابهگروههایخاصیاختصاصبدهToolStripMenuItem.Text = "کالاهایانتخابشدهرابهگروههایخاصیاختصاصبدهToolStripMenuItem";
+            this.کالاهایانتخابشدهرابهگروههایخاصیاختصاصبدهToolStripMenuItem.Text = "کالاهای انتخاب شده را به گروه های خاصی اختصاص بده";
             this.contextMenuStrip1.Items.Add(this.کالاهایانتخابشدهرابهگروههایخاصیاختصاصبدهToolStripMenuItem);
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Text = "toolStripButton5";

@@ -123,9 +123,9 @@ namespace Customization.WordPress
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Text = "progressBar1";
             this.کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem.Name = "کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem";
-            this.کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem.Text = "کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem";
+            this.کالاهایانتخابشدهراغیرفعالکنToolStripMenuItem.Text = "کالاهای انتخاب شده را غیرفعال کن";
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Text = "toolStripMenuItem1";
+            this.toolStripMenuItem1.Text = "کالاهای انتخاب شده را فعال کن";
             this.flow1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flow1.AutoScroll = true;
             this.flow1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
