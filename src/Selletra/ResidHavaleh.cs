@@ -32,6 +32,12 @@ namespace Selletra
         {
             this.factorType = factorType;
             InitializeComponent();
+            // Bound before the screen is shown (under Mono, lists bound in Load never reach the grid's cells); a cell
+            // holds the chosen name, as Mono's combo cell keeps the text chosen, and Key gives its row's key.
+            this.product.DataSource = Class1.Select("select pk, name from products where fpCode = @p0 order by name", PublicVars.fpCode);
+            this.product.DisplayMember = this.product.ValueMember = "name";
+            this.depo.DataSource = Class1.Select("select pk, name from depo where fpCode = @p0 order by name", PublicVars.fpCode);
+            this.depo.DisplayMember = this.depo.ValueMember = "name";
         }
 
         private void InitializeComponent()
@@ -85,12 +91,6 @@ namespace Selletra
         private void ResidHavaleh_Load(object sender, EventArgs e)
         {
             this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            this.product.DataSource = Class1.Select("select pk, name from products where fpCode = @p0 order by name", PublicVars.fpCode);
-            this.product.DisplayMember = "name";
-            this.product.ValueMember = "pk";
-            this.depo.DataSource = Class1.Select("select pk, name from depo where fpCode = @p0 order by name", PublicVars.fpCode);
-            this.depo.DisplayMember = "name";
-            this.depo.ValueMember = "pk";
             this.NewDocument();
         }
 
@@ -127,15 +127,21 @@ namespace Selletra
             this.calendar1.SetDate(h["date"].ToString());
             this.descriptionTXT.Text = h["description"].ToString();
             this.grid1.Rows.Clear();
-            foreach (DataRow r in Class1.Select("select productPK, depoPK, quantity, description from factorBody where headerCode = @p0 order by pk", pk).Rows)
+            foreach (DataRow r in Class1.Select("select products.name as productName, depo.name as depoName, quantity, factorBody.description from factorBody left join products on products.pk = factorBody.productPK left join depo on depo.pk = factorBody.depoPK where headerCode = @p0 order by factorBody.pk", pk).Rows)
             {
-                this.grid1.Rows.Add(Num(r["productPK"]), Num(r["depoPK"]), r["quantity"], r["description"]);
+                this.grid1.Rows.Add(r["productName"], r["depoName"], r["quantity"], r["description"]);
             }
         }
 
-        private static long Num(object value)
+        /// <summary>The key of the row of the column's list that bears the name.</summary>
+        private static long Key(DataGridViewComboBoxColumn column, object name)
         {
-            return value == null || value == DBNull.Value ? 0 : Convert.ToInt64(value);
+            foreach (DataRow r in ((DataTable)column.DataSource).Rows)
+            {
+                if (r["name"].ToString() == Convert.ToString(name))
+                    return Convert.ToInt64(r["pk"]);
+            }
+            return 0;
         }
 
         private void Save()
@@ -187,7 +193,7 @@ namespace Selletra
                 if (row.IsNewRow)
                     continue;
                 Class1.Execute("insert into factorBody (headerCode, productPK, depoPK, quantity, description, fpCode, userPK) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
-                    this.headerPK, Convert.ToInt64(row.Cells["product"].Value), Convert.ToInt64(row.Cells["depo"].Value),
+                    this.headerPK, Key(this.product, row.Cells["product"].Value), Key(this.depo, row.Cells["depo"].Value),
                     Convert.ToDouble(row.Cells["quantity"].Value), Convert.ToString(row.Cells["description"].Value), PublicVars.fpCode, PublicVars.userPK);
             }
             MessageBox.Show("سند ذخیره شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The warehouse, production and general tools, each opened from the main window on a fresh database.
+    [Collection("PublicVars")]
+    public class WarehouseTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly FreshDatabase db;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly List<string> messages = new List<string>();
+        private MainForm.MainForm main;
+
+        public WarehouseTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+            Public.PublicVars.fpStartDate = "1405/01/01";
+            Public.PublicVars.fpEndDate = "1405/12/29";
+            foreach (string table in new[] { "factorBody", "factorHeader", "depo", "products", "productsScale", "productsUnits" })
+                Sql("delete from " + table);
+            Sql("insert into productsUnits (pk, name, fpCode) values (15, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (16, 15, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (17, 170, N'پیچ', 1, 16, 1), (18, 180, N'مهره', 1, 16, 1)");
+            Sql("insert into depo (pk, code, name, fpCode) values (21, 1, N'انبار مرکزی', 1), (22, 2, N'انبار دوم', 1)");
+        }
+
+        public void Dispose()
+        {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
+        }
+
+        private void Sql(string statement)
+        {
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
+        }
+
+        private static DataTable Select(string query)
+        {
+            return Public.DBManagement.MainAction.PublicSelect(query);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>
+        /// Runs the action; each window open meanwhile is handed to the user's hand (which tells whether it took
+        /// it), and every other modal window is answered with the given button, its text noted in messages.
+        /// </summary>
+        private void Driving(DialogResult answer, Func<Form, bool> hand, Action action)
+        {
+            var driver = new Timer { Interval = 200 };
+            driver.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (!hand(form) && form.Modal)
+                    {
+                        var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        messages.Add(text != null ? (string)text.GetValue(form) : form.Text);
+                        form.DialogResult = answer;
+                    }
+            };
+            driver.Start();
+            action();
+            driver.Stop();
+        }
+
+        private void Answering(DialogResult answer, Action action)
+        {
+            Driving(answer, form => false, action);
+        }
+
+        /// <summary>Clicks the main window's menu or ribbon item.</summary>
+        private void Press(string item)
+        {
+            if (main == null)
+            {
+                // As Program.Main reads them: the main window checks the lock with them.
+                Public.PublicVars.GetSoftLock();
+                Public.PublicVars.GetLockServer();
+                main = new MainForm.MainForm();
+                main.Show();
+                Application.DoEvents();
+            }
+            ((DevComponents.DotNetBar.BaseItem)Field<object>(main, item)).RaiseClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Presses the key on the control, as the message loop hands a key press on.</summary>
+        private static void Key(Control control, Keys key)
+        {
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref message))
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
+            Application.DoEvents();
+        }
+
+        /// <summary>Types the text into the cell's editing control (or chooses it in its list) and presses Enter.</summary>
+        private static void TypeInto(DataGridView grid, string column, int row, string text)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            // Under Mono the form's binding context, made when a list cell first edits, ends that edit: the user clicks again.
+            if (grid.EditingControl == null)
+                grid.BeginEdit(true);
+            var list = grid.EditingControl as ComboBox;
+            if (list != null)
+                list.SelectedIndex = list.FindStringExact(text);
+            else
+                grid.EditingControl.Text = text;
+            Key(grid.EditingControl, Keys.Return);
+        }
+
+        [Fact]
+        public void A_receipt_stores_the_chosen_goods_and_depots_and_opens_again_by_its_number()
+        {
+            Press("buttonItem79");
+            var receipt = Application.OpenForms.OfType<Selletra.ResidHavaleh>().Single();
+            var grid = Field<DataGridView>(receipt, "grid1");
+            TypeInto(grid, "product", 0, "پیچ");
+            TypeInto(grid, "depo", 0, "انبار مرکزی");
+            TypeInto(grid, "quantity", 0, "12");
+            TypeInto(grid, "product", 1, "مهره");
+            TypeInto(grid, "depo", 1, "انبار دوم");
+            TypeInto(grid, "quantity", 1, "5");
+            var code = Field<TextBox>(receipt, "codeTXT");
+            Assert.Equal("1", code.Text);
+            Answering(DialogResult.OK, () => Field<ToolStrip>(receipt, "toolStrip1").Items[1].PerformClick());
+
+            Assert.Equal(new[] { "سند ذخیره شد" }, messages);
+            DataTable rows = Select("select factorType, code, active, productPK, depoPK, quantity from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode order by factorBody.pk");
+            Assert.Equal(new[] { "resid|1|1|17|21|12", "resid|1|1|18|22|5" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["factorType"], r["code"], r["active"], r["productPK"], r["depoPK"], Convert.ToDouble(r["quantity"]))).ToArray());
+
+            Field<ToolStrip>(receipt, "toolStrip1").Items[0].PerformClick();
+            Assert.Equal(1, grid.Rows.Count);
+            code.Text = "1";
+            Key(code, Keys.Return);
+            Assert.Equal(new[] { "پیچ", "مهره" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["product"].FormattedValue).ToArray());
+            Assert.Equal("انبار دوم", grid["depo", 1].FormattedValue);
+        }
+    }
+}
