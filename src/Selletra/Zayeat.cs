@@ -44,6 +44,12 @@ namespace Selletra
         public Zayeat()
         {
             InitializeComponent();
+            // Bound before the screen is shown (under Mono, lists bound in Load never reach the grid's cells); a cell
+            // holds the chosen name, as Mono's combo cell keeps the text chosen, and Key gives its row's key.
+            this.product.DataSource = Class1.Select("select pk, name from products where fpCode = @p0 order by name", PublicVars.fpCode);
+            this.product.DisplayMember = this.product.ValueMember = "name";
+            this.depo.DataSource = Class1.Select("select pk, name from depo where fpCode = @p0 order by name", PublicVars.fpCode);
+            this.depo.DisplayMember = this.depo.ValueMember = "name";
         }
 
         private void InitializeComponent()
@@ -105,12 +111,6 @@ namespace Selletra
         private void Zayeat_Load(object sender, EventArgs e)
         {
             this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
-            this.product.DataSource = Class1.Select("select pk, name from products where fpCode = @p0 order by name", PublicVars.fpCode);
-            this.product.DisplayMember = "name";
-            this.product.ValueMember = "pk";
-            this.depo.DataSource = Class1.Select("select pk, name from depo where fpCode = @p0 order by name", PublicVars.fpCode);
-            this.depo.DisplayMember = "name";
-            this.depo.ValueMember = "pk";
             if (dPK == 0)
                 this.NewDocument();
         }
@@ -150,7 +150,7 @@ namespace Selletra
         {
             long productPK = 0;
             if (this.grid1.CurrentRow != null && this.grid1.CurrentRow.Cells["product"].Value != null)
-                productPK = Convert.ToInt64(this.grid1.CurrentRow.Cells["product"].Value);
+                productPK = Key(this.product, this.grid1.CurrentRow.Cells["product"].Value);
             new DepoSearchZayeat("zayeat", productPK).ShowDialog();
         }
 
@@ -185,9 +185,9 @@ namespace Selletra
             this.grid1.Rows.Clear();
             this.depo2PK = 0;
             this.depo2Label.Text = string.Empty;
-            foreach (DataRow r in Class1.Select("select productPK, depoPK, depo2PK, quantity, description from factorBody where headerCode = @p0 order by pk", pk).Rows)
+            foreach (DataRow r in Class1.Select("select products.name as productName, depo.name as depoName, depo2PK, quantity, factorBody.description from factorBody left join products on products.pk = factorBody.productPK left join depo on depo.pk = factorBody.depoPK where headerCode = @p0 order by factorBody.pk", pk).Rows)
             {
-                this.grid1.Rows.Add(Num(r["productPK"]), Num(r["depoPK"]), r["quantity"], r["description"]);
+                this.grid1.Rows.Add(r["productName"], r["depoName"], r["quantity"], r["description"]);
                 this.depo2PK = Num(r["depo2PK"]);
             }
             DataTable depo2 = Class1.Select("select code, name from depo where pk = @p0", this.depo2PK);
@@ -199,6 +199,17 @@ namespace Selletra
         private static long Num(object value)
         {
             return value == null || value == DBNull.Value ? 0 : Convert.ToInt64(value);
+        }
+
+        /// <summary>The key of the row of the column's list that bears the name.</summary>
+        private static long Key(DataGridViewComboBoxColumn column, object name)
+        {
+            foreach (DataRow r in ((DataTable)column.DataSource).Rows)
+            {
+                if (r["name"].ToString() == Convert.ToString(name))
+                    return Convert.ToInt64(r["pk"]);
+            }
+            return 0;
         }
 
         private void Save()
@@ -260,7 +271,7 @@ namespace Selletra
                 if (row.IsNewRow)
                     continue;
                 Class1.Execute("insert into factorBody (headerCode, productPK, depoPK, depo2PK, quantity, description, fpCode, userPK) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
-                    this.headerPK, Convert.ToInt64(row.Cells["product"].Value), Convert.ToInt64(row.Cells["depo"].Value), hazineh == 1 ? 0 : this.depo2PK,
+                    this.headerPK, Key(this.product, row.Cells["product"].Value), Key(this.depo, row.Cells["depo"].Value), hazineh == 1 ? 0 : this.depo2PK,
                     Convert.ToDouble(row.Cells["quantity"].Value), Convert.ToString(row.Cells["description"].Value), PublicVars.fpCode, PublicVars.userPK);
             }
             if (hazineh == 1)

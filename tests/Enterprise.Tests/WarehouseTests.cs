@@ -162,5 +162,64 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "پیچ", "مهره" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["product"].FormattedValue).ToArray());
             Assert.Equal("انبار دوم", grid["depo", 1].FormattedValue);
         }
+
+        [Fact]
+        public void Waste_goes_to_the_waste_depot_marked_in_the_depots_screen()
+        {
+            Press("buttonItem13");
+            var depots = Application.OpenForms.OfType<Dossiers.Depo.Depo>().Single();
+            depots.Controls.Find("textBoxName", true)[0].Text = "ضایعات";
+            ((CheckBox)depots.Controls.Find("checkBoxZayeat", true)[0]).Checked = true;
+            ((Button)depots.Controls.Find("buttonSave", true)[0]).PerformClick();
+            depots.Close();
+            long wastePK = Convert.ToInt64(Select("select pk from depo where zayeat = 1").Rows[0][0]);
+
+            bool typed = false, picked = false;
+            Exception failure = null;
+            Driving(DialogResult.OK, form =>
+            {
+                var list = form as Public.DepoSearchZayeat;
+                if (list != null && !picked)
+                {
+                    picked = true;
+                    var depotsGrid = Field<DataGridView>(list, "grid1");
+                    depotsGrid.CurrentCell = depotsGrid[0, 0];
+                    list.BeginInvoke((Action)(() => Key(depotsGrid, Keys.Return)));
+                }
+                var waste = form as Selletra.Zayeat;
+                if (waste != null && !typed)
+                {
+                    typed = true;
+                    waste.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            var grid = Field<DataGridView>(waste, "grid1");
+                            TypeInto(grid, "product", 0, "مهره");
+                            TypeInto(grid, "depo", 0, "انبار مرکزی");
+                            TypeInto(grid, "quantity", 0, "3");
+                            grid.CurrentCell = grid[0, 0];
+                            Field<Button>(waste, "depo2Button").PerformClick();
+                            // The screen is active again once the list closes (Xvfb has no window manager to do it).
+                            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(waste, new object[] { EventArgs.Empty });
+                            Field<ToolStrip>(waste, "toolStrip1").Items[1].PerformClick();
+                        }
+                        catch (Exception e)
+                        {
+                            failure = e;
+                        }
+                        waste.Close();
+                    }));
+                }
+                return list != null || waste != null;
+            }, () => Press("buttonItem72"));
+            if (failure != null)
+                throw failure;
+
+            Assert.Equal(new[] { "سند ذخیره شد" }, messages);
+            DataTable rows = Select("select factorType, iszayeatHazineh, productPK, depoPK, depo2PK, quantity from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode");
+            Assert.Equal(new[] { "zayeat|0|18|21|" + wastePK + "|3" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["factorType"], r["iszayeatHazineh"], r["productPK"], r["depoPK"], r["depo2PK"], Convert.ToDouble(r["quantity"]))).ToArray());
+        }
     }
 }

@@ -27,6 +27,7 @@ namespace Dossiers.Depo
             this.textBoxTel = new System.Windows.Forms.TextBox();
             this.labelFax = new System.Windows.Forms.Label();
             this.textBoxFax = new System.Windows.Forms.TextBox();
+            this.checkBoxZayeat = new System.Windows.Forms.CheckBox();
             this.buttonNew = new System.Windows.Forms.Button();
             this.buttonSave = new System.Windows.Forms.Button();
             this.buttonDelete = new System.Windows.Forms.Button();
@@ -37,6 +38,7 @@ namespace Dossiers.Depo
             this.tel = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.fax = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pk = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.zayeat = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.grid1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -110,6 +112,14 @@ namespace Dossiers.Depo
             this.textBoxFax.Size = new System.Drawing.Size(300, 21);
             this.textBoxFax.TabIndex = 4;
             // 
+            // checkBoxZayeat
+            // 
+            this.checkBoxZayeat.AutoSize = true;
+            this.checkBoxZayeat.Location = new System.Drawing.Point(120, 122);
+            this.checkBoxZayeat.Name = "checkBoxZayeat";
+            this.checkBoxZayeat.TabIndex = 9;
+            this.checkBoxZayeat.Text = "انبار ضایعات";
+            // 
             // buttonNew
             // 
             this.buttonNew.Location = new System.Drawing.Point(120, 10);
@@ -148,7 +158,8 @@ namespace Dossiers.Depo
             this.address,
             this.tel,
             this.fax,
-            this.pk});
+            this.pk,
+            this.zayeat});
             this.grid1.Location = new System.Drawing.Point(10, 158);
             this.grid1.Name = "grid1";
             this.grid1.ReadOnly = true;
@@ -194,6 +205,11 @@ namespace Dossiers.Depo
             this.pk.Name = "pk";
             this.pk.Visible = false;
             // 
+            // zayeat
+            // 
+            this.zayeat.Name = "zayeat";
+            this.zayeat.Visible = false;
+            // 
             // Depo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -209,6 +225,7 @@ namespace Dossiers.Depo
             this.Controls.Add(this.textBoxTel);
             this.Controls.Add(this.labelFax);
             this.Controls.Add(this.textBoxFax);
+            this.Controls.Add(this.checkBoxZayeat);
             this.Controls.Add(this.buttonNew);
             this.Controls.Add(this.buttonSave);
             this.Controls.Add(this.buttonDelete);
@@ -237,6 +254,7 @@ namespace Dossiers.Depo
         private System.Windows.Forms.TextBox textBoxTel;
         private System.Windows.Forms.Label labelFax;
         private System.Windows.Forms.TextBox textBoxFax;
+        private System.Windows.Forms.CheckBox checkBoxZayeat;
         private System.Windows.Forms.Button buttonNew;
         private System.Windows.Forms.Button buttonSave;
         private System.Windows.Forms.Button buttonDelete;
@@ -247,5 +265,6 @@ namespace Dossiers.Depo
         private System.Windows.Forms.DataGridViewTextBoxColumn tel;
         private System.Windows.Forms.DataGridViewTextBoxColumn fax;
         private System.Windows.Forms.DataGridViewTextBoxColumn pk;
+        private System.Windows.Forms.DataGridViewTextBoxColumn zayeat;
     }
 }

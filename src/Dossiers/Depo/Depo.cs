@@ -8,7 +8,7 @@ namespace Dossiers.Depo
 {
     /// <summary>
     /// Defines the warehouses (depo) of the current fiscal period: code, name, address, phone
-    /// and fax. A new warehouse gets the next code.
+    /// and fax, and whether it is a waste depot (zayeat = 1, the depots Zayeat sends waste to). A new warehouse gets the next code.
     /// </summary>
     public partial class Depo : Form
     {
@@ -34,13 +34,13 @@ namespace Dossiers.Depo
             grid1.Rows.Clear();
             DataTable dt = new DataTable();
             using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = Command(con, "select pk, code, name, address, tel, fax from depo where fpCode = @fpCode order by code"))
+            using (SqlCommand cmd = Command(con, "select pk, code, name, address, tel, fax, zayeat from depo where fpCode = @fpCode order by code"))
             {
                 new SqlDataAdapter(cmd).Fill(dt);
             }
             foreach (DataRow row in dt.Rows)
             {
-                grid1.Rows.Add(row["code"], row["name"], row["address"], row["tel"], row["fax"], row["pk"]);
+                grid1.Rows.Add(row["code"], row["name"], row["address"], row["tel"], row["fax"], row["pk"], row["zayeat"]);
             }
         }
 
@@ -58,6 +58,7 @@ namespace Dossiers.Depo
             textBoxAddress.Text = string.Empty;
             textBoxTel.Text = string.Empty;
             textBoxFax.Text = string.Empty;
+            checkBoxZayeat.Checked = false;
             textBoxName.Focus();
         }
 
@@ -95,8 +96,8 @@ namespace Dossiers.Depo
                     }
                 }
                 string query = editPK == 0
-                    ? "insert into depo(code,name,address,tel,fax,fpCode) values(@code,@name,@address,@tel,@fax,@fpCode)"
-                    : "update depo set code = @code, name = @name, address = @address, tel = @tel, fax = @fax where pk = @pk and fpCode = @fpCode";
+                    ? "insert into depo(code,name,address,tel,fax,zayeat,fpCode) values(@code,@name,@address,@tel,@fax,@zayeat,@fpCode)"
+                    : "update depo set code = @code, name = @name, address = @address, tel = @tel, fax = @fax, zayeat = @zayeat where pk = @pk and fpCode = @fpCode";
                 using (SqlCommand cmd = Command(con, query))
                 {
                     cmd.Parameters.AddWithValue("@code", code);
@@ -104,6 +105,7 @@ namespace Dossiers.Depo
                     cmd.Parameters.AddWithValue("@address", textBoxAddress.Text.Trim());
                     cmd.Parameters.AddWithValue("@tel", textBoxTel.Text.Trim());
                     cmd.Parameters.AddWithValue("@fax", textBoxFax.Text.Trim());
+                    cmd.Parameters.AddWithValue("@zayeat", checkBoxZayeat.Checked ? 1 : 0);
                     cmd.Parameters.AddWithValue("@pk", editPK);
                     cmd.ExecuteNonQuery();
                 }
@@ -145,6 +147,7 @@ namespace Dossiers.Depo
             textBoxAddress.Text = grid1["address", e.RowIndex].Value.ToString();
             textBoxTel.Text = grid1["tel", e.RowIndex].Value.ToString();
             textBoxFax.Text = grid1["fax", e.RowIndex].Value.ToString();
+            checkBoxZayeat.Checked = Convert.ToString(grid1["zayeat", e.RowIndex].Value) == "1";
             textBoxName.Focus();
         }
 
