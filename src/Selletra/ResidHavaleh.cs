@@ -192,7 +192,7 @@ namespace Selletra
             {
                 if (row.IsNewRow)
                     continue;
-                Class1.Execute("insert into factorBody (headerCode, productPK, depoPK, quantity, description, fpCode, userPK) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                Class1.Execute("insert into factorBody (headerCode, productPK, depoPK, quantity, description, fpCode, userPK, recordType) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, '')",
                     this.headerPK, Key(this.product, row.Cells["product"].Value), Key(this.depo, row.Cells["depo"].Value),
                     Convert.ToDouble(row.Cells["quantity"].Value), Convert.ToString(row.Cells["description"].Value), PublicVars.fpCode, PublicVars.userPK);
             }

@@ -270,7 +270,7 @@ namespace Selletra
             {
                 if (row.IsNewRow)
                     continue;
-                Class1.Execute("insert into factorBody (headerCode, productPK, depoPK, depo2PK, quantity, description, fpCode, userPK) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
+                Class1.Execute("insert into factorBody (headerCode, productPK, depoPK, depo2PK, quantity, description, fpCode, userPK, recordType) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, '')",
                     this.headerPK, Key(this.product, row.Cells["product"].Value), Key(this.depo, row.Cells["depo"].Value), hazineh == 1 ? 0 : this.depo2PK,
                     Convert.ToDouble(row.Cells["quantity"].Value), Convert.ToString(row.Cells["description"].Value), PublicVars.fpCode, PublicVars.userPK);
             }

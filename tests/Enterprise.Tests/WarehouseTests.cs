@@ -221,5 +221,34 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "zayeat|0|18|21|" + wastePK + "|3" },
                 rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["factorType"], r["iszayeatHazineh"], r["productPK"], r["depoPK"], r["depo2PK"], Convert.ToDouble(r["quantity"]))).ToArray());
         }
+
+        [Fact]
+        public void The_stock_taking_counts_a_typed_receipt_and_keeps_the_count_with_its_difference()
+        {
+            Press("buttonItem79");
+            var receipt = Application.OpenForms.OfType<Selletra.ResidHavaleh>().Single();
+            var lines = Field<DataGridView>(receipt, "grid1");
+            TypeInto(lines, "product", 0, "پیچ");
+            TypeInto(lines, "depo", 0, "انبار مرکزی");
+            TypeInto(lines, "quantity", 0, "12");
+            Answering(DialogResult.OK, () => Field<ToolStrip>(receipt, "toolStrip1").Items[1].PerformClick());
+            receipt.Close();
+
+            Press("buttonItem132");
+            var count = Application.OpenForms.OfType<Public.AnbarGardani.AnbarGardani1>().Single();
+            Assert.Equal("انبار مرکزی", count.Controls.Find("comboBox1", true)[0].Text);
+            count.Controls.Find("textBox1", true)[0].Text = "1405/12/29";
+            Field<DevComponents.DotNetBar.ButtonX>(count, "buttonX1").PerformClick();
+            var grid = Field<DataGridView>(count, "grid1");
+            Assert.Equal("پیچ", grid["name", 0].Value);
+            Assert.Equal("12", grid["mojoodi", 0].Value);
+            TypeInto(grid, "shomaresh", 0, "10");
+            Assert.Equal("-2", grid["difference", 0].Value);
+            Answering(DialogResult.OK, () => Field<DevComponents.DotNetBar.ButtonX>(count, "buttonX3").PerformClick());
+
+            DataTable rows = Select("select productPK, depoPK, date, mojoodi, shomaresh from AnbarGardani where shomaresh is not null");
+            Assert.Equal(new[] { "17|21|1405/12/29|12|10" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["productPK"], r["depoPK"], r["date"], Convert.ToDouble(r["mojoodi"]), Convert.ToDouble(r["shomaresh"]))).ToArray());
+        }
     }
 }
