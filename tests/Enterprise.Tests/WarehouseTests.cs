@@ -29,11 +29,17 @@ namespace Enterprise.Tests
             Public.PublicVars.userPK = "1";
             Public.PublicVars.fpStartDate = "1405/01/01";
             Public.PublicVars.fpEndDate = "1405/12/29";
-            foreach (string table in new[] { "factorBody", "factorHeader", "depo", "products", "productsScale", "productsUnits" })
+            // As AttachDatabase seeds a database it makes: the first period's default codes and settings.
+            if (Select("select pk from settingSelleTra").Rows.Count == 0)
+            {
+                Public.CreateDefaultCodes.fpc = 1;
+                Public.CreateDefaultCodes.Create();
+            }
+            foreach (string table in new[] { "anbarToAnbar", "factorBody", "factorHeader", "depo", "products", "productsScale", "productsUnits" })
                 Sql("delete from " + table);
-            Sql("insert into productsUnits (pk, name, fpCode) values (15, N'عدد', 1)");
-            Sql("insert into productsScale (pk, littleUnit, fpCode) values (16, 15, 1)");
-            Sql("insert into products (pk, code, name, type, scale, fpCode) values (17, 170, N'پیچ', 1, 16, 1), (18, 180, N'مهره', 1, 16, 1)");
+            Sql("insert into productsUnits (pk, name, fpCode) values (915, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (916, 915, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (17, 170, N'پیچ', 1, 916, 1), (18, 180, N'مهره', 1, 916, 1)");
             Sql("insert into depo (pk, code, name, fpCode) values (21, 1, N'انبار مرکزی', 1), (22, 2, N'انبار دوم', 1)");
         }
 
@@ -249,6 +255,32 @@ namespace Enterprise.Tests
             DataTable rows = Select("select productPK, depoPK, date, mojoodi, shomaresh from AnbarGardani where shomaresh is not null");
             Assert.Equal(new[] { "17|21|1405/12/29|12|10" },
                 rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["productPK"], r["depoPK"], r["date"], Convert.ToDouble(r["mojoodi"]), Convert.ToDouble(r["shomaresh"]))).ToArray());
+        }
+
+        [Fact]
+        public void A_transfer_typed_by_the_depots_and_goods_codes_is_stored_between_the_two_depots()
+        {
+            Press("buttonItem105");
+            var transfer = Application.OpenForms.OfType<Selletra.AnbarToAnbar>().Single();
+            var grid = Field<DataGridView>(transfer, "grid1");
+            // A code that is found shows its name and opens no search; the product's stock is told.
+            Answering(DialogResult.OK, () =>
+            {
+                TypeInto(grid, "depoSource", 0, "1");
+                TypeInto(grid, "product", 0, "170");
+                TypeInto(grid, "quantity", 0, "5");
+                TypeInto(grid, "depoDestination", 0, "2");
+            });
+            Assert.Equal(new[] { "حداکثر تعداد مجاز :  0" }, messages);
+            Assert.Equal("170 پیچ", grid["product", 0].Value);
+            Assert.Equal("2 انبار دوم", grid["depoDestination", 0].Value);
+            Field<WindowsFormsControlLibrary1.Calendar>(transfer, "calendar2").SetDate("1405/10/01");
+            Answering(DialogResult.OK, () => Field<ToolStripButton>(transfer, "toolStripButton2").PerformClick());
+
+            Assert.Equal("سند انتقال بین انبارها با شماره 1 ثبت شد", messages.Last());
+            DataTable rows = Select("select sanadNo, productPK, depoSource, depoDestination, quantity from anbarToAnbar");
+            Assert.Equal(new[] { "1|17|21|22|5" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["sanadNo"], r["productPK"], r["depoSource"], r["depoDestination"], Convert.ToDouble(r["quantity"]))).ToArray());
         }
     }
 }
