@@ -38,7 +38,7 @@ namespace Enterprise.Tests
             foreach (string table in new[] { "anbarToAnbar", "factorBody", "factorHeader", "depo", "products", "productsScale", "productsUnits" })
                 Sql("delete from " + table);
             Sql("insert into productsUnits (pk, name, fpCode) values (915, N'عدد', 1)");
-            Sql("insert into productsScale (pk, littleUnit, fpCode) values (916, 915, 1)");
+            Sql("insert into productsScale (pk, littleUnit, littleScale, fpCode) values (916, 915, 1, 1)");
             Sql("insert into products (pk, code, name, type, scale, fpCode) values (17, 170, N'پیچ', 1, 916, 1), (18, 180, N'مهره', 1, 916, 1)");
             Sql("insert into depo (pk, code, name, fpCode) values (21, 1, N'انبار مرکزی', 1), (22, 2, N'انبار دوم', 1)");
         }
@@ -281,6 +281,44 @@ namespace Enterprise.Tests
             DataTable rows = Select("select sanadNo, productPK, depoSource, depoDestination, quantity from anbarToAnbar");
             Assert.Equal(new[] { "1|17|21|22|5" },
                 rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["sanadNo"], r["productPK"], r["depoSource"], r["depoDestination"], Convert.ToDouble(r["quantity"]))).ToArray());
+        }
+
+        [Fact]
+        public void A_production_formulas_product_and_depot_typed_by_their_codes_show_their_names()
+        {
+            DataGridView grid = null;
+            Exception failure = null;
+            Driving(DialogResult.OK, form =>
+            {
+                var formula = form as Tolid.TolidFormule;
+                if (formula != null && grid == null)
+                {
+                    grid = Field<DataGridView>(formula, "grid1");
+                    formula.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            TypeInto(grid, "code", 0, "170");
+                            TypeInto(grid, "depo", 0, "1");
+                            TypeInto(grid, "littleUnitQuantity", 0, "2");
+                        }
+                        catch (Exception e)
+                        {
+                            failure = e;
+                        }
+                        formula.Close();
+                    }));
+                }
+                return formula != null;
+            }, () => Press("buttonItem163"));
+            if (failure != null)
+                throw failure;
+
+            Assert.Empty(messages);
+            Assert.Equal("پیچ", grid["product", 0].Value);
+            Assert.Equal("17", Convert.ToString(grid["kalaPK", 0].Value));
+            Assert.Equal("1 انبار مرکزی", grid["depo", 0].Value);
+            Assert.Equal("21", Convert.ToString(grid["anbarPK", 0].Value));
         }
     }
 }
