@@ -1,0 +1,324 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The warehouse, production and general tools, each opened from the main window on a fresh database.
+    [Collection("PublicVars")]
+    public class WarehouseTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly FreshDatabase db;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly List<string> messages = new List<string>();
+        private MainForm.MainForm main;
+
+        public WarehouseTests(FreshDatabase db)
+        {
+            this.db = db;
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
+            Public.PublicVars.fpStartDate = "1405/01/01";
+            Public.PublicVars.fpEndDate = "1405/12/29";
+            // As AttachDatabase seeds a database it makes: the first period's default codes and settings.
+            if (Select("select pk from settingSelleTra").Rows.Count == 0)
+            {
+                Public.CreateDefaultCodes.fpc = 1;
+                Public.CreateDefaultCodes.Create();
+            }
+            foreach (string table in new[] { "anbarToAnbar", "factorBody", "factorHeader", "depo", "products", "productsScale", "productsUnits" })
+                Sql("delete from " + table);
+            Sql("insert into productsUnits (pk, name, fpCode) values (915, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, littleScale, fpCode) values (916, 915, 1, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (17, 170, N'پیچ', 1, 916, 1), (18, 180, N'مهره', 1, 916, 1)");
+            Sql("insert into depo (pk, code, name, fpCode) values (21, 1, N'انبار مرکزی', 1), (22, 2, N'انبار دوم', 1)");
+        }
+
+        public void Dispose()
+        {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
+        }
+
+        private void Sql(string statement)
+        {
+            FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
+        }
+
+        private static DataTable Select(string query)
+        {
+            return Public.DBManagement.MainAction.PublicSelect(query);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>
+        /// Runs the action; each window open meanwhile is handed to the user's hand (which tells whether it took
+        /// it), and every other modal window is answered with the given button, its text noted in messages.
+        /// </summary>
+        private void Driving(DialogResult answer, Func<Form, bool> hand, Action action)
+        {
+            var driver = new Timer { Interval = 200 };
+            driver.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (!hand(form) && form.Modal)
+                    {
+                        var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        messages.Add(text != null ? (string)text.GetValue(form) : form.Text);
+                        form.DialogResult = answer;
+                    }
+            };
+            driver.Start();
+            action();
+            driver.Stop();
+        }
+
+        private void Answering(DialogResult answer, Action action)
+        {
+            Driving(answer, form => false, action);
+        }
+
+        /// <summary>Clicks the main window's menu or ribbon item.</summary>
+        private void Press(string item)
+        {
+            if (main == null)
+            {
+                // As Program.Main reads them: the main window checks the lock with them.
+                Public.PublicVars.GetSoftLock();
+                Public.PublicVars.GetLockServer();
+                main = new MainForm.MainForm();
+                main.Show();
+                Application.DoEvents();
+            }
+            ((DevComponents.DotNetBar.BaseItem)Field<object>(main, item)).RaiseClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Presses the key on the control, as the message loop hands a key press on.</summary>
+        private static void Key(Control control, Keys key)
+        {
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref message))
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
+            Application.DoEvents();
+        }
+
+        /// <summary>Types the text into the cell's editing control (or chooses it in its list) and presses Enter.</summary>
+        private static void TypeInto(DataGridView grid, string column, int row, string text)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            // Under Mono the form's binding context, made when a list cell first edits, ends that edit: the user clicks again.
+            if (grid.EditingControl == null)
+                grid.BeginEdit(true);
+            var list = grid.EditingControl as ComboBox;
+            if (list != null)
+                list.SelectedIndex = list.FindStringExact(text);
+            else
+                grid.EditingControl.Text = text;
+            Key(grid.EditingControl, Keys.Return);
+        }
+
+        [Fact]
+        public void A_receipt_stores_the_chosen_goods_and_depots_and_opens_again_by_its_number()
+        {
+            Press("buttonItem79");
+            var receipt = Application.OpenForms.OfType<Selletra.ResidHavaleh>().Single();
+            var grid = Field<DataGridView>(receipt, "grid1");
+            TypeInto(grid, "product", 0, "پیچ");
+            TypeInto(grid, "depo", 0, "انبار مرکزی");
+            TypeInto(grid, "quantity", 0, "12");
+            TypeInto(grid, "product", 1, "مهره");
+            TypeInto(grid, "depo", 1, "انبار دوم");
+            TypeInto(grid, "quantity", 1, "5");
+            var code = Field<TextBox>(receipt, "codeTXT");
+            Assert.Equal("1", code.Text);
+            Answering(DialogResult.OK, () => Field<ToolStrip>(receipt, "toolStrip1").Items[1].PerformClick());
+
+            Assert.Equal(new[] { "سند ذخیره شد" }, messages);
+            DataTable rows = Select("select factorType, code, active, productPK, depoPK, quantity from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode order by factorBody.pk");
+            Assert.Equal(new[] { "resid|1|1|17|21|12", "resid|1|1|18|22|5" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["factorType"], r["code"], r["active"], r["productPK"], r["depoPK"], Convert.ToDouble(r["quantity"]))).ToArray());
+
+            Field<ToolStrip>(receipt, "toolStrip1").Items[0].PerformClick();
+            Assert.Equal(1, grid.Rows.Count);
+            code.Text = "1";
+            Key(code, Keys.Return);
+            Assert.Equal(new[] { "پیچ", "مهره" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["product"].FormattedValue).ToArray());
+            Assert.Equal("انبار دوم", grid["depo", 1].FormattedValue);
+        }
+
+        [Fact]
+        public void Waste_goes_to_the_waste_depot_marked_in_the_depots_screen()
+        {
+            Press("buttonItem13");
+            var depots = Application.OpenForms.OfType<Dossiers.Depo.Depo>().Single();
+            depots.Controls.Find("textBoxName", true)[0].Text = "ضایعات";
+            ((CheckBox)depots.Controls.Find("checkBoxZayeat", true)[0]).Checked = true;
+            ((Button)depots.Controls.Find("buttonSave", true)[0]).PerformClick();
+            depots.Close();
+            long wastePK = Convert.ToInt64(Select("select pk from depo where zayeat = 1").Rows[0][0]);
+
+            bool typed = false, picked = false;
+            Exception failure = null;
+            Driving(DialogResult.OK, form =>
+            {
+                var list = form as Public.DepoSearchZayeat;
+                if (list != null && !picked)
+                {
+                    picked = true;
+                    var depotsGrid = Field<DataGridView>(list, "grid1");
+                    depotsGrid.CurrentCell = depotsGrid[0, 0];
+                    list.BeginInvoke((Action)(() => Key(depotsGrid, Keys.Return)));
+                }
+                var waste = form as Selletra.Zayeat;
+                if (waste != null && !typed)
+                {
+                    typed = true;
+                    waste.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            var grid = Field<DataGridView>(waste, "grid1");
+                            TypeInto(grid, "product", 0, "مهره");
+                            TypeInto(grid, "depo", 0, "انبار مرکزی");
+                            TypeInto(grid, "quantity", 0, "3");
+                            grid.CurrentCell = grid[0, 0];
+                            Field<Button>(waste, "depo2Button").PerformClick();
+                            // The screen is active again once the list closes (Xvfb has no window manager to do it).
+                            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(waste, new object[] { EventArgs.Empty });
+                            Field<ToolStrip>(waste, "toolStrip1").Items[1].PerformClick();
+                        }
+                        catch (Exception e)
+                        {
+                            failure = e;
+                        }
+                        waste.Close();
+                    }));
+                }
+                return list != null || waste != null;
+            }, () => Press("buttonItem72"));
+            if (failure != null)
+                throw failure;
+
+            Assert.Equal(new[] { "سند ذخیره شد" }, messages);
+            DataTable rows = Select("select factorType, iszayeatHazineh, productPK, depoPK, depo2PK, quantity from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode");
+            Assert.Equal(new[] { "zayeat|0|18|21|" + wastePK + "|3" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["factorType"], r["iszayeatHazineh"], r["productPK"], r["depoPK"], r["depo2PK"], Convert.ToDouble(r["quantity"]))).ToArray());
+        }
+
+        [Fact]
+        public void The_stock_taking_counts_a_typed_receipt_and_keeps_the_count_with_its_difference()
+        {
+            Press("buttonItem79");
+            var receipt = Application.OpenForms.OfType<Selletra.ResidHavaleh>().Single();
+            var lines = Field<DataGridView>(receipt, "grid1");
+            TypeInto(lines, "product", 0, "پیچ");
+            TypeInto(lines, "depo", 0, "انبار مرکزی");
+            TypeInto(lines, "quantity", 0, "12");
+            Answering(DialogResult.OK, () => Field<ToolStrip>(receipt, "toolStrip1").Items[1].PerformClick());
+            receipt.Close();
+
+            Press("buttonItem132");
+            var count = Application.OpenForms.OfType<Public.AnbarGardani.AnbarGardani1>().Single();
+            Assert.Equal("انبار مرکزی", count.Controls.Find("comboBox1", true)[0].Text);
+            count.Controls.Find("textBox1", true)[0].Text = "1405/12/29";
+            Field<DevComponents.DotNetBar.ButtonX>(count, "buttonX1").PerformClick();
+            var grid = Field<DataGridView>(count, "grid1");
+            Assert.Equal("پیچ", grid["name", 0].Value);
+            Assert.Equal("12", grid["mojoodi", 0].Value);
+            TypeInto(grid, "shomaresh", 0, "10");
+            Assert.Equal("-2", grid["difference", 0].Value);
+            Answering(DialogResult.OK, () => Field<DevComponents.DotNetBar.ButtonX>(count, "buttonX3").PerformClick());
+
+            DataTable rows = Select("select productPK, depoPK, date, mojoodi, shomaresh from AnbarGardani where shomaresh is not null");
+            Assert.Equal(new[] { "17|21|1405/12/29|12|10" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["productPK"], r["depoPK"], r["date"], Convert.ToDouble(r["mojoodi"]), Convert.ToDouble(r["shomaresh"]))).ToArray());
+        }
+
+        [Fact]
+        public void A_transfer_typed_by_the_depots_and_goods_codes_is_stored_between_the_two_depots()
+        {
+            Press("buttonItem105");
+            var transfer = Application.OpenForms.OfType<Selletra.AnbarToAnbar>().Single();
+            var grid = Field<DataGridView>(transfer, "grid1");
+            // A code that is found shows its name and opens no search; the product's stock is told.
+            Answering(DialogResult.OK, () =>
+            {
+                TypeInto(grid, "depoSource", 0, "1");
+                TypeInto(grid, "product", 0, "170");
+                TypeInto(grid, "quantity", 0, "5");
+                TypeInto(grid, "depoDestination", 0, "2");
+            });
+            Assert.Equal(new[] { "حداکثر تعداد مجاز :  0" }, messages);
+            Assert.Equal("170 پیچ", grid["product", 0].Value);
+            Assert.Equal("2 انبار دوم", grid["depoDestination", 0].Value);
+            Field<WindowsFormsControlLibrary1.Calendar>(transfer, "calendar2").SetDate("1405/10/01");
+            Answering(DialogResult.OK, () => Field<ToolStripButton>(transfer, "toolStripButton2").PerformClick());
+
+            Assert.Equal("سند انتقال بین انبارها با شماره 1 ثبت شد", messages.Last());
+            DataTable rows = Select("select sanadNo, productPK, depoSource, depoDestination, quantity from anbarToAnbar");
+            Assert.Equal(new[] { "1|17|21|22|5" },
+                rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r["sanadNo"], r["productPK"], r["depoSource"], r["depoDestination"], Convert.ToDouble(r["quantity"]))).ToArray());
+        }
+
+        [Fact]
+        public void A_production_formulas_product_and_depot_typed_by_their_codes_show_their_names()
+        {
+            DataGridView grid = null;
+            Exception failure = null;
+            Driving(DialogResult.OK, form =>
+            {
+                var formula = form as Tolid.TolidFormule;
+                if (formula != null && grid == null)
+                {
+                    grid = Field<DataGridView>(formula, "grid1");
+                    formula.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            TypeInto(grid, "code", 0, "170");
+                            TypeInto(grid, "depo", 0, "1");
+                            TypeInto(grid, "littleUnitQuantity", 0, "2");
+                        }
+                        catch (Exception e)
+                        {
+                            failure = e;
+                        }
+                        formula.Close();
+                    }));
+                }
+                return formula != null;
+            }, () => Press("buttonItem163"));
+            if (failure != null)
+                throw failure;
+
+            Assert.Empty(messages);
+            Assert.Equal("پیچ", grid["product", 0].Value);
+            Assert.Equal("17", Convert.ToString(grid["kalaPK", 0].Value));
+            Assert.Equal("1 انبار مرکزی", grid["depo", 0].Value);
+            Assert.Equal("21", Convert.ToString(grid["anbarPK", 0].Value));
+        }
+    }
+}
