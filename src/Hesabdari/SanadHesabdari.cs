@@ -887,8 +887,8 @@ namespace Hesabdari
 
 
                     // If the debit text is not a number, both cells keep their current Value and
-                    // Tag.
-                    if (Public.Class1.IsNumber(this.grid1["bedehkar", this.grid1.CurrentCell.RowIndex].Value.ToString()))
+                    // Tag. The text was given its thousands separators just above.
+                    if (Public.Class1.IsNumber(this.grid1["bedehkar", this.grid1.CurrentCell.RowIndex].Value.ToString().Replace(",", "")))
                     {
                         // A row carries either a debit or a credit, never both. A positive debit
                         // is copied into Tag without commas (for example, "1,250,000" becomes

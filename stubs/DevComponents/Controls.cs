@@ -28,6 +28,34 @@ namespace DevComponents.DotNetBar.Controls
                 if (Rows[r].Height < height)
                     Rows[r].Height = height;
         }
+
+        // Mono raises CellValidated for an edited cell before it stores the typed value (a new row's only once its
+        // edit is over), where .NET raises it with the value in the cell: it is held until the value is there.
+        DataGridViewCellEventArgs validated;
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            if (IsCurrentCellInEditMode && e.RowIndex >= 0) validated = e; else base.OnCellValidated(e);
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            if (validated != null && !Rows[validated.RowIndex].IsNewRow) RaiseValidated();
+            base.OnCellEndEdit(e);
+        }
+
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnCellLeave(e);
+            if (validated != null && validated.RowIndex == e.RowIndex && validated.ColumnIndex == e.ColumnIndex) RaiseValidated();
+            validated = null;
+        }
+
+        void RaiseValidated()
+        {
+            DataGridViewCellEventArgs e = validated;
+            validated = null;
+            base.OnCellValidated(e);
+        }
     }
 
     public class ComboBoxEx : ComboBox
