@@ -40,14 +40,16 @@ namespace Public
                     typeFilter += (i == 0 ? string.Empty : ",") + "@type" + i;
                     cmd.Parameters.AddWithValue("@type" + i, types[i]);
                 }
-                cmd.CommandText = "select pk, code, HOName from contacts where fpCode = @fpCode" + (types.Length > 0 ? " and type in (" + typeFilter + ")" : string.Empty) + " order by HOName";
+                cmd.CommandText = "select pk, code, HAName, HAFamily, HOName from contacts where fpCode = @fpCode" + (types.Length > 0 ? " and type in (" + typeFilter + ")" : string.Empty) + " order by HOName";
                 cmd.Connection = con;
                 cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
                 new SqlDataAdapter(cmd).Fill(dt);
             }
             foreach (DataRow row in dt.Rows)
             {
-                grid1.Rows.Add(row["code"].ToString(), row["HOName"].ToString(), row["pk"].ToString());
+                // A person is named by first and family name, a company by its name, as Class1.GetCustomerName names them.
+                string name = (row["HAName"] + " " + row["HAFamily"]).Trim();
+                grid1.Rows.Add(row["code"].ToString(), name != string.Empty ? name : row["HOName"].ToString().Trim(), row["pk"].ToString());
             }
         }
 

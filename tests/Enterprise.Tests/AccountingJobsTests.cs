@@ -30,7 +30,7 @@ namespace Enterprise.Tests
                 Public.CreateDefaultCodes.fpc = 1;
                 Public.CreateDefaultCodes.Create();
             }
-            foreach (string table in new[] { "shheader", "shbody" })
+            foreach (string table in new[] { "shheader", "shbody", "evbera", "bank1", "daryaft", "pardakht", "cheque" })
                 Public.DBManagement.MainAction.PublicIUD("delete from " + table);
             // Each window the hand does not take that waits for an answer is answered Yes (or closed).
             answer.Tick += (s, e) =>
@@ -96,6 +96,71 @@ namespace Enterprise.Tests
             Key(grid.EditingControl, Keys.Return);
         }
 
+        /// <summary>The window is active again, as when a window it opened closes (Xvfb has no window manager to do it).</summary>
+        private static void Activate(Form form)
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>A hand that, in a list window of the type, picks once the row whose key column holds the key, with Enter.</summary>
+        private static Func<Form, bool> Picking<T>(string keyColumn, long key) where T : Form
+        {
+            bool picked = false;
+            return list =>
+            {
+                if (!(list is T))
+                    return false;
+                if (!picked)
+                {
+                    picked = true;
+                    var grid = Field<DataGridView>(list, "grid1");
+                    grid.CurrentCell = grid[0, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells[keyColumn].Value) == key).Index];
+                    list.BeginInvoke((Action)(() => Key(grid, Keys.Return)));
+                }
+                return true;
+            };
+        }
+
+        /// <summary>A cash box and a bank account of ours defined on their screens, and a customer (a person) as the quick invoice makes one; the customer's key.</summary>
+        private long CashBoxBankAndCustomer()
+        {
+            foreach (string[] box in new[] { new[] { "buttonItem19", "صندوق مرکزی" }, new[] { "buttonItem18", "ملت" } })
+            {
+                var screen = Open<Public.DefineSpecialCodes>(box[0]);
+                Field<TextBox>(screen, "textBox1").Text = box[1];
+                Field<Control>(screen, "nTextBox1").Text = "0";
+                Field<DevComponents.DotNetBar.ButtonX>(screen, "buttonX1").PerformClick();
+                screen.Dispose();
+            }
+            object[] fields = new object[60];
+            for (int i = 0; i < 59; i++)
+                fields[i] = "";
+            fields[59] = 1L;
+            Public.Class1.CreateContact(0, 0, 101, "علی", "رضایی", "", "", "", "", "", "0912", "", "", 0, "", "", 0, "", "customer", "", "male", fields);
+            return Convert.ToInt64(Select("select max(pk) from contacts where code = 101").Rows[0][0]);
+        }
+
+        [Fact]
+        public void A_cash_receipt_from_a_customer_picked_in_the_list_debits_the_cash_box_and_credits_the_customer()
+        {
+            long customer = CashBoxBankAndCustomer();
+            var receipt = Open<Khazaneh.Daryaft>("buttonItem31");
+            // Entering the customer box opens the customer list; the customer is picked there by name.
+            hand = Picking<Public.CustomerSelect>("pk", customer);
+            Field<TextBox>(receipt, "textBox5").Focus();
+            Application.DoEvents();
+            Activate(receipt);
+            Assert.Equal("علی رضایی", Field<TextBox>(receipt, "textBox5").Text);
+            Field<Control>(receipt, "nTextBox1").Text = "300000";
+            Field<DevComponents.DotNetBar.ButtonX>(receipt, "buttonX1").PerformClick();
+
+            DataRow daryaft = Select("select customerPK, naqd from daryaft").Rows.Cast<DataRow>().Single();
+            Assert.Equal(customer, Convert.ToInt64(daryaft["customerPK"]));
+            var lines = Select("select b.kol, b.moeen, b.bedehkar, b.bestankar from shbody b order by b.bedBes").Rows.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray();
+            DataRow cash = Select("select kol, moeen from evbera").Rows[0], account = Select("select kol, moeen from contacts where pk = " + customer).Rows[0];
+            Assert.Equal(new[] { cash["kol"] + "/" + cash["moeen"] + "/300000/0", account["kol"] + "/" + account["moeen"] + "/0/300000" }, lines);
+        }
+
         [Fact]
         public void A_voucher_typed_line_by_line_is_saved_with_its_accounts_and_sides()
         {
@@ -103,8 +168,8 @@ namespace Enterprise.Tests
             Field<TextBox>(sanad, "textBox1").Text = "سرمایه اولیه";
             Field<WindowsFormsControlLibrary1.Calendar>(sanad, "calendar2").SetDate("1405/02/01");
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
-            // Cash box (kol 11, moeen 2) debited, capital (kol 51, moeen 1) credited.
-            foreach (string[] line in new[] { new[] { "11", "2", "واریز سرمایه", "bedehkar" }, new[] { "51", "1", "سرمایه", "bestankar" } })
+            // Petty cash (kol 11, moeen 3) debited, capital (kol 51, moeen 1) credited.
+            foreach (string[] line in new[] { new[] { "11", "3", "واریز سرمایه", "bedehkar" }, new[] { "51", "1", "سرمایه", "bestankar" } })
             {
                 int row = grid.Rows.Count - 1;
                 Type(grid, "kol", row, line[0]);
@@ -116,7 +181,7 @@ namespace Enterprise.Tests
             Field<DevComponents.DotNetBar.ButtonX>(sanad, "buttonX1").PerformClick();
 
             var lines = Select("select k.code as kol, m.code as moeen, b.description, b.bedehkar, b.bestankar from shbody b inner join kol k on k.pk = b.kol inner join moeen m on m.pk = b.moeen order by b.radif").Rows;
-            Assert.Equal(new[] { "11/2/واریز سرمایه/500000/0", "51/1/سرمایه/0/500000" },
+            Assert.Equal(new[] { "11/3/واریز سرمایه/500000/0", "51/1/سرمایه/0/500000" },
                 lines.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + r["description"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray());
         }
     }
