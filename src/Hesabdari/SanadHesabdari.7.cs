@@ -243,8 +243,9 @@ namespace Hesabdari
                     // if reading the row above throws, for example on a null description, which
                     // the catch ends quietly.
                     // Mono raises CellValueChanged again for a value equal to the one held (.NET does
-                    // not), which set the flag over and over without end.
-                    if (!Equals(grid1["edit", grid1.CurrentCell.RowIndex].Value, 1))
+                    // not), and keeps no value set in the new row (which no save reads): either set the
+                    // flag over and over without end.
+                    if (!grid1.Rows[grid1.CurrentCell.RowIndex].IsNewRow && !Equals(grid1["edit", grid1.CurrentCell.RowIndex].Value, 1))
                         grid1["edit", grid1.CurrentCell.RowIndex].Value = 1;
 
                     // Row 0 has no row above to copy from.

@@ -15,6 +15,7 @@ namespace Enterprise.Tests
         private readonly MainForm.MainForm main;
         private readonly Timer answer = new Timer { Interval = 150 };
         private Func<Form, bool> hand = form => false;
+        private readonly System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
 
         public AccountingJobsTests(FreshDatabase db)
         {
@@ -38,6 +39,7 @@ namespace Enterprise.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     if (!hand(form) && form.Modal)
                     {
+                        shown.Add(form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string ?? form.Text);
                         var yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes" || b.Text == "OK");
                         if (yes != null) yes.PerformClick(); else form.Close();
                     }
@@ -183,6 +185,31 @@ namespace Enterprise.Tests
             var lines = Select("select k.code as kol, m.code as moeen, b.description, b.bedehkar, b.bestankar from shbody b inner join kol k on k.pk = b.kol inner join moeen m on m.pk = b.moeen order by b.radif").Rows;
             Assert.Equal(new[] { "11/3/واریز سرمایه/500000/0", "51/1/سرمایه/0/500000" },
                 lines.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + r["description"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray());
+        }
+
+        [Fact]
+        public void A_voucher_whose_lines_have_no_description_is_refused_with_the_lines_named()
+        {
+            var sanad = Open<Hesabdari.SanadHesabdari>("buttonItem20");
+            Field<TextBox>(sanad, "textBox1").Text = "بی شرح";
+            Field<WindowsFormsControlLibrary1.Calendar>(sanad, "calendar2").SetDate("1405/02/01");
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
+            foreach (string[] line in new[] { new[] { "11", "3", "bedehkar" }, new[] { "51", "1", "bestankar" } })
+            {
+                int row = grid.Rows.Count - 1;
+                Type(grid, "kol", row, line[0]);
+                Type(grid, "moeen", row, line[1]);
+                Type(grid, line[2], row, "1000");
+            }
+            // The cursor is left on the new row, where Mono keeps no value: each description the save filled in
+            // flagged that row as edited again and again, until the stack overflowed.
+            int changes = 0;
+            grid.CellValueChanged += (s, e) => changes++;
+            Field<DevComponents.DotNetBar.ButtonX>(sanad, "buttonX1").PerformClick();
+
+            Assert.InRange(changes, 1, 10);
+            Assert.Contains(shown, text => text.Contains("شرح در خط های  1 و  2"));
+            Assert.Equal(0L, Convert.ToInt64(Select("select count(*) from shbody").Rows[0][0]));
         }
     }
 }
