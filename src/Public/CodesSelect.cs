@@ -1383,6 +1383,8 @@ namespace Public
             this.nTextBox5.ForeColor = System.Drawing.Color.Navy;
             this.nTextBox5.Location = new System.Drawing.Point(821, 208);
             this.nTextBox5.Mask = "00000000";
+            // Mono hands TextChanged the text with its prompt characters ("56______"), which the lookups cannot read as a code; blank prompts are trimmed away.
+            this.nTextBox5.PromptChar = ' ';
             this.nTextBox5.Name = "nTextBox5";
             this.nTextBox5.Size = new System.Drawing.Size(109, 42);
             this.nTextBox5.TabIndex = 4;
@@ -1398,6 +1400,7 @@ namespace Public
             this.nTextBox6.ForeColor = System.Drawing.Color.Navy;
             this.nTextBox6.Location = new System.Drawing.Point(821, 256);
             this.nTextBox6.Mask = "00000000";
+            this.nTextBox6.PromptChar = ' ';
             this.nTextBox6.Name = "nTextBox6";
             this.nTextBox6.Size = new System.Drawing.Size(109, 42);
             this.nTextBox6.TabIndex = 5;
@@ -1414,6 +1417,7 @@ namespace Public
             this.nTextBox4.ForeColor = System.Drawing.Color.Navy;
             this.nTextBox4.Location = new System.Drawing.Point(821, 160);
             this.nTextBox4.Mask = "00000000";
+            this.nTextBox4.PromptChar = ' ';
             this.nTextBox4.Name = "nTextBox4";
             this.nTextBox4.Size = new System.Drawing.Size(109, 42);
             this.nTextBox4.TabIndex = 3;
@@ -1429,6 +1433,7 @@ namespace Public
             this.nTextBox3.ForeColor = System.Drawing.Color.Navy;
             this.nTextBox3.Location = new System.Drawing.Point(821, 112);
             this.nTextBox3.Mask = "00000000";
+            this.nTextBox3.PromptChar = ' ';
             this.nTextBox3.Name = "nTextBox3";
             this.nTextBox3.Size = new System.Drawing.Size(109, 42);
             this.nTextBox3.TabIndex = 2;
@@ -1444,6 +1449,7 @@ namespace Public
             this.nTextBox2.ForeColor = System.Drawing.Color.Navy;
             this.nTextBox2.Location = new System.Drawing.Point(821, 65);
             this.nTextBox2.Mask = "00000000";
+            this.nTextBox2.PromptChar = ' ';
             this.nTextBox2.Name = "nTextBox2";
             this.nTextBox2.Size = new System.Drawing.Size(109, 42);
             this.nTextBox2.TabIndex = 1;
@@ -1459,6 +1465,7 @@ namespace Public
             this.nTextBox1.ForeColor = System.Drawing.Color.Navy;
             this.nTextBox1.Location = new System.Drawing.Point(821, 16);
             this.nTextBox1.Mask = "00000000";
+            this.nTextBox1.PromptChar = ' ';
             this.nTextBox1.Name = "nTextBox1";
             this.nTextBox1.Size = new System.Drawing.Size(109, 42);
             this.nTextBox1.TabIndex = 0;

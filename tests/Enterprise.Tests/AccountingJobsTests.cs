@@ -89,6 +89,37 @@ namespace Enterprise.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Types the characters into the box, as the keyboard hands them on.</summary>
+        private static void Type(Control box, string text)
+        {
+            box.Focus();
+            foreach (char c in text)
+            {
+                Message message = Message.Create(box.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
+                if (!box.PreProcessMessage(ref message))
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { message });
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the middle of the grid's cell with the mouse.</summary>
+        private static void Click(DataGridView grid, string column, int row)
+        {
+            var cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            IntPtr point = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2));
+            foreach (int message in new[] { 0x201, 0x202 })
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Message.Create(grid.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), point) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the button: the focus goes to it first, as under the mouse.</summary>
+        private static void Press(Button button)
+        {
+            button.Focus();
+            Application.DoEvents();
+            button.PerformClick();
+        }
+
         /// <summary>Types the text into the cell (in its editing control) and presses Enter.</summary>
         private static void Type(DataGridView grid, string column, int row, string text)
         {
@@ -210,6 +241,55 @@ namespace Enterprise.Tests
             Assert.InRange(changes, 1, 10);
             Assert.Contains(shown, text => text.Contains("شرح در خط های  1 و  2"));
             Assert.Equal(0L, Convert.ToInt64(Select("select count(*) from shbody").Rows[0][0]));
+        }
+
+        [Fact]
+        public void Closing_the_temporary_accounts_moves_the_ticked_kols_balances_to_the_account_typed_in_the_account_picker()
+        {
+            // Salaries 120,000 paid, sales of 80,000 received, in one voucher.
+            Public.DBManagement.MainAction.PublicIUD("insert into shheader (type, fpcode, date, code, description, status, hesabdariCode, mabna) values (1, 1, '1405/05/01', 1, N'سند', 2, 1, 1)");
+            long header = Convert.ToInt64(Select("select max(pk) from shheader").Rows[0][0]);
+            foreach (string[] line in new[] { new[] { "71", "1", "120000", "0" }, new[] { "61", "1", "0", "80000" }, new[] { "11", "3", "0", "40000" } })
+                Public.DBManagement.MainAction.PublicIUD("insert into shbody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, description, bedehkar, bestankar, status, type, fpCode) select " + header +
+                    ", k.pk, m.pk, 0, 0, 0, 0, N'ردیف', " + line[2] + ", " + line[3] + ", 2, 1, 1 from kol k inner join moeen m on m.kolPK = k.pk where k.code = " + line[0] + " and m.code = " + line[1]);
+            hand = form =>
+            {
+                if (form is Public.CodesSelect && form.Tag == null)
+                {
+                    // The current profit and loss account, 56-1, typed code by code.
+                    form.Tag = true;
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        Type(form.Controls.Find("nTextBox1", true)[0], "56");
+                        Type(form.Controls.Find("nTextBox2", true)[0], "1");
+                        Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX7").PerformClick();
+                        // Codes it could not read (or no account picked) leave the window open.
+                        if (form.Visible)
+                            form.Close();
+                    }));
+                }
+                if (form is Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat && form.Tag == null)
+                {
+                    form.Tag = true;
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        var kols = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(form, "grid1");
+                        foreach (DataGridViewRow row in kols.Rows)
+                            if (new[] { "61", "71" }.Contains(row.Cells["code"].Value.ToString()))
+                                Click(kols, "tik", row.Index);
+                        Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX1").PerformClick();
+                        Press(Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2"));
+                        if (form.Visible)
+                            form.Close();
+                    }));
+                }
+                return form is Public.CodesSelect || form is Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat;
+            };
+            Field<DevComponents.DotNetBar.BaseItem>(main, "buttonItem188").RaiseClick();
+
+            var lines = Select("select k.code as kol, m.code as moeen, b.bedehkar, b.bestankar from shbody b inner join shheader h on h.pk = b.headerPK inner join kol k on k.pk = b.kol inner join moeen m on m.pk = b.moeen where h.type = 67 order by b.radif").Rows;
+            Assert.Equal(new[] { "61/1/80000/0", "71/1/0/120000", "56/1/40000/0" },
+                lines.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray());
         }
     }
 }
