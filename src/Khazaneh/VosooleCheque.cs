@@ -43,7 +43,8 @@ namespace Khazaneh
             Text = title + " - " + PublicVars.fpName + " - " + PublicVars.userName;
             calendar1.SetDate(Class1.GetCurrentDate());
             comboBox1.Visible = table.StartsWith("naqd");
-            if (comboBox1.Visible)
+            // Not Visible: a control reads as hidden until its window is shown.
+            if (table.StartsWith("naqd"))
             {
                 DataTable evbera = ParamSql.Select("select pk, name from evbera where fpCode = @p0 order by priority, name", PublicVars.fpCode);
                 evberaPK = new long[evbera.Rows.Count];

@@ -69,7 +69,10 @@ namespace Enterprise.Tests
 
         private static T Field<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Type type = form.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
         /// <summary>Clicks the main window's item and gives the screen it opened.</summary>
@@ -290,6 +293,24 @@ namespace Enterprise.Tests
             var lines = Select("select k.code as kol, m.code as moeen, b.bedehkar, b.bestankar from shbody b inner join shheader h on h.pk = b.headerPK inner join kol k on k.pk = b.kol inner join moeen m on m.pk = b.moeen where h.type = 67 order by b.radif").Rows;
             Assert.Equal(new[] { "61/1/80000/0", "71/1/0/120000", "56/1/40000/0" },
                 lines.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray());
+        }
+
+        [Fact]
+        public void A_customers_cheque_cashed_goes_into_the_cash_box_chosen()
+        {
+            long customer = CashBoxBankAndCustomer();
+            Public.DBManagement.MainAction.PublicIUD("insert into cheque (price, state, dahandeh, girandeh, number, hesab, sarresidDate, fpCode, source, bank, date) values (60000, 1, " + customer + ", 0, '781', '11', '1405/11/01', 1, 'daryaft', 1, '1405/09/01')");
+            var cash = Open<Khazaneh.NaqdChequeCustomer>("buttonItem43");
+            var waiting = Field<DataGridView>(cash, "grid1");
+            // The only cash box is offered already.
+            Assert.Equal("صندوق مرکزی", Field<ComboBox>(cash, "comboBox1").Text);
+            Click(waiting, "tik", 0);
+            Press(Field<Button>(cash, "buttonX1"));
+
+            Assert.Equal("4", Select("select state from cheque where number = '781'").Rows[0][0].ToString());
+            DataRow box = Select("select kol, moeen from evbera").Rows[0], cheques = Select("select kol, moeen from asnadDaryaftaniDefCodes").Rows[0];
+            Assert.Equal(new[] { box["kol"] + "/" + box["moeen"] + "/60000/0", cheques["kol"] + "/" + cheques["moeen"] + "/0/60000" },
+                Select("select kol, moeen, bedehkar, bestankar from shbody order by pk").Rows.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray());
         }
     }
 }
