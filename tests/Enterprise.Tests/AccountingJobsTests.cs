@@ -16,6 +16,10 @@ namespace Enterprise.Tests
         private readonly Timer answer = new Timer { Interval = 150 };
         private Func<Form, bool> hand = form => false;
         private readonly System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly long fpCode = Public.PublicVars.fpCode;
 
         public AccountingJobsTests(FreshDatabase db)
         {
@@ -60,6 +64,13 @@ namespace Enterprise.Tests
             // Disposed, not closed: closing the main window asks whether to leave the program.
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
         }
 
         private static DataTable Select(string query)
