@@ -29,42 +29,32 @@ namespace DevComponents.DotNetBar.Controls
                     Rows[r].Height = height;
         }
 
-        // The grid is built on .NET's, which stores an edited value before CellValidated; Mono's stores
-        // it after. CellValidated of an edited cell waits here until its value is stored, or the edit ends.
-        private DataGridViewCellEventArgs validated;
-
-        private void RaiseValidated()
-        {
-            DataGridViewCellEventArgs e = validated;
-            validated = null;
-            if (e != null) base.OnCellValidated(e);
-        }
-
-        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
-        {
-            RaiseValidated();
-            base.OnCellValidating(e);
-        }
-
+        // Mono raises CellValidated for an edited cell before it stores the typed value (a new row's only once its
+        // edit is over), where .NET raises it with the value in the cell: it is held until the value is there.
+        DataGridViewCellEventArgs validated;
         protected override void OnCellValidated(DataGridViewCellEventArgs e)
         {
-            if (IsCurrentCellInEditMode && CurrentCell.ColumnIndex == e.ColumnIndex && CurrentCell.RowIndex == e.RowIndex)
-                validated = e;
-            else
-                base.OnCellValidated(e);
-        }
-
-        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
-        {
-            base.OnCellValueChanged(e);
-            if (validated != null && validated.ColumnIndex == e.ColumnIndex && validated.RowIndex == e.RowIndex)
-                RaiseValidated();
+            if (IsCurrentCellInEditMode && e.RowIndex >= 0) validated = e; else base.OnCellValidated(e);
         }
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
-            RaiseValidated();
+            if (validated != null && !Rows[validated.RowIndex].IsNewRow) RaiseValidated();
             base.OnCellEndEdit(e);
+        }
+
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnCellLeave(e);
+            if (validated != null && validated.RowIndex == e.RowIndex && validated.ColumnIndex == e.ColumnIndex) RaiseValidated();
+            validated = null;
+        }
+
+        void RaiseValidated()
+        {
+            DataGridViewCellEventArgs e = validated;
+            validated = null;
+            base.OnCellValidated(e);
         }
     }
 

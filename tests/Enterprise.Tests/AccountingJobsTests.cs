@@ -1,0 +1,327 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The accounting and treasury jobs as a new user does them: logged in, each screen opened from the
+    // main window's item, typed into and its buttons pressed, on a fresh database with its default accounts.
+    [Collection("PublicVars")]
+    public class AccountingJobsTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly MainForm.MainForm main;
+        private readonly Timer answer = new Timer { Interval = 150 };
+        private Func<Form, bool> hand = form => false;
+        private readonly System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public AccountingJobsTests(FreshDatabase db)
+        {
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            // As the program's first start seeds a database it makes: the default chart of accounts.
+            if (Convert.ToInt64(Select("select count(*) from kol").Rows[0][0]) == 0)
+            {
+                Public.CreateDefaultCodes.fpc = 1;
+                Public.CreateDefaultCodes.Create();
+            }
+            foreach (string table in new[] { "shheader", "shbody", "evbera", "bank1", "daryaft", "pardakht", "cheque" })
+                Public.DBManagement.MainAction.PublicIUD("delete from " + table);
+            // Each window the hand does not take that waits for an answer is answered Yes (or closed).
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (!hand(form) && form.Modal)
+                    {
+                        shown.Add(form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string ?? form.Text);
+                        var yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes" || b.Text == "OK");
+                        if (yes != null) yes.PerformClick(); else form.Close();
+                    }
+            };
+            answer.Start();
+            var login = new Public.LogInSystem();
+            login.Show();
+            login.Controls.Find("textBox1", true)[0].Text = "admin";
+            login.Controls.Find("textBox2", true)[0].Text = "admin";
+            ((Button)login.Controls.Find("button1", true)[0]).PerformClick();
+            Application.DoEvents();
+            main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
+        }
+
+        public void Dispose()
+        {
+            answer.Stop();
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
+        }
+
+        private static DataTable Select(string query)
+        {
+            return Public.DBManagement.MainAction.PublicSelect(query);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            Type type = form.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>Clicks the main window's item and gives the screen it opened.</summary>
+        private T Open<T>(string item) where T : Form
+        {
+            Field<DevComponents.DotNetBar.BaseItem>(main, item).RaiseClick();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>Presses the key on the control, as the message loop hands a key press on.</summary>
+        private static void Key(Control control, Keys key)
+        {
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref message))
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
+            Application.DoEvents();
+        }
+
+        /// <summary>Types the characters into the box, as the keyboard hands them on.</summary>
+        private static void Type(Control box, string text)
+        {
+            box.Focus();
+            foreach (char c in text)
+            {
+                Message message = Message.Create(box.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
+                if (!box.PreProcessMessage(ref message))
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { message });
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the middle of the grid's cell with the mouse.</summary>
+        private static void Click(DataGridView grid, string column, int row)
+        {
+            var cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            IntPtr point = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2));
+            foreach (int message in new[] { 0x201, 0x202 })
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Message.Create(grid.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), point) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the button: the focus goes to it first, as under the mouse.</summary>
+        private static void Press(Button button)
+        {
+            button.Focus();
+            Application.DoEvents();
+            button.PerformClick();
+        }
+
+        /// <summary>Types the text into the cell (in its editing control) and presses Enter.</summary>
+        private static void Type(DataGridView grid, string column, int row, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            Key(grid.EditingControl, Keys.Return);
+        }
+
+        /// <summary>The window is active again, as when a window it opened closes (Xvfb has no window manager to do it).</summary>
+        private static void Activate(Form form)
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>A hand that, in a list window of the type, picks once the row whose key column holds the key, with Enter.</summary>
+        private static Func<Form, bool> Picking<T>(string keyColumn, long key) where T : Form
+        {
+            bool picked = false;
+            return list =>
+            {
+                if (!(list is T))
+                    return false;
+                if (!picked)
+                {
+                    picked = true;
+                    var grid = Field<DataGridView>(list, "grid1");
+                    grid.CurrentCell = grid[0, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells[keyColumn].Value) == key).Index];
+                    list.BeginInvoke((Action)(() => Key(grid, Keys.Return)));
+                }
+                return true;
+            };
+        }
+
+        /// <summary>A cash box and a bank account of ours defined on their screens, and a customer (a person) as the quick invoice makes one; the customer's key.</summary>
+        private long CashBoxBankAndCustomer()
+        {
+            foreach (string[] box in new[] { new[] { "buttonItem19", "صندوق مرکزی" }, new[] { "buttonItem18", "ملت" } })
+            {
+                var screen = Open<Public.DefineSpecialCodes>(box[0]);
+                Field<TextBox>(screen, "textBox1").Text = box[1];
+                Field<Control>(screen, "nTextBox1").Text = "0";
+                Field<DevComponents.DotNetBar.ButtonX>(screen, "buttonX1").PerformClick();
+                screen.Dispose();
+            }
+            object[] fields = new object[60];
+            for (int i = 0; i < 59; i++)
+                fields[i] = "";
+            fields[59] = 1L;
+            Public.Class1.CreateContact(0, 0, 101, "علی", "رضایی", "", "", "", "", "", "0912", "", "", 0, "", "", 0, "", "customer", "", "male", fields);
+            return Convert.ToInt64(Select("select max(pk) from contacts where code = 101").Rows[0][0]);
+        }
+
+        [Fact]
+        public void A_cash_receipt_from_a_customer_picked_in_the_list_debits_the_cash_box_and_credits_the_customer()
+        {
+            long customer = CashBoxBankAndCustomer();
+            var receipt = Open<Khazaneh.Daryaft>("buttonItem31");
+            // Entering the customer box opens the customer list; the customer is picked there by name.
+            hand = Picking<Public.CustomerSelect>("pk", customer);
+            Field<TextBox>(receipt, "textBox5").Focus();
+            Application.DoEvents();
+            Activate(receipt);
+            Assert.Equal("علی رضایی", Field<TextBox>(receipt, "textBox5").Text);
+            Field<Control>(receipt, "nTextBox1").Text = "300000";
+            Field<DevComponents.DotNetBar.ButtonX>(receipt, "buttonX1").PerformClick();
+
+            DataRow daryaft = Select("select customerPK, naqd from daryaft").Rows.Cast<DataRow>().Single();
+            Assert.Equal(customer, Convert.ToInt64(daryaft["customerPK"]));
+            var lines = Select("select b.kol, b.moeen, b.bedehkar, b.bestankar from shbody b order by b.bedBes").Rows.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray();
+            DataRow cash = Select("select kol, moeen from evbera").Rows[0], account = Select("select kol, moeen from contacts where pk = " + customer).Rows[0];
+            Assert.Equal(new[] { cash["kol"] + "/" + cash["moeen"] + "/300000/0", account["kol"] + "/" + account["moeen"] + "/0/300000" }, lines);
+        }
+
+        [Fact]
+        public void A_voucher_typed_line_by_line_is_saved_with_its_accounts_and_sides()
+        {
+            var sanad = Open<Hesabdari.SanadHesabdari>("buttonItem20");
+            Field<TextBox>(sanad, "textBox1").Text = "سرمایه اولیه";
+            Field<WindowsFormsControlLibrary1.Calendar>(sanad, "calendar2").SetDate("1405/02/01");
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
+            // Petty cash (kol 11, moeen 3) debited, capital (kol 51, moeen 1) credited.
+            foreach (string[] line in new[] { new[] { "11", "3", "واریز سرمایه", "bedehkar" }, new[] { "51", "1", "سرمایه", "bestankar" } })
+            {
+                int row = grid.Rows.Count - 1;
+                Type(grid, "kol", row, line[0]);
+                Type(grid, "moeen", row, line[1]);
+                Type(grid, "description", row, line[2]);
+                Type(grid, line[3], row, "500000");
+            }
+            Assert.Equal("500,000", Field<Label>(sanad, "TotalBedLbl").Text);
+            Field<DevComponents.DotNetBar.ButtonX>(sanad, "buttonX1").PerformClick();
+
+            var lines = Select("select k.code as kol, m.code as moeen, b.description, b.bedehkar, b.bestankar from shbody b inner join kol k on k.pk = b.kol inner join moeen m on m.pk = b.moeen order by b.radif").Rows;
+            Assert.Equal(new[] { "11/3/واریز سرمایه/500000/0", "51/1/سرمایه/0/500000" },
+                lines.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + r["description"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray());
+        }
+
+        [Fact]
+        public void A_voucher_whose_lines_have_no_description_is_refused_with_the_lines_named()
+        {
+            var sanad = Open<Hesabdari.SanadHesabdari>("buttonItem20");
+            Field<TextBox>(sanad, "textBox1").Text = "بی شرح";
+            Field<WindowsFormsControlLibrary1.Calendar>(sanad, "calendar2").SetDate("1405/02/01");
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
+            foreach (string[] line in new[] { new[] { "11", "3", "bedehkar" }, new[] { "51", "1", "bestankar" } })
+            {
+                int row = grid.Rows.Count - 1;
+                Type(grid, "kol", row, line[0]);
+                Type(grid, "moeen", row, line[1]);
+                Type(grid, line[2], row, "1000");
+            }
+            // The cursor is left on the new row, where Mono keeps no value: each description the save filled in
+            // flagged that row as edited again and again, until the stack overflowed.
+            int changes = 0;
+            grid.CellValueChanged += (s, e) => changes++;
+            Field<DevComponents.DotNetBar.ButtonX>(sanad, "buttonX1").PerformClick();
+
+            Assert.InRange(changes, 1, 10);
+            Assert.Contains(shown, text => text.Contains("شرح در خط های  1 و  2"));
+            Assert.Equal(0L, Convert.ToInt64(Select("select count(*) from shbody").Rows[0][0]));
+        }
+
+        [Fact]
+        public void Closing_the_temporary_accounts_moves_the_ticked_kols_balances_to_the_account_typed_in_the_account_picker()
+        {
+            // Salaries 120,000 paid, sales of 80,000 received, in one voucher.
+            Public.DBManagement.MainAction.PublicIUD("insert into shheader (type, fpcode, date, code, description, status, hesabdariCode, mabna) values (1, 1, '1405/05/01', 1, N'سند', 2, 1, 1)");
+            long header = Convert.ToInt64(Select("select max(pk) from shheader").Rows[0][0]);
+            foreach (string[] line in new[] { new[] { "71", "1", "120000", "0" }, new[] { "61", "1", "0", "80000" }, new[] { "11", "3", "0", "40000" } })
+                Public.DBManagement.MainAction.PublicIUD("insert into shbody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, description, bedehkar, bestankar, status, type, fpCode) select " + header +
+                    ", k.pk, m.pk, 0, 0, 0, 0, N'ردیف', " + line[2] + ", " + line[3] + ", 2, 1, 1 from kol k inner join moeen m on m.kolPK = k.pk where k.code = " + line[0] + " and m.code = " + line[1]);
+            hand = form =>
+            {
+                if (form is Public.CodesSelect && form.Tag == null)
+                {
+                    // The current profit and loss account, 56-1, typed code by code.
+                    form.Tag = true;
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        Type(form.Controls.Find("nTextBox1", true)[0], "56");
+                        Type(form.Controls.Find("nTextBox2", true)[0], "1");
+                        Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX7").PerformClick();
+                        // Codes it could not read (or no account picked) leave the window open.
+                        if (form.Visible)
+                            form.Close();
+                    }));
+                }
+                if (form is Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat && form.Tag == null)
+                {
+                    form.Tag = true;
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        var kols = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(form, "grid1");
+                        foreach (DataGridViewRow row in kols.Rows)
+                            if (new[] { "61", "71" }.Contains(row.Cells["code"].Value.ToString()))
+                                Click(kols, "tik", row.Index);
+                        Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX1").PerformClick();
+                        Press(Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2"));
+                        if (form.Visible)
+                            form.Close();
+                    }));
+                }
+                return form is Public.CodesSelect || form is Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat;
+            };
+            Field<DevComponents.DotNetBar.BaseItem>(main, "buttonItem188").RaiseClick();
+
+            var lines = Select("select k.code as kol, m.code as moeen, b.bedehkar, b.bestankar from shbody b inner join shheader h on h.pk = b.headerPK inner join kol k on k.pk = b.kol inner join moeen m on m.pk = b.moeen where h.type = 67 order by b.radif").Rows;
+            Assert.Equal(new[] { "61/1/80000/0", "71/1/0/120000", "56/1/40000/0" },
+                lines.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray());
+        }
+
+        [Fact]
+        public void A_customers_cheque_cashed_goes_into_the_cash_box_chosen()
+        {
+            long customer = CashBoxBankAndCustomer();
+            Public.DBManagement.MainAction.PublicIUD("insert into cheque (price, state, dahandeh, girandeh, number, hesab, sarresidDate, fpCode, source, bank, date) values (60000, 1, " + customer + ", 0, '781', '11', '1405/11/01', 1, 'daryaft', 1, '1405/09/01')");
+            var cash = Open<Khazaneh.NaqdChequeCustomer>("buttonItem43");
+            var waiting = Field<DataGridView>(cash, "grid1");
+            // The only cash box is offered already.
+            Assert.Equal("صندوق مرکزی", Field<ComboBox>(cash, "comboBox1").Text);
+            Click(waiting, "tik", 0);
+            Press(Field<Button>(cash, "buttonX1"));
+
+            Assert.Equal("4", Select("select state from cheque where number = '781'").Rows[0][0].ToString());
+            DataRow box = Select("select kol, moeen from evbera").Rows[0], cheques = Select("select kol, moeen from asnadDaryaftaniDefCodes").Rows[0];
+            Assert.Equal(new[] { box["kol"] + "/" + box["moeen"] + "/60000/0", cheques["kol"] + "/" + cheques["moeen"] + "/0/60000" },
+                Select("select kol, moeen, bedehkar, bestankar from shbody order by pk").Rows.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray());
+        }
+    }
+}
