@@ -25,7 +25,7 @@ namespace CyleNia
 			// Any validated cell flags its row as edited, including cells whose value did not
 			// change.
 			this.grid1["edited", this.grid1.CurrentCell.RowIndex].Value = "1";
-			if (this.grid1.Columns[e.ColumnIndex].Name == "code")
+			if (this.grid1.Columns[this.grid1.CurrentCell.ColumnIndex].Name == "code")
 			{
 				if (this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["code"].Value != null)
 				{
@@ -65,7 +65,7 @@ namespace CyleNia
 					}
 				}
 			}
-			if (this.grid1.Columns[e.ColumnIndex].Name == "product")
+			if (this.grid1.Columns[this.grid1.CurrentCell.ColumnIndex].Name == "product")
 			{
 				if (this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Value == null)
 				{
@@ -119,7 +119,7 @@ namespace CyleNia
 					}
 				}
 			}
-			if (this.grid1.Columns[e.ColumnIndex].Name == "depo")
+			if (this.grid1.Columns[this.grid1.CurrentCell.ColumnIndex].Name == "depo")
 			{
 				if (this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["depo"].Value == null)
 				{
@@ -206,20 +206,20 @@ namespace CyleNia
 			}
 			if (this.grid1.Columns[e.ColumnIndex].Name.ToLower() == "bigunitquantity")
 			{
-				if (this.grid1[e.ColumnIndex, e.RowIndex].Value != null)
+				if (this.grid1[this.grid1.CurrentCell.ColumnIndex, e.RowIndex].Value != null)
 				{
 					// Tag keeps the raw number without thousands separators for arithmetic, and
 					// Value is reformatted for display. For example, "1,200" gives Tag "1200".
-					this.grid1[e.ColumnIndex, e.RowIndex].Tag = this.grid1[e.ColumnIndex, e.RowIndex].Value.ToString().Replace(",", "");
-					this.grid1[e.ColumnIndex, e.RowIndex].Value = global::Public.Class1.money(this.grid1[e.ColumnIndex, e.RowIndex].Tag.ToString());
+					this.grid1[this.grid1.CurrentCell.ColumnIndex, e.RowIndex].Tag = this.grid1[this.grid1.CurrentCell.ColumnIndex, e.RowIndex].Value.ToString().Replace(",", "");
+					this.grid1[this.grid1.CurrentCell.ColumnIndex, e.RowIndex].Value = global::Public.Class1.money(this.grid1[this.grid1.CurrentCell.ColumnIndex, e.RowIndex].Tag.ToString());
 				}
 			}
 			if (this.grid1.Columns[e.ColumnIndex].Name.ToLower() == "littleunitquantity")
 			{
-				if (this.grid1[e.ColumnIndex, e.RowIndex].Value != null)
+				if (this.grid1[this.grid1.CurrentCell.ColumnIndex, e.RowIndex].Value != null)
 				{
-					this.grid1[e.ColumnIndex, e.RowIndex].Tag = this.grid1[e.ColumnIndex, e.RowIndex].Value.ToString().Replace(",", "");
-					this.grid1[e.ColumnIndex, e.RowIndex].Value = global::Public.Class1.money(this.grid1[e.ColumnIndex, e.RowIndex].Tag.ToString());
+					this.grid1[this.grid1.CurrentCell.ColumnIndex, e.RowIndex].Tag = this.grid1[this.grid1.CurrentCell.ColumnIndex, e.RowIndex].Value.ToString().Replace(",", "");
+					this.grid1[this.grid1.CurrentCell.ColumnIndex, e.RowIndex].Value = global::Public.Class1.money(this.grid1[this.grid1.CurrentCell.ColumnIndex, e.RowIndex].Tag.ToString());
 				}
 			}
 			// Works out the total in small units: big quantity × littleScale + little quantity.
@@ -344,7 +344,7 @@ namespace CyleNia
 			}
 			try
 			{
-				if (this.grid1.Columns[e.ColumnIndex].Name.ToLower() == "littleunitquantity")
+				if (this.grid1.Columns[this.grid1.CurrentCell.ColumnIndex].Name.ToLower() == "littleunitquantity")
 				{
 					// A missing Tag converts to 0, so the repairer list opens whenever no repairer
 					// is set. The choice comes back through the static tamirkar fields read in

@@ -349,8 +349,7 @@ namespace CyleNia
             this.nTextBox1.Leave += new System.EventHandler(this.nTextBox1_Leave);
             this.Load += new System.EventHandler(this.ResidHavaleh_Load);
             this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
-            // Mono raises CellValidated before it stores the typed value (and shows an edited new row's cells empty until its edit ends): the line is read once the edit is over.
-            this.grid1.CellValidated += (s, e) => this.BeginInvoke(new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewX1_CellValidated), s, e);
+            this.grid1.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewX1_CellValidated);
             this.grid1.Enter += new System.EventHandler(this.grid1_Enter);
             this.Activated += new System.EventHandler(this.ResidHavaleh_Activated);
             this.Shown += new System.EventHandler(this.ResidHavaleh_Shown);

@@ -1002,8 +1002,7 @@ namespace CyleNia
             this.Activated += this.KhadamatFactor_Activated;
             this.comboBoxEx1.KeyDown += this.comboBoxEx1_KeyDown;
             this.grid1.CellValidated += this.grid1_CellValidated;
-            // Mono raises CellValidated before it stores the typed value (and shows an edited new row's cells empty until its edit ends): the line is read once the edit is over.
-            this.grid2.CellValidated += (s, e) => this.BeginInvoke(new System.Windows.Forms.DataGridViewCellEventHandler(this.grid2_CellValidated), s, e);
+            this.grid2.CellValidated += this.grid2_CellValidated;
             this.grid1.KeyDown += this.grid1_KeyDown;
             this.comboBox1.TextChanged += this.comboBox1_TextChanged;
             this.nTextBox1.KeyPress += this.nTextBox1_KeyPress;

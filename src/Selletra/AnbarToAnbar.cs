@@ -253,9 +253,9 @@ namespace Selletra
                         }
                     }
                 }
-                if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "product")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "product")
                 {
-                    if (grid1.Rows[e.RowIndex].Cells["product"].Value == null)
+                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value == null)
                     {
                         wichFocus = "product";
                         List<int> sr1 = new List<int>();
@@ -265,7 +265,7 @@ namespace Selletra
                     }
                     else
                     {
-                        if (grid1.Rows[e.RowIndex].Cells["product"].Value.ToString() == " ")
+                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value.ToString() == " ")
                         {
                             wichFocus = "product";
                             List<int> sr1 = new List<int>();
@@ -275,7 +275,7 @@ namespace Selletra
                         }
                         else
                         {
-                            if (grid1.Rows[e.RowIndex].Cells["product"].Value.ToString() == string.Empty)
+                            if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value.ToString() == string.Empty)
                             {
                                 wichFocus = "product";
                                 List<int> sr1 = new List<int>();
@@ -285,10 +285,10 @@ namespace Selletra
                             }
                             else
                             {
-                                if (Public.Class1.IsNumber(grid1["product", e.RowIndex].Value.ToString()))
+                                if (Public.Class1.IsNumber(grid1["product", grid1.CurrentCell.RowIndex].Value.ToString()))
                                 {
                                     DataTable prod = new DataTable();
-                                    prod = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + grid1.Rows[e.RowIndex].Cells["product"].Value?.ToString());
+                                    prod = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value?.ToString());
                                     if (prod.Rows.Count < 1)
                                     {
                                         wichFocus = "product";
@@ -299,19 +299,19 @@ namespace Selletra
                                     }
                                     else
                                     {
-                                        grid1.Rows[e.RowIndex].Cells["product"].Value = prod.Rows[0]["code"].ToString() + " " + prod.Rows[0]["name"].ToString();
-                                        grid1.Rows[e.RowIndex].Cells["product"].Tag = prod.Rows[0]["code"].ToString();
-                                        grid1.Rows[e.RowIndex].Cells["kalaPK"].Value = prod.Rows[0]["pk"].ToString();
-                                        grid1.Rows[e.RowIndex].Cells["serial"].Value = prod.Rows[0]["serialNo"].ToString();
+                                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value = prod.Rows[0]["code"].ToString() + " " + prod.Rows[0]["name"].ToString();
+                                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag = prod.Rows[0]["code"].ToString();
+                                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value = prod.Rows[0]["pk"].ToString();
+                                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["serial"].Value = prod.Rows[0]["serialNo"].ToString();
                                     }
                                 }
                             }
                         }
                     }
                 }
-                if (grid1.Columns[e.ColumnIndex].Name == "depoSource")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name == "depoSource")
                 {
-                    if (grid1.Rows[e.RowIndex].Cells["depoSource"].Value == null)
+                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSource"].Value == null)
                     {
                         wichFocus = "deposource";
                         Public.DepoSearch1 sr = new Public.DepoSearch1("AnbarToAnbar", 0);
@@ -319,7 +319,7 @@ namespace Selletra
                     }
                     else
                     {
-                        if (grid1.Rows[e.RowIndex].Cells["depoSource"].Value.ToString() == string.Empty)
+                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSource"].Value.ToString() == string.Empty)
                         {
                             wichFocus = "deposource";
                             Public.DepoSearch1 sr = new Public.DepoSearch1("AnbarToAnbar", 0);
@@ -328,14 +328,14 @@ namespace Selletra
                         else
                         {
                             DataTable depo = new DataTable();
-                            if (Public.Class1.IsNumber(grid1.Rows[e.RowIndex].Cells["depoSource"].Value.ToString()))
+                            if (Public.Class1.IsNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSource"].Value.ToString()))
                             {
-                                depo = Public.DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + grid1.Rows[e.RowIndex].Cells["depoSource"].Value?.ToString());
+                                depo = Public.DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSource"].Value?.ToString());
                                 if (depo.Rows.Count > 0)
                                 {
-                                    grid1.Rows[e.RowIndex].Cells["depoSource"].Value = depo.Rows[0]["code"].ToString() + " " + depo.Rows[0]["name"].ToString();
-                                    grid1.Rows[e.RowIndex].Cells["depoSource"].Tag = depo.Rows[0]["code"].ToString();
-                                    grid1.Rows[e.RowIndex].Cells["depoSourcePK"].Value = depo.Rows[0]["pk"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSource"].Value = depo.Rows[0]["code"].ToString() + " " + depo.Rows[0]["name"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSource"].Tag = depo.Rows[0]["code"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSourcePK"].Value = depo.Rows[0]["pk"].ToString();
                                 }
                                 else
                                 {
@@ -346,7 +346,7 @@ namespace Selletra
                             }
                             else
                             {
-                                depo = Public.DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + grid1.Rows[e.RowIndex].Cells["depoSource"].Tag?.ToString());
+                                depo = Public.DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSource"].Tag?.ToString());
                                 if (depo.Rows.Count < 1)
                                 {
                                     wichFocus = "deposource";
@@ -355,26 +355,26 @@ namespace Selletra
                                 }
                                 else
                                 {
-                                    grid1.Rows[e.RowIndex].Cells["depoSource"].Value = depo.Rows[0]["code"].ToString() + " " + depo.Rows[0]["name"].ToString();
-                                    grid1.Rows[e.RowIndex].Cells["depoSource"].Tag = depo.Rows[0]["code"].ToString();
-                                    grid1.Rows[e.RowIndex].Cells["depoSourcePK"].Value = depo.Rows[0]["pk"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSource"].Value = depo.Rows[0]["code"].ToString() + " " + depo.Rows[0]["name"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSource"].Tag = depo.Rows[0]["code"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoSourcePK"].Value = depo.Rows[0]["pk"].ToString();
                                 }
                             }
                         }
                     }
                 }
-                if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "product")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "product")
                 {
                     try
                     {
-                        if (grid1["quantity", e.RowIndex].Tag != null)
+                        if (grid1["quantity", grid1.CurrentCell.RowIndex].Tag != null)
                         {
                         }
                         else
                         {
-                            if (grid1["kalaPK", e.RowIndex].Value != null)
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
                             {
-                                double bts = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["depoSourcePK", e.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", e.RowIndex].Value), "1300/01/01", "1450/01/01", Public.PublicVars.fpCode);
+                                double bts = Reports.Cardex.Cardex.CardexQuick(Convert.ToInt64(grid1["depoSourcePK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", Public.PublicVars.fpCode);
                                 MessageBox.Show("حداکثر تعداد مجاز :  " + bts.ToString(), "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                         }
@@ -383,13 +383,13 @@ namespace Selletra
                     {
                     }
                 }
-                if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "product")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "product")
                 {
                     for (int i = 0; i < grid1.Rows.Count; i++)
                     {
-                        if (Convert.ToDouble(grid1["kalaPK", i].Value) == Convert.ToDouble(grid1["kalaPK", e.RowIndex].Value))
+                        if (Convert.ToDouble(grid1["kalaPK", i].Value) == Convert.ToDouble(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value))
                         {
-                            if (e.RowIndex != i)
+                            if (grid1.CurrentCell.RowIndex != i)
                             {
                                 MessageBox.Show("این کالا در خط شماره  " + (i + 1).ToString() + " تکرار شده است ");
                             }
@@ -397,9 +397,9 @@ namespace Selletra
                     }
                 }
 
-                if (grid1.Columns[e.ColumnIndex].Name == "depoDestination")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name == "depoDestination")
                 {
-                    if (grid1.Rows[e.RowIndex].Cells["depoDestination"].Value == null)
+                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Value == null)
                     {
                         wichFocus = "depodestination";
                         Public.DepoSearch1 sr = new Public.DepoSearch1("AnbarToAnbar", 0);
@@ -407,7 +407,7 @@ namespace Selletra
                     }
                     else
                     {
-                        if (grid1.Rows[e.RowIndex].Cells["depoDestination"].Value.ToString() == string.Empty)
+                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Value.ToString() == string.Empty)
                         {
                             wichFocus = "depodestination";
                             Public.DepoSearch1 sr = new Public.DepoSearch1("AnbarToAnbar", 0);
@@ -416,14 +416,14 @@ namespace Selletra
                         else
                         {
                             DataTable depo = new DataTable();
-                            if (Public.Class1.IsNumber(grid1.Rows[e.RowIndex].Cells["depoDestination"].Value.ToString()))
+                            if (Public.Class1.IsNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Value.ToString()))
                             {
-                                depo = Public.DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + grid1.Rows[e.RowIndex].Cells["depoDestination"].Value?.ToString());
+                                depo = Public.DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Value?.ToString());
                                 if (depo.Rows.Count > 0)
                                 {
-                                    grid1.Rows[e.RowIndex].Cells["depoDestination"].Value = depo.Rows[0]["code"].ToString() + " " + depo.Rows[0]["name"].ToString();
-                                    grid1.Rows[e.RowIndex].Cells["depoDestination"].Tag = depo.Rows[0]["code"].ToString();
-                                    grid1.Rows[e.RowIndex].Cells["depoDestinationPK"].Value = depo.Rows[0]["pk"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Value = depo.Rows[0]["code"].ToString() + " " + depo.Rows[0]["name"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Tag = depo.Rows[0]["code"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestinationPK"].Value = depo.Rows[0]["pk"].ToString();
                                 }
                                 else
                                 {
@@ -434,7 +434,7 @@ namespace Selletra
                             }
                             else
                             {
-                                depo = Public.DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + grid1.Rows[e.RowIndex].Cells["depoDestination"].Tag?.ToString());
+                                depo = Public.DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Tag?.ToString());
                                 if (depo.Rows.Count < 1)
                                 {
                                     wichFocus = "depodestination";
@@ -443,49 +443,49 @@ namespace Selletra
                                 }
                                 else
                                 {
-                                    grid1.Rows[e.RowIndex].Cells["depoDestination"].Value = depo.Rows[0]["code"].ToString() + " " + depo.Rows[0]["name"].ToString();
-                                    grid1.Rows[e.RowIndex].Cells["depoDestination"].Tag = depo.Rows[0]["code"].ToString();
-                                    grid1.Rows[e.RowIndex].Cells["depoDestinationPK"].Value = depo.Rows[0]["pk"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Value = depo.Rows[0]["code"].ToString() + " " + depo.Rows[0]["name"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestination"].Tag = depo.Rows[0]["code"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depoDestinationPK"].Value = depo.Rows[0]["pk"].ToString();
                                 }
                             }
                         }
                     }
                 }
-                if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "quantity")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "quantity")
                 {
                     if (grid1["quantity", e.RowIndex].Value != null)
                         if (grid1["quantity", e.RowIndex].Value.ToString() != string.Empty)
-                            if (!Public.Class1.IsNumber(grid1["quantity", e.RowIndex].Value.ToString()))
+                            if (!Public.Class1.IsNumber(grid1["quantity", grid1.CurrentCell.RowIndex].Value.ToString()))
                             {
-                                grid1["quantity", e.RowIndex].Value = "0";
-                                grid1["quantity", e.RowIndex].Tag = "0";
+                                grid1["quantity", grid1.CurrentCell.RowIndex].Value = "0";
+                                grid1["quantity", grid1.CurrentCell.RowIndex].Tag = "0";
                             }
                 }
-                if (grid1.Columns[e.ColumnIndex].Name == "quantity")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name == "quantity")
                 {
-                    if (grid1["quantity", e.RowIndex].Value != null)
+                    if (grid1["quantity", grid1.CurrentCell.RowIndex].Value != null)
                     {
-                        grid1["quantity", e.RowIndex].Tag = grid1["quantity", e.RowIndex].Value.ToString().Replace(",", "");
+                        grid1["quantity", grid1.CurrentCell.RowIndex].Tag = grid1["quantity", grid1.CurrentCell.RowIndex].Value.ToString().Replace(",", "");
                     }
                 }
-                if (grid1.Columns[e.ColumnIndex].Name == "quantity")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name == "quantity")
                 {
-                    if (grid1["quantity", e.RowIndex].Tag != null)
+                    if (grid1["quantity", grid1.CurrentCell.RowIndex].Tag != null)
                     {
-                        grid1["quantity", e.RowIndex].Value = Public.Class1.money(grid1["quantity", e.RowIndex].Tag.ToString());
+                        grid1["quantity", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["quantity", grid1.CurrentCell.RowIndex].Tag.ToString());
                     }
                 }
             }
             try
             {
                 Public.Class1 fun = new Public.Class1();
-                if (grid1.Columns[e.ColumnIndex].Name.ToLower() == "depodestination" || grid1.Columns[e.ColumnIndex].Name.ToLower() == "description")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "depodestination" || grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "description")
                 {
-                    if (grid1["depoDestination", e.RowIndex].Value != null)
+                    if (grid1["depoDestination", grid1.CurrentCell.RowIndex].Value != null)
                     {
-                        if (grid1["depoDestination", e.RowIndex].Value.ToString() != "0")
+                        if (grid1["depoDestination", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
-                            grid1["depoPlace", e.RowIndex].Value = fun.GetProductPlaceInDepoText(Convert.ToInt64(grid1["depoDestinationPK", e.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", e.RowIndex].Value), prdPlaceText).Trim();
+                            grid1["depoPlace", grid1.CurrentCell.RowIndex].Value = fun.GetProductPlaceInDepoText(Convert.ToInt64(grid1["depoDestinationPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), prdPlaceText).Trim();
                         }
                     }
                 }
@@ -2351,8 +2351,7 @@ namespace Selletra
             this.grid1.Size = new Size(1018, 508);
             this.grid1.TabIndex = 4;
             this.grid1.CellLeave += new DataGridViewCellEventHandler(this.grid1_CellLeave);
-            // Mono raises CellValidated before it stores the typed value: the cell is read once the edit is over, by the event's own cell.
-            this.grid1.CellValidated += (s, e) => this.BeginInvoke(new DataGridViewCellEventHandler(this.grid1_CellValidated), s, e);
+            this.grid1.CellValidated += new DataGridViewCellEventHandler(this.grid1_CellValidated);
             this.grid1.ColumnSortModeChanged += new DataGridViewColumnEventHandler(this.grid1_ColumnSortModeChanged);
             this.grid1.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.grid1_EditingControlShowing);
             this.grid1.RowsAdded += new DataGridViewRowsAddedEventHandler(this.grid1_RowsAdded);

@@ -27,32 +27,34 @@ namespace Tolid
         {
             try
             {
-                // Every lookup below works on the validated cell (e), where focus may have moved on.
-                lastRowIndex = e.RowIndex;
+                // Every lookup below works on CurrentCell, not e.RowIndex. Only the quantity
+                // formatting uses e.RowIndex, so the two can differ if focus has already moved
+                // when this fires.
+                lastRowIndex = grid1.CurrentCell.RowIndex;
 
                 System.Data.DataTable DT = new System.Data.DataTable();
 
                 DT = Public.DBManagement.MainAction.PublicSelect("select * from settingSelleTra where fpCode = " + Public.PublicVars.fpCode.ToString() + "");
 
                 // Marks the row as changed whatever column was left, even if nothing was typed.
-                grid1["edited", e.RowIndex].Value = "1";
+                grid1["edited", grid1.CurrentCell.RowIndex].Value = "1";
 
                 // A null, empty or "0" kalapk means the row has no product yet, so the rows shown
                 // in grid2 are cleared.
-                if (grid1.Rows[e.RowIndex].Cells["kalapk"].Value == null)
+                if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value == null)
                 {
                     grid2.Rows.Clear();
                 }
                 else
                 {
 
-                    if (grid1.Rows[e.RowIndex].Cells["kalapk"].Value.ToString() == string.Empty)
+                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value.ToString() == string.Empty)
                     {
                         grid2.Rows.Clear();
                     }
                     // This test is separate from the empty-string test above, so both can run, and
                     // clearing grid2 twice is harmless.
-                    if (grid1.Rows[e.RowIndex].Cells["kalapk"].Value.ToString() == "0")
+                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalapk"].Value.ToString() == "0")
                     {
                         grid2.Rows.Clear();
                     }
@@ -63,11 +65,11 @@ namespace Tolid
                 // depo, unit and quantity handling below runs either way.
                 if (this.showProductsListOnGrid)
                 {
-                    if (grid1.Columns[e.ColumnIndex].Name == "code")
+                    if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name == "code")
                     {
                         // Only numeric codes are queried. Text in the code cell is left as it is
                         // and opens no dialog.
-                        if (grid1.Rows[e.RowIndex].Cells["code"].Value != null && Public.Class1.IsNumber(grid1.Rows[e.RowIndex].Cells["code"].Value.ToString()))
+                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["code"].Value != null && Public.Class1.IsNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["code"].Value.ToString()))
                         {
                             System.Data.DataTable DTx = new System.Data.DataTable();
 
@@ -75,7 +77,7 @@ namespace Tolid
                             // value that is not a decimal throws here and is caught by the outer
                             // catch. This query also requires type = 1, while the lookup from the
                             // product column does not.
-                            DTx = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + ToSqlNumber(grid1.Rows[e.RowIndex].Cells["code"].Value) + " and type = 1");
+                            DTx = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + ToSqlNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["code"].Value) + " and type = 1");
 
                             if (DTx.Rows.Count < 1)
                             {
@@ -101,20 +103,20 @@ namespace Tolid
                             {
                                 // When the lookup succeeds, the code cell is rewritten with the
                                 // stored code, so input such as "007" becomes the database form.
-                                grid1.Rows[e.RowIndex].Cells["product"].Value = DTx.Rows[0]["name"].ToString();
-                                grid1.Rows[e.RowIndex].Cells["code"].Value = DTx.Rows[0]["code"].ToString();
-                                grid1.Rows[e.RowIndex].Cells["serial"].Value = DTx.Rows[0]["serialNo"].ToString();
-                                grid1.Rows[e.RowIndex].Cells["kalaPK"].Value = DTx.Rows[0]["pk"].ToString();
+                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value = DTx.Rows[0]["name"].ToString();
+                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["code"].Value = DTx.Rows[0]["code"].ToString();
+                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["serial"].Value = DTx.Rows[0]["serialNo"].ToString();
+                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value = DTx.Rows[0]["pk"].ToString();
                             }
                         }
                     }
 
 
-                    if (grid1.Columns[e.ColumnIndex].Name == "product")
+                    if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name == "product")
                     {
                         // In the product column, null, blank and an unknown numeric code all lead
                         // to the search dialog. A non-numeric name is accepted as typed.
-                        if (grid1.Rows[e.RowIndex].Cells["product"].Value == null)
+                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value == null)
                         {
                             wichFocus = "product";
 
@@ -130,7 +132,7 @@ namespace Tolid
                         }
                         else
                         {
-                            if (grid1.Rows[e.RowIndex].Cells["product"].Value.ToString().Trim() == string.Empty)
+                            if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value.ToString().Trim() == string.Empty)
                             {
                                 if (focusToGrid == true)
                                 {
@@ -149,11 +151,11 @@ namespace Tolid
                                 // A number typed into the product column is treated as a product
                                 // code and replaced by that product's name. The code itself is
                                 // kept in the cell's Tag.
-                                if ((Public.Class1.IsNumber(grid1["product", e.RowIndex].Value.ToString())))
+                                if ((Public.Class1.IsNumber(grid1["product", grid1.CurrentCell.RowIndex].Value.ToString())))
                                 {
                                     System.Data.DataTable DTx = new System.Data.DataTable();
 
-                                    DTx = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + ToSqlNumber(grid1.Rows[e.RowIndex].Cells["product"].Value));
+                                    DTx = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + ToSqlNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value));
 
                                     if (DTx.Rows.Count < 1)
                                     {
@@ -171,11 +173,11 @@ namespace Tolid
                                     }
                                     else
                                     {
-                                        grid1.Rows[e.RowIndex].Cells["code"].Value = DTx.Rows[0]["code"].ToString();
-                                        grid1.Rows[e.RowIndex].Cells["product"].Value = DTx.Rows[0]["name"].ToString();
-                                        grid1.Rows[e.RowIndex].Cells["product"].Tag = DTx.Rows[0]["code"].ToString();
-                                        grid1.Rows[e.RowIndex].Cells["serial"].Value = DTx.Rows[0]["serialNo"].ToString();
-                                        grid1.Rows[e.RowIndex].Cells["kalaPK"].Value = DTx.Rows[0]["pk"].ToString();
+                                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["code"].Value = DTx.Rows[0]["code"].ToString();
+                                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value = DTx.Rows[0]["name"].ToString();
+                                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag = DTx.Rows[0]["code"].ToString();
+                                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["serial"].Value = DTx.Rows[0]["serialNo"].ToString();
+                                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value = DTx.Rows[0]["pk"].ToString();
                                     }
                                 }
                             }
@@ -185,21 +187,21 @@ namespace Tolid
                 }
 
 
-                if (grid1.Columns[e.ColumnIndex].Name == "depo")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name == "depo")
                 {
                     // The null and empty depo branches do the same thing. They pass the row's
                     // product pk, or 0 when no product is set, to the warehouse search.
-                    if (grid1.Rows[e.RowIndex].Cells["depo"].Value == null)
+                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depo"].Value == null)
                     {
                         long kalaCode = 0;
 
-                        if (grid1["kalaPK", e.RowIndex].Value == null)
+                        if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null)
                         {
                             kalaCode = 0;
                         }
                         else
                         {
-                            kalaCode = Convert.ToInt64(grid1["kalaPK", e.RowIndex].Value);
+                            kalaCode = Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value);
                         }
                         wichFocus = "depo";
 
@@ -208,17 +210,17 @@ namespace Tolid
                     }
                     else
                     {
-                        if (grid1.Rows[e.RowIndex].Cells["depo"].Value.ToString() == string.Empty)
+                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depo"].Value.ToString() == string.Empty)
                         {
                             long kalaCode = 0;
 
-                            if (grid1["kalaPK", e.RowIndex].Value == null)
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null)
                             {
                                 kalaCode = 0;
                             }
                             else
                             {
-                                kalaCode = Convert.ToInt64(grid1["kalaPK", e.RowIndex].Value);
+                                kalaCode = Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value);
                             }
                             wichFocus = "depo";
                             Public.DepoSearch1 depo = new Public.DepoSearch1("tolidFormule1", kalaCode);
@@ -226,27 +228,27 @@ namespace Tolid
                         }
                         else
                         {
-                            if ((Public.Class1.IsNumber(grid1.Rows[e.RowIndex].Cells["depo"].Value.ToString())))
+                            if ((Public.Class1.IsNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depo"].Value.ToString())))
                             {
                                 // The typed warehouse code is copied to Tag before the query, and
                                 // the query reads it from there.
-                                grid1.Rows[e.RowIndex].Cells["depo"].Tag = grid1.Rows[e.RowIndex].Cells["depo"].Value;
+                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depo"].Tag = grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depo"].Value;
 
                                 System.Data.DataTable DTx = new System.Data.DataTable();
 
-                                DTx = Public.DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + ToSqlNumber(grid1.Rows[e.RowIndex].Cells["depo"].Tag));
+                                DTx = Public.DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + ToSqlNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depo"].Tag));
 
                                 if (DTx.Rows.Count < 1)
                                 {
                                     long kalaCode = 0;
 
-                                    if (grid1["kalaPK", e.RowIndex].Value == null)
+                                    if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null)
                                     {
                                         kalaCode = 0;
                                     }
                                     else
                                     {
-                                        kalaCode = Convert.ToInt64(grid1["kalaPK", e.RowIndex].Value);
+                                        kalaCode = Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value);
                                     }
                                     wichFocus = "depo";
 
@@ -258,9 +260,9 @@ namespace Tolid
                                     // On a match, the cell shows "code name" for display. Tag and
                                     // anbarPK hold what is actually used, so the displayed text is
                                     // not numeric anymore.
-                                    grid1.Rows[e.RowIndex].Cells["depo"].Value = DTx.Rows[0]["code"].ToString() + " " + DTx.Rows[0]["name"].ToString();
-                                    grid1.Rows[e.RowIndex].Cells["depo"].Tag = DTx.Rows[0]["code"].ToString();
-                                    grid1.Rows[e.RowIndex].Cells["anbarPK"].Value = DTx.Rows[0]["pk"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depo"].Value = DTx.Rows[0]["code"].ToString() + " " + DTx.Rows[0]["name"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["depo"].Tag = DTx.Rows[0]["code"].ToString();
+                                    grid1.Rows[grid1.CurrentCell.RowIndex].Cells["anbarPK"].Value = DTx.Rows[0]["pk"].ToString();
                                 }
                             }
                             else
@@ -268,17 +270,17 @@ namespace Tolid
                                 // A non-numeric depo value, such as the "code name" text written
                                 // above, only reopens the search when no anbarPK was set. This
                                 // lets an already resolved warehouse pass without a new lookup.
-                                if (grid1.Rows[e.RowIndex].Cells["ANBARPK"].Value == null)
+                                if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["ANBARPK"].Value == null)
                                 {
                                     long kalaCode = 0;
 
-                                    if (grid1["kalaPK", e.RowIndex].Value == null)
+                                    if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null)
                                     {
                                         kalaCode = 0;
                                     }
                                     else
                                     {
-                                        kalaCode = Convert.ToInt64(grid1["kalaPK", e.RowIndex].Value);
+                                        kalaCode = Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value);
                                     }
                                     wichFocus = "depo";
 
@@ -291,21 +293,21 @@ namespace Tolid
                 }
 
 
-                if (grid1.Columns[e.ColumnIndex].Name == "unit")
+                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name == "unit")
                 {
                     // The unit dialog opens only for a null or empty unit. Any other text is left
                     // unchecked.
-                    if (grid1.Rows[e.RowIndex].Cells["unit"].Value == null)
+                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Value == null)
                     {
                         long kalaCode = 0;
 
-                        if (grid1["kalaPK", e.RowIndex].Value == null)
+                        if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null)
                         {
                             kalaCode = 0;
                         }
                         else
                         {
-                            kalaCode = Convert.ToInt64(grid1["kalaPK", e.RowIndex].Value);
+                            kalaCode = Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value);
                         }
                         wichFocus = "unit";
 
@@ -314,17 +316,17 @@ namespace Tolid
                     }
                     else
                     {
-                        if (grid1.Rows[e.RowIndex].Cells["unit"].Value.ToString() == string.Empty)
+                        if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Value.ToString() == string.Empty)
                         {
                             long kalaCode = 0;
 
-                            if (grid1["kalaPK", e.RowIndex].Value == null)
+                            if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null)
                             {
                                 kalaCode = 0;
                             }
                             else
                             {
-                                kalaCode = Convert.ToInt64(grid1["kalaPK", e.RowIndex].Value);
+                                kalaCode = Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value);
                             }
                             wichFocus = "unit";
 
@@ -357,40 +359,40 @@ namespace Tolid
                 try
                 {
                     double x = 0;
-                    if (grid1["bigUnitQuantity", e.RowIndex].Value == null)
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                     {
                         // A null big quantity is treated as zero, so quan equals the little
                         // quantity.
-                        grid1["bigUnitQuantity", e.RowIndex].Tag = "0";
-                        grid1["bigUnitQuantity", e.RowIndex].Value = "0";
+                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
+                        grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
 
-                        x = Convert.ToDouble(grid1["littleUnitQuantity", e.RowIndex].Tag);
-                        grid1["quan", e.RowIndex].Value = x;
+                        x = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
+                        grid1["quan", grid1.CurrentCell.RowIndex].Value = x;
                     }
                     else
                     {
 
-                        if (grid1["bigUnitQuantity", e.RowIndex].Value.ToString() != "0")
+                        if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
 
-                            if (grid1["littleUnitQuantity", e.RowIndex].Value.ToString() != "0")
+                            if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                             {
                                 // The scale lookup needs a numeric product code. A product value
                                 // of exactly one space is also skipped.
-                                if (grid1["product", e.RowIndex].Value.ToString() != " " && Public.Class1.IsNumber(Convert.ToString(grid1["code", e.RowIndex].Value)))
+                                if (grid1["product", grid1.CurrentCell.RowIndex].Value.ToString() != " " && Public.Class1.IsNumber(Convert.ToString(grid1["code", grid1.CurrentCell.RowIndex].Value)))
                                 {
                                     System.Data.DataTable DTx = new System.Data.DataTable();
 
                                     // littleScale comes from the productsScale row linked through
                                     // products.scale. If no row matches, quan is not updated.
-                                    DTx = Public.DBManagement.MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + Public.PublicVars.fpCode.ToString() + " and products.code= " + ToSqlNumber(grid1["code", e.RowIndex].Value) + "");
+                                    DTx = Public.DBManagement.MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + Public.PublicVars.fpCode.ToString() + " and products.code= " + ToSqlNumber(grid1["code", grid1.CurrentCell.RowIndex].Value) + "");
 
                                     if (DTx.Rows.Count > 0)
                                     {
-                                        double y = Convert.ToDouble(grid1["bigUnitQuantity", e.RowIndex].Tag) * Convert.ToDouble(DTx.Rows[0]["littleScale"]);
-                                        y = y + Convert.ToDouble(grid1["littleUnitQuantity", e.RowIndex].Tag);
+                                        double y = Convert.ToDouble(grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(DTx.Rows[0]["littleScale"]);
+                                        y = y + Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
                                         x = y;
-                                        grid1["quan", e.RowIndex].Value = x;
+                                        grid1["quan", grid1.CurrentCell.RowIndex].Value = x;
                                     }
                                 }
                             }
@@ -398,17 +400,17 @@ namespace Tolid
                                 {
                                     // The little quantity is "0" here, so only the big part
                                     // counts. Example: big 3 with littleScale 12 gives quan 36.
-                                    if (grid1["product", e.RowIndex].Value.ToString() != " " && Public.Class1.IsNumber(Convert.ToString(grid1["code", e.RowIndex].Value)))
+                                    if (grid1["product", grid1.CurrentCell.RowIndex].Value.ToString() != " " && Public.Class1.IsNumber(Convert.ToString(grid1["code", grid1.CurrentCell.RowIndex].Value)))
                                     {
                                         System.Data.DataTable DTx = new System.Data.DataTable();
 
-                                        DTx = Public.DBManagement.MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + Public.PublicVars.fpCode.ToString() + " and products.code= " + ToSqlNumber(grid1["code", e.RowIndex].Value) + "");
+                                        DTx = Public.DBManagement.MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + Public.PublicVars.fpCode.ToString() + " and products.code= " + ToSqlNumber(grid1["code", grid1.CurrentCell.RowIndex].Value) + "");
 
                                         if (DTx.Rows.Count > 0)
                                         {
-                                            double y = Convert.ToDouble(grid1["bigUnitQuantity", e.RowIndex].Tag) * Convert.ToDouble(DTx.Rows[0]["littleScale"]);
+                                            double y = Convert.ToDouble(grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(DTx.Rows[0]["littleScale"]);
                                             x = y;
-                                            grid1["quan", e.RowIndex].Value = x;
+                                            grid1["quan", grid1.CurrentCell.RowIndex].Value = x;
                                         }
                                     }
                                 }
@@ -416,8 +418,8 @@ namespace Tolid
                         else
                         {
                             // The big quantity is "0" here, so quan is just the little quantity.
-                            x = Convert.ToDouble(grid1["littleUnitQuantity", e.RowIndex].Tag);
-                            grid1["quan", e.RowIndex].Value = x;
+                            x = Convert.ToDouble(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag);
+                            grid1["quan", grid1.CurrentCell.RowIndex].Value = x;
                         }
                     }
                 }
@@ -429,89 +431,89 @@ namespace Tolid
                 // These defaults run after the lookups and the math. Later code can then call
                 // ToString on these cells without a null check, and the pk columns default to "0"
                 // instead of null.
-                if (grid1["bigUnitQuantity", e.RowIndex].Value == null)
+                if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["bigUnitQuantity", e.RowIndex].Value = "0";
+                    grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                 }
 
-                if (grid1["littleUnitQuantity", e.RowIndex].Value == null)
+                if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["littleUnitQuantity", e.RowIndex].Value = "0";
+                    grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                 }
 
-                if (grid1["description", e.RowIndex].Value == null)
+                if (grid1["description", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["description", e.RowIndex].Value = string.Empty;
+                    grid1["description", grid1.CurrentCell.RowIndex].Value = string.Empty;
                 }
 
-                if (grid1["unitPK", e.RowIndex].Value == null)
+                if (grid1["unitPK", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["unitPK", e.RowIndex].Value = "0";
+                    grid1["unitPK", grid1.CurrentCell.RowIndex].Value = "0";
                 }
 
                 // An empty unitPK is also set to "0", not just a null one. The same applies to
                 // unitScale below.
-                if (grid1["unitPK", e.RowIndex].Value.ToString() == string.Empty)
+                if (grid1["unitPK", grid1.CurrentCell.RowIndex].Value.ToString() == string.Empty)
                 {
-                    grid1["unitPK", e.RowIndex].Value = "0";
+                    grid1["unitPK", grid1.CurrentCell.RowIndex].Value = "0";
                 }
 
-                if (grid1["unitScale", e.RowIndex].Value == null)
+                if (grid1["unitScale", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["unitScale", e.RowIndex].Value = "0";
+                    grid1["unitScale", grid1.CurrentCell.RowIndex].Value = "0";
                 }
 
-                if (grid1["unitScale", e.RowIndex].Value.ToString() == string.Empty)
+                if (grid1["unitScale", grid1.CurrentCell.RowIndex].Value.ToString() == string.Empty)
                 {
-                    grid1["unitScale", e.RowIndex].Value = "0";
+                    grid1["unitScale", grid1.CurrentCell.RowIndex].Value = "0";
                 }
 
-                if (grid1["unitType", e.RowIndex].Value == null)
+                if (grid1["unitType", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["unitType", e.RowIndex].Value = "0";
+                    grid1["unitType", grid1.CurrentCell.RowIndex].Value = "0";
                 }
 
-                if (grid1["unit", e.RowIndex].Value == null)
+                if (grid1["unit", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["unit", e.RowIndex].Value = "";
+                    grid1["unit", grid1.CurrentCell.RowIndex].Value = "";
                 }
 
-                if (grid1["kalaPK", e.RowIndex].Value == null)
+                if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["kalaPK", e.RowIndex].Value = "0";
+                    grid1["kalaPK", grid1.CurrentCell.RowIndex].Value = "0";
                 }
 
-                if (grid1["anbarPK", e.RowIndex].Value == null)
+                if (grid1["anbarPK", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["anbarPK", e.RowIndex].Value = "0";
+                    grid1["anbarPK", grid1.CurrentCell.RowIndex].Value = "0";
                 }
 
-                if (grid1["depo", e.RowIndex].Value == null)
+                if (grid1["depo", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["depo", e.RowIndex].Value = "";
+                    grid1["depo", grid1.CurrentCell.RowIndex].Value = "";
                 }
 
-                if (grid1["product", e.RowIndex].Value == null)
+                if (grid1["product", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["product", e.RowIndex].Value = "";
+                    grid1["product", grid1.CurrentCell.RowIndex].Value = "";
                 }
 
-                if (grid1["serial", e.RowIndex].Value == null)
+                if (grid1["serial", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["serial", e.RowIndex].Value = "";
+                    grid1["serial", grid1.CurrentCell.RowIndex].Value = "";
                 }
 
                 // quan is reset to an empty string, not "0", so a row with no computed quantity
                 // stays visibly blank.
-                if (grid1["quan", e.RowIndex].Value == null)
+                if (grid1["quan", grid1.CurrentCell.RowIndex].Value == null)
                 {
-                    grid1["quan", e.RowIndex].Value = "";
+                    grid1["quan", grid1.CurrentCell.RowIndex].Value = "";
                 }
                 // This check only sets "" again when the value is already "", so it changes
                 // nothing.
-                if (grid1["quan", e.RowIndex].Value.ToString() == string.Empty)
+                if (grid1["quan", grid1.CurrentCell.RowIndex].Value.ToString() == string.Empty)
                 {
-                    grid1["quan", e.RowIndex].Value = "";
+                    grid1["quan", grid1.CurrentCell.RowIndex].Value = "";
                 }
 
                 // The row action only runs when doAction is true. It runs last, after the defaults

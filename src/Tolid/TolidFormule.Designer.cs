@@ -419,8 +419,7 @@ namespace Tolid
             this.statusStrip1.Items.Add(this.progressBar1);
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Visible = false;
-            // Mono raises CellValidated before it stores the typed value: the cell is read once the edit is over, by the event's own cell.
-            this.grid1.CellValidated += (s, e) => this.BeginInvoke(new System.Windows.Forms.DataGridViewCellEventHandler(this.grid1_CellValidated), s, e);
+            this.grid1.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid1_CellValidated);
             this.grid1.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grid1_ColumnHeaderMouseClick);
             this.grid1.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.grid1_ColumnWidthChanged);
             this.grid1.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.grid1_EditingControlShowing);
@@ -430,7 +429,7 @@ namespace Tolid
             this.grid1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.grid1_MouseClick);
             this.grid1.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid1_RowEnter);
             this.grid1.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.grid1_RowsRemoved);
-            this.grid2.CellValidated += (s, e) => this.BeginInvoke(new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewX1_CellValidated), s, e);
+            this.grid2.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewX1_CellValidated);
             this.grid2.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridViewX1_RowsRemoved);
             this.grid2.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid2_CellEnter);
             this.grid2.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grid2_ColumnHeaderMouseClick);
