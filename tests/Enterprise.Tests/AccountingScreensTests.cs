@@ -38,11 +38,6 @@ namespace Enterprise.Tests
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        private static void Call(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         private static long Scalar(string query)
         {
             return Convert.ToInt64(MainAction.PublicSelect(query).Rows[0][0]);
@@ -74,9 +69,8 @@ namespace Enterprise.Tests
             var form = new Public.KolMultiSelect("TarazAzemayeshiMoeen4Col");
             form.Show();
             var kols = Field<DataGridView>(form, "grid1");
-            for (int i = 0; i < kols.Rows.Count; i++)
-                kols["tik", i].Value = Convert.ToString(kols["code", i].Value) == "1";
-            Call(form, "buttonX1_Click");
+            Hand.Tick(kols, "tik", r => Convert.ToString(r.Cells["code"].Value) == "1");
+            Hand.Press(form, "buttonX1");
 
             var grid = Field<DataGridView>(form, "grid2");
             Assert.Equal(2, grid.Rows.Count);
@@ -96,9 +90,8 @@ namespace Enterprise.Tests
             var form = new Public.DeleteAsnadTotal();
             form.Show();
             var grid = Field<DataGridView>(form, "grid1");
-            for (int i = 0; i < grid.Rows.Count; i++)
-                grid["tik", i].Value = Convert.ToString(grid["type", i].Value) == "57";
-            Call(form, "buttonX1_Click");
+            Hand.Tick(grid, "tik", r => Convert.ToString(r.Cells["type"].Value) == "57");
+            Hand.Press(form, "buttonX1");
 
             Assert.Equal(0, Scalar("select count(*) from shheader where pk = " + gone));
             Assert.Equal(0, Scalar("select count(*) from shbody where headerPK = " + gone));
@@ -139,7 +132,7 @@ namespace Enterprise.Tests
 
             var form = new Hesabdari.MoghayeratCheque();
             form.Show();
-            Call(form, "buttonX1_Click");
+            Hand.Press(form, "buttonX1");
 
             var grid = Field<DataGridView>(form, "grid1");
             Assert.Equal(new[] { "222", "333" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["number"].Value)).ToArray());

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The screens of src/Public (data transfer between fiscal years, ...) on a fresh database, driven through their own handlers.
+    // The screens of src/Public (data transfer between fiscal years, ...) on a fresh database, driven as the user drives them.
     [Collection("PublicVars")]
     public class PublicScreensTests : IClassFixture<FreshDatabase>, IDisposable
     {
@@ -30,11 +30,6 @@ namespace Enterprise.Tests
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Call(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         /// <summary>
@@ -71,17 +66,8 @@ namespace Enterprise.Tests
             closer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    if (form.Modal)
+                    if (form.Modal && !Hand.ChooseFile(form, file))
                     {
-                        var all = Descendants(form).ToList();
-                        var open = all.OfType<Button>().FirstOrDefault(b => b.Text == "Open");
-                        if (open != null)
-                        {
-                            // Mono's file dialog: its last plain combo box holds the file name.
-                            all.Where(c => c.GetType() == typeof(ComboBox)).Last().Text = file;
-                            open.PerformClick();
-                            continue;
-                        }
                         messages.Add(MessageText(form));
                         form.DialogResult = answer;
                     }
@@ -133,18 +119,14 @@ namespace Enterprise.Tests
             string file = ProductsWorkbook();
             var import = new Public.DataImport("products");
             import.Show();
-            ChoosingFile(file, DialogResult.OK, () => Call(import, "toolStripButton11_Click"));
+            ChoosingFile(file, DialogResult.OK, () => Hand.Press(import, "toolStripButton11"));
             System.IO.File.Delete(file);
             var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid1");
             Assert.Equal(2, grid1.Rows.Count);
 
             // The user marks the second column of the sheet as the product name.
-            grid1.CurrentCell = grid1[2, 0];
-            Call(import, "toolStripButton3_Click");
-            var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid2");
-            grid2.CurrentCell = grid2["colTitle", grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colName"].Value == "name").Index];
-            import.GetType().GetMethod("Grid2_Select", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(import, null);
-            Answering(DialogResult.Yes, () => Call(import, "buttonX1_Click"));
+            Mark(import, 2, "name");
+            Answering(DialogResult.Yes, () => Hand.Press(import, "buttonX1"));
 
             var names = MainAction.PublicSelect("select name from products where fpCode = 1 order by name").Rows.Cast<DataRow>().Select(r => (string)r["name"]).ToArray();
             Assert.Equal(new[] { "آچار فرانسه", "پیچ گوشتی" }, names);
@@ -157,9 +139,9 @@ namespace Enterprise.Tests
             string file = ProductsWorkbook();
             var import = new Public.DataImport("products");
             import.Show();
-            ChoosingFile(file, DialogResult.OK, () => Call(import, "toolStripButton11_Click"));
+            ChoosingFile(file, DialogResult.OK, () => Hand.Press(import, "toolStripButton11"));
             System.IO.File.Delete(file);
-            var messages = Answering(DialogResult.Yes, () => Call(import, "buttonX1_Click"));
+            var messages = Answering(DialogResult.Yes, () => Hand.Press(import, "buttonX1"));
 
             Assert.Contains(messages, m => m.Contains("ستون نام کالا به عنوان مهمترین ستون مشخص نشده است"));
             Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from products").Rows[0][0]));
@@ -170,10 +152,9 @@ namespace Enterprise.Tests
         {
             var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid1");
             grid1.CurrentCell = grid1[column, 0];
-            Call(import, "toolStripButton3_Click");
+            Hand.Press(import, "toolStripButton3");
             var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid2");
-            grid2.CurrentCell = grid2["colTitle", grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colName"].Value == field).Index];
-            import.GetType().GetMethod("Grid2_Select", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(import, null);
+            Hand.Click(grid2, grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colName"].Value == field).Index, "colTitle", 2);
         }
 
         [Fact]
@@ -202,12 +183,12 @@ namespace Enterprise.Tests
             }
             var import = new Public.DataImport("contacts");
             import.Show();
-            ChoosingFile(file, DialogResult.OK, () => Call(import, "toolStripButton11_Click"));
+            ChoosingFile(file, DialogResult.OK, () => Hand.Press(import, "toolStripButton11"));
             System.IO.File.Delete(file);
             Mark(import, 1, "HAName");
             Mark(import, 2, "HAFamily");
             Mark(import, 3, "type");
-            var messages = Answering(DialogResult.Yes, () => Call(import, "buttonX1_Click"));
+            var messages = Answering(DialogResult.Yes, () => Hand.Press(import, "buttonX1"));
 
             var contacts = MainAction.PublicSelect("select contacts.HAName, contacts.HAFamily, contacts.type, moeen.name as account, kol.code as kolCode from contacts left join moeen on moeen.pk = contacts.moeen left join kol on kol.pk = contacts.kol where contacts.fpCode = 6 and contacts.code > 0 order by contacts.code");
             Assert.True(contacts.Rows.Count == 2, string.Join(" | ", messages));
@@ -226,7 +207,7 @@ namespace Enterprise.Tests
             setting.Show();
             Field<CheckBox>(setting, "checkBox1").Checked = true;
             Field<DevComponents.Editors.IntegerInput>(setting, "integerInput9").Value = 12;
-            Answering(DialogResult.OK, () => Call(setting, "buttonX12_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(setting, "buttonX12"));
             setting.Close();
 
             var again = new Public.Setting();
@@ -252,7 +233,7 @@ namespace Enterprise.Tests
 
             var report = new Public.MoamelatFasli.MF2("1403/04/01", "1403/06/31", "کالای فصل", 0);
             report.Show();
-            Answering(DialogResult.OK, () => Call(report, "toolStripButton11_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(report, "toolStripButton11"));
 
             var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(report, "grid1");
             var row = Assert.Single(grid1.Rows.Cast<DataGridViewRow>());
@@ -317,22 +298,24 @@ namespace Enterprise.Tests
         public void Two_prices_asked_for_a_product_on_a_day_are_listed_side_by_side_on_its_row()
         {
             MainAction.PublicIUD("delete from estelamPriceHistory");
+            MainAction.PublicIUD("delete from products");
             foreach (var asked in new[] { new[] { "250000", "علی" }, new[] { "270000", "رضا" } })
             {
                 var entry = new Public.EstelamPriceHistoryNewEdit("new", 0L, "1403/03/01", 0L);
                 entry.Show();
                 Field<TextBox>(entry, "textBox1").Text = "پیچ گوشتی";
-                // The first asking makes the product; the second picks it from the dialog's list.
-                Field<TextBox>(entry, "textBox1").Tag = MainAction.PublicSelect("select coalesce(max(productPK), 0) from estelamPriceHistory").Rows[0][0].ToString();
+                // The first asking makes the product; the second picks it from the list under the box.
+                if (asked[1] == "رضا")
+                    Hand.Key(Field<DataGridView>(entry, "grid3"), Keys.Return);
                 Field<TextBox>(entry, "textBox2").Text = asked[1];
                 Field<NumericTextBox.NTextBox>(entry, "nTextBox1").Text = asked[0];
-                Answering(DialogResult.OK, () => Call(entry, "buttonX1_Click"));
+                Answering(DialogResult.OK, () => Hand.Press(entry, "buttonX1"));
             }
 
             var history = new Public.EstelamPriceHistory();
             history.Show();
             Field<WindowsFormsControlLibrary1.Calendar>(history, "calendar2").SetDate("1403/03/01");
-            Call(history, "buttonX1_Click");
+            Hand.Press(history, "buttonX1");
             var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(history, "grid1");
             var row = Assert.Single(grid1.Rows.Cast<DataGridViewRow>());
             Assert.Equal("پیچ گوشتی", row.Cells["product"].Value);
@@ -355,9 +338,9 @@ namespace Enterprise.Tests
             list.Show();
             var grid1 = Field<DataGridView>(list, "grid1");
             // Rows come by name: پیچ, then مهره.
-            grid1["price", 0].Value = "12,500";
-            grid1["price", 1].Value = "";
-            Answering(DialogResult.OK, () => Call(list, "buttonX1_Click"));
+            Hand.Type(grid1, 0, "price", "12,500");
+            Hand.Type(grid1, 1, "price", "");
+            Answering(DialogResult.OK, () => Hand.Press(list, "buttonX1"));
 
             var kept = MainAction.PublicSelect("select products.name, PriceList.price from PriceList inner join products on products.pk = PriceList.productPK").Rows.Cast<DataRow>().Single();
             Assert.Equal("پیچ", kept["name"]);
@@ -378,8 +361,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "5" }, grid1.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["code"].Value).ToArray());
 
             grid1.CurrentCell = grid1["code", 0];
-            grid1.Rows[0].Selected = true;
-            list.GetType().GetMethod("grid1_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { grid1, new KeyEventArgs(Keys.Return) });
+            Hand.Key(grid1, Keys.Return);
             Assert.Equal(5L, list.ReturnedData.Rows.Cast<DataRow>().Single()["code"]);
             Assert.Equal(5L, Public.Output.FactorsOutput.selectedFactors.Rows.Cast<DataRow>().Single()["code"]);
         }
@@ -403,9 +385,8 @@ namespace Enterprise.Tests
             grid1.CurrentCell = grid1["name1", 0];
             grid2.CurrentCell = grid2["name2", grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fpCode2"].Value == "2").Index];
             var grid3 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid3");
-            for (int i = 0; i < grid3.Rows.Count; i++)
-                grid3["tik3", i].Value = grid3["ename3", i].Value.ToString() == "hesabdaricodes";
-            var messages = Answering(DialogResult.OK, () => Call(transfer, "buttonX1_Click"));
+            Hand.Tick(grid3, "tik3", r => r.Cells["ename3"].Value.ToString() == "hesabdaricodes");
+            var messages = Answering(DialogResult.OK, () => Hand.Press(transfer, "buttonX1"));
             Assert.Empty(messages);
 
             var rows = MainAction.PublicSelect("select kol.name, groups.code from kol inner join groups on kol.groupPK = groups.pk where kol.fpCode = 2 and kol.code = 101 and groups.fpCode = 2");

@@ -112,10 +112,7 @@ namespace Enterprise.Tests
             var timers = Enumerable.Range(0, 3).Select(i => new Timer { Interval = 200 }).ToList();
             timers.ForEach(t => { t.Tick += drive; t.Start(); });
             using (var main = new MainForm.MainForm())
-            {
-                var bubble = typeof(MainForm.MainForm).GetField("bubbleButton17", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
-                bubble.GetType().GetMethod("PerformClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bubble, null);
-            }
+                Hand.Press(main, "bubbleButton17");
             timers.ForEach(t => t.Stop());
 
             foreach (string file in new[] { "index.html", "wwwroot/site.css" })
@@ -237,31 +234,9 @@ namespace Enterprise.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    // The file picker (Mono's dialog form): the picture's path typed into its
-                    // name box and its Open button pressed. Its file view hands each thumbnail of the
-                    // folder's pictures to the screen from a thread that holds the view's lock
-                    // meanwhile, and Open waits for that lock: so Open is pressed only once the view
-                    // is filled and the lock is free, holding it, and the two never wait on each other.
-                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                    var picker = form.GetType().GetField("owner", flags)?.GetValue(form) as FileDialog;
-                    if (picker != null)
-                    {
-                        object view = typeof(FileDialog).GetField("mwfFileView", flags).GetValue(picker);
-                        object thumbnails = view.GetType().GetField("thumbCreator", flags).GetValue(view);
-                        object busy = thumbnails?.GetType().GetField("lockobject", flags).GetValue(thumbnails);
-                        if (busy == null || !System.Threading.Monitor.TryEnter(busy))
-                            continue;
-                        try
-                        {
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(picker)).Text = picture;
-                            ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(picker)).PerformClick();
-                        }
-                        finally
-                        {
-                            System.Threading.Monitor.Exit(busy);
-                        }
+                    // The file picker: the picture's path typed into its name box and its Open button pressed.
+                    if (Hand.ChooseFile(form, picture))
                         continue;
-                    }
                     var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     shown.Add(form.GetType().Name + ": " + (text != null ? text.GetValue(form) : form.Text));
                     form.DialogResult = DialogResult.Yes;
@@ -350,9 +325,9 @@ namespace Enterprise.Tests
                 var orders = (DataGridView)Find("grid6");
                 Assert.Equal("علی محمدی", orders["customer6", 0].Value);
                 Assert.Equal("F-77", orders["fish6", 0].Value);
-                orders["tik6", 0].Value = true;
+                Hand.Tick(orders, "tik6", r => r.Index == 0);
                 orders.CurrentCell = orders["date6", 0];
-                ((ToolStripButton)typeof(Customization.DalriRia.Setting).GetField("toolStripButton8", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(setting)).PerformClick();
+                Hand.Press(setting, "toolStripButton8");
                 setting.Close();
 
                 DataTable invoice = Public.DBManagement.MainAction.PublicSelect("select h.pk, h.factorType, h.webSiteFactorPK, c.haName, c.haMobile from factorHeader h join contacts c on c.pk = h.customerPK");

@@ -1,0 +1,117 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Enterprise.Tests
+{
+    /// <summary>The user's hand on a screen: it presses the controls the designer wires and types where a user types.</summary>
+    public static class Hand
+    {
+        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        /// <summary>The screen's control (or tool strip or ribbon item) of that name.</summary>
+        public static T Find<T>(object form, string name)
+        {
+            Type type = form.GetType();
+            while (type.GetField(name, Flags | BindingFlags.DeclaredOnly) == null)
+                type = type.BaseType ?? throw new ArgumentException("no " + name + " on " + form.GetType().Name);
+            return (T)type.GetField(name, Flags | BindingFlags.DeclaredOnly).GetValue(form);
+        }
+
+        /// <summary>Presses the screen's button, tool strip button, menu item or ribbon item of that name.</summary>
+        public static void Press(object form, string name)
+        {
+            object item = Find<object>(form, name);
+            if (item is ToolStripSplitButton split)
+                split.PerformButtonClick();
+            else if (item is ToolStripItem)
+                ((ToolStripItem)item).PerformClick();
+            else if (item is DevComponents.DotNetBar.ButtonX)
+                ((DevComponents.DotNetBar.ButtonX)item).PerformClick();
+            else if (item is DevComponents.DotNetBar.BubbleButton)
+                // The stand-in's bubble button is clicked through the view that its bar shows.
+                typeof(DevComponents.DotNetBar.BubbleButton).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+            else if (item is DevComponents.DotNetBar.BaseItem)
+                ((DevComponents.DotNetBar.BaseItem)item).RaiseClick();
+            else
+                ((IButtonControl)item).PerformClick();
+        }
+
+        /// <summary>Presses the key on the control, as the message loop hands a key press on.</summary>
+        public static void Key(Control control, Keys key)
+        {
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref message))
+                Send(control, 0x100, (IntPtr)key, IntPtr.Zero);
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the grid's cell (twice for a double click) with the left button, as the message loop hands the mouse on.</summary>
+        public static void Click(DataGridView grid, int row, string column, int clicks = 1)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            var at = (IntPtr)((cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2));
+            for (int i = 0; i < clicks; i++)
+            {
+                Send(grid, i == 0 ? 0x201 : 0x203, (IntPtr)1, at);
+                Send(grid, 0x202, IntPtr.Zero, at);
+            }
+            Application.DoEvents();
+        }
+
+        private static void Send(Control control, int message, IntPtr w, IntPtr l)
+        {
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { Message.Create(control.Handle, message, w, l) });
+        }
+
+        /// <summary>Types the text into the cell's editing control and presses Enter.</summary>
+        public static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            Key(grid.EditingControl, Keys.Return);
+        }
+
+        /// <summary>Ticks the column's check box in the rows chosen and unticks it in the others, each with Space.</summary>
+        public static void Tick(DataGridView grid, string column, Func<DataGridViewRow, bool> chosen)
+        {
+            foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Where(r => chosen(r) != Convert.ToBoolean(r.Cells[column].Value)).ToList())
+            {
+                grid.CurrentCell = row.Cells[column];
+                Key(grid, Keys.Space);
+                grid.EndEdit();
+            }
+        }
+
+        /// <summary>
+        /// If the form is Mono's file dialog, types the file's path into its name box and presses Open, and
+        /// tells so. Its file view hands each thumbnail of the folder's pictures to the screen from a thread
+        /// that holds the view's lock meanwhile, and Open waits for that lock: so Open is pressed only once
+        /// the view is filled and the lock is free, holding it, and the two never wait on each other (until
+        /// then the dialog is left for a later call).
+        /// </summary>
+        public static bool ChooseFile(Form form, string file)
+        {
+            var picker = form.GetType().GetField("owner", Flags)?.GetValue(form) as FileDialog;
+            if (picker == null)
+                return false;
+            object view = typeof(FileDialog).GetField("mwfFileView", Flags).GetValue(picker);
+            object thumbnails = view.GetType().GetField("thumbCreator", Flags).GetValue(view);
+            object busy = thumbnails?.GetType().GetField("lockobject", Flags).GetValue(thumbnails);
+            if (busy == null || !System.Threading.Monitor.TryEnter(busy))
+                return true;
+            try
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(picker)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(picker)).PerformClick();
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(busy);
+            }
+            return true;
+        }
+    }
+}
