@@ -243,8 +243,9 @@ namespace Hesabdari
                     // if reading the row above throws, for example on a null description, which
                     // the catch ends quietly.
                     // Mono raises CellValueChanged again for a value equal to the one held (.NET does
-                    // not), which set the flag over and over without end.
-                    if (!Equals(grid1["edit", grid1.CurrentCell.RowIndex].Value, 1))
+                    // not), which set the flag over and over without end; so did the empty line at the
+                    // end, whose cells keep no value under Mono.
+                    if (!grid1.Rows[grid1.CurrentCell.RowIndex].IsNewRow && !Equals(grid1["edit", grid1.CurrentCell.RowIndex].Value, 1))
                         grid1["edit", grid1.CurrentCell.RowIndex].Value = 1;
 
                     // Row 0 has no row above to copy from.

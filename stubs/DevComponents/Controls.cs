@@ -28,6 +28,15 @@ namespace DevComponents.DotNetBar.Controls
                 if (Rows[r].Height < height)
                     Rows[r].Height = height;
         }
+
+        // Mono raises CellValidated before it stores the value typed in the cell, where Windows Forms stores it
+        // first: a screen's CellValidated saw the cell's old value. The value typed is stored first here.
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            if (IsCurrentCellInEditMode && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex)
+                CurrentCell.Value = CurrentCell.ParseFormattedValue(CurrentCell.EditedFormattedValue, CurrentCell.InheritedStyle, null, null);
+            base.OnCellValidated(e);
+        }
     }
 
     public class ComboBoxEx : ComboBox
