@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -83,6 +84,39 @@ namespace Enterprise.Tests
                 Key(grid, Keys.Space);
                 grid.EndEdit();
             }
+        }
+
+        // The types of window that a hand is driving: no other driver answers them.
+        private static readonly List<Type> driven = new List<Type>();
+
+        /// <summary>
+        /// Runs the action; each window of type T that it opens is handed once to the hand, which works in it as a
+        /// user does, and every other modal window (a message box, or a T the hand left open) is closed with the
+        /// answer given.
+        /// </summary>
+        public static void Driving<T>(Action<T> hand, Action action, DialogResult answer = DialogResult.OK) where T : Form
+        {
+            var handed = new HashSet<Form>();
+            var done = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form is T && form.Visible && handed.Add(form))
+                        form.BeginInvoke(new Action(() => { hand((T)form); done.Add(form); }));
+                    else if (form.Modal && (done.Contains(form) || !driven.Any(t => t.IsInstanceOfType(form))))
+                        form.DialogResult = answer;
+            };
+            driven.Add(typeof(T));
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); driven.Remove(typeof(T)); }
+        }
+
+        /// <summary>The window is active again, as when a window it opened closes (Xvfb has no window manager to do it).</summary>
+        public static void Activate(Form form)
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
         }
 
         /// <summary>

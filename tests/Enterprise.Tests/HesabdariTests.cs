@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The accounting screens (Hesabdari, Dossiers.Mali) on a fresh database, driven through their own handlers.
+    // The accounting screens (Hesabdari, Dossiers.Mali) on a fresh database, driven as the user drives them.
     [Collection("PublicVars")]
     public class HesabdariTests : IClassFixture<FreshDatabase>, IDisposable
     {
@@ -31,11 +31,6 @@ namespace Enterprise.Tests
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Call(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         private static long Scalar(string query)
@@ -76,7 +71,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "شخص الف" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["name"].Value)).ToArray());
 
             grid.CurrentCell = grid[0, 0];
-            typeof(Public.KolSelect).GetMethod("grid1_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { grid, new KeyEventArgs(Keys.Return) });
+            Hand.Key(grid, Keys.Return);
             Assert.Equal(first, Hesabdari.SanadHesabdari.tafsili1PK);
             Assert.Equal(3101, Hesabdari.SanadHesabdari.tafsili1Code);
         }
@@ -87,15 +82,15 @@ namespace Enterprise.Tests
             MainAction.PublicIUD("insert into groups (code, fpCode, name) values (1, 1, N'دارایی های جاری')");
             var kol = new Dossiers.Mali.Kol();
             kol.Show();
-            Call(kol, "buttonX2_Click");
+            Hand.Press(kol, "buttonX2");
             string code = Field<NumericTextBox.NTextBox>(kol, "textBox1").Text;
             Field<TextBox>(kol, "textBox2").Text = "صندوق مرکزی";
             Field<ComboBox>(kol, "comboBox1").SelectedIndex = 0;
-            Call(kol, "buttonX1_Click");
+            Hand.Press(kol, "buttonX1");
 
             Field<NumericTextBox.NTextBox>(kol, "textBox1").Text = code;
             Field<TextBox>(kol, "textBox2").Text = "بانک ملت";
-            Call(kol, "buttonX1_Click");
+            Hand.Press(kol, "buttonX1");
 
             var rows = MainAction.PublicSelect("select kol.name from kol inner join groups on kol.groupPK = groups.pk where kol.fpCode = 1 and kol.code = " + code + " and groups.code = 1");
             Assert.Equal("بانک ملت", Assert.Single(rows.Rows.Cast<System.Data.DataRow>())["name"]);
@@ -146,9 +141,8 @@ namespace Enterprise.Tests
             var edgham = new Hesabdari.EdghamAsnad();
             edgham.Show();
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(edgham, "grid1");
-            foreach (DataGridViewRow row in grid.Rows)
-                row.Cells["tik"].Value = row.Cells["pk"].Value.ToString() == first.ToString() || row.Cells["pk"].Value.ToString() == second.ToString();
-            Call(edgham, "buttonX1_Click");
+            Hand.Tick(grid, "tik", r => r.Cells["pk"].Value.ToString() == first.ToString() || r.Cells["pk"].Value.ToString() == second.ToString());
+            Hand.Press(edgham, "buttonX1");
 
             Assert.Equal(0, Scalar("select count(*) from shheader where pk = " + second));
             Assert.Equal(new long[] { 1, 2, 3, 4 }, MainAction.PublicSelect("select radif from shbody where headerPK = " + first + " order by radif").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt64(r[0])).ToArray());
@@ -167,9 +161,8 @@ namespace Enterprise.Tests
             var restore = new Hesabdari.RestoreDeletedSanad();
             restore.Show();
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(restore, "grid1");
-            foreach (DataGridViewRow row in grid.Rows)
-                row.Cells["tik"].Value = row.Cells["pk"].Value.ToString() == recycled.ToString();
-            Call(restore, "buttonX1_Click");
+            Hand.Tick(grid, "tik", r => r.Cells["pk"].Value.ToString() == recycled.ToString());
+            Hand.Press(restore, "buttonX1");
 
             long restored = Scalar("select pk from shheader where description = N'سند حذف شده'");
             Assert.NotEqual(9401, Scalar("select code from shheader where pk = " + restored));
@@ -192,7 +185,7 @@ namespace Enterprise.Tests
             combo.SelectedIndex = combo.Items.IndexOf("9501 صندوق دفتر کل");
             Field<WindowsFormsControlLibrary1.Calendar>(daftar, "calendar1").SetDate("1405/08/05");
             Field<WindowsFormsControlLibrary1.Calendar>(daftar, "calendar2").SetDate("1405/08/31");
-            Call(daftar, "buttonX1_Click");
+            Hand.Press(daftar, "buttonX1");
 
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(daftar, "grid1");
             Assert.Equal(4, grid.Rows.Count);
@@ -201,7 +194,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "0", "150", "250", "بد" }, Row(grid, 1).Skip(3).ToArray());
             Assert.Equal(new[] { "0", "300", "50", "بس" }, Row(grid, 2).Skip(3).ToArray());
         }
-        // The voucher screen as a user fills it: new voucher, a date, a description, then lines of account, text and amount.
+        // The voucher screen as a user fills it: new voucher, a date, a description, then lines of kol code, text and amounts typed in.
         private static Hesabdari.SanadHesabdari NewVoucherOnScreen(string date, params object[][] lines)
         {
             Public.PublicVars.userPK = "1";
@@ -209,19 +202,20 @@ namespace Enterprise.Tests
             Public.PublicVars.fpEndDate = "1405/12/29";
             var sanad = new Hesabdari.SanadHesabdari();
             sanad.Show();
-            Call(sanad, "toolStripButton1_Click");
+            Hand.Press(sanad, "toolStripButton1");
             Field<WindowsFormsControlLibrary1.Calendar>(sanad, "calendar2").SetDate(date);
             Field<TextBox>(sanad, "textBox1").Text = "سند دستی";
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
-            foreach (object[] line in lines)
+            for (int i = 0; i < lines.Length; i++)
             {
-                int i = grid.Rows.Add();
-                grid["kol", i].Tag = line[0];
-                grid["description", i].Value = line[1];
-                grid["bedehkar", i].Tag = grid["bedehkar", i].Value = line[2].ToString();
-                grid["bestankar", i].Tag = grid["bestankar", i].Value = line[3].ToString();
+                // A line inserted above the empty one at the end, then typed in.
+                grid.CurrentCell = grid["kol", grid.Rows.Count - 1];
+                Hand.Press(sanad, "toolStripButton2");
+                Hand.Type(grid, i, "kol", lines[i][0].ToString());
+                Hand.Type(grid, i, "description", (string)lines[i][1]);
+                Hand.Type(grid, i, "bedehkar", lines[i][2].ToString());
+                Hand.Type(grid, i, "bestankar", lines[i][3].ToString());
             }
-            grid.CurrentCell = grid["description", 0];
             return sanad;
         }
 
@@ -238,10 +232,22 @@ namespace Enterprise.Tests
             var close = new Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat();
             close.Show();
             Field<WindowsFormsControlLibrary1.Calendar>(close, "calendar1").SetDate("1405/12/29");
-            foreach (DataGridViewRow row in Field<DevComponents.DotNetBar.Controls.DataGridViewX>(close, "grid1").Rows)
-                row.Cells["tik"].Value = row.Cells["pk"].Value.ToString() == sales.ToString() || row.Cells["pk"].Value.ToString() == rent.ToString();
-            Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat.kolTaraf = capital;
-            Call(close, "buttonX2_Click");
+            Hand.Tick(Field<DevComponents.DotNetBar.Controls.DataGridViewX>(close, "grid1"), "tik", r => r.Cells["pk"].Value.ToString() == sales.ToString() || r.Cells["pk"].Value.ToString() == rent.ToString());
+            // The counter account chosen in the code picker that its button opens: the kol from the picker's kol list, then confirmed.
+            answer.Dispose();
+            Hand.Driving<Public.CodesSelect>(codes => Hand.Driving<Public.KolSelect>(kols =>
+            {
+                var list = Field<DataGridView>(kols, "grid1");
+                list.CurrentCell = list["code", list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["code"].Value == "9804").Index];
+                Hand.Key(list, Keys.Return);
+                Hand.Activate(codes);
+            }, () =>
+            {
+                Hand.Press(codes, "buttonX1");
+                Hand.Press(codes, "buttonX7");
+            }), () => Hand.Press(close, "buttonX1"));
+            using (new MessageBoxAnswer())
+                Hand.Press(close, "buttonX2");
 
             long header = Scalar("select pk from shheader where type = 67");
             var lines = MainAction.PublicSelect("select kol, bedehkar, bestankar from shbody where headerPK = " + header + " order by radif").Rows.Cast<System.Data.DataRow>()
@@ -262,7 +268,7 @@ namespace Enterprise.Tests
             var sheet = new Hesabdari.TarazNameh.TarazNameh();
             sheet.Show();
             Field<WindowsFormsControlLibrary1.Calendar>(sheet, "calendar2").SetDate("1405/11/10");
-            Call(sheet, "buttonX2_Click");
+            Hand.Press(sheet, "buttonX2");
 
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sheet, "grid1");
             Assert.Equal(800.0, Convert.ToDouble(grid["bedehkar1", 1].Tag));
@@ -284,7 +290,7 @@ namespace Enterprise.Tests
             Field<RadioButton>(taraz, "radioButton2").Checked = true;
             Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar2").SetDate("1405/01/01");
             Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar1").SetDate("1405/12/29");
-            Call(taraz, "buttonX3_Click");
+            Hand.Press(taraz, "buttonX3");
 
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(taraz, "grid1");
             int bed = Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid["codeBed", i].Value) == "9911");
@@ -305,7 +311,7 @@ namespace Enterprise.Tests
             taraz.Show();
             Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar1").SetDate("1405/05/01");
             Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar2").SetDate("1405/05/31");
-            Call(taraz, "buttonX1_Click");
+            Hand.Press(taraz, "buttonX1");
 
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(taraz, "grid1");
             var rows = Enumerable.Range(0, grid.Rows.Count).Select(i => Row(grid, i)).ToArray();
@@ -316,11 +322,11 @@ namespace Enterprise.Tests
         [Fact]
         public void An_unbalanced_voucher_is_kept_as_a_draft_whatever_status_is_chosen()
         {
-            long cash = NewKol(9611, "صندوق نامتوازن");
-            long income = NewKol(9612, "درآمد نامتوازن");
-            var sanad = NewVoucherOnScreen("1405/09/02", new object[] { cash, "دریافت", 500, 0 }, new object[] { income, "درآمد", 0, 400 });
+            NewKol(9611, "صندوق نامتوازن");
+            NewKol(9612, "درآمد نامتوازن");
+            var sanad = NewVoucherOnScreen("1405/09/02", new object[] { 9611, "دریافت", 500, 0 }, new object[] { 9612, "درآمد", 0, 400 });
             Field<ComboBox>(sanad, "comboBox1").SelectedIndex = 3;
-            Call(sanad, "buttonX1_Click");
+            Hand.Press(sanad, "buttonX1");
 
             long pk = Scalar("select pk from shheader where type = 1 and date = '1405/09/02'");
             Assert.Equal(1, Scalar("select status from shheader where pk = " + pk));
@@ -358,8 +364,8 @@ namespace Enterprise.Tests
             long cash = NewKol(9601, "صندوق سند");
             long bank = NewKol(9602, "بانک سند");
             long income = NewKol(9603, "درآمد سند");
-            var sanad = NewVoucherOnScreen("1405/09/01", new object[] { cash, "دریافت نقد", 700, 0 }, new object[] { bank, "واریز", 300, 0 }, new object[] { income, "درآمد", 0, 1000 });
-            Call(sanad, "buttonX1_Click");
+            var sanad = NewVoucherOnScreen("1405/09/01", new object[] { 9601, "دریافت نقد", 700, 0 }, new object[] { 9602, "واریز", 300, 0 }, new object[] { 9603, "درآمد", 0, 1000 });
+            Hand.Press(sanad, "buttonX1");
 
             var header = MainAction.PublicSelect("select pk, status, date, description from shheader where type = 1 and date = '1405/09/01'").Rows.Cast<System.Data.DataRow>().Single();
             Assert.Equal(2L, Convert.ToInt64(header["status"]));
@@ -371,25 +377,19 @@ namespace Enterprise.Tests
 
             // Opened again from the list, the cash line becomes 600 and the income 900, and it is saved over itself.
             var list = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid2");
-            Action open = () =>
-            {
-                list.CurrentCell = list["hesabdaricode", Enumerable.Range(0, list.Rows.Count).Single(i => Convert.ToString(list["pk1", i].Value) == header["pk"].ToString())];
-                sanad.GetType().GetMethod("grid2_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sanad, new object[] { list, new KeyEventArgs(Keys.Down) });
-            };
+            Action open = () => Hand.Click(list, Enumerable.Range(0, list.Rows.Count).Single(i => Convert.ToString(list["pk1", i].Value) == header["pk"].ToString()), "hesabdaricode");
             open();
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
             Assert.Equal(4, grid.Rows.Count);
-            grid.CurrentCell = grid["bedehkar", 0];
-            grid["bedehkar", 0].Tag = grid["bedehkar", 0].Value = "600";
-            grid.CurrentCell = grid["bestankar", 2];
-            grid["bestankar", 2].Tag = grid["bestankar", 2].Value = "900";
-            Call(sanad, "buttonX1_Click");
+            Hand.Type(grid, 0, "bedehkar", "600");
+            Hand.Type(grid, 2, "bestankar", "900");
+            Hand.Press(sanad, "buttonX1");
             Assert.Equal(new[] { 600.0, 300.0, 0.0 }, MainAction.PublicSelect("select bedehkar from shbody where headerPK = " + header["pk"] + " order by radif").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r[0])).ToArray());
             Assert.Equal(900, Scalar("select sum(bestankar) from shbody where headerPK = " + header["pk"]));
 
             // Deleted from the list, it leaves a copy to restore from.
             open();
-            Call(sanad, "toolStripButton3_ButtonClick");
+            Hand.Press(sanad, "toolStripButton3");
             Assert.Equal(0, Scalar("select count(*) from shheader where pk = " + header["pk"]));
             Assert.Equal(0, Scalar("select count(*) from shbody where headerPK = " + header["pk"]));
             Assert.Equal(3, Scalar("select count(*) from SHBodyRecycle inner join SHHeaderRecycle on SHHeaderRecycle.pk = SHBodyRecycle.headerPK where SHHeaderRecycle.date = '1405/09/01'"));
