@@ -40,14 +40,14 @@ namespace Public
                     typeFilter += (i == 0 ? string.Empty : ",") + "@type" + i;
                     cmd.Parameters.AddWithValue("@type" + i, types[i]);
                 }
-                cmd.CommandText = "select pk, code, HOName from contacts where fpCode = @fpCode" + (types.Length > 0 ? " and type in (" + typeFilter + ")" : string.Empty) + " order by HOName";
+                cmd.CommandText = "select pk, code, HAFamily, HAName, HOName from contacts where fpCode = @fpCode" + (types.Length > 0 ? " and type in (" + typeFilter + ")" : string.Empty) + " order by HOName";
                 cmd.Connection = con;
                 cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
                 new SqlDataAdapter(cmd).Fill(dt);
             }
             foreach (DataRow row in dt.Rows)
             {
-                grid1.Rows.Add(row["code"].ToString(), row["HOName"].ToString(), row["pk"].ToString());
+                grid1.Rows.Add(row["code"].ToString(), (row["HAFamily"] + " " + row["HAName"] + " " + row["HOName"]).Trim(), row["pk"].ToString());
             }
         }
 
