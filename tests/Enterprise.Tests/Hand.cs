@@ -66,6 +66,13 @@ namespace Enterprise.Tests
             typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { Message.Create(control.Handle, message, w, l) });
         }
 
+        /// <summary>Types the characters into the box key by key, as the message loop hands them on ("\r" for Enter).</summary>
+        public static void Write(Control box, string text)
+        {
+            foreach (char c in text)
+                Send(box, 0x102, (IntPtr)c, IntPtr.Zero);
+        }
+
         /// <summary>Types the text into the cell's editing control and presses Enter.</summary>
         public static void Type(DataGridView grid, int row, string column, string text)
         {
@@ -111,6 +118,22 @@ namespace Enterprise.Tests
             timer.Start();
             try { action(); }
             finally { timer.Dispose(); driven.Remove(typeof(T)); }
+        }
+
+        /// <summary>
+        /// Runs the action, which opens a picker of type T: there the row of its list (grid1) whose column holds the
+        /// value is chosen with Enter, and the screen that opened it is active again.
+        /// </summary>
+        public static void Pick<T>(Form screen, string column, string value, Action open) where T : Form
+        {
+            Driving<T>(picker =>
+            {
+                var list = Find<DataGridView>(picker, "grid1");
+                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value);
+                list.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Key(list, Keys.Return);
+                Activate(screen);
+            }, open);
         }
 
         /// <summary>The window is active again, as when a window it opened closes (Xvfb has no window manager to do it).</summary>

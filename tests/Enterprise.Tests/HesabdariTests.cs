@@ -235,13 +235,7 @@ namespace Enterprise.Tests
             Hand.Tick(Field<DevComponents.DotNetBar.Controls.DataGridViewX>(close, "grid1"), "tik", r => r.Cells["pk"].Value.ToString() == sales.ToString() || r.Cells["pk"].Value.ToString() == rent.ToString());
             // The counter account chosen in the code picker that its button opens: the kol from the picker's kol list, then confirmed.
             answer.Dispose();
-            Hand.Driving<Public.CodesSelect>(codes => Hand.Driving<Public.KolSelect>(kols =>
-            {
-                var list = Field<DataGridView>(kols, "grid1");
-                list.CurrentCell = list["code", list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["code"].Value == "9804").Index];
-                Hand.Key(list, Keys.Return);
-                Hand.Activate(codes);
-            }, () =>
+            Hand.Driving<Public.CodesSelect>(codes => Hand.Pick<Public.KolSelect>(codes, "code", "9804", () =>
             {
                 Hand.Press(codes, "buttonX1");
                 Hand.Press(codes, "buttonX7");

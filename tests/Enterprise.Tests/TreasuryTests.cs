@@ -47,7 +47,8 @@ namespace Enterprise.Tests
                 " (400000, 7, 11, 0, '333', '1405/04/01', 2, 'daryaft', 1, '1405/01/12')");
 
             var bounced = new Reports.khazaneh.BargashtiCustomer();
-            bounced.GetInfo();
+            bounced.Show();
+            Application.DoEvents();
             var grid = (DataGridView)bounced.Controls.Find("grid1", true)[0];
             Assert.Single(grid.Rows.Cast<DataGridViewRow>());
             Assert.Equal("111", grid["number", 0].Value);
@@ -55,7 +56,8 @@ namespace Enterprise.Tests
             Assert.Equal("رضایی علی", grid["dahandeh", 0].Value);
 
             var all = new Reports.khazaneh.DaftarTotalCheques();
-            all.GetInfo();
+            all.Show();
+            Application.DoEvents();
             Assert.Equal(2, ((DataGridView)all.Controls.Find("grid1", true)[0]).Rows.Count);
         }
 
@@ -88,7 +90,8 @@ namespace Enterprise.Tests
                 " (900, 1, 3, 5, 0, 0, 0, 700000, 0, 1), (900, 1, 3, 5, 0, 0, 0, 0, 200000, 1), (900, 1, 3, 6, 0, 0, 0, 50000, 0, 1)");
 
             var balances = new Reports.khazaneh.MojoodiBank();
-            balances.GetInfo();
+            balances.Show();
+            Application.DoEvents();
             var grid = (DataGridView)balances.Controls.Find("grid1", true)[0];
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal("ملت مرکزی", grid["name", 0].Value);
@@ -124,13 +127,14 @@ namespace Enterprise.Tests
         {
             Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (12, 1, N'مریم', N'احمدی', 'customer', 2)");
             var form = new Hesabdari.Vam.VamMain();
+            form.Show();
             var contacts = (ComboBox)form.Controls.Find("comboBox1", true)[0];
             contacts.SelectedIndex = contacts.Items.IndexOf("احمدی مریم");
             form.Controls.Find("startDateTxt", true)[0].Text = "1405/11/15";
             form.Controls.Find("priceTxt", true)[0].Text = "1000000";
             form.Controls.Find("soodTxt", true)[0].Text = "20";
             form.Controls.Find("aqsatNoTxt", true)[0].Text = "3";
-            var messages = ClosingMessages(() => form.buttonSave_Click(null, System.EventArgs.Empty));
+            var messages = ClosingMessages(() => Hand.Press(form, "buttonSave"));
 
             Assert.Single(messages);
             DataTable vam = Public.ParamSql.Select("select * from vam");
@@ -212,14 +216,6 @@ namespace Enterprise.Tests
             return (T)type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
 
-        private static void Call(object form, string handler)
-        {
-            var type = form.GetType();
-            while (type.GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance) == null)
-                type = type.BaseType;
-            type.GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
-        }
-
         // A customer, a cash box, one of our banks and one of the customers' banks, as a new user defines them first.
         private void Basics()
         {
@@ -229,7 +225,7 @@ namespace Enterprise.Tests
             Sql("insert into bank2 (fpCode, name, code) values (1, N'تجارت', 1)");
         }
 
-        // Opens a receipt or payment screen the way the main window does, with the customer picked.
+        // Opens a receipt or payment screen the way the main window does, with the customer picked in the list that Enter in its empty customer box opens.
         private T Open<T>(List<string> messages) where T : Form, new()
         {
             Basics();
@@ -237,9 +233,7 @@ namespace Enterprise.Tests
             Public.PublicVars.fpEndDate = "1405/12/29";
             var form = new T();
             messages.AddRange(ClosingMessages(() => form.Show()));
-            var customer = Field<TextBox>(form, "textBox5");
-            customer.Tag = 21L;
-            customer.Text = "کریمی حسن";
+            Hand.Pick<Public.CustomerSelect>(form, "pk", "21", () => Hand.Key(Field<TextBox>(form, "textBox5"), Keys.Return));
             return form;
         }
 
@@ -249,7 +243,7 @@ namespace Enterprise.Tests
             var messages = new List<string>();
             var form = Open<Khazaneh.Daryaft>(messages);
             Field<Control>(form, "nTextBox1").Text = "500000";
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
 
             DataTable daryaft = Public.ParamSql.Select("select * from daryaft");
             Assert.Equal(1, daryaft.Rows.Count);
@@ -268,9 +262,9 @@ namespace Enterprise.Tests
             Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/11/01");
             Field<ComboBox>(form, "comboBox1").SelectedIndex = 0;
             Field<Control>(form, "nTextBox4").Text = "250000";
-            messages.AddRange(ClosingMessages(() => form.GetType().GetMethod("submit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null)));
+            messages.AddRange(ClosingMessages(() => Hand.Write(Field<Control>(form, "nTextBox4"), "\r")));
             Assert.Empty(messages);
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
 
             DataTable cheque = Public.ParamSql.Select("select * from cheque");
             Assert.Equal(1, cheque.Rows.Count);
@@ -292,10 +286,10 @@ namespace Enterprise.Tests
             var form = Open<Khazaneh.Daryaft>(messages);
             Field<ComboBox>(form, "comboBox2").SelectedIndex = 0;
             Field<Control>(form, "nTextBox8").Text = "150000";
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonX14_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX14")));
             Field<Control>(form, "nTextBox8").Text = "50000";
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonX14_Click")));
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX14")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
 
             DataTable daryaft = Public.ParamSql.Select("select pk, bankPrice, bankbank from daryaft");
             Assert.True(daryaft.Rows.Count == 1, string.Join(" | ", messages));
@@ -313,7 +307,7 @@ namespace Enterprise.Tests
         {
             var messages = new List<string>();
             var form = Open<Khazaneh.Daryaft>(messages);
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
 
             Assert.Empty(messages);
             Assert.Equal(0, Public.ParamSql.Select("select * from daryaft").Rows.Count);
@@ -330,9 +324,9 @@ namespace Enterprise.Tests
             Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar3").SetDate("1405/12/01");
             Field<ComboBox>(form, "comboBox3").SelectedIndex = 0;
             Field<Control>(form, "nTextBox7").Text = "120000";
-            messages.AddRange(ClosingMessages(() => form.GetType().GetMethod("submit2", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null)));
+            messages.AddRange(ClosingMessages(() => Hand.Write(Field<Control>(form, "nTextBox7"), "\r")));
             Assert.True(Field<DataGridView>(form, "grid2").Rows.Count == 1, string.Join(" | ", messages));
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
 
             DataTable pardakht = Public.ParamSql.Select("select * from pardakht");
             Assert.True(pardakht.Rows.Count == 1, string.Join(" | ", messages));
@@ -357,7 +351,7 @@ namespace Enterprise.Tests
             var form = Open<Khazaneh.Pardakht>(messages);
             Sql("update contacts set kol = 2, moeen = 4, tafsili1 = 21 where pk = 21");
             Field<Control>(form, "nTextBox1").Text = "300000";
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
 
             Assert.True(Public.ParamSql.Select("select * from pardakht").Rows.Count == 1, string.Join(" | ", messages));
             DataTable lines = Public.ParamSql.Select("select kol, moeen, tafsili1, bedehkar, bestankar from shBody order by bedehkar desc");
@@ -367,9 +361,11 @@ namespace Enterprise.Tests
             form.Close();
         }
 
-        private static void Invoke(object form, string method, params object[] args)
+        // The cheque's number typed in the screen's number box, and Enter.
+        private static void TypeCheque(Form form, string number)
         {
-            form.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
+            Field<TextBox>(form, "textBox1").Text = number;
+            Hand.Key(Field<TextBox>(form, "textBox1"), Keys.Return);
         }
 
         // A customer's cheque received (state 1) is passed to our bank account (2), then collected (3);
@@ -386,12 +382,12 @@ namespace Enterprise.Tests
                 " (60000, 1, 21, 0, '503', '11', '1405/10/06', 1, 'daryaft', " + bank + ", '1405/01/10')");
             var toBank = new Khazaneh.ChequeToHesab();
             var messages = ClosingMessages(() => toBank.Show());
-            Invoke(toBank, "GetCheque", "501");
-            Invoke(toBank, "GetCheque", "502");
-            Invoke(toBank, "GetCheque", "503");
+            TypeCheque(toBank, "501");
+            TypeCheque(toBank, "502");
+            TypeCheque(toBank, "503");
             Field<WindowsFormsControlLibrary1.Calendar>(toBank, "calendar1").SetDate("1405/09/20");
             Field<ComboBox>(toBank, "comboBox2").SelectedIndex = 0;
-            messages.AddRange(ClosingMessages(() => Call(toBank, "buttonX1_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(toBank, "buttonX1")));
             DataTable cheques = Public.ParamSql.Select("select number, state from cheque order by number");
             Assert.True(cheques.Rows.Cast<DataRow>().All(r => r["state"].ToString() == "2"), string.Join(" | ", messages));
             Assert.Equal(3, Public.ParamSql.Select("select * from chequeToHesab").Rows.Count);
@@ -399,19 +395,18 @@ namespace Enterprise.Tests
 
             var collect = new Khazaneh.VosooleChequeCustomer();
             messages.AddRange(ClosingMessages(() => collect.Show()));
-            collect.RefreshGrids();
             var waiting = Field<DataGridView>(collect, "grid1");
             Assert.Equal(3, waiting.Rows.Count);
-            waiting["tik", 0].Value = true;
-            messages.AddRange(ClosingMessages(() => Call(collect, "buttonX1_Click")));
+            Hand.Tick(waiting, "tik", r => r.Index == 0);
+            messages.AddRange(ClosingMessages(() => Hand.Press(collect, "buttonX1")));
             Assert.Equal("3", Public.ParamSql.Select("select state from cheque where number = '501'").Rows[0][0].ToString());
             Assert.Equal(System.Convert.ToInt64(Public.ParamSql.Select("select pk from bank1").Rows[0][0]), System.Convert.ToInt64(Public.ParamSql.Select("select bank from vosooleChequeCustomer").Rows[0][0]));
             collect.Close();
 
             var bounce = new Khazaneh.BargashtChequeCustomer();
             messages.AddRange(ClosingMessages(() => bounce.Show()));
-            Invoke(bounce, "GetCheque", "502");
-            Invoke(bounce, "GetCheque", "503");
+            TypeCheque(bounce, "502");
+            TypeCheque(bounce, "503");
             Field<WindowsFormsControlLibrary1.Calendar>(bounce, "calendar1").SetDate("1405/09/25");
             var answer = new Timer { Interval = 200 };
             answer.Tick += (s, e) =>
@@ -425,7 +420,7 @@ namespace Enterprise.Tests
                 }
             };
             answer.Start();
-            messages.AddRange(ClosingMessages(() => Call(bounce, "buttonX1_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(bounce, "buttonX1")));
             answer.Stop();
             Assert.True(Public.ParamSql.Select("select state from cheque where number = '502'").Rows[0][0].ToString() == "7", string.Join(" | ", messages));
             Assert.Equal("1", Public.ParamSql.Select("select state from cheque where number = '503'").Rows[0][0].ToString());
@@ -443,7 +438,7 @@ namespace Enterprise.Tests
             Field<ComboBox>(form, "comboSourceType").SelectedIndex = 0;
             Field<ComboBox>(form, "comboDestType").SelectedIndex = 1;
             Field<Control>(form, "nTextBoxPrice").Text = "200000";
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonSave_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonSave")));
 
             DataTable variz = Public.ParamSql.Select("select sourceType, destType, price from varizNaqdi");
             Assert.True(variz.Rows.Count == 1, string.Join(" | ", messages));
@@ -488,7 +483,7 @@ namespace Enterprise.Tests
         {
             var messages = new List<string>();
             var form = OpenHeadings<Khazaneh.Hazineh>("hazinehDefCodes", messages);
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
 
             DataTable hazineh = Public.ParamSql.Select("select price, hazinehPK, bedKol, bedMoeen, besKol, besMoeen, besTafsili1, description from hazineh");
             Assert.True(hazineh.Rows.Count == 1, string.Join(" | ", messages));
@@ -506,7 +501,7 @@ namespace Enterprise.Tests
         {
             var messages = new List<string>();
             var form = OpenHeadings<Khazaneh.Daramad>("sayerDaramadhaDefCodes", messages);
-            messages.AddRange(ClosingMessages(() => Call(form, "buttonX1_Click")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
 
             DataTable daramad = Public.ParamSql.Select("select price, daramadPK, besKol, besMoeen, bedKol, bedMoeen, bedTafsili1 from daramad");
             Assert.True(daramad.Rows.Count == 1, string.Join(" | ", messages));
@@ -528,14 +523,10 @@ namespace Enterprise.Tests
                 " (500000, 0, 0, 0, 21, 1, '1405/02/01 10:00:00', '10:00:00', 1, 0, 0), (70000, 0, 0, 0, 21, 1, '1404/12/01 10:00:00', '10:00:00', 2, 0, 0)");
             Sql("insert into pardakht (naqd, asnad1, asnad2, bankPrice, takhfifPrice, customerPK, fpCode, date, time, code, evberaPK, relatedFactorPK) values" +
                 " (300000, 0, 0, 0, 0, 21, 1, '1405/03/01 10:00:00', '10:00:00', 1, 0, 0)");
-            var host = new Form();
-            var statement = new WindowsFormsControlLibrary1.SoorathesabAshkhas { Dock = DockStyle.Fill };
-            host.Controls.Add(statement);
-            var messages = ClosingMessages(() => host.Show());
-            statement.SetPermitToShow(true);
-            messages.AddRange(ClosingMessages(() => statement.StartGetInfo("21", "1405/01/01 00:00:00", "1405/12/29 23:59:59", "TreasuryJobsTests")));
+            var host = new Reports.ContactActionHistory("21", "1405/01/01 00:00:00", "1405/12/29 23:59:59");
+            var messages = ClosingMessages(() => { host.Show(); Application.DoEvents(); });
 
-            var grid = Field<DataGridView>(statement, "grid1");
+            var grid = (DataGridView)host.Controls.Find("grid1", true)[0];
             var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
             string Shown() => string.Join(" | ", messages.Concat(rows.Select(r => r.Cells["description"].Value + "/" + r.Cells["bedehkar"].Tag + "/" + r.Cells["bestankar"].Tag)));
             var before = rows.FindIndex(r => r.Cells["description"].Value.ToString() == "مانده از قبل");
