@@ -62,15 +62,6 @@ namespace Enterprise.Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
-        private static void Call(object form, string handler)
-        {
-            Type type = form.GetType();
-            while (type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) == null)
-                type = type.BaseType;
-            type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>Runs the action, answering every message box it shows with the given button.</summary>
         private static void Answering(DialogResult answer, Action action)
         {
@@ -119,30 +110,6 @@ namespace Enterprise.Tests
                 ((DevComponents.DotNetBar.BaseItem)control).RaiseClick();
         }
 
-        /// <summary>Presses the key on the control, as the message loop hands a key press on.</summary>
-        private static void Key(Control control, Keys key)
-        {
-            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
-            if (!control.PreProcessMessage(ref message))
-                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
-            Application.DoEvents();
-        }
-
-        /// <summary>Types the text into the first line's cell (in its editing control) and presses Enter.</summary>
-        private static void TypeInto(DataGridView grid, string column, string text)
-        {
-            grid.CurrentCell = grid[column, 0];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            Key(grid.EditingControl, Keys.Return);
-        }
-
-        /// <summary>The window is active again, as when a window it opened closes (Xvfb has no window manager to do it).</summary>
-        private static void Activate(Form form)
-        {
-            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
-        }
-
         /// <summary>A hand that, in a list window of the type, picks once the row whose key column holds the key, with Enter.</summary>
         private static Func<Form, bool> Picking<T>(string keyColumn, long key) where T : Form
         {
@@ -156,7 +123,7 @@ namespace Enterprise.Tests
                     picked = true;
                     var grid = Field<DataGridView>(list, "grid1");
                     grid.CurrentCell = grid[0, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells[keyColumn].Value) == key).Index];
-                    list.BeginInvoke((Action)(() => Key(grid, Keys.Return)));
+                    list.BeginInvoke((Action)(() => Hand.Key(grid, Keys.Return)));
                 }
                 return true;
             };
@@ -173,7 +140,7 @@ namespace Enterprise.Tests
             Application.DoEvents();
             var booking = Field<WindowsFormsControlLibrary1.CyleNiaNobatDehi>(form, "cyleNiaNobatDehi1");
             Field<TextBox>(booking, "request").Text = "تعویض روغن";
-            Answering(DialogResult.OK, () => Call(booking, "saveBtn_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(booking, "saveBtn"));
 
             DataTable rows = Select("select * from cyleniaNobatdehi");
             Assert.Single(rows.Rows);
@@ -203,8 +170,8 @@ namespace Enterprise.Tests
             var grid = Field<DataGridView>(form, "grid1");
             Assert.Equal(2, grid.Rows.Count);
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["session"].Value) == 5).Index;
-            grid["tik", row].Value = true;
-            Answering(DialogResult.Yes, () => Call(form, "buttonX1_Click"));
+            Hand.Tick(grid, "tik", r => r.Index == row);
+            Answering(DialogResult.Yes, () => Hand.Press(form, "buttonX1"));
             Assert.Single(grid.Rows.Cast<DataGridViewRow>());
             form.Close();
 
@@ -227,7 +194,7 @@ namespace Enterprise.Tests
             var grid = Field<DataGridView>(form, "grid1");
             var data = (DataTable)grid.DataSource;
             data.Rows.Add(null, 51L, 8L, 81L, 12.5);
-            Answering(DialogResult.OK, () => Call(form, "saveBtn_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(form, "saveBtn"));
             form.Close();
 
             DataTable rows = Select("select userPK, brandPK, modelPK, percent, fpCode from CyleniaUsersPercent");
@@ -277,7 +244,7 @@ namespace Enterprise.Tests
             var again = new CyleNia.Reception();
             again.Show();
             Application.DoEvents();
-            Activate(again);
+            Hand.Activate(again);
             Assert.Equal("15", again.Controls.Find("pcode", true)[0].Text);
             Assert.Equal("صدای ترمز", again.Controls.Find("malekProb", true)[0].Text);
             Assert.Equal(91L, ((ComboBox)again.Controls.Find("modelPk", true)[0]).SelectedValue);
@@ -303,7 +270,7 @@ namespace Enterprise.Tests
             var form = new CyleNia.Reports1.CarHistory();
             form.Show();
             Field<TextBox>(form, "textBox1").Text = "NAS1";
-            Call(form, "searchBtn_Click");
+            Hand.Press(form, "searchBtn");
             var grid = Field<DataGridView>(form, "grid1");
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal(50000L, Convert.ToInt64(grid.Rows[0].Cells["کارکرد"].Value));
@@ -333,9 +300,9 @@ namespace Enterprise.Tests
                 Field<DevComponents.DotNetBar.TabControl>(invoice, "tabControl1").SelectedTab = Field<DevComponents.DotNetBar.TabItem>(invoice, "tabItem2");
                 var services = Field<DataGridView>(invoice, "grid2");
                 services.Focus();
-                TypeInto(services, "product1", "7170");
-                TypeInto(services, "littleUnitQuantity1", "1");
-                TypeInto(services, "uniqPrice1", "250000");
+                Hand.Type(services, 0, "product1", "7170");
+                Hand.Type(services, 0, "littleUnitQuantity1", "1");
+                Hand.Type(services, 0, "uniqPrice1", "250000");
                 Field<ToolStripButton>(invoice, "toolStripButton2").PerformClick();
                 invoice.Close();
             });
@@ -374,7 +341,7 @@ namespace Enterprise.Tests
             Application.DoEvents();
             Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/03/01");
             Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/31");
-            Call(form, "showBtn_Click");
+            Hand.Press(form, "showBtn");
             var grid = Field<DataGridView>(form, "grid1");
             Assert.Equal(new[] { 21L, 22L }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["شماره پذیرش"].Value)).ToArray());
             Assert.Equal("رنو", grid.Rows[0].Cells["برند"].Value);
@@ -416,7 +383,7 @@ namespace Enterprise.Tests
             var grid = Field<DataGridView>(desk, "grid1");
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk1"].Value) == 61).Index;
             grid.CurrentCell = grid["name1", row];
-            grid["tik1", row].Value = true;
+            Hand.Tick(grid, "tik1", r => r.Index == row);
             // Sent to the user at the desk himself, under the plan.
             bool sent = false;
             Driving(DialogResult.OK, open =>
@@ -479,7 +446,7 @@ namespace Enterprise.Tests
                 }
             };
             answer.Start();
-            Call(desk, "ارسالبهToolStripMenuItem_Click");
+            Hand.Press(desk, "ارسالبهToolStripMenuItem");
             answer.Stop();
             desk.Close();
 
@@ -505,7 +472,7 @@ namespace Enterprise.Tests
             var user = Field<ComboBox>(action, "userCmb");
             user.SelectedIndex = user.Items.Cast<object>().ToList().FindIndex(u => u.ToString() == "بهرام شریفی");
             Field<TextBox>(action, "startTxt").Text = "1405/01/06 09:00";
-            Call(action, "erjaBtn_Click");
+            Hand.Press(action, "erjaBtn");
             Assert.True(form.IsDisposed);
 
             DataTable tasks = Select("select pk, active, session, contactPK, userPK, requestPK, priority, result, startDateTime from CRMTasksShenavar order by pk");
@@ -538,7 +505,7 @@ namespace Enterprise.Tests
             Application.DoEvents();
             var info = Field<WindowsFormsControlLibrary1.CRM1.Lead.LeadInfo>(form, "leadInfo1");
             Field<TextBox>(info, "descriptionTxt").Text = "پیش فاکتور خواست";
-            Answering(DialogResult.OK, () => Call(info, "saveBtn_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(info, "saveBtn"));
             DataTable first = Select("select pk, levelPK, contactPK, finished, description, startDateTime from CRMTasks");
             Assert.Single(first.Rows);
             Assert.Equal(83L, Convert.ToInt64(first.Rows[0]["levelPK"]));
@@ -556,14 +523,14 @@ namespace Enterprise.Tests
                         finished = true;
                         dialogs.Add(open);
                         Field<Telerik.WinControls.UI.RadDropDownList>(open, "radDropDownList1").SelectedIndex = 0;
-                        open.BeginInvoke((Action)(() => Call(open, "buttonX1_Click")));
+                        open.BeginInvoke((Action)(() => Hand.Press(open, "buttonX1")));
                     }
                     else if (open.Modal && !(open is CRM.Lead.Etmam))
                         open.DialogResult = DialogResult.Yes;
                 }
             };
             answer.Start();
-            Call(info, "etmamBtn_Click");
+            Hand.Press(info, "etmamBtn");
             answer.Stop();
             dialogs.ForEach(d => d.Dispose());
             form.Close();
@@ -612,14 +579,14 @@ namespace Enterprise.Tests
                         finished = true;
                         dialogs.Add(open);
                         Field<Telerik.WinControls.UI.RadDropDownList>(open, "radDropDownList1").SelectedIndex = 0;
-                        open.BeginInvoke((Action)(() => Call(open, "buttonX1_Click")));
+                        open.BeginInvoke((Action)(() => Hand.Press(open, "buttonX1")));
                     }
                     else if (open.Modal && !(open is CRM.Lead.Etmam))
                         open.DialogResult = DialogResult.Yes;
                 }
             };
             answer.Start();
-            Call(action, "etmamBtn_Click");
+            Hand.Press(action, "etmamBtn");
             answer.Stop();
             dialogs.ForEach(d => d.Dispose());
             form.Close();
@@ -647,7 +614,7 @@ namespace Enterprise.Tests
             Application.DoEvents();
             Field<TextBox>(define, "haFamilyTxt").Text = "یزدانی";
             Field<TextBox>(define, "mobileTxt").Text = "09350000000";
-            Answering(DialogResult.OK, () => Call(define, "saveBtn_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(define, "saveBtn"));
             DataTable lead = Select("select pk, type, code, fpCode from contacts where haFamily = N'یزدانی'");
             Assert.Single(lead.Rows);
             Assert.Equal("lead", lead.Rows[0]["type"]);
@@ -657,32 +624,15 @@ namespace Enterprise.Tests
             plan.Show();
             Application.DoEvents();
             var plans = Field<DataGridView>(plan, "grid1");
-            plans.CurrentCell = plans["name", plans.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 762).Index];
-            plan.GetType().GetMethod("Grid1_Select", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(plan, null);
-            var answer = new Timer { Interval = 200 };
-            answer.Tick += (s, e) =>
+            // The plan clicked in the list, the new lead ticked among its contacts, its starting user picked in the user list, and saved.
+            Hand.Click(plans, plans.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 762).Index, "name");
+            Hand.Driving<CRM.Lead.TarhKarContactsDefine>(open =>
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open is CRM.Lead.TarhKarContactsDefine)
-                    {
-                        var contacts = Field<DataGridView>(open, "grid1");
-                        int row = contacts.Rows.Cast<DataGridViewRow>().First(r => (long)r.Tag == leadPK).Index;
-                        contacts[0, row].Value = true;
-                        open.BeginInvoke((Action)(() => Call(open, "okBtn_Click")));
-                    }
-                    else if (open.Modal)
-                        open.DialogResult = DialogResult.OK;
-                }
-            };
-            answer.Start();
-            Call(plan, "toolStripButton5_Click");
-            // The user list hands the starting user back; the new lead is ticked for it.
-            CRM.Lead.TarhKar.starterUserPK = 761;
-            CRM.Lead.TarhKar.starterUserName = "رضا فروشنده";
-            Call(plan, "TarhKar_Activated");
-            Call(plan, "buttonX1_Click");
-            answer.Stop();
+                Hand.Tick(Field<DataGridView>(open, "grid1"), "tik", r => (long)r.Tag == leadPK || Convert.ToBoolean(r.Cells["tik"].Value));
+                Hand.Press(open, "okBtn");
+            }, () => Hand.Press(plan, "toolStripButton5"));
+            Hand.Pick<UserManagement.UsersList>(plan, "pk", "761", () => Hand.Press(plan, "toolStripButton2"));
+            Answering(DialogResult.OK, () => Hand.Press(plan, "buttonX1"));
             plan.Close();
 
             DataTable members = Select("select tarhKarPK, contactPK, userPK, fpCode from CRMTarhKarContacts");
@@ -703,17 +653,17 @@ namespace Enterprise.Tests
             Application.DoEvents();
             var grid = Field<DataGridView>(form, "grid2");
             grid.CurrentCell = grid["code2", grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk2"].Value) == 901).Index];
-            MethodInfo select = typeof(CyleNia.QC).GetMethod("Grid2_Select", BindingFlags.Instance | BindingFlags.NonPublic);
-            select.Invoke(form, null);
+            Action select = () => Hand.Key(grid, Keys.Return);
+            select();
             Field<TextBox>(form, "textBox9").Text = "تنظیم فرمان";
             Field<NumericTextBox.NTextBox>(form, "nTextBox2").Text = "91000";
             Field<CheckBox>(form, "checkBox7").Checked = true;
-            Answering(DialogResult.OK, () => Call(form, "buttonX9_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(form, "buttonX9"));
 
-            select.Invoke(form, null);
+            select();
             Assert.Equal("تنظیم فرمان", Field<TextBox>(form, "textBox9").Text);
             Field<TextBox>(form, "textBox9").Text = "تنظیم فرمان و باد";
-            Answering(DialogResult.OK, () => Call(form, "buttonX9_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(form, "buttonX9"));
             form.Close();
 
             DataTable rows = Select("select receptionPK, anotherWorks, tahvilKarkard, cleanIN, fpCode from carQC");
@@ -733,14 +683,14 @@ namespace Enterprise.Tests
             var form = new CRM.Lead.TarhKar();
             form.Show();
             Application.DoEvents();
-            Call(form, "toolStripButton1_Click");
+            Hand.Press(form, "toolStripButton1");
             Field<TextBox>(form, "textBox1").Text = "جشنواره بهار";
             Field<CheckBox>(form, "checkBox2").Checked = true;
-            Answering(DialogResult.OK, () => Call(form, "buttonX1_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(form, "buttonX1"));
             Assert.Empty(Select("select pk from CRMTarhKar").Rows);
 
             Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/12/29");
-            Answering(DialogResult.OK, () => Call(form, "buttonX1_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(form, "buttonX1"));
             form.Close();
 
             DataTable plans = Select("select name, etmamDate, active, fpCode from CRMTarhKar");
@@ -758,39 +708,29 @@ namespace Enterprise.Tests
             Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (661, 1, N'سارا', N'امینی', 'customer', 661)");
             Sql("insert into productsUnits (pk, name, fpCode) values (665, N'عدد', 1)");
             Sql("insert into productsScale (pk, littleUnit, fpCode) values (666, 665, 1)");
-            Sql("insert into products (pk, code, name, type, scale, fpCode) values (671, 6710, N'فیلتر روغن', 1, 666, 1), (672, 6720, N'تعویض روغن', 2, 666, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode, defualtDepo) values (671, 6710, N'فیلتر روغن', 1, 666, 1, -1), (672, 6720, N'تعویض روغن', 2, 666, 1, -1)");
             Sql("insert into depo (pk, code, name, fpCode) values (663, 6630, N'انبار قطعات', 1)");
 
             var form = new CyleNia.KhadamatFactor("cylenia", "advance");
             form.Show();
             Application.DoEvents();
             var customer = Field<ComboBox>(form, "comboBox1");
-            customer.SelectedIndex = Field<List<long>>(form, "combo1PK").IndexOf(661);
+            customer.SelectedIndex = customer.Items.Cast<object>().ToList().FindIndex(c => c.ToString().StartsWith("661 - "));
 
-            // The part: picked in the product and depot pickers, then its quantity and price typed.
+            // The part: its code, its depot's code, its quantity and price typed.
             var parts = Field<DataGridView>(form, "grid1");
-            parts.CurrentCell = parts["product", 0];
-            CyleNia.KhadamatFactor.productPk = "671"; CyleNia.KhadamatFactor.productCode = "6710"; CyleNia.KhadamatFactor.productName = "فیلتر روغن";
-            Call(form, "KhadamatFactor_Activated");
-            form.GetType().GetMethod("GetUnit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-            Validated(form, parts, "product");
-            parts.CurrentCell = parts["depo", 0];
-            CyleNia.KhadamatFactor.depoPk = "663"; CyleNia.KhadamatFactor.depoCode = "6630"; CyleNia.KhadamatFactor.depoName = "انبار قطعات";
-            Call(form, "KhadamatFactor_Activated");
-            Validated(form, parts, "depo");
-            Type(form, parts, "littleUnitQuantity", "2");
-            Type(form, parts, "uniqPrice", "150000");
+            foreach (var cell in new[] { new[] { "product", "6710" }, new[] { "depo", "6630" }, new[] { "littleUnitQuantity", "2" }, new[] { "uniqPrice", "150000" } })
+                Hand.Type(parts, 0, cell[0], cell[1]);
 
             // The service: its code typed, then its quantity and price.
             var services = Field<DataGridView>(form, "grid2");
-            services.CurrentCell = services["product1", 0];
-            Type(form, services, "product1", "6720");
+            Hand.Type(services, 0, "product1", "6720");
             Assert.Equal("تعویض روغن", services["product1", 0].Value);
-            Type(form, services, "littleUnitQuantity1", "1");
-            Type(form, services, "uniqPrice1", "400000");
+            Hand.Type(services, 0, "littleUnitQuantity1", "1");
+            Hand.Type(services, 0, "uniqPrice1", "400000");
 
             Assert.Equal("700,000", Field<Label>(form, "label6").Text);
-            Answering(DialogResult.OK, () => Call(form, "toolStripButton2_Click"));
+            Answering(DialogResult.OK, () => Hand.Press(form, "toolStripButton2"));
             form.Close();
 
             DataTable header = Select("select pk, factorType, customerPK from factorHeader");
@@ -832,18 +772,18 @@ namespace Enterprise.Tests
                 Press("CyleNiaHavalehBtn");
                 form = Application.OpenForms.OfType<CyleNia.CarResidHavaleh>().Single();
                 Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2").PerformClick();
-                Activate(form);
+                Hand.Activate(form);
                 Assert.Equal("41", Field<NumericTextBox.NTextBox>(form, "nTextBox3").Text);
                 Assert.Equal("رستمی امیر", Field<NumericTextBox.NTextBox>(form, "nTextBox4").Text);
                 Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/05/02");
                 // The part's code, its depot's code and the quantity typed; the technician is then asked for.
                 var grid = Field<DataGridView>(form, "grid1");
                 grid.Focus();
-                TypeInto(grid, "code", "6870");
+                Hand.Type(grid, 0, "code", "6870");
                 Assert.Equal("لنت ترمز", grid["product", 0].Value);
-                TypeInto(grid, "depo", "6830");
-                TypeInto(grid, "littleUnitQuantity", "3");
-                Activate(form);
+                Hand.Type(grid, 0, "depo", "6830");
+                Hand.Type(grid, 0, "littleUnitQuantity", "3");
+                Hand.Activate(form);
                 Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
             });
             form.Close();
@@ -867,32 +807,17 @@ namespace Enterprise.Tests
             var again = new CyleNia.CarResidHavaleh("havalehcarfix");
             again.Show();
             Application.DoEvents();
-            Activate(again);
+            Hand.Activate(again);
             var grid2 = Field<DataGridView>(again, "grid1");
             Assert.Equal("لنت ترمز", grid2["product", 0].Value);
             grid2.Focus();
             Answering(DialogResult.No, () =>
             {
-                TypeInto(grid2, "littleUnitQuantity", "5");
+                Hand.Type(grid2, 0, "littleUnitQuantity", "5");
                 Field<ToolStripButton>(again, "toolStripButton2").PerformClick();
             });
             again.Close();
             Assert.Equal(5.0, Convert.ToDouble(Select("select quantity from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0]["quantity"]));
-        }
-
-        /// <summary>Types the text into the cell as a user does, and raises the grid's validation of it.</summary>
-        private static void Type(Form form, DataGridView grid, string column, string text)
-        {
-            grid.CurrentCell = grid[column, grid.CurrentCell.RowIndex];
-            grid.CurrentCell.Value = text;
-            Validated(form, grid, column);
-        }
-
-        private static void Validated(Form form, DataGridView grid, string column)
-        {
-            MethodInfo handler = form.GetType().GetMethod(grid.Name + "_CellValidated", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (handler != null)
-                handler.Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, grid.CurrentCell.RowIndex) });
         }
     }
 }

@@ -14,10 +14,13 @@ namespace Enterprise.Tests
         /// <summary>The screen's control (or tool strip or ribbon item) of that name.</summary>
         public static T Find<T>(object form, string name)
         {
-            Type type = form.GetType();
-            while (type.GetField(name, Flags | BindingFlags.DeclaredOnly) == null)
-                type = type.BaseType ?? throw new ArgumentException("no " + name + " on " + form.GetType().Name);
-            return (T)type.GetField(name, Flags | BindingFlags.DeclaredOnly).GetValue(form);
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Flags | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(form);
+            }
+            return (T)(object)((Control)form).Controls.Find(name, true).Single();
         }
 
         /// <summary>Presses the screen's button, tool strip button, menu item or ribbon item of that name.</summary>
