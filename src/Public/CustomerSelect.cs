@@ -77,6 +77,9 @@ namespace Public
                 case "reception":
                     CyleNia.Reception.customerPK = pk;
                     break;
+                case "cylanomainformfactor":
+                    Customization.CylaNo.MainFormFactor.customerPK = pk;
+                    break;
             }
             this.Close();
         }

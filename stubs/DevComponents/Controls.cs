@@ -30,12 +30,33 @@ namespace DevComponents.DotNetBar.Controls
         }
 
         // Mono raises CellValidated before it stores the value typed in the cell, where Windows Forms stores it
-        // first: a screen's CellValidated saw the cell's old value. The value typed is stored first here.
+        // first: a screen's CellValidated saw the cell's old value. The value typed is stored first here. A cell
+        // of the empty last line keeps no value until Mono has made the line a row of its own (Windows Forms
+        // does so as the typing starts): its CellValidated is raised as the cell is left, the line then a row.
+        DataGridViewCellEventArgs validated;
+
         protected override void OnCellValidated(DataGridViewCellEventArgs e)
         {
             if (IsCurrentCellInEditMode && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex)
+            {
+                if (CurrentCell.OwningRow.IsNewRow)
+                {
+                    validated = e;
+                    return;
+                }
                 CurrentCell.Value = CurrentCell.ParseFormattedValue(CurrentCell.EditedFormattedValue, CurrentCell.InheritedStyle, null, null);
+            }
             base.OnCellValidated(e);
+        }
+
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            if (validated != null && validated.RowIndex == e.RowIndex && validated.ColumnIndex == e.ColumnIndex)
+            {
+                validated = null;
+                base.OnCellValidated(e);
+            }
+            base.OnCellLeave(e);
         }
     }
 
