@@ -59,7 +59,7 @@ namespace Enterprise.Tests
                 screen.Show();
                 Application.DoEvents();
                 screen.Controls.Find("textBox1", true)[0].Text = "سایبان ۳ در ۴";
-                ((ToolStripButton)typeof(Customization.CylaNo.Products).GetField("toolStripButton2", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen)).PerformClick();
+                Hand.Press(screen, "toolStripButton2");
                 screen.Close();
                 DataTable saved = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = 1");
                 Assert.True(saved.Rows.Count == 1, string.Join("|", shown));
@@ -100,20 +100,6 @@ namespace Enterprise.Tests
             return messages;
         }
 
-        private static void Call(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>Types a value into a cell of the order's rows and leaves it, as a user does.</summary>
-        private static void Type(Form form, DataGridView grid, int row, string column, string value)
-        {
-            grid.CurrentCell = grid[column, row];
-            grid[column, row].Value = value;
-            form.GetType().GetMethod("grid1_CellValidated", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
-        }
-
         // The order screen as ShortCut/CRMMainForm open it; the row's price comes from the product's
         // stored dimensions, fabric, iron and accessories (the "fixed cover" project type).
         [Fact]
@@ -135,26 +121,27 @@ namespace Enterprise.Tests
             Public.DBManagement.MainAction.PublicIUD("insert into cylanoProducts (productPK, fpCode, width, length, surfaceFactor, fabricPriceEuroPK, fabrication_m2, iron1, priceAccessories) values" +
                 " ((select pk from products where code = 8101), 1, 2, 3, 1.5, " + fabric + ", 100, 4, 50), ((select pk from products where code = 8102), 1, 4, 5, 1, " + fabric + ", 200, 2, 1000)");
             Public.DBManagement.MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
-            Public.DBManagement.MainAction.PublicIUD("insert into contacts (fpCode, HAname, hafamily, code) values (1, N'رضا', N'کریمی', 9301)");
+            Public.DBManagement.MainAction.PublicIUD("insert into contacts (fpCode, HAname, hafamily, code, type) values (1, N'رضا', N'کریمی', 9301, 'customer')");
             long contact = Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select max(pk) from contacts").Rows[0][0]);
 
             Customization.CylaNo.MainFormFactor form = null;
             string total = null;
             var shown = Answering(DialogResult.OK, () => { form = new Customization.CylaNo.MainFormFactor("foroosh", "advance"); form.Show(); Application.DoEvents(); });
             var grid = (DataGridView)form.Controls.Find("grid1", true)[0];
+            // The customer picked in the list that F5 in the customer box opens.
+            Hand.Pick<Public.CustomerSelect>(form, "pk", contact.ToString(), () => Hand.Key(Hand.Find<Control>(form, "comboBox1"), Keys.F5));
             shown.AddRange(Answering(DialogResult.OK, () =>
             {
-                Customization.CylaNo.MainFormFactor.customerPK = contact;
-                Call(form, "MainForm_Activated");
-                Type(form, grid, 0, "product", "8101");
-                Type(form, grid, 0, "depo", "1");
-                Type(form, grid, 0, "littleUnitQuantity", "2");
-                grid.Rows.Add();
-                Type(form, grid, 1, "product", "8102");
-                Type(form, grid, 1, "depo", "1");
-                Type(form, grid, 1, "littleUnitQuantity", "1");
+                // Each row's product, depot and quantity typed.
+                foreach (var line in new[] { new[] { "8101", "2" }, new[] { "8102", "1" } })
+                {
+                    int row = grid.Rows.Count - (line[0] == "8101" ? 2 : 1);
+                    Hand.Type(grid, row, "product", line[0]);
+                    Hand.Type(grid, row, "depo", "1");
+                    Hand.Type(grid, row, "littleUnitQuantity", line[1]);
+                }
                 total = ((Label)form.Controls.Find("label6", true)[0]).Tag.ToString();
-                Call(form, "toolStripButton2_Click");
+                Hand.Press(form, "toolStripButton2");
             }));
             Answering(DialogResult.Yes, form.Close);
             DataTable body = Public.DBManagement.MainAction.PublicSelect("select p.code, b.quantity, b.uniqPrice, b.totalPrice3, c.a, c.b from factorBody b join products p on p.pk = b.productPK left join cylaNoFactorBody c on c.bodyPK = b.pk order by p.code");

@@ -113,7 +113,7 @@ namespace Enterprise.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     if (form is T && form.Visible && handed.Add(form))
-                        form.BeginInvoke(new Action(() => { hand((T)form); done.Add(form); }));
+                        form.BeginInvoke(new Action(() => { try { hand((T)form); } finally { done.Add(form); } }));
                     else if (form.Modal && (done.Contains(form) || !driven.Any(t => t.IsInstanceOfType(form))))
                         form.DialogResult = answer;
             };
