@@ -38,7 +38,8 @@ namespace Enterprise.Tests
                 " (500000, 1, 22, 0, '333', '1405/04/01', 1, 0), (400000, 1, 21, 0, '444', '1405/05/01', 2, 0)");
 
             var status = new Reports.khazaneh.ChequesStatus(21);
-            status.GetInfo();
+            status.Show();
+            Application.DoEvents();
             var grid = (DataGridView)status.Controls.Find("grid1", true)[0];
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal("111", grid["number", 0].Value);

@@ -66,10 +66,17 @@ namespace Enterprise.Tests
             Assert.Equal(1L, Convert.ToInt64(dt.Rows[0]["code"]));
             Assert.Equal(7L, Convert.ToInt64(dt.Rows[0]["moeen"]));
 
-            Dossiers.Contacts.ContactsSimple1.contactPK = Convert.ToInt64(dt.Rows[0]["pk"]);
-            var again = new Dossiers.Contacts.ContactsSimple1("customer");
-            again.Show();
-            Assert.Equal("علی", Boxes(again, "fieldBoxes")[0].Text);
+            // Opened again from the desk's list of people, with a double click on its row.
+            Public.PublicVars.userPK = "1";
+            var desk = new CRM.MizKar();
+            desk.Show();
+            Application.DoEvents();
+            var people = Hand.Find<DataGridView>(desk, "grid1");
+            string shown = null;
+            Hand.Driving<Dossiers.Contacts.ContactsSimple1>(again => { shown = Boxes(again, "fieldBoxes")[0].Text; again.Close(); },
+                () => Hand.Click(people, people.Rows.Cast<DataGridViewRow>().First(r => r.Cells["pk1"].Value.ToString() == dt.Rows[0]["pk"].ToString()).Index, "name1", 2));
+            desk.Close();
+            Assert.Equal("علی", shown);
 
             // The identification list holds contacts of its own type only.
             var shenasaee = new Dossiers.Contacts.ContactsSimple1("shenasaee");

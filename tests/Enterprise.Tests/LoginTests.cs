@@ -170,8 +170,7 @@ namespace Enterprise.Tests
                         Answer(form, DialogResult.Yes);
             };
             yes.Start();
-            var item = (DevComponents.DotNetBar.ButtonItem)typeof(MainForm.MainForm).GetField("buttonItem80", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
-            item.RaiseClick();
+            Hand.Press(main, "buttonItem80");
             yes.Stop();
             Application.DoEvents();
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -51,8 +50,7 @@ namespace Enterprise.Tests
             Application.DoEvents();
             var grid = (DataGridView)select.Controls.Find("grid1", true)[0];
             Assert.Equal(2, grid.Rows.Count);
-            for (int i = 0; i < grid.Rows.Count; i++)
-                grid["tik", i].Value = grid["pk", i].Value.ToString() == "7";
+            Hand.Tick(grid, "tik", r => r.Cells["pk"].Value.ToString() == "7");
 
             // The card lists the depots; the central depot's row opens its goods (CardexMR2).
             DataTable shown = null;
@@ -73,16 +71,12 @@ namespace Enterprise.Tests
                     {
                         shown = card.tbl.Copy();
                         var depos = (DataGridView)card.Controls.Find("grid1", true)[0];
-                        card.BeginInvoke((Action)(() =>
-                        {
-                            depos.CurrentCell = depos[0, 0];
-                            typeof(Reports.Cardex.CardexMR1).GetMethod("grid1_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { depos, EventArgs.Empty });
-                        }));
+                        card.BeginInvoke((Action)(() => Hand.Click(depos, 0, depos.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Name, 2)));
                     }
                 }
             };
             closer.Start();
-            typeof(Public.ProductsSelect).GetMethod("buttonOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, new object[] { null, EventArgs.Empty });
+            Hand.Press(select, "buttonOK");
             closer.Stop();
 
             Assert.NotNull(shown);

@@ -42,7 +42,7 @@ namespace Enterprise.Tests
             var grid = (DataGridView)setting.Controls.Find("grid1", true)[0];
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["pk"].Value.ToString() == "2").Index;
             ((RadioButton)setting.Controls.Find("radioButton3", true)[0]).Checked = true;
-            grid["tik", row].Value = true;
+            Hand.Tick(grid, "tik", r => r.Index == row);
             setting.Controls.Find("nTextBox1", true)[0].Text = "5";
             ((Button)setting.Controls.Find("buttonX2", true)[0]).PerformClick();
             setting.SetProductPK(productPK);

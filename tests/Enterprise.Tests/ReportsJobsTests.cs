@@ -304,8 +304,7 @@ namespace Enterprise.Tests
         {
             var select = new Public.ProductsSelect("gardeshkala");
             DataGridView list = Shown(select);
-            for (int i = 0; i < list.Rows.Count; i++)
-                list["tik", i].Value = list["pk", i].Value.ToString() == "7";
+            Hand.Tick(list, "tik", r => r.Cells["pk"].Value.ToString() == "7");
             System.Data.DataTable shown = null;
             var closer = new Timer { Interval = 200 };
             closer.Tick += (s, e) =>
@@ -319,7 +318,7 @@ namespace Enterprise.Tests
                     }
             };
             closer.Start();
-            typeof(Public.ProductsSelect).GetMethod("buttonOK_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(select, new object[] { null, EventArgs.Empty });
+            Hand.Press(select, "buttonOK");
             closer.Stop();
 
             Assert.NotNull(shown);

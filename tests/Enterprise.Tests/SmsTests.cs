@@ -34,7 +34,7 @@ namespace Enterprise.Tests
             string mobile = "0912" + new Random().Next(1000000, 9999999);
             FreshDatabase.Execute(con, "insert into settingSMS (fpCode, modemCompany, apiKeySMSIR, secretKeySMSIR, lineNoSMSIR) values (1, 'sms.ir', '" + apiKey + "', 'secret', '30001234')");
 
-            // The SMS screen queues the message; its "queued" message box is closed.
+            // The SMS screen queues the message; its "queued" message box (and the main window's) are closed.
             var closer = new Timer { Interval = 200 };
             closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
             closer.Start();
@@ -44,17 +44,20 @@ namespace Enterprise.Tests
                 screen.Controls.Find("textTxt", true)[0].Text = "فاکتور شما ثبت شد";
                 ((Button)screen.Controls.Find("sendBtn", true)[0]).PerformClick();
             }
-            closer.Stop();
 
-            // The main window's SMS timer sends it.
-            Public.PublicVars.smsServer = 1;
+            // The main window's SMS timer sends it, this computer being the SMS server.
+            Public.PublicVars.setSMSServer(1);
             Public.PublicVars.startSMSAgain = true;
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
             using (var main = new MainForm.MainForm())
             {
-                typeof(MainForm.MainForm).GetMethod("timer8_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
-                for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !Public.PublicVars.startSMSAgain; System.Threading.Thread.Sleep(100))
+                main.Show();
+                for (DateTime end = DateTime.Now.AddSeconds(30); DateTime.Now < end && new Public.DBManagement.MainAction().PublicSelectThread("select pk from smsHistory where mobile = '" + mobile + "'", con).Rows.Count == 0; System.Threading.Thread.Sleep(100))
                     Application.DoEvents();
             }
+            closer.Stop();
+            Public.PublicVars.setSMSServer(0);
 
             Assert.True(Public.PublicVars.startSMSAgain);
             using (var client = new WebClient { Encoding = Encoding.UTF8 })
@@ -115,8 +118,7 @@ namespace Enterprise.Tests
                     var menu = (ToolStripMenuItem)typeof(MainForm.MainForm).GetField("تنظیماتنرمافزارToolStripMenuItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
                     using (Form setting = Opened<Public.Setting>(menu.PerformClick))
                         Assert.Equal("FarazSMS.COM", setting.Controls.Find("cbModemCompany", true)[0].Text);
-                    var bubble = (DevComponents.DotNetBar.BubbleButton)typeof(MainForm.MainForm).GetField("bubbleButton15", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
-                    using (Form screen = Opened<Public.SMSManual>(() => typeof(DevComponents.DotNetBar.BubbleButton).GetMethod("PerformClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bubble, null)))
+                    using (Form screen = Opened<Public.SMSManual>(() => Hand.Press(main, "bubbleButton15")))
                     {
                         screen.Controls.Find("mobileTxt", true)[0].Text = mobile;
                         screen.Controls.Find("textTxt", true)[0].Text = "نوبت شما فردا است";
@@ -147,22 +149,30 @@ namespace Enterprise.Tests
             string con = FreshDatabase.Server + db.Name;
             string chat = "@user" + new Random().Next(100000, 999999);
             FreshDatabase.Execute(con, "insert into smHistory (ip, token, messageText, sanadType, smType, sanadPK, fpCode, fileType, busy, contactUserName, sent) values ('', '1234:abc', N'فاکتور شما ارسال شد', 'foroosh', 'telegram', 7, 1, 'text', 0, '" + chat + "', 0)");
-            Public.PublicVars.telegramServer = 1;
+            Public.PublicVars.setTelegramServer(1);
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
 
+            // The main window's Telegram timer sends it, this computer being the Telegram server; the main window's message boxes are closed.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+            closer.Start();
+            DataTable row = null;
             using (var main = new MainForm.MainForm())
             {
-                typeof(MainForm.MainForm).GetMethod("TelegramTimer_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
-                DataTable row = null;
-                for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; System.Threading.Thread.Sleep(100))
+                main.Show();
+                for (DateTime end = DateTime.Now.AddSeconds(40); DateTime.Now < end; System.Threading.Thread.Sleep(100))
                 {
                     Application.DoEvents();
                     row = new Public.DBManagement.MainAction().PublicSelectThread("select sent, busy, status, error from smHistory where contactUserName = '" + chat + "'", con);
                     if (row.Rows[0]["sent"].ToString() == "1")
                         break;
                 }
-                Assert.True(row.Rows[0]["sent"].ToString() == "1", row.Rows[0]["busy"] + " " + row.Rows[0]["status"] + " " + row.Rows[0]["error"]);
-                Assert.Equal("0", row.Rows[0]["busy"].ToString());
             }
+            closer.Stop();
+            Public.PublicVars.setTelegramServer(0);
+            Assert.True(row.Rows[0]["sent"].ToString() == "1", row.Rows[0]["busy"] + " " + row.Rows[0]["status"] + " " + row.Rows[0]["error"]);
+            Assert.Equal("0", row.Rows[0]["busy"].ToString());
             using (var client = new WebClient { Encoding = Encoding.UTF8 })
             {
                 var sent = JObject.Parse(client.DownloadString(ConfigurationManager.AppSettings["telegramUrl"] + "/telegram/sent?chat=" + Uri.EscapeDataString(chat)));

@@ -263,11 +263,8 @@ namespace Enterprise.Tests
                 Control Find(string n) => setting.Controls.Find(n, true).FirstOrDefault() ?? throw new Exception("no " + n);
                 ((DevComponents.DotNetBar.ButtonX)Find("buttonX4")).PerformClick();
                 var grid1 = (DataGridView)Find("grid1");
-                grid1.CurrentCell = grid1["code", 0];
                 // The product's row clicked.
-                System.Drawing.Rectangle cell = grid1.GetCellDisplayRectangle(grid1.Columns["code"].Index, 0, false);
-                typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(grid1, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+                Hand.Click(grid1, 0, "code");
                 ((DevComponents.DotNetBar.ButtonX)Find("buttonX7")).PerformClick();
                 ((DevComponents.DotNetBar.ButtonX)Find("buttonX5")).PerformClick();
                 setting.Close();
