@@ -240,9 +240,14 @@ namespace Enterprise.Tests
             Assert.Equal(84000L, Convert.ToInt64(rows.Rows[0]["karkardNow"]));
             Assert.Equal(91L, Convert.ToInt64(rows.Rows[0]["modelPk"]));
 
-            CyleNia.Reception.receptionPK = Convert.ToInt64(rows.Rows[0]["pk"]);
-            var again = new CyleNia.Reception();
-            again.Show();
+            // Opened again from today's receptions list, with a double click on its row.
+            var list = new Public.Modules.CyleNia.Reports1.ReceptionsReport();
+            list.Show();
+            Application.DoEvents();
+            var receptions = Field<DataGridView>(list, "grid1");
+            Hand.Click(receptions, receptions.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk"].Value) == Convert.ToInt64(rows.Rows[0]["pk"])).Index, "شماره پذیرش", 2);
+            list.Close();
+            var again = Application.OpenForms.OfType<CyleNia.Reception>().Last();
             Application.DoEvents();
             Hand.Activate(again);
             Assert.Equal("15", again.Controls.Find("pcode", true)[0].Text);
@@ -802,12 +807,11 @@ namespace Enterprise.Tests
             Assert.Equal(685L, Convert.ToInt64(lines.Rows[0]["unitPK"]));
             Assert.Equal(691L, Convert.ToInt64(lines.Rows[0]["userPK"]));
 
-            // Opened again from its list, its quantity typed anew and saved.
-            CyleNia.CarResidHavaleh.dPK = Convert.ToInt64(header.Rows[0]["pk"]);
+            // Opened again from its list (the list button, Enter on its row), its quantity typed anew and saved.
             var again = new CyleNia.CarResidHavaleh("havalehcarfix");
             again.Show();
             Application.DoEvents();
-            Hand.Activate(again);
+            Hand.Pick<CyleNia.CarResidHavalehList>(again, "pk", header.Rows[0]["pk"].ToString(), () => Hand.Press(again, "buttonX1"));
             var grid2 = Field<DataGridView>(again, "grid1");
             Assert.Equal("لنت ترمز", grid2["product", 0].Value);
             grid2.Focus();

@@ -56,6 +56,8 @@ namespace Enterprise.Tests
         {
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
             var at = (IntPtr)((cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2));
+            // The pointer is over the cell too: Mono takes a double click's cell from where the pointer is.
+            Cursor.Position = grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
             for (int i = 0; i < clicks; i++)
             {
                 Send(grid, i == 0 ? 0x201 : 0x203, (IntPtr)1, at);
