@@ -387,7 +387,7 @@ namespace Selletra
                 this.comboItem1,
                 this.comboItem2,
                 this.comboItem3});
-            this.comboBoxEx1.Location = new System.Drawing.Point(393, 121);
+            this.comboBoxEx1.Location = new System.Drawing.Point(393, 317);
             this.comboBoxEx1.Name = "comboBoxEx1";
             this.comboBoxEx1.Size = new System.Drawing.Size(129, 159);
             this.comboBoxEx1.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2012;
@@ -407,7 +407,7 @@ namespace Selletra
             this.comboItem3.TextAlignment = System.Drawing.StringAlignment.Center;
             this.toolStrip1.BackColor = System.Drawing.Color.Gainsboro;
             this.toolStrip1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Top;
             this.toolStrip1.ImageScalingSize = new System.Drawing.Size(26, 26);
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.toolStripButton2,
@@ -559,7 +559,7 @@ namespace Selletra
             this.label3.TextAlign = ContentAlignment.MiddleCenter;
             this.toolStrip2.BackColor = System.Drawing.Color.Gainsboro;
             this.toolStrip2.BackgroundImageLayout = ImageLayout.Stretch;
-            this.toolStrip2.Dock = DockStyle.Fill;
+            this.toolStrip2.Dock = DockStyle.Top;
             this.toolStrip2.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.toolStrip2.Items.AddRange(new ToolStripItem[] {
                 this.toolStripButton5,
@@ -632,7 +632,7 @@ namespace Selletra
             this.toolStripSeparator3.Size = new System.Drawing.Size(6, 33);
             this.statusStrip1.BackColor = System.Drawing.Color.Gainsboro;
             this.statusStrip1.BackgroundImageLayout =  ImageLayout.Stretch;
-            this.statusStrip1.Dock =  DockStyle.Fill;
+            this.statusStrip1.Dock =  DockStyle.Bottom;
             this.statusStrip1.ImageScalingSize =  new Size(20, 20);
             this.statusStrip1.Items.AddRange(new ToolStripItem[] {
                 this.toolStripStatusLabel1});
@@ -760,7 +760,7 @@ namespace Selletra
             this.groupPanel1.Controls.Add(this.calendar2);
             this.groupPanel1.Controls.Add(this.label13);
             this.groupPanel1.DisabledBackColor = System.Drawing.Color.Empty;
-            this.groupPanel1.Dock =  DockStyle.Fill;
+            this.groupPanel1.Dock =  DockStyle.Top;
             this.groupPanel1.Location = new System.Drawing.Point(0, 0);
             this.groupPanel1.Name = "groupPanel1";
             this.groupPanel1.Size = new System.Drawing.Size(694, 128);
@@ -881,7 +881,7 @@ namespace Selletra
             this.groupPanel2.Controls.Add(this.label9);
             this.groupPanel2.Controls.Add(this.label8);
             this.groupPanel2.DisabledBackColor = System.Drawing.Color.Empty;
-            this.groupPanel2.Dock =  DockStyle.Fill;
+            this.groupPanel2.Dock =  DockStyle.Bottom;
             this.groupPanel2.Location = new System.Drawing.Point(0, 0);
             this.groupPanel2.Name = "groupPanel2";
             this.groupPanel2.Size = new System.Drawing.Size(1008, 127);
@@ -1044,6 +1044,15 @@ namespace Selletra
             dataGridViewCellStyle5.Font = new Font("B Traffic", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)178);
             DataGridViewCellStyle dataGridViewCellStyle6 = new DataGridViewCellStyle();
             dataGridViewCellStyle6.Font = new Font("B Traffic", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)178);
+            // The invoice's parts on the form as on MainFormFactor: the tools, the header, the
+            // lines with their tools and the list shown over them, the totals and the status bar.
+            this.Controls.Add(this.comboBoxEx1);
+            this.Controls.Add(this.grid1);
+            this.Controls.Add(this.toolStrip2);
+            this.Controls.Add(this.groupPanel1);
+            this.Controls.Add(this.toolStrip1);
+            this.Controls.Add(this.groupPanel2);
+            this.Controls.Add(this.statusStrip1);
             this.AutoScaleDimensions = new SizeF(96f, 96f);
             this.AutoScaleMode = AutoScaleMode.Dpi;
             this.BackColor = Color.WhiteSmoke;
@@ -1051,7 +1060,7 @@ namespace Selletra
             this.KeyPreview = true;
             this.Name = "MainFormFactor";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "MainForm";
+            this.Text = "فاکتور ارسالی";
             this.Activated += new EventHandler(this.MainForm_Activated);
             this.FormClosing += new FormClosingEventHandler(this.MainFormFactor_FormClosing);
             this.Load += new EventHandler(this.MainForm_Load);
