@@ -39,25 +39,28 @@ namespace Reports
             this.calendar2 = new WindowsFormsControlLibrary1.Calendar();
             this.buttonX1 = new Button();
             Label label1 = new Label(), label2 = new Label();
-            label1.Text = "از تاریخ";
-            label1.Location = new System.Drawing.Point(220, 15);
-            label2.Text = "تا تاریخ";
-            label2.Location = new System.Drawing.Point(220, 50);
-            this.calendar1.Location = new System.Drawing.Point(20, 12);
+            label1.Text = "از تاریخ :";
+            label1.Location = new System.Drawing.Point(186, 28);
+            label1.AutoSize = true;
+            label2.Text = "تا تاریخ :";
+            label2.Location = new System.Drawing.Point(186, 80);
+            label2.AutoSize = true;
+            this.calendar1.Location = new System.Drawing.Point(20, 8);
             this.calendar1.Name = "calendar1";
-            this.calendar2.Location = new System.Drawing.Point(20, 47);
+            this.calendar2.Location = new System.Drawing.Point(20, 60);
             this.calendar2.Name = "calendar2";
 
             this.buttonX1.Text = "نمایش";
-            this.buttonX1.Location = new System.Drawing.Point(20, 85);
+            this.buttonX1.Location = new System.Drawing.Point(20, 114);
+            this.buttonX1.Size = new System.Drawing.Size(100, 26);
             this.buttonX1.Name = "buttonX1";
             this.buttonX1.Click += new EventHandler(this.buttonX1_Click);
             this.Controls.AddRange(new Control[] { label1, label2, this.calendar1, this.calendar2, this.buttonX1 });
-            this.ClientSize = new System.Drawing.Size(330, 125);
+            this.ClientSize = new System.Drawing.Size(270, 150);
             this.KeyPreview = true;
             this.RightToLeft = RightToLeft.Yes;
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "CardexADate";
+            this.Text = "عملکرد در بازه تاریخ";
             this.Name = "CardexADate";
             this.KeyDown += new KeyEventHandler(this.CardexADate_KeyDown);
         }
