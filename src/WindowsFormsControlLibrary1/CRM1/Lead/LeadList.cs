@@ -17,10 +17,18 @@ namespace WindowsFormsControlLibrary1.CRM1.Lead
         protected string date1 = "1300/01/01 00:00:00";
         protected string date2 = "1450/01/01 23:59:59";
 
-        internal const string TaskQuery = "select CRMTasks.pk, CRMTasks.tarhKarPK, CRMTarhKar.name as tarhKarName, CRMTasks.levelPK, CRMLevels.name as levelName, CRMLevels.priority, " +
+        // The open tasks, and the leads a work plan gives a user that no task has taken up yet: these
+        // stand at the plan's first level (its lowest priority) with no task key, and opening one
+        // writes its first task (CRM.Lead.LeadAction with task 0).
+        internal const string TaskQuery = "select * from (select CRMTasks.pk, CRMTasks.FpCode, CRMTasks.tarhKarPK, CRMTarhKar.name as tarhKarName, CRMTasks.levelPK, CRMLevels.name as levelName, CRMLevels.priority, " +
             "CRMTasks.userPK, users.name as userName, users.family as userFamily, CRMTasks.contactPK, contacts.haFamily, contacts.haName, contacts.hoName, contacts.hamobile, contacts.HAHomeTel, contacts.type as contactType, " +
             "CRMTasks.startDateTime, CRMTasks.fori, CRMTasks.description from CRMTasks left join CRMTarhKar on CRMTarhKar.pk = CRMTasks.tarhKarPK left join CRMLevels on CRMLevels.pk = CRMTasks.levelPK " +
-            "left join contacts on contacts.pk = CRMTasks.contactPK left join users on users.pk = CRMTasks.userPK where CRMTasks.FpCode = @p0 and CRMTasks.finished = 0";
+            "left join contacts on contacts.pk = CRMTasks.contactPK left join users on users.pk = CRMTasks.userPK where CRMTasks.finished = 0 " +
+            "union all select 0, c.FpCode, c.tarhkarPK, CRMTarhKar.name, coalesce(CRMLevels.pk, 0), CRMLevels.name, CRMLevels.priority, c.userPK, users.name, users.family, c.contactPK, " +
+            "contacts.haFamily, contacts.haName, contacts.hoName, contacts.hamobile, contacts.HAHomeTel, contacts.type, c.startDateTime, 0, '' from CRMTarhKarContacts c inner join CRMTarhKar on CRMTarhKar.pk = c.tarhkarPK " +
+            "left join CRMLevels on CRMLevels.pk = (select min(l.pk) from CRMLevels l where l.tarhKarPK = c.tarhkarPK and l.priority = (select min(m.priority) from CRMLevels m where m.tarhKarPK = c.tarhkarPK)) " +
+            "left join contacts on contacts.pk = c.contactPK left join users on users.pk = c.userPK where CRMTarhKar.active = 1 and not exists (select t.pk from CRMTasks t where t.tarhKarPK = c.tarhkarPK and t.contactPK = c.contactPK)" +
+            ") CRMTasks where CRMTasks.FpCode = @p0";
 
         public LeadList()
         {

@@ -50,7 +50,7 @@ namespace WindowsFormsControlLibrary1.CRM1.Lead
 
         public void GetInfo()
         {
-            LeadList.FillTasks(grid1, ParamSql.Select(LeadList.TaskQuery + " and CRMTasks.startDateTime >= @p1 and CRMTasks.startDateTime <= @p2 order by users.family, CRMTasks.startDateTime",
+            LeadList.FillTasks(grid1, ParamSql.Select(LeadList.TaskQuery + " and CRMTasks.startDateTime >= @p1 and CRMTasks.startDateTime <= @p2 order by CRMTasks.userFamily, CRMTasks.startDateTime",
                 PublicVars.fpCode, date1, date2));
         }
 
