@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,8 +12,6 @@ namespace Enterprise.Tests
     public class CrmJobsTests : IClassFixture<FreshDatabase>, IDisposable
     {
         private readonly MainForm.MainForm main;
-        private readonly Timer answer = new Timer { Interval = 150 };
-        private Func<Form, bool> hand = form => false;
         // Other test classes set the session once for all their tests: it is given back after each test.
         private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
         private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
@@ -28,29 +25,16 @@ namespace Enterprise.Tests
             Public.PublicVars.multiUserOrSingleUser = "singleuser";
             Public.PublicVars.GetSoftLock();
             Public.PublicVars.GetLockServer();
-            // Each window the hand does not take that waits for an answer is answered Yes (or closed).
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    if (!hand(form) && form.Modal)
-                    {
-                        var yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes" || b.Text == "OK");
-                        if (yes != null) yes.PerformClick(); else form.Close();
-                    }
-            };
-            answer.Start();
             var login = new Public.LogInSystem();
             login.Show();
             login.Controls.Find("textBox1", true)[0].Text = "admin";
             login.Controls.Find("textBox2", true)[0].Text = "admin";
-            ((Button)login.Controls.Find("button1", true)[0]).PerformClick();
-            Application.DoEvents();
+            Answering(() => Hand.Press(login, "button1"));
             main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
         }
 
         public void Dispose()
         {
-            answer.Stop();
             // Disposed, not closed: closing the main window asks whether to leave the program.
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
@@ -73,68 +57,17 @@ namespace Enterprise.Tests
             Public.DBManagement.MainAction.PublicIUD(statement);
         }
 
-        private static T Field<T>(object form, string name)
+        /// <summary>Runs the action, answering each message box that it shows with OK.</summary>
+        private static void Answering(Action action)
         {
-            Type type = form.GetType();
-            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
-                type = type.BaseType;
-            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Hand.Driving<Form>(form => { }, action);
         }
 
         /// <summary>Clicks the main window's item (a ribbon button or a bubble).</summary>
         private void Press(string item)
         {
-            object control = Field<object>(main, item);
-            if (control is DevComponents.DotNetBar.BubbleButton bubble)
-                typeof(DevComponents.DotNetBar.BubbleButton).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bubble, null);
-            else
-                ((DevComponents.DotNetBar.BaseItem)control).RaiseClick();
+            Hand.Press(main, item);
             Application.DoEvents();
-        }
-
-        /// <summary>Presses; in the window of type T that it opens the user's act runs once, then the window is closed.</summary>
-        private void Within<T>(Action press, Action<T> act) where T : Form
-        {
-            Func<Form, bool> outer = hand;
-            bool done = false;
-            hand = form =>
-            {
-                if (!(form is T))
-                    return outer(form);
-                if (!done)
-                {
-                    done = true;
-                    form.BeginInvoke((Action)(() => { act((T)form); if (!form.IsDisposed) form.Close(); }));
-                }
-                return true;
-            };
-            try { press(); } finally { hand = outer; }
-            Assert.True(done, typeof(T).Name + " did not open");
-        }
-
-        /// <summary>Clicks (or double clicks) the middle of the grid's cell with the mouse.</summary>
-        private static void Click(DataGridView grid, string column, int row, bool twice = false)
-        {
-            var cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
-            IntPtr point = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2));
-            foreach (int message in twice ? new[] { 0x201, 0x202, 0x203, 0x202 } : new[] { 0x201, 0x202 })
-                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Message.Create(grid.Handle, message, (IntPtr)(message == 0x202 ? 0 : 1), point) });
-            Application.DoEvents();
-        }
-
-        /// <summary>Presses the key on the control, as the message loop hands a key press on.</summary>
-        private static void Key(Control control, Keys key)
-        {
-            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
-            if (!control.PreProcessMessage(ref message))
-                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
-            Application.DoEvents();
-        }
-
-        /// <summary>The window is active again, as when a window it opened closes (Xvfb has no window manager to do it).</summary>
-        private static void Activate(Form form)
-        {
-            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
         }
 
         [Fact]
@@ -146,38 +79,33 @@ namespace Enterprise.Tests
             Sql("insert into CRMLevels (name, tarhKarPK, priority, FpCode) values (N'پیگیری', " + plan + ", 2, 1), (N'تماس اول', " + plan + ", 1, 1)");
 
             // In the work plan's screen the lead is ticked into the plan and given to the user.
-            Within<CRM.Lead.TarhKar>(() => Press("buttonItem174"), screen =>
+            Hand.Driving<CRM.Lead.TarhKar>(screen =>
             {
-                Click(Field<DataGridView>(screen, "grid1"), "name", 0);
-                Within<CRM.Lead.TarhKarContactsDefine>(() => Field<ToolStripButton>(screen, "toolStripButton5").PerformClick(), contacts =>
+                Hand.Click(Hand.Find<DataGridView>(screen, "grid1"), 0, "name");
+                Hand.Driving<CRM.Lead.TarhKarContactsDefine>(contacts =>
                 {
-                    var grid = Field<DataGridView>(contacts, "grid1");
-                    Click(grid, "tik", grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["name"].Value.ToString() == "کامران نیکو").Index);
-                    Field<Button>(contacts, "okBtn").PerformClick();
-                });
-                Within<UserManagement.UsersList>(() => Field<ToolStripButton>(screen, "toolStripButton2").PerformClick(), users =>
-                {
-                    var grid = Field<DataGridView>(users, "grid1");
-                    grid.CurrentCell = grid[1, 0];
-                    Key(grid, Keys.Return);
-                });
-                Activate(screen);
-                Field<DevComponents.DotNetBar.ButtonX>(screen, "buttonX1").PerformClick();
-            });
+                    Hand.Tick(Hand.Find<DataGridView>(contacts, "grid1"), "tik", r => r.Cells["name"].Value.ToString() == "کامران نیکو");
+                    Hand.Press(contacts, "okBtn");
+                }, () => Hand.Press(screen, "toolStripButton5"));
+                Hand.Pick<UserManagement.UsersList>(screen, "pk", "1", () => Hand.Press(screen, "toolStripButton2"));
+                Hand.Press(screen, "buttonX1");
+                screen.Close();
+            }, () => Press("buttonItem174"));
 
             // The desk lists the lead at the plan's first level; opened and written about, it becomes its task.
             Press("buttonItem158");
             var desk = Application.OpenForms.OfType<CRM.MizKar>().Single();
-            var leads = Field<DataGridView>(Field<object>(desk, "leadList1"), "grid1");
+            var leads = Hand.Find<DataGridView>(Hand.Find<object>(desk, "leadList1"), "grid1");
             Assert.Single(leads.Rows);
             Assert.Equal("نیکو کامران", leads["contact", 0].Value);
             Assert.Equal("تماس اول", leads["level", 0].Value);
-            Within<CRM.Lead.LeadAction>(() => Click(leads, "contact", 0, true), task =>
+            Hand.Driving<CRM.Lead.LeadAction>(task =>
             {
-                var info = Field<object>(task, "leadInfo1");
-                Field<TextBox>(info, "descriptionTxt").Text = "تماس گرفته شد";
-                Field<Button>(info, "saveBtn").PerformClick();
-            });
+                var info = Hand.Find<object>(task, "leadInfo1");
+                Hand.Write(Hand.Find<TextBox>(info, "descriptionTxt"), "تماس گرفته شد");
+                Hand.Press(info, "saveBtn");
+                task.Close();
+            }, () => Hand.Click(leads, 0, "contact", 2));
             DataTable tasks = Select("select tarhKarPK, levelPK, userPK, contactPK, finished, description from CRMTasks");
             Assert.Single(tasks.Rows);
             Assert.Equal(plan, Convert.ToInt64(tasks.Rows[0]["tarhKarPK"]));
