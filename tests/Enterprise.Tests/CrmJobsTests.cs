@@ -115,5 +115,50 @@ namespace Enterprise.Tests
             Assert.Single(leads.Rows);
             Assert.Equal("تماس گرفته شد", leads["description", 0].Value);
         }
+
+        [Fact]
+        public void A_text_written_in_the_SMS_panel_for_a_group_reaches_the_gateway_for_each_of_its_mobiles()
+        {
+            Sql("insert into ContactsGroups1 (name, fpCode) values (N'همکاران', 1), (N'مشتریان', 1)");
+            long group = Convert.ToInt64(Select("select pk from ContactsGroups1 where name = N'مشتریان'").Rows[0][0]);
+            string line = "3000" + new Random().Next(10000, 99999), first = "0912" + new Random().Next(1000000, 9999999), second = "0935" + new Random().Next(1000000, 9999999);
+            Sql("insert into contacts (type, code, fpCode, haFamily, hamobile, group1PK) values ('customer', 71, 1, N'الف', '" + first + "', " + group + "), ('customer', 72, 1, N'ب', '" + second + "', " + group + "), ('customer', 73, 1, N'پ', '09190000000', " + (group - 1) + ")");
+            Sql("insert into settingSMS (fpCode, modemCompany, apiKeySMSIR, secretKeySMSIR, lineNoSMSIR) values (1, 'sms.ir', 'key', 'secret', '" + line + "')");
+            // This computer sends the queue (the settings screen's choice, kept on the machine).
+            Public.PublicVars.setSMSServer(1);
+            Public.PublicVars.startSMSAgain = true;
+            try
+            {
+                Hand.Driving<Public.PublicSMS.SMSAdvance>(panel =>
+                {
+                    var groups = Hand.Find<ComboBox>(panel, "groupCmb");
+                    groups.Focus();
+                    Hand.Key(groups, Keys.Down);
+                    Assert.Equal("مشتریان", groups.Text);
+                    Hand.Write(Hand.Find<TextBox>(panel, "textTxt"), "تخفیف ویژه");
+                    Hand.Press(panel, "sendBtn");
+                    panel.Close();
+                }, () => Press("buttonItem162"));
+
+                using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                    foreach (string mobile in new[] { first, second })
+                    {
+                        Newtonsoft.Json.Linq.JArray sent = null;
+                        for (DateTime end = DateTime.Now.AddSeconds(40); DateTime.Now < end && (sent == null || sent.Count == 0); System.Threading.Thread.Sleep(100))
+                        {
+                            Application.DoEvents();
+                            sent = (Newtonsoft.Json.Linq.JArray)Newtonsoft.Json.Linq.JObject.Parse(client.DownloadString(System.Configuration.ConfigurationManager.AppSettings["smsUrl"] + "sent?mobile=" + mobile))["messages"];
+                        }
+                        var message = Assert.Single(sent);
+                        Assert.Equal("تخفیف ویژه", message["text"].ToString());
+                        Assert.Equal(line, message["lineNumber"].ToString());
+                    }
+                Assert.Equal(0L, Convert.ToInt64(Select("select count(*) from smsBuffer where mobile = '09190000000'").Rows[0][0]));
+            }
+            finally
+            {
+                Public.PublicVars.setSMSServer(0);
+            }
+        }
     }
 }
