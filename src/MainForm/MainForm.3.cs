@@ -75,6 +75,7 @@ namespace MainForm
             C1.GetUsersValidity();
             smsRcv.Start();
             timer8.Start();
+            timer9.Start();
 
             DataTable dtCIDSettings = new DataTable();
             dtCIDSettings = DBManagement.MainAction.PublicSelect("select central from settingCallerID where fpCode = " + PublicVars.fpCode.ToString());

@@ -32,6 +32,7 @@ namespace MainForm
             UnReadMessagesTimer.Start();
             smsRcv.Start();
             timer8.Start();
+            timer9.Start();
             timer2.Start();
             timer6.Start();
             timer7.Start();

@@ -160,5 +160,42 @@ namespace Enterprise.Tests
                 Public.PublicVars.setSMSServer(0);
             }
         }
+
+        [Fact]
+        public void A_mail_written_for_a_phone_book_group_reaches_each_members_address_through_the_senders_SMTP_server()
+        {
+            string smtp = "127.0.0.1:" + (Environment.GetEnvironmentVariable("ENTERPRISE_SMTP_PORT") ?? "13325");
+            string to = "m" + new Random().Next(100000, 999999) + "@shop.ir";
+            Sql("insert into SMTP (smtp, fpCode, ssl) values ('" + smtp + "', 1, 0)");
+            Sql("insert into SenderEmail (fpCode, email, smtp, userName, password) values (1, 'sales@shop.ir', (select max(pk) from SMTP), 'sales', 'secret')");
+            Sql("insert into phoneBookGroups (name, fpCode) values (N'نمایندگان', 1)");
+            Sql("insert into contacts (type, code, fpCode, haFamily, HAEmail, phoneBookGroupsPK) values ('customer', 81, 1, N'ت', '" + to + "', (select max(pk) from phoneBookGroups)), ('customer', 82, 1, N'ث', 'other@shop.ir', 0)");
+
+            Hand.Driving<Email.EmailGroup>(screen =>
+            {
+                var groups = Hand.Find<ComboBox>(screen, "groupCmb");
+                groups.Focus();
+                Hand.Key(groups, Keys.Down);
+                Assert.Equal("نمایندگان", groups.Text);
+                Hand.Write(Hand.Find<TextBox>(screen, "subjectTxt"), "فهرست قیمت");
+                Hand.Write(Hand.Find<TextBox>(screen, "bodyTxt"), "فهرست تازه پیوست است");
+                Hand.Press(screen, "sendBtn");
+            }, () => Press("bubbleButton11"));
+
+            // The main window's mail timer sends the queue.
+            Newtonsoft.Json.Linq.JArray mails = null;
+            using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                for (DateTime end = DateTime.Now.AddSeconds(45); DateTime.Now < end && (mails == null || mails.Count == 0); System.Threading.Thread.Sleep(100))
+                {
+                    Application.DoEvents();
+                    mails = (Newtonsoft.Json.Linq.JArray)Newtonsoft.Json.Linq.JObject.Parse(client.DownloadString("http://" + smtp + "/sent?to=" + to))["mails"];
+                }
+            var mail = Assert.Single(mails);
+            Assert.Equal("sales@shop.ir", mail["from"].ToString());
+            Assert.Equal("sales", mail["login"].ToString());
+            Assert.Equal("فهرست قیمت", mail["subject"].ToString());
+            Assert.Equal("فهرست تازه پیوست است", mail["body"].ToString());
+            Assert.Equal(0L, Convert.ToInt64(Select("select count(*) from emailBuffer where recieverEmail = 'other@shop.ir'").Rows[0][0]));
+        }
     }
 }
