@@ -117,6 +117,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_contact_found_on_the_desk_by_a_typed_mobile_opens_in_its_own_card()
+        {
+            Sql("insert into contacts (type, code, fpCode, haName, haFamily, hamobile) values ('lead', 0, 0, N'سارا', N'امینی', '09017770001'), ('customer', 91, 1, N'نادر', N'امینی', '09017770002'), ('lead', 0, 0, N'رضا', N'کاظمی', '09350000003')");
+
+            Press("buttonItem158");
+            var desk = Application.OpenForms.OfType<CRM.MizKar>().Single();
+            Hand.Write(Hand.Find<ToolStripTextBox>(desk, "CustomerSearchBox").TextBox, "0901777");
+            var grid = Hand.Find<DataGridView>(desk, "grid1");
+            Assert.Equal(new[] { "امینی سارا", "امینی نادر" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name1"].Value.ToString()).OrderBy(n => n).ToArray());
+            DataGridViewRow lead = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["type1"].Value.ToString() == "سرنخ");
+            string family = null;
+            Hand.Driving<CRM.Lead.LeadDefine>(card => { family = Hand.Find<TextBox>(card, "haFamilyTxt").Text + " " + Hand.Find<TextBox>(card, "mobileTxt").Text; card.Close(); }, () =>
+            {
+                grid.CurrentCell = lead.Cells["name1"];
+                Hand.Key(grid, Keys.Return);
+            });
+            Assert.Equal("امینی 09017770001", family);
+        }
+
+        [Fact]
         public void A_text_written_in_the_SMS_panel_for_a_group_reaches_the_gateway_for_each_of_its_mobiles()
         {
             Sql("insert into ContactsGroups1 (name, fpCode) values (N'همکاران', 1), (N'مشتریان', 1)");
