@@ -289,6 +289,7 @@ namespace Public
             toolStripButton11_Click(sender, e);
             toolStripButton14_Click(sender, e);
             toolStripButton27_Click(sender, e);
+            RefreshEmails();
         }
 
         private void Setting_Shown(object sender, EventArgs e)
@@ -320,6 +321,56 @@ namespace Public
 
         #endregion
 
+
+        #region Email
+
+        /// <summary>
+        /// The SMTP servers of the fiscal period in grid1, and the sender accounts on them in grid2.
+        /// </summary>
+        private void RefreshEmails()
+        {
+            grid1.Rows.Clear();
+            foreach (DataRow row in ParamSql.Select("select pk, smtp from SMTP where fpCode = @p0", PublicVars.fpCode).Rows)
+                grid1.Rows.Add(row["smtp"], row["pk"]);
+            grid2.Rows.Clear();
+            foreach (DataRow row in ParamSql.Select("select SenderEmail.pk, SenderEmail.email, SMTP.smtp from SenderEmail left join SMTP on SMTP.pk = SenderEmail.smtp where SenderEmail.fpCode = @p0", PublicVars.fpCode).Rows)
+                grid2.Rows.Add(row["email"], row["smtp"], row["pk"]);
+        }
+
+        private void buttonX6_Click_1(object sender, EventArgs e)
+        {
+            using (EmailAccountDefine define = new EmailAccountDefine(0))
+                define.ShowDialog();
+            RefreshEmails();
+        }
+
+        private void buttonX15_Click(object sender, EventArgs e)
+        {
+            if (grid1.CurrentRow == null)
+            {
+                MessageBox.Show("لطفا SMTP را انتخاب نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return;
+            }
+            using (EmailAccountDefine define = new EmailAccountDefine(Convert.ToInt64(grid1.CurrentRow.Cells["pk"].Value)))
+                define.ShowDialog();
+            RefreshEmails();
+        }
+
+        private void buttonX7_Click(object sender, EventArgs e)
+        {
+            if (grid1.CurrentRow == null) return;
+            ParamSql.Execute("delete from SMTP where pk = @p0", grid1.CurrentRow.Cells["pk"].Value);
+            RefreshEmails();
+        }
+
+        private void buttonX8_Click(object sender, EventArgs e)
+        {
+            if (grid2.CurrentRow == null) return;
+            ParamSql.Execute("delete from SenderEmail where pk = @p0", grid2.CurrentRow.Cells["pk2"].Value);
+            RefreshEmails();
+        }
+
+        #endregion
 
         #region Sale price policies
 
@@ -860,7 +911,6 @@ namespace Public
         private void button1_Click(object sender, EventArgs e) { }
         private void button2_Click(object sender, EventArgs e) { }
         private void button3_Click(object sender, EventArgs e) { }
-        private void buttonX15_Click(object sender, EventArgs e) { }
         private void buttonX2_Click(object sender, EventArgs e) { }
         private void buttonX31_Click(object sender, EventArgs e) { }
         private void buttonX33_Click(object sender, EventArgs e) { }
@@ -873,9 +923,6 @@ namespace Public
         private void buttonX58_Click(object sender, EventArgs e) { }
         private void buttonX61_Click(object sender, EventArgs e) { }
         private void buttonX62_Click(object sender, EventArgs e) { }
-        private void buttonX6_Click_1(object sender, EventArgs e) { }
-        private void buttonX7_Click(object sender, EventArgs e) { }
-        private void buttonX8_Click(object sender, EventArgs e) { }
         private void calendar1_Load(object sender, EventArgs e) { }
         private void grid11_KeyUp(object sender, KeyEventArgs e) { }
         private void grid11_MouseClick(object sender, MouseEventArgs e) { }

@@ -182,12 +182,29 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_mail_written_for_a_phone_book_group_reaches_each_members_address_through_the_senders_SMTP_server()
+        public void A_mail_written_for_a_phone_book_group_goes_through_the_sender_account_defined_in_the_settings()
         {
             string smtp = "127.0.0.1:" + (Environment.GetEnvironmentVariable("ENTERPRISE_SMTP_PORT") ?? "13325");
             string to = "m" + new Random().Next(100000, 999999) + "@shop.ir";
-            Sql("insert into SMTP (smtp, fpCode, ssl) values ('" + smtp + "', 1, 0)");
-            Sql("insert into SenderEmail (fpCode, email, smtp, userName, password) values (1, 'sales@shop.ir', (select max(pk) from SMTP), 'sales', 'secret')");
+            // The SMTP server and the sender account on it, defined in the settings' email tab.
+            Press("تنظیماتنرمافزارToolStripMenuItem");
+            var settings = Application.OpenForms.OfType<Public.Setting>().Single();
+            Hand.Driving<Public.EmailAccountDefine>(server =>
+            {
+                Hand.Write(Hand.Find<TextBox>(server, "serverTxt"), smtp);
+                Hand.Press(server, "okBtn");
+            }, () => Hand.Press(settings, "buttonX6"));
+            var servers = Hand.Find<DataGridView>(settings, "grid1");
+            servers.CurrentCell = servers.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["SMTP"].Value.ToString() == smtp).Cells["SMTP"];
+            Hand.Driving<Public.EmailAccountDefine>(account =>
+            {
+                Hand.Write(Hand.Find<TextBox>(account, "emailTxt"), "sales@shop.ir");
+                Hand.Write(Hand.Find<TextBox>(account, "userNameTxt"), "sales");
+                Hand.Write(Hand.Find<TextBox>(account, "passwordTxt"), "secret");
+                Hand.Press(account, "okBtn");
+            }, () => Hand.Press(settings, "buttonX15"));
+            Assert.Equal(smtp, Hand.Find<DataGridView>(settings, "grid2")["smtp2", 0].Value);
+            settings.Close();
             Sql("insert into phoneBookGroups (name, fpCode) values (N'نمایندگان', 1)");
             Sql("insert into contacts (type, code, fpCode, haFamily, HAEmail, phoneBookGroupsPK) values ('customer', 81, 1, N'ت', '" + to + "', (select max(pk) from phoneBookGroups)), ('customer', 82, 1, N'ث', 'other@shop.ir', 0)");
 
