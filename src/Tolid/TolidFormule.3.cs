@@ -336,6 +336,9 @@ namespace Tolid
                     }
                 }
 
+                // A quantity emptied in its cell holds "" (DBNull on .NET), not null: it is taken as not typed, as null is.
+                foreach (string quantity in new[] { "bigUnitQuantity", "littleUnitQuantity" })
+                    if (Convert.ToString(grid1[quantity, e.RowIndex].Value) == string.Empty) grid1[quantity, e.RowIndex].Value = null;
                 // The raw number, with commas removed, goes into Tag, and Value gets the
                 // money-formatted text. The quantity math below reads Tag, not Value. Example:
                 // typing "1,250" stores Tag "1250" and displays the result of money("1250").

@@ -256,6 +256,9 @@ namespace Tolid
 
 
 
+                // A quantity emptied in its cell holds "" (DBNull on .NET), not null: it is taken as not typed, as null is.
+                foreach (string quantity in new[] { "bigUnitQuantity2", "littleUnitQuantity2" })
+                    if (Convert.ToString(grid2[quantity, e.RowIndex].Value) == string.Empty) grid2[quantity, e.RowIndex].Value = null;
                 if (grid2["bigUnitQuantity2", e.RowIndex].Value != null)
                 {
                     grid2["bigUnitQuantity2", e.RowIndex].Tag = grid2["bigUnitQuantity2", e.RowIndex].Value.ToString().Replace(",", "");
