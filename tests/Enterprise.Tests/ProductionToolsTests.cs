@@ -38,10 +38,10 @@ namespace Enterprise.Tests
                 Public.CreateDefaultCodes.fpc = 1;
                 Public.CreateDefaultCodes.Create();
             }
-            foreach (string table in new[] { "tolidFormuleHeader", "tolidFormuleBody", "tolidFormuleReplace", "factorBody", "factorHeader", "depo", "products", "productsScale", "productsUnits" })
+            foreach (string table in new[] { "tolidFormuleHeader", "tolidFormuleBody", "tolidFormuleReplace", "tolidDastoorHeader", "tolidDastoorBody", "shheader", "shbody", "factorBody", "factorHeader", "depo", "products", "productsScale", "productsUnits" })
                 Sql("delete from " + table);
             Sql("insert into productsUnits (pk, name, fpCode) values (914, N'کارتن', 1), (915, N'عدد', 1)");
-            Sql("insert into productsScale (pk, bigUnit, bigScale, littleUnit, littleScale, fpCode) values (916, 914, 1, 915, 10, 1)");
+            Sql("insert into productsScale (pk, bigUnit, bigScale, littleUnit, littleScale, thirdUnit, thirdScale, fpCode) values (916, 914, 1, 915, 10, 915, 1, 1)");
             Sql("insert into products (pk, code, name, type, scale, fpCode) values (17, 170, N'پیچ', 1, 916, 1), (18, 180, N'مهره', 1, 916, 1), (19, 190, N'میز', 1, 916, 1)");
             Sql("insert into depo (pk, code, name, fpCode) values (21, 1, N'انبار مرکزی', 1), (22, 2, N'انبار محصول', 1)");
             // Each window the hand does not take that waits for an answer is answered Yes (or closed).
@@ -206,6 +206,132 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "عملیات با موفقیت انجام شد" }, shown);
             Assert.Equal("1|میز ساده|19|22|5", Rows("select code, name, productPK, depoPK, quantity from tolidFormuleHeader"));
             Assert.Equal("17|21|915|0|4|4;18|21|915|1|0|10", Rows("select productPK, depoPK, unitPK, bigUnitQuantity, littleUnitQuantity, quan from tolidFormuleBody order by pk"));
+        }
+    
+        [Fact]
+        public void A_production_order_on_a_formula_is_listed_and_moves_the_stock()
+        {
+            // Five tables take 4 screws and 10 nuts (as the formula screen stores them); 50 screws and 100 nuts were received.
+            Sql("insert into tolidFormuleHeader (pk, code, name, productPK, depoPK, quantity, fpCode, active, date) values (31, 1, N'میز ساده', 19, 22, 5, 1, 1, '1405/01/05 10:00:00')");
+            Sql("insert into tolidFormuleBody (productPK, depoPK, quan, littleUnitQuantity, unitPK, unitType, unitName, headerPK, fpCode) values (17, 21, 4, 4, 915, N'واحد2', N'کارتن-عدد', 31, 1), (18, 21, 10, 10, 915, N'واحد2', N'کارتن-عدد', 31, 1)");
+            Sql("insert into factorHeader (pk, factorType, code, active, date, fpCode) values (41, 'resid', 1, 1, '1405/01/10 10:00:00', 1)");
+            Sql("insert into factorBody (headerCode, productPK, depoPK, quantity, fpCode, recordType) values (41, 17, 21, 50, 1, ''), (41, 18, 21, 100, 1, '')");
+            hand = Picking<Public.ProductSearch1>("name", () => "میز");
+            InScreen<Tolid.TolidDastoor>("buttonItem164", order =>
+            {
+                Field<ToolStripButton>(order, "toolStripButton1").PerformClick();
+                Field<DevComponents.DotNetBar.ButtonX>(order, "buttonX1").PerformClick();
+                Activate(order);
+                Field<Control>(order, "nTextBox1").Text = "10";
+                var formulas = Field<DataGridView>(order, "grid2");
+                formulas.Focus();
+                formulas.CurrentCell = formulas[0, 0];
+                Key(formulas, Keys.Return);
+                Field<ToolStripButton>(order, "toolStripButton8").PerformClick();
+            });
+            // The order is listed, and chosen there it opens again.
+            string[] reopened = null;
+            hand = Picking<Tolid.DastoorList>("کد", () => "1");
+            InScreen<Tolid.TolidDastoor>("buttonItem164", order =>
+            {
+                Field<ToolStripButton>(order, "toolStripButton10").PerformClick();
+                Activate(order);
+                var grid = Field<DataGridView>(order, "grid1");
+                reopened = new[] { Field<Control>(order, "nTextBox5").Text, Field<Control>(order, "nTextBox1").Text, Field<TextBox>(order, "textBox2").Text }
+                    .Concat(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["product"].Value + " " + r.Cells["finalQuantity"].Value)).ToArray();
+            });
+
+            Assert.Equal(new[] { "1", "10", "190-میز-", "170-پیچ 8", "180-مهره 20" }, reopened);
+            Assert.Equal(new[] { "عملیات با موفقیت انجام شد" }, shown);
+            Assert.Equal("1|19|22|10|5|31", Rows("select code, productPK, depoPK, quantity, formuleQuantity, formulePK from tolidDastoorHeader"));
+            Assert.Equal("17|21|8|1;18|21|20|1", Rows("select productPK, depoPK, quantity, accepted from tolidDastoorBody order by productPK"));
+            Assert.Equal(new double[] { 42, 80, 10 }, new[] { Reports.Cardex.Cardex.CardexQuick(21, 17, "1300/01/01", "1405/12/29", 1), Reports.Cardex.Cardex.CardexQuick(21, 18, "1300/01/01", "1405/12/29", 1), Reports.Cardex.Cardex.CardexQuick(22, 19, "1300/01/01", "1405/12/29", 1) });
+        }
+    
+        [Fact]
+        public void A_backup_made_from_the_menu_is_restored_from_the_menu()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bak");
+            try
+            {
+                Field<DevComponents.DotNetBar.BaseItem>(main, "buttonItem3").RaiseClick();
+                var backup = Application.OpenForms.OfType<Public.BackUPDBManual>().Single();
+                Field<TextBox>(backup, "textBox1").Text = file;
+                Field<Button>(backup, "backupBtn").PerformClick();
+                Sql("delete from depo where pk = 21");
+                Sql("update products set name = N'پیچ بلند' where pk = 17");
+
+                Field<DevComponents.DotNetBar.BaseItem>(main, "buttonItem59").RaiseClick();
+                var restore = Application.OpenForms.OfType<Public.RestoreDBManual>().Single();
+                Field<TextBox>(restore, "textBox1").Text = file;
+                Field<Button>(restore, "restoreBtn").PerformClick();
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+
+            Assert.Equal(new[] { "عملیات با موفقیت انجام شد", "اطلاعات فعلی با اطلاعات فایل پشتیبان جایگزین می شود. ادامه می دهید؟", "عملیات با موفقیت انجام شد" }, shown);
+            Assert.Equal("21|انبار مرکزی;22|انبار محصول", Rows("select pk, name from depo order by pk"));
+            Assert.Equal("پیچ", Rows("select name from products where pk = 17"));
+        }
+    
+        [Fact]
+        public void The_next_years_opening_stock_and_balances_are_carried_from_this_year_through_the_menu()
+        {
+            // This year: 12 screws bought at 1,000 into the central depot; a customer owes 300,000.
+            Sql("insert into factorHeader (pk, factorType, code, active, date, time, fpCode) values (41, 'kharid', 1, 1, '1405/02/01', '10:00:00', 1)");
+            Sql("insert into factorBody (headerCode, productPK, depoPK, quantity, uniqPrice, totalPrice3, fpCode, recordType) values (41, 17, 21, 12, 1000, 12000, 1, '')");
+            Sql("delete from contacts where code = 101");
+            Sql("insert into contacts (fpCode, code, type, haName, haFamily, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 101, 'customer', N'علی', N'رضایی', 5, 6, 0, 0, 0, 0)");
+            Sql("insert into shheader (pk, type, fpcode, date, code, status) values (51, 1, 1, '1405/05/01', 1, 2)");
+            Sql("insert into shbody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, bedehkar, bestankar, type, fpCode, status) values (51, 5, 6, 0, 0, 0, 0, 300000, 0, 1, 1, 2)");
+            // The next year, with its accounts, goods, depot and customer.
+            Sql("delete from companyFP where code = 8");
+            Sql("insert into companyFP (name, code, companyid, dateStart, dateEnd) values (N'1406', 8, 1, '1406/01/01', '1406/12/29')");
+            Public.CreateDefaultCodes.fpc = 8;
+            Public.CreateDefaultCodes.Create();
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (117, 170, N'پیچ', 1, 916, 8)");
+            Sql("insert into depo (pk, code, name, fpCode) values (121, 1, N'انبار مرکزی', 8)");
+            Sql("insert into contacts (fpCode, code, type, haName, haFamily) values (8, 101, 'customer', N'علی', N'رضایی')");
+            Public.PublicVars.fpCode = 8;
+            hand = form =>
+            {
+                if (form is Public.AvaleDore && form.Tag == null)
+                {
+                    form.Tag = true;
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX1").PerformClick();
+                        form.Close();
+                    }));
+                }
+                if (form is Public.GetEftetahiyehData1 && form.Tag == null)
+                {
+                    form.Tag = true;
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        var years = Field<DataGridView>(form, "grid1");
+                        years.CurrentCell = years["company", years.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fp"].Value == "1").Index];
+                        Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2").PerformClick();
+                        foreach (string box in new[] { "checkBox1", "checkBox15", "checkBox10", "checkBox13", "checkBox17", "checkBox9" })
+                            Field<CheckBox>(form, box).Checked = false;
+                        Field<CheckBox>(form, "checkBox11").Checked = true;
+                        Field<CheckBox>(form, "checkBox14").Checked = true;
+                        Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX1").PerformClick();
+                        if (form.Visible)
+                            form.Close();
+                    }));
+                }
+                return form is Public.AvaleDore || form is Public.GetEftetahiyehData1;
+            };
+            Field<DevComponents.DotNetBar.BaseItem>(main, "buttonItem84").RaiseClick();
+            Application.DoEvents();
+
+            Assert.Equal(new[] { "عملیات با موفقیت انجام شد" }, shown);
+            Assert.Equal("117|121|12|1000", Rows("select productPK, depoPK, quantity, price from productsAvvaleDore where fpCode = 8"));
+            Assert.Equal("300000|1", Rows("select avaleDorePrice, avaleDoreMahiat from contacts where fpCode = 8 and code = 101"));
+            Assert.Equal("", Rows("select b.kol, b.moeen, b.bedehkar, b.bestankar, b.description from shbody b where b.type = 41 and b.fpCode = 8"));
         }
     }
 }
