@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Enterprise.Tests
+{
+    /// <summary>The user's hand on a screen: it presses the controls the designer wires and types where a user types.</summary>
+    public static class Hand
+    {
+        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        /// <summary>The screen's control (or tool strip or ribbon item) of that name.</summary>
+        public static T Find<T>(object form, string name)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Flags | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(form);
+            }
+            return (T)(object)((Control)form).Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Presses the screen's button, tool strip button, menu item or ribbon item of that name.</summary>
+        public static void Press(object form, string name)
+        {
+            object item = Find<object>(form, name);
+            if (item is ToolStripSplitButton split)
+                split.PerformButtonClick();
+            else if (item is ToolStripItem)
+                ((ToolStripItem)item).PerformClick();
+            else if (item is DevComponents.DotNetBar.ButtonX)
+                ((DevComponents.DotNetBar.ButtonX)item).PerformClick();
+            else if (item is DevComponents.DotNetBar.BubbleButton)
+                // The stand-in's bubble button is clicked through the view that its bar shows.
+                typeof(DevComponents.DotNetBar.BubbleButton).GetMethod("PerformClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+            else if (item is DevComponents.DotNetBar.BaseItem)
+                ((DevComponents.DotNetBar.BaseItem)item).RaiseClick();
+            else
+                ((IButtonControl)item).PerformClick();
+        }
+
+        /// <summary>Presses the key on the control, as the message loop hands a key press on.</summary>
+        public static void Key(Control control, Keys key)
+        {
+            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref message))
+                Send(control, 0x100, (IntPtr)key, IntPtr.Zero);
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the grid's cell (twice for a double click) with the left button, as the message loop hands the mouse on.</summary>
+        public static void Click(DataGridView grid, int row, string column, int clicks = 1)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            var at = (IntPtr)((cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2));
+            // The pointer is over the cell too: Mono takes a double click's cell from where the pointer is.
+            Cursor.Position = grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            for (int i = 0; i < clicks; i++)
+            {
+                Send(grid, i == 0 ? 0x201 : 0x203, (IntPtr)1, at);
+                Send(grid, 0x202, IntPtr.Zero, at);
+            }
+            Application.DoEvents();
+        }
+
+        private static void Send(Control control, int message, IntPtr w, IntPtr l)
+        {
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { Message.Create(control.Handle, message, w, l) });
+        }
+
+        /// <summary>Types the characters into the box key by key, as the message loop hands them on ("\r" for Enter).</summary>
+        public static void Write(Control box, string text)
+        {
+            foreach (char c in text)
+                Send(box, 0x102, (IntPtr)c, IntPtr.Zero);
+        }
+
+        /// <summary>Types the text into the cell's editing control and presses Enter.</summary>
+        public static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            Key(grid.EditingControl, Keys.Return);
+        }
+
+        /// <summary>Ticks the column's check box in the rows chosen and unticks it in the others, each with Space.</summary>
+        public static void Tick(DataGridView grid, string column, Func<DataGridViewRow, bool> chosen)
+        {
+            foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Where(r => chosen(r) != Convert.ToBoolean(r.Cells[column].Value)).ToList())
+            {
+                grid.CurrentCell = row.Cells[column];
+                Key(grid, Keys.Space);
+                grid.EndEdit();
+            }
+        }
+
+        // The types of window that a hand is driving: no other driver answers them.
+        private static readonly List<Type> driven = new List<Type>();
+
+        /// <summary>
+        /// Runs the action; each window of type T that it opens is handed once to the hand, which works in it as a
+        /// user does, and every other modal window (a message box, or a T the hand left open) is closed with the
+        /// answer given.
+        /// </summary>
+        public static void Driving<T>(Action<T> hand, Action action, DialogResult answer = DialogResult.OK) where T : Form
+        {
+            var handed = new HashSet<Form>();
+            var done = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form is T && form.Visible && handed.Add(form))
+                        form.BeginInvoke(new Action(() => { try { hand((T)form); } finally { done.Add(form); } }));
+                    else if (form.Modal && (done.Contains(form) || !driven.Any(t => t.IsInstanceOfType(form))))
+                        form.DialogResult = answer;
+            };
+            driven.Add(typeof(T));
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); driven.Remove(typeof(T)); }
+        }
+
+        /// <summary>
+        /// Runs the action, which opens a picker of type T: there the row of its list (grid1) whose column holds the
+        /// value is chosen with Enter, and the screen that opened it is active again.
+        /// </summary>
+        public static void Pick<T>(Form screen, string column, string value, Action open) where T : Form
+        {
+            Driving<T>(picker =>
+            {
+                var list = Find<DataGridView>(picker, "grid1");
+                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value);
+                list.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Key(list, Keys.Return);
+                Activate(screen);
+            }, open);
+        }
+
+        /// <summary>The window is active again, as when a window it opened closes (Xvfb has no window manager to do it).</summary>
+        public static void Activate(Form form)
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// If the form is Mono's file dialog, types the file's path into its name box and presses Open, and
+        /// tells so. Its file view hands each thumbnail of the folder's pictures to the screen from a thread
+        /// that holds the view's lock meanwhile, and Open waits for that lock: so Open is pressed only once
+        /// the view is filled and the lock is free, holding it, and the two never wait on each other (until
+        /// then the dialog is left for a later call).
+        /// </summary>
+        public static bool ChooseFile(Form form, string file)
+        {
+            var picker = form.GetType().GetField("owner", Flags)?.GetValue(form) as FileDialog;
+            if (picker == null)
+                return false;
+            object view = typeof(FileDialog).GetField("mwfFileView", Flags).GetValue(picker);
+            object thumbnails = view.GetType().GetField("thumbCreator", Flags).GetValue(view);
+            object busy = thumbnails?.GetType().GetField("lockobject", Flags).GetValue(thumbnails);
+            if (busy == null || !System.Threading.Monitor.TryEnter(busy))
+                return true;
+            try
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(picker)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(picker)).PerformClick();
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(busy);
+            }
+            return true;
+        }
+    }
+}
