@@ -242,5 +242,24 @@ namespace Enterprise.Tests
             Assert.Equal("21|انبار مرکزی;22|انبار محصول", Rows("select pk, name from depo order by pk"));
             Assert.Equal("پیچ", Rows("select name from products where pk = 17"));
         }
+
+        [Fact]
+        public void A_contact_found_in_the_phone_book_is_put_in_a_group_and_listed_as_its_member()
+        {
+            Sql("delete from contacts where pk in (61, 62)");
+            Sql("insert into contacts (pk, fpCode, code, type, haName, haFamily, hamobile) values (61, 1, 601, 'customer', N'علی', N'رضایی', '09120000001'), (62, 1, 602, 'customer', N'مینا', N'کریمی', '09120000002')");
+            Sql("delete from phoneBookGroups");
+            Sql("insert into phoneBookGroups (pk, fpCode, name) values (71, 1, N'همکاران')");
+            Hand.Press(main, "bubbleButton7");
+            var book = Application.OpenForms.OfType<Public.PhoneBook>().Single();
+            Hand.Write(Hand.Find<TextBox>(book, "searchTxt"), "رضا");
+            Hand.Find<ComboBox>(book, "groupCmb").SelectedIndex = 1;
+            Hand.Press(book, "addBtn");
+            Hand.Find<TextBox>(book, "searchTxt").Clear();
+            Hand.Find<CheckBox>(book, "membersChk").Checked = true;
+
+            Assert.Equal(new[] { "رضایی علی|09120000001" }, Hand.Find<DataGridView>(book, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name"].Value + "|" + r.Cells["mobile"].Value));
+            Assert.Equal("61|71;62|", Rows("select pk, phoneBookGroupsPK from contacts where pk in (61, 62) order by pk"));
+        }
     }
 }
