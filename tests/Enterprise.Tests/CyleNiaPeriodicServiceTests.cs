@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -9,7 +11,7 @@ namespace Enterprise.Tests
     public class CyleNiaPeriodicServiceTests : IClassFixture<FreshDatabase>, IDisposable
     {
         private readonly FreshDatabase db;
-        private readonly string conString = Public.PublicVars.publicConString, databaseType = Public.PublicVars.databaseType;
+        private readonly string conString = Public.PublicVars.publicConString, databaseType = Public.PublicVars.databaseType, userPK = Public.PublicVars.userPK;
         private readonly long fpCode = Public.PublicVars.fpCode;
 
         public CyleNiaPeriodicServiceTests(FreshDatabase db)
@@ -18,6 +20,7 @@ namespace Enterprise.Tests
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.fpCode = 1;
+            Public.PublicVars.userPK = "1";
         }
 
         public void Dispose()
@@ -25,6 +28,7 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = conString;
             Public.PublicVars.fpCode = fpCode;
             Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.userPK = userPK;
         }
 
         private void Sql(string statement)
@@ -57,6 +61,36 @@ namespace Enterprise.Tests
             Assert.Equal("SH-1", row["shasiNo"].ToString());
             Assert.Equal("1403/02/01", row["date"].ToString());
             Assert.Equal(1L, Convert.ToInt64(row["active"]));
+        }
+
+        [Fact]
+        public void The_button_main_windows_periodic_service_item_drops_down_the_item_that_opens_the_periodic_services()
+        {
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            Form opened = null;
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    opened = opened ?? (form is CyleNia.CarDossiers.CarSD ? form : null);
+                    form.DialogResult = DialogResult.OK;
+                }
+            };
+            using (var main = new MainForm.ButtonForm.ButtonMain())
+            {
+                answer.Start();
+                main.Show();
+                Application.DoEvents();
+                var item = Hand.Find<ToolStripMenuItem>(main, "defineCarSdBtn");
+                Assert.Single(item.DropDownItems);
+                item.DropDownItems[0].PerformClick();
+                // The item drops its menus down again; under Xvfb they fail to paint.
+                Hand.Find<ToolStripDropDownButton>(main, "toolStripButton1").HideDropDown();
+                answer.Dispose();
+            }
+            Assert.NotNull(opened);
         }
     }
 }
