@@ -539,5 +539,19 @@ namespace Enterprise.Tests
             Assert.Equal(270000.0, System.Convert.ToDouble(grid["mandeh", payment].Tag));
             host.Close();
         }
+    
+        [Fact]
+        public void The_button_main_windows_cheque_printing_item_opens_the_cheque_printing()
+        {
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            using (var main = new MainForm.ButtonForm.ButtonMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Hand.Find<ToolStripDropDownItem>(main, "kfToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "چاپ چک").PerformClick();
+                Application.OpenForms.OfType<Reports.ChequePrint.MainCheques>().Single().Dispose();
+            }
+        }
     }
 }

@@ -564,7 +564,7 @@ namespace MainForm.ButtonForm
             this.buttonItem109.Name = "buttonItem109";
             this.buttonItem109.Text = "نقطه سفارش";
             this.buttonItem111.Name = "buttonItem111";
-            this.buttonItem111.Text = "درخواست خرید";
+            this.buttonItem111.Text = "چاپ چک";
             this.bubbleButton1.Name = "bubbleButton1";
             this.bubbleButton1.TooltipText = "درباره ما";
             this.bubbleButton6.Name = "bubbleButton6";
