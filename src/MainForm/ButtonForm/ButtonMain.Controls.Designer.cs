@@ -564,7 +564,7 @@ namespace MainForm.ButtonForm
             this.buttonItem109.Name = "buttonItem109";
             this.buttonItem109.Text = "نقطه سفارش";
             this.buttonItem111.Name = "buttonItem111";
-            this.buttonItem111.Text = "درخواست خرید";
+            this.buttonItem111.Text = "چاپ چک";
             this.bubbleButton1.Name = "bubbleButton1";
             this.bubbleButton1.TooltipText = "درباره ما";
             this.bubbleButton6.Name = "bubbleButton6";
@@ -627,7 +627,7 @@ namespace MainForm.ButtonForm
             this.UnReadMessagesTimer.Interval = 5000;
             this.timer4.Interval = 40;
             this.CIDManshooreSiminTimer10.Interval = 2000;
-            this.otherMenusBtn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripMenuItem9, this.customersList1Btn, this.customersList2Btn, this.CyleniaWaitingForParts, this.usersCarTableBtn, this.carQolnamehBtn, this.buttonItem60, this.buttonItem37, this.UsersReportBtn, this.LavazemReportBtn, this.اغییرسریعسالمالیToolStripMenuItem, this.CarOutBtn, this.خریدوفروشToolStripMenuItem, this.معرفیگروههاToolStripMenuItem, this.صندوقToolStripMenuItem, this.معرفیسرویسدورهایToolStripMenuItem, this.سرویسدورهایToolStripMenuItem, this.زمانکارکردتکنسینهاToolStripMenuItem, this.گزارشنموداریکارکردیکواحدToolStripMenuItem, this.CustomersDayBtn, this.لیستفاکتورهاToolStripMenuItem, this.forooshReport1Btn, this.رنگخودروToolStripMenuItem, this.دلایلاتمامToolStripMenuItem, this.سرنخToolStripMenuItem, this.کارتابلکاربرانToolStripMenuItem, this.toolStripMenuItem5, this.فرصتToolStripMenuItem, this.مشتریانToolStripMenuItem, this.تخصیصاشخاصبهکاربرانشناورToolStripMenuItem, this.پنلپیامکToolStripMenuItem, this.تعیینوظیفهکاربرانToolStripMenuItem, this.toolStripMenuItem14, this.toolStripMenuItem15, this.buttonItem105, this.buttonItem109, this.buttonItem84 });
+            this.otherMenusBtn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripMenuItem9, this.customersList1Btn, this.customersList2Btn, this.CyleniaWaitingForParts, this.usersCarTableBtn, this.carQolnamehBtn, this.buttonItem60, this.buttonItem37, this.UsersReportBtn, this.LavazemReportBtn, this.اغییرسریعسالمالیToolStripMenuItem, this.CarOutBtn, this.خریدوفروشToolStripMenuItem, this.معرفیگروههاToolStripMenuItem, this.صندوقToolStripMenuItem, this.زمانکارکردتکنسینهاToolStripMenuItem, this.گزارشنموداریکارکردیکواحدToolStripMenuItem, this.CustomersDayBtn, this.forooshReport1Btn, this.دلایلاتمامToolStripMenuItem, this.سرنخToolStripMenuItem, this.کارتابلکاربرانToolStripMenuItem, this.toolStripMenuItem5, this.فرصتToolStripMenuItem, this.مشتریانToolStripMenuItem, this.تخصیصاشخاصبهکاربرانشناورToolStripMenuItem, this.پنلپیامکToolStripMenuItem, this.تعیینوظیفهکاربرانToolStripMenuItem, this.toolStripMenuItem14, this.toolStripMenuItem15, this.buttonItem105, this.buttonItem109, this.buttonItem84 });
             this.toolStripButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.cyleniaReceptionBtn, this.cyleniaFactorBtn, this.cyleniaDossiers, this.toolStripMenuItem3, this.CyleNiaDepoBtn });
             this.cyleniaDossiers.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.defineVaziatBtn, this.defineCarColorBtn, this.defineCarTypeBtn, this.defineCarBrandBtn, this.defineCarModelBtn, this.defineCarClassBtn, this.defineCarTipBtn, this.defineCarGuaranteeBtn, this.defineCarBimehBtn, this.defineCarUnitsBtn, this.defineCarKarshenasBtn, this.defineCarToolsBtn, this.defineCarKhadamatBtn });
             this.defineVaziatBtn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.defineRoomBtn, this.defineAyenehBtn, this.defineBadanehBtn, this.defineCheraghBtn, this.defineLastikBtn, this.defineMotoriBtn });
@@ -649,6 +649,10 @@ namespace MainForm.ButtonForm
             this.پیشفاکتورToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.استعلامقیمتکالاToolStripMenuItem, this.پیشفاکتورToolStripMenuItem1 });
             this.گزارشاتشناورToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.گزارشاشخاصToolStripMenuItem });
             this.customersList1Btn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.لیستمراجعینToolStripMenuItem, this.لیستپذیرشهاToolStripMenuItem });
+            this.customersList2Btn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.لیستفاکتورهاToolStripMenuItem });
+            this.defineCarSdBtn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.معرفیسرویسدورهایToolStripMenuItem });
+            this.SDRpt1Btn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.سرویسدورهایToolStripMenuItem });
+            this.defineCarColorBtn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.رنگخودروToolStripMenuItem });
             this.kfToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.buttonItem111 });
             this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.فاکتورخریدToolStripMenuItem, this.فاکتورفروشToolStripMenuItem, this.محلقرارگیریساعتToolStripMenuItem, this.دریافتToolStripMenuItem, this.پرداختToolStripMenuItem, this.معرفیکالاToolStripMenuItem, this.معرفیاشخاصToolStripMenuItem, this.صورتحساباشخاصToolStripMenuItem, this.کاردکسیککالاToolStripMenuItem, this.موجودیبانکهاToolStripMenuItem, this.موجودیصندوقهاToolStripMenuItem, this.کالرآیدیرادروسطصفحهقراربدهToolStripMenuItem, this.ابعاداستانداردصفحهToolStripMenuItem });
             this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Top;
