@@ -43,6 +43,7 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            main?.Dispose();
             Public.PublicVars.publicConString = conString;
             Public.PublicVars.fpCode = fpCode;
             Public.PublicVars.databaseType = databaseType;
@@ -57,6 +58,67 @@ namespace Enterprise.Tests
         private static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        private MainForm.MainForm main;
+
+        /// <summary>
+        /// Presses the main window's item; the screen of type T that it opens is handed to the hand, then closed
+        /// (a message box meanwhile is answered, its text noted in messages).
+        /// </summary>
+        private void FromMenu<T>(string item, Action<T> hand) where T : Form
+        {
+            if (main == null)
+            {
+                // As Program.Main reads them: the main window checks the lock with them.
+                Public.PublicVars.GetSoftLock();
+                Public.PublicVars.GetLockServer();
+                main = new MainForm.MainForm();
+                main.Show();
+                Application.DoEvents();
+            }
+            bool handed = false;
+            Hand.Driving<T>(form => { handed = true; hand(form); form.Close(); }, () => Hand.Press(main, item));
+            if (handed)
+                return;
+            // A screen shown without waiting is there once the item is pressed.
+            T shown = System.Linq.Enumerable.Last(System.Linq.Enumerable.OfType<T>(Application.OpenForms));
+            hand(shown);
+            shown.Dispose();
+        }
+
+        /// <summary>The grid's rows as they read, their cells' values joined by '|'.</summary>
+        private static List<string> Lines(DataGridView grid)
+        {
+            var lines = new List<string>();
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                var cells = new List<string>();
+                foreach (DataGridViewCell cell in row.Cells)
+                    if (cell.Visible)
+                        cells.Add(Convert.ToString(cell.Value));
+                lines.Add(string.Join("|", cells));
+            }
+            return lines;
+        }
+
+        /// <summary>Types the text over what the box holds, as a user who selects it all first.</summary>
+        private static void Retype(Control box, string text)
+        {
+            ((TextBoxBase)box).SelectAll();
+            Hand.Write(box, text);
+        }
+
+        /// <summary>The screen's button that reads so (one the designer left unnamed).</summary>
+        private static Button Labelled(Control form, string text)
+        {
+            foreach (Control control in form.Controls)
+            {
+                Button button = control as Button ?? (control.HasChildren ? Labelled(control, text) : null);
+                if (button != null && (button.Text == text || button != control))
+                    return button;
+            }
+            return null;
         }
 
         private static DataGridView Shown(Form form)
@@ -400,6 +462,148 @@ namespace Enterprise.Tests
                 }
                 Assert.Empty(answer.Shown);
             }
+        }
+            [Fact]
+        public void The_purchase_and_sale_difference_lists_each_product_bought_and_sold_in_the_dates_typed()
+        {
+            List<string> rows = null;
+            FromMenu<Reports.SelleTra.KFEkhtelafDate>("buttonItem133", form =>
+            {
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/02/01");
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/02/05");
+                Hand.Press(form, "showButton");
+                rows = Lines(Hand.Find<DataGridView>(form, "grid1"));
+            });
+            Assert.Equal(new List<string> { "100|پیچ|10|10,000|3|4,500|-5,500" }, rows);
+        }
+
+        [Fact]
+        public void The_invoices_summary_counts_and_totals_each_kind_of_invoice()
+        {
+            List<string> rows = null;
+            FromMenu<Reports.SelleTra.KFCP1>("buttonItem135", form =>
+            {
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/12/29");
+                Hand.Press(form, "showButton");
+                rows = Lines(Hand.Find<DataGridView>(form, "grid1"));
+            });
+            Assert.Equal("فاکتور فروش|1|4,500|4,500", rows[0]);
+            Assert.Equal("فاکتور خرید|1|10,000|10,000", rows[1]);
+            Assert.Equal("فاکتور برگشت از فروش|0|0|0", rows[2]);
+        }
+
+        [Fact]
+        public void The_gathered_purchases_and_sales_and_the_goods_in_and_out_follow_the_dates_typed()
+        {
+            List<string> gathered = null, inOut = null;
+            FromMenu<Reports.Tajmiee.Tajmiee>("buttonItem112", form =>
+            {
+                Retype(Hand.Find<Control>(form, "calendar1"), "1405/01/01");
+                Retype(Hand.Find<Control>(form, "calendar2"), "1405/12/29");
+                Labelled(form, "نمایش").PerformClick();
+                gathered = Lines(Hand.Find<DataGridView>(form, "grid1"));
+            });
+            FromMenu<Reports.InputOutput.InputOutput>("buttonItem114", form =>
+            {
+                Retype(Hand.Find<Control>(form, "calendar1"), "1405/01/01");
+                Retype(Hand.Find<Control>(form, "calendar2"), "1405/12/29");
+                Labelled(form, "نمایش").PerformClick();
+                inOut = Lines(Hand.Find<DataGridView>(form, "grid1"));
+            });
+            Assert.Equal(new List<string> { "100|پیچ|3|4500|0|0|10|10000|0|0" }, gathered);
+            Assert.Equal(new List<string> { "100|پیچ|10|3" }, inOut);
+        }
+
+        [Fact]
+        public void The_product_view_shows_the_chosen_products_stock_and_its_invoices()
+        {
+            string label = null;
+            List<string> rows = null;
+            FromMenu<Reports.OneView>("bubbleButton12", form =>
+            {
+                var products = Hand.Find<ComboBox>(form, "comboBox1");
+                products.SelectedIndex = products.FindStringExact("پیچ");
+                label = Hand.Find<Label>(form, "label1").Text;
+                rows = Lines(Hand.Find<DataGridView>(form, "grid1"));
+            });
+            Assert.Contains("موجودی : 7", label);
+            Assert.Equal(2, rows.Count);
+            Assert.StartsWith("foroosh|1|1405/02/05|3|1500", rows[0]);
+        }
+
+        [Fact]
+        public void The_settlement_dates_list_the_invoices_due_with_their_customer_and_total()
+        {
+            Sql("update factorHeader set tasviyehDate = '1405/03/05' where pk = 2");
+            List<string> rows = null;
+            FromMenu<Reports.SelleTra.SarresidFactor>("buttonItem147", form => rows = Lines(Hand.Find<DataGridView>(form, "grid1")));
+            Assert.Equal(new List<string> { "فاکتور فروش|1|رضایی علی|1405/02/05|1405/03/05|4,500" }, rows);
+        }
+
+        [Fact]
+        public void The_customer_search_finds_a_customer_by_the_name_typed()
+        {
+            List<string> rows = null;
+            FromMenu<Reports.CustomerHistory.CustomerSearch1>("buttonItem130", form =>
+            {
+                Hand.Write(Hand.Find<TextBox>(form, "textBox1"), "کریمی");
+                rows = Lines(Hand.Find<DataGridView>(form, "grid1"));
+            });
+            Assert.Equal(new List<string> { "2|حسن|کریمی||" }, rows);
+        }
+
+        [Fact]
+        public void The_sales_invoices_list_shows_the_sales_of_the_dates_chosen()
+        {
+            List<string> rows = null;
+            FromMenu<Reports.SelleTra.GetDate>("buttonItem90", form =>
+            {
+                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
+                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/12/29");
+                Hand.Driving<Public.FactorsList>(list => { rows = Lines(Find<DataGridView>(list, "grid1")); list.Close(); }, () => Hand.Press(form, "buttonX1"));
+            });
+            Assert.Equal(1, rows.Count);
+            Assert.Contains("رضایی علی", rows[0]);
+        }
+
+        [Fact]
+        public void The_purchase_requests_report_sums_what_was_asked_and_approved_for_each_product()
+        {
+            Sql("insert into DKHeader (pk, fpCode, date, code) values (1, 1, '1405/03/01', 1), (2, 1, '1405/03/02', 2)");
+            Sql("insert into DKBody (headerPK, fpCode, productPK, quantity, managerQuantity) values (1, 1, 7, 5, 4), (2, 1, 7, 2, 2)");
+            List<string> rows = null;
+            FromMenu<Reports.SelleTra.DKGetDate>("buttonItem134", form =>
+            {
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/12/29");
+                Hand.Driving<Form>(report => { if (report.Name == "DKReport") { rows = Lines(Find<DataGridView>(report, "grid1")); report.Close(); } }, () => Hand.Press(form, "showButton"));
+            });
+            Assert.Equal(new List<string> { "100|پیچ|7|6|2" }, rows);
+        }
+
+        [Fact]
+        public void The_stock_count_differences_list_each_product_counted_otherwise_than_the_books()
+        {
+            Sql("insert into AGHeader (pk, fpCode, subject, date, depoPK) values (1, 1, N'شمارش', '1405/06/01', 1)");
+            Sql("insert into AGBody (headerPK, fpCode, productPK, mojoodiDepo, shomaresh, moghayerat, aMoghayeratAverage, aMoghayeratLastKharid) values (1, 1, 7, 7, 6, -1, -1000, -1000), (1, 1, 9, 0, 0, 0, 0, 0)");
+            List<string> rows = null;
+            FromMenu<Reports.DepoDifferent>("buttonItem123", form => rows = Lines(Hand.Find<DataGridView>(form, "grid1")));
+            Assert.Equal(new List<string> { "1405/06/01|شمارش|مرکزی|100|پیچ|7|6|-1|-1,000|-1,000" }, rows);
+        }
+
+        [Fact]
+        public void The_reorder_point_report_lists_the_goods_at_or_below_their_reorder_point_in_the_depot_chosen()
+        {
+            Sql("update products set ns = 8 where pk = 7");
+            List<string> rows = null;
+            FromMenu<Reports.SelleTra.NSDepo>("buttonItem109", form =>
+            {
+                var depos = Hand.Find<ComboBox>(form, "comboBox1");
+                depos.SelectedIndex = depos.FindStringExact("مرکزی");
+                Hand.Driving<Reports.SelleTra.NS>(ns => { rows = Lines(Hand.Find<DataGridView>(ns, "grid1")); ns.Close(); }, () => Hand.Press(form, "showButton"));
+            });
+            Assert.Equal(new List<string> { "100|پیچ|8|7" }, rows);
         }
     }
 }
