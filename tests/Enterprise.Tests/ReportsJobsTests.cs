@@ -605,5 +605,33 @@ namespace Enterprise.Tests
             });
             Assert.Equal(new List<string> { "100|پیچ|8|7" }, rows);
         }
+            [Fact]
+        public void The_monthly_journal_sums_each_accounts_debits_and_credits_of_the_months_ticked()
+        {
+            Sql("insert into kol (pk, fpCode, code, name) values (1, 1, 1, N'اشخاص')");
+            List<string> rows = null;
+            string debits = null, credits = null;
+            FromMenu<Reports.Mali.DaftarRooznamehMahaneh>("buttonItem145", form =>
+            {
+                Retype(Hand.Find<Control>(form, "nTextBox1"), "1405");
+                var months = Hand.Find<CheckedListBox>(form, "checkedListBox1");
+                months.Focus();
+                months.SelectedIndex = 1;
+                Hand.Write(months, " ");
+                Hand.Driving<Reports.Mali.DaftarRooznamehMahanehGrid>(journal =>
+                {
+                    rows = Lines(Hand.Find<DataGridView>(journal, "grid1"));
+                    debits = Hand.Find<Label>(journal, "label1").Text;
+                    credits = Hand.Find<Label>(journal, "label3").Text;
+                    journal.Close();
+                }, () => Hand.Press(form, "buttonX1"));
+            });
+            Assert.Equal(3, rows.Count);
+            Assert.EndsWith("اردیبهشت|اشخاص|4,500|0", rows[0]);
+            Assert.EndsWith("اردیبهشت|       اشخاص|0|10,000", rows[1]);
+            Assert.EndsWith("|به شرح سند|0|0", rows[2]);
+            Assert.Equal("4,500", debits);
+            Assert.Equal("10,000", credits);
+        }
     }
 }
