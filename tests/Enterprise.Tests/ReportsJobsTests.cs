@@ -633,5 +633,23 @@ namespace Enterprise.Tests
             Assert.Equal("4,500", debits);
             Assert.Equal("10,000", credits);
         }
+            [Fact]
+        public void The_expenses_and_incomes_list_each_document_of_the_dates_with_their_totals_and_difference()
+        {
+            // In a later year than the invoices, which the other reports sum.
+            Sql("insert into hazineh (fpCode, code, date, hazinehName, Price, description) values (1, 1, '1406/01/10', N'اجاره', 3000, N'فروردین')");
+            Sql("insert into daramad (fpCode, code, date, daramadName, Price, description) values (1, 1, '1406/01/20', N'کارمزد', 5000, '')");
+            List<string> rows = null, totals = null;
+            FromMenu<Reports.Hazineh>("buttonItem64", form =>
+            {
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1406/01/01");
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1406/01/31");
+                Hand.Press(form, "buttonX1");
+                rows = Lines(Hand.Find<DataGridView>(form, "grid1"));
+                totals = new List<string> { Hand.Find<Label>(form, "label4").Text, Hand.Find<Label>(form, "label6").Text, Hand.Find<Label>(form, "label8").Text };
+            });
+            Assert.Equal(new List<string> { "هزینه|1|1406/01/10|اجاره|3,000|فروردین", "درآمد|1|1406/01/20|کارمزد|5,000|" }, rows);
+            Assert.Equal(new List<string> { "3,000", "5,000", "2,000" }, totals);
+        }
     }
 }
