@@ -56,6 +56,21 @@ namespace DevComponents.DotNetBar.Controls
             validated = null;
             base.OnCellValidated(e);
         }
+
+        // .NET ends an edit in which nothing was typed keeping the cell's value, where Mono stores the editing control's
+        // text: a value the code sets on the cell being edited (a price built key by key) was lost. It is shown in the
+        // editing control, unchanged by the user still.
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            var editor = EditingControl as IDataGridViewEditingControl;
+            if (editor != null && !IsCurrentCellDirty && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex)
+            {
+                EditingControl.Text = Convert.ToString(CurrentCell.FormattedValue);
+                editor.EditingControlValueChanged = false;
+                NotifyCurrentCellDirty(false);
+            }
+            base.OnCellValueChanged(e);
+        }
     }
 
     public class ComboBoxEx : ComboBox
