@@ -59,11 +59,11 @@ namespace DevComponents.DotNetBar.Controls
 
         // .NET ends an edit in which nothing was typed keeping the cell's value, where Mono stores the editing control's
         // text: a value the code sets on the cell being edited (a price built key by key) was lost. It is shown in the
-        // editing control, unchanged by the user still.
+        // editing control while the user has typed nothing there (Mono leaves IsCurrentCellDirty unset for typed text).
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             var editor = EditingControl as IDataGridViewEditingControl;
-            if (editor != null && !IsCurrentCellDirty && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex)
+            if (editor != null && !editor.EditingControlValueChanged && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex)
             {
                 EditingControl.Text = Convert.ToString(CurrentCell.FormattedValue);
                 editor.EditingControlValueChanged = false;
