@@ -175,8 +175,8 @@ namespace Enterprise.Tests
             Assert.Equal("17|21|915|0|4|4;18|21|915|1|0|10", Rows("select productPK, depoPK, unitPK, bigUnitQuantity, littleUnitQuantity, quan from tolidFormuleBody order by pk"));
         }
 
-        [Fact]
-        public void A_production_order_on_a_formula_is_listed_and_moves_the_stock()
+        /// <summary>Orders the tables on the formula that five tables take 4 screws and 10 nuts for, from the menu, with 50 screws and 100 nuts in stock.</summary>
+        private void Order(string quantity)
         {
             // Five tables take 4 screws and 10 nuts (as the formula screen stores them); 50 screws and 100 nuts were received.
             Sql("insert into tolidFormuleHeader (pk, code, name, productPK, depoPK, quantity, fpCode, active, date) values (31, 1, N'میز ساده', 19, 22, 5, 1, 1, '1405/01/05 10:00:00')");
@@ -189,13 +189,19 @@ namespace Enterprise.Tests
                 Hand.Press(order, "toolStripButton1");
                 Hand.Press(order, "buttonX1");
                 Hand.Activate(order);
-                Hand.Find<Control>(order, "nTextBox1").Text = "10";
+                Hand.Find<Control>(order, "nTextBox1").Text = quantity;
                 var formulas = Hand.Find<DataGridView>(order, "grid2");
                 formulas.Focus();
                 formulas.CurrentCell = formulas[0, 0];
                 Hand.Key(formulas, Keys.Return);
                 Hand.Press(order, "toolStripButton8");
             });
+        }
+
+        [Fact]
+        public void A_production_order_on_a_formula_is_listed_and_moves_the_stock()
+        {
+            Order("10");
             // The order is listed, and chosen there it opens again.
             string[] reopened = null;
             hand = Picking<Tolid.DastoorList>("کد", () => "1");
@@ -213,6 +219,16 @@ namespace Enterprise.Tests
             Assert.Equal("1|19|22|10|5|31", Rows("select code, productPK, depoPK, quantity, formuleQuantity, formulePK from tolidDastoorHeader"));
             Assert.Equal("17|21|8|1;18|21|20|1", Rows("select productPK, depoPK, quantity, accepted from tolidDastoorBody order by productPK"));
             Assert.Equal(new double[] { 42, 80, 10 }, new[] { Reports.Cardex.Cardex.CardexQuick(21, 17, "1300/01/01", "1405/12/29", 1), Reports.Cardex.Cardex.CardexQuick(21, 18, "1300/01/01", "1405/12/29", 1), Reports.Cardex.Cardex.CardexQuick(22, 19, "1300/01/01", "1405/12/29", 1) });
+        }
+
+        [Fact]
+        public void A_production_order_needing_more_material_than_in_stock_is_refused()
+        {
+            Order("100");
+
+            Assert.Contains(shown, m => m.Contains("مواد اولیه کافی جهت تولید وجود ندارند"));
+            Assert.Empty(Select("select pk from tolidDastoorHeader").Rows);
+            Assert.Empty(Select("select pk from tolidDastoorBody").Rows);
         }
 
         [Fact]
