@@ -47,12 +47,6 @@ namespace Enterprise.Tests
             return Public.DBManagement.MainAction.PublicSelect(query);
         }
 
-        private static void Call(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
@@ -127,10 +121,10 @@ namespace Enterprise.Tests
             var groups = new Dossiers.Product.ProductsGroup(1);
             groups.Show();
             Application.DoEvents();
-            Handling(f => NewGroupNamed(f, "ابزار"), () => Call(groups, "toolStripButton1_Click"));
+            Handling(f => NewGroupNamed(f, "ابزار"), () => Hand.Press(groups, "toolStripButton1"));
             var tree = Field<TreeView>(groups, "treeView1");
             tree.SelectedNode = tree.Nodes[0];
-            Handling(f => NewGroupNamed(f, "آچار"), () => Call(groups, "toolStripButton3_Click"));
+            Handling(f => NewGroupNamed(f, "آچار"), () => Hand.Press(groups, "toolStripButton3"));
             groups.Close();
             DataTable levels = Select("select pk, parent, name, type from productGroupLevel order by parent");
             Assert.Equal(2, levels.Rows.Count);
@@ -145,8 +139,8 @@ namespace Enterprise.Tests
             Field<ComboBox>(toGroup, "comboBox1").SelectedItem = "آچار";
             var list = Field<DataGridView>(toGroup, "grid1");
             Assert.Single(list.Rows);
-            list["tik", 0].Value = true;
-            Answering(DialogResult.OK, () => Call(toGroup, "button1_Click"));
+            Hand.Tick(list, "tik", r => true);
+            Answering(DialogResult.OK, () => Hand.Press(toGroup, "button1"));
             toGroup.Close();
             Assert.Equal(sub, Convert.ToInt64(Select("select [group] from products where pk = 801").Rows[0][0]));
 
@@ -158,7 +152,7 @@ namespace Enterprise.Tests
                 products.Show();
                 Application.DoEvents();
                 productTree = Field<TreeView>(products, "treeView1");
-                Call(products, "treeView1_Enter");
+                productTree.Focus();
                 productTree.SelectedNode = productTree.Nodes[0].Nodes[0];
                 Application.DoEvents();
                 inGroup = Field<Telerik.WinControls.UI.RadGridView>(products, "radGridView3").Rows.Select(r => r.Cells["Name"].Value.ToString()).ToList();
@@ -185,16 +179,13 @@ namespace Enterprise.Tests
             groups.Show();
             Application.DoEvents();
             Field<TextBox>(groups, "nameTXT").Text = "نانوایی";
-            Call(groups, "addButton_Click");
+            Hand.Press(groups, "addButton");
             groups.Close();
             var buttons = new Evbera.DefineButtons();
             Handling(f => false, () => { buttons.Show(); Application.DoEvents(); });
-            // The product picker hands the chosen product back through these fields.
-            typeof(Evbera.DefineButtons).GetField("wichButton", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(buttons, "buttonX1");
-            Evbera.DefineButtons.productPK = 901; Evbera.DefineButtons.productName = "نان";
-            Call(buttons, "DefineButtons_Activated");
-            Evbera.DefineButtons.productPK = 0;
-            Handling(f => false, () => Call(buttons, "toolStripButton1_Click"));
+            // The first button opens the product picker, where the product is chosen.
+            Hand.Pick<Public.ProductSearch1>(buttons, "name", "نان", () => Hand.Press(buttons, "buttonX1"));
+            Handling(f => false, () => Hand.Press(buttons, "toolStripButton1"));
             buttons.Close();
             DataTable stored = Select("select buttonName, productPK from evberaButtons");
             Assert.Equal("buttonX1", stored.Rows.Cast<DataRow>().Single()["buttonName"].ToString());
@@ -222,9 +213,9 @@ namespace Enterprise.Tests
                 till.Show();
                 Application.DoEvents();
                 Field<ComboBox>(till, "comboBox1").SelectedIndex = 0;
-                Call(till, "buttonX1_Click");
-                Call(till, "buttonX1_Click");
-                Call(till, "buttonX72_Click");
+                Hand.Press(till, "buttonX1");
+                Hand.Press(till, "buttonX1");
+                Hand.Press(till, "buttonX72");
                 till.Close();
             });
 
@@ -262,7 +253,7 @@ namespace Enterprise.Tests
             headers.Show();
             Application.DoEvents();
             Field<TextBox>(headers, "textBox1").Text = "رنگ";
-            Call(headers, "button1_Click");
+            Hand.Press(headers, "button1");
             headers.Close();
             var features = new Dossiers.Products.Features();
             Handling(f => false, () =>
@@ -271,7 +262,7 @@ namespace Enterprise.Tests
                 Application.DoEvents();
                 Field<Telerik.WinControls.UI.RadDropDownList>(features, "radDropDownList1").SelectedIndex = 0;
                 Field<TextBox>(features, "textBox1").Text = "قرمز";
-                Call(features, "buttonX1_Click");
+                Hand.Press(features, "buttonX1");
                 features.Close();
             });
             DataTable feature = Select("select features.pk, featuresHeader.name from features inner join featuresHeader on featuresHeader.pk = features.headerPK where features.name = N'قرمز'");
@@ -282,12 +273,11 @@ namespace Enterprise.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                Call(form, "toolStripButton1_Click");
+                Hand.Press(form, "toolStripButton1");
                 Field<Control>(form, "textBox1").Text = "پیراهن";
-                var list = Field<DataGridView>(form, "grid7");
-                list["tik7", 0].Value = true;
+                Hand.Tick(Field<DataGridView>(form, "grid7"), "tik7", r => r.Index == 0);
                 Field<Control>(form, "nTextBox16").Text = "120000";
-                Call(form, "buttonX7_Click");
+                Hand.Press(form, "buttonX7");
                 Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
                 form.Close();
             });
@@ -310,12 +300,12 @@ namespace Enterprise.Tests
                 places.Show();
                 Application.DoEvents();
                 Field<TextBox>(places, "textBoxPlace").Text = "قفسه الف";
-                Call(places, "buttonAddPlace_Click");
+                Hand.Press(places, "buttonAddPlace");
                 var tree = Field<TreeView>(places, "treeView1");
                 tree.SelectedNode = tree.Nodes[0];
                 var list = Field<DataGridView>(places, "grid1");
-                list["tik", list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == "مهره").Index].Value = true;
-                Call(places, "buttonSave_Click");
+                Hand.Tick(list, "tik", r => r.Cells["name"].Value.ToString() == "مهره");
+                Hand.Press(places, "buttonSave");
                 places.Close();
             });
             DataTable placed = Select("select ProductToPlace.productPK, ProductToPlace.depoPK, ProductPlaceGroupLevel.name from ProductToPlace inner join ProductPlaceGroupLevel on ProductPlaceGroupLevel.pk = ProductToPlace.placePK");
@@ -339,8 +329,8 @@ namespace Enterprise.Tests
             var screw = grid.Rows.First(r => r.Cells["name"].Value.ToString() == "پیچ");
             screw.Cells["tik"].Value = true;
             Field<TextBox>(form, "textBox1").Text = "10";
-            Call(form, "buttonX1_Click");
-            Answering(DialogResult.Yes, () => Call(form, "buttonX2_Click"));
+            Hand.Press(form, "buttonX1");
+            Answering(DialogResult.Yes, () => Hand.Press(form, "buttonX2"));
             form.Close();
 
             DataTable prices = Select("select pk, minForooshPriceArz from products order by pk");
@@ -366,8 +356,8 @@ namespace Enterprise.Tests
                 row.Cells["tik"].Value = true;
             Field<RadioButton>(form, "radioButton2").Checked = true;
             Field<TextBox>(form, "textBox1").Text = "10";
-            Call(form, "buttonX1_Click");
-            Answering(DialogResult.Yes, () => Call(form, "buttonX2_Click"));
+            Hand.Press(form, "buttonX1");
+            Answering(DialogResult.Yes, () => Hand.Press(form, "buttonX2"));
             form.Close();
 
             DataTable prices = Select("select minForooshPrice from products order by pk");
@@ -428,13 +418,8 @@ namespace Enterprise.Tests
                 Field<ComboBox>(form, "comboBox6").SelectedIndex = 0;
                 // The opening stock of the depot's line: its quantity and total price typed in their cells.
                 var stock = Field<DataGridView>(form, "grid3");
-                foreach (string[] typed in new[] { new[] { "quantity", "5" }, new[] { "price", "15000" } })
-                {
-                    stock.CurrentCell = stock[typed[0], 0];
-                    stock.BeginEdit(true);
-                    stock.EditingControl.Text = typed[1];
-                }
-                stock.CurrentCell = stock["depo", 0];
+                Hand.Type(stock, 0, "quantity", "5");
+                Hand.Type(stock, 0, "price", "15000");
                 Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
                 form.Close();
             });
