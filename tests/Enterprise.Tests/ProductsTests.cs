@@ -102,6 +102,20 @@ namespace Enterprise.Tests
             return messages;
         }
 
+        /// <summary>Runs the work in the modal screen of type T that the action opens, then closes it; every other modal window is answered.</summary>
+        private static void InScreen<T>(Action open, Action<T> work, DialogResult answer = DialogResult.OK) where T : Form
+        {
+            Exception failure = null;
+            Hand.Driving<T>(screen =>
+            {
+                try { work(screen); }
+                catch (Exception e) { failure = e; }
+                screen.Close();
+            }, open, answer);
+            if (failure != null)
+                throw failure;
+        }
+
         // Fills a group's name into the NewGroup dialog and presses its button.
         private static bool NewGroupNamed(Form form, string name)
         {
@@ -249,36 +263,35 @@ namespace Enterprise.Tests
         {
             Basics();
             Sql("delete from featuresHeader"); Sql("delete from features"); Sql("delete from productFeatures");
-            var headers = new Dossiers.Products.FeaturesHeader();
-            headers.Show();
-            Application.DoEvents();
-            Field<TextBox>(headers, "textBox1").Text = "رنگ";
-            Hand.Press(headers, "button1");
-            headers.Close();
-            var features = new Dossiers.Products.Features();
-            Handling(f => false, () =>
+            // The product card's features button opens the features, whose button opens their headings.
+            var form = new Dossiers.Product.Products();
+            InScreen<Dossiers.Products.Features>(() =>
             {
-                features.Show();
+                form.Show();
                 Application.DoEvents();
+                Hand.Press(form, "toolStripDropDownButton2");
+            }, features =>
+            {
+                InScreen<Dossiers.Products.FeaturesHeader>(() => Hand.Press(features, "buttonX2"), headers =>
+                {
+                    Field<TextBox>(headers, "textBox1").Text = "رنگ";
+                    Hand.Press(headers, "button1");
+                });
                 Field<Telerik.WinControls.UI.RadDropDownList>(features, "radDropDownList1").SelectedIndex = 0;
                 Field<TextBox>(features, "textBox1").Text = "قرمز";
                 Hand.Press(features, "buttonX1");
-                features.Close();
             });
             DataTable feature = Select("select features.pk, featuresHeader.name from features inner join featuresHeader on featuresHeader.pk = features.headerPK where features.name = N'قرمز'");
             Assert.Equal("رنگ", feature.Rows.Cast<DataRow>().Single()["name"].ToString());
 
-            var form = new Dossiers.Product.Products();
             var messages = Handling(f => false, () =>
             {
-                form.Show();
-                Application.DoEvents();
                 Hand.Press(form, "toolStripButton1");
                 Field<Control>(form, "textBox1").Text = "پیراهن";
                 Hand.Tick(Field<DataGridView>(form, "grid7"), "tik7", r => r.Index == 0);
                 Field<Control>(form, "nTextBox16").Text = "120000";
                 Hand.Press(form, "buttonX7");
-                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
+                Hand.Press(form, "toolStripButton2");
                 form.Close();
             });
             DataTable attached = Select("select products.name, productFeatures.featurePK, productFeatures.minForooshPrice from productFeatures inner join products on products.pk = productFeatures.productPK");
@@ -294,11 +307,15 @@ namespace Enterprise.Tests
             Basics();
             Sql("delete from ProductPlaceGroupLevel"); Sql("delete from ProductToPlace");
             Sql("insert into products (pk, code, name, type, fpCode) values (811, 51, N'پیچ', 1, 1), (812, 52, N'مهره', 1, 1)");
-            var places = new Dossiers.Products.ProductsPlace();
-            var messages = Handling(f => false, () =>
+            // The product card's places button opens the depot's places.
+            var form = new Dossiers.Product.Products();
+            InScreen<Dossiers.Products.ProductsPlace>(() =>
             {
-                places.Show();
+                form.Show();
                 Application.DoEvents();
+                Hand.Press(form, "buttonX21");
+            }, places =>
+            {
                 Field<TextBox>(places, "textBoxPlace").Text = "قفسه الف";
                 Hand.Press(places, "buttonAddPlace");
                 var tree = Field<TreeView>(places, "treeView1");
@@ -306,10 +323,10 @@ namespace Enterprise.Tests
                 var list = Field<DataGridView>(places, "grid1");
                 Hand.Tick(list, "tik", r => r.Cells["name"].Value.ToString() == "مهره");
                 Hand.Press(places, "buttonSave");
-                places.Close();
             });
+            form.Close();
             DataTable placed = Select("select ProductToPlace.productPK, ProductToPlace.depoPK, ProductPlaceGroupLevel.name from ProductToPlace inner join ProductPlaceGroupLevel on ProductPlaceGroupLevel.pk = ProductToPlace.placePK");
-            Assert.True(placed.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Single(placed.Rows);
             Assert.Equal(812L, Convert.ToInt64(placed.Rows[0]["productPK"]));
             Assert.Equal(1L, Convert.ToInt64(placed.Rows[0]["depoPK"]));
             Assert.Equal("قفسه الف", placed.Rows[0]["name"].ToString());
@@ -342,24 +359,32 @@ namespace Enterprise.Tests
         public void Minimum_sale_prices_of_the_products_handed_over_fall_by_the_percent_given()
         {
             Sql("insert into products (pk, code, name, type, fpCode, minForooshPrice) values (601, 11, N'لوله', 1, 1, 1000), (602, 12, N'زانو', 1, 1, 500), (603, 13, N'شیر', 1, 1, 300)");
-            var chosen = new DataTable();
-            chosen.Columns.Add("pk", typeof(long));
-            chosen.Rows.Add(601L);
-            chosen.Rows.Add(602L);
-
-            var form = new Dossiers.Products.MinPriceCP(chosen, false);
-            form.Show();
-            Application.DoEvents();
-            var grid = Field<Telerik.WinControls.UI.RadGridView>(form, "Grid1");
-            Assert.Equal(2, grid.Rows.Count);
-            foreach (var row in grid.Rows)
-                row.Cells["tik"].Value = true;
-            Field<RadioButton>(form, "radioButton2").Checked = true;
-            Field<TextBox>(form, "textBox1").Text = "10";
-            Hand.Press(form, "buttonX1");
-            Answering(DialogResult.Yes, () => Hand.Press(form, "buttonX2"));
+            // The product card's button opens the product list, where the products are ticked for the price change.
+            var form = new Dossiers.Product.Products();
+            int listed = 0;
+            InScreen<Public.ProductsSelect>(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Hand.Press(form, "buttonX17");
+            }, select =>
+            {
+                Hand.Tick(Field<DataGridView>(select, "grid1"), "tik", r => r.Cells["name"].Value.ToString() != "شیر");
+                InScreen<Dossiers.Products.MinPriceCP>(() => Hand.Press(select, "buttonOK"), change =>
+                {
+                    var grid = Field<Telerik.WinControls.UI.RadGridView>(change, "Grid1");
+                    listed = grid.Rows.Count;
+                    foreach (var row in grid.Rows)
+                        row.Cells["tik"].Value = true;
+                    Field<RadioButton>(change, "radioButton2").Checked = true;
+                    Field<TextBox>(change, "textBox1").Text = "10";
+                    Hand.Press(change, "buttonX1");
+                    Hand.Press(change, "buttonX2");
+                }, DialogResult.Yes);
+            }, DialogResult.Yes);
             form.Close();
 
+            Assert.Equal(2, listed);
             DataTable prices = Select("select minForooshPrice from products order by pk");
             Assert.Equal(new[] { 900.0, 450.0, 300.0 }, prices.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["minForooshPrice"])));
         }
