@@ -117,13 +117,10 @@ namespace Enterprise.Tests
         }
 
         // Fills a group's name into the NewGroup dialog and presses its button.
-        private static bool NewGroupNamed(Form form, string name)
+        private static void NewGroupNamed(Form form, string name)
         {
-            if (!(form is Dossiers.Product.NewGroup))
-                return false;
             Field<TextBox>(form, "textBox1").Text = name;
-            form.BeginInvoke(new Action(() => Field<Button>(form, "button1").PerformClick()));
-            return true;
+            Hand.Press(form, "button1");
         }
 
         [Fact]
@@ -132,14 +129,20 @@ namespace Enterprise.Tests
             Basics();
             Sql("delete from productGroupLevel");
             Sql("insert into products (pk, code, name, type, fpCode) values (801, 31, N'آچار فرانسه', 1, 1)");
-            var groups = new Dossiers.Product.ProductsGroup(1);
-            groups.Show();
-            Application.DoEvents();
-            Handling(f => NewGroupNamed(f, "ابزار"), () => Hand.Press(groups, "toolStripButton1"));
-            var tree = Field<TreeView>(groups, "treeView1");
-            tree.SelectedNode = tree.Nodes[0];
-            Handling(f => NewGroupNamed(f, "آچار"), () => Hand.Press(groups, "toolStripButton3"));
-            groups.Close();
+            // The product card's groups button opens the groups, whose buttons ask for a new group's name.
+            var products = new Dossiers.Product.Products();
+            InScreen<Dossiers.Product.ProductsGroup>(() =>
+            {
+                products.Show();
+                Application.DoEvents();
+                Hand.Press(products, "toolStripButton6");
+            }, groups =>
+            {
+                InScreen<Dossiers.Product.NewGroup>(() => Hand.Press(groups, "toolStripButton1"), named => NewGroupNamed(named, "ابزار"));
+                var tree = Field<TreeView>(groups, "treeView1");
+                tree.SelectedNode = tree.Nodes[0];
+                InScreen<Dossiers.Product.NewGroup>(() => Hand.Press(groups, "toolStripButton3"), named => NewGroupNamed(named, "آچار"));
+            });
             DataTable levels = Select("select pk, parent, name, type from productGroupLevel order by parent");
             Assert.Equal(2, levels.Rows.Count);
             long root = Convert.ToInt64(levels.Rows[0]["pk"]), sub = Convert.ToInt64(levels.Rows[1]["pk"]);
@@ -147,25 +150,23 @@ namespace Enterprise.Tests
             Assert.Equal(root, Convert.ToInt64(levels.Rows[1]["parent"]));
             Assert.Equal("آچار", levels.Rows[1]["name"].ToString());
 
-            var toGroup = new Dossiers.Products.ProductsToGroup();
-            toGroup.Show();
-            Application.DoEvents();
-            Field<ComboBox>(toGroup, "comboBox1").SelectedItem = "آچار";
-            var list = Field<DataGridView>(toGroup, "grid1");
-            Assert.Single(list.Rows);
-            Hand.Tick(list, "tik", r => true);
-            Answering(DialogResult.OK, () => Hand.Press(toGroup, "button1"));
-            toGroup.Close();
+            // The card's menu item puts the products in a group.
+            int listed = 0;
+            InScreen<Dossiers.Products.ProductsToGroup>(() => Hand.Press(products, "اختصاصگروهیکالاهابهدستههاToolStripMenuItem"), toGroup =>
+            {
+                Field<ComboBox>(toGroup, "comboBox1").SelectedItem = "آچار";
+                var list = Field<DataGridView>(toGroup, "grid1");
+                listed = list.Rows.Count;
+                Hand.Tick(list, "tik", r => true);
+                Hand.Press(toGroup, "button1");
+            });
+            Assert.Equal(1, listed);
             Assert.Equal(sub, Convert.ToInt64(Select("select [group] from products where pk = 801").Rows[0][0]));
 
-            var products = new Dossiers.Product.Products();
-            TreeView productTree = null;
+            TreeView productTree = Field<TreeView>(products, "treeView1");
             var inGroup = new List<string>();
             Answering(DialogResult.OK, () =>
             {
-                products.Show();
-                Application.DoEvents();
-                productTree = Field<TreeView>(products, "treeView1");
                 productTree.Focus();
                 productTree.SelectedNode = productTree.Nodes[0].Nodes[0];
                 Application.DoEvents();
