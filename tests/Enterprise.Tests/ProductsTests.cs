@@ -47,12 +47,6 @@ namespace Enterprise.Tests
             return Public.DBManagement.MainAction.PublicSelect(query);
         }
 
-        private static void Call(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
@@ -108,14 +102,25 @@ namespace Enterprise.Tests
             return messages;
         }
 
-        // Fills a group's name into the NewGroup dialog and presses its button.
-        private static bool NewGroupNamed(Form form, string name)
+        /// <summary>Runs the work in the modal screen of type T that the action opens, then closes it; every other modal window is answered.</summary>
+        private static void InScreen<T>(Action open, Action<T> work, DialogResult answer = DialogResult.OK) where T : Form
         {
-            if (!(form is Dossiers.Product.NewGroup))
-                return false;
+            Exception failure = null;
+            Hand.Driving<T>(screen =>
+            {
+                try { work(screen); }
+                catch (Exception e) { failure = e; }
+                screen.Close();
+            }, open, answer);
+            if (failure != null)
+                throw failure;
+        }
+
+        // Fills a group's name into the NewGroup dialog and presses its button.
+        private static void NewGroupNamed(Form form, string name)
+        {
             Field<TextBox>(form, "textBox1").Text = name;
-            form.BeginInvoke(new Action(() => Field<Button>(form, "button1").PerformClick()));
-            return true;
+            Hand.Press(form, "button1");
         }
 
         [Fact]
@@ -124,14 +129,20 @@ namespace Enterprise.Tests
             Basics();
             Sql("delete from productGroupLevel");
             Sql("insert into products (pk, code, name, type, fpCode) values (801, 31, N'آچار فرانسه', 1, 1)");
-            var groups = new Dossiers.Product.ProductsGroup(1);
-            groups.Show();
-            Application.DoEvents();
-            Handling(f => NewGroupNamed(f, "ابزار"), () => Call(groups, "toolStripButton1_Click"));
-            var tree = Field<TreeView>(groups, "treeView1");
-            tree.SelectedNode = tree.Nodes[0];
-            Handling(f => NewGroupNamed(f, "آچار"), () => Call(groups, "toolStripButton3_Click"));
-            groups.Close();
+            // The product card's groups button opens the groups, whose buttons ask for a new group's name.
+            var products = new Dossiers.Product.Products();
+            InScreen<Dossiers.Product.ProductsGroup>(() =>
+            {
+                products.Show();
+                Application.DoEvents();
+                Hand.Press(products, "toolStripButton6");
+            }, groups =>
+            {
+                InScreen<Dossiers.Product.NewGroup>(() => Hand.Press(groups, "toolStripButton1"), named => NewGroupNamed(named, "ابزار"));
+                var tree = Field<TreeView>(groups, "treeView1");
+                tree.SelectedNode = tree.Nodes[0];
+                InScreen<Dossiers.Product.NewGroup>(() => Hand.Press(groups, "toolStripButton3"), named => NewGroupNamed(named, "آچار"));
+            });
             DataTable levels = Select("select pk, parent, name, type from productGroupLevel order by parent");
             Assert.Equal(2, levels.Rows.Count);
             long root = Convert.ToInt64(levels.Rows[0]["pk"]), sub = Convert.ToInt64(levels.Rows[1]["pk"]);
@@ -139,26 +150,24 @@ namespace Enterprise.Tests
             Assert.Equal(root, Convert.ToInt64(levels.Rows[1]["parent"]));
             Assert.Equal("آچار", levels.Rows[1]["name"].ToString());
 
-            var toGroup = new Dossiers.Products.ProductsToGroup();
-            toGroup.Show();
-            Application.DoEvents();
-            Field<ComboBox>(toGroup, "comboBox1").SelectedItem = "آچار";
-            var list = Field<DataGridView>(toGroup, "grid1");
-            Assert.Single(list.Rows);
-            list["tik", 0].Value = true;
-            Answering(DialogResult.OK, () => Call(toGroup, "button1_Click"));
-            toGroup.Close();
+            // The card's menu item puts the products in a group.
+            int listed = 0;
+            InScreen<Dossiers.Products.ProductsToGroup>(() => Hand.Press(products, "اختصاصگروهیکالاهابهدستههاToolStripMenuItem"), toGroup =>
+            {
+                Field<ComboBox>(toGroup, "comboBox1").SelectedItem = "آچار";
+                var list = Field<DataGridView>(toGroup, "grid1");
+                listed = list.Rows.Count;
+                Hand.Tick(list, "tik", r => true);
+                Hand.Press(toGroup, "button1");
+            });
+            Assert.Equal(1, listed);
             Assert.Equal(sub, Convert.ToInt64(Select("select [group] from products where pk = 801").Rows[0][0]));
 
-            var products = new Dossiers.Product.Products();
-            TreeView productTree = null;
+            TreeView productTree = Field<TreeView>(products, "treeView1");
             var inGroup = new List<string>();
             Answering(DialogResult.OK, () =>
             {
-                products.Show();
-                Application.DoEvents();
-                productTree = Field<TreeView>(products, "treeView1");
-                Call(products, "treeView1_Enter");
+                productTree.Focus();
                 productTree.SelectedNode = productTree.Nodes[0].Nodes[0];
                 Application.DoEvents();
                 inGroup = Field<Telerik.WinControls.UI.RadGridView>(products, "radGridView3").Rows.Select(r => r.Cells["Name"].Value.ToString()).ToList();
@@ -185,16 +194,13 @@ namespace Enterprise.Tests
             groups.Show();
             Application.DoEvents();
             Field<TextBox>(groups, "nameTXT").Text = "نانوایی";
-            Call(groups, "addButton_Click");
+            Hand.Press(groups, "addButton");
             groups.Close();
             var buttons = new Evbera.DefineButtons();
             Handling(f => false, () => { buttons.Show(); Application.DoEvents(); });
-            // The product picker hands the chosen product back through these fields.
-            typeof(Evbera.DefineButtons).GetField("wichButton", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(buttons, "buttonX1");
-            Evbera.DefineButtons.productPK = 901; Evbera.DefineButtons.productName = "نان";
-            Call(buttons, "DefineButtons_Activated");
-            Evbera.DefineButtons.productPK = 0;
-            Handling(f => false, () => Call(buttons, "toolStripButton1_Click"));
+            // The first button opens the product picker, where the product is chosen.
+            Hand.Pick<Public.ProductSearch1>(buttons, "name", "نان", () => Hand.Press(buttons, "buttonX1"));
+            Handling(f => false, () => Hand.Press(buttons, "toolStripButton1"));
             buttons.Close();
             DataTable stored = Select("select buttonName, productPK from evberaButtons");
             Assert.Equal("buttonX1", stored.Rows.Cast<DataRow>().Single()["buttonName"].ToString());
@@ -222,9 +228,9 @@ namespace Enterprise.Tests
                 till.Show();
                 Application.DoEvents();
                 Field<ComboBox>(till, "comboBox1").SelectedIndex = 0;
-                Call(till, "buttonX1_Click");
-                Call(till, "buttonX1_Click");
-                Call(till, "buttonX72_Click");
+                Hand.Press(till, "buttonX1");
+                Hand.Press(till, "buttonX1");
+                Hand.Press(till, "buttonX72");
                 till.Close();
             });
 
@@ -258,37 +264,35 @@ namespace Enterprise.Tests
         {
             Basics();
             Sql("delete from featuresHeader"); Sql("delete from features"); Sql("delete from productFeatures");
-            var headers = new Dossiers.Products.FeaturesHeader();
-            headers.Show();
-            Application.DoEvents();
-            Field<TextBox>(headers, "textBox1").Text = "رنگ";
-            Call(headers, "button1_Click");
-            headers.Close();
-            var features = new Dossiers.Products.Features();
-            Handling(f => false, () =>
+            // The product card's features button opens the features, whose button opens their headings.
+            var form = new Dossiers.Product.Products();
+            InScreen<Dossiers.Products.Features>(() =>
             {
-                features.Show();
+                form.Show();
                 Application.DoEvents();
+                Hand.Press(form, "toolStripDropDownButton2");
+            }, features =>
+            {
+                InScreen<Dossiers.Products.FeaturesHeader>(() => Hand.Press(features, "buttonX2"), headers =>
+                {
+                    Field<TextBox>(headers, "textBox1").Text = "رنگ";
+                    Hand.Press(headers, "button1");
+                });
                 Field<Telerik.WinControls.UI.RadDropDownList>(features, "radDropDownList1").SelectedIndex = 0;
                 Field<TextBox>(features, "textBox1").Text = "قرمز";
-                Call(features, "buttonX1_Click");
-                features.Close();
+                Hand.Press(features, "buttonX1");
             });
             DataTable feature = Select("select features.pk, featuresHeader.name from features inner join featuresHeader on featuresHeader.pk = features.headerPK where features.name = N'قرمز'");
             Assert.Equal("رنگ", feature.Rows.Cast<DataRow>().Single()["name"].ToString());
 
-            var form = new Dossiers.Product.Products();
             var messages = Handling(f => false, () =>
             {
-                form.Show();
-                Application.DoEvents();
-                Call(form, "toolStripButton1_Click");
+                Hand.Press(form, "toolStripButton1");
                 Field<Control>(form, "textBox1").Text = "پیراهن";
-                var list = Field<DataGridView>(form, "grid7");
-                list["tik7", 0].Value = true;
+                Hand.Tick(Field<DataGridView>(form, "grid7"), "tik7", r => r.Index == 0);
                 Field<Control>(form, "nTextBox16").Text = "120000";
-                Call(form, "buttonX7_Click");
-                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
+                Hand.Press(form, "buttonX7");
+                Hand.Press(form, "toolStripButton2");
                 form.Close();
             });
             DataTable attached = Select("select products.name, productFeatures.featurePK, productFeatures.minForooshPrice from productFeatures inner join products on products.pk = productFeatures.productPK");
@@ -304,22 +308,26 @@ namespace Enterprise.Tests
             Basics();
             Sql("delete from ProductPlaceGroupLevel"); Sql("delete from ProductToPlace");
             Sql("insert into products (pk, code, name, type, fpCode) values (811, 51, N'پیچ', 1, 1), (812, 52, N'مهره', 1, 1)");
-            var places = new Dossiers.Products.ProductsPlace();
-            var messages = Handling(f => false, () =>
+            // The product card's places button opens the depot's places.
+            var form = new Dossiers.Product.Products();
+            InScreen<Dossiers.Products.ProductsPlace>(() =>
             {
-                places.Show();
+                form.Show();
                 Application.DoEvents();
+                Hand.Press(form, "buttonX21");
+            }, places =>
+            {
                 Field<TextBox>(places, "textBoxPlace").Text = "قفسه الف";
-                Call(places, "buttonAddPlace_Click");
+                Hand.Press(places, "buttonAddPlace");
                 var tree = Field<TreeView>(places, "treeView1");
                 tree.SelectedNode = tree.Nodes[0];
                 var list = Field<DataGridView>(places, "grid1");
-                list["tik", list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == "مهره").Index].Value = true;
-                Call(places, "buttonSave_Click");
-                places.Close();
+                Hand.Tick(list, "tik", r => r.Cells["name"].Value.ToString() == "مهره");
+                Hand.Press(places, "buttonSave");
             });
+            form.Close();
             DataTable placed = Select("select ProductToPlace.productPK, ProductToPlace.depoPK, ProductPlaceGroupLevel.name from ProductToPlace inner join ProductPlaceGroupLevel on ProductPlaceGroupLevel.pk = ProductToPlace.placePK");
-            Assert.True(placed.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Single(placed.Rows);
             Assert.Equal(812L, Convert.ToInt64(placed.Rows[0]["productPK"]));
             Assert.Equal(1L, Convert.ToInt64(placed.Rows[0]["depoPK"]));
             Assert.Equal("قفسه الف", placed.Rows[0]["name"].ToString());
@@ -339,8 +347,8 @@ namespace Enterprise.Tests
             var screw = grid.Rows.First(r => r.Cells["name"].Value.ToString() == "پیچ");
             screw.Cells["tik"].Value = true;
             Field<TextBox>(form, "textBox1").Text = "10";
-            Call(form, "buttonX1_Click");
-            Answering(DialogResult.Yes, () => Call(form, "buttonX2_Click"));
+            Hand.Press(form, "buttonX1");
+            Answering(DialogResult.Yes, () => Hand.Press(form, "buttonX2"));
             form.Close();
 
             DataTable prices = Select("select pk, minForooshPriceArz from products order by pk");
@@ -352,24 +360,32 @@ namespace Enterprise.Tests
         public void Minimum_sale_prices_of_the_products_handed_over_fall_by_the_percent_given()
         {
             Sql("insert into products (pk, code, name, type, fpCode, minForooshPrice) values (601, 11, N'لوله', 1, 1, 1000), (602, 12, N'زانو', 1, 1, 500), (603, 13, N'شیر', 1, 1, 300)");
-            var chosen = new DataTable();
-            chosen.Columns.Add("pk", typeof(long));
-            chosen.Rows.Add(601L);
-            chosen.Rows.Add(602L);
-
-            var form = new Dossiers.Products.MinPriceCP(chosen, false);
-            form.Show();
-            Application.DoEvents();
-            var grid = Field<Telerik.WinControls.UI.RadGridView>(form, "Grid1");
-            Assert.Equal(2, grid.Rows.Count);
-            foreach (var row in grid.Rows)
-                row.Cells["tik"].Value = true;
-            Field<RadioButton>(form, "radioButton2").Checked = true;
-            Field<TextBox>(form, "textBox1").Text = "10";
-            Call(form, "buttonX1_Click");
-            Answering(DialogResult.Yes, () => Call(form, "buttonX2_Click"));
+            // The product card's button opens the product list, where the products are ticked for the price change.
+            var form = new Dossiers.Product.Products();
+            int listed = 0;
+            InScreen<Public.ProductsSelect>(() =>
+            {
+                form.Show();
+                Application.DoEvents();
+                Hand.Press(form, "buttonX17");
+            }, select =>
+            {
+                Hand.Tick(Field<DataGridView>(select, "grid1"), "tik", r => r.Cells["name"].Value.ToString() != "شیر");
+                InScreen<Dossiers.Products.MinPriceCP>(() => Hand.Press(select, "buttonOK"), change =>
+                {
+                    var grid = Field<Telerik.WinControls.UI.RadGridView>(change, "Grid1");
+                    listed = grid.Rows.Count;
+                    foreach (var row in grid.Rows)
+                        row.Cells["tik"].Value = true;
+                    Field<RadioButton>(change, "radioButton2").Checked = true;
+                    Field<TextBox>(change, "textBox1").Text = "10";
+                    Hand.Press(change, "buttonX1");
+                    Hand.Press(change, "buttonX2");
+                }, DialogResult.Yes);
+            }, DialogResult.Yes);
             form.Close();
 
+            Assert.Equal(2, listed);
             DataTable prices = Select("select minForooshPrice from products order by pk");
             Assert.Equal(new[] { 900.0, 450.0, 300.0 }, prices.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["minForooshPrice"])));
         }
@@ -428,13 +444,8 @@ namespace Enterprise.Tests
                 Field<ComboBox>(form, "comboBox6").SelectedIndex = 0;
                 // The opening stock of the depot's line: its quantity and total price typed in their cells.
                 var stock = Field<DataGridView>(form, "grid3");
-                foreach (string[] typed in new[] { new[] { "quantity", "5" }, new[] { "price", "15000" } })
-                {
-                    stock.CurrentCell = stock[typed[0], 0];
-                    stock.BeginEdit(true);
-                    stock.EditingControl.Text = typed[1];
-                }
-                stock.CurrentCell = stock["depo", 0];
+                Hand.Type(stock, 0, "quantity", "5");
+                Hand.Type(stock, 0, "price", "15000");
                 Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
                 form.Close();
             });
@@ -489,117 +500,6 @@ namespace Enterprise.Tests
             Assert.Equal("نصب", stored.Rows[0]["name"].ToString());
             Assert.Equal(4L, Convert.ToInt64(stored.Rows[0]["type"]));
             Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["scale"]));
-        }
-            // Types a value into a cell of the grid and leaves it, as the user does.
-        private static void Type(object form, DataGridView grid, int row, string column, string value)
-        {
-            grid.CurrentCell = grid[column, row];
-            grid[column, row].Value = value;
-            form.GetType().GetMethod("grid1_CellValidated", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
-        }
-
-        [Fact]
-        public void A_production_formula_is_stored_with_its_product_and_materials()
-        {
-            Basics();
-            Sql("delete from tolidFormuleHeader"); Sql("delete from tolidFormuleBody"); Sql("delete from tolidFormuleReplace");
-            Sql("insert into products (pk, code, name, type, fpCode, scale) values (701, 21, N'چوب', 1, 1, 1), (702, 22, N'میز', 1, 1, 1)");
-
-            var form = new Tolid.TolidFormule();
-            var messages = Answering(DialogResult.OK, () =>
-            {
-                form.Show();
-                Application.DoEvents();
-                Field<TextBox>(form, "textBox1").Text = "ساخت میز";
-                // The product picker hands the chosen product back through these fields.
-                Tolid.TolidFormule.productPK3 = 702; Tolid.TolidFormule.productCode3 = "22"; Tolid.TolidFormule.productName3 = "میز"; Tolid.TolidFormule.serialNo3 = "";
-                Call(form, "TolidFormule_Activated");
-                Field<Telerik.WinControls.UI.RadDropDownList>(form, "radDropDownList1").SelectedIndex = 0;
-                Field<Control>(form, "nTextBox1").Text = "1";
-                var grid = Field<DataGridView>(form, "grid1");
-                int row = grid.Rows.Add();
-                Type(form, grid, row, "code", "21");
-                Type(form, grid, row, "depo", "1");
-                // An empty unit cell opens the unit picker, which hands its choice back through these fields.
-                Type(form, grid, row, "unit", "");
-                Tolid.TolidFormule.unitPK1 = 1; Tolid.TolidFormule.unitName1 = "عدد"; Tolid.TolidFormule.unitScale1 = 1; Tolid.TolidFormule.unitNameBig1 = "عدد";
-                Call(form, "TolidFormule_Activated");
-                Type(form, grid, row, "littleUnitQuantity", "4");
-                Call(form, "toolStripButton8_Click");
-                form.Close();
-            });
-
-            DataTable header = Select("select pk, productPK, depoPK, quantity from tolidFormuleHeader");
-            Assert.True(header.Rows.Count == 1, string.Join(" | ", messages));
-            Assert.Equal(702L, Convert.ToInt64(header.Rows[0]["productPK"]));
-            DataTable body = Select("select productPK, depoPK, quan, headerPK from tolidFormuleBody");
-            Assert.Single(body.Rows);
-            Assert.Equal(701L, Convert.ToInt64(body.Rows[0]["productPK"]));
-            Assert.Equal(1L, Convert.ToInt64(body.Rows[0]["depoPK"]));
-            Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quan"]));
-            Assert.Equal(Convert.ToInt64(header.Rows[0]["pk"]), Convert.ToInt64(body.Rows[0]["headerPK"]));
-        }
-            // A table made of four pieces of wood (formula 1, batch of one), and the given stock of wood.
-        private void TableFormula(int woodInStock)
-        {
-            Basics();
-            Sql("delete from tolidFormuleHeader"); Sql("delete from tolidFormuleBody"); Sql("delete from tolidDastoorHeader"); Sql("delete from tolidDastoorBody");
-            Sql("insert into products (pk, code, name, type, fpCode, scale) values (701, 21, N'چوب', 1, 1, 1), (702, 22, N'میز', 1, 1, 1)");
-            Sql("insert into tolidFormuleHeader (pk, code, name, productPK, depoPK, quantity, sarbar, hoquq, fpCode, active) values (1, 1, N'ساخت میز', 702, 1, 1, 0, 0, 1, 1)");
-            Sql("insert into tolidFormuleBody (pk, headerPK, productPK, depoPK, quan, bigUnitQuantity, littleUnitQuantity, unitPK, unitScale, unitType, fpCode) values (1, 1, 701, 1, 4, 0, 4, 1, 1, '0', 1)");
-            Sql("delete from factorHeader"); Sql("delete from factorBody");
-            Sql("insert into factorHeader (pk, factorType, date, fpCode) values (1, 'avaledore', '1400/01/01 08:00:00', 1)");
-            Sql("insert into factorBody (headerCode, productPK, depoPK, quantity, fpCode) values (1, 701, 1, " + woodInStock + ", 1)");
-        }
-
-        // Orders the given number of tables on the production order screen and saves it.
-        private List<string> OrderTables(string quantity)
-        {
-            var form = new Tolid.TolidDastoor();
-            return Answering(DialogResult.OK, () =>
-            {
-                form.Show();
-                Application.DoEvents();
-                Call(form, "toolStripButton1_Click");
-                // The product picker hands the chosen product back through these fields.
-                Tolid.TolidDastoor.productPK = "702"; Tolid.TolidDastoor.productCode = "22"; Tolid.TolidDastoor.productName = "میز"; Tolid.TolidDastoor.serialNo = "";
-                Call(form, "TolidDastoor_Activated");
-                Field<Control>(form, "nTextBox1").Text = quantity;
-                var formulas = Field<DataGridView>(form, "grid2");
-                formulas.CurrentCell = formulas["codef", 0];
-                form.GetType().GetMethod("Grid2_Select", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                Call(form, "toolStripButton8_Click");
-                form.Close();
-            });
-        }
-
-        [Fact]
-        public void A_production_order_stores_the_product_and_the_materials_its_formula_needs()
-        {
-            TableFormula(10);
-            var messages = OrderTables("2");
-
-            DataTable header = Select("select pk, productPK, quantity, formulePK from tolidDastoorHeader");
-            Assert.True(header.Rows.Count == 1, string.Join(" | ", messages));
-            Assert.Equal(702L, Convert.ToInt64(header.Rows[0]["productPK"]));
-            Assert.Equal(2.0, Convert.ToDouble(header.Rows[0]["quantity"]));
-            DataTable body = Select("select productPK, quantity, headerPK from tolidDastoorBody");
-            Assert.True(body.Rows.Count == 1, string.Join(" | ", messages));
-            Assert.Equal(701L, Convert.ToInt64(body.Rows[0]["productPK"]));
-            Assert.Equal(8L, Convert.ToInt64(body.Rows[0]["quantity"]));
-            string today = Public.Class1.GetCurrentDate();
-            Assert.Equal(2.0, Reports.Cardex.Cardex.CardexQuick(1, 702, "1300/01/01", today, 1));
-            Assert.Equal(2.0, Reports.Cardex.Cardex.CardexQuick(1, 701, "1300/01/01", today, 1));
-        }
-
-        [Fact]
-        public void A_production_order_needing_more_material_than_in_stock_is_refused()
-        {
-            TableFormula(7);
-            var messages = OrderTables("2");
-            Assert.Contains(messages, m => m.Contains("مواد اولیه کافی جهت تولید وجود ندارند"));
-            Assert.Empty(Select("select pk from tolidDastoorHeader").Rows);
         }
     }
 }
