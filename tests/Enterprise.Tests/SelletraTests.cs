@@ -12,17 +12,25 @@ namespace Enterprise.Tests
 {
     // The invoice screen (Selletra.MainFormFactor) and the warehouse screens on a fresh database.
     [Collection("PublicVars")]
-    public class SelletraTests : IClassFixture<FreshDatabase>
+    public class SelletraTests : IClassFixture<FreshDatabase>, IDisposable
     {
+        private readonly MainForm.MainForm main;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = PublicVars.publicConString, dbName = PublicVars.publicDBName, userPK = PublicVars.userPK, databaseType = PublicVars.databaseType;
+        private readonly string fpStartDate = PublicVars.fpStartDate, fpEndDate = PublicVars.fpEndDate;
+        private readonly long fpCode = PublicVars.fpCode;
+        // The hands at work: each tells whether it takes the window; a modal window that none takes is answered.
+        private readonly List<Func<Form, bool>> hands = new List<Func<Form, bool>>();
+        private readonly Timer driver = new Timer { Interval = 100 };
+        private List<string> shown = new List<string>();
+        private DialogResult answer = DialogResult.OK;
+
         public SelletraTests(FreshDatabase db)
         {
             PublicVars.databaseType = "Microsoft SQL Server 2005";
             PublicVars.publicConString = FreshDatabase.Server + db.Name;
             PublicVars.publicDBName = db.Name;
-            PublicVars.fpCode = 1;
-            PublicVars.userPK = "1";
-            // As the main window sets it at its start, for the invoice screens opened from it.
-            Selletra.MainFormFactor.fpCode1 = 1;
+            PublicVars.multiUserOrSingleUser = "singleuser";
             // The period's default accounts and invoice settings, which the program makes for a new period.
             if (Count("select count(*) from settingSelleTra") == 0)
             {
@@ -33,54 +41,123 @@ namespace Enterprise.Tests
             string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
             if (!System.IO.File.Exists(icon))
                 System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mainLogo.ico"), icon);
-        }
-
-        /// <summary>
-        /// Runs the action, answering every modal window it shows with the given button; their
-        /// types and texts are returned.
-        /// </summary>
-        private static List<string> Answering(DialogResult answer, Action action)
-        {
-            var messages = new List<string>();
-            var closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
+            driver.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    if (form.Modal)
+                    if (!hands.ToList().Any(hand => hand(form)) && form.Modal)
                     {
                         // Mono's message box draws its text: it is read from the box's own field.
                         FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        messages.Add(form.GetType().Name + ": " + (text != null ? text.GetValue(form) : form.Text));
+                        shown.Add(form.GetType().Name + ": " + (text != null ? text.GetValue(form) : form.Text));
                         form.DialogResult = answer;
                     }
             };
-            closer.Start();
+            driver.Start();
+            // As the program starts: the lock server from the settings, then the login, after which the main
+            // window checks the dongle.
+            PublicVars.GetSoftLock();
+            PublicVars.GetLockServer();
+            var login = new Public.LogInSystem();
+            login.Show();
+            login.Controls.Find("textBox1", true)[0].Text = "admin";
+            login.Controls.Find("textBox2", true)[0].Text = "admin";
+            Answering(DialogResult.OK, () => Hand.Press(login, "button1"));
+            main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
+        }
+
+        public void Dispose()
+        {
+            driver.Dispose();
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            PublicVars.publicConString = conString;
+            PublicVars.publicDBName = dbName;
+            PublicVars.userPK = userPK;
+            PublicVars.databaseType = databaseType;
+            PublicVars.fpCode = fpCode;
+            PublicVars.fpStartDate = fpStartDate;
+            PublicVars.fpEndDate = fpEndDate;
+        }
+
+        /// <summary>
+        /// Runs the action, answering every modal window it shows that no hand takes with the given button;
+        /// their types and texts are returned.
+        /// </summary>
+        private List<string> Answering(DialogResult answer, Action action)
+        {
+            List<string> outer = shown, messages = shown = new List<string>();
+            DialogResult before = this.answer;
+            this.answer = answer;
             try { action(); }
-            finally { closer.Stop(); }
+            finally { shown = outer; this.answer = before; }
             return messages;
         }
 
-        private static void Call(object form, string handler)
+        /// <summary>
+        /// Runs the action, which opens a window of type T: the hand works in it as a user does (and closes it
+        /// if it is modal); a failure in the hand fails the test.
+        /// </summary>
+        private void Driving<T>(Action<T> work, Action open) where T : Form
         {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static Selletra.MainFormFactor OpenInvoices(string factorType)
-        {
-            Selletra.MainFormFactor form = null;
-            Answering(DialogResult.OK, () =>
+            var handed = new HashSet<Form>();
+            Exception failure = null;
+            Func<Form, bool> hand = form =>
             {
-                form = new Selletra.MainFormFactor(factorType, "advance");
-                form.Show();
-                Application.DoEvents();
-            });
-            return form;
+                if (!(form is T))
+                    return false;
+                if (form.Visible && handed.Add(form))
+                    form.BeginInvoke(new Action(() => { try { work((T)form); } catch (Exception e) { failure = e; form.Close(); } }));
+                return true;
+            };
+            hands.Add(hand);
+            try { open(); }
+            finally { hands.Remove(hand); }
+            if (failure != null)
+                throw new Exception("In " + typeof(T).Name, failure);
+        }
+
+        /// <summary>
+        /// Runs the action, which opens a list of type T: there the row of its grid1 whose column holds the value
+        /// is chosen with Enter (seen is shown the list first), and the screen that opened it is active again.
+        /// </summary>
+        private void Pick<T>(Form screen, string column, string value, Action open, Action<DataGridView> seen = null) where T : Form
+        {
+            Driving<T>(picker =>
+            {
+                var list = Hand.Find<DataGridView>(picker, "grid1");
+                seen?.Invoke(list);
+                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value);
+                list.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Hand.Key(list, Keys.Return);
+                Hand.Activate(screen);
+            }, open);
+        }
+
+        /// <summary>Clicks the main window's item and returns the screen of type T that it opened.</summary>
+        private T Open<T>(string item) where T : Form
+        {
+            Answering(DialogResult.OK, () => Hand.Press(main, item));
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        // The main window's items that open the invoice screen of each type.
+        private static readonly Dictionary<string, string> invoiceItems = new Dictionary<string, string>
+        {
+            { "foroosh", "buttonItem25" }, { "kharid", "buttonItem24" }, { "bforoosh", "buttonItem27" }, { "bkharid", "buttonItem26" }, { "pishfactorforoosh", "buttonItem30" }
+        };
+
+        private Selletra.MainFormFactor OpenInvoices(string factorType)
+        {
+            return Open<Selletra.MainFormFactor>(invoiceItems[factorType]);
+        }
+
+        /// <summary>Lets the key go on the control, as the message loop hands it on.</summary>
+        private static void KeyUp(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { Message.Create(control.Handle, 0x101, (IntPtr)key, IntPtr.Zero) });
+            Application.DoEvents();
         }
 
         private static long Count(string query)
@@ -94,13 +171,11 @@ namespace Enterprise.Tests
             MainAction.PublicIUD("delete from factorHeader");
             for (int code = 1; code <= 100; code++)
                 MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date) values ('foroosh', 1, 1, " + code + ", '1403/05/01 10:00')");
-            // As the main window does at its start: the lock server from the settings, then the dongle.
-            PublicVars.GetLockServer();
-            Answering(DialogResult.OK, Security.Lock.CheckLock);
+            // The main window checked the dongle at its start.
             Assert.False(PublicVars.hasLock);
 
             var form = OpenInvoices("foroosh");
-            List<string> shown = Answering(DialogResult.OK, Field<ToolStripButton>(form, "toolStripButton2").PerformClick);
+            List<string> shown = Answering(DialogResult.OK, () => Hand.Press(form, "toolStripButton2"));
             Answering(DialogResult.Yes, form.Close);
 
             Assert.Contains(shown, m => m.StartsWith("ExamVersion"));
@@ -112,7 +187,7 @@ namespace Enterprise.Tests
         {
             MainAction.PublicIUD("delete from factorHeader");
             var form = OpenInvoices("foroosh");
-            List<string> shown = Answering(DialogResult.OK, Field<ToolStripButton>(form, "toolStripButton2").PerformClick);
+            List<string> shown = Answering(DialogResult.OK, () => Hand.Press(form, "toolStripButton2"));
             Answering(DialogResult.Yes, form.Close);
 
             Assert.Contains(shown, m => m.Contains("مشتری انتخاب نشده است"));
@@ -134,10 +209,11 @@ namespace Enterprise.Tests
                 " (" + headerPK + ", " + (productPK - 1) + ", 1, 2, 20000, 0, 0, 20000, 1), (" + headerPK + ", " + productPK + ", 1, 3, 9000, 1000, 800, 8800, 2)");
 
             var form = OpenInvoices("foroosh");
-            var invoices = Field<DataGridView>(form, "grid2");
+            var invoices = Hand.Find<DataGridView>(form, "grid2");
             DataGridViewRow invoice = invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk2"].Value) == headerPK);
             invoices.CurrentCell = invoice.Cells["code2"];
-            Answering(DialogResult.OK, () => Call(form, "چاپToolStripMenuItem_Click"));
+            // "چاپ" on A5, portrait.
+            Answering(DialogResult.OK, () => Hand.Press(form, "simpleA5PortratePrintBtn"));
             Form viewer = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Any());
             Stimulsoft.Report.StiReport report = viewer.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Single().Report;
             viewer.Close();
@@ -154,51 +230,10 @@ namespace Enterprise.Tests
             Assert.Contains("مهره", text);
         }
 
-        /// <summary>
-        /// Types a value into a cell of the invoice lines and leaves it, as a user does: the
-        /// screen's own CellEndEdit/CellValidated handlers fill in the rest of the line.
-        /// </summary>
-        private static void Type(object form, DataGridView grid, int row, string column, string value)
+        /// <summary>The customer button opens the picker, where the customer's row is chosen with Enter.</summary>
+        private void PickCustomer(Form form, long customerPK)
         {
-            grid.CurrentCell = grid[column, row];
-            grid[column, row].Value = value;
-            var args = new DataGridViewCellEventArgs(grid.Columns[column].Index, row);
-            foreach (string handler in new[] { "grid1_CellEndEdit", "grid1_CellValidated", "dataGridViewX1_CellValidated" })
-            {
-                MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (m != null) m.Invoke(form, new object[] { grid, args });
-            }
-        }
-
-        /// <summary>
-        /// Types a value into a cell of the invoice lines as a user does: into the cell's editing
-        /// control, then Enter, which the screen takes to the next column.
-        /// </summary>
-        private static void TypeIn(DataGridView grid, int row, string column, string value)
-        {
-            grid.CurrentCell = grid[column, row];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = value;
-            Message enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
-            grid.EditingControl.PreProcessMessage(ref enter);
-        }
-
-        /// <summary>
-        /// The customer button opens the picker, where the customer's row is chosen with Enter. The
-        /// window manager then activates the invoice again, which takes the choice; Xvfb has no
-        /// window manager, so that activation is raised here.
-        /// </summary>
-        private static void PickCustomer(Form form, long customerPK)
-        {
-            form.BeginInvoke(new Action(() =>
-            {
-                Form picker = Application.OpenForms.OfType<CustomerSelect>().Single();
-                var customers = Field<DataGridView>(picker, "grid1");
-                customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk"].Value) == customerPK).Cells["name"];
-                customers.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(customers, new object[] { new KeyEventArgs(Keys.Return) });
-            }));
-            Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX7").PerformClick();
-            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+            Pick<CustomerSelect>(form, "pk", customerPK.ToString(), () => Hand.Press(form, "buttonX7"));
         }
 
         [Fact]
@@ -248,25 +283,25 @@ namespace Enterprise.Tests
         /// (product code, quantity, price; from warehouse 1, by the piece), each further one into an empty line
         /// that "درج سطر" inserts above, and presses "ثبت"; the messages shown are returned.
         /// </summary>
-        private static List<string> TypeInvoice(string factorType, long customerPK, params int[][] lines)
+        private List<string> TypeInvoice(string factorType, long customerPK, params int[][] lines)
         {
             var form = OpenInvoices(factorType);
-            var grid = Field<DataGridView>(form, "grid1");
+            var grid = Hand.Find<DataGridView>(form, "grid1");
             List<string> shown = Answering(DialogResult.OK, () =>
             {
-                Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
+                Hand.Press(form, "toolStripButton1");
                 PickCustomer(form, customerPK);
                 for (int i = 0; i < lines.Length; i++)
                 {
                     if (i > 0)
-                        Field<ToolStripButton>(form, "toolStripButton34").PerformClick();
-                    TypeIn(grid, 0, "product", lines[i][0].ToString());
-                    TypeIn(grid, 0, "depo", "1");
+                        Hand.Press(form, "toolStripButton34");
+                    Hand.Type(grid, 0, "product", lines[i][0].ToString());
+                    Hand.Type(grid, 0, "depo", "1");
                     // A fourth value of 1 types the quantity in the big units' cell.
-                    TypeIn(grid, 0, lines[i].Length > 3 && lines[i][3] == 1 ? "bigUnitQuantity" : "littleUnitQuantity", lines[i][1].ToString());
-                    TypeIn(grid, 0, "uniqPrice", lines[i][2].ToString());
+                    Hand.Type(grid, 0, lines[i].Length > 3 && lines[i][3] == 1 ? "bigUnitQuantity" : "littleUnitQuantity", lines[i][1].ToString());
+                    Hand.Type(grid, 0, "uniqPrice", lines[i][2].ToString());
                 }
-                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
+                Hand.Press(form, "toolStripButton2");
             });
             Answering(DialogResult.Yes, form.Close);
             return shown;
@@ -322,9 +357,10 @@ namespace Enterprise.Tests
             Assert.Equal(10.0, Stock(ProductPK(7511)));
 
             var form = OpenInvoices("pishfactorforoosh");
-            var invoices = Field<DataGridView>(form, "grid2");
+            var invoices = Hand.Find<DataGridView>(form, "grid2");
             invoices.CurrentCell = invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk2"].Value) == proForma).Cells["code2"];
-            List<string> shown = Answering(DialogResult.Yes, () => Call(form, "ConvertToForooshBtn_Click"));
+            // "به فاکتور فروش".
+            List<string> shown = Answering(DialogResult.Yes, () => Hand.Press(form, "ConvertToForooshBtn"));
             Answering(DialogResult.Yes, form.Close);
 
             DataTable header = MainAction.PublicSelect("select factorType, code from factorHeader where pk = " + proForma);
@@ -346,9 +382,9 @@ namespace Enterprise.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/15");
-                Field<MaskedTextBox>(form, "maskedTextBox1").Text = "11";
-                Call(form, "buttonX1_Click");
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/15");
+                Hand.Find<MaskedTextBox>(form, "maskedTextBox1").Text = "11";
+                Hand.Press(form, "buttonX1");
             });
 
             DataTable header = MainAction.PublicSelect("select date, time from factorHeader where pk = " + invoice);
@@ -379,8 +415,8 @@ namespace Enterprise.Tests
                 byCustomer.StartGetInfo(customer);
                 byProduct.StartGetInfo(ProductPK(7711));
             });
-            var byCustomerCodes = Field<DataGridView>(byCustomer, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sanadCode"].Value).ToList();
-            var byProductRows = Field<DataGridView>(byProduct, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sanadCode"].Value + " " + r.Cells["customer"].Value).ToList();
+            var byCustomerCodes = Hand.Find<DataGridView>(byCustomer, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sanadCode"].Value).ToList();
+            var byProductRows = Hand.Find<DataGridView>(byProduct, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sanadCode"].Value + " " + r.Cells["customer"].Value).ToList();
             host.Close();
 
             Assert.True(byCustomerCodes.SequenceEqual(new object[] { "11", "13" }), string.Join(" | ", shown));
@@ -396,9 +432,9 @@ namespace Enterprise.Tests
             {
                 PickCustomer(form, customer);
                 // A new invoice starts with one empty line; "حذف سطر" takes it away.
-                Field<DataGridView>(form, "grid1").CurrentCell = Field<DataGridView>(form, "grid1")["product", 0];
-                Field<ToolStripButton>(form, "toolStripButton5").PerformClick();
-                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
+                Hand.Find<DataGridView>(form, "grid1").CurrentCell = Hand.Find<DataGridView>(form, "grid1")["product", 0];
+                Hand.Press(form, "toolStripButton5");
+                Hand.Press(form, "toolStripButton2");
             });
             Answering(DialogResult.Yes, form.Close);
 
@@ -427,10 +463,9 @@ namespace Enterprise.Tests
             // As the product file stores a good's opening stock in a depot.
             MainAction.PublicIUD("insert into productsAvvaleDore (productPK, fpCode, depoPK, quantity, uniqPrice) values (" + product + ", 1, " + depo + ", 12, 5000)");
 
-            var form = new Reports.SelleTra.FactorAvvaleDore();
-            form.Show();
-            Answering(DialogResult.Yes, () => Call(form, "rebuildButton_Click"));
-            DataGridView grid = Field<DataGridView>(form, "grid1");
+            var form = Open<Reports.SelleTra.FactorAvvaleDore>("buttonItem100");
+            Answering(DialogResult.Yes, () => Hand.Press(form, "rebuildButton"));
+            DataGridView grid = Hand.Find<DataGridView>(form, "grid1");
             int rows = grid.Rows.Count;
             string quantity = Convert.ToString(grid["quantity", 0].Value);
             form.Close();
@@ -454,21 +489,22 @@ namespace Enterprise.Tests
             // As the customer's account opens one of its orders; "جدید" starts a new one.
             var orders = new Selletra.Orders(contactPK, 0, "", 0);
             Answering(DialogResult.OK, () => { orders.Show(); Application.DoEvents(); });
-            var order = Field<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
-            var grid = Field<DataGridView>(order, "grid1");
+            var order = Hand.Find<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
+            var grid = Hand.Find<DataGridView>(order, "grid1");
             List<string> shown = Answering(DialogResult.OK, () =>
             {
-                Call(order, "toolStripButton1_Click");
+                Hand.Press(order, "toolStripButton1");
                 // Under Mono a value set on the grid's add-row makes no line: "درج سطر" inserts one.
                 grid.CurrentCell = grid["product", 0];
-                Call(order, "toolStripButton34_Click");
-                Type(order, grid, 0, "product", "7401");
-                Type(order, grid, 0, "depo", "1");
-                Type(order, grid, 0, "littleUnitQuantity", "4");
-                Type(order, grid, 0, "uniqPrice", "2500");
+                Hand.Press(order, "toolStripButton34");
+                Hand.Type(grid, 0, "product", "7401");
+                Hand.Type(grid, 0, "depo", "1");
+                Hand.Type(grid, 0, "littleUnitQuantity", "4");
+                Hand.Type(grid, 0, "uniqPrice", "2500");
                 // Leaving the price cell, as a user does, works out the line's totals.
-                Type(order, grid, 0, "description", "فوری");
-                Call(order, "buttonX1_Click");
+                Hand.Type(grid, 0, "description", "فوری");
+                // "ثبت سفارش".
+                Hand.Press(order, "buttonX1");
             });
             DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'order'");
             Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
@@ -478,16 +514,14 @@ namespace Enterprise.Tests
             Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quantity"]));
             Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
 
-            // The customer's orders ("لیست سفارشات") hand it back to the screen; "فاکتور فروش"
-            // makes a sales invoice of it.
-            var list = new Selletra.OrdersList(new List<long> { contactPK }, "1300/01/01", "1450/01/01", "order", "", 0);
-            list.Show();
-            DataGridView listed = Field<DataGridView>(list, "grid1");
-            Assert.Equal(1, listed.Rows.Count);
-            listed.CurrentCell = listed["code", 0];
-            list.GetType().GetMethod("Grid1_Select", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
-            Assert.Equal(orderPK, Field<long>(order, "orderPK"));
-            Answering(DialogResult.OK, () => Call(order, "فاکتورفروشToolStripMenuItem_Click"));
+            // On a new order, the customer's orders ("لیست سفارشات") hand it back to the screen, which shows
+            // its line again; "فاکتور فروش" makes a sales invoice of it.
+            Answering(DialogResult.OK, () => Hand.Press(order, "toolStripButton1"));
+            int listed = 0;
+            Answering(DialogResult.OK, () => Pick<Selletra.OrdersList>(orders, "pk", orderPK.ToString(), () => Hand.Press(order, "toolStripButton3"), list => listed = list.Rows.Count));
+            Assert.Equal(1, listed);
+            Assert.Equal("4", Convert.ToString(grid["littleUnitQuantity", 0].Value));
+            Answering(DialogResult.OK, () => Hand.Press(order, "فاکتورفروشToolStripMenuItem"));
             orders.Close();
 
             DataTable invoice = MainAction.PublicSelect("select h.customerPK, b.depoPK, b.recordType, b.quantity, b.totalPrice3 from factorHeader h join factorBody b on b.headerCode = h.pk where h.factorType = 'foroosh'");
@@ -517,28 +551,21 @@ namespace Enterprise.Tests
             if (Count("select count(*) from settingSelleTra where fpCode = 1") == 0)
                 MainAction.PublicIUD("insert into settingSelleTra (fpCode, showDepo) values (1, 1)");
 
-            var form = new Selletra.AnbarToAnbar();
-            Answering(DialogResult.OK, () => { form.Show(); Application.DoEvents(); });
-            var grid = Field<DataGridView>(form, "grid1");
+            var form = Open<Selletra.AnbarToAnbar>("buttonItem105");
+            var grid = Hand.Find<DataGridView>(form, "grid1");
             List<string> shown = Answering(DialogResult.OK, () =>
             {
-                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/01");
-                grid.Rows.Add();
-                Type(form, grid, 0, "depoSource", "1");
-                Type(form, grid, 0, "product", "7501");
-                Type(form, grid, 0, "quantity", "4");
-                Type(form, grid, 0, "depoDestination", "2");
-                Call(form, "toolStripButton2_Click");
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/01");
+                Hand.Type(grid, 0, "depoSource", "1");
+                Hand.Type(grid, 0, "product", "7501");
+                Hand.Type(grid, 0, "quantity", "4");
+                Hand.Type(grid, 0, "depoDestination", "2");
+                Hand.Press(form, "toolStripButton2");
             });
             // The list of transfers ("لیست اسناد") hands the chosen one back to the screen.
-            var list = new Selletra.AnbarToAnbarAsnadList("AnbarToAnbar");
-            list.Show();
-            Application.DoEvents();
-            DataGridView documents = Field<DataGridView>(list, "grid1");
-            string listed = documents.Rows.Count + " " + documents["Date", 0].Value;
-            documents.CurrentCell = documents["sanadNo", 0];
-            list.GetType().GetMethod("grid1Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
-            Answering(DialogResult.OK, () => Call(form, "AnbarToAnbar_Activated"));
+            string listed = null;
+            Answering(DialogResult.OK, () => Pick<Selletra.AnbarToAnbarAsnadList>(form, "sanadNo", "1", () => Hand.Press(form, "buttonX1"),
+                documents => listed = documents.Rows.Count + " " + documents["Date", 0].Value));
             string reloaded = Convert.ToString(grid["quantity", 0].Value);
             form.Close();
             Assert.Equal("1 1405/03/01", listed);
@@ -558,21 +585,29 @@ namespace Enterprise.Tests
             MainAction.PublicIUD("delete from DKBody");
             long product = Product(7601, "پیچ گوشتی");
 
-            var form = new Selletra.DarkhastKharid();
-            Answering(DialogResult.OK, () => { form.Show(); Application.DoEvents(); });
-            var grid = Field<DataGridView>(form, "grid1");
-            List<string> shown = Answering(DialogResult.OK, () =>
+            List<string> shown = null;
+            DataGridView rows = null;
+            string code = null;
+            Driving<Selletra.DarkhastKharid>(form =>
             {
-                // "جدید" numbers and dates a new request and picks the first user as its receiver.
-                Call(form, "toolStripButton1_Click");
-                grid.Rows.Add();
-                Type(form, grid, 0, "code", "7601");
-                // Tabbing on through the product's name notes its stock at the request's time.
-                Type(form, grid, 0, "product", Convert.ToString(grid["product", 0].Value));
-                Type(form, grid, 0, "littleUnitQuantity", "6");
-                Type(form, grid, 0, "estelam", "تلفنی");
-                Call(form, "toolStripButton2_Click");
-            });
+                var grid = Hand.Find<DataGridView>(form, "grid1");
+                shown = Answering(DialogResult.OK, () =>
+                {
+                    // "جدید" numbers and dates a new request and picks the first user as its receiver.
+                    Hand.Press(form, "toolStripButton1");
+                    Hand.Type(grid, 0, "code", "7601");
+                    // Tabbing on through the product's name notes its stock at the request's time.
+                    Hand.Type(grid, 0, "product", Convert.ToString(grid["product", 0].Value));
+                    Hand.Type(grid, 0, "littleUnitQuantity", "6");
+                    Hand.Type(grid, 0, "estelam", "تلفنی");
+                    Hand.Press(form, "toolStripButton2");
+                });
+                // The list of requests hands the chosen one back to the screen, which shows it again.
+                string number = Convert.ToString(MainAction.PublicSelect("select code from DKHeader").Rows[0][0]);
+                Answering(DialogResult.OK, () => Pick<Selletra.DarkhastKharidList>(form, "code", number, () => Hand.Press(form, "buttonX1"), list => rows = list));
+                code = Convert.ToString(grid["code", 0].Value);
+                Answering(DialogResult.Yes, form.Close);
+            }, () => Hand.Press(main, "buttonItem111"));
 
             DataTable header = MainAction.PublicSelect("select pk, code, userPK from DKHeader");
             Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
@@ -582,19 +617,9 @@ namespace Enterprise.Tests
             Assert.Equal(product, Convert.ToInt64(body.Rows[0]["productPK"]));
             Assert.Equal(6.0, Convert.ToDouble(body.Rows[0]["quantity"]));
 
-            // The list of requests hands the chosen one back to the screen, which shows it again.
-            var list = new Selletra.DarkhastKharidList("1300/01/01", "1450/01/01", "darkhastKharid");
-            list.Show();
-            DataGridView rows = Field<DataGridView>(list, "grid1");
+            // The list showed the request with its receiver, the user chosen on the screen.
             Assert.Equal(1, rows.Rows.Count);
-            // Its receiver, the user chosen on the screen.
             Assert.Equal("سیستم مدیر", rows["customer", 0].Value);
-            rows.CurrentCell = rows["code", 0];
-            // Enter on the chosen row.
-            list.GetType().GetMethod("DarkhastKharidList_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { list, new KeyEventArgs(Keys.Return) });
-            Answering(DialogResult.OK, () => Call(form, "ResidHavaleh_Activated"));
-            string code = Convert.ToString(grid["code", 0].Value);
-            Answering(DialogResult.Yes, form.Close);
             Assert.Equal("7601", code);
         }
 
@@ -602,38 +627,41 @@ namespace Enterprise.Tests
         public void A_quick_pro_forma_of_two_products_picked_from_the_list_is_stored_with_its_totals()
         {
             long customer = Start(7701, 7702);
-            var form = new CRM.PishFactorForoosh();
-            Answering(DialogResult.OK, () => { form.Show(); Application.DoEvents(); });
-            var quick = Field<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
-            var grid = Field<DataGridView>(quick, "grid1");
-            Action<string, DataGridView, KeyEventArgs> key = (handler, sender, e) =>
-                quick.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(quick, new object[] { sender, e });
-            List<string> shown = Answering(DialogResult.OK, () =>
+            List<string> shown = null;
+            Driving<CRM.PishFactorForoosh>(form =>
             {
-                // The customer's name typed, and Enter on the customer among those it lists.
-                Field<TextBox>(quick, "nameTxt").Text = "مینا";
-                var customers = Field<DataGridView>(quick, "grid4");
-                customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk4"].Value) == customer).Cells["name4"];
-                key("grid4_KeyDown", customers, new KeyEventArgs(Keys.Return));
-                foreach (string code in new[] { "7701", "7702" })
+                var quick = Hand.Find<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
+                var grid = Hand.Find<DataGridView>(quick, "grid1");
+                shown = Answering(DialogResult.OK, () =>
                 {
-                    // Part of the product's name typed in the line's product cell, and Enter on the product it lists.
-                    grid.CurrentCell = grid["product", 0];
-                    quick.GetType().GetMethod("grid1_KeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(quick, new object[] { new TextBox { Text = code }, new KeyEventArgs(Keys.D1) });
-                    // Down takes the focus to the list: the cell is left with the text typed.
-                    Type(quick, grid, 0, "product", code);
-                    var products = Field<DataGridView>(quick, "grid3");
-                    products.CurrentCell = products["name3", 0];
-                    key("grid3_KeyDown", products, new KeyEventArgs(Keys.Return));
-                    Type(quick, grid, 0, "littleUnitQuantity", code == "7701" ? "2" : "3");
-                    Type(quick, grid, 0, "uniqPrice", code == "7701" ? "15000" : "4000");
-                    // "درج سطر": the next product goes into an empty line above.
-                    if (code == "7701")
-                        Call(quick, "toolStripButton34_Click");
-                }
-                Call(quick, "toolStripButton2_Click");
-            });
-            Answering(DialogResult.Yes, form.Close);
+                    // The customer's name typed, and Enter on the customer among those it lists.
+                    Hand.Write(Hand.Find<TextBox>(quick, "nameTxt"), "مینا");
+                    var customers = Hand.Find<DataGridView>(quick, "grid4");
+                    customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk4"].Value) == customer).Cells["name4"];
+                    Hand.Key(customers, Keys.Return);
+                    foreach (string code in new[] { "7701", "7702" })
+                    {
+                        // Part of the product's name typed in the line's product cell; Down takes the focus to the
+                        // products it lists, and Enter there picks the product.
+                        grid.Focus();
+                        grid.CurrentCell = grid["product", 0];
+                        grid.BeginEdit(true);
+                        Hand.Write(grid.EditingControl, code);
+                        KeyUp(grid.EditingControl, Keys.D1);
+                        Hand.Key(grid.EditingControl, Keys.Down);
+                        var products = Hand.Find<DataGridView>(quick, "grid3");
+                        products.CurrentCell = products["name3", 0];
+                        Hand.Key(products, Keys.Return);
+                        Hand.Type(grid, 0, "littleUnitQuantity", code == "7701" ? "2" : "3");
+                        Hand.Type(grid, 0, "uniqPrice", code == "7701" ? "15000" : "4000");
+                        // "درج سطر": the next product goes into an empty line above.
+                        if (code == "7701")
+                            Hand.Press(quick, "toolStripButton34");
+                    }
+                    Hand.Press(quick, "toolStripButton2");
+                });
+                Answering(DialogResult.Yes, form.Close);
+            }, () => Hand.Press(main, "buttonItem125"));
 
             DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'pishfactorquick'");
             Assert.True(header.Rows.Count == 1 && shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));

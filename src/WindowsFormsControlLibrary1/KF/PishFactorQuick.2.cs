@@ -160,10 +160,10 @@ namespace WindowsFormsControlLibrary1.KF
                         grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = 0;
                     }
                     // The row is refused only when both quantities are zero. The big unit quantity
-                    // is checked through its Tag, but the little unit quantity is checked through
-                    // its Value. Cancelling keeps the cell in edit, and EndEdit is then called to
+                    // is checked through its Tag, the little unit quantity as it is typed.
+                    // Cancelling keeps the cell in edit, and EndEdit is then called to
                     // try to commit it.
-                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == "0" && grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() == "0")
+                    if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag.ToString() == "0" && Convert.ToString(e.FormattedValue) == "0")
                     {
                         e.Cancel = true;
                         grid1.EndEdit();
