@@ -163,6 +163,7 @@ namespace CyleNia
             SetMoney(grid2["afPrice1", row], 0);
             SetMoney(grid2["totalPrice3_1", row], quantity * price - takhfif);
             grid2["edited1", row].Value = "1";
+            totalPriceGrid1TotalPrice3_1();
             CalculateTotalPrice();
         }
 

@@ -832,5 +832,30 @@ namespace Enterprise.Tests
             again.Close();
             Assert.Equal(5.0, Convert.ToDouble(Select("select quantity from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0]["quantity"]));
         }
+
+        [Fact]
+        public void A_service_invoices_services_are_summed_in_its_services_total()
+        {
+            Sql("insert into productsUnits (pk, name, fpCode) values (725, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (726, 725, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (727, 7270, N'تعویض لنت', 2, 726, 1), (728, 7280, N'تنظیم فرمان', 2, 726, 1)");
+
+            Answering(DialogResult.OK, () =>
+            {
+                Press("cyleniaFactorBtn");
+                var invoice = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+                Field<DevComponents.DotNetBar.TabControl>(invoice, "tabControl1").SelectedTab = Field<DevComponents.DotNetBar.TabItem>(invoice, "tabItem2");
+                var services = Field<DataGridView>(invoice, "grid2");
+                services.Focus();
+                foreach (var (row, code, price) in new[] { (0, "7270", "450000"), (1, "7280", "1200000") })
+                {
+                    Hand.Type(services, row, "product1", code);
+                    Hand.Type(services, row, "littleUnitQuantity1", "1");
+                    Hand.Type(services, row, "uniqPrice1", price);
+                }
+                Assert.Equal("1,650,000", Field<Label>(invoice, "label29").Text);
+                invoice.Close();
+            });
+        }
     }
 }
