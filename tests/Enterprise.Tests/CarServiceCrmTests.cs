@@ -857,5 +857,25 @@ namespace Enterprise.Tests
                 invoice.Close();
             });
         }
+
+        [Fact]
+        public void Workshop_units_ticked_one_after_another_with_space_are_saved()
+        {
+            Sql("delete from CyleNiaVahed");
+            Sql("insert into userGroups (pk, name, fpCode) values (731, N'مکانیک', 1), (732, N'برق', 1), (733, N'صافکاری', 1)");
+
+            Hand.Driving<CyleNia.CarDossiers.CyleNiaVahed>(units =>
+            {
+                // Space ticks the current unit and goes on to the next, from the first.
+                var grid = Field<DataGridView>(units, "grid1");
+                for (int i = 0; i < grid.Rows.Count; i++)
+                    Hand.Key(grid, Keys.Space);
+                Hand.Press(units, "buttonX1");
+                units.Close();
+            }, () => Press("defineCarUnitsBtn"));
+
+            DataTable units = Select("select groupPK from CyleNiaVahed where fpCode = 1 order by groupPK");
+            Assert.Equal(new[] { 731L, 732L, 733L }, units.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["groupPK"])).ToArray());
+        }
     }
 }

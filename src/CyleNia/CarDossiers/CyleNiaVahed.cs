@@ -190,11 +190,11 @@ namespace CyleNia.CarDossiers
                         // unticked.
                         if (Convert.ToBoolean(grid1["tik", grid1.CurrentCell.RowIndex].Value) == false)
                         {
-                            grid1["Tik", grid1.CurrentCell.RowIndex].Value = true;
+                            grid1["tik", grid1.CurrentCell.RowIndex].Value = true;
                         }
                         else
                         {
-                            grid1["Tik", grid1.CurrentCell.RowIndex].Value = false;
+                            grid1["tik", grid1.CurrentCell.RowIndex].Value = false;
                         }
                         try
                         {
