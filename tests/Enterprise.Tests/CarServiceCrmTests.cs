@@ -877,5 +877,24 @@ namespace Enterprise.Tests
             DataTable units = Select("select groupPK from CyleNiaVahed where fpCode = 1 order by groupPK");
             Assert.Equal(new[] { 731L, 732L, 733L }, units.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["groupPK"])).ToArray());
         }
+
+        [Fact]
+        public void A_second_work_plan_of_the_same_name_is_asked_about_and_not_stored_when_refused()
+        {
+            Sql("delete from CRMTarhKar");
+            Sql("delete from CRMShenavarRequest");
+            Sql("insert into CRMTarhKar (pk, name, fpCode, active, etmamDate) values (741, N'جشنواره پاییز', 1, 1, '1450/01/01')");
+
+            Hand.Driving<CRM.Lead.TarhKar>(plan =>
+            {
+                Hand.Press(plan, "toolStripButton1");
+                Field<TextBox>(plan, "textBox1").Text = "جشنواره پاییز";
+                Hand.Press(plan, "buttonX1");
+                plan.Close();
+            }, () => Press("buttonItem174"), DialogResult.No);
+
+            Assert.Single(Select("select pk from CRMTarhKar").Rows);
+            Assert.Empty(Select("select pk from CRMShenavarRequest").Rows);
+        }
     }
 }

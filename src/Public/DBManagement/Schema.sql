@@ -5198,11 +5198,8 @@ CREATE TABLE [TarazNamehCodesDefine] (
     [subjectName] nvarchar(max) NULL
 );
 
-CREATE TABLE [tarhkar] (
-    [pk] bigint NOT NULL IDENTITY(1,1),
-    [name] nvarchar(max) NULL,
-    [fpCode] bigint NULL DEFAULT 0
-);
+-- The work plans (CRMTarhKar) under the name the work plan screen looks a plan's name up by.
+CREATE VIEW [tarhkar] AS SELECT [pk], [name], [fpCode] FROM [CRMTarhKar];
 
 CREATE TABLE [taxFactors] (
     [pk] bigint NOT NULL IDENTITY(1,1),
