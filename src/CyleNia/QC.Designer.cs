@@ -85,8 +85,19 @@ namespace CyleNia
         private CyleNia.CyleniaCustomerRequest cyleniaCustomerRequest1;
 
         /// <summary>
+        /// A box's caption, added just before it: the panel runs right to left, so the caption
+        /// stands at its box's right, level with the box (a calendar's boxes lie under its
+        /// headings, top pixels down).
+        /// </summary>
+        private System.Windows.Forms.Label Caption(string text, int top = 6)
+        {
+            return new System.Windows.Forms.Label { Text = text, AutoSize = true, Margin = new System.Windows.Forms.Padding(3, top, 3, 0) };
+        }
+
+        /// <summary>
         /// The form's controls, written in their plainest working form: the cars in the workshop on
-        /// the right, the units a car was given to below, and the check's fields in rows.
+        /// the right, the units a car was given to below, and the check's fields in rows, each
+        /// with its caption at its right.
         /// </summary>
         private void InitializeComponent()
         {
@@ -263,22 +274,29 @@ namespace CyleNia
             this.headerPanel.Controls.Add(this.buttonX7);
             this.nTextBox1.Name = "nTextBox1";
             this.nTextBox1.Size = new System.Drawing.Size(100, 22);
+            this.headerPanel.Controls.Add(this.Caption("شماره پذیرش"));
             this.headerPanel.Controls.Add(this.nTextBox1);
             this.headerPanel.SetFlowBreak(this.nTextBox1, true);
             this.textBox4.Name = "textBox4";
             this.textBox4.Size = new System.Drawing.Size(200, 22);
+            this.headerPanel.Controls.Add(this.Caption("نام مشتری"));
             this.headerPanel.Controls.Add(this.textBox4);
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(140, 22);
+            this.headerPanel.Controls.Add(this.Caption("مدل"));
             this.headerPanel.Controls.Add(this.textBox1);
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new System.Drawing.Size(140, 22);
+            this.headerPanel.Controls.Add(this.Caption("شماره شاسی"));
             this.headerPanel.Controls.Add(this.textBox2);
+            this.headerPanel.SetFlowBreak(this.textBox2, true);
             this.textBox3.Name = "textBox3";
             this.textBox3.Size = new System.Drawing.Size(120, 22);
+            this.headerPanel.Controls.Add(this.Caption("شماره موتور"));
             this.headerPanel.Controls.Add(this.textBox3);
             this.textBox5.Name = "textBox5";
             this.textBox5.Size = new System.Drawing.Size(140, 22);
+            this.headerPanel.Controls.Add(this.Caption("شماره VIN"));
             this.headerPanel.Controls.Add(this.textBox5);
             this.headerPanel.SetFlowBreak(this.textBox5, true);
             this.buttonX6.Name = "buttonX6";
@@ -329,15 +347,18 @@ namespace CyleNia
             this.headerPanel.SetFlowBreak(this.textBox7, true);
             this.calendar4.Name = "calendar4";
             this.calendar4.Size = new System.Drawing.Size(160, 46);
+            this.headerPanel.Controls.Add(this.Caption("تاریخ تماس", 24));
             this.headerPanel.Controls.Add(this.calendar4);
             this.maskedTextBox9.Name = "maskedTextBox9";
             this.maskedTextBox9.Size = new System.Drawing.Size(30, 22);
+            this.headerPanel.Controls.Add(this.Caption("ساعت"));
             this.headerPanel.Controls.Add(this.maskedTextBox9);
             this.maskedTextBox8.Name = "maskedTextBox8";
             this.maskedTextBox8.Size = new System.Drawing.Size(30, 22);
             this.headerPanel.Controls.Add(this.maskedTextBox8);
             this.textBox8.Name = "textBox8";
-            this.textBox8.Size = new System.Drawing.Size(400, 22);
+            this.textBox8.Size = new System.Drawing.Size(300, 22);
+            this.headerPanel.Controls.Add(this.Caption("توضیحات تماس"));
             this.headerPanel.Controls.Add(this.textBox8);
             this.headerPanel.SetFlowBreak(this.textBox8, true);
             this.checkBox5.Name = "checkBox5";
@@ -345,7 +366,8 @@ namespace CyleNia
             this.checkBox5.Text = "رفع عیب در مراجعه اول";
             this.headerPanel.Controls.Add(this.checkBox5);
             this.textBox10.Name = "textBox10";
-            this.textBox10.Size = new System.Drawing.Size(480, 22);
+            this.textBox10.Size = new System.Drawing.Size(420, 22);
+            this.headerPanel.Controls.Add(this.Caption("توضیحات"));
             this.headerPanel.Controls.Add(this.textBox10);
             this.headerPanel.SetFlowBreak(this.textBox10, true);
             this.checkBox6.Name = "checkBox6";
@@ -353,13 +375,16 @@ namespace CyleNia
             this.checkBox6.Text = "پیگیری";
             this.headerPanel.Controls.Add(this.checkBox6);
             this.textBox11.Name = "textBox11";
-            this.textBox11.Size = new System.Drawing.Size(170, 22);
+            this.textBox11.Size = new System.Drawing.Size(150, 22);
+            this.headerPanel.Controls.Add(this.Caption("پیگیری کننده"));
             this.headerPanel.Controls.Add(this.textBox11);
             this.calendar1.Name = "calendar1";
             this.calendar1.Size = new System.Drawing.Size(160, 46);
+            this.headerPanel.Controls.Add(this.Caption("تاریخ پیگیری", 24));
             this.headerPanel.Controls.Add(this.calendar1);
             this.maskedTextBox2.Name = "maskedTextBox2";
             this.maskedTextBox2.Size = new System.Drawing.Size(30, 22);
+            this.headerPanel.Controls.Add(this.Caption("ساعت"));
             this.headerPanel.Controls.Add(this.maskedTextBox2);
             this.maskedTextBox1.Name = "maskedTextBox1";
             this.maskedTextBox1.Size = new System.Drawing.Size(30, 22);
@@ -405,23 +430,30 @@ namespace CyleNia
             this.headerPanel.Controls.Add(this.checkBox15);
             this.textBox12.Name = "textBox12";
             this.textBox12.Size = new System.Drawing.Size(130, 22);
+            this.headerPanel.Controls.Add(this.Caption("شماره نظرسنجی"));
             this.headerPanel.Controls.Add(this.textBox12);
             this.headerPanel.SetFlowBreak(this.textBox12, true);
             this.textBox9.Name = "textBox9";
-            this.textBox9.Size = new System.Drawing.Size(300, 22);
+            this.textBox9.Size = new System.Drawing.Size(400, 22);
+            this.headerPanel.Controls.Add(this.Caption("انجام کارهای دیگر"));
             this.headerPanel.Controls.Add(this.textBox9);
+            this.headerPanel.SetFlowBreak(this.textBox9, true);
             this.textBox6.Name = "textBox6";
             this.textBox6.Size = new System.Drawing.Size(300, 22);
+            this.headerPanel.Controls.Add(this.Caption("لوازم دیگر"));
             this.headerPanel.Controls.Add(this.textBox6);
             this.nTextBox5.Name = "nTextBox5";
             this.nTextBox5.Size = new System.Drawing.Size(120, 22);
+            this.headerPanel.Controls.Add(this.Caption("هزینه های دیگر"));
             this.headerPanel.Controls.Add(this.nTextBox5);
             this.headerPanel.SetFlowBreak(this.nTextBox5, true);
             this.calendar2.Name = "calendar2";
             this.calendar2.Size = new System.Drawing.Size(160, 46);
+            this.headerPanel.Controls.Add(this.Caption("تاریخ پایان کار", 24));
             this.headerPanel.Controls.Add(this.calendar2);
             this.maskedTextBox4.Name = "maskedTextBox4";
             this.maskedTextBox4.Size = new System.Drawing.Size(30, 22);
+            this.headerPanel.Controls.Add(this.Caption("ساعت"));
             this.headerPanel.Controls.Add(this.maskedTextBox4);
             this.maskedTextBox3.Name = "maskedTextBox3";
             this.maskedTextBox3.Size = new System.Drawing.Size(30, 22);
@@ -429,9 +461,11 @@ namespace CyleNia
             this.headerPanel.SetFlowBreak(this.maskedTextBox3, true);
             this.calendar3.Name = "calendar3";
             this.calendar3.Size = new System.Drawing.Size(160, 46);
+            this.headerPanel.Controls.Add(this.Caption("تاریخ تحویل", 24));
             this.headerPanel.Controls.Add(this.calendar3);
             this.maskedTextBox6.Name = "maskedTextBox6";
             this.maskedTextBox6.Size = new System.Drawing.Size(30, 22);
+            this.headerPanel.Controls.Add(this.Caption("ساعت"));
             this.headerPanel.Controls.Add(this.maskedTextBox6);
             this.maskedTextBox5.Name = "maskedTextBox5";
             this.maskedTextBox5.Size = new System.Drawing.Size(30, 22);
@@ -446,18 +480,23 @@ namespace CyleNia
             this.label25.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label25.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.headerPanel.Controls.Add(this.label25);
+            this.headerPanel.SetFlowBreak(this.label25, true);
             this.nTextBox2.Name = "nTextBox2";
             this.nTextBox2.Size = new System.Drawing.Size(100, 22);
+            this.headerPanel.Controls.Add(this.Caption("کارکرد (کیلومتر)"));
             this.headerPanel.Controls.Add(this.nTextBox2);
             this.textBox13.Name = "textBox13";
             this.textBox13.Size = new System.Drawing.Size(150, 22);
+            this.headerPanel.Controls.Add(this.Caption("پارکینگ"));
             this.headerPanel.Controls.Add(this.textBox13);
             this.headerPanel.SetFlowBreak(this.textBox13, true);
             this.calendar5.Name = "calendar5";
             this.calendar5.Size = new System.Drawing.Size(160, 46);
+            this.headerPanel.Controls.Add(this.Caption("تغییر تاریخ تحویل", 24));
             this.headerPanel.Controls.Add(this.calendar5);
             this.maskedTextBox10.Name = "maskedTextBox10";
             this.maskedTextBox10.Size = new System.Drawing.Size(30, 22);
+            this.headerPanel.Controls.Add(this.Caption("ساعت"));
             this.headerPanel.Controls.Add(this.maskedTextBox10);
             this.maskedTextBox7.Name = "maskedTextBox7";
             this.maskedTextBox7.Size = new System.Drawing.Size(30, 22);
