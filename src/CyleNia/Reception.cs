@@ -61,7 +61,7 @@ namespace CyleNia
             this.toolStrip1.Items.Add(this.newBtn);
             this.flow1.Dock = DockStyle.Fill;
             this.flow1.AutoScroll = true;
-            this.flow1.RightToLeft = RightToLeft.Yes;
+            this.flow1.FlowDirection = FlowDirection.RightToLeft;
             this.pcode.Name = "pcode";
             this.pcode.ReadOnly = true;
             this.Add("شماره پذیرش", this.pcode);
@@ -105,13 +105,20 @@ namespace CyleNia
             this.Text = "پذیرش خودرو";
         }
 
+        /// <summary>
+        /// The box with its caption at its right: the two run right to left in a panel of their
+        /// own, so a row that wraps never parts them. The date's and time's boxes lie under their
+        /// headings, their captions as far down.
+        /// </summary>
         private void Add(string caption, Control control)
         {
+            FlowLayoutPanel pair = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, WrapContents = false };
             if (caption != string.Empty)
             {
-                this.flow1.Controls.Add(new Label { Text = caption, AutoSize = true });
+                pair.Controls.Add(new Label { Text = caption, AutoSize = true, Margin = new Padding(3, control is WindowsFormsControlLibrary1.Calendar || control is WindowsFormsControlLibrary1.Time ? 24 : 6, 3, 0) });
             }
-            this.flow1.Controls.Add(control);
+            pair.Controls.Add(control);
+            this.flow1.Controls.Add(pair);
         }
 
         private void AddText(string column, string caption)
