@@ -288,6 +288,7 @@ namespace Khazaneh
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.groupPanel1.Controls.Add(this.label7);
             this.nTextBox4.Name = "nTextBox4";
+            this.nTextBox4.Mode = NumericTextBox.NTextBox.TextBoxMode.Normal;
             this.nTextBox4.Location = new System.Drawing.Point(210, 54);
             this.nTextBox4.Size = new System.Drawing.Size(440, 22);
             this.nTextBox4.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;

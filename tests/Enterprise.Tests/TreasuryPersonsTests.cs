@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Treasury, persons and messages as a new user does them: logged in, each screen opened from the main
+    // window's item, typed into and its buttons pressed, on a fresh database.
+    [Collection("PublicVars")]
+    public class TreasuryPersonsTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly MainForm.MainForm main;
+        private readonly Timer answer = new Timer { Interval = 100 };
+        private readonly List<string> shown = new List<string>();
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public TreasuryPersonsTests(FreshDatabase db)
+        {
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            // The treasury screens load their cash-box and bank pictures from beside the running program (here the test runner).
+            foreach (string picture in new[] { "evbera.png", "bank.png" })
+                if (!System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, picture)))
+                    System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, picture), System.IO.Path.Combine(Application.StartupPath, picture));
+            // Each message box is noted and answered with OK.
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    if (form.Modal && text != null)
+                    {
+                        shown.Add((string)text.GetValue(form));
+                        form.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            answer.Start();
+            var login = new Public.LogInSystem();
+            login.Show();
+            login.Controls.Find("textBox1", true)[0].Text = "admin";
+            login.Controls.Find("textBox2", true)[0].Text = "admin";
+            Hand.Press(login, "button1");
+            Application.DoEvents();
+            main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
+        }
+
+        public void Dispose()
+        {
+            answer.Dispose();
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
+        }
+
+        private static DataTable Select(string query)
+        {
+            return Public.DBManagement.MainAction.PublicSelect(query);
+        }
+
+        private static void Sql(string statement)
+        {
+            Public.DBManagement.MainAction.PublicIUD(statement);
+        }
+
+        /// <summary>Clicks the main window's item (a ribbon button or a bubble).</summary>
+        private void Press(string item)
+        {
+            Hand.Press(main, item);
+            Application.DoEvents();
+        }
+
+        /// <summary>In the expense (or income) screen: its heading and the cash box clicked, the description and amount typed, and saved.</summary>
+        private void Spend(Form form, string description)
+        {
+            Hand.Click(Hand.Find<DataGridView>(form, "grid2"), 0, "name2");
+            var boxes = Hand.Find<DataGridView>(form, "grid3");
+            Hand.Click(boxes, boxes.Rows.Cast<DataGridViewRow>().First(r => r.Cells["type3"].Tag.ToString() == "evbera").Index, "name3");
+            Hand.Write(Hand.Find<Control>(form, "nTextBox4"), description);
+            Hand.Write(Hand.Find<Control>(form, "nTextBox1"), "800000");
+            Hand.Press(form, "buttonX1");
+        }
+
+        [Fact]
+        public void An_income_and_an_expense_are_stored_with_the_Persian_description_typed_in_their_description_box()
+        {
+            Sql("insert into evbera (fpCode, name, kol, moeen, tafsili1, priority) values (1, N'صندوق مرکزی', 1, 1, 1, 1)");
+            Sql("insert into hazinehDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 8, 0, 0, 0, 0, 0)");
+            Sql("insert into sayerDaramadhaDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 9, 0, 0, 0, 0, 0)");
+            Sql("insert into moeen (code, kolPK, fpCode, name) values (1, 8, 1, N'اجاره'), (1, 9, 1, N'سود سپرده')");
+
+            Press("buttonItem33");
+            Spend(Application.OpenForms.OfType<Khazaneh.Hazineh>().Single(), "اجاره خرداد");
+            // The income screen is opened as a dialog.
+            Hand.Driving<Khazaneh.Daramad>(form => { Spend(form, "سود بانک ملی"); form.Close(); }, () => Press("buttonItem56"));
+
+            Assert.True(Select("select description from hazineh").Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal("اجاره خرداد", Select("select description from hazineh").Rows[0][0]);
+            Assert.Equal("سود بانک ملی", Select("select description from daramad").Rows.Cast<DataRow>().Single()[0]);
+        }
+    }
+}
