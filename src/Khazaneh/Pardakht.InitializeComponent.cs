@@ -50,6 +50,8 @@ namespace Khazaneh
     // of the types it declares, laid out so that each can be seen and used.
     public partial class Pardakht
     {
+        private ToolStripMenuItem ویرایشچکToolStripMenuItem;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -114,6 +116,7 @@ namespace Khazaneh
             this.toolStripMenuItem3 = new ToolStripMenuItem();
             this.toolStripSeparator4 = new ToolStripSeparator();
             this.toolStripMenuItem4 = new ToolStripMenuItem();
+            this.ویرایشچکToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripButton2 = new ToolStripSeparator();
             this.toolStripButton13 = new ToolStripButton();
             this.label8 = new Label();
@@ -354,6 +357,9 @@ namespace Khazaneh
             this.contextMenuStrip2.Items.Add(this.toolStripMenuItem3);
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.contextMenuStrip2.Items.Add(this.toolStripSeparator3);
+            this.ویرایشچکToolStripMenuItem.Name = "ویرایشچکToolStripMenuItem";
+            this.ویرایشچکToolStripMenuItem.Text = "ویرایش چک";
+            this.contextMenuStrip2.Items.Add(this.ویرایشچکToolStripMenuItem);
             this.toolStripMenuItem4.Name = "toolStripMenuItem4";
             this.toolStripMenuItem4.Text = "حذف چک";
             this.contextMenuStrip2.Items.Add(this.toolStripMenuItem4);
@@ -992,6 +998,7 @@ namespace Khazaneh
             this.toolStripMenuItem3.Click += this.toolStripMenuItem3_Click;
             this.toolStripMenuItem1.Click += this.toolStripMenuItem1_Click;
             this.toolStripMenuItem4.Click += this.toolStripMenuItem4_Click;
+            this.ویرایشچکToolStripMenuItem.Click += this.ویرایشچکToolStripMenuItem_Click;
             this.toolStripButton1.Click += this.toolStripButton1_Click;
             this.toolStripButton3.Click += this.toolStripButton3_Click;
             this.textBox2.KeyPress += this.textBox2_KeyPress;

@@ -115,5 +115,39 @@ namespace Enterprise.Tests
             Assert.Equal("اجاره خرداد", Select("select description from hazineh").Rows[0][0]);
             Assert.Equal("سود بانک ملی", Select("select description from daramad").Rows.Cast<DataRow>().Single()[0]);
         }
+
+        [Fact]
+        public void Our_cheque_on_the_payment_screen_is_edited_through_its_menu_item_and_stored_changed()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (21, 1, N'حسن', N'کریمی', 'customer', 21)");
+            Sql("insert into bank1 (fpCode, name, kol, moeen, tafsili1, priority, hesabNo) values (1, N'ملت مرکزی', 1, 3, 5, 1, '5555')");
+            Press("buttonItem32");
+            var form = Application.OpenForms.OfType<Khazaneh.Pardakht>().Single();
+            Hand.Pick<Public.CustomerSelect>(form, "pk", "21", () => Hand.Key(Hand.Find<TextBox>(form, "textBox5"), Keys.Return));
+            var bank = Hand.Find<ComboBox>(form, "comboBox3");
+            bank.Focus();
+            Hand.Key(bank, Keys.Down);
+            var number = Hand.Find<TextBox>(form, "textBox8");
+            Hand.Write(number, "9001");
+            var due = Hand.Find<Control>(form, "calendar3");
+            Hand.Write(Hand.Find<TextBox>(due, "textBoxYear"), "1405");
+            Hand.Write(Hand.Find<TextBox>(due, "textBoxMonth"), "12");
+            Hand.Write(Hand.Find<TextBox>(due, "textBoxDay"), "01");
+            var amount = Hand.Find<TextBox>(form, "nTextBox7");
+            Hand.Write(amount, "120000\r");
+            Assert.True(Hand.Find<DataGridView>(form, "grid2").Rows.Count == 1, string.Join(" | ", shown));
+
+            // The cheque in the list taken back into the boxes, its number and amount typed anew.
+            Hand.Press(form, "ویرایشچکToolStripMenuItem");
+            Assert.Equal("9001", number.Text);
+            number.SelectAll();
+            Hand.Write(number, "9002");
+            amount.SelectAll();
+            Hand.Write(amount, "150000\r");
+            Hand.Press(form, "buttonX1");
+
+            DataRow cheque = Select("select number, price, sarresidDate from cheque").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "9002", 150000.0, "1405/12/01" }, new object[] { cheque["number"].ToString(), Convert.ToDouble(cheque["price"]), cheque["sarresidDate"].ToString() });
+        }
     }
 }
