@@ -17,6 +17,7 @@ namespace Customization.CylaNo
     // their panels, toolbars with their items), and the handlers the code has for them.
     public partial class ContactsSimple1
     {
+        private System.Windows.Forms.ToolStripMenuItem نوبتدهیتعمیرگاهخودروToolStripMenuItem;
 
         private void InitializeComponent()
         {
@@ -134,6 +135,7 @@ namespace Customization.CylaNo
             this.tabItem5 = new DevComponents.DotNetBar.TabItem(this.components);
             this.customerHistory1 = new WindowsFormsControlLibrary1.CustomerHistory();
             this.toolStripButton19 = new System.Windows.Forms.ToolStripSeparator();
+            this.نوبتدهیتعمیرگاهخودروToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label30 = new System.Windows.Forms.Label();
             this.radDropDownList1 = new Telerik.WinControls.UI.RadDropDownList();
             this.tabControlPanel6 = new DevComponents.DotNetBar.TabControlPanel();
@@ -309,6 +311,9 @@ namespace Customization.CylaNo
             this.toolStrip1.Items.Add(this.toolStripButton18);
             this.toolStripButton19.Name = "toolStripButton19";
             this.toolStrip1.Items.Add(this.toolStripButton19);
+            this.نوبتدهیتعمیرگاهخودروToolStripMenuItem.Name = "نوبتدهیتعمیرگاهخودروToolStripMenuItem";
+            this.نوبتدهیتعمیرگاهخودروToolStripMenuItem.Text = "نوبت دهی تعمیرگاه خودرو";
+            this.toolStrip1.Items.Add(this.نوبتدهیتعمیرگاهخودروToolStripMenuItem);
             this.groups1Btn.Name = "groups1Btn";
             this.groups1Btn.Text = "گروه 1";
             this.toolStripButton7.DropDownItems.Add(this.groups1Btn);
@@ -949,6 +954,7 @@ namespace Customization.CylaNo
             this.grid6.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.grid6_MouseDoubleClick);
             this.buttonX4.Click += new System.EventHandler(this.buttonX4_Click);
             this.toolStripButton18.Click += new System.EventHandler(this.toolStripButton18_Click);
+            this.نوبتدهیتعمیرگاهخودروToolStripMenuItem.Click += new System.EventHandler(this.نوبتدهیتعمیرگاهخودروToolStripMenuItem_Click);
             this.toolStrip1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStrip1_ItemClicked);
             this.eToolStripMenuItem.Click += new System.EventHandler(this.eToolStripMenuItem_Click);
             this.مشاهدهتاریخچهToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهتاریخچهToolStripMenuItem_Click);
