@@ -107,10 +107,10 @@ namespace Public
             this.grid1.Columns.Add("officeTel", "تلفن دفتر");
             top.Dock = DockStyle.Top;
             top.Height = 36;
-            this.searchTxt.Width = 220;
+            this.searchTxt.Width = 150;
             this.searchTxt.TextChanged += delegate { Grid1_Refresh(); };
             this.groupCmb.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.groupCmb.Width = 180;
+            this.groupCmb.Width = 160;
             this.groupCmb.SelectedIndexChanged += delegate { Grid1_Refresh(); };
             this.membersChk.Text = "فقط اعضای گروه";
             this.membersChk.Width = 120;
