@@ -22,16 +22,18 @@ namespace MainForm
             Text = "تعریف ارز";
             RightToLeft = RightToLeft.Yes;
             StartPosition = FormStartPosition.CenterParent;
-            Width = 560;
+            Width = 660;
             Height = 420;
             Panel panel1 = new Panel { Dock = DockStyle.Top, Height = 70 };
+            Label label1 = new Label { Left = 535, Top = 8, Width = 100, Height = 22, Text = "نام ارز" };
+            Label label2 = new Label { Left = 535, Top = 38, Width = 100, Height = 22, Text = "نرخ" };
             textBox1 = new TextBox { Left = 300, Top = 8, Width = 230 };
             nTextBox1 = new NumericTextBox.NTextBox { Left = 300, Top = 38, Width = 230, Text = "0" };
             buttonNew = new Button { Left = 200, Top = 6, Width = 90, Text = "جدید" };
             buttonEdit = new Button { Left = 105, Top = 6, Width = 90, Text = "اصلاح" };
             buttonDelete = new Button { Left = 10, Top = 6, Width = 90, Text = "حذف" };
             buttonPrice = new Button { Left = 200, Top = 36, Width = 90, Text = "نرخ امروز" };
-            panel1.Controls.AddRange(new Control[] { textBox1, nTextBox1, buttonNew, buttonEdit, buttonDelete, buttonPrice });
+            panel1.Controls.AddRange(new Control[] { label1, label2, textBox1, nTextBox1, buttonNew, buttonEdit, buttonDelete, buttonPrice });
             grid1 = new DataGridView
             {
                 Dock = DockStyle.Fill,
