@@ -12,7 +12,7 @@ namespace Enterprise.Tests
     [Collection("PublicVars")]
     public class TreasuryPersonsTests : IClassFixture<FreshDatabase>, IDisposable
     {
-        private readonly MainForm.MainForm main;
+        private MainForm.MainForm main;
         private readonly Timer answer = new Timer { Interval = 100 };
         private readonly List<string> shown = new List<string>();
         // Other test classes set the session once for all their tests: it is given back after each test.
@@ -46,6 +46,11 @@ namespace Enterprise.Tests
                 }
             };
             answer.Start();
+            LogIn();
+        }
+
+        private void LogIn()
+        {
             var login = new Public.LogInSystem();
             login.Show();
             login.Controls.Find("textBox1", true)[0].Text = "admin";
@@ -148,6 +153,80 @@ namespace Enterprise.Tests
 
             DataRow cheque = Select("select number, price, sarresidDate from cheque").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "9002", 150000.0, "1405/12/01" }, new object[] { cheque["number"].ToString(), Convert.ToDouble(cheque["price"]), cheque["sarresidDate"].ToString() });
+        }
+
+        /// <summary>The persons screen, from the main window's item: a person's name, and the box or group list of each column given, typed or chosen, and saved.</summary>
+        private void MakePerson(string family, string box, string text, string group)
+        {
+            Press("buttonItem10");
+            var persons = Application.OpenForms.OfType<Dossiers.Contacts.ContactsSimple1>().Single();
+            Hand.Write(Hand.Find<TextBox>(persons, "HAFamily"), family);
+            Hand.Write(Hand.Find<TextBox>(persons, box), text);
+            var groups = Hand.Find<ComboBox>(persons, "group1Cmb");
+            groups.Focus();
+            while (groups.Text != group)
+                Hand.Key(groups, Keys.Down);
+            persons.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "ثبت").PerformClick();
+            persons.Close();
+        }
+
+        /// <summary>What the stand-in at the address answers, asked again until it lists something (the main window's timers send meanwhile).</summary>
+        private static Newtonsoft.Json.Linq.JArray Sent(string url, string list)
+        {
+            Newtonsoft.Json.Linq.JArray sent = null;
+            using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                for (DateTime end = DateTime.Now.AddSeconds(45); DateTime.Now < end && (sent == null || sent.Count == 0); System.Threading.Thread.Sleep(100))
+                {
+                    Application.DoEvents();
+                    sent = (Newtonsoft.Json.Linq.JArray)Newtonsoft.Json.Linq.JObject.Parse(client.DownloadString(url))[list];
+                }
+            return sent;
+        }
+
+        [Fact]
+        public void A_person_given_an_email_on_the_persons_screen_and_put_in_a_phone_book_group_gets_the_groups_mail()
+        {
+            string smtp = "127.0.0.1:" + (Environment.GetEnvironmentVariable("ENTERPRISE_SMTP_PORT") ?? "13325");
+            string to = "p" + new Random().Next(100000, 999999) + "@shop.ir";
+            Sql("insert into ContactsGroups1 (name, fpCode) values (N'همکاران', 1)");
+            Sql("insert into SMTP (fpCode, smtp, ssl) values (1, '" + smtp + "', 0)");
+            Sql("insert into SenderEmail (fpCode, email, userName, password, smtp) values (1, 'office@shop.ir', 'office', 'secret', (select max(pk) from SMTP))");
+            MakePerson("رحیمی", "HAEmail", to, "همکاران");
+
+            // The phone book: a group defined from its groups button, the person found and put in it.
+            Hand.Press(main, "bubbleButton7");
+            var book = Application.OpenForms.OfType<Public.PhoneBook>().Single();
+            var groupsBtn = Hand.Find<Button>(book, "groupsBtn");
+            Assert.True(groupsBtn.Parent.ClientRectangle.Contains(groupsBtn.Bounds));
+            Hand.Driving<Public.TableEditForm>(groups =>
+            {
+                var grid = Hand.Find<DataGridView>(groups, "grid1");
+                Hand.Type(grid, grid.NewRowIndex, "name", "نمایندگان");
+                grid.CurrentCell = grid["name", grid.NewRowIndex];
+                Hand.Press(groups, "saveBtn");
+                groups.Close();
+            }, () => Hand.Press(book, "groupsBtn"));
+            Hand.Write(Hand.Find<TextBox>(book, "searchTxt"), "رحیمی");
+            var bookGroups = Hand.Find<ComboBox>(book, "groupCmb");
+            bookGroups.Focus();
+            Hand.Key(bookGroups, Keys.Down);
+            Assert.Equal("نمایندگان", bookGroups.Text);
+            Hand.Press(book, "addBtn");
+            book.Close();
+
+            Hand.Driving<Email.EmailGroup>(screen =>
+            {
+                var groups = Hand.Find<ComboBox>(screen, "groupCmb");
+                groups.Focus();
+                Hand.Key(groups, Keys.Down);
+                Hand.Write(Hand.Find<TextBox>(screen, "subjectTxt"), "دعوت");
+                Hand.Write(Hand.Find<TextBox>(screen, "bodyTxt"), "به جلسه سالانه دعوت شده اید");
+                Hand.Press(screen, "sendBtn");
+            }, () => Press("bubbleButton11"));
+
+            var mail = Assert.Single(Sent("http://" + smtp + "/sent?to=" + to, "mails"));
+            Assert.Equal("دعوت", mail["subject"].ToString());
+            Assert.Equal("office@shop.ir", mail["from"].ToString());
         }
     }
 }

@@ -8,8 +8,9 @@ namespace Dossiers.Contacts
 {
     /// <summary>
     /// The persons screen: the contacts of one type ("customer", "shenasaee") of the current fiscal
-    /// period in a list, and a contact's name, phones, address and accounting codes (kol, moeen,
-    /// tafsili1..4, each the pk of its code) added, changed or deleted.
+    /// period in a list, and a contact's name, phones, address, e-mail, groups (contactsGroups1 and
+    /// contactsGroups2) and accounting codes (kol, moeen, tafsili1..4, each the pk of its code)
+    /// added, changed or deleted.
     /// </summary>
     public class ContactsSimple1 : Form
     {
@@ -33,8 +34,8 @@ namespace Dossiers.Contacts
         public static long tafsili4PK;
         public static long tafsili4Code;
 
-        private static readonly string[] fields = { "HAName", "HAFamily", "hoName", "HAMobile", "HAHomeTel", "haNationalCode", "HAHomeAddress" };
-        private static readonly string[] fieldTitles = { "نام", "نام خانوادگی", "نام شرکت", "موبایل", "تلفن منزل", "کد ملی", "آدرس منزل" };
+        private static readonly string[] fields = { "HAName", "HAFamily", "hoName", "HAMobile", "HAHomeTel", "haNationalCode", "HAHomeAddress", "HAEmail" };
+        private static readonly string[] fieldTitles = { "نام", "نام خانوادگی", "نام شرکت", "موبایل", "تلفن منزل", "کد ملی", "آدرس منزل", "ایمیل" };
         private static readonly string[] codes = { "kol", "moeen", "tafsili1", "tafsili2", "tafsili3", "tafsili4" };
         private static readonly string[] codeTitles = { "کل", "معین", "تفصیلی 1", "تفصیلی 2", "تفصیلی 3", "تفصیلی 4" };
 
@@ -42,6 +43,8 @@ namespace Dossiers.Contacts
         private readonly TextBox[] fieldBoxes = new TextBox[fields.Length];
         private readonly TextBox[] codeBoxes = new TextBox[codes.Length];
         private DataGridView grid1;
+        private ComboBox group1Cmb, group2Cmb;
+        private DataTable groups1, groups2;
         private long currentPK;
 
         public ContactsSimple1(string type)
@@ -53,14 +56,46 @@ namespace Dossiers.Contacts
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Size = new Size(800, 560);
 
+            // Two boxes a row, each caption at its box's right and the first box of a row at the right
+            // (the panel is laid out left to right, as Mono lays out every table).
             TableLayoutPanel panel = new TableLayoutPanel();
             panel.Dock = DockStyle.Top;
             panel.AutoSize = true;
             panel.ColumnCount = 4;
+            panel.RightToLeft = RightToLeft.No;
+            foreach (SizeType size in new[] { SizeType.Percent, SizeType.AutoSize, SizeType.Percent, SizeType.AutoSize })
+                panel.ColumnStyles.Add(new ColumnStyle(size, 50));
+            System.Collections.Generic.List<Control> boxes = new System.Collections.Generic.List<Control>();
+            System.Collections.Generic.List<string> titles = new System.Collections.Generic.List<string>();
             for (int i = 0; i < fields.Length; i++)
-                fieldBoxes[i] = AddBox(panel, fieldTitles[i]);
+            {
+                fieldBoxes[i] = new TextBox();
+                fieldBoxes[i].Name = fields[i];
+                boxes.Add(fieldBoxes[i]);
+                titles.Add(fieldTitles[i]);
+            }
+            group1Cmb = new ComboBox();
+            group1Cmb.Name = "group1Cmb";
+            group1Cmb.DropDownStyle = ComboBoxStyle.DropDownList;
+            group1Cmb.SelectedIndexChanged += delegate { Group2_Refresh(); };
+            group2Cmb = new ComboBox();
+            group2Cmb.Name = "group2Cmb";
+            group2Cmb.DropDownStyle = ComboBoxStyle.DropDownList;
+            boxes.Add(group1Cmb);
+            titles.Add("گروه 1");
+            boxes.Add(group2Cmb);
+            titles.Add("گروه 2");
             for (int i = 0; i < codes.Length; i++)
-                codeBoxes[i] = AddBox(panel, codeTitles[i]);
+            {
+                codeBoxes[i] = new TextBox();
+                boxes.Add(codeBoxes[i]);
+                titles.Add(codeTitles[i]);
+            }
+            for (int i = 0; i < boxes.Count; i += 2)
+            {
+                AddBox(panel, titles[i + 1], boxes[i + 1]);
+                AddBox(panel, titles[i], boxes[i]);
+            }
 
             FlowLayoutPanel buttons = new FlowLayoutPanel();
             buttons.Dock = DockStyle.Top;
@@ -87,16 +122,17 @@ namespace Dossiers.Contacts
             this.Load += new EventHandler(ContactsSimple1_Load);
         }
 
-        private static TextBox AddBox(TableLayoutPanel panel, string title)
+        private static void AddBox(TableLayoutPanel panel, string title, Control box)
         {
             Label label = new Label();
             label.Text = title;
             label.AutoSize = true;
-            TextBox box = new TextBox();
+            label.Anchor = AnchorStyles.Left;
             box.Width = 200;
-            panel.Controls.Add(label);
+            box.Anchor = AnchorStyles.Right;
+            box.RightToLeft = RightToLeft.Yes;
             panel.Controls.Add(box);
-            return box;
+            panel.Controls.Add(label);
         }
 
         private static void AddButton(FlowLayoutPanel panel, string text, EventHandler click)
@@ -109,14 +145,18 @@ namespace Dossiers.Contacts
 
         private void ContactsSimple1_Load(object sender, EventArgs e)
         {
+            groups1 = ParamSql.Select("select pk, name from contactsGroups1 where fpCode = @p0 order by name", PublicVars.fpCode);
+            foreach (DataRow r in groups1.Rows)
+                group1Cmb.Items.Add(r["name"].ToString());
             list1_Refresh(type == "shenasaee" ? shenasaeePK : contactPK);
         }
 
         /// <summary>Fills the list and selects the contact pk (none when 0).</summary>
         private void list1_Refresh(long pk)
         {
-            grid1.DataSource = ParamSql.Select("select pk, code, HAName, HAFamily, hoName, HAMobile, HAHomeTel, haNationalCode, HAHomeAddress, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4 from contacts where type = @p0 and fpCode = @p1 order by HAFamily, HAName", type, PublicVars.fpCode);
-            grid1.Columns["pk"].Visible = false;
+            grid1.DataSource = ParamSql.Select("select pk, code, HAName, HAFamily, hoName, HAMobile, HAHomeTel, haNationalCode, HAHomeAddress, HAEmail, group1PK, group2PK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4 from contacts where type = @p0 and fpCode = @p1 order by HAFamily, HAName", type, PublicVars.fpCode);
+            foreach (string hidden in new[] { "pk", "HAEmail", "group1PK", "group2PK" })
+                grid1.Columns[hidden].Visible = false;
             grid1.Columns["code"].HeaderText = "کد";
             for (int i = 0; i < fields.Length; i++)
                 grid1.Columns[fields[i]].HeaderText = fieldTitles[i];
@@ -142,6 +182,30 @@ namespace Dossiers.Contacts
                 fieldBoxes[i].Text = row == null ? "" : row[fields[i]].ToString();
             for (int i = 0; i < codes.Length; i++)
                 codeBoxes[i].Text = row == null ? "0" : row[codes[i]].ToString();
+            group1Cmb.SelectedIndex = row == null ? -1 : IndexOf(groups1, row["group1PK"]);
+            group2Cmb.SelectedIndex = row == null ? -1 : IndexOf(groups2, row["group2PK"]);
+        }
+
+        private static int IndexOf(DataTable groups, object pk)
+        {
+            for (int i = 0; groups != null && i < groups.Rows.Count; i++)
+                if (groups.Rows[i]["pk"].ToString() == pk.ToString())
+                    return i;
+            return -1;
+        }
+
+        /// <summary>The second level's groups of the first level's group chosen.</summary>
+        private void Group2_Refresh()
+        {
+            group2Cmb.Items.Clear();
+            groups2 = ParamSql.Select("select pk, name from contactsGroups2 where group1PK = @p0 and fpCode = @p1 order by name", GroupPK(groups1, group1Cmb), PublicVars.fpCode);
+            foreach (DataRow r in groups2.Rows)
+                group2Cmb.Items.Add(r["name"].ToString());
+        }
+
+        private static long GroupPK(DataTable groups, ComboBox list)
+        {
+            return list.SelectedIndex < 0 ? 0 : Convert.ToInt64(groups.Rows[list.SelectedIndex]["pk"]);
         }
 
         private void Save()
@@ -157,6 +221,9 @@ namespace Dossiers.Contacts
                 for (int i = 0; i < fields.Length + codes.Length; i++)
                     sets += (i > 0 ? ", " : "") + (i < fields.Length ? fields[i] : codes[i - fields.Length]) + " = @p" + i;
                 int n = fields.Length + codes.Length;
+                values[n + 1] = GroupPK(groups1, group1Cmb);
+                values[n + 2] = GroupPK(groups2, group2Cmb);
+                sets = "group1PK = @p" + (n + 1) + ", group2PK = @p" + (n + 2) + ", " + sets;
                 long pk = currentPK;
                 if (pk == 0)
                 {
