@@ -34,17 +34,23 @@ namespace Public
 
         /// <summary>
         /// Sends the queued message historyPK (smsBuffer) through the gateway with the API key,
-        /// secret key and line number of settingSMS. A sent message is written to usersHistory
-        /// and smsHistory and leaves the queue; on any failure its reserve flag goes back to 0 so
-        /// the sender timer takes it again. Either way startSMSAgain lets the timer go on.
+        /// secret key and line number that settingSMS keeps for the company chosen (modemCompany).
+        /// A sent message is written to usersHistory and smsHistory and leaves the queue; on any
+        /// failure its reserve flag goes back to 0 so the sender timer takes it again. Either way
+        /// startSMSAgain lets the timer go on.
         /// </summary>
         public void SendSMSDirectly1(long historyPK, string smsText, string mobileNumber)
         {
             try
             {
-                DataTable setting = Select("select apiKeySMSIR, secretKeySMSIR, lineNoSMSIR from settingSMS where fpCode = @p0", PublicVars.fpCode);
-                string token = PostSMSGateway("token", new { apiKey = setting.Rows[0]["apiKeySMSIR"].ToString(), secretKey = setting.Rows[0]["secretKeySMSIR"].ToString() }, null)["token"].ToString();
-                PostSMSGateway("send", new { lineNumber = setting.Rows[0]["lineNoSMSIR"].ToString(), mobiles = new[] { mobileNumber }, text = smsText }, token);
+                DataTable setting = Select("select modemCompany, apiKeySMSIR, secretKeySMSIR, lineNoSMSIR, farazApiKey, lineNoFaraz from settingSMS where fpCode = @p0", PublicVars.fpCode);
+                // FarazSMS.COM's account is its API key and line (its tab has no secret key); the others use SMS.IR's.
+                bool faraz = setting.Rows[0]["modemCompany"].ToString().ToLower() == "farazsms.com";
+                string apiKey = setting.Rows[0][faraz ? "farazApiKey" : "apiKeySMSIR"].ToString();
+                string secretKey = faraz ? "" : setting.Rows[0]["secretKeySMSIR"].ToString();
+                string lineNumber = setting.Rows[0][faraz ? "lineNoFaraz" : "lineNoSMSIR"].ToString();
+                string token = PostSMSGateway("token", new { apiKey = apiKey, secretKey = secretKey }, null)["token"].ToString();
+                PostSMSGateway("send", new { lineNumber = lineNumber, mobiles = new[] { mobileNumber }, text = smsText }, token);
                 string answare = "ارسال";
 
                 DataTable dt = Select("select * from smsBuffer where pk = @p0 and fpCode = @p1", historyPK, PublicVars.fpCode);

@@ -1,5 +1,6 @@
-# Stand-in for the outside HTTP services the program calls: the SMS gateway (the SMS.ir account
-# kept in settingSMS: apiKeySMSIR, secretKeySMSIR, lineNoSMSIR) and the tax office's API
+# Stand-in for the outside HTTP services the program calls: the SMS gateway (the account kept in
+# settingSMS for the company chosen: SMS.ir's apiKeySMSIR, secretKeySMSIR, lineNoSMSIR, or
+# FarazSMS.COM's farazApiKey and lineNoFaraz, with no secret key) and the tax office's API
 # (Public.Tax.TaxCollectorHelper: GET_SERVER_INFORMATION, GET_TOKEN, normal-enqueue,
 # INQUIRY_BY_REFERENCE_NUMBER) and the Telegram Bot API (sendMessage, sendPhoto). It listens on 127.0.0.1, keeps what it is sent in a JSON file
 # and answers from it. Started by stubs/HttpServices/server; usage: python3 server.py PORT STOREFILE

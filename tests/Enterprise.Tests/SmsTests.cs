@@ -102,9 +102,8 @@ namespace Enterprise.Tests
                     {
                         Control Find(string name) => setting.Controls.Find(name, true)[0];
                         ((Telerik.WinControls.UI.RadDropDownList)Find("cbModemCompany")).SelectedIndex = 2;
-                        Find("apiKeySMSIRTextBox").Text = "key" + mobile;
-                        Find("secretKeySMSIRTextBox").Text = "secret";
-                        Find("lineNoSMSIRTextBox").Text = "30007777";
+                        Find("farazApiKeyTxt").Text = "key" + mobile;
+                        Find("farazLineNoTextBox").Text = "30007777";
                         ((CheckBox)Find("checkBox36")).Checked = true;
                         ((DevComponents.DotNetBar.ButtonX)Find("buttonX42")).PerformClick();
                     }

@@ -184,6 +184,51 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_person_given_a_group_on_the_persons_screen_gets_the_groups_SMS_through_the_FarazSMS_account_typed_in_the_settings()
+        {
+            string mobile = "0912" + new Random().Next(1000000, 9999999), line = "3000" + new Random().Next(10000, 99999);
+            Sql("insert into ContactsGroups1 (name, fpCode) values (N'همکاران', 1), (N'مشتریان', 1)");
+            try
+            {
+                // The settings' SMS tab: the company, its key and line, and this computer as the one that sends.
+                Press("تنظیماتنرمافزارToolStripMenuItem");
+                var settings = Application.OpenForms.OfType<Public.Setting>().Single();
+                var company = Hand.Find<ComboBox>(settings, "cbModemCompany");
+                company.Focus();
+                while (company.Text != "FarazSMS.COM")
+                    Hand.Key(company, Keys.Down);
+                Hand.Write(Hand.Find<TextBox>(settings, "farazApiKeyTxt"), "key" + mobile);
+                Hand.Write(Hand.Find<TextBox>(settings, "farazLineNoTextBox"), line);
+                Hand.Find<CheckBox>(settings, "checkBox36").Checked = true;
+                Hand.Press(settings, "buttonX42");
+                settings.Close();
+                // The program started again, this computer now sending the queue.
+                main.Dispose();
+                LogIn();
+
+                MakePerson("کریمی", "HAMobile", mobile, "مشتریان");
+                Hand.Driving<Public.PublicSMS.SMSAdvance>(panel =>
+                {
+                    var groups = Hand.Find<ComboBox>(panel, "groupCmb");
+                    groups.Focus();
+                    while (groups.Text != "مشتریان")
+                        Hand.Key(groups, Keys.Down);
+                    Hand.Write(Hand.Find<TextBox>(panel, "textTxt"), "جلسه فردا ساعت ده");
+                    Hand.Press(panel, "sendBtn");
+                    panel.Close();
+                }, () => Press("buttonItem162"));
+
+                var message = Assert.Single(Sent(System.Configuration.ConfigurationManager.AppSettings["smsUrl"] + "sent?mobile=" + mobile, "messages"));
+                Assert.Equal("جلسه فردا ساعت ده", message["text"].ToString());
+                Assert.Equal(line, message["lineNumber"].ToString());
+            }
+            finally
+            {
+                Public.PublicVars.setSMSServer(0);
+            }
+        }
+
+        [Fact]
         public void A_person_given_an_email_on_the_persons_screen_and_put_in_a_phone_book_group_gets_the_groups_mail()
         {
             string smtp = "127.0.0.1:" + (Environment.GetEnvironmentVariable("ENTERPRISE_SMTP_PORT") ?? "13325");
