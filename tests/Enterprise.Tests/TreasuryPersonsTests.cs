@@ -1,0 +1,277 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Treasury, persons and messages as a new user does them: logged in, each screen opened from the main
+    // window's item, typed into and its buttons pressed, on a fresh database.
+    [Collection("PublicVars")]
+    public class TreasuryPersonsTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private MainForm.MainForm main;
+        private readonly Timer answer = new Timer { Interval = 100 };
+        private readonly List<string> shown = new List<string>();
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public TreasuryPersonsTests(FreshDatabase db)
+        {
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            // The treasury screens load their cash-box and bank pictures from beside the running program (here the test runner).
+            foreach (string picture in new[] { "evbera.png", "bank.png" })
+                if (!System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, picture)))
+                    System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, picture), System.IO.Path.Combine(Application.StartupPath, picture));
+            // Each message box is noted and answered with OK.
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    if (form.Modal && text != null)
+                    {
+                        shown.Add((string)text.GetValue(form));
+                        form.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            answer.Start();
+            LogIn();
+        }
+
+        private void LogIn()
+        {
+            var login = new Public.LogInSystem();
+            login.Show();
+            login.Controls.Find("textBox1", true)[0].Text = "admin";
+            login.Controls.Find("textBox2", true)[0].Text = "admin";
+            Hand.Press(login, "button1");
+            Application.DoEvents();
+            main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
+        }
+
+        public void Dispose()
+        {
+            answer.Dispose();
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
+        }
+
+        private static DataTable Select(string query)
+        {
+            return Public.DBManagement.MainAction.PublicSelect(query);
+        }
+
+        private static void Sql(string statement)
+        {
+            Public.DBManagement.MainAction.PublicIUD(statement);
+        }
+
+        /// <summary>Clicks the main window's item (a ribbon button or a bubble).</summary>
+        private void Press(string item)
+        {
+            Hand.Press(main, item);
+            Application.DoEvents();
+        }
+
+        /// <summary>In the expense (or income) screen: its heading and the cash box clicked, the description and amount typed, and saved.</summary>
+        private void Spend(Form form, string description)
+        {
+            Hand.Click(Hand.Find<DataGridView>(form, "grid2"), 0, "name2");
+            var boxes = Hand.Find<DataGridView>(form, "grid3");
+            Hand.Click(boxes, boxes.Rows.Cast<DataGridViewRow>().First(r => r.Cells["type3"].Tag.ToString() == "evbera").Index, "name3");
+            Hand.Write(Hand.Find<Control>(form, "nTextBox4"), description);
+            Hand.Write(Hand.Find<Control>(form, "nTextBox1"), "800000");
+            Hand.Press(form, "buttonX1");
+        }
+
+        [Fact]
+        public void An_income_and_an_expense_are_stored_with_the_Persian_description_typed_in_their_description_box()
+        {
+            Sql("insert into evbera (fpCode, name, kol, moeen, tafsili1, priority) values (1, N'صندوق مرکزی', 1, 1, 1, 1)");
+            Sql("insert into hazinehDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 8, 0, 0, 0, 0, 0)");
+            Sql("insert into sayerDaramadhaDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 9, 0, 0, 0, 0, 0)");
+            Sql("insert into moeen (code, kolPK, fpCode, name) values (1, 8, 1, N'اجاره'), (1, 9, 1, N'سود سپرده')");
+
+            Press("buttonItem33");
+            Spend(Application.OpenForms.OfType<Khazaneh.Hazineh>().Single(), "اجاره خرداد");
+            // The income screen is opened as a dialog.
+            Hand.Driving<Khazaneh.Daramad>(form => { Spend(form, "سود بانک ملی"); form.Close(); }, () => Press("buttonItem56"));
+
+            Assert.True(Select("select description from hazineh").Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal("اجاره خرداد", Select("select description from hazineh").Rows[0][0]);
+            Assert.Equal("سود بانک ملی", Select("select description from daramad").Rows.Cast<DataRow>().Single()[0]);
+        }
+
+        [Fact]
+        public void Our_cheque_on_the_payment_screen_is_edited_through_its_menu_item_and_stored_changed()
+        {
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (21, 1, N'حسن', N'کریمی', 'customer', 21)");
+            Sql("insert into bank1 (fpCode, name, kol, moeen, tafsili1, priority, hesabNo) values (1, N'ملت مرکزی', 1, 3, 5, 1, '5555')");
+            Press("buttonItem32");
+            var form = Application.OpenForms.OfType<Khazaneh.Pardakht>().Single();
+            Hand.Pick<Public.CustomerSelect>(form, "pk", "21", () => Hand.Key(Hand.Find<TextBox>(form, "textBox5"), Keys.Return));
+            var bank = Hand.Find<ComboBox>(form, "comboBox3");
+            bank.Focus();
+            Hand.Key(bank, Keys.Down);
+            var number = Hand.Find<TextBox>(form, "textBox8");
+            Hand.Write(number, "9001");
+            var due = Hand.Find<Control>(form, "calendar3");
+            Hand.Write(Hand.Find<TextBox>(due, "textBoxYear"), "1405");
+            Hand.Write(Hand.Find<TextBox>(due, "textBoxMonth"), "12");
+            Hand.Write(Hand.Find<TextBox>(due, "textBoxDay"), "01");
+            var amount = Hand.Find<TextBox>(form, "nTextBox7");
+            Hand.Write(amount, "120000\r");
+            Assert.True(Hand.Find<DataGridView>(form, "grid2").Rows.Count == 1, string.Join(" | ", shown));
+
+            // The cheque in the list taken back into the boxes, its number and amount typed anew.
+            Hand.Press(form, "ویرایشچکToolStripMenuItem");
+            Assert.Equal("9001", number.Text);
+            number.SelectAll();
+            Hand.Write(number, "9002");
+            amount.SelectAll();
+            Hand.Write(amount, "150000\r");
+            Hand.Press(form, "buttonX1");
+
+            DataRow cheque = Select("select number, price, sarresidDate from cheque").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "9002", 150000.0, "1405/12/01" }, new object[] { cheque["number"].ToString(), Convert.ToDouble(cheque["price"]), cheque["sarresidDate"].ToString() });
+        }
+
+        /// <summary>The persons screen, from the main window's item: a person's name, and the box or group list of each column given, typed or chosen, and saved.</summary>
+        private void MakePerson(string family, string box, string text, string group)
+        {
+            Press("buttonItem10");
+            var persons = Application.OpenForms.OfType<Dossiers.Contacts.ContactsSimple1>().Single();
+            Hand.Write(Hand.Find<TextBox>(persons, "HAFamily"), family);
+            Hand.Write(Hand.Find<TextBox>(persons, box), text);
+            var groups = Hand.Find<ComboBox>(persons, "group1Cmb");
+            groups.Focus();
+            while (groups.Text != group)
+                Hand.Key(groups, Keys.Down);
+            persons.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "ثبت").PerformClick();
+            persons.Close();
+        }
+
+        /// <summary>What the stand-in at the address answers, asked again until it lists something (the main window's timers send meanwhile).</summary>
+        private static Newtonsoft.Json.Linq.JArray Sent(string url, string list)
+        {
+            Newtonsoft.Json.Linq.JArray sent = null;
+            using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                for (DateTime end = DateTime.Now.AddSeconds(45); DateTime.Now < end && (sent == null || sent.Count == 0); System.Threading.Thread.Sleep(100))
+                {
+                    Application.DoEvents();
+                    sent = (Newtonsoft.Json.Linq.JArray)Newtonsoft.Json.Linq.JObject.Parse(client.DownloadString(url))[list];
+                }
+            return sent;
+        }
+
+        [Fact]
+        public void A_person_given_a_group_on_the_persons_screen_gets_the_groups_SMS_through_the_FarazSMS_account_typed_in_the_settings()
+        {
+            string mobile = "0912" + new Random().Next(1000000, 9999999), line = "3000" + new Random().Next(10000, 99999);
+            Sql("insert into ContactsGroups1 (name, fpCode) values (N'همکاران', 1), (N'مشتریان', 1)");
+            try
+            {
+                // The settings' SMS tab: the company, its key and line, and this computer as the one that sends.
+                Press("تنظیماتنرمافزارToolStripMenuItem");
+                var settings = Application.OpenForms.OfType<Public.Setting>().Single();
+                var company = Hand.Find<ComboBox>(settings, "cbModemCompany");
+                company.Focus();
+                while (company.Text != "FarazSMS.COM")
+                    Hand.Key(company, Keys.Down);
+                Hand.Write(Hand.Find<TextBox>(settings, "farazApiKeyTxt"), "key" + mobile);
+                Hand.Write(Hand.Find<TextBox>(settings, "farazLineNoTextBox"), line);
+                Hand.Find<CheckBox>(settings, "checkBox36").Checked = true;
+                Hand.Press(settings, "buttonX42");
+                settings.Close();
+                // The program started again, this computer now sending the queue.
+                main.Dispose();
+                LogIn();
+
+                MakePerson("کریمی", "HAMobile", mobile, "مشتریان");
+                Hand.Driving<Public.PublicSMS.SMSAdvance>(panel =>
+                {
+                    var groups = Hand.Find<ComboBox>(panel, "groupCmb");
+                    groups.Focus();
+                    while (groups.Text != "مشتریان")
+                        Hand.Key(groups, Keys.Down);
+                    Hand.Write(Hand.Find<TextBox>(panel, "textTxt"), "جلسه فردا ساعت ده");
+                    Hand.Press(panel, "sendBtn");
+                    panel.Close();
+                }, () => Press("buttonItem162"));
+
+                var message = Assert.Single(Sent(System.Configuration.ConfigurationManager.AppSettings["smsUrl"] + "sent?mobile=" + mobile, "messages"));
+                Assert.Equal("جلسه فردا ساعت ده", message["text"].ToString());
+                Assert.Equal(line, message["lineNumber"].ToString());
+            }
+            finally
+            {
+                Public.PublicVars.setSMSServer(0);
+            }
+        }
+
+        [Fact]
+        public void A_person_given_an_email_on_the_persons_screen_and_put_in_a_phone_book_group_gets_the_groups_mail()
+        {
+            string smtp = "127.0.0.1:" + (Environment.GetEnvironmentVariable("ENTERPRISE_SMTP_PORT") ?? "13325");
+            string to = "p" + new Random().Next(100000, 999999) + "@shop.ir";
+            Sql("insert into ContactsGroups1 (name, fpCode) values (N'همکاران', 1)");
+            Sql("insert into SMTP (fpCode, smtp, ssl) values (1, '" + smtp + "', 0)");
+            Sql("insert into SenderEmail (fpCode, email, userName, password, smtp) values (1, 'office@shop.ir', 'office', 'secret', (select max(pk) from SMTP))");
+            MakePerson("رحیمی", "HAEmail", to, "همکاران");
+
+            // The phone book: a group defined from its groups button, the person found and put in it.
+            Hand.Press(main, "bubbleButton7");
+            var book = Application.OpenForms.OfType<Public.PhoneBook>().Single();
+            var groupsBtn = Hand.Find<Button>(book, "groupsBtn");
+            Assert.True(groupsBtn.Parent.ClientRectangle.Contains(groupsBtn.Bounds));
+            Hand.Driving<Public.TableEditForm>(groups =>
+            {
+                var grid = Hand.Find<DataGridView>(groups, "grid1");
+                Hand.Type(grid, grid.NewRowIndex, "name", "نمایندگان");
+                grid.CurrentCell = grid["name", grid.NewRowIndex];
+                Hand.Press(groups, "saveBtn");
+                groups.Close();
+            }, () => Hand.Press(book, "groupsBtn"));
+            Hand.Write(Hand.Find<TextBox>(book, "searchTxt"), "رحیمی");
+            var bookGroups = Hand.Find<ComboBox>(book, "groupCmb");
+            bookGroups.Focus();
+            Hand.Key(bookGroups, Keys.Down);
+            Assert.Equal("نمایندگان", bookGroups.Text);
+            Hand.Press(book, "addBtn");
+            book.Close();
+
+            Hand.Driving<Email.EmailGroup>(screen =>
+            {
+                var groups = Hand.Find<ComboBox>(screen, "groupCmb");
+                groups.Focus();
+                Hand.Key(groups, Keys.Down);
+                Hand.Write(Hand.Find<TextBox>(screen, "subjectTxt"), "دعوت");
+                Hand.Write(Hand.Find<TextBox>(screen, "bodyTxt"), "به جلسه سالانه دعوت شده اید");
+                Hand.Press(screen, "sendBtn");
+            }, () => Press("bubbleButton11"));
+
+            var mail = Assert.Single(Sent("http://" + smtp + "/sent?to=" + to, "mails"));
+            Assert.Equal("دعوت", mail["subject"].ToString());
+            Assert.Equal("office@shop.ir", mail["from"].ToString());
+        }
+    }
+}
