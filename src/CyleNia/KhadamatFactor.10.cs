@@ -169,7 +169,8 @@ namespace CyleNia
 
         /// <summary>
         /// Loads the saved invoice pk: its header, its customer and reception, its discount
-        /// schemes, its parts lines (grid1) and its service lines (grid2), for editing.
+        /// schemes, its parts lines (grid1) and its service lines (grid2), for editing, with the
+        /// totals of each grid and of the invoice.
         /// </summary>
         private void GetInfo(long pk)
         {
@@ -240,14 +241,14 @@ namespace CyleNia
                 SetMoney(grid["takhfifat" + x, r], Num(b, "takhfifat"));
                 grid["takhfifatPercent" + x, r].Value = Col(b, "takhfifatPercent");
                 SetMoney(grid["totalPrice23" + y, r], Num(b, "totalPrice2") - Num(b, "takhfifat"));
-                grid["af" + x, r].Value = Col(b, "af") == "1";
-                grid["afPercent" + x, r].Value = Num(b, "afPercent");
+                grid["af" + x, r].Value = Col(b, "af") == "1" ? "محاسبه شود" : "محاسبه نشود";
+                grid[khadamat ? "afPercent1" : "afpercent", r].Value = Num(b, "afPercent");
                 grid["afPart1Percent" + x, r].Value = Num(b, "afPart1Percent");
                 grid["afPart2Percent" + x, r].Value = Num(b, "afPart2Percent");
                 SetMoney(grid["afPrice" + x, r], Num(b, "afPrice"));
                 SetMoney(grid["totalPrice3" + y, r], Num(b, "totalPrice3"));
                 grid["description" + x, r].Value = Col(b, "description");
-                grid["bforooshM" + x, r].Value = Col(b, "bforooshM") == "1";
+                grid["bforooshm" + x, r].Value = Col(b, "bforooshM") == "1";
                 grid["edited" + x, r].Value = "0";
                 if (khadamat)
                 {
@@ -280,6 +281,8 @@ namespace CyleNia
                 }
             }
             CalculateTotalPrice();
+            totalPriceGrid1TotalPrice3();
+            totalPriceGrid1TotalPrice3_1();
             SetRowNo();
             SetRowNo2();
         }

@@ -111,7 +111,7 @@ namespace Public
             factortypeStyle.Font = new System.Drawing.Font("B Mitra", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.factortype.DefaultCellStyle = factortypeStyle;
             this.factortype.HeaderText = "نوع فاکتور";
-            this.factortype.Name = "factortype";
+            this.factortype.Name = "factorType";
             this.factortype.ReadOnly = true;
             this.factortype.Width = 150;
             // 

@@ -896,5 +896,42 @@ namespace Enterprise.Tests
             Assert.Single(Select("select pk from CRMTarhKar").Rows);
             Assert.Empty(Select("select pk from CRMShenavarRequest").Rows);
         }
+
+        [Fact]
+        public void A_saved_service_invoice_opened_from_the_invoice_search_shows_its_lines_and_its_parts_and_services_totals()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (791, 1, N'نادر', N'کیانی', 'customer', 791)");
+            Sql("insert into products (pk, code, name, type, fpCode) values (793, 7930, N'شمع موتور', 1, 1), (794, 7940, N'تعویض شمع', 2, 1)");
+            Sql("insert into factorHeader (pk, fpCode, factorType, code, customerPK, date, time) values (792, 1, 'cylenia', 75, 791, '1405/07/01 10:00', '10:00')");
+            Sql("insert into factorBody (headerCode, fpCode, productPK, recordType, quantity, littleUnitQuantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3, af) values "
+                + "(792, 1, 793, 'factor', 4, 4, 80000, 320000, 320000, 320000, 1), (792, 1, 794, 'khadamat', 1, 1, 150000, 150000, 150000, 150000, 0)");
+
+            string parts = null, services = null, total = null;
+            object partTax = null;
+            // The invoice is found by its number in the invoice search and opened with Enter on its row.
+            Hand.Driving<CyleNia.KhadamatFactor>(invoice =>
+            {
+                Hand.Activate(invoice);
+                parts = Field<Label>(invoice, "label28").Text;
+                services = Field<Label>(invoice, "label29").Text;
+                total = Field<Label>(invoice, "label6").Text;
+                partTax = Field<DataGridView>(invoice, "grid1")["af", 0].Value;
+                invoice.Close();
+            }, () => Hand.Driving<Public.FactorSearch>(search =>
+            {
+                Field<TextBox>(search, "textBox1").Text = "75";
+                Hand.Press(search, "buttonX1");
+                var found = Field<DataGridView>(search, "grid1");
+                found.CurrentCell = found.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Hand.Key(found, Keys.Return);
+                search.Close();
+            }, () => Press("buttonItem67")));
+            Assert.Equal("320,000", parts);
+            Assert.Equal("150,000", services);
+            Assert.Equal("470,000", total);
+            Assert.Equal("محاسبه شود", partTax);
+        }
     }
 }
