@@ -93,6 +93,22 @@ namespace CyleNia
         }
 
         /// <summary>
+        /// The grid that takes the focus gets the screen's keys (ProcessCmdKey: Enter and the
+        /// arrows move along its visible columns), and in the parts grid a product left empty or
+        /// not found by its code opens the product list; leaving the grid gives the keys back.
+        /// </summary>
+        private void grid_Enter(object sender, EventArgs e)
+        {
+            focusToGrid = true;
+            wichGridFocus = sender == grid2 ? "grid2" : "grid1";
+        }
+
+        private void grid_Leave(object sender, EventArgs e)
+        {
+            focusToGrid = false;
+        }
+
+        /// <summary>
         /// The discount type picked for the current parts line: Return keeps the type chosen,
         /// Escape the type without an amount; the picker then hides.
         /// </summary>

@@ -1255,6 +1255,10 @@ namespace CyleNia
             this.comboBoxEx1.KeyDown += this.comboBoxEx1_KeyDown;
             this.grid1.CellValidated += this.grid1_CellValidated;
             this.grid2.CellValidated += this.grid2_CellValidated;
+            this.grid1.Enter += this.grid_Enter;
+            this.grid2.Enter += this.grid_Enter;
+            this.grid1.Leave += this.grid_Leave;
+            this.grid2.Leave += this.grid_Leave;
             this.grid1.KeyDown += this.grid1_KeyDown;
             this.comboBox1.TextChanged += this.comboBox1_TextChanged;
             this.nTextBox1.KeyPress += this.nTextBox1_KeyPress;

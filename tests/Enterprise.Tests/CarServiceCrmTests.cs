@@ -736,8 +736,10 @@ namespace Enterprise.Tests
             foreach (var cell in new[] { new[] { "product", "6710" }, new[] { "depo", "6630" }, new[] { "littleUnitQuantity", "2" }, new[] { "uniqPrice", "150000" } })
                 Hand.Type(parts, 0, cell[0], cell[1]);
 
-            // The service: its code typed, then its quantity and price.
+            // The service, on the services tab: its code typed, then its quantity and price.
+            Field<DevComponents.DotNetBar.TabControl>(form, "tabControl1").SelectedTab = Field<DevComponents.DotNetBar.TabItem>(form, "tabItem2");
             var services = Field<DataGridView>(form, "grid2");
+            services.Focus();
             Hand.Type(services, 0, "product1", "6720");
             Assert.Equal("تعویض روغن", services["product1", 0].Value);
             Hand.Type(services, 0, "littleUnitQuantity1", "1");
@@ -932,6 +934,25 @@ namespace Enterprise.Tests
             Assert.Equal("150,000", services);
             Assert.Equal("470,000", total);
             Assert.Equal("محاسبه شود", partTax);
+        }
+
+        [Fact]
+        public void A_part_left_empty_in_a_service_invoice_is_chosen_from_the_product_list()
+        {
+            Sql("insert into productsUnits (pk, name, fpCode) values (795, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (796, 795, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (797, 7970, N'روغن ترمز', 1, 796, 1)");
+
+            Press("cyleniaFactorBtn");
+            var invoice = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+            var parts = Field<DataGridView>(invoice, "grid1");
+            parts.Focus();
+            // Enter on the empty product cell opens the product list, where the part is chosen with Enter.
+            Hand.Pick<Public.ProductSearch1>(invoice, "name", "روغن ترمز", () => Hand.Type(parts, 0, "product", ""));
+            Assert.Equal("روغن ترمز", parts["product", 0].Value);
+            Assert.Equal("797", parts["kalaPK", 0].Value);
+            Assert.Equal("عدد", parts["unit", 0].Value);
+            invoice.Close();
         }
     }
 }
