@@ -389,6 +389,42 @@ namespace Enterprise.Tests
             Assert.Equal(3, Scalar("select count(*) from SHBodyRecycle inner join SHHeaderRecycle on SHHeaderRecycle.pk = SHBodyRecycle.headerPK where SHHeaderRecycle.date = '1405/09/01'"));
         }
 
+        [Fact]
+        public void The_account_browser_leaves_out_the_vouchers_of_a_status_unticked_in_its_status_list()
+        {
+            long bank = NewKol(9931, "بانک مرور");
+            long capital = NewKol(9932, "سرمایه مرور");
+            NewSanad(9931, "1405/04/01", 4, new object[] { bank, 700, 0 }, new object[] { capital, 0, 700 });
+            NewSanad(9932, "1405/04/02", 1, new object[] { bank, 300, 0 }, new object[] { capital, 0, 300 });
+            // The report window is read by the hand below, not closed at once; the main window is disposed, not closed (closing it asks).
+            answer.Dispose();
+            string userPK = Public.PublicVars.userPK;
+            Public.PublicVars.userPK = "1";
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            var main = new MainForm.MainForm();
+            try
+            {
+                main.Show();
+                Hand.Press(main, "buttonItem22");
+                var browser = Application.OpenForms.OfType<Hesabdari.CytaRo.TarazMain>().Single();
+                // The drafts are unticked in the status list.
+                Field<Telerik.WinControls.UI.RadCheckedDropDownList>(browser, "radCheckedDropDownList4").Items.Single(i => i.Text == "پیش نویس").Checked = false;
+                string[] bankRow = null;
+                Hand.Driving<Hesabdari.CytaRo.Kol>(kol =>
+                {
+                    var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(kol, "grid1");
+                    bankRow = Row(grid, Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid[0, i].Value) == "9931"));
+                    kol.Close();
+                }, () => Hand.Press(browser, "buttonX2"));
+                Assert.Equal(new[] { "9931", "بانک مرور", "700", "0" }, bankRow.Take(4).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+                Public.PublicVars.userPK = userPK;
+            }
+        }
     }
 
     /// <summary>

@@ -188,6 +188,12 @@ namespace Hesabdari.CytaRo
             this.label6.Text = "سطح گزارش: معین، تفصیلی 1، تفصیلی 2، تفصیلی 3، تفصیلی 4 (هیچ کدام: کل)";
             this.label4.Text = "تفصیلی شناور";
             this.buttonX2.Text = "نمایش";
+            // The voucher statuses, numbered as the voucher screen stores them (shbody.status), each ticked as «حالت اولیه» ticks them.
+            this.radCheckedDropDownList4.Items.Add(new Telerik.WinControls.UI.RadCheckedListDataItem { Text = "پیش نویس", Tag = "1", Checked = true });
+            this.radCheckedDropDownList4.Items.Add(new Telerik.WinControls.UI.RadCheckedListDataItem { Text = "موقت", Tag = "2", Checked = true });
+            this.radCheckedDropDownList4.Items.Add(new Telerik.WinControls.UI.RadCheckedListDataItem { Text = "بررسی شده", Tag = "3", Checked = true });
+            this.radCheckedDropDownList4.Items.Add(new Telerik.WinControls.UI.RadCheckedListDataItem { Text = "قطعی", Tag = "4", Checked = true });
+            this.radCheckedDropDownList4.Width = 260;
             this.buttonX1.Text = "حالت اولیه";
             this.label5.AutoSize = true;
             this.label1.AutoSize = true;
