@@ -736,8 +736,10 @@ namespace Enterprise.Tests
             foreach (var cell in new[] { new[] { "product", "6710" }, new[] { "depo", "6630" }, new[] { "littleUnitQuantity", "2" }, new[] { "uniqPrice", "150000" } })
                 Hand.Type(parts, 0, cell[0], cell[1]);
 
-            // The service: its code typed, then its quantity and price.
+            // The service, on the services tab: its code typed, then its quantity and price.
+            Field<DevComponents.DotNetBar.TabControl>(form, "tabControl1").SelectedTab = Field<DevComponents.DotNetBar.TabItem>(form, "tabItem2");
             var services = Field<DataGridView>(form, "grid2");
+            services.Focus();
             Hand.Type(services, 0, "product1", "6720");
             Assert.Equal("تعویض روغن", services["product1", 0].Value);
             Hand.Type(services, 0, "littleUnitQuantity1", "1");
@@ -895,6 +897,62 @@ namespace Enterprise.Tests
 
             Assert.Single(Select("select pk from CRMTarhKar").Rows);
             Assert.Empty(Select("select pk from CRMShenavarRequest").Rows);
+        }
+
+        [Fact]
+        public void A_saved_service_invoice_opened_from_the_invoice_search_shows_its_lines_and_its_parts_and_services_totals()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (791, 1, N'نادر', N'کیانی', 'customer', 791)");
+            Sql("insert into products (pk, code, name, type, fpCode) values (793, 7930, N'شمع موتور', 1, 1), (794, 7940, N'تعویض شمع', 2, 1)");
+            Sql("insert into factorHeader (pk, fpCode, factorType, code, customerPK, date, time) values (792, 1, 'cylenia', 75, 791, '1405/07/01 10:00', '10:00')");
+            Sql("insert into factorBody (headerCode, fpCode, productPK, recordType, quantity, littleUnitQuantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3, af) values "
+                + "(792, 1, 793, 'factor', 4, 4, 80000, 320000, 320000, 320000, 1), (792, 1, 794, 'khadamat', 1, 1, 150000, 150000, 150000, 150000, 0)");
+
+            string parts = null, services = null, total = null;
+            object partTax = null;
+            // The invoice is found by its number in the invoice search and opened with Enter on its row.
+            Hand.Driving<CyleNia.KhadamatFactor>(invoice =>
+            {
+                Hand.Activate(invoice);
+                parts = Field<Label>(invoice, "label28").Text;
+                services = Field<Label>(invoice, "label29").Text;
+                total = Field<Label>(invoice, "label6").Text;
+                partTax = Field<DataGridView>(invoice, "grid1")["af", 0].Value;
+                invoice.Close();
+            }, () => Hand.Driving<Public.FactorSearch>(search =>
+            {
+                Field<TextBox>(search, "textBox1").Text = "75";
+                Hand.Press(search, "buttonX1");
+                var found = Field<DataGridView>(search, "grid1");
+                found.CurrentCell = found.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Hand.Key(found, Keys.Return);
+                search.Close();
+            }, () => Press("buttonItem67")));
+            Assert.Equal("320,000", parts);
+            Assert.Equal("150,000", services);
+            Assert.Equal("470,000", total);
+            Assert.Equal("محاسبه شود", partTax);
+        }
+
+        [Fact]
+        public void A_part_left_empty_in_a_service_invoice_is_chosen_from_the_product_list()
+        {
+            Sql("insert into productsUnits (pk, name, fpCode) values (795, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (796, 795, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (797, 7970, N'روغن ترمز', 1, 796, 1)");
+
+            Press("cyleniaFactorBtn");
+            var invoice = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+            var parts = Field<DataGridView>(invoice, "grid1");
+            parts.Focus();
+            // Enter on the empty product cell opens the product list, where the part is chosen with Enter.
+            Hand.Pick<Public.ProductSearch1>(invoice, "name", "روغن ترمز", () => Hand.Type(parts, 0, "product", ""));
+            Assert.Equal("روغن ترمز", parts["product", 0].Value);
+            Assert.Equal("797", parts["kalaPK", 0].Value);
+            Assert.Equal("عدد", parts["unit", 0].Value);
+            invoice.Close();
         }
     }
 }
