@@ -114,7 +114,7 @@ namespace Public
         /// <summary>
         /// Makes the current fiscal period's opening-stock invoice (factorType "avaledore") again
         /// from the products' opening stock (productsAvvaleDore): one line a product and depo,
-        /// dated at the start of the period.
+        /// dated at the start of the period, of the period's opening-balance contact.
         /// </summary>
         public static void CreateAvaleDoreFactor()
         {
@@ -125,7 +125,7 @@ namespace Public
             if (stock.Rows.Count == 0)
                 return;
             string date = Column("select dateStart from CompanyFP where code = @p0", fpCode);
-            Execute("insert into factorHeader(factorType,fpCode,customerPK,Code,date,time,active) values('avaledore',@p0,0,1,@p1,'00:00:00',1)", fpCode, date);
+            Execute("insert into factorHeader(factorType,fpCode,customerPK,Code,date,time,active) values('avaledore',@p0,coalesce((select min(pk) from contacts where type = 'eftetahiyeh' and fpCode = @p0),0),1,@p1,'00:00:00',1)", fpCode, date);
             long headerPK = Long(Scalar("select max(pk) from factorHeader where factorType = 'avaledore' and fpCode = @p0", fpCode));
             foreach (DataRow row in stock.Rows)
             {

@@ -6,8 +6,8 @@ namespace Public
 {
     /// <summary>
     /// The opening stock of the fiscal period as the stock reports read it: one invoice of type
-    /// "avaledore" dated the period's first day, holding a row per good and warehouse with its
-    /// quantity and unit price.
+    /// "avaledore" of the period's opening-balance contact (type "eftetahiyeh"), dated the period's
+    /// first day, holding a row per good and warehouse that holds it, with its quantity, unit price and amount.
     /// </summary>
     public static class CreateAvaleDoreFactor
     {
@@ -34,7 +34,7 @@ namespace Public
             {
                 return Convert.ToInt64(dt.Rows[0]["pk"]);
             }
-            using (SqlCommand cmd = new SqlCommand("insert into factorHeader (factorType, fpCode, customerPK, time, Code, date, active, description, userPK) values ('avaledore', @fpCode, 0, '00:00:00', @code, @date, 1, @description, @userPK)", con))
+            using (SqlCommand cmd = new SqlCommand("insert into factorHeader (factorType, fpCode, customerPK, time, Code, date, active, description, userPK) values ('avaledore', @fpCode, coalesce((select min(pk) from contacts where type = 'eftetahiyeh' and fpCode = @fpCode), 0), '00:00:00', @code, @date, 1, @description, @userPK)", con))
             {
                 cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
                 cmd.Parameters.AddWithValue("@code", Class1.maxNumberFactor("avaledore", PublicVars.fpCode));
@@ -46,21 +46,29 @@ namespace Public
             return Convert.ToInt64(Select(con, find, 0).Rows[0]["pk"]);
         }
 
-        public static void CreateFactor(long productPK, long depoPK, double quantity, double price, long unitPK, double uniqPriceArzi, double arzPrice, long arzPK)
+        /// <summary>
+        /// A line of the opening-stock invoice: the amount is the line's, as typed on the product card.
+        /// A warehouse that holds none of the good has no line.
+        /// </summary>
+        public static void CreateFactor(long productPK, long depoPK, double quantity, double amount, long unitPK, double uniqPriceArzi, double arzPrice, long arzPK)
         {
+            if (quantity == 0)
+            {
+                return;
+            }
             using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
             {
                 con.Open();
                 long headerPK = HeaderPK(con);
-                using (SqlCommand cmd = new SqlCommand("insert into factorBody (headerCode, productPK, fpCode, depoPK, recordType, quantity, littleUnitQuantity, uniqprice, btUniqPrice, totalPrice1, unitPK, uniqPriceArzi, arzPrice, arzPK, description) values (@header, @product, @fpCode, @depo, 'factor', @quantity, @quantity, @price, @price, @total, @unit, @uniqPriceArzi, @arzPrice, @arz, @description)", con))
+                using (SqlCommand cmd = new SqlCommand("insert into factorBody (headerCode, productPK, fpCode, depoPK, recordType, quantity, littleUnitQuantity, uniqprice, btUniqPrice, totalPrice1, totalPrice2, totalPrice3, unitPK, uniqPriceArzi, arzPrice, arzPK, description) values (@header, @product, @fpCode, @depo, 'factor', @quantity, @quantity, @price, @price, @total, @total, @total, @unit, @uniqPriceArzi, @arzPrice, @arz, @description)", con))
                 {
                     cmd.Parameters.AddWithValue("@header", headerPK);
                     cmd.Parameters.AddWithValue("@product", productPK);
                     cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
                     cmd.Parameters.AddWithValue("@depo", depoPK);
                     cmd.Parameters.AddWithValue("@quantity", quantity);
-                    cmd.Parameters.AddWithValue("@price", price);
-                    cmd.Parameters.AddWithValue("@total", quantity * price);
+                    cmd.Parameters.AddWithValue("@price", amount / quantity);
+                    cmd.Parameters.AddWithValue("@total", amount);
                     cmd.Parameters.AddWithValue("@unit", unitPK);
                     cmd.Parameters.AddWithValue("@uniqPriceArzi", uniqPriceArzi);
                     cmd.Parameters.AddWithValue("@arzPrice", arzPrice);

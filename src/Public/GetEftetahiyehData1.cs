@@ -669,22 +669,20 @@ namespace Public
                                             break;
                                         }
                                     }
-                                    // Row 0 has no previous row to submit.
-                                    if (i == 0) { continue; }
                                     if (productChanged)
                                     {
                                         SubmitProduct(tt, i, mojoodi, fromProductCode, toProductCode, fromDepotCode, toDepotCode, sourceFPName, PublicConstring,tArz);
                                     }
                                     // The final row is never followed by a product change, so its
-                                    // quantity is submitted here under the same zero and negative
-                                    // rules.
+                                    // quantity is submitted here, from that row itself (i + 1), under
+                                    // the same zero and negative rules.
                                     if (i == tt.Rows.Count - 1)
                                     {
                                         mojoodi = Convert.ToDouble(tt.Rows[i]["realQuantity"]);
                                         if (mojoodi < 0 && radioButton2.Checked == true)
                                         { break; }
                                         if (mojoodi == 0) { break; }
-                                        SubmitProduct(tt, i, mojoodi, fromProductCode, toProductCode, fromDepotCode, toDepotCode, sourceFPName, PublicConstring,tArz);
+                                        SubmitProduct(tt, i + 1, mojoodi, fromProductCode, toProductCode, fromDepotCode, toDepotCode, sourceFPName, PublicConstring,tArz);
                                     }
                                 }
                             }

@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Public.DBManagement;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The opening stock typed on the product card, and the jobs that read it (sales, returns, pro-formas,
+    // transfers, the next year's carrying), done from the main window on a fresh database.
+    [Collection("PublicVars")]
+    public class OpeningStockTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private MainForm.MainForm main;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate, fpName = Public.PublicVars.fpName;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+        private readonly Timer answer = new Timer { Interval = 150 };
+        // The message boxes shown, and the answer each is given.
+        private readonly List<string> shown = new List<string>();
+        private DialogResult reply = DialogResult.OK;
+        // The windows a hand works in: they are not answered.
+        private readonly HashSet<Type> driven = new HashSet<Type> { typeof(Public.CustomerSelect) };
+
+        public OpeningStockTests(FreshDatabase db)
+        {
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            Public.PublicVars.fpCode = 1;
+            // As the program's first start seeds a database it makes: the default accounts, settings and the
+            // opening-balance contact.
+            if (Count("select count(*) from kol") == 0)
+            {
+                Public.CreateDefaultCodes.fpc = 1;
+                Public.CreateDefaultCodes.Create();
+            }
+            foreach (string table in new[] { "factorHeader", "factorBody", "anbartoanbar", "products", "productsAvvaleDore", "productsScale", "depo", "brand", "brand2", "shheader", "shbody" })
+                Sql("delete from " + table);
+            Sql("delete from contacts where type = 'customer'");
+            Sql("delete from companyFP where code <> 1");
+            // The invoice screen loads its icon from beside the running program (here the test runner).
+            string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
+            if (!System.IO.File.Exists(icon))
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mainLogo.ico"), icon);
+            // Each message box is noted and answered; the lists a hand picks from are left to it.
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal && !driven.Contains(form.GetType()))
+                    {
+                        shown.Add(form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string ?? form.GetType().Name + ": " + form.Text);
+                        form.DialogResult = reply;
+                    }
+            };
+            answer.Start();
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+        }
+
+        public void Dispose()
+        {
+            answer.Stop();
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.setFPInfo(fpStartDate, fpEndDate, fpCode, fpName);
+        }
+
+        private static void Sql(string statement) { MainAction.PublicIUD(statement); }
+
+        private static DataTable Select(string query) { return MainAction.PublicSelect(query); }
+
+        private static long Count(string query) { return Convert.ToInt64(Select(query).Rows[0][0]); }
+
+        /// <summary>The things of the fiscal period that the product card and the invoices ask to be chosen: a scale
+        /// of one unit, the brands, the central (code 1) and shop (code 2) warehouses, and a customer (its key).</summary>
+        private static long Basics(long fp)
+        {
+            Sql("insert into productsScale (fpCode, littleUnit, bigUnit, thirdUnit, littleScale, bigScale, thirdScale) select " + fp + ", min(pk), min(pk), min(pk), 1, 1, 1 from productsUnits where fpCode = " + fp);
+            Sql("insert into brand (name, fpCode, code) values (N'عمومی', " + fp + ", 1)");
+            Sql("insert into brand2 (name, fpCode, code) values (N'عمومی', " + fp + ", 1)");
+            Sql("insert into depo (fpCode, code, name) values (" + fp + ", 1, N'انبار مرکزی'), (" + fp + ", 2, N'انبار فروشگاه')");
+            Sql("insert into contacts (fpCode, haname, haFamily, code, type) values (" + fp + ", N'مینا', N'رحیمی', 9301, 'customer')");
+            return Count("select max(pk) from contacts");
+        }
+
+        /// <summary>Logs in as admin to the fiscal period of the login's list at that place.</summary>
+        private void LogIn(int period)
+        {
+            var login = Application.OpenForms.OfType<Public.LogInSystem>().LastOrDefault() ?? new Public.LogInSystem();
+            login.Show();
+            Application.DoEvents();
+            Hand.Find<ComboBox>(login, "comboBox1").SelectedIndex = period;
+            login.Controls.Find("textBox1", true)[0].Text = "admin";
+            login.Controls.Find("textBox2", true)[0].Text = "admin";
+            Hand.Press(login, "button1");
+            Application.DoEvents();
+            main = Application.OpenForms.OfType<MainForm.MainForm>().Single(f => !f.IsDisposed);
+        }
+
+        /// <summary>Opens the product card from the main window («معرفی کالا»), makes a new product of that name
+        /// kept in the central warehouse, with the quantity and the amount in all typed on that warehouse's
+        /// opening-stock line, and saves it; its code.</summary>
+        private long ProductWithOpeningStock(string name, string quantity, string amount)
+        {
+            Hand.Press(main, "buttonItem15");
+            Application.DoEvents();
+            var card = Application.OpenForms.OfType<Dossiers.Product.Products>().Last();
+            Hand.Press(card, "toolStripButton1");
+            Hand.Find<Control>(card, "textBox1").Text = name;
+            // Its warehouse is the central one, where its opening stock is typed.
+            var depot = Hand.Find<Telerik.WinControls.UI.RadDropDownList>(card, "comboBox4");
+            depot.SelectedItem = depot.Items.Single(i => i.Text == "1 انبار مرکزی");
+            var stock = Hand.Find<DataGridView>(card, "grid3");
+            int central = stock.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["depo"].Value) == "انبار مرکزی").Index;
+            Hand.Type(stock, central, "quantity", quantity);
+            Hand.Type(stock, central, "price", amount);
+            Hand.Press(card, "toolStripButton2");
+            card.Close();
+            return Count("select code from products where name = N'" + name + "' and fpCode = " + Public.PublicVars.fpCode);
+        }
+
+        /// <summary>Opens the invoice screen of the main window's item, presses «جدید», picks the customer in
+        /// its list, types one line (product code, central warehouse, quantity, unit price) and presses «ثبت».</summary>
+        private Selletra.MainFormFactor TypeInvoice(string item, long customer, long product, string quantity, string price)
+        {
+            Hand.Press(main, item);
+            Application.DoEvents();
+            var form = Application.OpenForms.OfType<Selletra.MainFormFactor>().Last();
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            Hand.Press(form, "toolStripButton1");
+            Hand.Pick<Public.CustomerSelect>(form, "pk", customer.ToString(), () => Hand.Press(form, "buttonX7"));
+            Hand.Type(grid, 0, "product", product.ToString());
+            Hand.Type(grid, 0, "depo", "1");
+            Hand.Type(grid, 0, "littleUnitQuantity", quantity);
+            Hand.Type(grid, 0, "uniqPrice", price);
+            Hand.Press(form, "toolStripButton2");
+            return form;
+        }
+
+        /// <summary>Runs the action, which opens a window of type T: the hand works in it as a user does, then
+        /// closes it; a failure in the hand fails the test.</summary>
+        private void Drive<T>(Action<T> hand, Action open) where T : Form
+        {
+            var handed = new HashSet<Form>();
+            Exception failure = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible && handed.Add(f)).ToList())
+                    form.BeginInvoke(new Action(() => { try { hand(form); } catch (Exception x) { failure = x; } form.Close(); }));
+            };
+            driven.Add(typeof(T));
+            timer.Start();
+            try { open(); }
+            finally { timer.Dispose(); driven.Remove(typeof(T)); }
+            if (failure != null)
+                throw new Exception("In " + typeof(T).Name, failure);
+        }
+
+        private void Close(Form form)
+        {
+            reply = DialogResult.Yes;
+            form.Close();
+            reply = DialogResult.OK;
+        }
+
+        [Fact]
+        public void After_an_opening_stock_typed_on_the_product_card_a_sale_a_return_a_pro_forma_turned_into_an_invoice_and_a_transfer_show_no_error()
+        {
+            long customer = Basics(1);
+            LogIn(0);
+            long product = ProductWithOpeningStock("کابل", "10", "1500000");
+            // The opening stock is one line, of the central warehouse: it keeps the amount typed, and the unit
+            // price it makes.
+            DataRow opening = Select("select b.quantity, b.uniqPrice, b.totalPrice1, b.totalPrice2 from factorBody b join factorHeader h on h.pk = b.headerCode where h.factorType = 'avaledore'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { 10.0, 150000.0, 1500000.0, 1500000.0 }, opening.ItemArray.Select(Convert.ToDouble));
+            shown.Clear();
+
+            Close(TypeInvoice("buttonItem25", customer, product, "2", "200000"));
+            Close(TypeInvoice("buttonItem27", customer, product, "1", "200000"));
+            Close(TypeInvoice("buttonItem30", customer, product, "3", "200000"));
+            Hand.Press(main, "buttonItem30");
+            var proForma = Application.OpenForms.OfType<Selletra.MainFormFactor>().Last();
+            var invoices = Hand.Find<DataGridView>(proForma, "grid2");
+            invoices.CurrentCell = invoices["code2", 0];
+            reply = DialogResult.Yes;
+            Hand.Press(proForma, "ConvertToForooshBtn");
+            Close(proForma);
+
+            Hand.Press(main, "buttonItem105");
+            var transfer = Application.OpenForms.OfType<Selletra.AnbarToAnbar>().Last();
+            var lines = Hand.Find<DataGridView>(transfer, "grid1");
+            Hand.Find<WindowsFormsControlLibrary1.Calendar>(transfer, "calendar2").SetDate("1405/03/01");
+            Hand.Type(lines, 0, "depoSource", "1");
+            Hand.Type(lines, 0, "product", product.ToString());
+            Hand.Type(lines, 0, "quantity", "4");
+            Hand.Type(lines, 0, "depoDestination", "2");
+            Hand.Press(transfer, "toolStripButton2");
+            transfer.Close();
+
+            // The cost calculation tells of each line it could not read as "error | line".
+            Assert.True(!shown.Any(m => m.Contains(" | ")), string.Join(" / ", shown));
+            Assert.Equal(3, Count("select count(*) from factorHeader where factorType in ('foroosh', 'bforoosh')"));
+            Assert.Equal(1, Count("select count(*) from anbartoanbar"));
+        }
+
+        [Fact]
+        public void A_year_carried_forward_gets_the_opening_stock_typed_on_the_last_year_s_product_card()
+        {
+            Basics(1);
+            LogIn(0);
+            ProductWithOpeningStock("سیم", "12", "600000");
+            // The next fiscal year, with its accounts and settings as a new period has them, its admin, and the
+            // same good and warehouses.
+            Sql("insert into companyFP (code, companyId, dateStart, dateEnd, name, active) values (2, 1, '1406/01/01', '1406/12/29', N'1406', 1)");
+            Public.CreateDefaultCodes.fpc = 2;
+            Public.CreateDefaultCodes.Create();
+            Basics(2);
+            Sql("insert into products (fpCode, code, name, type, scale) select 2, code, name, type, (select max(pk) from productsScale) from products where fpCode = 1");
+            Sql("insert into users (name, family, UserName, password, passwordText, fpCode, admin, active, code) select name, family, UserName, password, passwordText, 2, admin, active, code from users where fpCode = 1 and UserName = 'admin'");
+            // «تغییر سال مالی», and the login to 1406.
+            reply = DialogResult.Yes;
+            Hand.Press(main, "buttonItem80");
+            reply = DialogResult.OK;
+            LogIn(1);
+
+            // «اول دوره»: its carrying of another year's balances, 1405 chosen and its goods' stock alone.
+            string[] listed = null;
+            Drive<Public.AvaleDore>(opening =>
+            {
+                Drive<Public.GetEftetahiyehData1>(carry =>
+                {
+                    var years = Hand.Find<DataGridView>(carry, "grid1");
+                    years.CurrentCell = years["company", years.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["fp"].Value) == "1").Index];
+                    Hand.Press(carry, "buttonX2");
+                    foreach (CheckBox box in Hand.Find<Control>(carry, "tabControlPanel3").Controls.OfType<CheckBox>())
+                        box.Checked = box.Name == "checkBox11";
+                    Hand.Press(carry, "buttonX1");
+                }, () => Hand.Press(opening, "buttonX1"));
+                listed = Hand.Find<DataGridView>(opening, "grid2").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Take(4).Select(c => c.Value))).ToArray();
+            }, () => Hand.Press(main, "buttonItem84"));
+
+            Assert.True(new[] { "1 سیم انبار مرکزی 12" }.SequenceEqual(listed), string.Join(" / ", shown));
+            // At its cost: the amount typed over the quantity.
+            Assert.Equal(50000.0, Convert.ToDouble(Select("select price from productsAvvaleDore where fpCode = 2").Rows[0][0]));
+        }
+    }
+}
