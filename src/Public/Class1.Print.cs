@@ -95,7 +95,7 @@ namespace Public
                 quantity += Dbl(row["quantity"]);
             }
             DataRow h = header.Rows[0];
-            double takhfifAll = Convert.ToInt64(Dbl(h["takhfiftypeAll"])) == 1 ? totalPrice3 * Dbl(h["takhfifPriceAll"]) / 100 : Dbl(h["takhfifPriceAll"]);
+            double takhfifAll = Convert.ToInt64(Dbl(h["takhfiftypeAll"])) == 2 ? totalPrice3 * Dbl(h["takhfifPriceAll"]) / 100 : Dbl(h["takhfifPriceAll"]);
             double hazineh = Dbl(h["hazinehPrice"]);
             StiReport report = new StiReport();
             report.RegData(header);

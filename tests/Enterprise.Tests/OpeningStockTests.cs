@@ -255,5 +255,39 @@ namespace Enterprise.Tests
             // At its cost: the amount typed over the quantity.
             Assert.Equal(50000.0, Convert.ToDouble(Select("select price from productsAvvaleDore where fpCode = 2").Rows[0][0]));
         }
+
+        [Fact]
+        public void The_printed_sales_invoice_s_total_is_the_screen_s_with_an_amount_discount()
+        {
+            long customer = Basics(1);
+            LogIn(0);
+            long product = ProductWithOpeningStock("پیچ", "10", "100000");
+            Hand.Press(main, "buttonItem25");
+            var form = Application.OpenForms.OfType<Selletra.MainFormFactor>().Last();
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            Hand.Press(form, "toolStripButton1");
+            Hand.Pick<Public.CustomerSelect>(form, "pk", customer.ToString(), () => Hand.Press(form, "buttonX7"));
+            Hand.Type(grid, 0, "product", product.ToString());
+            Hand.Type(grid, 0, "depo", "1");
+            Hand.Type(grid, 0, "littleUnitQuantity", "2");
+            Hand.Type(grid, 0, "uniqPrice", "21000");
+            // The discount on the whole invoice: its kind «مبلغی» chosen, and 2,000 typed.
+            var kind = Hand.Find<ComboBox>(form, "comboBox3");
+            kind.SelectedIndex = kind.Items.IndexOf("مبلغی");
+            Hand.Write(Hand.Find<Control>(form, "nTextBox2"), "2000");
+            string onScreen = Hand.Find<Control>(form, "label8").Text;
+            Hand.Press(form, "toolStripButton2");
+            // The invoice chosen in the screen's list, and «چاپ» on A5, portrait.
+            var invoices = Hand.Find<DataGridView>(form, "grid2");
+            invoices.CurrentCell = invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk2"].Value) == Count("select pk from factorHeader where factorType = 'foroosh'")).Cells["code2"];
+            Hand.Press(form, "simpleA5PortratePrintBtn");
+            Form viewer = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Any());
+            Stimulsoft.Report.StiReport report = viewer.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Single().Report;
+            viewer.Close();
+            Close(form);
+
+            Assert.Equal("40,000", onScreen);
+            Assert.Equal(40000.0, (double)report["total"]);
+        }
     }
 }
