@@ -60,16 +60,35 @@ namespace DevComponents.DotNetBar.Controls
         // .NET ends an edit in which nothing was typed keeping the cell's value, where Mono stores the editing control's
         // text: a value the code sets on the cell being edited (a price built key by key) was lost. It is shown in the
         // editing control while the user has typed nothing there (Mono leaves IsCurrentCellDirty unset for typed text).
+        // Where the user has typed, .NET ends the edit storing the typed text, read as the cell's value type reads it;
+        // Mono reads it by the type of the value the cell holds, so a value the code set meanwhile that cannot read it
+        // (true, set at each key of a voucher line's description) refused the typed text and stayed. The cell then
+        // holds that value as the text it shows until the edit ends, without a second change.
+        bool holding;
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
+            if (holding) return;
             var editor = EditingControl as IDataGridViewEditingControl;
-            if (editor != null && !editor.EditingControlValueChanged && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex)
+            bool edited = editor != null && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex;
+            if (edited && !editor.EditingControlValueChanged)
             {
                 EditingControl.Text = Convert.ToString(CurrentCell.FormattedValue);
                 editor.EditingControlValueChanged = false;
                 NotifyCurrentCellDirty(false);
             }
             base.OnCellValueChanged(e);
+            if (edited && editor.EditingControlValueChanged && CurrentCell.Value != null && !Reads(CurrentCell.Value, EditingControl.Text))
+            {
+                holding = true;
+                try { CurrentCell.Value = Convert.ToString(CurrentCell.FormattedValue); }
+                finally { holding = false; }
+            }
+        }
+
+        static bool Reads(object value, string text)
+        {
+            try { System.ComponentModel.TypeDescriptor.GetConverter(value).ConvertFrom(text); return true; }
+            catch (Exception) { return false; }
         }
     }
 
