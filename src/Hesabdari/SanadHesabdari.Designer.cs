@@ -67,6 +67,7 @@ namespace Hesabdari
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStrip toolStrip2;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.SplitContainer splitContainer1;
@@ -251,6 +252,7 @@ namespace Hesabdari
             this.label7 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.toolStrip2 = new System.Windows.Forms.ToolStrip();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
@@ -848,9 +850,13 @@ namespace Hesabdari
             this.toolStripButton31.Text = "خروجی اکسل";
             this.toolStripButton31.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton31.Click += new System.EventHandler(this.toolStripButton31_Click);
-            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton1, this.toolStripButton11, this.toolStripButton3, this.printDropDown, this.toolStripButton2, this.toolStripButton6, this.toolStripButton13, this.toolStripButton14, this.toolStripButton16, this.toolStripButton17, this.toolStripButton18, this.toolStripButton20, this.toolStripButton21, this.toolStripButton22, this.toolStripButton23, this.toolStripButton24, this.toolStripButton25, this.toolStripButton26, this.toolStripButton27, this.toolStripButton28, this.toolStripButton29, this.toolStripButton30, this.toolStripButton31 });
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton1, this.toolStripButton11, this.toolStripButton3, this.printDropDown, this.toolStripButton2, this.toolStripButton6, this.toolStripButton13, this.toolStripButton14, this.toolStripButton16, this.toolStripButton17, this.toolStripButton18, this.toolStripButton20 });
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            // The rest of the items in a second row: in one they ran past the window's width.
+            this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton21, this.toolStripButton22, this.toolStripButton23, this.toolStripButton24, this.toolStripButton25, this.toolStripButton26, this.toolStripButton27, this.toolStripButton28, this.toolStripButton29, this.toolStripButton30, this.toolStripButton31 });
+            this.toolStrip2.Name = "toolStrip2";
+            this.toolStrip2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             // panel1: the voucher header, one row of fields
             this.label1.Location = new System.Drawing.Point(1120, 22);
             this.label1.Size = new System.Drawing.Size(72, 22);
@@ -1070,6 +1076,7 @@ namespace Hesabdari
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
+            this.Controls.Add(this.toolStrip2);
             this.Controls.Add(this.toolStrip1);
             this.KeyPreview = true;
             this.Name = "SanadHesabdari";
