@@ -198,11 +198,11 @@ namespace Khazaneh
             grid2.Columns.Add("number2", "شماره چک");
             grid2.Columns.Add("date2", "تاریخ");
             grid2.Columns.Add("price2", "مبلغ");
-            label1.Location = new System.Drawing.Point(680, 15);
+            label1.Location = new System.Drawing.Point(680, 22);
             label1.Size = new System.Drawing.Size(90, 23);
             label1.Text = "تاریخ";
-            calendar1.Location = new System.Drawing.Point(460, 12);
-            calendar1.Size = new System.Drawing.Size(210, 28);
+            calendar1.Location = new System.Drawing.Point(515, 2);
+            calendar1.Size = new System.Drawing.Size(160, 46);
             tShenavar1.Location = new System.Drawing.Point(12, 12);
             tShenavar1.Size = new System.Drawing.Size(300, 30);
             buttonX1.Location = new System.Drawing.Point(12, 280);

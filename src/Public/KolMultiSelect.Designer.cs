@@ -55,7 +55,7 @@ namespace Public
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(820, 14);
+            this.label1.Location = new System.Drawing.Point(820, 22);
             this.label1.Size = new System.Drawing.Size(60, 20);
             this.label1.Name = "label1";
             this.label1.Text = "از تاریخ";
@@ -63,14 +63,14 @@ namespace Public
             // 
             // calendar1
             // 
-            this.calendar1.Location = new System.Drawing.Point(670, 10);
-            this.calendar1.Size = new System.Drawing.Size(140, 24);
+            this.calendar1.Location = new System.Drawing.Point(650, 0);
+            this.calendar1.Size = new System.Drawing.Size(160, 46);
             this.calendar1.Name = "calendar1";
             this.calendar1.TabIndex = 1;
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(590, 14);
+            this.label2.Location = new System.Drawing.Point(590, 22);
             this.label2.Size = new System.Drawing.Size(60, 20);
             this.label2.Name = "label2";
             this.label2.Text = "تا تاریخ";
@@ -78,14 +78,14 @@ namespace Public
             // 
             // calendar2
             // 
-            this.calendar2.Location = new System.Drawing.Point(440, 10);
-            this.calendar2.Size = new System.Drawing.Size(140, 24);
+            this.calendar2.Location = new System.Drawing.Point(420, 0);
+            this.calendar2.Size = new System.Drawing.Size(160, 46);
             this.calendar2.Name = "calendar2";
             this.calendar2.TabIndex = 3;
             // 
             // buttonX1
             // 
-            this.buttonX1.Location = new System.Drawing.Point(300, 8);
+            this.buttonX1.Location = new System.Drawing.Point(290, 17);
             this.buttonX1.Size = new System.Drawing.Size(120, 28);
             this.buttonX1.Name = "buttonX1";
             this.buttonX1.Text = "نمایش";
@@ -94,8 +94,8 @@ namespace Public
             // 
             // grid1
             // 
-            this.grid1.Location = new System.Drawing.Point(640, 44);
-            this.grid1.Size = new System.Drawing.Size(250, 466);
+            this.grid1.Location = new System.Drawing.Point(640, 52);
+            this.grid1.Size = new System.Drawing.Size(250, 458);
             this.grid1.Name = "grid1";
             this.grid1.TabIndex = 5;
             this.grid1.AllowUserToAddRows = false;
@@ -120,8 +120,8 @@ namespace Public
             // 
             // grid2
             // 
-            this.grid2.Location = new System.Drawing.Point(10, 44);
-            this.grid2.Size = new System.Drawing.Size(620, 466);
+            this.grid2.Location = new System.Drawing.Point(10, 52);
+            this.grid2.Size = new System.Drawing.Size(620, 458);
             this.grid2.Name = "grid2";
             this.grid2.TabIndex = 6;
             this.grid2.ReadOnly = true;

@@ -27,14 +27,17 @@ namespace Reports.SelleTra
         {
             Panel top = new Panel();
             top.Dock = DockStyle.Top;
-            top.Height = 40;
+            top.Height = 52;
             this.calendar1 = new WindowsFormsControlLibrary1.Calendar();
-            this.calendar1.Location = new System.Drawing.Point(460, 6);
+            this.calendar1.Location = new System.Drawing.Point(465, 3);
             this.calendar2 = new WindowsFormsControlLibrary1.Calendar();
-            this.calendar2.Location = new System.Drawing.Point(250, 6);
-            this.showButton = new Button { Text = "نمایش", Location = new System.Drawing.Point(150, 6) };
+            this.calendar2.Location = new System.Drawing.Point(230, 3);
+            this.showButton = new Button { Text = "نمایش", Location = new System.Drawing.Point(140, 21) };
             this.showButton.Click += (s, e) => this.GetInfo();
-            top.Controls.AddRange(new Control[] { this.calendar1, this.calendar2, this.showButton });
+            // Each date's caption at its box's right.
+            Label from = new Label { Text = "از تاریخ", Location = new System.Drawing.Point(630, 24), Size = new System.Drawing.Size(60, 22) };
+            Label to = new Label { Text = "تا تاریخ", Location = new System.Drawing.Point(395, 24), Size = new System.Drawing.Size(60, 22) };
+            top.Controls.AddRange(new Control[] { from, this.calendar1, to, this.calendar2, this.showButton });
             this.grid1 = new DataGridView();
             this.grid1.Dock = DockStyle.Fill;
             this.grid1.ReadOnly = true;
