@@ -117,5 +117,115 @@ namespace Enterprise.Tests
             var lines = Select("select description from shbody order by radif").Rows.Cast<DataRow>().Select(r => Convert.ToString(r["description"])).ToArray();
             Assert.Equal(new[] { "شرح اول", "شرح دوم" }, lines);
         }
+
+        [Fact]
+        public void The_voucher_screens_toolbar_shows_every_item_side_by_side()
+        {
+            var sanad = Open<Hesabdari.SanadHesabdari>("buttonItem20");
+            foreach (ToolStrip strip in sanad.Controls.OfType<ToolStrip>())
+            {
+                var items = strip.Items.Cast<ToolStripItem>().ToList();
+                Assert.All(items, item => Assert.Equal(ToolStripItemPlacement.Main, item.Placement));
+                Assert.All(items, item => Assert.DoesNotContain(items, other => other != item && other.Bounds.IntersectsWith(item.Bounds)));
+            }
+            Assert.Equal(23, sanad.Controls.OfType<ToolStrip>().Sum(strip => strip.Items.Count));
+        }
+
+        /// <summary>Whether the control lies whole inside its parent's client area, and so each parent up to the window.</summary>
+        private static bool Whole(Control control)
+        {
+            for (; !(control is Form); control = control.Parent)
+                if (!control.Parent.ClientRectangle.Contains(control.Bounds))
+                    return false;
+            return true;
+        }
+
+        /// <summary>What the date box shows wrong: a day, month or year box cut off, or no caption at its right.</summary>
+        private static string Fault(WindowsFormsControlLibrary1.Calendar date, string caption)
+        {
+            foreach (string box in new[] { "textBoxDay", "textBoxMonth", "textBoxYear" })
+                if (!Whole(Hand.Find<TextBox>(date, box)))
+                    return caption + ": " + box + " cut off";
+            if (!date.Parent.Controls.OfType<Label>().Any(label => label.Text == caption && label.Left >= date.Right && label.Left - date.Right < 20 && label.Top < date.Bottom && label.Bottom > date.Top + 20))
+                return caption + ": no caption";
+            return null;
+        }
+
+        /// <summary>Types the date into the date box's day, month and year boxes.</summary>
+        private static void TypeDate(WindowsFormsControlLibrary1.Calendar date, string text)
+        {
+            string[] parts = text.Split('/');
+            foreach (var box in new[] { Tuple.Create("textBoxDay", parts[2]), Tuple.Create("textBoxMonth", parts[1]), Tuple.Create("textBoxYear", parts[0]) })
+            {
+                var field = Hand.Find<TextBox>(date, box.Item1);
+                field.SelectAll();
+                Hand.Write(field, box.Item2);
+            }
+        }
+
+        [Fact]
+        public void The_expenses_and_incomes_report_lists_from_the_date_typed_in_its_date_box()
+        {
+            Public.DBManagement.MainAction.PublicIUD("delete from hazineh");
+            Public.DBManagement.MainAction.PublicIUD("insert into hazineh (fpCode, code, date, hazinehName, Price, description) values (1, 1, '1405/03/10', N'اجاره', 500, N''), (1, 2, '1405/06/10', N'آب', 70, N'')");
+            var report = Open<Reports.Hazineh>("buttonItem64");
+            var from = Hand.Find<WindowsFormsControlLibrary1.Calendar>(report, "calendar1");
+            Assert.Null(Fault(from, "از تاریخ"));
+            Assert.Null(Fault(Hand.Find<WindowsFormsControlLibrary1.Calendar>(report, "calendar2"), "تا تاریخ"));
+            TypeDate(from, "1405/05/01");
+            Hand.Press(report, "buttonX1");
+
+            var grid = Hand.Find<DataGridView>(report, "grid1");
+            Assert.Equal(new[] { "آب" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["name"].Value)).ToArray());
+        }
+
+        [Fact]
+        public void The_moeen_trial_balance_the_invoices_summary_and_the_cheque_collection_show_their_date_boxes_whole_with_captions()
+        {
+            // Their windows are worked in by the hand, not answered.
+            answer.Stop();
+            var faults = new System.Collections.Generic.List<string>();
+            Action<Form> fromTo = screen =>
+            {
+                faults.Add(screen.GetType().Name + " " + Fault(Hand.Find<WindowsFormsControlLibrary1.Calendar>(screen, "calendar1"), "از تاریخ"));
+                faults.Add(screen.GetType().Name + " " + Fault(Hand.Find<WindowsFormsControlLibrary1.Calendar>(screen, "calendar2"), "تا تاریخ"));
+                screen.Close();
+            };
+            Hand.Driving<Public.KolMultiSelect>(fromTo, () => Hand.Press(main, "buttonItem141"));
+            Hand.Driving<Reports.SelleTra.KFCP1>(fromTo, () => Hand.Press(main, "buttonItem135"));
+            var cheques = Open<Khazaneh.VosooleChequeCustomer>("buttonItem41");
+            faults.Add(cheques.GetType().Name + " " + Fault(Hand.Find<WindowsFormsControlLibrary1.Calendar>(cheques, "calendar1"), "تاریخ"));
+            Assert.Equal(new[] { "KolMultiSelect ", "KolMultiSelect ", "KFCP1 ", "KFCP1 ", "VosooleChequeCustomer " }, faults);
+        }
+
+        [Fact]
+        public void The_stock_card_opened_from_the_product_list_shows_no_internal_code()
+        {
+            foreach (string statement in new[]
+            {
+                "insert into productsScale (pk, thirdScale, fpCode) values (901, 1, 1)",
+                "insert into products (pk, scale, fpCode, code, name, type) values (901, 901, 1, 901, N'مهره کارت', 1)",
+                "insert into contacts (pk, fpCode, haname, haFamily, type, code) values (901, 1, N'حسن', N'کریمی', 'customer', 901)",
+                "insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values (901, 'kharid', 1, 901, '10:00:00', 1, '1405/02/01', 1), (902, 'foroosh', 1, 901, '11:00:00', 1, '1405/02/05', 1)",
+                "insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3, recordType) values (901, 901, 1, 1, 10, 1000, 10000, 10000, 10000, 'factor'), (902, 901, 1, 1, 3, 1500, 4500, 4500, 4500, 'factor')",
+            })
+                Public.DBManagement.MainAction.PublicIUD(statement);
+            var products = Open<Dossiers.Product.Products>("buttonItem15");
+            answer.Stop();
+            // The product found by the name typed into the list's search box.
+            Hand.Write(Hand.Find<TextBox>(products, "textBox4"), "مهره کارت");
+            var list = Hand.Find<DataGridView>(products, "grid1");
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["pk"].Value) == "901").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            string[][] lines = null;
+            Hand.Driving<Reports.SelleTra.CardexOneProductGrid>(card =>
+            {
+                var grid = Hand.Find<DataGridView>(card, "grid1");
+                lines = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Where(c => c.Visible).Select(c => Convert.ToString(c.FormattedValue)).ToArray()).ToArray();
+                card.Close();
+            }, () => Hand.Press(products, "گردشیککالاToolStripMenuItem"));
+
+            Assert.Equal(2, lines.Length);
+            Assert.All(lines, line => Assert.DoesNotContain(line, text => text == "input" || text == "output"));
+        }
     }
 }

@@ -60,7 +60,7 @@ namespace Reports.SelleTra
                 }
             }
             grid1.DataSource = rows;
-            string[,] shown = { { "date", "تاریخ" }, { "time", "ساعت" }, { "code", "شماره" }, { "type", "نوع" }, { "customerName", "طرف حساب" }, { "description", "شرح" }, { "inQuantity", "وارده" }, { "outQuantity", "صادره" }, { "mandehQuantity", "مانده" }, { "uniqPrice", "فی" } };
+            string[,] shown = { { "date", "تاریخ" }, { "time", "ساعت" }, { "code", "شماره" }, { "customerName", "طرف حساب" }, { "description", "شرح" }, { "inQuantity", "وارده" }, { "outQuantity", "صادره" }, { "mandehQuantity", "مانده" }, { "uniqPrice", "فی" } };
             foreach (DataGridViewColumn column in grid1.Columns)
             {
                 column.Visible = false;
