@@ -175,5 +175,42 @@ namespace Enterprise.Tests
             }
             return true;
         }
+
+        /// <summary>Logs in as the program starts (the lock server from the settings, then admin on the login screen) and gives the main window it opens.</summary>
+        public static MainForm.MainForm LogIn()
+        {
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            var login = new Public.LogInSystem();
+            login.Show();
+            Find<TextBox>(login, "textBox1").Text = "admin";
+            Find<TextBox>(login, "textBox2").Text = "admin";
+            Press(login, "button1");
+            Application.DoEvents();
+            return Application.OpenForms.OfType<MainForm.MainForm>().Single();
+        }
+
+        /// <summary>Types the date (yyyy/MM/dd) into the calendar's year, month and day boxes, over what each held.</summary>
+        public static void Date(Control calendar, string date)
+        {
+            string[] parts = date.Split('/');
+            foreach (var box in new[] { "textBoxYear", "textBoxMonth", "textBoxDay" }.Zip(parts, (name, part) => new { text = Find<TextBox>(calendar, name), part }))
+            {
+                box.text.SelectAll();
+                Write(box.text, box.part);
+            }
+        }
+
+        /// <summary>Chooses the item of the list box with the arrow keys, as a user does.</summary>
+        public static void Choose(ComboBox box, string item)
+        {
+            int target = box.Items.Cast<object>().Select(box.GetItemText).ToList().IndexOf(item);
+            if (target < 0)
+                throw new ArgumentException("«" + item + "» is not in the list");
+            box.Focus();
+            while (box.SelectedIndex != target)
+                Key(box, box.SelectedIndex < target ? Keys.Down : Keys.Up);
+        }
     }
 }

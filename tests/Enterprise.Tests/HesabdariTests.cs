@@ -7,30 +7,42 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The accounting screens (Hesabdari, Dossiers.Mali) on a fresh database, driven as the user drives them.
+    // The accounting screens (Hesabdari, Dossiers.Mali) on a fresh database: logged in, each screen opened from
+    // the main window's item (or the screen that opens it), driven as the user drives it.
     [Collection("PublicVars")]
     public class HesabdariTests : IClassFixture<FreshDatabase>, IDisposable
     {
-        private readonly MessageBoxAnswer answer = new MessageBoxAnswer();
+        private readonly MainForm.MainForm main;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly long fpCode = Public.PublicVars.fpCode;
 
         public HesabdariTests(FreshDatabase db)
         {
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
-            Public.PublicVars.fpCode = 1;
+            main = Hand.LogIn();
         }
 
         public void Dispose()
         {
-            answer.Dispose();
+            // Disposed, not closed: closing the main window asks whether to leave the program.
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                form.Close();
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
         }
 
         private static T Field<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return Hand.Find<T>(form, name);
         }
 
         private static long Scalar(string query)
@@ -59,23 +71,50 @@ namespace Enterprise.Tests
             return grid.Columns.Cast<DataGridViewColumn>().Select(c => Convert.ToString(grid[c.Index, row].Value)).ToArray();
         }
 
+        /// <summary>Opens the main window's item, whose screen is modal: the hand works in it, then it is closed (message boxes are answered as given).</summary>
+        private void Open<T>(string item, Action<T> hand, DialogResult answer = DialogResult.OK) where T : Form
+        {
+            Hand.Driving(hand, () => Hand.Press(main, item), answer);
+        }
+
+        /// <summary>The grid's rows (each cell's text) once the screen is shown.</summary>
+        private static string[][] Rows(Form form, string grid = "grid1")
+        {
+            var rows = Field<DataGridView>(form, grid);
+            return Enumerable.Range(0, rows.Rows.Count).Select(i => Row(rows, i)).ToArray();
+        }
+
         [Fact]
         public void The_detail_account_picker_lists_only_the_accounts_of_the_moeen_given_and_hands_the_chosen_one_to_the_voucher()
         {
+            long kol = NewKol(9051, "اشخاص تفصیلی");
+            MainAction.PublicIUD("insert into moeen (code, fpCode, name, kolPK) values (1, 1, N'بدهکاران', " + kol + ")");
+            long moeen = Scalar("select max(pk) from moeen where kolPK = " + kol);
             MainAction.PublicIUD("insert into tafsili1 (code, fpCode, name) values (3101, 1, N'شخص الف'), (3102, 1, N'شخص ب')");
             long first = Scalar("select pk from tafsili1 where code = 3101");
-            MainAction.PublicIUD("insert into tafsili1Related (moeenPK, tafsili1PK, fpCode) values (77, " + first + ", 1), (78, " + (first + 1) + ", 1)");
-            var picker = new Public.Tafsili1Select("SanadHesabdari", 77);
-            picker.Show();
-            DataGridView grid = (DataGridView)picker.Controls.Find("grid1", true)[0];
-            Assert.Equal(new[] { "شخص الف" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["name"].Value)).ToArray());
+            MainAction.PublicIUD("insert into tafsili1Related (moeenPK, tafsili1PK, fpCode) values (" + moeen + ", " + first + ", 1), (" + (moeen + 1) + ", " + (first + 1) + ", 1)");
+            // On the voucher screen a line's kol and moeen typed, its detail account left empty: the picker opens.
+            Hand.Press(main, "buttonItem20");
+            var sanad = Application.OpenForms.OfType<Hesabdari.SanadHesabdari>().Single();
+            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
+            Hand.Type(grid, 0, "kol", "9051");
+            Hand.Type(grid, 0, "moeen", "1");
+            string[] listed = null;
+            Hand.Driving<Public.Tafsili1Select>(picker =>
+            {
+                var list = Field<DataGridView>(picker, "grid1");
+                listed = list.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["name"].Value)).ToArray();
+                list.CurrentCell = list.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Hand.Key(list, Keys.Return);
+                Hand.Activate(sanad);
+            }, () => Hand.Type(grid, 0, "tafsili1", ""));
 
-            grid.CurrentCell = grid[0, 0];
-            Hand.Key(grid, Keys.Return);
-            Assert.Equal(first, Hesabdari.SanadHesabdari.tafsili1PK);
-            Assert.Equal(3101, Hesabdari.SanadHesabdari.tafsili1Code);
+            Assert.Equal(new[] { "شخص الف" }, listed);
+            Assert.Equal("3101", Convert.ToString(grid["tafsili1", 0].Value));
+            Assert.Equal(first.ToString(), Convert.ToString(grid["tafsili1", 0].Tag));
         }
 
+        // Nothing in the program opens the kol screen (Dossiers.Mali.Kol): it is shown by itself.
         [Fact]
         public void The_kol_screen_defines_a_kol_account_in_its_group_and_renames_it_under_the_same_code()
         {
@@ -97,6 +136,7 @@ namespace Enterprise.Tests
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(kol, "grid1");
             Assert.Contains(Enumerable.Range(0, grid.Rows.Count), i => Equals(grid["name", i].Value, "بانک ملت") && Equals(grid["code", i].Value, code));
         }
+
         [Fact]
         public void The_six_column_trial_balance_gives_each_kol_its_opening_balance_turnover_and_closing_balance()
         {
@@ -106,13 +146,16 @@ namespace Enterprise.Tests
             NewSanad(9102, "1405/03/10", 2, new object[] { cash, 0, 200 }, new object[] { sales, 200, 0 });
             NewSanad(9103, "1405/03/11", 1, new object[] { cash, 900, 0 }, new object[] { sales, 0, 900 });
 
-            var taraz = new Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol6Col("1405/02/01", "1405/12/29");
-            taraz.Show();
-            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(taraz, "grid1");
-            var cashRow = Enumerable.Range(0, grid.Rows.Count).Select(i => Row(grid, i)).Single(r => r[0] == "9101");
-            var salesRow = Enumerable.Range(0, grid.Rows.Count).Select(i => Row(grid, i)).Single(r => r[0] == "9102");
-            Assert.Equal(new[] { "500", "0", "0", "200", "300", "0" }, cashRow.Skip(2).Select(v => v.Replace(",", "")).ToArray());
-            Assert.Equal(new[] { "0", "500", "200", "0", "0", "300" }, salesRow.Skip(2).Select(v => v.Replace(",", "")).ToArray());
+            string[][] rows = null;
+            Open<Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol6Col>("buttonItem182", taraz =>
+            {
+                Hand.Date(Field<Control>(taraz, "calendar1"), "1405/02/01");
+                Hand.Date(Field<Control>(taraz, "calendar2"), "1405/12/29");
+                Hand.Press(taraz, "buttonX1");
+                rows = Rows(taraz);
+            });
+            Assert.Equal(new[] { "500", "0", "0", "200", "300", "0" }, rows.Single(r => r[0] == "9101").Skip(2).Select(v => v.Replace(",", "")).ToArray());
+            Assert.Equal(new[] { "0", "500", "200", "0", "0", "300" }, rows.Single(r => r[0] == "9102").Skip(2).Select(v => v.Replace(",", "")).ToArray());
         }
 
         [Fact]
@@ -123,13 +166,18 @@ namespace Enterprise.Tests
             NewSanad(9201, "1405/05/02", 2, new object[] { rent, 300, 0 }, new object[] { bank, 0, 300 });
             NewSanad(9202, "1405/05/01", 2, new object[] { bank, 1000, 0 }, new object[] { rent, 0, 1000 });
 
-            var journal = new Reports.Mali.DaftarRooznamehGrid("1405/05/01", "1405/05/02");
-            journal.Show();
-            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(journal, "grid1");
-            Assert.Equal(5, grid.Rows.Count);
-            Assert.Equal(new[] { "1405/05/01", "9202", "9201 بانک" }, Row(grid, 0).Take(3).ToArray());
-            Assert.Equal(new[] { "1405/05/02", "9201", "9202 هزینه اجاره" }, Row(grid, 2).Take(3).ToArray());
-            Assert.Equal(new[] { "1,300", "1,300" }, Row(grid, 4).Skip(4).ToArray());
+            // The journal's dates are typed in its window, whose button shows the journal.
+            string[][] rows = null;
+            Open<Reports.Mali.DaftarRooznameh>("buttonItem144", dates =>
+            {
+                Hand.Date(Field<Control>(dates, "calendar1"), "1405/05/01");
+                Hand.Date(Field<Control>(dates, "calendar2"), "1405/05/02");
+                Hand.Driving<Reports.Mali.DaftarRooznamehGrid>(journal => rows = Rows(journal), () => Hand.Press(dates, "buttonX1"));
+            });
+            Assert.Equal(5, rows.Length);
+            Assert.Equal(new[] { "1405/05/01", "9202", "9201 بانک" }, rows[0].Take(3).ToArray());
+            Assert.Equal(new[] { "1405/05/02", "9201", "9202 هزینه اجاره" }, rows[2].Take(3).ToArray());
+            Assert.Equal(new[] { "1,300", "1,300" }, rows[4].Skip(4).ToArray());
         }
 
         [Fact]
@@ -138,11 +186,11 @@ namespace Enterprise.Tests
             long kol = NewKol(9301, "حساب ادغام");
             long first = NewSanad(9301, "1405/06/01", 2, new object[] { kol, 10, 0 }, new object[] { kol, 0, 10 });
             long second = NewSanad(9302, "1405/06/02", 2, new object[] { kol, 20, 0 }, new object[] { kol, 0, 20 });
-            var edgham = new Hesabdari.EdghamAsnad();
-            edgham.Show();
-            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(edgham, "grid1");
-            Hand.Tick(grid, "tik", r => r.Cells["pk"].Value.ToString() == first.ToString() || r.Cells["pk"].Value.ToString() == second.ToString());
-            Hand.Press(edgham, "buttonX1");
+            Open<Hesabdari.EdghamAsnad>("buttonItem143", edgham =>
+            {
+                Hand.Tick(Field<DataGridView>(edgham, "grid1"), "tik", r => r.Cells["pk"].Value.ToString() == first.ToString() || r.Cells["pk"].Value.ToString() == second.ToString());
+                Hand.Press(edgham, "buttonX1");
+            }, DialogResult.Yes);
 
             Assert.Equal(0, Scalar("select count(*) from shheader where pk = " + second));
             Assert.Equal(new long[] { 1, 2, 3, 4 }, MainAction.PublicSelect("select radif from shbody where headerPK = " + first + " order by radif").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt64(r[0])).ToArray());
@@ -158,11 +206,14 @@ namespace Enterprise.Tests
             MainAction.PublicIUD("insert into SHBodyRecycle (headerPK, kol, description, bedehkar, bestankar, status, type, fpCode, radif) values (" + recycled + ", " + kol + ", N'ردیف', 70, 0, 2, 1, 1, 1), (" + recycled + ", " + kol + ", N'ردیف', 0, 70, 2, 1, 1, 2)");
             NewSanad(9401, "1405/07/02", 2, new object[] { kol, 1, 0 }, new object[] { kol, 0, 1 });
 
-            var restore = new Hesabdari.RestoreDeletedSanad();
-            restore.Show();
-            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(restore, "grid1");
-            Hand.Tick(grid, "tik", r => r.Cells["pk"].Value.ToString() == recycled.ToString());
-            Hand.Press(restore, "buttonX1");
+            // The restore is opened from the voucher screen's tool bar.
+            Hand.Press(main, "buttonItem20");
+            var sanad = Application.OpenForms.OfType<Hesabdari.SanadHesabdari>().Single();
+            Hand.Driving<Hesabdari.RestoreDeletedSanad>(restore =>
+            {
+                Hand.Tick(Field<DataGridView>(restore, "grid1"), "tik", r => r.Cells["pk"].Value.ToString() == recycled.ToString());
+                Hand.Press(restore, "buttonX1");
+            }, () => Hand.Press(sanad, "toolStripButton20"), DialogResult.Yes);
 
             long restored = Scalar("select pk from shheader where description = N'سند حذف شده'");
             Assert.NotEqual(9401, Scalar("select code from shheader where pk = " + restored));
@@ -179,32 +230,30 @@ namespace Enterprise.Tests
             NewSanad(9502, "1405/08/10", 2, new object[] { cash, 0, 100 }, new object[] { cash, 0, 50 }, new object[] { other, 150, 0 });
             NewSanad(9503, "1405/08/20", 2, new object[] { cash, 0, 300 }, new object[] { other, 300, 0 });
 
-            var daftar = new Reports.Mali.DaftarKol();
-            daftar.Show();
-            var combo = Field<ComboBox>(daftar, "comboBox1");
-            combo.SelectedIndex = combo.Items.IndexOf("9501 صندوق دفتر کل");
-            Field<WindowsFormsControlLibrary1.Calendar>(daftar, "calendar1").SetDate("1405/08/05");
-            Field<WindowsFormsControlLibrary1.Calendar>(daftar, "calendar2").SetDate("1405/08/31");
-            Hand.Press(daftar, "buttonX1");
-
-            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(daftar, "grid1");
-            Assert.Equal(4, grid.Rows.Count);
-            Assert.Equal(new[] { "400", "0", "400", "بد" }, Row(grid, 0).Skip(3).ToArray());
-            Assert.Equal(new[] { "9502", "1405/08/10" }, Row(grid, 1).Take(2).ToArray());
-            Assert.Equal(new[] { "0", "150", "250", "بد" }, Row(grid, 1).Skip(3).ToArray());
-            Assert.Equal(new[] { "0", "300", "50", "بس" }, Row(grid, 2).Skip(3).ToArray());
+            string[][] rows = null;
+            Open<Reports.Mali.DaftarKol>("buttonItem23", daftar =>
+            {
+                Hand.Choose(Field<ComboBox>(daftar, "comboBox1"), "9501 صندوق دفتر کل");
+                Hand.Date(Field<Control>(daftar, "calendar1"), "1405/08/05");
+                Hand.Date(Field<Control>(daftar, "calendar2"), "1405/08/31");
+                Hand.Press(daftar, "buttonX1");
+                rows = Rows(daftar);
+            });
+            Assert.Equal(4, rows.Length);
+            Assert.Equal(new[] { "400", "0", "400", "بد" }, rows[0].Skip(3).ToArray());
+            Assert.Equal(new[] { "9502", "1405/08/10" }, rows[1].Take(2).ToArray());
+            Assert.Equal(new[] { "0", "150", "250", "بد" }, rows[1].Skip(3).ToArray());
+            Assert.Equal(new[] { "0", "300", "50", "بس" }, rows[2].Skip(3).ToArray());
         }
-        // The voucher screen as a user fills it: new voucher, a date, a description, then lines of kol code, text and amounts typed in.
-        private static Hesabdari.SanadHesabdari NewVoucherOnScreen(string date, params object[][] lines)
+
+        // The voucher screen as a user fills it from the main window's item: new voucher, a date, a description, then lines of kol code, text and amounts typed in.
+        private Hesabdari.SanadHesabdari NewVoucherOnScreen(string date, params object[][] lines)
         {
-            Public.PublicVars.userPK = "1";
-            Public.PublicVars.fpStartDate = "1405/01/01";
-            Public.PublicVars.fpEndDate = "1405/12/29";
-            var sanad = new Hesabdari.SanadHesabdari();
-            sanad.Show();
+            Hand.Press(main, "buttonItem20");
+            var sanad = Application.OpenForms.OfType<Hesabdari.SanadHesabdari>().Single();
             Hand.Press(sanad, "toolStripButton1");
-            Field<WindowsFormsControlLibrary1.Calendar>(sanad, "calendar2").SetDate(date);
-            Field<TextBox>(sanad, "textBox1").Text = "سند دستی";
+            Hand.Date(Field<Control>(sanad, "calendar2"), date);
+            Hand.Write(Field<TextBox>(sanad, "textBox1"), "سند دستی");
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
             for (int i = 0; i < lines.Length; i++)
             {
@@ -229,19 +278,18 @@ namespace Enterprise.Tests
             NewSanad(9801, "1405/10/01", 2, new object[] { cash, 1000, 0 }, new object[] { sales, 0, 1000 });
             NewSanad(9802, "1405/10/02", 2, new object[] { rent, 300, 0 }, new object[] { cash, 0, 300 });
 
-            var close = new Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat();
-            close.Show();
-            Field<WindowsFormsControlLibrary1.Calendar>(close, "calendar1").SetDate("1405/12/29");
-            Hand.Tick(Field<DevComponents.DotNetBar.Controls.DataGridViewX>(close, "grid1"), "tik", r => r.Cells["pk"].Value.ToString() == sales.ToString() || r.Cells["pk"].Value.ToString() == rent.ToString());
-            // The counter account chosen in the code picker that its button opens: the kol from the picker's kol list, then confirmed.
-            answer.Dispose();
-            Hand.Driving<Public.CodesSelect>(codes => Hand.Pick<Public.KolSelect>(codes, "code", "9804", () =>
+            Open<Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat>("buttonItem188", close =>
             {
-                Hand.Press(codes, "buttonX1");
-                Hand.Press(codes, "buttonX7");
-            }), () => Hand.Press(close, "buttonX1"));
-            using (new MessageBoxAnswer())
+                Hand.Date(Field<Control>(close, "calendar1"), "1405/12/29");
+                Hand.Tick(Field<DataGridView>(close, "grid1"), "tik", r => r.Cells["pk"].Value.ToString() == sales.ToString() || r.Cells["pk"].Value.ToString() == rent.ToString());
+                // The counter account chosen in the code picker that its button opens: the kol from the picker's kol list, then confirmed.
+                Hand.Driving<Public.CodesSelect>(codes => Hand.Pick<Public.KolSelect>(codes, "code", "9804", () =>
+                {
+                    Hand.Press(codes, "buttonX1");
+                    Hand.Press(codes, "buttonX7");
+                }), () => Hand.Press(close, "buttonX1"));
                 Hand.Press(close, "buttonX2");
+            }, DialogResult.Yes);
 
             long header = Scalar("select pk from shheader where type = 67");
             var lines = MainAction.PublicSelect("select kol, bedehkar, bestankar from shbody where headerPK = " + header + " order by radif").Rows.Cast<System.Data.DataRow>()
@@ -259,38 +307,40 @@ namespace Enterprise.Tests
             NewSanad(9902, "1405/11/05", 2, new object[] { cash, 0, 250 }, new object[] { other, 250, 0 });
             NewSanad(9903, "1405/11/20", 2, new object[] { cash, 90, 0 }, new object[] { other, 0, 90 });
 
-            var sheet = new Hesabdari.TarazNameh.TarazNameh();
-            sheet.Show();
-            Field<WindowsFormsControlLibrary1.Calendar>(sheet, "calendar2").SetDate("1405/11/10");
-            Hand.Press(sheet, "buttonX2");
-
-            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sheet, "grid1");
-            Assert.Equal(800.0, Convert.ToDouble(grid["bedehkar1", 1].Tag));
-            Assert.Equal(250.0, Convert.ToDouble(grid["bestankar1", 1].Tag));
+            object[] cashLine = null;
+            Open<Hesabdari.TarazNameh.TarazNameh>("buttonItem150", sheet =>
+            {
+                Hand.Date(Field<Control>(sheet, "calendar2"), "1405/11/10");
+                Hand.Press(sheet, "buttonX2");
+                var grid = Field<DataGridView>(sheet, "grid1");
+                cashLine = new[] { grid["bedehkar1", 1].Tag, grid["bestankar1", 1].Tag };
+            });
+            Assert.Equal(800.0, Convert.ToDouble(cashLine[0]));
+            Assert.Equal(250.0, Convert.ToDouble(cashLine[1]));
         }
 
         [Fact]
         public void The_two_column_trial_balance_puts_each_kol_used_on_the_side_of_its_balance_leaving_drafts_out()
         {
-            Public.PublicVars.userPK = "1";
             long bank = NewKol(9911, "بانک دو ستونی");
             long loan = NewKol(9912, "وام دو ستونی");
             NewSanad(9911, "1405/04/01", 2, new object[] { bank, 900, 0 }, new object[] { loan, 0, 900 });
             NewSanad(9912, "1405/04/02", 2, new object[] { bank, 0, 100 }, new object[] { loan, 100, 0 });
             NewSanad(9913, "1405/04/03", 1, new object[] { bank, 5000, 0 }, new object[] { loan, 0, 5000 });
 
-            var taraz = new Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol2Col();
-            taraz.Show();
-            Field<RadioButton>(taraz, "radioButton2").Checked = true;
-            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar2").SetDate("1405/01/01");
-            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar1").SetDate("1405/12/29");
-            Hand.Press(taraz, "buttonX3");
-
-            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(taraz, "grid1");
-            int bed = Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid["codeBed", i].Value) == "9911");
-            int bes = Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid["codeBes", i].Value) == "9912");
-            Assert.Equal(800.0, Convert.ToDouble(grid["bedehkarPrice", bed].Value));
-            Assert.Equal(800.0, Convert.ToDouble(grid["bestankarPrice", bes].Value));
+            double[] balances = null;
+            Open<Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol2Col>("buttonItem139", taraz =>
+            {
+                Field<RadioButton>(taraz, "radioButton2").PerformClick();
+                Hand.Date(Field<Control>(taraz, "calendar2"), "1405/01/01");
+                Hand.Date(Field<Control>(taraz, "calendar1"), "1405/12/29");
+                Hand.Press(taraz, "buttonX3");
+                var grid = Field<DataGridView>(taraz, "grid1");
+                int bed = Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid["codeBed", i].Value) == "9911");
+                int bes = Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid["codeBes", i].Value) == "9912");
+                balances = new[] { Convert.ToDouble(grid["bedehkarPrice", bed].Value), Convert.ToDouble(grid["bestankarPrice", bes].Value) };
+            });
+            Assert.Equal(new[] { 800.0, 800.0 }, balances);
         }
 
         [Fact]
@@ -301,14 +351,14 @@ namespace Enterprise.Tests
             NewSanad(9921, "1405/05/10", 2, new object[] { cash, 600, 0 }, new object[] { sales, 0, 600 });
             NewSanad(9922, "1405/05/11", 2, new object[] { cash, 0, 150 }, new object[] { sales, 150, 0 });
 
-            var taraz = new Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol4Col();
-            taraz.Show();
-            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar1").SetDate("1405/05/01");
-            Field<WindowsFormsControlLibrary1.Calendar>(taraz, "calendar2").SetDate("1405/05/31");
-            Hand.Press(taraz, "buttonX1");
-
-            var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(taraz, "grid1");
-            var rows = Enumerable.Range(0, grid.Rows.Count).Select(i => Row(grid, i)).ToArray();
+            string[][] rows = null;
+            Open<Hesabdari.ReportsHesabdari.TarazAzemayeshi.TarazAzemayeshiKol4Col>("buttonItem140", taraz =>
+            {
+                Hand.Date(Field<Control>(taraz, "calendar1"), "1405/05/01");
+                Hand.Date(Field<Control>(taraz, "calendar2"), "1405/05/31");
+                Hand.Press(taraz, "buttonX1");
+                rows = Rows(taraz);
+            });
             Assert.Equal(new[] { "600", "150", "450", "0" }, rows.Single(r => r[0] == "9921").Skip(2).Select(v => v.Replace(",", "")).ToArray());
             Assert.Equal(new[] { "150", "600", "0", "450" }, rows.Single(r => r[0] == "9922").Skip(2).Select(v => v.Replace(",", "")).ToArray());
         }
@@ -319,8 +369,9 @@ namespace Enterprise.Tests
             NewKol(9611, "صندوق نامتوازن");
             NewKol(9612, "درآمد نامتوازن");
             var sanad = NewVoucherOnScreen("1405/09/02", new object[] { 9611, "دریافت", 500, 0 }, new object[] { 9612, "درآمد", 0, 400 });
-            Field<ComboBox>(sanad, "comboBox1").SelectedIndex = 3;
-            Hand.Press(sanad, "buttonX1");
+            Hand.Choose(Field<ComboBox>(sanad, "comboBox1"), "قطعی");
+            using (new MessageBoxAnswer())
+                Hand.Press(sanad, "buttonX1");
 
             long pk = Scalar("select pk from shheader where type = 1 and date = '1405/09/02'");
             Assert.Equal(1, Scalar("select status from shheader where pk = " + pk));
@@ -338,12 +389,15 @@ namespace Enterprise.Tests
 
             try
             {
-                var chart = new Dossiers.Mali.Derakhtvareh2();
-                chart.Show();
-                var tree = Field<Telerik.WinControls.UI.RadTreeView>(chart, "treeView1");
-                var groupNode = tree.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "7 - بدهی ها");
-                var kolNode = groupNode.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "9701 - حسابهای پرداختنی");
-                Assert.Equal("970101 - اسناد پرداختنی", kolNode.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single().Text);
+                string[] moeens = null;
+                Open<Dossiers.Mali.Derakhtvareh2>("buttonItem178", chart =>
+                {
+                    var tree = Field<Telerik.WinControls.UI.RadTreeView>(chart, "treeView1");
+                    var groupNode = tree.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "7 - بدهی ها");
+                    var kolNode = groupNode.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "9701 - حسابهای پرداختنی");
+                    moeens = kolNode.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Select(n => n.Text).ToArray();
+                });
+                Assert.Equal(new[] { "970101 - اسناد پرداختنی" }, moeens);
             }
             finally
             {
@@ -359,7 +413,8 @@ namespace Enterprise.Tests
             long bank = NewKol(9602, "بانک سند");
             long income = NewKol(9603, "درآمد سند");
             var sanad = NewVoucherOnScreen("1405/09/01", new object[] { 9601, "دریافت نقد", 700, 0 }, new object[] { 9602, "واریز", 300, 0 }, new object[] { 9603, "درآمد", 0, 1000 });
-            Hand.Press(sanad, "buttonX1");
+            using (new MessageBoxAnswer())
+                Hand.Press(sanad, "buttonX1");
 
             var header = MainAction.PublicSelect("select pk, status, date, description from shheader where type = 1 and date = '1405/09/01'").Rows.Cast<System.Data.DataRow>().Single();
             Assert.Equal(2L, Convert.ToInt64(header["status"]));
@@ -377,13 +432,15 @@ namespace Enterprise.Tests
             Assert.Equal(4, grid.Rows.Count);
             Hand.Type(grid, 0, "bedehkar", "600");
             Hand.Type(grid, 2, "bestankar", "900");
-            Hand.Press(sanad, "buttonX1");
+            using (new MessageBoxAnswer())
+                Hand.Press(sanad, "buttonX1");
             Assert.Equal(new[] { 600.0, 300.0, 0.0 }, MainAction.PublicSelect("select bedehkar from shbody where headerPK = " + header["pk"] + " order by radif").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r[0])).ToArray());
             Assert.Equal(900, Scalar("select sum(bestankar) from shbody where headerPK = " + header["pk"]));
 
             // Deleted from the list, it leaves a copy to restore from.
             open();
-            Hand.Press(sanad, "toolStripButton3");
+            using (new MessageBoxAnswer())
+                Hand.Press(sanad, "toolStripButton3");
             Assert.Equal(0, Scalar("select count(*) from shheader where pk = " + header["pk"]));
             Assert.Equal(0, Scalar("select count(*) from shbody where headerPK = " + header["pk"]));
             Assert.Equal(3, Scalar("select count(*) from SHBodyRecycle inner join SHHeaderRecycle on SHHeaderRecycle.pk = SHBodyRecycle.headerPK where SHHeaderRecycle.date = '1405/09/01'"));
@@ -396,34 +453,18 @@ namespace Enterprise.Tests
             long capital = NewKol(9932, "سرمایه مرور");
             NewSanad(9931, "1405/04/01", 4, new object[] { bank, 700, 0 }, new object[] { capital, 0, 700 });
             NewSanad(9932, "1405/04/02", 1, new object[] { bank, 300, 0 }, new object[] { capital, 0, 300 });
-            // The report window is read by the hand below, not closed at once; the main window is disposed, not closed (closing it asks).
-            answer.Dispose();
-            string userPK = Public.PublicVars.userPK;
-            Public.PublicVars.userPK = "1";
-            Public.PublicVars.GetSoftLock();
-            Public.PublicVars.GetLockServer();
-            var main = new MainForm.MainForm();
-            try
+            Hand.Press(main, "buttonItem22");
+            var browser = Application.OpenForms.OfType<Hesabdari.CytaRo.TarazMain>().Single();
+            // The drafts are unticked in the status list.
+            Field<Telerik.WinControls.UI.RadCheckedDropDownList>(browser, "radCheckedDropDownList4").Items.Single(i => i.Text == "پیش نویس").Checked = false;
+            string[] bankRow = null;
+            Hand.Driving<Hesabdari.CytaRo.Kol>(kol =>
             {
-                main.Show();
-                Hand.Press(main, "buttonItem22");
-                var browser = Application.OpenForms.OfType<Hesabdari.CytaRo.TarazMain>().Single();
-                // The drafts are unticked in the status list.
-                Field<Telerik.WinControls.UI.RadCheckedDropDownList>(browser, "radCheckedDropDownList4").Items.Single(i => i.Text == "پیش نویس").Checked = false;
-                string[] bankRow = null;
-                Hand.Driving<Hesabdari.CytaRo.Kol>(kol =>
-                {
-                    var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(kol, "grid1");
-                    bankRow = Row(grid, Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid[0, i].Value) == "9931"));
-                    kol.Close();
-                }, () => Hand.Press(browser, "buttonX2"));
-                Assert.Equal(new[] { "9931", "بانک مرور", "700", "0" }, bankRow.Take(4).ToArray());
-            }
-            finally
-            {
-                main.Dispose();
-                Public.PublicVars.userPK = userPK;
-            }
+                var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(kol, "grid1");
+                bankRow = Row(grid, Enumerable.Range(0, grid.Rows.Count).Single(i => Convert.ToString(grid[0, i].Value) == "9931"));
+                kol.Close();
+            }, () => Hand.Press(browser, "buttonX2"));
+            Assert.Equal(new[] { "9931", "بانک مرور", "700", "0" }, bankRow.Take(4).ToArray());
         }
     }
 
