@@ -212,7 +212,7 @@ namespace Evbera {
 						Public.DBManagement.MainAction.PublicIUD("delete from factorheader where pk = " + headerPK + " and fpCode  = " + Public.PublicVars.fpCode);
 						//delete sanad daryaft
 						DataTable dt44 = new DataTable();
-						dt44 = Public.DBManagement.MainAction.PublicSelect("select * from daryaft where relatedFactorSource = 'sandoqforoosh' and relatedFactorPK = " + headerPK);
+						dt44 = Public.DBManagement.MainAction.PublicSelect("select * from daryaft where relatedFactorSource = 'evbera' and relatedFactorPK = " + headerPK);
 						if (dt44.Rows.Count > 0) {
 							DialogResult r2;
 							r2 = MessageBox.Show("آیا سند دریافت این فاکتور حذف شود ؟ ", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Public.DBManagement;
 using Xunit;
@@ -8,34 +7,44 @@ using Xunit;
 namespace Enterprise.Tests
 {
     // The accounting screens the main window opens (trial balance by moeen, bulk voucher delete, cheque
-    // discrepancies) and the receipt delete, on a fresh database.
+    // discrepancies, account browser) and a till sale's delete with its receipt, on a fresh database: logged in,
+    // each screen opened from the main window's item and driven as the user drives it.
     [Collection("PublicVars")]
     public class AccountingScreensTests : IClassFixture<FreshDatabase>, IDisposable
     {
-        private readonly MessageBoxAnswer answer = new MessageBoxAnswer();
+        private readonly MainForm.MainForm main;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly long fpCode = Public.PublicVars.fpCode;
 
         public AccountingScreensTests(FreshDatabase db)
         {
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
-            Public.PublicVars.fpCode = 1;
-            Public.PublicVars.fpStartDate = "1405/01/01";
-            Public.PublicVars.fpEndDate = "1405/12/29";
             foreach (string table in new[] { "kol", "moeen", "shheader", "shbody", "SHHeaderRecycle", "SHBodyRecycle", "cheque", "daryaft", "daryaftCheque" })
                 MainAction.PublicIUD("delete from " + table);
+            main = Hand.LogIn();
         }
 
         public void Dispose()
         {
-            answer.Dispose();
+            // Disposed, not closed: closing the main window asks whether to leave the program.
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                form.Close();
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
         }
 
         private static T Field<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return Hand.Find<T>(form, name);
         }
 
         private static long Scalar(string query)
@@ -66,19 +75,17 @@ namespace Enterprise.Tests
             NewSanad(2, 1, 2, new object[] { kol1, moeen1, 0, 200 }, new object[] { kol2, moeen2, 200, 0 });
             NewSanad(3, 1, 1, new object[] { kol1, moeen1, 9000, 0 });
 
-            var form = new Public.KolMultiSelect("TarazAzemayeshiMoeen4Col");
-            form.Show();
-            var kols = Field<DataGridView>(form, "grid1");
-            Hand.Tick(kols, "tik", r => Convert.ToString(r.Cells["code"].Value) == "1");
-            Hand.Press(form, "buttonX1");
+            object[][] rows = null;
+            Hand.Driving<Public.KolMultiSelect>(form =>
+            {
+                Hand.Tick(Field<DataGridView>(form, "grid1"), "tik", r => Convert.ToString(r.Cells["code"].Value) == "1");
+                Hand.Press(form, "buttonX1");
+                var grid = Field<DataGridView>(form, "grid2");
+                rows = grid.Rows.Cast<DataGridViewRow>().Select(r => new[] { "code2", "bed", "bes", "mandehBed", "mandehBes" }.Select(c => r.Cells[c].Value).ToArray()).ToArray();
+            }, () => Hand.Press(main, "buttonItem146"));
 
-            var grid = Field<DataGridView>(form, "grid2");
-            Assert.Equal(2, grid.Rows.Count);
-            Assert.Equal("1-11", grid["code2", 0].Value);
-            Assert.Equal(Public.Class1.money("700"), grid["bed", 0].Value);
-            Assert.Equal(Public.Class1.money("200"), grid["bes", 0].Value);
-            Assert.Equal(Public.Class1.money("500"), grid["mandehBed", 0].Value);
-            Assert.Equal(Public.Class1.money("0"), grid["mandehBes", 0].Value);
+            Assert.Equal(2, rows.Length);
+            Assert.Equal(new object[] { "1-11", Public.Class1.money("700"), Public.Class1.money("200"), Public.Class1.money("500"), Public.Class1.money("0") }, rows[0]);
         }
 
         [Fact]
@@ -87,11 +94,11 @@ namespace Enterprise.Tests
             long kept = NewSanad(1, 1, 2, new object[] { 1, 1, 100, 0 }, new object[] { 2, 2, 0, 100 });
             long gone = NewSanad(2, 57, 2, new object[] { 1, 1, 300, 0 }, new object[] { 2, 2, 0, 300 });
 
-            var form = new Public.DeleteAsnadTotal();
-            form.Show();
-            var grid = Field<DataGridView>(form, "grid1");
-            Hand.Tick(grid, "tik", r => Convert.ToString(r.Cells["type"].Value) == "57");
-            Hand.Press(form, "buttonX1");
+            Hand.Driving<Public.DeleteAsnadTotal>(form =>
+            {
+                Hand.Tick(Field<DataGridView>(form, "grid1"), "tik", r => Convert.ToString(r.Cells["type"].Value) == "57");
+                Hand.Press(form, "buttonX1");
+            }, () => Hand.Press(main, "buttonItem137"), DialogResult.Yes);
 
             Assert.Equal(0, Scalar("select count(*) from shheader where pk = " + gone));
             Assert.Equal(0, Scalar("select count(*) from shbody where headerPK = " + gone));
@@ -100,10 +107,18 @@ namespace Enterprise.Tests
             Assert.Equal(2, Scalar("select count(*) from SHBodyRecycle where type = 57"));
         }
 
+        // A till sale's receipt under the till's name for it («evbera», as the till writes it when a sale is saved again
+        // and reads it when a sale is opened), with a cheque and voucher lines; the sale is found from the till's invoice
+        // search and deleted there, its receipt too.
         [Fact]
-        public void Deleting_a_receipt_removes_its_voucher_lines_and_cheques_but_not_other_lines()
+        public void Deleting_a_till_sale_with_its_receipt_removes_the_receipt_s_voucher_lines_and_cheques_but_not_other_lines()
         {
-            MainAction.PublicIUD("insert into daryaft (fpCode, date, code) values (1, '1405/02/01', 7)");
+            MainAction.PublicIUD("insert into evberaProductsGroup (fpCode, name) values (1, N'گروه صندوق')");
+            MainAction.PublicIUD("insert into contacts (fpCode, haName, haFamily, code, type) values (1, N'رضا', N'کاظمی', 9801, 'customer')");
+            long customer = Scalar("select max(pk) from contacts");
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time) values ('evbera', 1, " + customer + ", 98, '1405/02/01', '10:00:00')");
+            long sale = Scalar("select max(pk) from factorHeader");
+            MainAction.PublicIUD("insert into daryaft (fpCode, date, code, customerPK, naqd, relatedFactorPK, relatedFactorSource) values (1, '1405/02/01', 7, " + customer + ", 1000, " + sale + ", 'evbera')");
             long daryaft = Scalar("select max(pk) from daryaft");
             MainAction.PublicIUD("insert into cheque (price, number, fpCode) values (500, '123', 1)");
             long cheque = Scalar("select max(pk) from cheque");
@@ -112,8 +127,21 @@ namespace Enterprise.Tests
             long shared = NewSanad(2, 2, 2, new object[] { 1, 1, 500, 0, cheque }, new object[] { 1, 1, 800, 0, cheque + 1000 });
             long other = NewSanad(3, 25, 2, new object[] { 1, 1, 40, 0, daryaft + 1000 });
 
-            Public.Class1.DeleteDaryaftSanad(daryaft);
+            Hand.Driving<Evbera.EvberaMain>(till =>
+            {
+                Hand.Driving<Public.FactorSearch>(search =>
+                {
+                    Hand.Write(Field<TextBox>(search, "textBox1"), "98");
+                    Hand.Press(search, "buttonX1");
+                    var found = Field<DataGridView>(search, "grid1");
+                    found.CurrentCell = found.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Hand.Key(found, Keys.Return);
+                }, () => Hand.Press(till, "toolStripButton6"));
+                Hand.Activate(till);
+                Hand.Press(till, "toolStripButton8");
+            }, () => Hand.Press(main, "buttonItem78"), DialogResult.Yes);
 
+            Assert.Equal(0, Scalar("select count(*) from factorHeader where pk = " + sale));
             Assert.Equal(0, Scalar("select count(*) from daryaft where pk = " + daryaft));
             Assert.Equal(0, Scalar("select count(*) from cheque where pk = " + cheque));
             Assert.Equal(0, Scalar("select count(*) from daryaftCheque"));
@@ -130,12 +158,13 @@ namespace Enterprise.Tests
                 MainAction.PublicIUD("insert into cheque (price, number, fpCode, date) values (" + c[1] + ", '" + c[0] + "', 1, '1405/02/01')");
             NewSanad(1, 2, 2, new object[] { 1, 1, 1000, 0, 0, "111" }, new object[] { 1, 1, 1500, 0, 0, "222" });
 
-            var form = new Hesabdari.MoghayeratCheque();
-            form.Show();
-            Hand.Press(form, "buttonX1");
-
-            var grid = Field<DataGridView>(form, "grid1");
-            Assert.Equal(new[] { "222", "333" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["number"].Value)).ToArray());
+            string[] numbers = null;
+            Hand.Driving<Hesabdari.MoghayeratCheque>(form =>
+            {
+                Hand.Press(form, "buttonX1");
+                numbers = Field<DataGridView>(form, "grid1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["number"].Value)).ToArray();
+            }, () => Hand.Press(main, "buttonItem136"));
+            Assert.Equal(new[] { "222", "333" }, numbers);
         }
 
         [Fact]
@@ -145,8 +174,8 @@ namespace Enterprise.Tests
             MainAction.PublicIUD("insert into kol (code, fpCode, name) values (4, 1, N'فروش')");
             MainAction.PublicIUD("insert into moeen (code, kolPK, fpCode, name) values (31, " + Scalar("select pk from kol where code = 3") + ", 1, N'سرمایه اولیه')");
 
-            var form = new Hesabdari.CytaRo.TarazMain("");
-            form.Show();
+            Hand.Press(main, "buttonItem22");
+            var form = Application.OpenForms.OfType<Hesabdari.CytaRo.TarazMain>().Single();
             var grid = Field<DataGridView>(form, "grid3");
             var accounts = Enumerable.Range(1, grid.Rows.Count - 1).Select(i => grid["name3", i].Value + "/" + grid["levelEn3", i].Value).ToList();
             Assert.Null(grid["name3", 0].Value);
