@@ -1,14 +1,18 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The cheques of one person, opened from the person's account statement.
+    // The cheques of one person, opened from the menu of the person's account statement, which the statement
+    // screen opened from the main window's item shows.
     [Collection("PublicVars")]
     public class ChequesStatusTests : IClassFixture<FreshDatabase>, System.IDisposable
     {
         private readonly FreshDatabase db;
-        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly MainForm.MainForm main;
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
         private readonly long fpCode = Public.PublicVars.fpCode;
 
         public ChequesStatusTests(FreshDatabase db)
@@ -16,16 +20,22 @@ namespace Enterprise.Tests
             this.db = db;
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
-            Public.PublicVars.fpCode = 1;
-            Public.PublicVars.userPK = "1";
+            Public.PublicVars.publicDBName = db.Name;
+            main = Hand.LogIn();
         }
 
         public void Dispose()
         {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
             Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
             Public.PublicVars.userPK = userPK;
-            Public.PublicVars.fpCode = fpCode;
             Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
         }
 
         [Fact]
@@ -37,17 +47,21 @@ namespace Enterprise.Tests
                 " (1000000, 7, 21, 0, '111', '1405/02/01', 1, 0), (300000, 6, 0, 21, '222', '1405/03/01', 1, 0)," +
                 " (500000, 1, 22, 0, '333', '1405/04/01', 1, 0), (400000, 1, 21, 0, '444', '1405/05/01', 2, 0)");
 
-            var status = new Reports.khazaneh.ChequesStatus(21);
-            status.Show();
-            Application.DoEvents();
-            var grid = (DataGridView)status.Controls.Find("grid1", true)[0];
-            Assert.Equal(2, grid.Rows.Count);
-            Assert.Equal("111", grid["number", 0].Value);
-            Assert.Equal("دریافتی", grid["kind", 0].Value);
-            Assert.Equal("برگشت خورده", grid["state", 0].Value);
-            Assert.Equal("پرداختی", grid["kind", 1].Value);
-            Assert.Equal("داده ایم", grid["state", 1].Value);
-            string totals = status.Controls.Find("label1", true)[0].Text;
+            Hand.Press(main, "buttonItem74");
+            var screen = Application.OpenForms.OfType<Reports.SoorathesabeAshkhas>().Single();
+            var people = Hand.Find<DataGridView>(screen, "grid1");
+            Hand.Click(people, people.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["pk"].Value.ToString() == "21").Index, "name");
+            object[][] rows = null;
+            string totals = null;
+            Hand.Driving<Reports.ContactActionHistory>(statement => Hand.Driving<Reports.khazaneh.ChequesStatus>(status =>
+            {
+                rows = Hand.Find<DataGridView>(status, "grid1").Rows.Cast<DataGridViewRow>().Select(r => new[] { r.Cells["number"].Value, r.Cells["kind"].Value, r.Cells["state"].Value }).ToArray();
+                totals = Hand.Find<Control>(status, "label1").Text;
+            }, () => Hand.Press(Hand.Find<Control>(statement, "soorathesabAshkhas1"), "toolStripMenuItem1")), () => Hand.Press(screen, "buttonX1"));
+
+            Assert.Equal(2, rows.Length);
+            Assert.Equal(new object[] { "111", "دریافتی", "برگشت خورده" }, rows[0]);
+            Assert.Equal(new object[] { "پرداختی", "داده ایم" }, rows[1].Skip(1).ToArray());
             Assert.Contains("برگشت خورده : 1", totals);
             Assert.DoesNotContain("در صندوق است", totals);
         }
