@@ -24,7 +24,7 @@ namespace Enterprise.Tests
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
-            main = Hand.LogIn();
+            main = Hand.LogIn<MainForm.MainForm>();
         }
 
         public void Dispose()

@@ -25,7 +25,7 @@ namespace Enterprise.Tests
             Public.PublicVars.publicDBName = db.Name;
             foreach (string table in new[] { "kol", "moeen", "shheader", "shbody", "SHHeaderRecycle", "SHBodyRecycle", "cheque", "daryaft", "daryaftCheque" })
                 MainAction.PublicIUD("delete from " + table);
-            main = Hand.LogIn();
+            main = Hand.LogIn<MainForm.MainForm>();
         }
 
         public void Dispose()

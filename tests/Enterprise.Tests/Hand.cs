@@ -177,7 +177,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>Logs in as the program starts (the lock server from the settings, then admin on the login screen) and gives the main window it opens.</summary>
-        public static MainForm.MainForm LogIn()
+        public static T LogIn<T>() where T : Form
         {
             Public.PublicVars.multiUserOrSingleUser = "singleuser";
             Public.PublicVars.GetSoftLock();
@@ -188,7 +188,7 @@ namespace Enterprise.Tests
             Find<TextBox>(login, "textBox2").Text = "admin";
             Press(login, "button1");
             Application.DoEvents();
-            return Application.OpenForms.OfType<MainForm.MainForm>().Single();
+            return Application.OpenForms.OfType<T>().Last();
         }
 
         /// <summary>Types the date (yyyy/MM/dd) into the calendar's year, month and day boxes, over what each held.</summary>
