@@ -26,9 +26,6 @@ namespace Enterprise.Tests
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
-            Public.PublicVars.multiUserOrSingleUser = "singleuser";
-            Public.PublicVars.GetSoftLock();
-            Public.PublicVars.GetLockServer();
             // As the program's first start seeds a database it makes: the default chart of accounts.
             if (Convert.ToInt64(Select("select count(*) from kol").Rows[0][0]) == 0)
             {
@@ -49,13 +46,7 @@ namespace Enterprise.Tests
                     }
             };
             answer.Start();
-            var login = new Public.LogInSystem();
-            login.Show();
-            login.Controls.Find("textBox1", true)[0].Text = "admin";
-            login.Controls.Find("textBox2", true)[0].Text = "admin";
-            ((Button)login.Controls.Find("button1", true)[0]).PerformClick();
-            Application.DoEvents();
-            main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
+            main = Hand.LogIn<MainForm.MainForm>();
         }
 
         public void Dispose()
@@ -80,27 +71,15 @@ namespace Enterprise.Tests
 
         private static T Field<T>(object form, string name)
         {
-            Type type = form.GetType();
-            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
-                type = type.BaseType;
-            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            return Hand.Find<T>(form, name);
         }
 
         /// <summary>Clicks the main window's item and gives the screen it opened.</summary>
         private T Open<T>(string item) where T : Form
         {
-            Field<DevComponents.DotNetBar.BaseItem>(main, item).RaiseClick();
+            Hand.Press(main, item);
             Application.DoEvents();
             return Application.OpenForms.OfType<T>().Last();
-        }
-
-        /// <summary>Presses the key on the control, as the message loop hands a key press on.</summary>
-        private static void Key(Control control, Keys key)
-        {
-            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
-            if (!control.PreProcessMessage(ref message))
-                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
-            Application.DoEvents();
         }
 
         /// <summary>Types the characters into the box, as the keyboard hands them on.</summary>
@@ -116,37 +95,12 @@ namespace Enterprise.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Clicks the middle of the grid's cell with the mouse.</summary>
-        private static void Click(DataGridView grid, string column, int row)
-        {
-            var cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
-            IntPtr point = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2));
-            foreach (int message in new[] { 0x201, 0x202 })
-                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Message.Create(grid.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), point) });
-            Application.DoEvents();
-        }
-
         /// <summary>Clicks the button: the focus goes to it first, as under the mouse.</summary>
         private static void Press(Button button)
         {
             button.Focus();
             Application.DoEvents();
             button.PerformClick();
-        }
-
-        /// <summary>Types the text into the cell (in its editing control) and presses Enter.</summary>
-        private static void Type(DataGridView grid, string column, int row, string text)
-        {
-            grid.CurrentCell = grid[column, row];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            Key(grid.EditingControl, Keys.Return);
-        }
-
-        /// <summary>The window is active again, as when a window it opened closes (Xvfb has no window manager to do it).</summary>
-        private static void Activate(Form form)
-        {
-            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
         }
 
         /// <summary>A hand that, in a list window of the type, picks once the row whose key column holds the key, with Enter.</summary>
@@ -162,7 +116,7 @@ namespace Enterprise.Tests
                     picked = true;
                     var grid = Field<DataGridView>(list, "grid1");
                     grid.CurrentCell = grid[0, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells[keyColumn].Value) == key).Index];
-                    list.BeginInvoke((Action)(() => Key(grid, Keys.Return)));
+                    list.BeginInvoke((Action)(() => Hand.Key(grid, Keys.Return)));
                 }
                 return true;
             };
@@ -174,9 +128,9 @@ namespace Enterprise.Tests
             foreach (string[] box in new[] { new[] { "buttonItem19", "صندوق مرکزی" }, new[] { "buttonItem18", "ملت" } })
             {
                 var screen = Open<Public.DefineSpecialCodes>(box[0]);
-                Field<TextBox>(screen, "textBox1").Text = box[1];
-                Field<Control>(screen, "nTextBox1").Text = "0";
-                Field<DevComponents.DotNetBar.ButtonX>(screen, "buttonX1").PerformClick();
+                Type(Field<TextBox>(screen, "textBox1"), box[1]);
+                Type(Field<Control>(screen, "nTextBox1"), "0");
+                Hand.Press(screen, "buttonX1");
                 screen.Dispose();
             }
             object[] fields = new object[60];
@@ -196,36 +150,39 @@ namespace Enterprise.Tests
             hand = Picking<Public.CustomerSelect>("pk", customer);
             Field<TextBox>(receipt, "textBox5").Focus();
             Application.DoEvents();
-            Activate(receipt);
+            Hand.Activate(receipt);
             Assert.Equal("علی رضایی", Field<TextBox>(receipt, "textBox5").Text);
-            Field<Control>(receipt, "nTextBox1").Text = "300000";
-            Field<DevComponents.DotNetBar.ButtonX>(receipt, "buttonX1").PerformClick();
+            var cash = Field<TextBox>(receipt, "nTextBox1");
+            cash.SelectAll();
+            Type(cash, "300000");
+            Hand.Press(receipt, "buttonX1");
 
             DataRow daryaft = Select("select customerPK, naqd from daryaft").Rows.Cast<DataRow>().Single();
             Assert.Equal(customer, Convert.ToInt64(daryaft["customerPK"]));
+            Assert.Equal(300000.0, Convert.ToDouble(daryaft["naqd"]));
             var lines = Select("select b.kol, b.moeen, b.bedehkar, b.bestankar from shbody b order by b.bedBes").Rows.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray();
-            DataRow cash = Select("select kol, moeen from evbera").Rows[0], account = Select("select kol, moeen from contacts where pk = " + customer).Rows[0];
-            Assert.Equal(new[] { cash["kol"] + "/" + cash["moeen"] + "/300000/0", account["kol"] + "/" + account["moeen"] + "/0/300000" }, lines);
+            DataRow box = Select("select kol, moeen from evbera").Rows[0], account = Select("select kol, moeen from contacts where pk = " + customer).Rows[0];
+            Assert.Equal(new[] { box["kol"] + "/" + box["moeen"] + "/300000/0", account["kol"] + "/" + account["moeen"] + "/0/300000" }, lines);
         }
 
         [Fact]
         public void A_voucher_typed_line_by_line_is_saved_with_its_accounts_and_sides()
         {
             var sanad = Open<Hesabdari.SanadHesabdari>("buttonItem20");
-            Field<TextBox>(sanad, "textBox1").Text = "سرمایه اولیه";
-            Field<WindowsFormsControlLibrary1.Calendar>(sanad, "calendar2").SetDate("1405/02/01");
+            Type(Field<TextBox>(sanad, "textBox1"), "سرمایه اولیه");
+            Hand.Date(Field<Control>(sanad, "calendar2"), "1405/02/01");
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
             // Petty cash (kol 11, moeen 3) debited, capital (kol 51, moeen 1) credited.
             foreach (string[] line in new[] { new[] { "11", "3", "واریز سرمایه", "bedehkar" }, new[] { "51", "1", "سرمایه", "bestankar" } })
             {
                 int row = grid.Rows.Count - 1;
-                Type(grid, "kol", row, line[0]);
-                Type(grid, "moeen", row, line[1]);
-                Type(grid, "description", row, line[2]);
-                Type(grid, line[3], row, "500000");
+                Hand.Type(grid, row, "kol", line[0]);
+                Hand.Type(grid, row, "moeen", line[1]);
+                Hand.Type(grid, row, "description", line[2]);
+                Hand.Type(grid, row, line[3], "500000");
             }
             Assert.Equal("500,000", Field<Label>(sanad, "TotalBedLbl").Text);
-            Field<DevComponents.DotNetBar.ButtonX>(sanad, "buttonX1").PerformClick();
+            Hand.Press(sanad, "buttonX1");
 
             var lines = Select("select k.code as kol, m.code as moeen, b.description, b.bedehkar, b.bestankar from shbody b inner join kol k on k.pk = b.kol inner join moeen m on m.pk = b.moeen order by b.radif").Rows;
             Assert.Equal(new[] { "11/3/واریز سرمایه/500000/0", "51/1/سرمایه/0/500000" },
@@ -236,21 +193,21 @@ namespace Enterprise.Tests
         public void A_voucher_whose_lines_have_no_description_is_refused_with_the_lines_named()
         {
             var sanad = Open<Hesabdari.SanadHesabdari>("buttonItem20");
-            Field<TextBox>(sanad, "textBox1").Text = "بی شرح";
-            Field<WindowsFormsControlLibrary1.Calendar>(sanad, "calendar2").SetDate("1405/02/01");
+            Type(Field<TextBox>(sanad, "textBox1"), "بی شرح");
+            Hand.Date(Field<Control>(sanad, "calendar2"), "1405/02/01");
             var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(sanad, "grid1");
             foreach (string[] line in new[] { new[] { "11", "3", "bedehkar" }, new[] { "51", "1", "bestankar" } })
             {
                 int row = grid.Rows.Count - 1;
-                Type(grid, "kol", row, line[0]);
-                Type(grid, "moeen", row, line[1]);
-                Type(grid, line[2], row, "1000");
+                Hand.Type(grid, row, "kol", line[0]);
+                Hand.Type(grid, row, "moeen", line[1]);
+                Hand.Type(grid, row, line[2], "1000");
             }
             // The cursor is left on the new row, where Mono keeps no value: each description the save filled in
             // flagged that row as edited again and again, until the stack overflowed.
             int changes = 0;
             grid.CellValueChanged += (s, e) => changes++;
-            Field<DevComponents.DotNetBar.ButtonX>(sanad, "buttonX1").PerformClick();
+            Hand.Press(sanad, "buttonX1");
 
             Assert.InRange(changes, 1, 10);
             Assert.Contains(shown, text => text.Contains("شرح در خط های  1 و  2"));
@@ -276,7 +233,7 @@ namespace Enterprise.Tests
                     {
                         Type(form.Controls.Find("nTextBox1", true)[0], "56");
                         Type(form.Controls.Find("nTextBox2", true)[0], "1");
-                        Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX7").PerformClick();
+                        Hand.Press(form, "buttonX7");
                         // Codes it could not read (or no account picked) leave the window open.
                         if (form.Visible)
                             form.Close();
@@ -290,8 +247,8 @@ namespace Enterprise.Tests
                         var kols = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(form, "grid1");
                         foreach (DataGridViewRow row in kols.Rows)
                             if (new[] { "61", "71" }.Contains(row.Cells["code"].Value.ToString()))
-                                Click(kols, "tik", row.Index);
-                        Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX1").PerformClick();
+                                Hand.Click(kols, row.Index, "tik");
+                        Hand.Press(form, "buttonX1");
                         Press(Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2"));
                         if (form.Visible)
                             form.Close();
@@ -299,7 +256,7 @@ namespace Enterprise.Tests
                 }
                 return form is Public.CodesSelect || form is Hesabdari.HesabhayeMovaqat.HesabhayeMovaqat;
             };
-            Field<DevComponents.DotNetBar.BaseItem>(main, "buttonItem188").RaiseClick();
+            Hand.Press(main, "buttonItem188");
 
             var lines = Select("select k.code as kol, m.code as moeen, b.bedehkar, b.bestankar from shbody b inner join shheader h on h.pk = b.headerPK inner join kol k on k.pk = b.kol inner join moeen m on m.pk = b.moeen where h.type = 67 order by b.radif").Rows;
             Assert.Equal(new[] { "61/1/80000/0", "71/1/0/120000", "56/1/40000/0" },
@@ -315,7 +272,7 @@ namespace Enterprise.Tests
             var waiting = Field<DataGridView>(cash, "grid1");
             // The only cash box is offered already.
             Assert.Equal("صندوق مرکزی", Field<ComboBox>(cash, "comboBox1").Text);
-            Click(waiting, "tik", 0);
+            Hand.Click(waiting, 0, "tik");
             Press(Field<Button>(cash, "buttonX1"));
 
             Assert.Equal("4", Select("select state from cheque where number = '781'").Rows[0][0].ToString());
