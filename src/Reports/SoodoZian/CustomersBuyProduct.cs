@@ -4,7 +4,8 @@ using Public;
 namespace Reports.SoodoZian
 {
     /// <summary>
-    /// The suppliers one product was bought from, with the quantity and price bought from each.
+    /// The customers one product was sold to, with the quantity and price sold to each (the product's row menu
+    /// «لیست مشتریانی که این کالا را خریده اند»).
     /// </summary>
     public class CustomersBuyProduct : FactorSumList
     {
@@ -13,8 +14,8 @@ namespace Reports.SoodoZian
             this.Name = "CustomersBuyProduct";
             this.Shown += delegate(object sender, EventArgs e)
             {
-                this.Text = "تامین کنندگان " + Class1.GetProductName(productPK);
-                FillCustomers("kharid", productPK);
+                this.Text = "مشتریان " + Class1.GetProductName(productPK);
+                FillCustomers("foroosh", productPK);
             };
         }
     }

@@ -4,7 +4,8 @@ using Public;
 namespace Reports.SoodoZian
 {
     /// <summary>
-    /// The customers one product was sold to, with the quantity and price sold to each.
+    /// The suppliers one product was bought from, with the quantity and price bought from each (the product's row menu
+    /// «لیست کسانی که این کالا را از آنها خریده ایم»).
     /// </summary>
     public class CustomersSaleProduct : FactorSumList
     {
@@ -13,8 +14,8 @@ namespace Reports.SoodoZian
             this.Name = "CustomersSaleProduct";
             this.Shown += delegate(object sender, EventArgs e)
             {
-                this.Text = "مشتریان " + Class1.GetProductName(productPK);
-                FillCustomers("foroosh", productPK);
+                this.Text = "تامین کنندگان " + Class1.GetProductName(productPK);
+                FillCustomers("kharid", productPK);
             };
         }
     }
