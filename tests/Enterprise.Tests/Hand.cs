@@ -175,5 +175,23 @@ namespace Enterprise.Tests
             }
             return true;
         }
+
+        /// <summary>
+        /// Logs in to the session's database as the period's administrator (admin, admin), as the program starts,
+        /// and returns the main window that opens; a message the login shows meanwhile is answered.
+        /// </summary>
+        public static MainForm.MainForm LogIn()
+        {
+            // As Program.Main reads them: the main window checks the lock with them.
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            var login = new Public.LogInSystem();
+            login.Show();
+            Find<TextBox>(login, "textBox1").Text = "admin";
+            Find<TextBox>(login, "textBox2").Text = "admin";
+            Driving<Public.LogInSystem>(form => { }, () => Press(login, "button1"));
+            Application.DoEvents();
+            return Application.OpenForms.OfType<MainForm.MainForm>().Last();
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,7 +12,8 @@ namespace Enterprise.Tests
     public class ReportsJobsTests : IClassFixture<FreshDatabase>, IDisposable
     {
         private readonly FreshDatabase db;
-        private readonly string conString = Public.PublicVars.publicConString, databaseType = Public.PublicVars.databaseType, userPK = Public.PublicVars.userPK;
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, databaseType = Public.PublicVars.databaseType, userPK = Public.PublicVars.userPK;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
         private readonly long fpCode = Public.PublicVars.fpCode;
         private static bool seeded;
 
@@ -20,6 +22,8 @@ namespace Enterprise.Tests
             this.db = db;
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
             if (seeded)
@@ -43,11 +47,15 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
             main?.Dispose();
             Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
             Public.PublicVars.fpCode = fpCode;
             Public.PublicVars.databaseType = databaseType;
             Public.PublicVars.userPK = userPK;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
         }
 
         private void Sql(string statement)
@@ -63,20 +71,13 @@ namespace Enterprise.Tests
         private MainForm.MainForm main;
 
         /// <summary>
-        /// Presses the main window's item; the screen of type T that it opens is handed to the hand, then closed
-        /// (a message box meanwhile is answered, its text noted in messages).
+        /// Presses the main window's item (logged in first); the screen of type T that it opens is handed to the
+        /// hand, then closed (a message box meanwhile is answered).
         /// </summary>
         private void FromMenu<T>(string item, Action<T> hand) where T : Form
         {
             if (main == null)
-            {
-                // As Program.Main reads them: the main window checks the lock with them.
-                Public.PublicVars.GetSoftLock();
-                Public.PublicVars.GetLockServer();
-                main = new MainForm.MainForm();
-                main.Show();
-                Application.DoEvents();
-            }
+                main = Hand.LogIn();
             bool handed = false;
             Hand.Driving<T>(form => { handed = true; hand(form); form.Close(); }, () => Hand.Press(main, item));
             if (handed)
@@ -85,6 +86,26 @@ namespace Enterprise.Tests
             T shown = System.Linq.Enumerable.Last(System.Linq.Enumerable.OfType<T>(Application.OpenForms));
             hand(shown);
             shown.Dispose();
+        }
+
+        /// <summary>
+        /// Opens the goods list from the main window's item, ticks the goods of the keys given and presses «تایید»:
+        /// the report of type T that it opens is handed to the hand, then closed.
+        /// </summary>
+        private void FromGoods<T>(string item, long[] goods, Action<T> hand) where T : Form
+        {
+            FromMenu<Public.ProductsSelect>(item, select =>
+            {
+                Hand.Tick(Find<DataGridView>(select, "grid1"), "tik", r => goods.Contains(Convert.ToInt64(r.Cells["pk"].Value)));
+                Hand.Driving<T>(report => { if (report.Modal && !(report is Public.ProductsSelect)) { hand(report); report.Close(); } }, () => Hand.Press(select, "buttonOK"));
+            });
+        }
+
+        /// <summary>The screen's dates («از تاریخ», «تا تاریخ»).</summary>
+        private static void Dates(Form form, string date1, string date2)
+        {
+            Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate(date1);
+            Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate(date2);
         }
 
         /// <summary>The grid's rows as they read, their cells' values joined by '|'.</summary>
@@ -121,13 +142,6 @@ namespace Enterprise.Tests
             return null;
         }
 
-        private static DataGridView Shown(Form form)
-        {
-            form.Show();
-            Application.DoEvents();
-            return Find<DataGridView>(form, "grid1");
-        }
-
         // Whether the control, drawn as on screen, shows any pixel of the colour its text is written in.
         private static bool Draws(Control control, System.Drawing.Color colour)
         {
@@ -142,82 +156,83 @@ namespace Enterprise.Tests
             return false;
         }
 
+        /// <summary>
+        /// The debtors' (TGrid BedehkararanGrid, from item buttonItem52) or creditors' list (BestankararanGrid, buttonItem53)
+        /// of the year, every customer ticked as the screen opens: each row's customer and balance.
+        /// </summary>
+        private List<string> Balances<TGrid>(string item, string year) where TGrid : Form
+        {
+            var rows = new List<string>();
+            FromMenu<Reports.BedBesDate>(item, form =>
+            {
+                Dates(form, year + "/01/01", year + "/12/29");
+                Hand.Driving<TGrid>(list =>
+                {
+                    DataGridView grid = Find<DataGridView>(list, "grid1");
+                    for (int i = 0; i < grid.Rows.Count; i++)
+                        rows.Add(grid["pk", i].Value + "|" + Convert.ToDouble(grid["price", i].Tag));
+                    list.Close();
+                }, () => Hand.Press(form, "buttonX1"));
+            });
+            return rows;
+        }
+
         [Fact]
         public void Debtors_and_creditors_list_the_balances_of_the_documents_and_an_earlier_period_lists_nobody()
         {
-            var both = new List<long> { 21, 22 };
-            // The dates as the debtors/creditors date screen (BedBesDate) hands them on.
-            using (var debtors = new Reports.BedehkararanGrid("1405/01/01 00:00:01", "1405/12/29 23:59:59", both))
-            {
-                DataGridView grid = Shown(debtors);
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal(21L, Convert.ToInt64(grid["pk", 0].Value));
-                Assert.Equal(4500.0, grid["price", 0].Tag);
-            }
-            using (var creditors = new Reports.BestankararanGrid("1405/01/01 00:00:01", "1405/12/29 23:59:59", both))
-            {
-                DataGridView grid = Shown(creditors);
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal(22L, Convert.ToInt64(grid["pk", 0].Value));
-                Assert.Equal(10000.0, Convert.ToDouble(grid["price", 0].Tag));
-            }
-            using (var none = new Reports.BedehkararanGrid("1404/01/01 00:00:01", "1404/12/29 23:59:59", both))
-                Assert.Equal(0, Shown(none).Rows.Count);
+            Assert.Equal(new List<string> { "21|4500" }, Balances<Reports.BedehkararanGrid>("buttonItem52", "1405"));
+            Assert.Equal(new List<string> { "22|10000" }, Balances<Reports.BestankararanGrid>("buttonItem53", "1405"));
+            Assert.Empty(Balances<Reports.BedehkararanGrid>("buttonItem52", "1404"));
         }
 
         [Fact]
         public void Liquidity_sets_what_debtors_owe_against_what_is_owed_to_creditors()
         {
-            using (var answer = new MessageBoxAnswer())
-            using (var form = new Reports.Naqdinegi())
+            string[] shown = null;
+            FromMenu<Reports.Naqdinegi>("buttonItem171", form =>
             {
-                form.Show();
-                Application.DoEvents();
-                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
-                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/12/29");
-                Find<Button>(form, "buttonX1").PerformClick();
-                Assert.Empty(answer.Shown);
+                Dates(form, "1405/01/01", "1405/12/29");
+                Hand.Press(form, "buttonX1");
                 DataGridView debtors = Find<DataGridView>(form, "grid5"), creditors = Find<DataGridView>(form, "grid6");
-                Assert.Equal(21L, Convert.ToInt64(debtors["pk5", 0].Value));
-                Assert.Equal(4500.0, debtors["price5", 0].Tag);
-                Assert.Equal(22L, Convert.ToInt64(creditors["pk6", 0].Value));
-                Assert.Equal(10000.0, creditors["price6", 0].Tag);
-                // What is owed to creditors less what debtors owe, both taken ticked.
-                Assert.Equal(5500.0, Convert.ToDouble(Find<Label>(form, "label9").Tag));
-            }
+                shown = new[] { debtors["pk5", 0].Value + "|" + debtors["price5", 0].Tag, creditors["pk6", 0].Value + "|" + creditors["price6", 0].Tag, Convert.ToString(Find<Label>(form, "label9").Tag) };
+            });
+            // What is owed to creditors less what debtors owe, both taken ticked.
+            Assert.Equal(new[] { "21|4500", "22|10000", "5500" }, shown);
         }
 
         [Fact]
         public void Capital_is_the_stock_and_debtors_less_the_creditors()
         {
-            using (var answer = new MessageBoxAnswer())
-            using (var form = new Reports.Sarmayeh("total"))
+            double capital = 0;
+            bool red = false;
+            FromMenu<Reports.Sarmayeh>("buttonItem172", form =>
             {
-                DataGridView grid = Shown(form);
-                Assert.Empty(answer.Shown);
-                // 7 left at 1,000, Rezaei's 4,500, less Karimi's 10,000.
-                Assert.Equal(1500.0, Convert.ToDouble(Find<Label>(form, "label5").Tag));
-                // The creditors' row is written in red, in its column's 12pt font.
-                Assert.True(Draws(grid, System.Drawing.Color.Red));
-            }
+                capital = Convert.ToDouble(Find<Label>(form, "label5").Tag);
+                red = Draws(Find<DataGridView>(form, "grid1"), System.Drawing.Color.Red);
+            });
+            // 7 left at 1,000, Rezaei's 4,500, less Karimi's 10,000.
+            Assert.Equal(1500.0, capital);
+            // The creditors' row is written in red, in its column's 12pt font.
+            Assert.True(red);
         }
 
         [Fact]
         public void The_management_report_totals_the_period()
         {
-            using (var answer = new MessageBoxAnswer())
-            using (var form = new Reports.ManagementReport1())
+            var shown = new Dictionary<string, string>();
+            bool green = false;
+            FromMenu<Reports.ManagementReport1>("buttonItem115", form =>
             {
-                form.Show();
-                Application.DoEvents();
-                form.PutDateTime1("1405/01/01", "");
-                form.PutDateTime2("1405/12/29", "");
-                ((Button)form.Controls[1].Controls[2]).PerformClick();
-                var boxes = new List<Control>();
-                foreach (Control box in form.Controls[0].Controls)
-                    boxes.Add(box);
+                // Each date button opens the date and time screen, whose «تایید» hands the date back.
+                foreach (string[] date in new[] { new[] { "date1Button", "1405/01/01" }, new[] { "date2Button", "1405/12/29" } })
+                    Hand.Driving<Public.DateTimeCP>(picker =>
+                    {
+                        Hand.Find<WindowsFormsControlLibrary1.Calendar>(picker, "calendar2").SetDate(date[1]);
+                        Hand.Press(picker, "buttonX1");
+                    }, () => Hand.Press(form, date[0]));
+                Hand.Press(form, "showButton");
+                List<Control> boxes = Hand.Find<FlowLayoutPanel>(form, "panel1").Controls.Cast<Control>().ToList();
                 // Each figure is worked out on a thread of its own; sums over no row (returns, no bank) stay blank.
-                var shown = new Dictionary<string, string>();
                 for (int wait = 0; wait < 300 && shown.Count < 9; wait++)
                 {
                     System.Threading.Thread.Sleep(50);
@@ -226,31 +241,65 @@ namespace Enterprise.Tests
                         if (box.Controls.Find("textBox2", true)[0].Text != "")
                             shown[box.Controls.Find("textBox1", true)[0].Text] = box.Controls.Find("textBox2", true)[0].Text;
                 }
-                Assert.Empty(answer.Shown);
-                Assert.Equal("4,500", shown["فروش"]);
-                Assert.Equal("10,000", shown["خرید"]);
-                Assert.Equal("4,500", shown["بدهکاران"]);
-                Assert.Equal("10,000", shown["بستانکاران"]);
-                Assert.Equal("7,000", shown["ارزش انبار"]);
-                Assert.Contains("1,500", shown["سود و زیان"]);
                 // The profit box's markup shows its words in green.
-                foreach (Control box in boxes)
-                    if (box.Controls.Find("textBox1", true)[0].Text == "سود و زیان")
-                        Assert.True(Draws(box.Controls.Find("textBox2", true)[0], System.Drawing.Color.Green));
-            }
+                green = Draws(boxes.Single(box => box.Controls.Find("textBox1", true)[0].Text == "سود و زیان").Controls.Find("textBox2", true)[0], System.Drawing.Color.Green);
+            });
+            Assert.Equal("4,500", shown["فروش"]);
+            Assert.Equal("10,000", shown["خرید"]);
+            Assert.Equal("4,500", shown["بدهکاران"]);
+            Assert.Equal("10,000", shown["بستانکاران"]);
+            Assert.Equal("7,000", shown["ارزش انبار"]);
+            Assert.Contains("1,500", shown["سود و زیان"]);
+            Assert.True(green);
+        }
+
+        /// <summary>The profit screen from the main window, for the year: its «کالا» list of each product's profit, handed to the hand.</summary>
+        private void InGoodsProfit(string year, Action<Reports.SoodoZian.SZKalaGrid> hand)
+        {
+            FromMenu<Reports.SoodoZian.SZFrmMsg>("buttonItem160", form =>
+            {
+                Dates(form, year + "/01/01", year + "/12/29");
+                Hand.Driving<Reports.SoodoZian.SZKalaGrid>(goods => { hand(goods); goods.Close(); }, () => Hand.Press(form, "buttonX4"));
+            });
+        }
+
+        /// <summary>The product's row chosen in the list (its grid1, the product's key in pk); the grid.</summary>
+        private static DataGridView Choose(Form list, long pk)
+        {
+            DataGridView grid = Find<DataGridView>(list, "grid1");
+            grid.CurrentCell = grid["name", RowOf(grid, "pk", pk, false)];
+            return grid;
+        }
+
+        /// <summary>In the product's row of a report's list, the row menu's item opens the window of type T: its grid1's rows.</summary>
+        private static List<string> FromRowMenu<T>(Form list, long pk, string menuItem) where T : Form
+        {
+            List<string> rows = null;
+            Choose(list, pk);
+            Hand.Driving<T>(shown => { rows = Lines(Find<DataGridView>(shown, "grid1")); shown.Close(); }, () => Hand.Press(list, menuItem));
+            return rows;
         }
 
         [Fact]
         public void The_buyers_of_a_product_show_each_name_beside_its_quantity()
         {
-            // The name column is added after the grid was bound: each value must still land in its own column.
-            using (var buyers = new Reports.SoodoZian.CustomersSaleProduct(7))
+            // «لیست مشتریانی که این کالا را خریده اند» on the product's row of the profit of each product.
+            List<string> buyers = null;
+            InGoodsProfit("1405", goods => buyers = FromRowMenu<Reports.SoodoZian.CustomersBuyProduct>(goods, 7, "لیستمشتریانیکهاینکالاراخریدهاندToolStripMenuItem"));
+            Assert.Equal(new List<string> { "علی رضایی|3|4500" }, buyers);
+        }
+
+        /// <summary>«محاسبه» on the profit screen: the profit that the result shows in its last row.</summary>
+        private static string PeriodProfit(Form form)
+        {
+            string profit = null;
+            Hand.Driving<Reports.SoodoZian.SoodoZianShow>(result =>
             {
-                DataGridView grid = Shown(buyers);
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal("علی رضایی", grid["customer", 0].Value.ToString().Trim());
-                Assert.Equal(3.0, Convert.ToDouble(grid["quantity", 0].Value));
-            }
+                DataGridView grid = Find<DataGridView>(result, "grid1");
+                profit = grid["price", grid.Rows.Count - 1].Value.ToString();
+                result.Close();
+            }, () => Hand.Press(form, "buttonX1"));
+            return profit;
         }
 
         [Fact]
@@ -258,63 +307,25 @@ namespace Enterprise.Tests
         {
             // The main window's profit screen used as a user does: each result closed before the next button.
             var shown = new List<string>();
-            string periodProfit = null, monthProfit = null;
-            using (var form = new Reports.SoodoZian.SZFrmMsg())
+            double sold = 0;
+            FromMenu<Reports.SoodoZian.SZFrmMsg>("buttonItem160", form =>
             {
-                form.Show();
-                Application.DoEvents();
-                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
-                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/12/29");
-                var closer = new Timer { Interval = 200 };
-                closer.Tick += (s, e) =>
+                Dates(form, "1405/01/01", "1405/12/29");
+                shown.Add(PeriodProfit(form));
+                sold = Reports.SoodoZian.SoodoZianShow.forooshNaKhales;
+                // The product's row menu: its profit over periods, by month.
+                Hand.Driving<Reports.SoodoZian.SZKalaGrid>(goods =>
                 {
-                    Form open = null;
-                    foreach (Form f in Application.OpenForms)
-                        if (f.Modal && f.Visible)
-                            open = f;
-                    // The calculation's window closes itself once its result is closed.
-                    if (open == null || open is Reports.SoodoZian.SoodoZianCalc)
-                        return;
-                    DataGridView grid = Find<DataGridView>(open, "grid1");
-                    if (open is Reports.SoodoZian.SZKalaGrid && !shown.Contains("SZMahaneh"))
-                    {
-                        // The row's menu: the product's profit over periods, by month.
-                        shown.Add(open.Name);
-                        grid.CurrentCell = grid["name", RowOf(grid, "pk", 7, false)];
-                        open.BeginInvoke((Action)(() => ((ToolStripMenuItem)grid.ContextMenuStrip.Items.Find("آمارفروشماهانهوفصلیToolStripMenuItem", false)[0]).DropDownItems.Find("ماهانهToolStripMenuItem1", false)[0].PerformClick()));
-                        return;
-                    }
-                    shown.Add(open.Name);
-                    if (open is Reports.SoodoZian.SoodoZianShow)
-                        periodProfit = grid["price", grid.Rows.Count - 1].Value.ToString();
-                    if (open is Reports.SoodoZian.SZMahaneh)
-                        monthProfit = grid["period", 0].FormattedValue + " " + grid["sz", 0].FormattedValue;
-                    open.Close();
-                };
-                closer.Start();
-                Find<Button>(form, "buttonX1").PerformClick();
-                Find<Button>(form, "buttonX4").PerformClick();
-                Find<Button>(form, "buttonX1").PerformClick();
-                closer.Stop();
-            }
-            Assert.Equal(new[] { "SoodoZianShow", "SZKalaGrid", "SZMahaneh", "SZKalaGrid", "SoodoZianShow" }, shown);
+                    shown.AddRange(FromRowMenu<Reports.SoodoZian.SZMahaneh>(goods, 7, "ماهانهToolStripMenuItem1"));
+                    goods.Close();
+                }, () => Hand.Press(form, "buttonX4"));
+                shown.Add(PeriodProfit(form));
+                Dates(form, "1404/01/01", "1404/12/29");
+                shown.Add(PeriodProfit(form));
+            });
             // 3 sold at 1,500 that cost 1,000 each.
-            Assert.Equal("1,500", periodProfit);
-            Assert.Equal("1405/02 1500", monthProfit);
-            Assert.Equal(4500.0, Reports.SoodoZian.SoodoZianShow.forooshNaKhales);
-            Assert.Equal(0.0, new Reports.SoodoZian.SoodoZianCalc("1404/01/01 00:00:01", "1404/12/29 23:59:59", 0, "all").calc(true));
-        }
-
-        private static System.Data.DataTable Goods(params long[] pks)
-        {
-            // The goods list as ProductsSelect hands it on.
-            var goods = new System.Data.DataTable();
-            goods.Columns.Add("pk", typeof(long));
-            goods.Columns.Add("name", typeof(string));
-            goods.Columns.Add("serialNo", typeof(string));
-            foreach (long pk in pks)
-                goods.Rows.Add(pk, pk == 7 ? "پیچ" : "مهره", "");
-            return goods;
+            Assert.Equal(new List<string> { "1,500", "1405/02|3|4500|3000|1500", "1,500", "0" }, shown);
+            Assert.Equal(4500.0, sold);
         }
 
         private static int RowOf(DataGridView grid, string column, long pk, bool byTag)
@@ -326,64 +337,36 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void The_stock_card_and_stock_by_warehouse_show_what_is_left_and_the_goods_without_movement_are_the_untouched_ones()
+        public void The_stock_by_warehouse_shows_what_is_left_a_good_opens_its_card_and_the_goods_without_movement_are_the_untouched_ones()
         {
-            var depos = new System.Data.DataTable();
-            depos.Columns.Add("pk", typeof(long));
-            depos.Columns.Add("name", typeof(string));
-            depos.Rows.Add(1L, "مرکزی");
-            using (var answer = new MessageBoxAnswer())
+            List<string> stock = new List<string>(), card = null, still = null;
+            FromGoods<Reports.SelleTra.MojoodiAnbar>("buttonItem98", new long[] { 7, 9 }, report =>
             {
-                using (var stock = new Reports.SelleTra.MojoodiAnbar(Goods(7, 9), false, "1405/01/01", "1405/12/29", depos))
+                DataGridView grid = Find<DataGridView>(report, "grid1");
+                for (int i = 0; i < grid.Rows.Count; i++)
+                    stock.Add(grid["code", i].Tag + "|" + grid["1", i].Tag);
+                // Enter on a good opens its card: every contact, every depot.
+                grid.CurrentCell = grid["code", RowOf(grid, "code", 7, true)];
+                Hand.Driving<Reports.SelleTra.CardexOneProductGrid>(one =>
                 {
-                    DataGridView grid = Shown(stock);
-                    Assert.Equal(2, grid.Rows.Count);
-                    Assert.Equal(7.0, Convert.ToDouble(grid["1", RowOf(grid, "code", 7, true)].Tag));
-                    Assert.Equal(0.0, Convert.ToDouble(grid["1", RowOf(grid, "code", 9, true)].Tag));
-                }
-                using (var earlier = new Reports.SelleTra.MojoodiAnbar(Goods(7), false, "1404/01/01", "1404/12/29", depos))
-                    Assert.Equal(0.0, Convert.ToDouble(Shown(earlier)["1", 0].Tag));
-                // One product's card, as the product search hands it on: every contact, every depot.
-                using (var card = new Reports.SelleTra.CardexOneProductGrid(7, "1300/01/01", "1450/01/01", new System.Collections.ArrayList { "21", "22" }, true, new System.Data.DataTable(), true))
-                {
-                    DataGridView grid = Shown(card);
-                    Assert.Equal(2, grid.Rows.Count);
-                    Assert.Equal(10.0, Convert.ToDouble(grid["mandehQuantity", 0].Value));
-                    Assert.Equal(7.0, Convert.ToDouble(grid["mandehQuantity", 1].Value));
-                }
-                using (var still = new Reports.SelleTra.ProductsNoGardesh(Goods(7, 9)))
-                {
-                    DataGridView grid = Shown(still);
-                    Assert.Equal(1, grid.Rows.Count);
-                    Assert.Equal("9", grid["pk", 0].Value);
-                }
-                Assert.Empty(answer.Shown);
-            }
+                    DataGridView lines = Find<DataGridView>(one, "grid1");
+                    card = lines.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(Convert.ToDouble(r.Cells["mandehQuantity"].Value))).ToList();
+                    one.Close();
+                }, () => Hand.Key(grid, Keys.Return));
+            });
+            FromGoods<Reports.SelleTra.ProductsNoGardesh>("buttonItem121", new long[] { 7, 9 }, report => still = Lines(Find<DataGridView>(report, "grid1")));
+            Assert.Equal(new[] { "7|7", "9|0" }, stock.OrderBy(s => s));
+            Assert.Equal(new List<string> { "10", "7" }, card);
+            Assert.Single(still);
+            Assert.Contains("مهره", still[0]);
         }
 
         [Fact]
         public void The_turnover_of_the_goods_ticked_in_the_goods_list_sums_their_purchases_and_sales()
         {
-            var select = new Public.ProductsSelect("gardeshkala");
-            DataGridView list = Shown(select);
-            Hand.Tick(list, "tik", r => r.Cells["pk"].Value.ToString() == "7");
             System.Data.DataTable shown = null;
-            var closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form.Modal && form.Text == "گردش کالا")
-                    {
-                        shown = (System.Data.DataTable)Find<DataGridView>(form, "grid1").DataSource;
-                        form.Close();
-                        break;
-                    }
-            };
-            closer.Start();
-            Hand.Press(select, "buttonOK");
-            closer.Stop();
+            FromGoods<Form>("buttonItem187", new long[] { 7 }, report => shown = (System.Data.DataTable)Find<DataGridView>(report, "grid1").DataSource);
 
-            Assert.NotNull(shown);
             Assert.Single(shown.Rows);
             Assert.Equal(7L, shown.Rows[0]["productPK"]);
             Assert.Equal(10.0, shown.Rows[0]["kharidQuantity"]);
@@ -392,36 +375,16 @@ namespace Enterprise.Tests
             Assert.Equal(4500.0, shown.Rows[0]["forooshPrice"]);
         }
 
-        private static Dictionary<long, double> ProductsProfitShown(string date1, string date2)
+        /// <summary>Each product's profit in the profit screen's «کالا» list for the year.</summary>
+        private Dictionary<long, double> ProductsProfitShown(string year)
         {
             var shown = new Dictionary<long, double>();
-            using (var form = new Reports.SoodoZian.SZFrmMsg())
+            InGoodsProfit(year, goods =>
             {
-                form.Show();
-                Application.DoEvents();
-                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate(date1);
-                Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate(date2);
-                var closer = new Timer { Interval = 200 };
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms)
-                        if (open.Modal)
-                        {
-                            // Anything else shown (a message) leaves the figures out and fails the test.
-                            if (open is Reports.SoodoZian.SZKalaGrid)
-                            {
-                                DataGridView grid = Find<DataGridView>(open, "grid1");
-                                for (int i = 0; i < grid.Rows.Count; i++)
-                                    shown[Convert.ToInt64(grid["pk", i].Value)] = Convert.ToDouble(grid["sz", i].Tag);
-                            }
-                            open.Close();
-                            break;
-                        }
-                };
-                closer.Start();
-                Find<Button>(form, "buttonX4").PerformClick();
-                closer.Stop();
-            }
+                DataGridView grid = Find<DataGridView>(goods, "grid1");
+                for (int i = 0; i < grid.Rows.Count; i++)
+                    shown[Convert.ToInt64(grid["pk", i].Value)] = Convert.ToDouble(grid["sz", i].Tag);
+            });
             return shown;
         }
 
@@ -429,39 +392,44 @@ namespace Enterprise.Tests
         public void The_profit_of_an_invoice_of_a_product_and_the_trade_of_each_customer_follow_the_documents()
         {
             // Each product's profit, from the main window's profit screen.
-            Dictionary<long, double> products = ProductsProfitShown("1405/01/01", "1405/12/29");
+            Dictionary<long, double> products = ProductsProfitShown("1405");
             Assert.Equal(1500.0, products[7]);
             Assert.Equal(0.0, products[9]);
-            Assert.Equal(0.0, ProductsProfitShown("1404/01/01", "1404/12/29")[7]);
-            using (var answer = new MessageBoxAnswer())
+            Assert.Equal(0.0, ProductsProfitShown("1404")[7]);
+            // «سود فاکتور»: the invoice's number typed.
+            double invoiceProfit = 0;
+            string label = null;
+            int invoiceRows = 0;
+            FromMenu<Reports.SoodoZian.SZFrmMsg>("buttonItem160", form => Hand.Driving<Reports.SoodoZian.SZFactor>(invoice =>
             {
-                using (var invoice = new Reports.SoodoZian.SZFactor("foroosh", new List<string> { "foroosh" }))
-                {
-                    invoice.Show();
-                    Application.DoEvents();
-                    Find<NumericTextBox.NTextBox>(invoice, "nTextBox2").Text = "1";
-                    Find<DevComponents.DotNetBar.ButtonX>(invoice, "buttonX1").PerformClick();
-                    DataGridView grid = Find<DataGridView>(invoice, "grid1");
-                    Assert.Equal(1, grid.Rows.Count);
-                    // 3 sold at 1,500 that cost 1,000 each.
-                    Assert.Equal(1500.0, Convert.ToDouble(grid["sz", 0].Tag));
-                    Assert.Equal("سود", Find<Control>(invoice, "label2").Text);
-                }
-                // A product's profit invoice by invoice, at its average purchase price, names each invoice's customer.
-                using (var invoices = new Reports.SoodoZian.SZOneProduct(7, "1405/01/01", "1405/12/29"))
-                {
-                    DataGridView grid = Shown(invoices);
-                    Assert.Equal("علی رضایی", grid["customer", 0].Value.ToString().Trim());
-                    Assert.Equal(1500.0, grid["sz", 0].Value);
-                }
-                using (var customers = new Reports.SoodoZian.SZCustomers())
-                {
-                    DataGridView grid = Shown(customers);
-                    Assert.Equal(4500.0, grid["salePrice", RowOf(grid, "pk", 21, false)].Tag);
-                    Assert.Equal(10000.0, grid["buyPrice", RowOf(grid, "pk", 22, false)].Tag);
-                }
-                Assert.Empty(answer.Shown);
-            }
+                Hand.Write(Find<Control>(invoice, "nTextBox2"), "1");
+                Hand.Press(invoice, "buttonX1");
+                DataGridView grid = Find<DataGridView>(invoice, "grid1");
+                invoiceRows = grid.Rows.Count;
+                invoiceProfit = Convert.ToDouble(grid["sz", 0].Tag);
+                label = Find<Control>(invoice, "label2").Text;
+                invoice.Close();
+            }, () => Hand.Press(form, "buttonX2")));
+            Assert.Equal(1, invoiceRows);
+            // 3 sold at 1,500 that cost 1,000 each.
+            Assert.Equal(1500.0, invoiceProfit);
+            Assert.Equal("سود", label);
+            // A product's profit invoice by invoice («ریز سود و زیان» on its row), at its average purchase price, names each invoice's customer.
+            List<string> invoices = null;
+            InGoodsProfit("1405", goods => invoices = FromRowMenu<Reports.SoodoZian.SZOneProduct>(goods, 7, "ریزسودوزیانToolStripMenuItem1"));
+            Assert.Single(invoices);
+            Assert.Contains("|علی رضایی|", invoices[0]);
+            Assert.EndsWith("|1500", invoices[0]);
+            // «مشتریان»: each customer's sales and purchases.
+            var trade = new List<double>();
+            FromMenu<Reports.SoodoZian.SZFrmMsg>("buttonItem160", form => Hand.Driving<Reports.SoodoZian.SZCustomers>(customers =>
+            {
+                DataGridView grid = Find<DataGridView>(customers, "grid1");
+                trade.Add(Convert.ToDouble(grid["salePrice", RowOf(grid, "pk", 21, false)].Tag));
+                trade.Add(Convert.ToDouble(grid["buyPrice", RowOf(grid, "pk", 22, false)].Tag));
+                customers.Close();
+            }, () => Hand.Press(form, "buttonX3")));
+            Assert.Equal(new List<double> { 4500, 10000 }, trade);
         }
             [Fact]
         public void The_purchase_and_sale_difference_lists_each_product_bought_and_sold_in_the_dates_typed()
