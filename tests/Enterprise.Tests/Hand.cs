@@ -193,5 +193,20 @@ namespace Enterprise.Tests
             Application.DoEvents();
             return Application.OpenForms.OfType<MainForm.MainForm>().Last();
         }
+
+        /// <summary>
+        /// Presses the main window's item: the screen of type T that it opens is handed to the hand, then closed (a
+        /// message box meanwhile is answered); a screen that the item shows without waiting is handed once it is there.
+        /// </summary>
+        public static void FromMenu<T>(Form main, string item, Action<T> hand) where T : Form
+        {
+            bool handed = false;
+            Driving<T>(form => { handed = true; hand(form); form.Close(); }, () => Press(main, item));
+            if (handed)
+                return;
+            T shown = Application.OpenForms.OfType<T>().Last();
+            hand(shown);
+            shown.Dispose();
+        }
     }
 }

@@ -70,22 +70,10 @@ namespace Enterprise.Tests
 
         private MainForm.MainForm main;
 
-        /// <summary>
-        /// Presses the main window's item (logged in first); the screen of type T that it opens is handed to the
-        /// hand, then closed (a message box meanwhile is answered).
-        /// </summary>
+        /// <summary>Presses the main window's item (logged in first): the screen of type T that it opens is handed to the hand, then closed.</summary>
         private void FromMenu<T>(string item, Action<T> hand) where T : Form
         {
-            if (main == null)
-                main = Hand.LogIn();
-            bool handed = false;
-            Hand.Driving<T>(form => { handed = true; hand(form); form.Close(); }, () => Hand.Press(main, item));
-            if (handed)
-                return;
-            // A screen shown without waiting is there once the item is pressed.
-            T shown = System.Linq.Enumerable.Last(System.Linq.Enumerable.OfType<T>(Application.OpenForms));
-            hand(shown);
-            shown.Dispose();
+            Hand.FromMenu(main = main ?? Hand.LogIn(), item, hand);
         }
 
         /// <summary>

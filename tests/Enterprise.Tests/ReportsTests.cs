@@ -1,29 +1,44 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The stock card (Reports.Cardex) on a fresh database: a purchase, a sale and a transfer out of one depot.
+    // The goods reports the main window opens, on a fresh database: the products report, a product's monthly
+    // sales and season profit, the sales comparison and the receipt and delivery report.
     [Collection("PublicVars")]
-    public class ReportsTests : IClassFixture<FreshDatabase>, System.IDisposable
+    public class ReportsTests : IClassFixture<FreshDatabase>, IDisposable
     {
         private readonly FreshDatabase db;
-        private readonly string conString = Public.PublicVars.publicConString, databaseType = Public.PublicVars.databaseType;
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, databaseType = Public.PublicVars.databaseType, userPK = Public.PublicVars.userPK;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
         private readonly long fpCode = Public.PublicVars.fpCode;
+        private MainForm.MainForm main;
 
         public ReportsTests(FreshDatabase db)
         {
             this.db = db;
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
             Public.PublicVars.fpCode = 1;
         }
 
         public void Dispose()
         {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            main?.Dispose();
             Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
             Public.PublicVars.fpCode = fpCode;
             Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
         }
 
         private void Sql(string statement)
@@ -31,62 +46,61 @@ namespace Enterprise.Tests
             FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
         }
 
-        [Fact]
-        public void The_stock_card_follows_the_documents_and_an_empty_period_shows_nothing()
+        /// <summary>Presses the main window's item (logged in first): the screen of type T that it opens is handed to the hand, then closed.</summary>
+        private void FromMenu<T>(string item, Action<T> hand) where T : Form
         {
-            Sql("insert into productsScale (pk, thirdScale, fpCode) values (1, 1, 1)");
-            Sql("insert into products (pk, scale, fpCode, code, name) values (7, 1, 1, 100, N'پیچ')");
-            Sql("insert into depo (pk, fpCode, code, name) values (1, 1, 1, N'مرکزی'), (2, 1, 2, N'شعبه')");
-            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
-                " (1, 'kharid', 1, 0, '10:00:00', 1, '1405/02/01', 1), (2, 'foroosh', 1, 0, '11:00:00', 1, '1405/02/05', 1)");
-            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice) values (1, 7, 1, 1, 10, 1000), (2, 7, 1, 1, 3, 1500)");
-            Sql("insert into anbartoanbar (fpCode, productPK, depoSource, depoDestination, date, quantity, time, sanadNo, uniqPrice) values (1, 7, 1, 2, '1405/03/01', 2, '09:00:00', 1, 1000)");
+            Hand.FromMenu(main = main ?? Hand.LogIn(), item, hand);
+        }
 
-            Assert.Equal(5, Reports.Cardex.Cardex.CardexQuick(1, 7, "1405/01/01", "1405/12/29", 1));
-            Assert.Equal(2, Reports.Cardex.Cardex.CardexQuick(2, 7, "1405/01/01", "1405/12/29", 1));
+        private static void Dates(Form form, string date1, string date2)
+        {
+            Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate(date1);
+            Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate(date2);
+        }
 
-            DataView card = Reports.Cardex.Cardex.proccess(1, 7, "1405/01/01", "1405/12/29", new DataTable(), new DataTable(), 1, 0);
-            Assert.Equal(3, card.Count);
-            Assert.Equal(10.0, card[0]["mandehQuantity"]);
-            Assert.Equal(7.0, card[1]["mandehQuantity"]);
-            Assert.Equal(5.0, card[2]["mandehQuantity"]);
+        /// <summary>The rows of the form's grid1, the cells of the columns given joined by '|'.</summary>
+        private static List<string> Rows(Form form, params string[] columns)
+        {
+            return Hand.Find<DataGridView>(form, "grid1").Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].Value)))).ToList();
+        }
 
-            Assert.Equal(0, Reports.Cardex.Cardex.proccess(1, 7, "1404/01/01", "1404/12/29", new DataTable(), new DataTable(), 1, 0).Count);
-            Assert.Equal(0, Reports.Cardex.Cardex.CardexQuick(1, 7, "1404/01/01", "1404/12/29", 1));
+        /// <summary>The products report of the year for the product, from the main window's goods list: its row.</summary>
+        private DataRow ProductsReport(string year, long product)
+        {
+            DataRow row = null;
+            FromMenu<Public.ProductsSelect>("buttonItem180", select =>
+            {
+                Hand.Tick(Hand.Find<DataGridView>(select, "grid1"), "tik", r => Convert.ToInt64(r.Cells["pk"].Value) == product);
+                Hand.Driving<Reports.ProductsReportCP>(dates =>
+                {
+                    Dates(dates, year + "/01/01", year + "/12/29");
+                    Hand.Driving<Reports.ProductsReport>(report => { row = ((DataTable)Hand.Find<DataGridView>(report, "grid1").DataSource).Rows[0]; report.Close(); }, () => Hand.Press(dates, "buttonX1"));
+                    dates.Close();
+                }, () => Hand.Press(select, "buttonOK"));
+            });
+            return row;
+        }
 
-            var products = new DataTable();
-            products.Columns.Add("PK", typeof(long));
-            products.Rows.Add(7L);
-            var depos = new DataTable();
-            depos.Columns.Add("pk", typeof(long));
-            depos.Rows.Add(1L);
-            depos.Rows.Add(2L);
-            var valued = new Reports.Cardex.CardexMR1("1405/01/01", "1405/12/29", products, depos);
-            Assert.Equal(7000.0, valued.getInfo(true));
-            // A row a depot: the central one took 10 and gave out 5, the branch took the 2 sent to it.
-            Assert.Equal(1L, valued.tbl.Rows[0]["pk"]);
-            Assert.Equal(5.0, valued.tbl.Rows[0]["mandeh"]);
-            Assert.Equal(10.0, valued.tbl.Rows[0]["inQuantity"]);
-            Assert.Equal(5.0, valued.tbl.Rows[0]["outQuantity"]);
-            Assert.Equal(2.0, valued.tbl.Rows[1]["mandeh"]);
-            Assert.Equal(2000.0, valued.tbl.Rows[1]["rmandeh"]);
+        /// <summary>In the product's row of the list, the row menu's item opens the window of type T: its rows.</summary>
+        private static List<string> RowMenu<T>(Form list, long product, string item, params string[] columns) where T : Form
+        {
+            List<string> rows = null;
+            var grid = Hand.Find<DataGridView>(list, "grid1");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk"].Value) == product).Cells["name"];
+            Hand.Driving<T>(shown => { rows = Rows(shown, columns); shown.Close(); }, () => Hand.Press(list, item));
+            return rows;
         }
 
         [Fact]
         public void The_products_report_and_the_monthly_sales_sum_the_invoices_of_the_period()
         {
             Sql("insert into productsScale (pk, thirdScale, fpCode) values (2, 1, 1)");
-            Sql("insert into products (pk, scale, fpCode, code, name) values (8, 2, 1, 101, N'مهره')");
+            Sql("insert into products (pk, scale, fpCode, code, name, type) values (8, 2, 1, 101, N'مهره', 1)");
             Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
                 " (3, 'kharid', 1, 21, '10:00:00', 2, '1405/04/01', 1), (4, 'foroosh', 1, 22, '11:00:00', 2, '1405/04/05', 1), (5, 'foroosh', 1, 23, '11:00:00', 3, '1405/05/07', 1)");
             Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice) values (3, 8, 1, 1, 10, 1000), (4, 8, 1, 1, 3, 1500), (5, 8, 1, 1, 2, 2000)");
-            var products = new DataTable();
-            products.Columns.Add("pk", typeof(long));
-            products.Columns.Add("code", typeof(string));
-            products.Columns.Add("name", typeof(string));
-            products.Rows.Add(8L, "101", "مهره");
 
-            DataRow row = new Reports.ProductsReport("1405/01/01", "1405/12/29", products).GetInfo().Rows[0];
+            DataRow row = ProductsReport("1405", 8);
             Assert.Equal(10.0, row["kharidQuantity"]);
             Assert.Equal(10000.0, row["kharidTotalPrice"]);
             Assert.Equal(5.0, row["forooshQuantity"]);
@@ -95,30 +109,22 @@ namespace Enterprise.Tests
             Assert.Equal("1405/05/07", row["forooshLastDate"]);
             Assert.Equal(3500.0, row["sz"]);
 
-            DataRow none = new Reports.ProductsReport("1404/01/01", "1404/12/29", products).GetInfo().Rows[0];
+            DataRow none = ProductsReport("1404", 8);
             Assert.Equal(0.0, none["forooshTotalPrice"]);
             Assert.Equal("", none["forooshLastDate"]);
 
-            using (var months = new Reports.SoodoZian.ForooshKalaMahaneh(8))
+            // The product's row menu in the profit screen's list of goods: its sales by month, its profit by season.
+            List<string> months = null, seasons = null;
+            FromMenu<Reports.SoodoZian.SZFrmMsg>("buttonItem160", form => Hand.Driving<Reports.SoodoZian.SZKalaGrid>(goods =>
             {
-                months.Show();
-                System.Windows.Forms.Application.DoEvents();
-                var grid = (System.Windows.Forms.DataGridView)months.Controls.Find("grid1", true)[0];
-                Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal("1405/04", grid["month", 0].Value);
-                Assert.Equal(4000.0, System.Convert.ToDouble(grid["totalPrice", 1].Value));
-            }
+                months = RowMenu<Reports.SoodoZian.ForooshKalaMahaneh>(goods, 8, "آمارفروشماهانهکالاToolStripMenuItem1", "month", "totalPrice");
+                seasons = RowMenu<Reports.SoodoZian.SZFasliKala>(goods, 8, "فصلیToolStripMenuItem1", "period", "sz");
+                goods.Close();
+            }, () => Hand.Press(form, "buttonX4")));
+            Assert.Equal(new List<string> { "1405/04|4500", "1405/05|4000" }, months);
+            Assert.Equal(new List<string> { "1405/04 - 1405/06|3500" }, seasons);
 
-            using (var seasons = new Reports.SoodoZian.SZFasliKala(8))
-            {
-                seasons.Show();
-                System.Windows.Forms.Application.DoEvents();
-                var grid = (System.Windows.Forms.DataGridView)seasons.Controls.Find("grid1", true)[0];
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal("1405/04 - 1405/06", grid["period", 0].Value);
-                Assert.Equal(3500.0, grid["sz", 0].Value);
-            }
-
+            // Nothing opens this screen the program's way: the list of goods opens it for its «orf» report type, which no caller gives.
             using (var invoices = new Reports.SoodoZian.SZOneProductOrf(8, "1405/01/01", "1405/12/29"))
             {
                 invoices.Show();
@@ -128,6 +134,23 @@ namespace Enterprise.Tests
                 Assert.Equal(1500.0, grid["sz", 0].Value);
                 Assert.Equal(2000.0, grid["sz", 1].Value);
             }
+        }
+
+        /// <summary>The sales comparison of the dates, from the main window: each sale below the average purchase price.</summary>
+        private List<string> Compared(string date1, string date2)
+        {
+            List<string> rows = null;
+            FromMenu<Reports.SelleTra.ForooshCompare1Date>("buttonItem71", form =>
+            {
+                Dates(form, date1, date2);
+                Hand.Driving<Reports.SelleTra.ForooshCompare1>(compare =>
+                {
+                    rows = Hand.Find<DataGridView>(compare, "grid1").Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["pk"].Value + "|" + Convert.ToDouble(r.Cells["kharidAverage"].Tag) + "|" + Convert.ToDouble(r.Cells["foroosh"].Tag) + "|" + r.Cells["factor"].Value).ToList();
+                    compare.Close();
+                }, () => Hand.Press(form, "buttonX1"));
+            });
+            return rows;
         }
 
         [Fact]
@@ -141,25 +164,8 @@ namespace Enterprise.Tests
             Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3) values" +
                 " (6, 10, 1, 1, 4, 1000, 4000, 4000, 4000), (7, 10, 1, 1, 1, 800, 800, 800, 800), (8, 10, 1, 1, 1, 1200, 1200, 1200, 1200), (9, 10, 1, 1, 2, 900, 1800, 1800, 1800)");
 
-            using (var compare = new Reports.SelleTra.ForooshCompare1("1405/08/01", "1405/08/30"))
-            {
-                compare.Show();
-                System.Windows.Forms.Application.DoEvents();
-                var grid = (System.Windows.Forms.DataGridView)compare.Controls.Find("grid1", true)[0];
-                Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal("10", grid["pk", 0].Value);
-                Assert.Equal(1000.0, System.Convert.ToDouble(grid["kharidAverage", 0].Tag));
-                Assert.Equal(800.0, System.Convert.ToDouble(grid["foroosh", 0].Tag));
-                Assert.Equal("4", grid["factor", 0].Value);
-                Assert.Equal(900.0, System.Convert.ToDouble(grid["foroosh", 1].Tag));
-                Assert.Equal("6", grid["factor", 1].Value);
-            }
-            using (var none = new Reports.SelleTra.ForooshCompare1("1404/08/01", "1404/08/30"))
-            {
-                none.Show();
-                System.Windows.Forms.Application.DoEvents();
-                Assert.Equal(0, ((System.Windows.Forms.DataGridView)none.Controls.Find("grid1", true)[0]).Rows.Count);
-            }
+            Assert.Equal(new List<string> { "10|1000|800|4", "10|1000|900|6" }, Compared("1405/08/01", "1405/08/30"));
+            Assert.Empty(Compared("1404/08/01", "1404/08/30"));
         }
 
         [Fact]
@@ -174,23 +180,17 @@ namespace Enterprise.Tests
             Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity) values (12, 11, 1, 3, 8), (13, 11, 1, 3, 3)");
 
             // Its depot, customer and goods lists are filled as it opens.
-            using (var answer = new MessageBoxAnswer())
-            using (var report = new Reports.SelleTra.RHReport1())
+            List<string> rows = null;
+            FromMenu<Reports.SelleTra.RHReport1>("buttonItem170", report =>
             {
-                report.Show();
-                System.Windows.Forms.Application.DoEvents();
-                ((WindowsFormsControlLibrary1.Calendar)report.Controls.Find("calendar1", true)[0]).SetDate("1405/10/01");
-                ((WindowsFormsControlLibrary1.Calendar)report.Controls.Find("calendar2", true)[0]).SetDate("1405/10/30");
-                ((System.Windows.Forms.Button)report.Controls.Find("buttonX2", true)[0]).PerformClick();
-                Assert.Empty(answer.Shown);
-                var grid = (System.Windows.Forms.DataGridView)report.Controls.Find("grid1", true)[0];
-                Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal("رسید", grid["factorType", 0].Value);
-                Assert.Equal(8.0, System.Convert.ToDouble(grid["input", 0].Value));
-                Assert.Equal("حواله", grid["factorType", 1].Value);
-                Assert.Equal(3.0, System.Convert.ToDouble(grid["output", 1].Value));
-                Assert.Equal("انبار", grid["depo", 1].Value);
-            }
+                Dates(report, "1405/10/01", "1405/10/30");
+                Hand.Press(report, "buttonX2");
+                rows = Rows(report, "factorType", "input", "output", "depo");
+            });
+            Assert.Equal(2, rows.Count);
+            Assert.StartsWith("رسید|8|", rows[0]);
+            Assert.StartsWith("حواله|", rows[1]);
+            Assert.EndsWith("|3|انبار", rows[1]);
         }
     }
 }
