@@ -14,7 +14,7 @@ namespace Enterprise.Tests
     {
         private readonly FreshDatabase db;
         // Other test classes set the session once for all their tests: it is given back after each test.
-        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
         private readonly long fpCode = Public.PublicVars.fpCode;
         private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
         private readonly List<string> messages = new List<string>();
@@ -25,6 +25,8 @@ namespace Enterprise.Tests
             this.db = db;
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
             Public.PublicVars.fpStartDate = "1405/01/01";
@@ -49,6 +51,7 @@ namespace Enterprise.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
             Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
             Public.PublicVars.userPK = userPK;
             Public.PublicVars.fpCode = fpCode;
             Public.PublicVars.databaseType = databaseType;
@@ -98,28 +101,10 @@ namespace Enterprise.Tests
             Driving(answer, form => false, action);
         }
 
-        /// <summary>Clicks the main window's menu or ribbon item.</summary>
+        /// <summary>Clicks the main window's menu or ribbon item (logged in first).</summary>
         private void Press(string item)
         {
-            if (main == null)
-            {
-                // As Program.Main reads them: the main window checks the lock with them.
-                Public.PublicVars.GetSoftLock();
-                Public.PublicVars.GetLockServer();
-                main = new MainForm.MainForm();
-                main.Show();
-                Application.DoEvents();
-            }
-            ((DevComponents.DotNetBar.BaseItem)Field<object>(main, item)).RaiseClick();
-            Application.DoEvents();
-        }
-
-        /// <summary>Presses the key on the control, as the message loop hands a key press on.</summary>
-        private static void Key(Control control, Keys key)
-        {
-            Message message = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
-            if (!control.PreProcessMessage(ref message))
-                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { message });
+            Hand.Press(main = main ?? Hand.LogIn(), item);
             Application.DoEvents();
         }
 
@@ -137,7 +122,7 @@ namespace Enterprise.Tests
                 list.SelectedIndex = list.FindStringExact(text);
             else
                 grid.EditingControl.Text = text;
-            Key(grid.EditingControl, Keys.Return);
+            Hand.Key(grid.EditingControl, Keys.Return);
         }
 
         [Fact]
@@ -164,7 +149,7 @@ namespace Enterprise.Tests
             Field<ToolStrip>(receipt, "toolStrip1").Items[0].PerformClick();
             Assert.Equal(1, grid.Rows.Count);
             code.Text = "1";
-            Key(code, Keys.Return);
+            Hand.Key(code, Keys.Return);
             Assert.Equal(new[] { "پیچ", "مهره" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["product"].FormattedValue).ToArray());
             Assert.Equal("انبار دوم", grid["depo", 1].FormattedValue);
         }
@@ -190,7 +175,7 @@ namespace Enterprise.Tests
                     picked = true;
                     var depotsGrid = Field<DataGridView>(list, "grid1");
                     depotsGrid.CurrentCell = depotsGrid[0, 0];
-                    list.BeginInvoke((Action)(() => Key(depotsGrid, Keys.Return)));
+                    list.BeginInvoke((Action)(() => Hand.Key(depotsGrid, Keys.Return)));
                 }
                 var waste = form as Selletra.Zayeat;
                 if (waste != null && !typed)
@@ -207,7 +192,7 @@ namespace Enterprise.Tests
                             grid.CurrentCell = grid[0, 0];
                             Field<Button>(waste, "depo2Button").PerformClick();
                             // The screen is active again once the list closes (Xvfb has no window manager to do it).
-                            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(waste, new object[] { EventArgs.Empty });
+                            Hand.Activate(waste);
                             Field<ToolStrip>(waste, "toolStrip1").Items[1].PerformClick();
                         }
                         catch (Exception e)
