@@ -2565,7 +2565,7 @@ CREATE TABLE [factorHeader] (
     [active] bigint NULL DEFAULT 0,
     [takhfiftypeAll] float NULL DEFAULT 0,
     [takhfifPriceAll] float NULL DEFAULT 0,
-    [relatedfactor] bigint NULL DEFAULT 0,
+    [relatedfactor] nvarchar(max) NULL,
     [baseCode] nvarchar(max) NULL,
     [ashkhasName] nvarchar(max) NULL,
     [hazinehPrice] float NULL DEFAULT 0,

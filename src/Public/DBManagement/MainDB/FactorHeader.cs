@@ -73,7 +73,7 @@ namespace Public.DBManagement.MainDB
         public void Reset()
         {
             fpCode = 0; factorType = string.Empty; code = 0; customerPK = 0; date = string.Empty; time = string.Empty;
-            tasviyehDate = string.Empty; active = 1; takhfifTypeAll = 0; takhfifPriceAll = 0; relatedFactor = "0";
+            tasviyehDate = string.Empty; active = 1; takhfifTypeAll = 0; takhfifPriceAll = 0; relatedFactor = string.Empty;
             baseCode = string.Empty; ashkhasName = string.Empty; hazinehPrice = 0; hazinehDescription = string.Empty;
             hazinehType = 0; hazinehValue = 0; isZayeatHazineh = 0; shenavar = string.Empty; description = string.Empty;
             motoriName = string.Empty; motoriTel = string.Empty; motoriPardakht = 0; projectPK = 0; panevisPK = 0;
@@ -88,13 +88,11 @@ namespace Public.DBManagement.MainDB
 
         public void Insert(string ConnectionString)
         {
-            long related;
-            long.TryParse(relatedFactor, out related);
             object[] row =
             {
                 "fpCode", fpCode, "factorType", factorType, "code", code, "customerPK", customerPK, "date", date,
                 "time", time, "tasviyehDate", tasviyehDate, "active", active, "takhfifTypeAll", takhfifTypeAll,
-                "takhfifPriceAll", takhfifPriceAll, "relatedFactor", related, "baseCode", baseCode,
+                "takhfifPriceAll", takhfifPriceAll, "relatedFactor", relatedFactor, "baseCode", baseCode,
                 "ashkhasName", ashkhasName, "hazinehPrice", hazinehPrice, "hazinehDescription", hazinehDescription,
                 "hazinehType", hazinehType, "hazinehValue", hazinehValue, "isZayeatHazineh", isZayeatHazineh,
                 "shenavar", shenavar, "description", description, "motoriName", motoriName, "motoriTel", motoriTel,
