@@ -369,23 +369,45 @@ namespace Enterprise.Tests
             Assert.Equal(6.0, Stock(ProductPK(7511)));
         }
 
+        /// <summary>
+        /// Opens the customer's account statement as the program does («صورتحساب اشخاص» from the main window, the
+        /// customer's row and «نمایش»), chooses the row of the document of that key and source, and hands the statement
+        /// (the control that shows it) and its rows to the hand.
+        /// </summary>
+        private void InStatement(long customer, long document, string source, Action<Control, DataGridView> hand)
+        {
+            var people = Open<Reports.SoorathesabeAshkhas>("buttonItem74");
+            var list = Hand.Find<DataGridView>(people, "grid1");
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["pk"].Value) == customer.ToString()).Cells["name"];
+            Driving<Reports.ContactActionHistory>(history =>
+            {
+                var statement = Hand.Find<Control>(history, "soorathesabAshkhas1");
+                var rows = Hand.Find<DataGridView>(statement, "grid1");
+                DataGridViewRow row = rows.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["pk"].Value) == document.ToString() && Convert.ToString(r.Cells["source"].Value) == source);
+                Assert.True(row != null, "The statement lists no " + source + " " + document + ": " + string.Join(" | ", shown));
+                rows.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                try { hand(statement, rows); }
+                finally { history.Close(); }
+            }, () => Answering(DialogResult.OK, () => Hand.Press(people, "buttonX1")));
+            people.Close();
+        }
+
         [Fact]
         public void Changing_an_invoice_s_date_on_the_screen_the_customer_statement_opens_stores_the_new_date_and_time()
         {
             long customer = Start(7611);
             MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time) values ('foroosh', 1, " + customer + ", 1, '1405/02/01 10:00:00', '10:00:00')");
             long invoice = Count("select max(pk) from factorHeader");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, quantity, uniqPrice, totalPrice3, fpCode) values (" + invoice + ", " + ProductPK(7611) + ", " + Count("select pk from depo") + ", 1, 500, 500, 1)");
 
-            // As the statement's "تغییر تاریخ یا ساعت سند" opens it, with the row's pk and source.
-            var form = new Selletra.ChangeFactorDateTime(invoice, "foroosh");
-            List<string> shown = Answering(DialogResult.Yes, () =>
+            // The statement's row menu «تغییر تاریخ یا ساعت سند» on the invoice's row.
+            List<string> shown = null;
+            InStatement(customer, invoice, "foroosh", (statement, rows) => Driving<Selletra.ChangeFactorDateTime>(form => shown = Answering(DialogResult.Yes, () =>
             {
-                form.Show();
-                Application.DoEvents();
                 Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/15");
                 Hand.Find<MaskedTextBox>(form, "maskedTextBox1").Text = "11";
                 Hand.Press(form, "buttonX1");
-            });
+            }), () => Hand.Press(statement, "تغییرتاریخیاساعتسندToolStripMenuItem")));
 
             DataTable header = MainAction.PublicSelect("select date, time from factorHeader where pk = " + invoice);
             Assert.True(header.Rows[0]["date"].ToString() == "1405/03/15 11:00:00", string.Join(" | ", shown));
@@ -486,43 +508,53 @@ namespace Enterprise.Tests
             MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
             long depo = Count("select max(pk) from depo");
 
-            // As the customer's account opens one of its orders; "جدید" starts a new one.
-            var orders = new Selletra.Orders(contactPK, 0, "", 0);
-            Answering(DialogResult.OK, () => { orders.Show(); Application.DoEvents(); });
-            var order = Hand.Find<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
-            var grid = Hand.Find<DataGridView>(order, "grid1");
-            List<string> shown = Answering(DialogResult.OK, () =>
+            // An earlier order of one piece, which the customer's statement lists.
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time, exPK, exType) values ('order', 1, " + contactPK + ", 1, '1405/02/01 10:00:00', '10:00:00', 0, '')");
+            long earlier = Count("select max(pk) from factorHeader");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, unitPK, littleUnitQuantity, bigUnitQuantity, quantity, uniqPrice, totalPrice3, fpCode) values (" + earlier + ", " + product + ", " + depo + ", " + Count("select scale from products where pk = " + product) + ", 1, 0, 1, 2500, 2500, 1)");
+
+            // Enter on the order's row of the customer's statement opens it; "جدید" starts a new one.
+            List<string> shown = null;
+            long orderPK = 0;
+            int listed = 0;
+            string reloaded = null;
+            InStatement(contactPK, earlier, "order", (statement, rows) => Driving<Selletra.Orders>(orders =>
             {
-                Hand.Press(order, "toolStripButton1");
-                // Under Mono a value set on the grid's add-row makes no line: "درج سطر" inserts one.
-                grid.CurrentCell = grid["product", 0];
-                Hand.Press(order, "toolStripButton34");
-                Hand.Type(grid, 0, "product", "7401");
-                Hand.Type(grid, 0, "depo", "1");
-                Hand.Type(grid, 0, "littleUnitQuantity", "4");
-                Hand.Type(grid, 0, "uniqPrice", "2500");
-                // Leaving the price cell, as a user does, works out the line's totals.
-                Hand.Type(grid, 0, "description", "فوری");
-                // "ثبت سفارش".
-                Hand.Press(order, "buttonX1");
-            });
-            DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'order'");
-            Assert.True(header.Rows.Count == 1, string.Join(" | ", shown));
-            long orderPK = Convert.ToInt64(header.Rows[0]["pk"]);
+                var order = Hand.Find<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
+                var grid = Hand.Find<DataGridView>(order, "grid1");
+                shown = Answering(DialogResult.OK, () =>
+                {
+                    Hand.Press(order, "toolStripButton1");
+                    // Under Mono a value set on the grid's add-row makes no line: "درج سطر" inserts one.
+                    grid.CurrentCell = grid["product", 0];
+                    Hand.Press(order, "toolStripButton34");
+                    Hand.Type(grid, 0, "product", "7401");
+                    Hand.Type(grid, 0, "depo", "1");
+                    Hand.Type(grid, 0, "littleUnitQuantity", "4");
+                    Hand.Type(grid, 0, "uniqPrice", "2500");
+                    // Leaving the price cell, as a user does, works out the line's totals.
+                    Hand.Type(grid, 0, "description", "فوری");
+                    // "ثبت سفارش".
+                    Hand.Press(order, "buttonX1");
+                });
+                orderPK = Count("select max(pk) from factorHeader where factorType = 'order'");
+                // On a new order, the customer's orders ("لیست سفارشات") hand the one stored back to the screen, which
+                // shows its line again; "فاکتور فروش" makes a sales invoice of it.
+                Answering(DialogResult.OK, () => Hand.Press(order, "toolStripButton1"));
+                Answering(DialogResult.OK, () => Pick<Selletra.OrdersList>(orders, "pk", orderPK.ToString(), () => Hand.Press(order, "toolStripButton3"), list => listed = list.Rows.Count));
+                reloaded = Convert.ToString(grid["littleUnitQuantity", 0].Value);
+                Answering(DialogResult.OK, () => Hand.Press(order, "فاکتورفروشToolStripMenuItem"));
+                orders.Close();
+            }, () => Hand.Key(rows, Keys.Return)));
+
+            Assert.True(orderPK != earlier, string.Join(" | ", shown));
+            Assert.Equal(contactPK, Count("select customerPK from factorHeader where pk = " + orderPK));
             DataTable body = MainAction.PublicSelect("select productPK, quantity, totalPrice3 from factorBody where headerCode = " + orderPK);
             Assert.Equal(product, Convert.ToInt64(body.Rows[0]["productPK"]));
             Assert.Equal(4.0, Convert.ToDouble(body.Rows[0]["quantity"]));
             Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
-
-            // On a new order, the customer's orders ("لیست سفارشات") hand it back to the screen, which shows
-            // its line again; "فاکتور فروش" makes a sales invoice of it.
-            Answering(DialogResult.OK, () => Hand.Press(order, "toolStripButton1"));
-            int listed = 0;
-            Answering(DialogResult.OK, () => Pick<Selletra.OrdersList>(orders, "pk", orderPK.ToString(), () => Hand.Press(order, "toolStripButton3"), list => listed = list.Rows.Count));
-            Assert.Equal(1, listed);
-            Assert.Equal("4", Convert.ToString(grid["littleUnitQuantity", 0].Value));
-            Answering(DialogResult.OK, () => Hand.Press(order, "فاکتورفروشToolStripMenuItem"));
-            orders.Close();
+            Assert.Equal(2, listed);
+            Assert.Equal("4", reloaded);
 
             DataTable invoice = MainAction.PublicSelect("select h.customerPK, b.depoPK, b.recordType, b.quantity, b.totalPrice3 from factorHeader h join factorBody b on b.headerCode = h.pk where h.factorType = 'foroosh'");
             Assert.Equal(1, invoice.Rows.Count);
