@@ -30,8 +30,6 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
             Public.PublicVars.multiUserOrSingleUser = "singleuser";
-            Public.PublicVars.GetSoftLock();
-            Public.PublicVars.GetLockServer();
             // As the program's first start seeds a database it makes: the default codes and settings.
             if (Select("select pk from settingSelleTra").Rows.Count == 0)
             {
@@ -56,13 +54,7 @@ namespace Enterprise.Tests
                     }
             };
             answer.Start();
-            var login = new Public.LogInSystem();
-            login.Show();
-            login.Controls.Find("textBox1", true)[0].Text = "admin";
-            login.Controls.Find("textBox2", true)[0].Text = "admin";
-            ((Button)login.Controls.Find("button1", true)[0]).PerformClick();
-            Application.DoEvents();
-            main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
+            main = Hand.LogIn();
         }
 
         public void Dispose()

@@ -27,8 +27,6 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
             Public.PublicVars.multiUserOrSingleUser = "singleuser";
-            Public.PublicVars.GetSoftLock();
-            Public.PublicVars.GetLockServer();
             // As the program's first start seeds a database it makes: the default accounts and sales settings.
             if (Count("select count(*) from kol") == 0)
             {
@@ -52,13 +50,7 @@ namespace Enterprise.Tests
                     }
             };
             answer.Start();
-            var login = new Public.LogInSystem();
-            login.Show();
-            login.Controls.Find("textBox1", true)[0].Text = "admin";
-            login.Controls.Find("textBox2", true)[0].Text = "admin";
-            Hand.Press(login, "button1");
-            Application.DoEvents();
-            main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
+            main = Hand.LogIn();
         }
 
         public void Dispose()

@@ -55,14 +55,7 @@ namespace Enterprise.Tests
             driver.Start();
             // As the program starts: the lock server from the settings, then the login, after which the main
             // window checks the dongle.
-            PublicVars.GetSoftLock();
-            PublicVars.GetLockServer();
-            var login = new Public.LogInSystem();
-            login.Show();
-            login.Controls.Find("textBox1", true)[0].Text = "admin";
-            login.Controls.Find("textBox2", true)[0].Text = "admin";
-            Answering(DialogResult.OK, () => Hand.Press(login, "button1"));
-            main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
+            main = Hand.LogIn();
         }
 
         public void Dispose()
@@ -426,6 +419,7 @@ namespace Enterprise.Tests
                 MainAction.PublicIUD("insert into factorBody (headerCode, productPK, quantity, uniqPrice, totalPrice3, fpCode) values (" + Count("select max(pk) from factorHeader") + ", " + invoice[2] + ", 2, 500, 1000, 1)");
             }
 
+            // Nothing in the program hosts these two lists (no screen, menu or list makes them): they stay on a window of the test's.
             var host = new Form();
             var byCustomer = new WindowsFormsControlLibrary1.KF.FactorsListCustomer();
             var byProduct = new WindowsFormsControlLibrary1.KF.FactorsListProduct();
