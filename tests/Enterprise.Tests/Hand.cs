@@ -176,20 +176,27 @@ namespace Enterprise.Tests
             return true;
         }
 
-        /// <summary>Logs in as the program starts (the lock server from the settings, then admin on the login screen) and gives the main window it opens.</summary>
+        /// <summary>
+        /// Logs in to the session's database as the period's administrator (admin, admin), as the program starts (the
+        /// lock server from the settings first), and returns the main window that opens; a message the login shows
+        /// meanwhile is answered.
+        /// </summary>
         public static T LogIn<T>() where T : Form
         {
             Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            // As Program.Main reads them: the main window checks the lock with them.
             Public.PublicVars.GetSoftLock();
             Public.PublicVars.GetLockServer();
             var login = new Public.LogInSystem();
             login.Show();
             Find<TextBox>(login, "textBox1").Text = "admin";
             Find<TextBox>(login, "textBox2").Text = "admin";
-            Press(login, "button1");
+            Driving<Public.LogInSystem>(form => { }, () => Press(login, "button1"));
             Application.DoEvents();
             return Application.OpenForms.OfType<T>().Last();
         }
+
+        public static MainForm.MainForm LogIn() => LogIn<MainForm.MainForm>();
 
         /// <summary>Types the date (yyyy/MM/dd) into the calendar's year, month and day boxes, over what each held.</summary>
         public static void Date(Control calendar, string date)
@@ -211,6 +218,21 @@ namespace Enterprise.Tests
             box.Focus();
             while (box.SelectedIndex != target)
                 Key(box, box.SelectedIndex < target ? Keys.Down : Keys.Up);
+        }
+
+        /// <summary>
+        /// Presses the main window's item: the screen of type T that it opens is handed to the hand, then closed (a
+        /// message box meanwhile is answered); a screen that the item shows without waiting is handed once it is there.
+        /// </summary>
+        public static void FromMenu<T>(Form main, string item, Action<T> hand) where T : Form
+        {
+            bool handed = false;
+            Driving<T>(form => { handed = true; hand(form); form.Close(); }, () => Press(main, item));
+            if (handed)
+                return;
+            T shown = Application.OpenForms.OfType<T>().Last();
+            hand(shown);
+            shown.Dispose();
         }
     }
 }
