@@ -453,9 +453,9 @@ namespace Selletra
                 darkhastKharidPK = 0;
             }
 
-            // dPK is searched for in grid2's pk2 column. Status becomes "edit" only on a match. Without a
-            // match the status and selection stay as they were, but focus and Enter are still
-            // sent.
+            // dPK is searched for in grid2's pk2 column. On a match the status becomes "edit" and the
+            // invoice is loaded, as choosing it in the list loads it. Without a match the status and
+            // selection stay as they were, but focus and Enter are still sent.
             if (dPK > 0)
             {
                 for (int i = 0; i < grid2.Rows.Count; i++)
@@ -464,6 +464,7 @@ namespace Selletra
                     {
                         status = "edit";
                         grid2.CurrentCell = grid2["pk2", i];
+                        Grid2_Select();
 
                         break;
                     }

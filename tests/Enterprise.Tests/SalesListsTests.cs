@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Public.DBManagement;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // The lists that hand a choice to a sales screen (the invoices list, the price tiers, the visitors) and the
+    // product enquiry, as a new user works them: logged in, each screen opened from the main window, on a fresh database.
+    [Collection("PublicVars")]
+    public class SalesListsTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly MainForm.MainForm main;
+        private readonly Timer answer = new Timer { Interval = 150 };
+        private readonly List<string> shown = new List<string>();
+        // The lists the hand works in: they are left to it, every other window that waits for an answer is answered Yes.
+        private static readonly Type[] lists = { typeof(Public.CustomerSelect), typeof(Public.FactorsList), typeof(Selletra.MainFormFactor), typeof(Selletra.PriceTypes), typeof(Selletra.VisitorsList) };
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public SalesListsTests(FreshDatabase db)
+        {
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            // As the program's first start seeds a database it makes: the default accounts and sales settings.
+            if (Count("select count(*) from kol") == 0)
+            {
+                Public.CreateDefaultCodes.fpc = 1;
+                Public.CreateDefaultCodes.Create();
+            }
+            foreach (string table in new[] { "factorHeader", "factorBody", "products", "productsUnits", "productsScale", "depo", "contacts", "priceType", "productToPriceType", "visitors" })
+                MainAction.PublicIUD("delete from " + table);
+            // The invoice screen loads its icon from beside the running program (here the test runner).
+            string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
+            if (!System.IO.File.Exists(icon))
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mainLogo.ico"), icon);
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal && !lists.Contains(form.GetType()))
+                    {
+                        shown.Add(form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string ?? form.GetType().Name + ": " + form.Text);
+                        form.DialogResult = DialogResult.Yes;
+                    }
+            };
+            answer.Start();
+            var login = new Public.LogInSystem();
+            login.Show();
+            login.Controls.Find("textBox1", true)[0].Text = "admin";
+            login.Controls.Find("textBox2", true)[0].Text = "admin";
+            Hand.Press(login, "button1");
+            Application.DoEvents();
+            main = Application.OpenForms.OfType<MainForm.MainForm>().Single();
+        }
+
+        public void Dispose()
+        {
+            answer.Stop();
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
+        }
+
+        private static DataTable Select(string query) { return MainAction.PublicSelect(query); }
+
+        private static long Count(string query) { return Convert.ToInt64(Select(query).Rows[0][0]); }
+
+        /// <summary>One customer (its key), the products of the codes given counted by the piece, and the central warehouse (code 1).</summary>
+        private static long Start(params int[] productCodes)
+        {
+            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
+            MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, thirdUnit, littleScale, bigScale, thirdScale) values (1, (select max(pk) from productsUnits), (select max(pk) from productsUnits), (select max(pk) from productsUnits), 1, 1, 1)");
+            foreach (int code in productCodes)
+                MainAction.PublicIUD("insert into products (fpCode, code, name, scale, type) values (1, " + code + ", N'کالا " + code + "', (select max(pk) from productsScale), 1)");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'مینا', N'رحیمی', 9301, 'customer')");
+            return Count("select max(pk) from contacts");
+        }
+
+        [Fact]
+        public void An_invoice_opened_with_Enter_from_the_sales_invoices_list_shows_its_lines()
+        {
+            long customer = Start(7401, 7402, 7403);
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date) values ('foroosh', 1, " + customer + ", 1, '1403/05/01 10:00'), ('foroosh', 1, " + customer + ", 2, '1403/05/02 10:00')");
+            long first = Count("select pk from factorHeader where code = 1"), invoice = Count("select pk from factorHeader where code = 2");
+            foreach (var line in new[] { (invoice, 7401, 1), (invoice, 7402, 2), (first, 7403, 1) })
+                MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, unitPK, fpCode, quantity, littleUnitQuantity, uniqPrice, totalPrice1, totalPrice3, radif, recordType)" +
+                    " select " + line.Item1 + ", p.pk, (select max(pk) from depo), p.scale, 1, 2, 2, 1000, 2000, 2000, " + line.Item3 + ", 'factor' from products p where p.code = " + line.Item2);
+
+            // «فاکتورهای فروش», its dates left empty, «مشاهده»; in the list the second invoice (above the first) is chosen with Enter.
+            Hand.Press(main, "buttonItem90");
+            Application.DoEvents();
+            var dates = Application.OpenForms.OfType<Reports.SelleTra.GetDate>().Last();
+            var lines = new List<string>();
+            Hand.Driving<Public.FactorsList>(list =>
+            {
+                var rows = Hand.Find<DataGridView>(list, "grid1");
+                rows.CurrentCell = rows.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk"].Value) == invoice).Cells["code"];
+                Hand.Driving<Selletra.MainFormFactor>(form =>
+                {
+                    // The screen applies what it was handed once it is active (Xvfb has no window manager to make it so).
+                    Hand.Activate(form);
+                    var grid = Hand.Find<DataGridView>(form, "grid1");
+                    lines.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["product"].Value)).Where(v => v != string.Empty));
+                    form.Close();
+                }, () => Hand.Key(rows, Keys.Return));
+                list.Close();
+            }, () => Hand.Press(dates, "buttonX1"));
+
+            Assert.Equal(new[] { "کالا 7401", "کالا 7402" }, lines.OrderBy(l => l).ToArray());
+        }
+    }
+}
