@@ -547,7 +547,7 @@ namespace Selletra
 
                         DataTable tbl = new DataTable();
                         // If the product row is missing, the serial cell keeps whatever it held.
-                        tbl = Public.DBManagement.MainAction.PublicSelect("select serialNo from products where pk = " + productPk + " and fpCode = " + PublicVars.fpCode);
+                        tbl = Public.DBManagement.MainAction.PublicSelect("select serialNo, type from products where pk = " + productPk + " and fpCode = " + PublicVars.fpCode);
                         if (tbl.Rows.Count < 1)
                         {
 
@@ -555,6 +555,7 @@ namespace Selletra
                         else
                         {
                             grid1.Rows[grid1.CurrentCell.RowIndex].Cells["serial"].Value = tbl.Rows[0]["serialNo"].ToString();
+                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["productType"].Value = tbl.Rows[0]["type"].ToString();
                         }
 
                         grid1.Columns["product"].Selected = true;

@@ -200,7 +200,7 @@ namespace Selletra
                                                 if (Public.Class1.IsNumber(grid1["product", grid1.CurrentCell.RowIndex].Value.ToString()))
                                                 {
                                                     System.Data.DataTable dtKala = new System.Data.DataTable();
-                                                    dtKala = Public.DBManagement.MainAction.PublicSelect("select name,code,pk from products where fpCode = " + fpCode1 + " and code = " + SqlNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value));
+                                                    dtKala = Public.DBManagement.MainAction.PublicSelect("select name,code,pk,type from products where fpCode = " + fpCode1 + " and code = " + SqlNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value));
 
                                                     // No product matches the typed code, so the search
                                                     // dialog opens just as it does for an empty cell.
@@ -255,6 +255,7 @@ namespace Selletra
                                                             grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaCode"].Value = dtKala.Rows[0]["code"].ToString();
                                                             grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag = dtKala.Rows[0]["code"].ToString();
                                                             grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value = dtKala.Rows[0]["pk"].ToString();
+                                                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["productType"].Value = dtKala.Rows[0]["type"].ToString();
                                                             GetUnit();
                                                         }
                                                     }

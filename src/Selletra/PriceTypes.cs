@@ -87,7 +87,7 @@ namespace Selletra
             if (source == "MainFormFactor")
             {
                 MainFormFactor.priceTypePrice = Convert.ToDouble(grid1["price", grid1.CurrentCell.RowIndex].Value);
-                MainFormFactor.priceTypeTakhfifPrice = Convert.ToDouble(grid1["takhfifprice", grid1.CurrentCell.RowIndex].Value);
+                MainFormFactor.priceTypeTakhfifPrice = Convert.ToDouble(grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Value);
                 MainFormFactor.priceTypeTakhfifPercent = Convert.ToDouble(grid1["takhfifPercent", grid1.CurrentCell.RowIndex].Value);
 
                 Close();
@@ -97,7 +97,7 @@ namespace Selletra
             else if (source == "KhadamatFactor")
             {
                 CyleNia.KhadamatFactor.priceTypePrice = Convert.ToDouble(grid1["price", grid1.CurrentCell.RowIndex].Value);
-                CyleNia.KhadamatFactor.priceTypeTakhfifPrice = Convert.ToDouble(grid1["takhfifprice", grid1.CurrentCell.RowIndex].Value);
+                CyleNia.KhadamatFactor.priceTypeTakhfifPrice = Convert.ToDouble(grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Value);
                 CyleNia.KhadamatFactor.priceTypeTakhfifPercent = Convert.ToDouble(grid1["takhfifPercent", grid1.CurrentCell.RowIndex].Value);
                 Close();
             }
@@ -137,7 +137,7 @@ namespace Selletra
                         grid1["price", k].Tag = dt1.Rows[i]["price"];
                         grid1["price", k].Value = Public.Class1.money(dt1.Rows[i]["price"].ToString());
 
-                        grid1["takhfifprice", k].Tag = dt1.Rows[i]["takhfifprice"];
+                        grid1["takhfifPrice", k].Tag = dt1.Rows[i]["takhfifprice"];
                         grid1["takhfifPrice", k].Value = Public.Class1.money(dt1.Rows[i]["takhfifPrice"].ToString());
 
                         grid1["takhfifPercent", k].Tag = dt1.Rows[i]["takhfifPercent"];

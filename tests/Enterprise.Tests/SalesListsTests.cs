@@ -126,5 +126,44 @@ namespace Enterprise.Tests
 
             Assert.Equal(new[] { "کالا 7401", "کالا 7402" }, lines.OrderBy(l => l).ToArray());
         }
+        /// <summary>Opens a new sales invoice from the main window's item, picks the customer and types a line of the product from warehouse 1.</summary>
+        private Selletra.MainFormFactor NewLine(long customer, int product, int quantity)
+        {
+            Hand.Press(main, "buttonItem25");
+            Application.DoEvents();
+            var form = Application.OpenForms.OfType<Selletra.MainFormFactor>().Last();
+            Hand.Press(form, "toolStripButton1");
+            Hand.Pick<Public.CustomerSelect>(form, "pk", customer.ToString(), () => Hand.Press(form, "buttonX7"));
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            Hand.Type(grid, 0, "product", product.ToString());
+            Hand.Type(grid, 0, "depo", "1");
+            Hand.Type(grid, 0, "littleUnitQuantity", quantity.ToString());
+            return form;
+        }
+
+        [Fact]
+        public void The_price_tier_chosen_for_a_line_with_no_price_lists_the_product_s_tiers_and_is_stored_as_its_price()
+        {
+            long customer = Start(7501);
+            // The tiers عمده and خرده of the goods, priced on the product card, and the sales setting that offers them on a line with no price.
+            MainAction.PublicIUD("insert into priceType (type, fpCode, name, code) values (1, 1, N'عمده', 1), (1, 1, N'خرده', 2)");
+            MainAction.PublicIUD("insert into productToPriceType (fpCode, productCode, code, priceTypeCode, price) values (1, 7501, 1, 1, 16000), (1, 7501, 2, 2, 17000)");
+            MainAction.PublicIUD("update settingSelleTra set insertSelleTraPrice = 1");
+            var form = NewLine(customer, 7501, 2);
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            var tiers = new List<string>();
+            Hand.Driving<Selletra.PriceTypes>(list =>
+            {
+                var rows = Hand.Find<DataGridView>(list, "grid1");
+                tiers.AddRange(rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["type"].Value + " " + r.Cells["price"].Value));
+                rows.CurrentCell = rows.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["type"].Value) == "خرده").Cells["type"];
+                Hand.Key(rows, Keys.Return);
+                Hand.Activate(form);
+            }, () => Hand.Type(grid, 0, "uniqPrice", ""));
+            Hand.Press(form, "toolStripButton2");
+
+            Assert.Equal(new[] { "خرده 17,000", "عمده 16,000" }, tiers.ToArray());
+            Assert.Equal(17000.0, Convert.ToDouble(Select("select uniqPrice from factorBody").Rows.Cast<DataRow>().Single()[0]));
+        }
     }
 }
