@@ -605,6 +605,17 @@ namespace Selletra
 
                 priceTypePrice = 0;
             }
+            //visitor chosen in VisitorsList: kept in the line's Tag as "userPK-calcType-priceType-price", its name shown
+            if (visitorPK > 0)
+            {
+                DataTable dtVisitor = Public.ParamSql.Select("select * from visitors where productPK = @p0 and userPK = @p1 and fpCode = @p2", Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), visitorPK, fpCode1);
+                if (dtVisitor.Rows.Count > 0)
+                {
+                    grid1["visitor", grid1.CurrentCell.RowIndex].Tag = dtVisitor.Rows[0]["userPK"] + "-" + dtVisitor.Rows[0]["visitorCalcType"] + "-" + dtVisitor.Rows[0]["visitorPriceType"] + "-" + dtVisitor.Rows[0]["visitorPrice"];
+                    grid1["visitor", grid1.CurrentCell.RowIndex].Value = a.GetUserName(visitorPK, Public.PublicVars.publicConString);
+                }
+                visitorPK = 0;
+            }
             //getProductsPrice
 
             try

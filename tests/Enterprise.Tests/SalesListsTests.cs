@@ -165,5 +165,22 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "خرده 17,000", "عمده 16,000" }, tiers.ToArray());
             Assert.Equal(17000.0, Convert.ToDouble(Select("select uniqPrice from factorBody").Rows.Cast<DataRow>().Single()[0]));
         }
+
+        [Fact]
+        public void The_visitor_chosen_from_the_product_s_visitors_is_stored_with_the_line()
+        {
+            long customer = Start(7601);
+            // Two users set on the product card as its visitors, one of them to be chosen for each line, at 5% of the line.
+            MainAction.PublicIUD("insert into users (fpCode, name, family, UserName, password, admin, active, code) values (1, N'سارا', N'احمدی', 'sara', '1', 0, 1, 21), (1, N'علی', N'رضایی', 'ali', '1', 0, 1, 22)");
+            long ali = Count("select pk from users where UserName = 'ali'");
+            MainAction.PublicIUD("update products set visitorType = 'one'");
+            MainAction.PublicIUD("insert into visitors (fpCode, productPK, userPK, visitorCalcType, visitorPriceType, visitorPrice) select 1, p.pk, u.pk, 'price', 'totalprice2', 5 from products p, users u where u.UserName in ('sara', 'ali')");
+            var form = NewLine(customer, 7601, 2);
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            Hand.Pick<Selletra.VisitorsList>(form, "pk", ali.ToString(), () => Hand.Type(grid, 0, "uniqPrice", "15000"));
+            Hand.Press(form, "toolStripButton2");
+
+            Assert.Equal(ali + "-price-totalprice2-5", Select("select visitors from factorBody").Rows.Cast<DataRow>().Single()[0].ToString());
+        }
     }
 }
