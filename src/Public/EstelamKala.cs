@@ -153,7 +153,7 @@ namespace Public
                             return;
                         }
 
-                        if (grid1["kalapk", rows].Value.ToString() == string.Empty)
+                        if (grid1["kalaPK", rows].Value.ToString() == string.Empty)
                         {
                             MessageBox.Show("کالا در خط شماره  " + rowNo.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK,
                                  MessageBoxIcon.Asterisk);

@@ -18,7 +18,7 @@ namespace Enterprise.Tests
         private readonly Timer answer = new Timer { Interval = 150 };
         private readonly List<string> shown = new List<string>();
         // The lists the hand works in: they are left to it, every other window that waits for an answer is answered Yes.
-        private static readonly Type[] lists = { typeof(Public.CustomerSelect), typeof(Public.FactorsList), typeof(Selletra.MainFormFactor), typeof(Selletra.PriceTypes), typeof(Selletra.VisitorsList) };
+        private static readonly Type[] lists = { typeof(Public.CustomerSelect), typeof(Public.FactorsList), typeof(Selletra.MainFormFactor), typeof(Selletra.PriceTypes), typeof(Selletra.VisitorsList), typeof(Public.ProductSearch1) };
         // Other test classes set the session once for all their tests: it is given back after each test.
         private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
         private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
@@ -126,6 +126,7 @@ namespace Enterprise.Tests
 
             Assert.Equal(new[] { "کالا 7401", "کالا 7402" }, lines.OrderBy(l => l).ToArray());
         }
+
         /// <summary>Opens a new sales invoice from the main window's item, picks the customer and types a line of the product from warehouse 1.</summary>
         private Selletra.MainFormFactor NewLine(long customer, int product, int quantity)
         {
@@ -181,6 +182,47 @@ namespace Enterprise.Tests
             Hand.Press(form, "toolStripButton2");
 
             Assert.Equal(ali + "-price-totalprice2-5", Select("select visitors from factorBody").Rows.Cast<DataRow>().Single()[0].ToString());
+        }
+
+        [Fact]
+        public void A_product_enquiry_with_two_suppliers_and_two_products_is_stored_and_listed_again()
+        {
+            long customer = Start(7701, 7702);
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'پخش', N'البرز', 9302, 'customer'), (1, N'پخش', N'دنا', 9303, 'customer')");
+            long alborz = Count("select pk from contacts where code = 9302"), dena = Count("select pk from contacts where code = 9303");
+
+            // «استعلام کالا», «صورت جدید», the customer chosen in its list, the grid's first cell clicked, the two suppliers added with «انتخاب تامین کننده».
+            Hand.Press(main, "buttonItem179");
+            Application.DoEvents();
+            var form = Application.OpenForms.OfType<Public.EstelamKala>().Last();
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            Hand.Press(form, "toolStripButton2");
+            var customers = Hand.Find<ComboBox>(form, "comboBox11");
+            customers.SelectedIndex = customers.Items.Cast<object>().ToList().FindIndex(item => item.ToString().StartsWith("9301 "));
+            Hand.Click(grid, 0, "product");
+            foreach (long supplier in new[] { alborz, dena })
+                Hand.Pick<Public.CustomerSelect>(form, "pk", supplier.ToString(), () => Hand.Press(form, "toolStripButton6"));
+            // Each product chosen with «انتخاب کالا» on its row, then its quantity and each supplier's price typed.
+            var lines = new[] { new[] { "7701", "2", "12000", "11500" }, new[] { "7702", "3", "8000", "8500" } };
+            for (int row = 0; row < lines.Length; row++)
+            {
+                grid.CurrentCell = grid["product", row];
+                Hand.Pick<Public.ProductSearch1>(form, "code", lines[row][0], () => Hand.Press(form, "toolStripButton5"));
+                Hand.Type(grid, row, "quantity", lines[row][1]);
+                Hand.Type(grid, row, alborz.ToString(), lines[row][2]);
+                Hand.Type(grid, row, dena.ToString(), lines[row][3]);
+            }
+            Hand.Press(form, "buttonX1");
+
+            Assert.Equal(new[] { "صورت با شماره 1 ثبت شد" }, shown.ToArray());
+            Assert.Equal(new[] { "7701 2", "7702 3" }, Select("select p.code, b.quantity from factorBody b join factorHeader h on h.pk = b.headerCode join products p on p.pk = b.productPK where h.factorType = 'soorat' and h.customerPK = " + customer + " order by p.code")
+                .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1])).ToArray());
+            Assert.Equal(new[] { "7701 11500 " + dena, "7701 12000 " + alborz, "7702 8000 " + alborz, "7702 8500 " + dena }, Select("select p.code, c.price, c.colPK from DarkhastKharidCols c join products p on p.pk = c.productPK order by p.code, c.price")
+                .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1]) + " " + r[2]).ToArray());
+            // Listed again: the enquiry chosen in the list shows its products with the suppliers' prices.
+            Hand.Click(Hand.Find<DataGridView>(form, "grid2"), 0, "customer", 2);
+            Assert.Equal(new[] { "7701 - کالا 7701 12,000 11,500", "7702 - کالا 7702 8,000 8,500" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells["product"].Value + " " + r.Cells[alborz.ToString()].Value + " " + r.Cells[dena.ToString()].Value).ToArray());
         }
     }
 }
