@@ -90,6 +90,75 @@ namespace DevComponents.DotNetBar.Controls
             try { System.ComponentModel.TypeDescriptor.GetConverter(value).ConvertFrom(text); return true; }
             catch (Exception) { return false; }
         }
+
+        // Mono gives a column added or inserted while rows exist a cell in every row but the new row, which it keeps
+        // a cell short while the current cell is on it (so cells stand under other columns' indexes); .NET gives every
+        // row a cell at the column's index. The text columns' cells are made TextBoxCell (below).
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            DataGridViewCell template = e.Column.CellTemplate;
+            if (template != null && template.GetType() == typeof(DataGridViewTextBoxCell))
+            {
+                var cell = new TextBoxCell();
+                if (template.HasStyle) cell.Style = template.Style;
+                e.Column.CellTemplate = template = cell;
+            }
+            if (template != null && NewRowIndex >= 0 && Rows[NewRowIndex].Cells.Count < Columns.Count)
+                Rows[NewRowIndex].Cells.Insert(e.Column.Index, (DataGridViewCell)template.Clone());
+            base.OnColumnAdded(e);
+        }
+
+        // Mono's EndEdit in the new row commits it, adds another row and moves the current cell down to that one, even
+        // where nothing was typed (a product put on the row from its list); .NET's ends the edit keeping the cell's value
+        // and moves no cell. Where the code ends an edit in the new row in which nothing was typed, that move is not made.
+        bool keepCurrentRow;
+        public new bool EndEdit()
+        {
+            var editor = EditingControl as IDataGridViewEditingControl;
+            keepCurrentRow = editor != null && CurrentCellAddress.Y == NewRowIndex && !editor.EditingControlValueChanged;
+            try { return base.EndEdit(); }
+            finally { keepCurrentRow = false; }
+        }
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (keepCurrentRow && rowIndex == NewRowIndex && rowIndex != CurrentCellAddress.Y) return true;
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        // Mono's DataGridViewCell.GetValue answers every cell of the new row with DefaultNewRowValue, whatever was stored in
+        // it; .NET's answers an unbound cell with the value stored in it, so a value the code sets on the new row (a product
+        // chosen in its list) reads back. The text columns have these cells.
+        class TextBoxCell : DataGridViewTextBoxCell
+        {
+            object value, replaced;
+            bool setting;
+
+            protected override object GetValue(int rowIndex)
+            {
+                if (DataGridView == null || OwningRow == null || OwningRow.Index != DataGridView.NewRowIndex) return base.GetValue(rowIndex);
+                if (!setting) return value;
+                // Mono's SetValue reads first the value it replaces, to tell whether it changed.
+                setting = false;
+                return replaced;
+            }
+
+            protected override bool SetValue(int rowIndex, object value)
+            {
+                replaced = this.value;
+                this.value = value;
+                setting = true;
+                try { return base.SetValue(rowIndex, value); }
+                finally { setting = false; }
+            }
+
+            public override object Clone()
+            {
+                var cell = (TextBoxCell)base.Clone();
+                cell.value = value;
+                return cell;
+            }
+        }
     }
 
     public class ComboBoxEx : ComboBox
