@@ -305,10 +305,10 @@ namespace Selletra
                                     }
                                     else
                                     {
-                                        // With showDepo off, an existing warehouse or a product
-                                        // default of -1 leads to interactive resolution. Otherwise
-                                        // the warehouse comes from the product's default.
-                                        if (Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value) > 0 || tbl.Rows[0]["defualtDepo"].ToString() == "-1")
+                                        // With showDepo off, an existing warehouse, a typed warehouse
+                                        // number or a product default of -1 leads to interactive
+                                        // resolution. Otherwise the warehouse comes from the product's default.
+                                        if (Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value) > 0 || tbl.Rows[0]["defualtDepo"].ToString() == "-1" || Public.Class1.IsNumber(Convert.ToString(grid1["depo", grid1.CurrentCell.RowIndex].Value)))
                                         {
                                             if (!grid1.Columns["depo"].ReadOnly)
                                             {

@@ -224,5 +224,20 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "7701 - کالا 7701 12,000 11,500", "7702 - کالا 7702 8,000 8,500" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => r.Cells["product"].Value + " " + r.Cells[alborz.ToString()].Value + " " + r.Cells[dena.ToString()].Value).ToArray());
         }
+
+        [Fact]
+        public void A_warehouse_typed_into_a_line_is_stored_over_the_product_s_default_warehouse()
+        {
+            long customer = Start(7801);
+            // The shop (code 2) is the product's default warehouse on its card; the line is typed for the central one (code 1).
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 2, N'فروشگاه')");
+            long central = Count("select pk from depo where code = 1"), shop = Count("select pk from depo where code = 2");
+            MainAction.PublicIUD("update products set defualtDepo = " + shop);
+            var form = NewLine(customer, 7801, 2);
+            Hand.Type(Hand.Find<DataGridView>(form, "grid1"), 0, "uniqPrice", "15000");
+            Hand.Press(form, "toolStripButton2");
+
+            Assert.Equal(central, Count("select depoPK from factorBody"));
+        }
     }
 }
