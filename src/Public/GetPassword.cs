@@ -23,18 +23,20 @@ namespace Public
         }
 
         /// <summary>
-        /// Passwords are kept as the hash code of their text, as UserManagement.ChangePassword
-        /// writes them.
+        /// A manager's password is checked the way the login checks it (LogInSystem.PasswordMatches).
         /// </summary>
         private bool PasswordIsRight(string password)
         {
             using (SqlConnection con = new SqlConnection(PublicVars.publicConString))
-            using (SqlCommand cmd = new SqlCommand("select count(*) from users where admin = 1 and active = 1 and fpCode = @fpCode and password = @password", con))
+            using (SqlCommand cmd = new SqlCommand("select password from users where admin = 1 and active = 1 and fpCode = @fpCode", con))
             {
                 cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
-                cmd.Parameters.AddWithValue("@password", password.GetHashCode().ToString());
                 con.Open();
-                return Convert.ToInt64(cmd.ExecuteScalar()) > 0;
+                using (SqlDataReader reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                        if (LogInSystem.PasswordMatches(password, Convert.ToString(reader[0])))
+                            return true;
+                return false;
             }
         }
 
