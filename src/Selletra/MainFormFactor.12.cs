@@ -64,7 +64,7 @@ namespace Selletra
                     tt = Public.DBManagement.MainAction.PublicSelect(@"select *,contacts.haHometel,contacts.haMobile,contacts.haNationalCode,contacts.hoEqtesadiCode,
         factorbody.description as bodydescription ,factorbody.afprice as bodyafprice,factorbody.afpercent as bodyafPercent,contacts.code as contactCode 
         ,factorHeader.pk as headerPK ,
-        products.pk as productPK,products.name as productName,products.code as ProductCode 
+        products.pk as productPK,products.name as productName,products.code as ProductCode,products.type as productType 
         ,factorbody.pk as bodypk 
 
          FROM            
@@ -80,7 +80,7 @@ namespace Selletra
         factorbody.description as bodydescription ,factorbody.afprice as bodyafprice,factorbody.afpercent as bodyafPercent,contacts.code as contactCode 
         ,factorHeader.pk as headerPK ,
         productsUnits.PK as unitPK ,productsUnits.name as unitName,productsUnits.pk as unitCode,
-        products.pk as productPK,products.name as productName,products.code as ProductCode 
+        products.pk as productPK,products.name as productName,products.code as ProductCode,products.type as productType 
         ,factorbody.pk as bodypk 
         ,depo.PK as depoPK ,depo.name as depoName,depo.code as depoCode
 
@@ -235,6 +235,7 @@ namespace Selletra
 
 
                         grid1["kalaPK", i].Value = tt.Rows[i]["productPK"].ToString();
+                        grid1["productType", i].Value = tt.Rows[i]["productType"].ToString();
 
 
                         // Service invoices keep 0 for depot and unit. The other invoice types show
@@ -329,7 +330,7 @@ namespace Selletra
 
                         DataTable ttt2 = new DataTable();
                         // One extra query runs per line. When no cylanoFactorBody row exists,
-                        // the a, b and productType cells stay empty.
+                        // the a and b cells stay empty and productType is the product's type.
                         ttt2 = Public.DBManagement.MainAction.PublicSelect("select * from cylanoFactorBody where bodyPK =" + tt.Rows[i]["bodypk"].ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
 
 

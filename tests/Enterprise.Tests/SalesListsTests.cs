@@ -18,7 +18,7 @@ namespace Enterprise.Tests
         private readonly Timer answer = new Timer { Interval = 150 };
         private readonly List<string> shown = new List<string>();
         // The lists the hand works in: they are left to it, every other window that waits for an answer is answered Yes.
-        private static readonly Type[] lists = { typeof(Public.CustomerSelect), typeof(Public.FactorsList), typeof(Selletra.MainFormFactor), typeof(Selletra.PriceTypes), typeof(Selletra.VisitorsList), typeof(Public.ProductSearch1) };
+        private static readonly Type[] lists = { typeof(Public.CustomerSelect), typeof(Public.FactorsList), typeof(Selletra.MainFormFactor), typeof(Selletra.PriceTypes), typeof(Selletra.VisitorsList), typeof(Public.ProductSearch1), typeof(Public.GetPassword) };
         // Other test classes set the session once for all their tests: it is given back after each test.
         private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
         private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
@@ -238,6 +238,53 @@ namespace Enterprise.Tests
             Hand.Press(form, "toolStripButton2");
 
             Assert.Equal(central, Count("select depoPK from factorBody"));
+        }
+
+        [Fact]
+        public void A_line_of_an_invoice_opened_from_the_list_lists_its_tiers_and_is_stored_again_as_a_sales_line()
+        {
+            long customer = Start(7901);
+            MainAction.PublicIUD("insert into priceType (type, fpCode, name, code) values (1, 1, N'عمده', 1), (1, 1, N'خرده', 2)");
+            MainAction.PublicIUD("insert into productToPriceType (fpCode, productCode, code, priceTypeCode, price) values (1, 7901, 1, 1, 16000), (1, 7901, 2, 2, 17000)");
+            MainAction.PublicIUD("update settingSelleTra set insertSelleTraPrice = 1");
+            var form = NewLine(customer, 7901, 2);
+            Hand.Type(Hand.Find<DataGridView>(form, "grid1"), 0, "uniqPrice", "15000");
+            Hand.Press(form, "toolStripButton2");
+            form.Close();
+
+            // «فاکتورهای فروش», «مشاهده», the invoice chosen with Enter; on its line the price is cleared and the tier خرده chosen, then «ذخیره».
+            Hand.Press(main, "buttonItem90");
+            Application.DoEvents();
+            var tiers = new List<string>();
+            Hand.Driving<Public.FactorsList>(list =>
+            {
+                var rows = Hand.Find<DataGridView>(list, "grid1");
+                rows.CurrentCell = rows["code", 0];
+                Hand.Driving<Selletra.MainFormFactor>(invoice =>
+                {
+                    Hand.Activate(invoice);
+                    var grid = Hand.Find<DataGridView>(invoice, "grid1");
+                    Hand.Driving<Selletra.PriceTypes>(prices =>
+                    {
+                        var choices = Hand.Find<DataGridView>(prices, "grid1");
+                        tiers.AddRange(choices.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["type"].Value + " " + r.Cells["price"].Value));
+                        choices.CurrentCell = choices.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["type"].Value) == "خرده").Cells["type"];
+                        Hand.Key(choices, Keys.Return);
+                        Hand.Activate(invoice);
+                    }, () => Hand.Type(grid, 0, "uniqPrice", ""));
+                    // «ذخیره» asks for a manager's password before an invoice is edited.
+                    Hand.Driving<Public.GetPassword>(password =>
+                    {
+                        Hand.Write(Hand.Find<TextBox>(password, "textBox1"), "admin");
+                        Hand.Press(password, "buttonOK");
+                    }, () => Hand.Press(invoice, "toolStripButton2"));
+                    invoice.Close();
+                }, () => Hand.Key(rows, Keys.Return));
+                list.Close();
+            }, () => Hand.Press(Application.OpenForms.OfType<Reports.SelleTra.GetDate>().Last(), "buttonX1"));
+
+            Assert.Equal(new[] { "خرده 17,000", "عمده 16,000" }, tiers.ToArray());
+            Assert.Equal("17000 factor", Select("select uniqPrice, recordType from factorBody").Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + " " + r[1]).Single());
         }
     }
 }
