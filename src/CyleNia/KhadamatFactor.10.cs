@@ -46,7 +46,7 @@ namespace CyleNia
 
         /// <summary>
         /// Takes what the pickers left in the static fields (a product, a depot, a price, a
-        /// discount, an invoice to open) into the current line or the form, and clears each after
+        /// discount, a visitor, an invoice to open) into the current line or the form, and clears each after
         /// use, as QC_Activated does.
         /// </summary>
         private void KhadamatFactor_Activated(object sender, EventArgs e)
@@ -89,6 +89,17 @@ namespace CyleNia
             {
                 grid1["takhfifPrice", row].Value = takhfifValue;
                 takhfifValue = string.Empty;
+            }
+            // The visitor chosen in VisitorsList: kept in the line's Tag as "userPK-calcType-priceType-price", its name shown.
+            if (visitorPK > 0)
+            {
+                DataTable visitor = Public.ParamSql.Select("select * from visitors where productPK = @p0 and userPK = @p1 and fpCode = @p2", Convert.ToInt64(grid1["kalaPK", row].Value), visitorPK, Public.PublicVars.fpCode);
+                if (visitor.Rows.Count > 0)
+                {
+                    grid1["visitor", row].Tag = visitor.Rows[0]["userPK"] + "-" + visitor.Rows[0]["visitorCalcType"] + "-" + visitor.Rows[0]["visitorPriceType"] + "-" + visitor.Rows[0]["visitorPrice"];
+                    grid1["visitor", row].Value = new Public.Class1().GetUserName(visitorPK, Public.PublicVars.publicConString);
+                }
+                visitorPK = 0;
             }
         }
 

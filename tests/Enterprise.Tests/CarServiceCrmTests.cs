@@ -954,5 +954,35 @@ namespace Enterprise.Tests
             Assert.Equal("عدد", parts["unit", 0].Value);
             invoice.Close();
         }
+
+        [Fact]
+        public void The_visitor_chosen_for_a_part_in_a_service_invoice_is_stored_with_the_line()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (851, 1, N'کاوه', N'مرادی', 'customer', 851)");
+            Sql("insert into users (pk, name, family, active, fpCode) values (852, N'نیما', N'فرهادی', 1, 1), (853, N'لیلا', N'کریمی', 1, 1)");
+            Sql("insert into productsUnits (pk, name, fpCode) values (855, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (856, 855, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode, visitorType) values (857, 8570, N'تسمه تایم', 1, 856, 1, 'one')");
+            Sql("insert into depo (pk, code, name, fpCode) values (858, 8580, N'انبار لوازم', 1)");
+            // Both users are the part's visitors on its card, at 3% of the line.
+            Sql("insert into visitors (fpCode, productPK, userPK, visitorCalcType, visitorPriceType, visitorPrice) values (1, 857, 852, 'price', 'totalprice2', 3), (1, 857, 853, 'price', 'totalprice2', 3)");
+
+            Press("cyleniaFactorBtn");
+            var invoice = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+            var customer = Field<ComboBox>(invoice, "comboBox1");
+            customer.SelectedIndex = customer.Items.Cast<object>().ToList().FindIndex(c => c.ToString().StartsWith("851 - "));
+            var parts = Field<DataGridView>(invoice, "grid1");
+            foreach (var cell in new[] { new[] { "product", "8570" }, new[] { "depo", "8580" }, new[] { "littleUnitQuantity", "1" }, new[] { "uniqPrice", "900000" } })
+                Hand.Type(parts, 0, cell[0], cell[1]);
+            // F5 on the line's visitor cell opens the part's visitors, where the second is chosen with Enter.
+            parts.CurrentCell = parts["visitor", 0];
+            Hand.Pick<Selletra.VisitorsList>(invoice, "pk", "853", () => Hand.Key(parts, Keys.F5));
+            Answering(DialogResult.OK, () => Hand.Press(invoice, "toolStripButton2"));
+            invoice.Close();
+
+            Assert.Equal("853-price-totalprice2-3", Select("select visitors from factorBody").Rows.Cast<DataRow>().Single()[0].ToString());
+        }
     }
 }
