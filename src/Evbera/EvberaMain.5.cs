@@ -250,7 +250,7 @@ namespace Evbera
                             DBManagement.MainDB.Daryaft.Daryaft_naqd = Convert.ToDouble(this.naqdPriceTXT.SimpleText);
                             DBManagement.MainDB.Daryaft.Daryaft_naqdDescription = "سند دریافت صندوق فروشگاهی";
                             DBManagement.MainDB.Daryaft.Daryaft_relatedFactorPK = headerID;
-                            DBManagement.MainDB.Daryaft.Daryaft_relatedFactorSource = "foroosh";
+                            DBManagement.MainDB.Daryaft.Daryaft_relatedFactorSource = "evbera";
                             DBManagement.MainDB.Daryaft.Daryaft_evberaPK = Convert.ToInt64(this.radDropDownList5.SelectedItem.Tag);
                             DBManagement.MainDB.Daryaft.Daryaft_shenavar = "";
                             DBManagement.MainDB.Daryaft.Daryaft_takhfifPrice = 0.0;

@@ -273,5 +273,42 @@ namespace Enterprise.Tests
             Assert.Equal("دعوت", mail["subject"].ToString());
             Assert.Equal("office@shop.ir", mail["from"].ToString());
         }
+
+        [Fact]
+        public void A_new_till_sale_paid_in_cash_shows_its_cash_when_found_again_from_the_tills_search()
+        {
+            Sql("insert into products (pk, code, name, type, fpCode, scale, defualtDepo, salePrice, minForooshPrice) values (951, 51, N'شیر', 1, 1, 1, 0, 30000, 30000)");
+            Sql("insert into depo (fpCode, code, name) values (1, 1, N'انبار فروشگاه')");
+            Sql("insert into contacts (pk, code, HAName, HAFamily, type, fpCode) values (61, 61, N'مینا', N'صبور', 'customer', 1)");
+            Sql("insert into evbera (fpCode, name) values (1, N'صندوق فروشگاه')");
+            Sql("insert into bank1 (fpCode, name) values (1, N'ملی')");
+            Sql("insert into evberaProductsGroup (fpCode, name) values (1, N'لبنیات')");
+            Sql("insert into evberaButtons (fpCode, productGroup, buttonName, productPK, productName) values (1, (select max(pk) from evberaProductsGroup), 'buttonX1', 951, N'شیر')");
+            Sql("insert into settingEvberaMale (fpCode, defualtCustomer) values (1, 61)");
+
+            Press("buttonItem78");
+            var till = Application.OpenForms.OfType<Evbera.EvberaMain>().Single();
+            Hand.Press(till, "buttonX1");
+            var cash = Hand.Find<TextBox>(till, "naqdPriceTXT");
+            cash.SelectAll();
+            Hand.Write(cash, "30000");
+            Hand.Press(till, "buttonX72");
+            Assert.True(Select("select pk from daryaft").Rows.Count == 1, string.Join(" | ", shown));
+            till.Close();
+
+            // The till opened again, the sale found from its invoice search.
+            Press("buttonItem78");
+            till = Application.OpenForms.OfType<Evbera.EvberaMain>().Single();
+            Hand.Driving<Public.FactorSearch>(search =>
+            {
+                Hand.Write(Hand.Find<TextBox>(search, "textBox1"), "صبور");
+                Hand.Press(search, "buttonX1");
+                var found = Hand.Find<DataGridView>(search, "grid1");
+                found.CurrentCell = found.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Hand.Key(found, Keys.Return);
+            }, () => Hand.Press(till, "toolStripButton6"));
+            Hand.Activate(till);
+            Assert.Equal("30,000", Hand.Find<TextBox>(till, "naqdPriceTXT").Text);
+        }
     }
 }
