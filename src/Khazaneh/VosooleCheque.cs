@@ -30,6 +30,8 @@ namespace Khazaneh
         private Button buttonX1;
         private Button buttonX2;
         private Label label1;
+        private Label label2;
+        private Label label3;
 
         protected VosooleCheque(string table, int waitingState, int collectedState, int sanadType, string title, long showPK, Action<string, DataTable, long> post)
         {
@@ -42,7 +44,7 @@ namespace Khazaneh
             InitializeComponent();
             Text = title + " - " + PublicVars.fpName + " - " + PublicVars.userName;
             calendar1.SetDate(Class1.GetCurrentDate());
-            comboBox1.Visible = table.StartsWith("naqd");
+            comboBox1.Visible = label2.Visible = table.StartsWith("naqd");
             // Not Visible: a control reads as hidden until its window is shown.
             if (table.StartsWith("naqd"))
             {
@@ -164,17 +166,19 @@ namespace Khazaneh
         {
             grid1 = new DataGridView();
             grid2 = new DataGridView();
-            comboBox1 = new ComboBox { Name = "comboBox1", DropDownStyle = ComboBoxStyle.DropDownList, Location = new System.Drawing.Point(320, 12), Size = new System.Drawing.Size(130, 24) };
+            comboBox1 = new ComboBox { Name = "comboBox1", DropDownStyle = ComboBoxStyle.DropDownList, Location = new System.Drawing.Point(660, 18), Size = new System.Drawing.Size(130, 24) };
             calendar1 = new WindowsFormsControlLibrary1.Calendar();
             tShenavar1 = new WindowsFormsControlLibrary1.TShenavar();
             buttonX1 = new Button();
             buttonX2 = new Button();
             label1 = new Label();
+            label2 = new Label();
+            label3 = new Label();
             ((System.ComponentModel.ISupportInitialize)grid1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)grid2).BeginInit();
             SuspendLayout();
             grid1.AllowUserToAddRows = false;
-            grid1.Location = new System.Drawing.Point(12, 50);
+            grid1.Location = new System.Drawing.Point(352, 50);
             grid1.Size = new System.Drawing.Size(760, 220);
             grid1.Name = "grid1";
             grid1.Columns.Add(new DataGridViewCheckBoxColumn { Name = "tik", HeaderText = "" });
@@ -188,7 +192,7 @@ namespace Khazaneh
                 grid1.Columns[i].ReadOnly = true;
             grid2.AllowUserToAddRows = false;
             grid2.ReadOnly = true;
-            grid2.Location = new System.Drawing.Point(12, 320);
+            grid2.Location = new System.Drawing.Point(352, 320);
             grid2.Size = new System.Drawing.Size(760, 200);
             grid2.Name = "grid2";
             grid2.Columns.Add("vpk", "vpk");
@@ -198,23 +202,32 @@ namespace Khazaneh
             grid2.Columns.Add("number2", "شماره چک");
             grid2.Columns.Add("date2", "تاریخ");
             grid2.Columns.Add("price2", "مبلغ");
-            label1.Location = new System.Drawing.Point(680, 22);
-            label1.Size = new System.Drawing.Size(90, 23);
+            label1.Location = new System.Drawing.Point(1040, 22);
+            label1.Size = new System.Drawing.Size(70, 23);
             label1.Text = "تاریخ";
-            calendar1.Location = new System.Drawing.Point(515, 2);
+            calendar1.Location = new System.Drawing.Point(875, 2);
             calendar1.Size = new System.Drawing.Size(160, 46);
-            tShenavar1.Location = new System.Drawing.Point(12, 12);
-            tShenavar1.Size = new System.Drawing.Size(300, 30);
-            buttonX1.Location = new System.Drawing.Point(12, 280);
+            // Each caption stands at its box's right.
+            label2.Location = new System.Drawing.Point(795, 22);
+            label2.Size = new System.Drawing.Size(70, 23);
+            label2.Text = "صندوق";
+            tShenavar1.Location = new System.Drawing.Point(12, 50);
+            tShenavar1.Size = new System.Drawing.Size(240, 510);
+            label3.Location = new System.Drawing.Point(256, 50);
+            label3.Size = new System.Drawing.Size(90, 23);
+            label3.Text = "تفصیلی شناور";
+            buttonX1.Location = new System.Drawing.Point(352, 280);
             buttonX1.Size = new System.Drawing.Size(120, 30);
             buttonX1.Text = "ثبت";
             buttonX1.Click += buttonX1_Click;
-            buttonX2.Location = new System.Drawing.Point(12, 530);
+            buttonX2.Location = new System.Drawing.Point(352, 530);
             buttonX2.Size = new System.Drawing.Size(120, 30);
             buttonX2.Text = "حذف";
             buttonX2.Click += buttonX2_Click;
-            ClientSize = new System.Drawing.Size(784, 570);
+            ClientSize = new System.Drawing.Size(1124, 570);
             Controls.Add(label1);
+            Controls.Add(label2);
+            Controls.Add(label3);
             Controls.Add(comboBox1);
             Controls.Add(calendar1);
             Controls.Add(tShenavar1);

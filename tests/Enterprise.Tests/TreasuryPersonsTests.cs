@@ -310,5 +310,21 @@ namespace Enterprise.Tests
             Hand.Activate(till);
             Assert.Equal("30,000", Hand.Find<TextBox>(till, "naqdPriceTXT").Text);
         }
+
+        [Fact]
+        public void The_cheque_cashing_screen_shows_its_cash_box_and_floating_accounts_whole_each_with_its_caption_at_its_right()
+        {
+            Sql("insert into evbera (fpCode, name) values (1, N'صندوق مرکزی')");
+            Press("buttonItem43");
+            var form = Application.OpenForms.OfType<Khazaneh.NaqdChequeCustomer>().Single();
+            foreach (var pair in new[] { new[] { "comboBox1", "صندوق" }, new[] { "tShenavar1", "تفصیلی شناور" } })
+            {
+                var box = Hand.Find<Control>(form, pair[0]);
+                Assert.True(form.ClientRectangle.Contains(box.Bounds), pair[0]);
+                Assert.Contains(form.Controls.OfType<Label>(), l => l.Text == pair[1] && l.Left >= box.Right && l.Left - box.Right < 10 && l.Top < box.Bottom && l.Bottom > box.Top);
+            }
+            // The floating accounts' list shows under its tool bar.
+            Assert.True(Hand.Find<Control>(Hand.Find<Control>(form, "tShenavar1"), "grid1").Height > 100);
+        }
     }
 }
