@@ -273,5 +273,58 @@ namespace Enterprise.Tests
             Assert.Equal("دعوت", mail["subject"].ToString());
             Assert.Equal("office@shop.ir", mail["from"].ToString());
         }
+
+        [Fact]
+        public void A_new_till_sale_paid_in_cash_shows_its_cash_when_found_again_from_the_tills_search()
+        {
+            Sql("insert into products (pk, code, name, type, fpCode, scale, defualtDepo, salePrice, minForooshPrice) values (951, 51, N'شیر', 1, 1, 1, 0, 30000, 30000)");
+            Sql("insert into depo (fpCode, code, name) values (1, 1, N'انبار فروشگاه')");
+            Sql("insert into contacts (pk, code, HAName, HAFamily, type, fpCode) values (61, 61, N'مینا', N'صبور', 'customer', 1)");
+            Sql("insert into evbera (fpCode, name) values (1, N'صندوق فروشگاه')");
+            Sql("insert into bank1 (fpCode, name) values (1, N'ملی')");
+            Sql("insert into evberaProductsGroup (fpCode, name) values (1, N'لبنیات')");
+            Sql("insert into evberaButtons (fpCode, productGroup, buttonName, productPK, productName) values (1, (select max(pk) from evberaProductsGroup), 'buttonX1', 951, N'شیر')");
+            Sql("insert into settingEvberaMale (fpCode, defualtCustomer) values (1, 61)");
+
+            Press("buttonItem78");
+            var till = Application.OpenForms.OfType<Evbera.EvberaMain>().Single();
+            Hand.Press(till, "buttonX1");
+            var cash = Hand.Find<TextBox>(till, "naqdPriceTXT");
+            cash.SelectAll();
+            Hand.Write(cash, "30000");
+            Hand.Press(till, "buttonX72");
+            Assert.True(Select("select pk from daryaft").Rows.Count == 1, string.Join(" | ", shown));
+            till.Close();
+
+            // The till opened again, the sale found from its invoice search.
+            Press("buttonItem78");
+            till = Application.OpenForms.OfType<Evbera.EvberaMain>().Single();
+            Hand.Driving<Public.FactorSearch>(search =>
+            {
+                Hand.Write(Hand.Find<TextBox>(search, "textBox1"), "صبور");
+                Hand.Press(search, "buttonX1");
+                var found = Hand.Find<DataGridView>(search, "grid1");
+                found.CurrentCell = found.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Hand.Key(found, Keys.Return);
+            }, () => Hand.Press(till, "toolStripButton6"));
+            Hand.Activate(till);
+            Assert.Equal("30,000", Hand.Find<TextBox>(till, "naqdPriceTXT").Text);
+        }
+
+        [Fact]
+        public void The_cheque_cashing_screen_shows_its_cash_box_and_floating_accounts_whole_each_with_its_caption_at_its_right()
+        {
+            Sql("insert into evbera (fpCode, name) values (1, N'صندوق مرکزی')");
+            Press("buttonItem43");
+            var form = Application.OpenForms.OfType<Khazaneh.NaqdChequeCustomer>().Single();
+            foreach (var pair in new[] { new[] { "comboBox1", "صندوق" }, new[] { "tShenavar1", "تفصیلی شناور" } })
+            {
+                var box = Hand.Find<Control>(form, pair[0]);
+                Assert.True(form.ClientRectangle.Contains(box.Bounds), pair[0]);
+                Assert.Contains(form.Controls.OfType<Label>(), l => l.Text == pair[1] && l.Left >= box.Right && l.Left - box.Right < 10 && l.Top < box.Bottom && l.Bottom > box.Top);
+            }
+            // The floating accounts' list shows under its tool bar.
+            Assert.True(Hand.Find<Control>(Hand.Find<Control>(form, "tShenavar1"), "grid1").Height > 100);
+        }
     }
 }
