@@ -252,6 +252,7 @@ namespace Public
                 case "pishfactorforoosh": return "پیش فاکتور فروش";
                 case "pishfactorforooshcarfix": return "پیش فاکتور تعمیرگاه";
                 case "cylenia": return "فاکتور تعمیرگاه";
+                case "evbera": return "فاکتور فروش صندوق";
                 case "bkhadamatcarfix": return "فاکتور برگشت خدمات تعمیرگاه";
                 case "residcarfix": return "رسید انبار تعمیرگاه";
                 case "havalehcarfix": return "حواله انبار تعمیرگاه";
