@@ -175,5 +175,31 @@ namespace Enterprise.Tests
             }
             return true;
         }
+
+        /// <summary>
+        /// Enters the program as Program.Main does: the lock's settings read, then the login, typed and pressed, each
+        /// message box on the way answered OK. The main window that opens is returned.
+        /// </summary>
+        public static MainForm.MainForm LogIn(string user = "admin", string password = "admin")
+        {
+            Public.PublicVars.GetSoftLock();
+            Public.PublicVars.GetLockServer();
+            var login = new Public.LogInSystem();
+            login.Show();
+            Application.DoEvents();
+            login.Controls.Find("textBox1", true)[0].Text = user;
+            login.Controls.Find("textBox2", true)[0].Text = password;
+            Driving<Form>(form => { }, () => Press(login, "button1"));
+            Application.DoEvents();
+            return Application.OpenForms.OfType<MainForm.MainForm>().Last();
+        }
+
+        /// <summary>Presses the item of the window, which opens a screen of type T without waiting on it; the screen is returned.</summary>
+        public static T Open<T>(Form window, string item) where T : Form
+        {
+            Driving<Form>(form => { }, () => Press(window, item));
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
     }
 }

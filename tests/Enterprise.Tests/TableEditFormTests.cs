@@ -8,31 +8,41 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The definition screens over one table (Public.TableEditForm), rows typed on the grid's new row
-    // as a user types them, on a fresh database.
+    // The definition screens over one table (Public.TableEditForm), opened from the main window's items after
+    // the login, rows typed on the grid's new row as a user types them, on a fresh database.
     [Collection("PublicVars")]
     public class TableEditFormTests : IClassFixture<FreshDatabase>, IDisposable
     {
         private readonly List<string> messages = new List<string>();
+        private readonly MainForm.MainForm main;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
 
         public TableEditFormTests(FreshDatabase db)
         {
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
-            Public.PublicVars.fpCode = 1;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            main = Hand.LogIn();
         }
 
         public void Dispose()
         {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                form.Close();
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
         }
 
-        private static DataGridView Open(Form screen)
+        /// <summary>The screen's grid, where the user types.</summary>
+        private static DataGridView Grid(Form screen)
         {
-            screen.Show();
-            Application.DoEvents();
             DataGridView grid = screen.Controls.OfType<DataGridView>().Single();
             grid.Focus();
             return grid;
@@ -62,9 +72,9 @@ namespace Enterprise.Tests
             closer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    if (form.Modal)
+                    if (form.Modal && form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) is FieldInfo text)
                     {
-                        messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                        messages.Add((string)text.GetValue(form));
                         form.Close();
                     }
             };
@@ -81,8 +91,8 @@ namespace Enterprise.Tests
         [Fact]
         public void Units_a_unit_ratio_and_a_car_brand_typed_on_the_new_row_are_stored_once_and_a_brand_deleted_is_gone()
         {
-            var units = new Dossiers.Product.Units();
-            DataGridView grid = Open(units);
+            var units = Hand.Open<Dossiers.Product.Units>(main, "buttonItem11");
+            DataGridView grid = Grid(units);
             Type(grid, grid.NewRowIndex, "code", "1");
             Type(grid, 0, "name", "کیلوگرم");
             Type(grid, grid.NewRowIndex, "code", "2");
@@ -93,8 +103,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "1 کیلوگرم", "2 گرم" }, stored.Rows.Cast<DataRow>().Select(r => r["code"] + " " + r["name"]));
             units.Close();
 
-            var scale = new Dossiers.Product.ProductsScale();
-            grid = Open(scale);
+            var scale = Hand.Open<Dossiers.Product.ProductsScale>(main, "buttonItem12");
+            grid = Grid(scale);
             Pick(grid, grid.NewRowIndex, "bigUnit", "کیلوگرم");
             Type(grid, 0, "bigScale", "1");
             Pick(grid, 0, "littleUnit", "گرم");
@@ -106,18 +116,24 @@ namespace Enterprise.Tests
             Assert.Equal("1 1 2 1000 0", string.Join(" ", stored.Rows[0].ItemArray.Select(Convert.ToInt64)));
             Assert.Equal("کیلوگرم", grid["bigUnit", 0].FormattedValue);
             scale.Close();
+            Assert.Equal(Enumerable.Repeat("عملیات با موفقیت انجام شد", 2), messages);
 
-            var brand = new CyleNia.CarDossiers.CarBrand();
-            grid = Open(brand);
-            Type(grid, grid.NewRowIndex, "description", "پژو");
-            grid.CurrentCell = grid["description", grid.NewRowIndex];
-            Press(brand, "ثبت");
-            Assert.Equal("پژو", Select("select description from CarBrand where fpCode = 1").Rows.Cast<DataRow>().Single()[0]);
-            grid.CurrentCell = grid["description", 0];
-            Press(brand, "حذف");
-            Press(brand, "ثبت");
+            // The car brands open from the car service's menu and wait on the user; their messages are answered there.
+            DataTable kept = null;
+            Hand.Driving<CyleNia.CarDossiers.CarBrand>(brand =>
+            {
+                grid = Grid(brand);
+                Type(grid, grid.NewRowIndex, "description", "پژو");
+                grid.CurrentCell = grid["description", grid.NewRowIndex];
+                Hand.Press(brand, "saveBtn");
+                kept = Select("select description from CarBrand where fpCode = 1");
+                grid.CurrentCell = grid["description", 0];
+                Hand.Press(brand, "deleteBtn");
+                Hand.Press(brand, "saveBtn");
+                brand.Close();
+            }, () => Hand.Press(main, "defineCarBrandBtn"));
+            Assert.Equal("پژو", kept.Rows.Cast<DataRow>().Single()[0]);
             Assert.Empty(Select("select description from CarBrand").Rows);
-            Assert.Equal(Enumerable.Repeat("عملیات با موفقیت انجام شد", 4), messages);
         }
     }
 }
