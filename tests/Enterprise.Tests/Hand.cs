@@ -189,7 +189,7 @@ namespace Enterprise.Tests
             Application.DoEvents();
             login.Controls.Find("textBox1", true)[0].Text = user;
             login.Controls.Find("textBox2", true)[0].Text = password;
-            Driving<Form>(form => { }, () => Press(login, "button1"));
+            Answering(() => Press(login, "button1"));
             Application.DoEvents();
             return Application.OpenForms.OfType<MainForm.MainForm>().Last();
         }
@@ -197,9 +197,18 @@ namespace Enterprise.Tests
         /// <summary>Presses the item of the window, which opens a screen of type T without waiting on it; the screen is returned.</summary>
         public static T Open<T>(Form window, string item) where T : Form
         {
-            Driving<Form>(form => { }, () => Press(window, item));
+            Answering(() => Press(window, item));
             Application.DoEvents();
             return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>Runs the action, answering each window that waits on the user with the answer given; the texts of the message boxes among them are returned.</summary>
+        public static List<string> Answering(Action action, DialogResult answer = DialogResult.OK)
+        {
+            var shown = new List<string>();
+            // Mono's message box draws its text: it is read from the box's own field.
+            Driving<Form>(form => { if (form.GetType().GetField("msgbox_text", Flags)?.GetValue(form) is string text) shown.Add(text); }, action, answer);
+            return shown;
         }
     }
 }
