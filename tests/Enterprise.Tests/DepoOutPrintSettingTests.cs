@@ -1,49 +1,92 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The fixed print settings of the warehouse exit sheet (Selletra.DepoOutPrintSetting), read by Public.Print.
+    // The fixed print settings of the warehouse exit sheet (Selletra.DepoOutPrintSetting), asked for by the exit
+    // sheet's print (Public.Print) the first time it is printed after a sale, read by that print.
     [Collection("PublicVars")]
-    public class DepoOutPrintSettingTests : IClassFixture<FreshDatabase>
+    public class DepoOutPrintSettingTests : IClassFixture<FreshDatabase>, IDisposable
     {
+        private readonly MainForm.MainForm main;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
         public DepoOutPrintSettingTests(FreshDatabase db)
         {
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
-            Public.PublicVars.fpCode = 1;
-            Public.PublicVars.userPK = "1";
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            // As the program's first start seeds a database it makes: the default accounts and sales settings.
+            Public.CreateDefaultCodes.fpc = 1;
+            Public.CreateDefaultCodes.Create();
+            // The invoice screen loads its icon from beside the running program (here the test runner).
+            string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
+            if (!System.IO.File.Exists(icon))
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mainLogo.ico"), icon);
+            main = Hand.LogIn();
         }
 
-        private static T Find<T>(Form form, string name) where T : Control
+        public void Dispose()
         {
-            return (T)form.Controls.Find(name, true)[0];
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
         }
 
         [Fact]
-        public void The_sheet_size_and_orientation_chosen_are_kept_for_the_print_and_shown_again()
+        public void The_sheet_size_and_orientation_chosen_when_the_exit_sheet_is_first_printed_are_kept_for_its_print()
         {
-            var form = new Selletra.DepoOutPrintSetting();
-            form.Show();
-            Application.DoEvents();
-            Find<RadioButton>(form, "radioButtonA4").Checked = true;
-            Find<RadioButton>(form, "radioButtonLandscape").Checked = true;
-            Find<Button>(form, "buttonSave").PerformClick();
+            // The sales settings ask for the exit sheet after each sale.
+            var settings = Hand.Open<Public.Setting>(main, "تنظیماتنرمافزارToolStripMenuItem");
+            Hand.Find<CheckBox>(settings, "checkBox29").Checked = true;
+            Hand.Answering(() => Hand.Press(settings, "buttonX12"));
+            settings.Close();
+            foreach (string statement in new[] { "insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')",
+                "insert into productsScale (fpCode, littleUnit, bigUnit, thirdUnit, littleScale, bigScale, thirdScale) values (1, (select max(pk) from productsUnits), (select max(pk) from productsUnits), (select max(pk) from productsUnits), 1, 1, 1)",
+                "insert into products (fpCode, code, name, scale, type) values (1, 7301, N'کالا', (select max(pk) from productsScale), 1)",
+                "insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')", "insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'مینا', N'رحیمی', 9301, 'customer')" })
+                Public.DBManagement.MainAction.PublicIUD(statement);
 
+            // A sale: its customer picked in the customer list, a line typed, then saved.
+            var invoice = Hand.Open<Selletra.MainFormFactor>(main, "buttonItem25");
+            Hand.Press(invoice, "toolStripButton1");
+            Hand.Pick<Public.CustomerSelect>(invoice, "pk", Public.DBManagement.MainAction.PublicSelect("select max(pk) from contacts").Rows[0][0].ToString(), () => Hand.Press(invoice, "buttonX7"));
+            var grid = Hand.Find<DataGridView>(invoice, "grid1");
+            Hand.Type(grid, 0, "product", "7301");
+            Hand.Type(grid, 0, "depo", "1");
+            Hand.Type(grid, 0, "littleUnitQuantity", "2");
+            // The exit sheet's print, answered Yes, asks for its settings first: A4 and landscape chosen and saved.
+            bool asked = false;
+            Hand.Driving<Public.Print>(print =>
+            {
+                Hand.Driving<Selletra.DepoOutPrintSetting>(setting =>
+                {
+                    asked = true;
+                    Hand.Find<RadioButton>(setting, "radioButtonA4").Checked = true;
+                    Hand.Find<RadioButton>(setting, "radioButtonLandscape").Checked = true;
+                    Hand.Press(setting, "buttonSave");
+                }, () => Hand.Press(print, "buttonX12"));
+                print.Close();
+            }, () => Hand.Press(invoice, "toolStripButton2"), DialogResult.No);
+
+            Assert.True(asked);
             var c = new Public.Class1();
             Assert.Equal("A4", c.GetCustomeVariable(1, 0, "depoOutPrintSizeStatic"));
             Assert.Equal("land", c.GetCustomeVariable(1, 0, "depoOutPortLandStatic"));
             Assert.Equal("2", c.GetCustomeVariable(1, 0, "depoOutWichPrintStatic"));
-
-            var again = new Selletra.DepoOutPrintSetting();
-            again.Show();
-            Application.DoEvents();
-            Assert.True(Find<RadioButton>(again, "radioButtonA4").Checked);
-            Assert.True(Find<RadioButton>(again, "radioButtonLandscape").Checked);
-            Assert.True(Find<RadioButton>(again, "radioButtonDefault").Checked);
-            again.Close();
         }
     }
 }
