@@ -41,29 +41,6 @@ namespace Enterprise.Tests
             FreshDatabase.Execute(FreshDatabase.Server + db.Name, statement);
         }
 
-        /// <summary>
-        /// Clicks the button; message boxes it shows are noted and closed.
-        /// </summary>
-        private void Click(Form owner, string button)
-        {
-            var closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (form != owner && form.Modal)
-                    {
-                        messages.Add(form.Text);
-                        form.Close();
-                    }
-                }
-            };
-            closer.Start();
-            ((Button)owner.Controls.Find(button, true)[0]).PerformClick();
-            closer.Stop();
-            Application.DoEvents();
-        }
-
         private static string MessageText(Form form)
         {
             var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -170,30 +147,40 @@ namespace Enterprise.Tests
         [Fact]
         public void A_form_granted_to_a_group_opens_for_its_user_and_not_once_withdrawn()
         {
-            Execute("insert into users (fpCode, name, family, UserName, password, admin, active, code) values (1, N'علی', N'رضایی', 'ali', '1', 0, 1, 2)");
+            // A user kept as the users' screen keeps one, his password hashed.
+            Public.ParamSql.Execute("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'علی', N'رضایی', 'ali', @p0, '1', 0, 1, 2)", new Security.HashPassword().GetHash("1"));
             Execute("insert into userGroups (fpCode, name) values (1, N'فروش')");
             long userPK = Key("select pk from users where UserName = 'ali'");
             long groupPK = Key("select max(pk) from userGroups");
             Execute("insert into UsersToGroups (fpCode, groupPK, userPK) values (1, " + groupPK + ", " + userPK + ")");
+            // The administrator ticks (or unticks) the password change for the group in the access screen and saves.
+            void Grant(bool granted)
+            {
+                LogIn("admin", Password("admin"));
+                Press("buttonItem106", new Dictionary<Type, Action<Form>>
+                {
+                    [typeof(UserManagement.DefineAccesses)] = accesses =>
+                    {
+                        GroupList(accesses).SelectedValue = groupPK;
+                        Node(Find<RadTreeView>(accesses, "radTreeView1").Nodes, "changePassword").Checked = granted;
+                        Find<DevComponents.DotNetBar.ButtonX>(accesses, "buttonX1").PerformClick();
+                    },
+                });
+            }
+            // The group's user presses the password change's item of the main window.
+            bool Opens()
+            {
+                LogIn("ali", "1");
+                bool opened = false;
+                Press("buttonItem55", new Dictionary<Type, Action<Form>> { [typeof(UserManagement.ChangePassword)] = screen => opened = true });
+                return opened;
+            }
 
-            var screen = new UserManagement.DefineAccesses();
-            screen.Show();
-            Application.DoEvents();
-            GroupList(screen).SelectedValue = groupPK;
-            RadTreeNode changePassword = Node(((RadTreeView)screen.Controls.Find("radTreeView1", true)[0]).Nodes, "changePassword");
-            changePassword.Checked = true;
-            Click(screen, "buttonX1");
-
-            Public.PublicVars.userPK = userPK.ToString();
-            Assert.True(Public.Class1.HasAccess("ChangePassword"));
-            Assert.False(Public.Class1.HasAccess("Users"));
-
-            Public.PublicVars.userPK = "1";
-            changePassword.Checked = false;
-            Click(screen, "buttonX1");
-            Public.PublicVars.userPK = userPK.ToString();
-            Assert.False(Public.Class1.HasAccess("ChangePassword"));
-            Assert.Equal(2, messages.Count);
+            Grant(true);
+            Assert.True(Opens());
+            Grant(false);
+            Assert.False(Opens());
+            Assert.Equal(new[] { "عملیات با موفقیت انجام شد", "عملیات با موفقیت انجام شد", "کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید" }, messages);
         }
 
         [Fact]
@@ -264,29 +251,24 @@ namespace Enterprise.Tests
         [Fact]
         public void A_password_changes_only_when_the_old_one_matches()
         {
-            Public.PublicVars.userIsAdmin = true;
-            var screen = new UserManagement.ChangePassword();
-            screen.Show();
-            Application.DoEvents();
-            Control Find(string name) => screen.Controls.Find(name, true)[0];
-            void Change(string old, string password)
+            LogIn("admin", Password("admin"));
+            string before = Password("admin");
+            var stored = new List<string>();
+            Press("buttonItem55", new Dictionary<Type, Action<Form>>
             {
-                Find("textBox1").Text = old;
-                Find("textBox4").Text = password;
-                Find("textBox5").Text = password;
-                Click(screen, "buttonX1");
-            }
-
-            string Stored() => Public.DBManagement.MainAction.PublicSelect("select passwordText from users where pk = 1").Rows[0][0].ToString();
-
-            Change("wrong", "5678");
-            Assert.Equal("admin", Stored());
-            Change("admin", "5678");
-            Assert.Equal("5678", Stored());
-            Change("admin", "9999");
-            Assert.Equal("5678", Stored());
-            Change("5678", "9999");
-            Assert.Equal("9999", Stored());
+                [typeof(UserManagement.ChangePassword)] = screen =>
+                {
+                    foreach (var change in new[] { new[] { "wrong", "5678" }, new[] { before, "5678" }, new[] { before, "9999" }, new[] { "5678", "9999" } })
+                    {
+                        Find<TextBox>(screen, "textBox1").Text = change[0];
+                        Find<TextBox>(screen, "textBox4").Text = change[1];
+                        Find<TextBox>(screen, "textBox5").Text = change[1];
+                        Find<DevComponents.DotNetBar.ButtonX>(screen, "buttonX1").PerformClick();
+                        stored.Add(Password("admin"));
+                    }
+                },
+            });
+            Assert.Equal(new[] { before, "5678", "5678", "9999" }, stored);
             Assert.Equal(4, messages.Count);
         }
     }
