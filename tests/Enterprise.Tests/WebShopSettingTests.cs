@@ -6,12 +6,17 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The web shops' setting screens (src/Customization): their settings saved and read back.
+    // The web shops' setting screens (src/Customization): their settings saved and read back. The DalriRia shop's
+    // and the web shop's are opened from the main window after the login; nothing in the program opens the
+    // WordPress shop's (Customization.WordPress.Setting), which its tests make themselves.
     [Collection("PublicVars")]
     public class WebShopSettingTests : IClassFixture<FreshDatabase>, IDisposable
     {
         private readonly FreshDatabase db;
         private readonly MessageBoxAnswer answer = new MessageBoxAnswer();
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
 
         public WebShopSettingTests(FreshDatabase db)
         {
@@ -20,11 +25,20 @@ namespace Enterprise.Tests
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
             Public.PublicVars.fpCode = 1;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
         }
 
         public void Dispose()
         {
             answer.Dispose();
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
         }
 
         /// <summary>The web shop's database (made by the SQL Server stand-in) emptied, as a new shop's.</summary>
@@ -35,7 +49,7 @@ namespace Enterprise.Tests
                 Public.DBManagement.MainAction.PublicIUDWithConString("truncate table " + table[0], web);
         }
 
-        /// <summary>The DalriRia shop's settings, opened as the user opens them: Ctrl+L on the main window.</summary>
+        /// <summary>The DalriRia shop's settings, opened as the user opens them: Ctrl+L on the main window (its key event raised as the message loop raises it).</summary>
         private static Customization.DalriRia.Setting OpenDalriRia(MainForm.MainForm main)
         {
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
@@ -89,6 +103,7 @@ namespace Enterprise.Tests
             }
             string host = System.Configuration.ConfigurationManager.AppSettings["webShopFtpHost"];
             Public.Class1.CreateFolderFtp("ftp://" + host + "/site", "webshop", "");
+            MainForm.MainForm main = Hand.LogIn();
 
             // From the main window: the web shop's settings (its FTP server), their site update, and its press.
             // Each window is driven by a timer of its own, as a timer does not tick again while its tick waits on a window.
@@ -111,8 +126,7 @@ namespace Enterprise.Tests
             };
             var timers = Enumerable.Range(0, 3).Select(i => new Timer { Interval = 200 }).ToList();
             timers.ForEach(t => { t.Tick += drive; t.Start(); });
-            using (var main = new MainForm.MainForm())
-                Hand.Press(main, "bubbleButton17");
+            Hand.Press(main, "bubbleButton17");
             timers.ForEach(t => t.Stop());
 
             foreach (string file in new[] { "index.html", "wwwroot/site.css" })
@@ -137,7 +151,7 @@ namespace Enterprise.Tests
         public void The_DalriRia_shops_login_is_saved_once_per_period_and_read_back_after_a_restart()
         {
             Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
-            var main = new MainForm.MainForm();
+            var main = Hand.LogIn();
             var setting = OpenDalriRia(main);
             ((DevComponents.DotNetBar.ButtonX)Find(setting, "buttonX1")).PerformClick();
             Assert.Empty(Public.DBManagement.MainAction.PublicSelect("select * from settingDalriRia").Rows);
@@ -157,8 +171,8 @@ namespace Enterprise.Tests
             Assert.Equal("owner", saved.Rows[0]["username"].ToString());
             Assert.Equal("pw2", saved.Rows[0]["password"].ToString());
 
-            // Opened again after a restart, the screen shows what was saved, its shop's database at hand.
-            main = new MainForm.MainForm();
+            // Opened again after a restart (the login passed again), the screen shows what was saved, its shop's database at hand.
+            main = Hand.LogIn();
             var again = OpenDalriRia(main);
             Assert.False(again.IsDisposed);
             Assert.Equal("owner", Find(again, "textBox1").Text);
@@ -257,9 +271,7 @@ namespace Enterprise.Tests
                 foreach (string folder in new[] { ftp, ftp + "/wwwroot", ftp + "/wwwroot/products" })
                     Public.Class1.CreateFolderFtp(folder, "webshop", "");
 
-                var setting = new Customization.DalriRia.Setting();
-                setting.Show();
-                Application.DoEvents();
+                var setting = OpenDalriRia(Hand.LogIn());
                 Control Find(string n) => setting.Controls.Find(n, true).FirstOrDefault() ?? throw new Exception("no " + n);
                 ((DevComponents.DotNetBar.ButtonX)Find("buttonX4")).PerformClick();
                 var grid1 = (DataGridView)Find("grid1");
@@ -311,9 +323,7 @@ namespace Enterprise.Tests
                     "insert into FactorBody (headerPK, productPK, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3) values (1, 1, 2, 450000, 900000, 900000, 900000)" })
                     Public.DBManagement.MainAction.PublicIUDWithConString(row, web);
 
-                var setting = new Customization.DalriRia.Setting();
-                setting.Show();
-                Application.DoEvents();
+                var setting = OpenDalriRia(Hand.LogIn());
                 Control Find(string n) => setting.Controls.Find(n, true)[0];
                 ((WindowsFormsControlLibrary1.Calendar)Find("calendar1")).SetDate("1403/03/01");
                 ((WindowsFormsControlLibrary1.Calendar)Find("calendar2")).SetDate("1403/03/31");
