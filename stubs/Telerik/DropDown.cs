@@ -101,8 +101,9 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    /// <summary>A drop-down whose items carry check marks: picking an item turns its mark on or off, and the
-    /// box shows the checked items' texts, which are also its Text ("a;b;").</summary>
+    /// <summary>A drop-down whose items carry check marks: picking an item (with the mouse, or with Space on the item
+    /// the arrow keys reached) turns its mark on or off, and the box shows the checked items' texts, which are also
+    /// its Text ("a;b;").</summary>
     public class RadCheckedDropDownList : RadDropDownList
     {
         public RadCheckedDropDownList()
@@ -139,6 +140,15 @@ namespace Telerik.WinControls.UI
             item.Checked = !item.Checked;
             // Picking the same item again must turn it back, so the pick does not stay selected.
             if (IsHandleCreated) BeginInvoke((MethodInvoker)(() => base.SelectedIndex = -1));
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            // The arrow keys move through the items (Mono commits no pick for them); Space picks the item reached.
+            if (e.KeyCode != Keys.Space || !(SelectedItem is RadListDataItem item)) return;
+            item.Checked = !item.Checked;
+            e.Handled = true;
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
