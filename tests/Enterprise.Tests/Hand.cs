@@ -177,16 +177,22 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Enters the program as Program.Main does: the lock's settings read, then the login, typed and pressed, each
-        /// message box on the way answered OK. The main window that opens is returned.
+        /// Enters the program as Program.Main does: the lock's settings read, then the login, typed and pressed (in the
+        /// fiscal period of the name given, chosen in its list, or else the one it offers), each message box on the way
+        /// answered OK. The main window that opens is returned.
         /// </summary>
-        public static MainForm.MainForm LogIn(string user = "admin", string password = "admin")
+        public static MainForm.MainForm LogIn(string user = "admin", string password = "admin", string period = null)
         {
             Public.PublicVars.GetSoftLock();
             Public.PublicVars.GetLockServer();
             var login = new Public.LogInSystem();
             login.Show();
             Application.DoEvents();
+            if (period != null)
+            {
+                var periods = Find<ComboBox>(login, "comboBox1");
+                periods.SelectedIndex = periods.Items.Cast<string>().ToList().FindIndex(p => p.EndsWith(" - " + period));
+            }
             login.Controls.Find("textBox1", true)[0].Text = user;
             login.Controls.Find("textBox2", true)[0].Text = password;
             Answering(() => Press(login, "button1"));

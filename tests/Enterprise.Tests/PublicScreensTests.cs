@@ -9,22 +9,82 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The screens of src/Public (data transfer between fiscal years, ...) on a fresh database, driven as the user drives them.
+    // The screens of src/Public (data transfer between fiscal years, ...) on a fresh database, driven as the user drives them:
+    // each opened from the main window after the login, or from the screen that opens it. Nothing in the program opens the
+    // contacts' import, the seasonal report (MF2) or the data transfer, which their tests make themselves.
     [Collection("PublicVars")]
     public class PublicScreensTests : IClassFixture<FreshDatabase>, IDisposable
     {
+        // Other test classes set the session once for all their tests: it is given back after each test, and the
+        // period a login chose is kept as the next login's choice.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate, defaultFP = Public.PublicVars.defaultFP;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+        private readonly string database;
+
         public PublicScreensTests(FreshDatabase db)
         {
+            database = db.Name;
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
             Public.PublicVars.fpCode = 1;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
         }
 
         public void Dispose()
         {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                form.Close();
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
+            if (Public.PublicVars.defaultFP != defaultFP)
+                Public.PublicVars.setDefaultFP(defaultFP);
+        }
+
+        /// <summary>The login into the database's first period (the other tests' periods come after it in the login's list).</summary>
+        private static MainForm.MainForm LogIn()
+        {
+            return Hand.LogIn(period: "1405");
+        }
+
+        /// <summary>
+        /// Runs the action; the screen of type T that it opens is handed once to the hand, which works in it as a user
+        /// does; the open-file dialog gets the file given, and every other window that waits on the user the answer.
+        /// The texts of the message boxes are returned.
+        /// </summary>
+        private static List<string> Driving<T>(Action<T> hand, Action action, string file = null, DialogResult answer = DialogResult.OK) where T : Form
+        {
+            var messages = new List<string>();
+            var handed = new HashSet<Form>();
+            Exception failure = null;
+            var driver = new Timer { Interval = 200 };
+            driver.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form is T && form.Visible)
+                    {
+                        if (handed.Add(form))
+                            form.BeginInvoke(new Action(() => { try { hand((T)form); } catch (Exception x) { failure = x; } finally { form.Close(); } }));
+                    }
+                    else if (form.Modal && !(file != null && Hand.ChooseFile(form, file)))
+                    {
+                        messages.Add(MessageText(form));
+                        form.DialogResult = answer;
+                    }
+            };
+            driver.Start();
+            try { action(); }
+            finally { driver.Dispose(); }
+            if (failure != null)
+                throw new Exception("In " + typeof(T).Name, failure);
+            return messages;
         }
 
         private static T Field<T>(object form, string name)
@@ -112,21 +172,38 @@ namespace Enterprise.Tests
             return file;
         }
 
+        /// <summary>The products' import, opened from the product card's menu item (the card from the main window), reads the workbook that its button picks; then the work is done in it.</summary>
+        private static List<string> ImportProducts(string file, Action<Public.DataImport> work)
+        {
+            // The unit, brands and depot that the product card asks to be defined first.
+            if (Convert.ToInt64(MainAction.PublicSelect("select count(*) from depo where fpCode = 1").Rows[0][0]) == 0)
+                foreach (string statement in new[] { "insert into productsUnits (name, fpCode, code) values (N'عدد', 1, 1)",
+                    "insert into productsScale (bigUnit, littleUnit, thirdUnit, bigScale, littleScale, thirdScale, fpCode) values ((select max(pk) from productsUnits), (select max(pk) from productsUnits), (select max(pk) from productsUnits), 1, 1, 1, 1)",
+                    "insert into brand (name, fpCode, code) values (N'عمومی', 1, 1)", "insert into brand2 (name, fpCode, code) values (N'عمومی', 1, 1)", "insert into depo (code, name, fpCode) values (1, N'انبار مرکزی', 1)" })
+                    MainAction.PublicIUD(statement);
+            var card = Hand.Open<Dossiers.Product.Products>(LogIn(), "buttonItem15");
+            return Driving<Public.DataImport>(import =>
+            {
+                Hand.Press(import, "toolStripButton11");
+                work(import);
+            }, () => Hand.Press(card, "ورودیToolStripMenuItem"), file, DialogResult.Yes);
+        }
+
         [Fact]
         public void Products_read_from_a_workbook_are_stored_with_their_Persian_names_once_the_name_column_is_marked()
         {
             MainAction.PublicIUD("delete from products");
             string file = ProductsWorkbook();
-            var import = new Public.DataImport("products");
-            import.Show();
-            ChoosingFile(file, DialogResult.OK, () => Hand.Press(import, "toolStripButton11"));
+            int read = 0;
+            ImportProducts(file, import =>
+            {
+                read = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid1").Rows.Count;
+                // The user marks the second column of the sheet as the product name.
+                Mark(import, 2, "name");
+                Hand.Press(import, "buttonX1");
+            });
             System.IO.File.Delete(file);
-            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid1");
-            Assert.Equal(2, grid1.Rows.Count);
-
-            // The user marks the second column of the sheet as the product name.
-            Mark(import, 2, "name");
-            Answering(DialogResult.Yes, () => Hand.Press(import, "buttonX1"));
+            Assert.Equal(2, read);
 
             var names = MainAction.PublicSelect("select name from products where fpCode = 1 order by name").Rows.Cast<DataRow>().Select(r => (string)r["name"]).ToArray();
             Assert.Equal(new[] { "آچار فرانسه", "پیچ گوشتی" }, names);
@@ -137,11 +214,8 @@ namespace Enterprise.Tests
         {
             MainAction.PublicIUD("delete from products");
             string file = ProductsWorkbook();
-            var import = new Public.DataImport("products");
-            import.Show();
-            ChoosingFile(file, DialogResult.OK, () => Hand.Press(import, "toolStripButton11"));
+            var messages = ImportProducts(file, import => Hand.Press(import, "buttonX1"));
             System.IO.File.Delete(file);
-            var messages = Answering(DialogResult.Yes, () => Hand.Press(import, "buttonX1"));
 
             Assert.Contains(messages, m => m.Contains("ستون نام کالا به عنوان مهمترین ستون مشخص نشده است"));
             Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from products").Rows[0][0]));
@@ -203,15 +277,14 @@ namespace Enterprise.Tests
         {
             MainAction.PublicIUD("delete from settingSelleTra");
             MainAction.PublicIUD("delete from SettingKhazaneh");
-            var setting = new Public.Setting();
-            setting.Show();
+            MainForm.MainForm main = LogIn();
+            var setting = Hand.Open<Public.Setting>(main, "تنظیماتنرمافزارToolStripMenuItem");
             Field<CheckBox>(setting, "checkBox1").Checked = true;
             Field<DevComponents.Editors.IntegerInput>(setting, "integerInput9").Value = 12;
             Answering(DialogResult.OK, () => Hand.Press(setting, "buttonX12"));
             setting.Close();
 
-            var again = new Public.Setting();
-            again.Show();
+            var again = Hand.Open<Public.Setting>(main, "تنظیماتنرمافزارToolStripMenuItem");
             Assert.True(Field<CheckBox>(again, "checkBox1").Checked);
             Assert.Equal(12, Field<DevComponents.Editors.IntegerInput>(again, "integerInput9").Value);
             Assert.Equal("1", MainAction.PublicSelect("select lastPrice from settingSelleTra where fpCode = 1").Rows[0][0].ToString());
@@ -252,8 +325,10 @@ namespace Enterprise.Tests
             MainAction.PublicIUD("delete from shBody");
             MainAction.PublicIUD("insert into evbera (fpCode, code, name, kol, moeen) values (1, 7, N'صندوق', 101, 2), (8, 7, N'صندوق', 101, 2)");
             MainAction.PublicIUD("insert into shBody (fpCode, kol, moeen, bedehkar, bestankar) values (1, 101, 2, 500000, 0), (1, 101, 2, 0, 120000)");
-            Public.PublicVars.fpCode = 8;
-            Public.PublicVars.userPK = "1";
+            // The new year has the users of the last, and the login enters it, chosen in the login's list of periods.
+            MainAction.PublicIUD("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) select 8, name, family, UserName, password, passwordText, admin, active, code from users where fpCode = 1");
+            MainForm.MainForm main = Hand.LogIn(period: "1409");
+            Assert.Equal(8L, Public.PublicVars.fpCode);
 
             // From the main window: the opening balances screen, its carrying of another year's balances
             // (the year chosen, the cash boxes alone), and the message boxes. Each window is driven by a
@@ -270,6 +345,9 @@ namespace Enterprise.Tests
                     Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX1").PerformClick();
                 if (form is Public.GetEftetahiyehData1)
                 {
+                    // The database that holds the year, picked in the screen's list of databases, lists its years.
+                    var databases = Field<ComboBox>(form, "comboBoxEx2");
+                    databases.SelectedIndex = databases.FindStringExact(database);
                     var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(form, "grid1");
                     grid1.CurrentCell = grid1["company", grid1.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fp"].Value == "1").Index];
                     Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2").PerformClick();
@@ -282,8 +360,7 @@ namespace Enterprise.Tests
             };
             var timers = Enumerable.Range(0, 3).Select(i => new Timer { Interval = 200 }).ToList();
             timers.ForEach(t => { t.Tick += drive; t.Start(); });
-            using (var main = new MainForm.MainForm())
-                Field<DevComponents.DotNetBar.ButtonItem>(main, "buttonItem84").RaiseClick();
+            Hand.Press(main, "buttonItem84");
             timers.ForEach(t => t.Stop());
 
             DataTable box8 = MainAction.PublicSelect("select avaledorePrice, avaledoreStatus from evbera where fpCode = 8");
@@ -299,25 +376,25 @@ namespace Enterprise.Tests
         {
             MainAction.PublicIUD("delete from estelamPriceHistory");
             MainAction.PublicIUD("delete from products");
-            foreach (var asked in new[] { new[] { "250000", "علی" }, new[] { "270000", "رضا" } })
+            // The price history opened from the main window: its date given, then each asking typed in the entry its new button opens.
+            DataGridViewRow row = null;
+            Driving<Public.EstelamPriceHistory>(history =>
             {
-                var entry = new Public.EstelamPriceHistoryNewEdit("new", 0L, "1403/03/01", 0L);
-                entry.Show();
-                Field<TextBox>(entry, "textBox1").Text = "پیچ گوشتی";
-                // The first asking makes the product; the second picks it from the list under the box.
-                if (asked[1] == "رضا")
-                    Hand.Key(Field<DataGridView>(entry, "grid3"), Keys.Return);
-                Field<TextBox>(entry, "textBox2").Text = asked[1];
-                Field<NumericTextBox.NTextBox>(entry, "nTextBox1").Text = asked[0];
-                Answering(DialogResult.OK, () => Hand.Press(entry, "buttonX1"));
-            }
-
-            var history = new Public.EstelamPriceHistory();
-            history.Show();
-            Field<WindowsFormsControlLibrary1.Calendar>(history, "calendar2").SetDate("1403/03/01");
-            Hand.Press(history, "buttonX1");
-            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(history, "grid1");
-            var row = Assert.Single(grid1.Rows.Cast<DataGridViewRow>());
+                Field<WindowsFormsControlLibrary1.Calendar>(history, "calendar2").SetDate("1403/03/01");
+                foreach (var asked in new[] { new[] { "250000", "علی" }, new[] { "270000", "رضا" } })
+                    Hand.Driving<Public.EstelamPriceHistoryNewEdit>(entry =>
+                    {
+                        Hand.Write(Field<TextBox>(entry, "textBox1"), "پیچ گوشتی");
+                        // The first asking makes the product; the second picks it from the list under the box.
+                        if (asked[1] == "رضا")
+                            Hand.Key(Field<DataGridView>(entry, "grid3"), Keys.Return);
+                        Hand.Write(Field<TextBox>(entry, "textBox2"), asked[1]);
+                        Hand.Write(Field<NumericTextBox.NTextBox>(entry, "nTextBox1"), asked[0]);
+                        Hand.Press(entry, "buttonX1");
+                    }, () => Hand.Press(history, "toolStripButton3"));
+                Hand.Press(history, "buttonX1");
+                row = Assert.Single(Field<DevComponents.DotNetBar.Controls.DataGridViewX>(history, "grid1").Rows.Cast<DataGridViewRow>());
+            }, () => Hand.Press(LogIn(), "buttonItem173"));
             Assert.Equal("پیچ گوشتی", row.Cells["product"].Value);
             Assert.StartsWith("250,000", (string)row.Cells[2].Value);
             Assert.EndsWith("علی", (string)row.Cells[2].Value);
@@ -334,36 +411,18 @@ namespace Enterprise.Tests
             MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, 1, N'پیچ'), (1, 2, N'مهره')");
             MainAction.PublicIUD("insert into PriceList (fpCode, priceTypePK, productPK, price) select 1, (select max(pk) from PriceListType), pk, 900 from products where name = N'مهره'");
 
-            var list = new Public.PriceList.PriceListMain();
-            list.Show();
-            var grid1 = Field<DataGridView>(list, "grid1");
-            // Rows come by name: پیچ, then مهره.
-            Hand.Type(grid1, 0, "price", "12,500");
-            Hand.Type(grid1, 1, "price", "");
-            Answering(DialogResult.OK, () => Hand.Press(list, "buttonX1"));
+            Driving<Public.PriceList.PriceListMain>(list =>
+            {
+                var grid1 = Field<DataGridView>(list, "grid1");
+                // Rows come by name: پیچ, then مهره.
+                Hand.Type(grid1, 0, "price", "12,500");
+                Hand.Type(grid1, 1, "price", "");
+                Hand.Press(list, "buttonX1");
+            }, () => Hand.Press(LogIn(), "buttonItem69"));
 
             var kept = MainAction.PublicSelect("select products.name, PriceList.price from PriceList inner join products on products.pk = PriceList.productPK").Rows.Cast<DataRow>().Single();
             Assert.Equal("پیچ", kept["name"]);
             Assert.Equal(12500.0, Convert.ToDouble(kept["price"]));
-        }
-
-        [Fact]
-        public void The_invoice_list_shows_the_types_asked_up_to_the_last_day_and_hands_back_the_invoices_picked()
-        {
-            MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'foroosh', 5, '1403/02/10', 0)");
-            MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'kharid', 6, '1403/02/10', 0)");
-            MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'foroosh', 7, '1403/05/01', 0)");
-
-            var list = new Public.FactorsList(new System.Collections.ArrayList { "foroosh" }, "1403/02/01 00:00:01", "1403/02/10 23:59:59", "FactorsOutput", 0);
-            list.SetMultiSelectOn();
-            list.Show();
-            var grid1 = Field<DataGridView>(list, "grid1");
-            Assert.Equal(new[] { "5" }, grid1.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["code"].Value).ToArray());
-
-            grid1.CurrentCell = grid1["code", 0];
-            Hand.Key(grid1, Keys.Return);
-            Assert.Equal(5L, list.ReturnedData.Rows.Cast<DataRow>().Single()["code"]);
-            Assert.Equal(5L, Public.Output.FactorsOutput.selectedFactors.Rows.Cast<DataRow>().Single()["code"]);
         }
 
         [Fact]
@@ -419,6 +478,98 @@ namespace Enterprise.Tests
             Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from kol where fpCode = 4").Rows[0][0]));
             Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from groups where fpCode = 4").Rows[0][0]));
             Assert.Equal(1L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from kol where fpCode = 5").Rows[0][0]));
+        }
+    }
+
+    // The invoice lists (Public.FactorsList) opened from the main window after the login, on a database seeded as the
+    // program's first start seeds it, with two sales (one after the last day asked) and a purchase.
+    [Collection("PublicVars")]
+    public class InvoiceListsTests : IClassFixture<FreshDatabase>, IDisposable
+    {
+        private readonly MainForm.MainForm main;
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
+        public InvoiceListsTests(FreshDatabase db)
+        {
+            Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
+            Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
+            if (Convert.ToInt64(MainAction.PublicSelect("select count(*) from factorHeader").Rows[0][0]) == 0)
+            {
+                Public.CreateDefaultCodes.fpc = 1;
+                Public.CreateDefaultCodes.Create();
+                MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) values (1, 'foroosh', 5, '1403/02/10', 0), (1, 'kharid', 6, '1403/02/10', 0), (1, 'foroosh', 7, '1403/05/01', 0)");
+            }
+            // The invoice screen loads its icon from beside the running program (here the test runner).
+            string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
+            if (!System.IO.File.Exists(icon))
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mainLogo.ico"), icon);
+            main = Hand.LogIn();
+        }
+
+        public void Dispose()
+        {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
+            Public.PublicVars.fpStartDate = fpStartDate;
+            Public.PublicVars.fpEndDate = fpEndDate;
+        }
+
+        private static string[] Codes(Form list)
+        {
+            return Hand.Find<DataGridView>(list, "grid1").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["code"].Value).ToArray();
+        }
+
+        [Fact]
+        public void The_sales_invoices_list_shows_the_sales_of_the_dates_chosen_up_to_the_last_day()
+        {
+            var dates = Hand.Open<Reports.SelleTra.GetDate>(main, "buttonItem90");
+            Hand.Find<WindowsFormsControlLibrary1.Calendar>(dates, "calendar1").SetDate("1403/02/01");
+            Hand.Find<WindowsFormsControlLibrary1.Calendar>(dates, "calendar2").SetDate("1403/02/10");
+            string[] listed = null;
+            Hand.Driving<Public.FactorsList>(list => { listed = Codes(list); list.Close(); }, () => Hand.Press(dates, "buttonX1"));
+            Assert.Equal(new[] { "5" }, listed);
+        }
+
+        [Fact]
+        public void The_invoices_picked_in_the_list_of_the_batch_output_are_handed_back_to_it()
+        {
+            // The batch output, from the sales invoice screen's menu: the sales ticked among its invoice types, then its list opened.
+            var invoice = Hand.Open<Selletra.MainFormFactor>(main, "buttonItem25");
+            string[] listed = null;
+            string ticked = null, picked = null;
+            Hand.Driving<Public.Output.FactorsOutput>(output =>
+            {
+                var types = Hand.Find<Telerik.WinControls.UI.RadCheckedDropDownList>(output, "radCheckedDropDownList1");
+                types.Focus();
+                Hand.Key(types, Keys.Down);
+                Hand.Key(types, Keys.Down);
+                Hand.Key(types, Keys.Space);
+                ticked = string.Join(",", types.CheckedItems.Select(i => i.Tag));
+                // The first sale picked in the list with Enter.
+                Hand.Driving<Public.FactorsList>(list =>
+                {
+                    listed = Codes(list);
+                    var grid = Hand.Find<DataGridView>(list, "grid1");
+                    grid.CurrentCell = grid["code", Array.IndexOf(listed, "5")];
+                    Hand.Key(grid, Keys.Return);
+                }, () => Hand.Press(output, "buttonX1"));
+                picked = Hand.Find<TextBox>(output, "textBox1").Text;
+                output.Close();
+            }, () => Hand.Press(invoice, "خروجیدستهایToolStripMenuItem"));
+            Assert.Equal("foroosh", ticked);
+            Assert.Equal(new[] { "5", "7" }, listed.OrderBy(c => c).ToArray());
+            Assert.Equal("5-", picked);
         }
     }
 }
