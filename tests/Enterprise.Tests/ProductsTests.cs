@@ -8,13 +8,15 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The product file's screens (Dossiers.Product, Dossiers.Products) on a fresh database.
+    // The product file's screens (Dossiers.Product, Dossiers.Products) on a fresh database, opened from the main window
+    // after the login or from the screens that open them.
     [Collection("PublicVars")]
     public class ProductsTests : IClassFixture<FreshDatabase>, IDisposable
     {
         private readonly FreshDatabase db;
+        private readonly MainForm.MainForm main;
         // Other test classes set the session once for all their tests: it is given back after each test.
-        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
         private readonly long fpCode = Public.PublicVars.fpCode;
 
         public ProductsTests(FreshDatabase db)
@@ -22,16 +24,21 @@ namespace Enterprise.Tests
             this.db = db;
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
-            Public.PublicVars.fpCode = 1;
-            Public.PublicVars.userPK = "1";
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
             // The tests of this class share one database: each starts with no products.
             Sql("delete from products");
             Sql("delete from usersHistory");
+            main = Hand.LogIn();
         }
 
         public void Dispose()
         {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
             Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
             Public.PublicVars.userPK = userPK;
             Public.PublicVars.fpCode = fpCode;
             Public.PublicVars.databaseType = databaseType;
@@ -116,6 +123,12 @@ namespace Enterprise.Tests
                 throw failure;
         }
 
+        /// <summary>The product card, opened from the main window's item.</summary>
+        private Dossiers.Product.Products Card()
+        {
+            return Hand.Open<Dossiers.Product.Products>(main, "buttonItem15");
+        }
+
         // Fills a group's name into the NewGroup dialog and presses its button.
         private static void NewGroupNamed(Form form, string name)
         {
@@ -130,13 +143,8 @@ namespace Enterprise.Tests
             Sql("delete from productGroupLevel");
             Sql("insert into products (pk, code, name, type, fpCode) values (801, 31, N'آچار فرانسه', 1, 1)");
             // The product card's groups button opens the groups, whose buttons ask for a new group's name.
-            var products = new Dossiers.Product.Products();
-            InScreen<Dossiers.Product.ProductsGroup>(() =>
-            {
-                products.Show();
-                Application.DoEvents();
-                Hand.Press(products, "toolStripButton6");
-            }, groups =>
+            var products = Card();
+            InScreen<Dossiers.Product.ProductsGroup>(() => Hand.Press(products, "toolStripButton6"), groups =>
             {
                 InScreen<Dossiers.Product.NewGroup>(() => Hand.Press(groups, "toolStripButton1"), named => NewGroupNamed(named, "ابزار"));
                 var tree = Field<TreeView>(groups, "treeView1");
@@ -189,25 +197,18 @@ namespace Enterprise.Tests
             Sql("insert into contacts (pk, code, HAName, HAFamily, type, fpCode) values (71, 1, N'علی', N'رضایی', 'customer', 1)");
             Sql("insert into evbera (pk, name, fpCode) values (1, N'صندوق یک', 1)");
 
-            // The till's groups, then a product on the first button of the group.
-            var groups = new Evbera.ProductsGroup();
-            groups.Show();
-            Application.DoEvents();
-            Field<TextBox>(groups, "nameTXT").Text = "نانوایی";
-            Hand.Press(groups, "addButton");
-            groups.Close();
-            var buttons = new Evbera.DefineButtons();
-            Handling(f => false, () => { buttons.Show(); Application.DoEvents(); });
-            // The first button opens the product picker, where the product is chosen.
-            Hand.Pick<Public.ProductSearch1>(buttons, "name", "نان", () => Hand.Press(buttons, "buttonX1"));
-            Handling(f => false, () => Hand.Press(buttons, "toolStripButton1"));
-            buttons.Close();
-            DataTable stored = Select("select buttonName, productPK from evberaButtons");
-            Assert.Equal("buttonX1", stored.Rows.Cast<DataRow>().Single()["buttonName"].ToString());
+            // The till's groups, from the main window's menu.
+            InScreen<Evbera.ProductsGroup>(() => Hand.Press(main, "معرفیگروههاToolStripMenuItem"), groups =>
+            {
+                Field<TextBox>(groups, "nameTXT").Text = "نانوایی";
+                Hand.Press(groups, "addButton");
+            });
 
-            // The till: the default customer is asked for once, the button pressed twice, saved and printed.
-            var till = new Evbera.EvberaMain();
+            // The till, from the main window's menu: the default customer is asked for once; its buttons' screen,
+            // from its tool bar, puts the product on the group's first button, chosen in the product list; then the
+            // till's first button is pressed twice, and the invoice saved and printed.
             string printed = System.IO.Path.GetTempFileName();
+            DataTable stored = null;
             var messages = Handling(f =>
             {
                 var viewer = f.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().SingleOrDefault();
@@ -218,21 +219,52 @@ namespace Enterprise.Tests
                     f.DialogResult = DialogResult.Yes;
                     return true;
                 }
-                if (!(f is Evbera.DefualtCustomer))
-                    return false;
-                Field<ComboBox>(f, "comboBox1").SelectedIndex = 0;
-                f.BeginInvoke(new Action(() => Field<Button>(f, "button1").PerformClick()));
-                return true;
-            }, () =>
-            {
-                till.Show();
-                Application.DoEvents();
-                Field<ComboBox>(till, "comboBox1").SelectedIndex = 0;
-                Hand.Press(till, "buttonX1");
-                Hand.Press(till, "buttonX1");
-                Hand.Press(till, "buttonX72");
-                till.Close();
-            });
+                if (f is Evbera.DefualtCustomer)
+                {
+                    Field<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                    f.BeginInvoke(new Action(() => Field<Button>(f, "button1").PerformClick()));
+                    return true;
+                }
+                if (f is Public.ProductSearch1)
+                {
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        var list = Field<DataGridView>(f, "grid1");
+                        list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["name"].Value) == "نان").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        Hand.Key(list, Keys.Return);
+                        Hand.Activate(Application.OpenForms.OfType<Evbera.DefineButtons>().Single());
+                    }));
+                    return true;
+                }
+                if (f is Evbera.DefineButtons buttons)
+                {
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Hand.Press(buttons, "buttonX1");
+                        Hand.Press(buttons, "toolStripButton1");
+                        stored = Select("select buttonName, productPK from evberaButtons");
+                        buttons.Close();
+                    }));
+                    return true;
+                }
+                if (f is Evbera.EvberaMain till)
+                {
+                    // Its load waits on the default customer: the till is worked in once it is shown.
+                    till.Shown += (sender, e) => till.BeginInvoke(new Action(() =>
+                    {
+                        Hand.Press(till, "toolStripButton4");
+                        Field<ComboBox>(till, "comboBox1").SelectedIndex = 0;
+                        Hand.Press(till, "buttonX1");
+                        Hand.Press(till, "buttonX1");
+                        Hand.Press(till, "buttonX72");
+                        till.Close();
+                    }));
+                    return true;
+                }
+                return false;
+            }, () => Hand.Press(main, "صندوقToolStripMenuItem"));
+            Assert.True(stored != null, string.Join(" | ", messages));
+            Assert.Equal("buttonX1", stored.Rows.Cast<DataRow>().Single()["buttonName"].ToString());
 
             DataTable header = Select("select pk, customerPK, factorType from factorHeader");
             Assert.True(header.Rows.Count == 1, string.Join(" | ", messages));
@@ -251,12 +283,9 @@ namespace Enterprise.Tests
         public void The_till_opened_from_the_menu_with_no_group_defined_says_so_and_closes_itself()
         {
             Sql("delete from evberaProductsGroup");
-            using (var main = new MainForm.MainForm())
-            {
-                // The till itself is left to close on its own; the messages it shows are answered.
-                var messages = Handling(f => f is Evbera.EvberaMain, Field<ToolStripMenuItem>(main, "صندوقToolStripMenuItem").PerformClick);
-                Assert.Contains(messages, m => m.Contains("هیچ گروهی تعریف نشده"));
-            }
+            // The till itself is left to close on its own; the messages it shows are answered.
+            var messages = Handling(f => f is Evbera.EvberaMain, () => Hand.Press(main, "صندوقToolStripMenuItem"));
+            Assert.Contains(messages, m => m.Contains("هیچ گروهی تعریف نشده"));
         }
 
         [Fact]
@@ -265,13 +294,8 @@ namespace Enterprise.Tests
             Basics();
             Sql("delete from featuresHeader"); Sql("delete from features"); Sql("delete from productFeatures");
             // The product card's features button opens the features, whose button opens their headings.
-            var form = new Dossiers.Product.Products();
-            InScreen<Dossiers.Products.Features>(() =>
-            {
-                form.Show();
-                Application.DoEvents();
-                Hand.Press(form, "toolStripDropDownButton2");
-            }, features =>
+            var form = Card();
+            InScreen<Dossiers.Products.Features>(() => Hand.Press(form, "toolStripDropDownButton2"), features =>
             {
                 InScreen<Dossiers.Products.FeaturesHeader>(() => Hand.Press(features, "buttonX2"), headers =>
                 {
@@ -309,13 +333,8 @@ namespace Enterprise.Tests
             Sql("delete from ProductPlaceGroupLevel"); Sql("delete from ProductToPlace");
             Sql("insert into products (pk, code, name, type, fpCode) values (811, 51, N'پیچ', 1, 1), (812, 52, N'مهره', 1, 1)");
             // The product card's places button opens the depot's places.
-            var form = new Dossiers.Product.Products();
-            InScreen<Dossiers.Products.ProductsPlace>(() =>
-            {
-                form.Show();
-                Application.DoEvents();
-                Hand.Press(form, "buttonX21");
-            }, places =>
+            var form = Card();
+            InScreen<Dossiers.Products.ProductsPlace>(() => Hand.Press(form, "buttonX21"), places =>
             {
                 Field<TextBox>(places, "textBoxPlace").Text = "قفسه الف";
                 Hand.Press(places, "buttonAddPlace");
@@ -339,17 +358,26 @@ namespace Enterprise.Tests
             Sql("insert into arz (name, fpCode) values (N'دلار', 1)");
             Sql("insert into products (pk, code, name, type, fpCode, arzPK, minForooshPriceArz) values (501, 1, N'پیچ', 1, 1, 1, 200), (502, 2, N'مهره', 1, 1, 1, 50)");
 
-            var form = new Dossiers.Products.ChangePriceCPArzi(null, true);
-            form.Show();
-            Application.DoEvents();
-            var grid = Field<Telerik.WinControls.UI.RadGridView>(form, "grid1");
-            Assert.Equal(2, grid.Rows.Count);
-            var screw = grid.Rows.First(r => r.Cells["name"].Value.ToString() == "پیچ");
-            screw.Cells["tik"].Value = true;
-            Field<TextBox>(form, "textBox1").Text = "10";
-            Hand.Press(form, "buttonX1");
-            Answering(DialogResult.Yes, () => Hand.Press(form, "buttonX2"));
-            form.Close();
+            // The product card's group change opens the product list, where both products are ticked for the currency price change.
+            Basics();
+            var card = Card();
+            int listed = 0;
+            InScreen<Public.ProductsSelect>(() => Hand.Press(card, "buttonX1"), select =>
+            {
+                Hand.Tick(Field<DataGridView>(select, "grid1"), "tik", r => true);
+                InScreen<Dossiers.Products.ChangePriceCPArzi>(() => Hand.Press(select, "buttonOK"), form =>
+                {
+                    var grid = Field<Telerik.WinControls.UI.RadGridView>(form, "grid1");
+                    listed = grid.Rows.Count;
+                    var screw = grid.Rows.First(r => r.Cells["name"].Value.ToString() == "پیچ");
+                    screw.Cells["tik"].Value = true;
+                    Field<TextBox>(form, "textBox1").Text = "10";
+                    Hand.Press(form, "buttonX1");
+                    Hand.Press(form, "buttonX2");
+                }, DialogResult.Yes);
+            }, DialogResult.Yes);
+
+            Assert.Equal(2, listed);
 
             DataTable prices = Select("select pk, minForooshPriceArz from products order by pk");
             Assert.Equal(220.0, Convert.ToDouble(prices.Rows[0]["minForooshPriceArz"]));
@@ -361,14 +389,10 @@ namespace Enterprise.Tests
         {
             Sql("insert into products (pk, code, name, type, fpCode, minForooshPrice) values (601, 11, N'لوله', 1, 1, 1000), (602, 12, N'زانو', 1, 1, 500), (603, 13, N'شیر', 1, 1, 300)");
             // The product card's button opens the product list, where the products are ticked for the price change.
-            var form = new Dossiers.Product.Products();
+            Basics();
+            var form = Card();
             int listed = 0;
-            InScreen<Public.ProductsSelect>(() =>
-            {
-                form.Show();
-                Application.DoEvents();
-                Hand.Press(form, "buttonX17");
-            }, select =>
+            InScreen<Public.ProductsSelect>(() => Hand.Press(form, "buttonX17"), select =>
             {
                 Hand.Tick(Field<DataGridView>(select, "grid1"), "tik", r => r.Cells["name"].Value.ToString() != "شیر");
                 InScreen<Dossiers.Products.MinPriceCP>(() => Hand.Press(select, "buttonOK"), change =>
@@ -403,11 +427,9 @@ namespace Enterprise.Tests
 
         private List<string> SaveProduct(string name)
         {
-            var form = new Dossiers.Product.Products();
+            var form = Card();
             var messages = Answering(DialogResult.OK, () =>
             {
-                form.Show();
-                Application.DoEvents();
                 Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
                 Field<Control>(form, "textBox1").Text = name;
                 Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
@@ -421,7 +443,7 @@ namespace Enterprise.Tests
         {
             Basics();
             Sql("delete from brand2"); Sql("delete from productsAvvaleDore"); Sql("delete from factorHeader"); Sql("delete from factorBody");
-            var form = new Dossiers.Product.Products();
+            var form = Card();
             var messages = Handling(f =>
             {
                 // Brand 2's list, opened by its button on the card: a name typed and "جدید" pressed.
@@ -436,8 +458,6 @@ namespace Enterprise.Tests
                 return true;
             }, () =>
             {
-                form.Show();
-                Application.DoEvents();
                 Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
                 Field<Control>(form, "textBox1").Text = "پیچ";
                 Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX16").PerformClick();
@@ -484,16 +504,12 @@ namespace Enterprise.Tests
         public void A_new_service_is_stored_as_a_service_with_its_unit()
         {
             Basics();
-            var form = new Dossiers.Product.Khadamat();
-            Answering(DialogResult.OK, () =>
+            InScreen<Dossiers.Product.Khadamat>(() => Hand.Press(main, "buttonItem14"), form =>
             {
-                form.Show();
-                Application.DoEvents();
                 Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
                 Field<Control>(form, "textBox1").Text = "نصب";
                 Field<ComboBox>(form, "comboBox2").SelectedIndex = 0;
                 Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
-                form.Close();
             });
             DataTable stored = Select("select name, type, scale from products");
             Assert.Single(stored.Rows);
