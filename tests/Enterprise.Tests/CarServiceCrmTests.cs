@@ -8,13 +8,14 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The car service and CRM screens (CyleNia, CRM) on a fresh database.
+    // The car service and CRM screens (CyleNia, CRM) on a fresh database, opened from the main window after the login
+    // or from the screens that open them.
     [Collection("PublicVars")]
     public class CarServiceCrmTests : IClassFixture<FreshDatabase>, IDisposable
     {
         private readonly FreshDatabase db;
         // Other test classes set the session once for all their tests: it is given back after each test.
-        private readonly string conString = Public.PublicVars.publicConString, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
         private readonly long fpCode = Public.PublicVars.fpCode;
         private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
         private MainForm.MainForm main;
@@ -24,10 +25,10 @@ namespace Enterprise.Tests
             this.db = db;
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
+            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
             Public.PublicVars.fpCode = 1;
             Public.PublicVars.userPK = "1";
-            Public.PublicVars.fpStartDate = "1405/01/01";
-            Public.PublicVars.fpEndDate = "1405/12/29";
             // The tests of this class share one database: each starts with no receptions and no tasks.
             Sql("delete from carreception");
             Sql("delete from CRMTasksShenavar");
@@ -37,9 +38,10 @@ namespace Enterprise.Tests
         public void Dispose()
         {
             // Disposed, not closed: closing the main window asks whether to leave the program.
-            if (main != null)
-                main.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
             Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
             Public.PublicVars.userPK = userPK;
             Public.PublicVars.fpCode = fpCode;
             Public.PublicVars.databaseType = databaseType;
@@ -86,28 +88,30 @@ namespace Enterprise.Tests
             driver.Stop();
         }
 
-        /// <summary>Clicks the main window's menu or ribbon item.</summary>
+        /// <summary>Clicks the menu, ribbon or bubble item of the main window that the login opened.</summary>
         private void Press(string item)
         {
             if (main == null)
-            {
-                // As Program.Main reads them: the main window checks the lock with them.
-                Public.PublicVars.GetSoftLock();
-                Public.PublicVars.GetLockServer();
-                main = new MainForm.MainForm();
-                main.Show();
-                Application.DoEvents();
-            }
+                main = Hand.LogIn();
             object control = Field<object>(main, item);
-            if (control is ToolStripItem)
-            {
-                ((ToolStripItem)control).PerformClick();
-                // Escape closes the menus that the item drops down again (under Xvfb they fail to paint).
-                for (var menu = (ToolStripItem)control; menu != null; menu = menu.OwnerItem)
-                    ((ToolStripDropDownItem)menu).HideDropDown();
-            }
-            else
-                ((DevComponents.DotNetBar.BaseItem)control).RaiseClick();
+            Hand.Press(main, item);
+            // Escape closes the menus that the item drops down again (under Xvfb they fail to paint).
+            for (var menu = control as ToolStripItem; menu != null; menu = menu.OwnerItem)
+                ((ToolStripDropDownItem)menu).HideDropDown();
+        }
+
+        /// <summary>The CRM desk, opened from the main window's item.</summary>
+        private CRM.MizKar Desk()
+        {
+            Answering(DialogResult.OK, () => Press("buttonItem158"));
+            return Application.OpenForms.OfType<CRM.MizKar>().Single();
+        }
+
+        /// <summary>The desk's list of the user's requests, its row of the task chosen.</summary>
+        private static void ChooseRequest(CRM.MizKar desk, long task)
+        {
+            var requests = Field<DataGridView>(Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestsList>(desk, "crmRequestsList1"), "grid1");
+            requests.CurrentCell = requests["contactName", requests.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["taskPK"].Value) == task).Index];
         }
 
         /// <summary>A hand that, in a list window of the type, picks once the row whose key column holds the key, with Enter.</summary>
@@ -132,15 +136,36 @@ namespace Enterprise.Tests
         [Fact]
         public void An_appointment_for_a_customer_is_booked_with_the_car_and_hour_given()
         {
-            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, HAMobile, type, code) values (31, 1, N'رضا', N'کریمی', '09120000000', 'customer', 1)");
+            Sql("delete from cyleniaNobatdehi");
             Sql("insert into carBrand (pk, description, fpCode) values (7, N'پژو', 1)");
 
-            var form = new CRM.CarNobatDehiNewEdit("new", "1405/02/10", "10:30", 0, 31, 7);
-            form.Show();
-            Application.DoEvents();
-            var booking = Field<WindowsFormsControlLibrary1.CyleNiaNobatDehi>(form, "cyleNiaNobatDehi1");
-            Field<TextBox>(booking, "request").Text = "تعویض روغن";
-            Answering(DialogResult.OK, () => Hand.Press(booking, "saveBtn"));
+            // The CRM bubble's screen, its appointments, and their new one: its day, hour, customer, car and request typed
+            // (the program hands the booking no customer of its own).
+            bool closed = false;
+            Hand.Driving<CRM.CRMMainFormCylenia>(crm =>
+            {
+                Hand.Driving<CRM.CarNobatDehiSearch>(search =>
+                {
+                    Hand.Driving<CRM.CarNobatDehiNewEdit>(form =>
+                    {
+                        var booking = Field<WindowsFormsControlLibrary1.CyleNiaNobatDehi>(form, "cyleNiaNobatDehi1");
+                        Field<WindowsFormsControlLibrary1.Calendar>(booking, "calendar1").SetDate("1405/02/10");
+                        Field<WindowsFormsControlLibrary1.Time>(booking, "time1").SetTime("10:30");
+                        Hand.Write(Field<TextBox>(booking, "haFamily"), "کریمی");
+                        Hand.Write(Field<TextBox>(booking, "mobile"), "09120000000");
+                        var brand = Field<ComboBox>(booking, "brand");
+                        brand.SelectedIndex = brand.FindStringExact("پژو");
+                        Hand.Write(Field<TextBox>(booking, "request"), "تعویض روغن");
+                        // The booking closes itself once saved.
+                        bool closing = false;
+                        form.FormClosed += (sender, e) => closing = true;
+                        Hand.Press(booking, "saveBtn");
+                        closed = closing;
+                    }, () => Hand.Press(search, "newBtn"));
+                    search.Close();
+                }, () => Hand.Press(crm, "nobatBtn"));
+                crm.Close();
+            }, () => Press("bubbleButton16"));
 
             DataTable rows = Select("select * from cyleniaNobatdehi");
             Assert.Single(rows.Rows);
@@ -149,10 +174,11 @@ namespace Enterprise.Tests
             Assert.Equal("1405/02/10", rows.Rows[0]["nobatDate"]);
             Assert.Equal("10:30:00", rows.Rows[0]["nobatTime"]);
             Assert.Equal(7L, Convert.ToInt64(rows.Rows[0]["brandPK"]));
-            Assert.Equal(31L, Convert.ToInt64(rows.Rows[0]["contactPK"]));
-            Assert.True(form.IsDisposed);
+            Assert.Equal("تعویض روغن", rows.Rows[0]["request"]);
+            Assert.True(closed);
         }
 
+        // Nothing in the program opens this screen (CRM.ChangeShenavarUserGardesh): the test makes it.
         [Fact]
         public void The_open_floating_tasks_of_the_ticked_sessions_move_to_the_other_user()
         {
@@ -188,23 +214,23 @@ namespace Enterprise.Tests
             Sql("insert into carBrand (pk, description, fpCode) values (8, N'سمند', 1)");
             Sql("insert into carModel (pk, description, brandPK, fpCode) values (81, N'LX', 8, 1)");
 
-            var form = new CyleNia.CarDossiers.CarUsersPercent();
-            form.Show();
-            Application.DoEvents();
-            var grid = Field<DataGridView>(form, "grid1");
-            // Typed on the grid's new row: a technician, brand and model picked from their lists, then the percent.
-            foreach (var (column, text) in new[] { ("userPK", "صادقی"), ("brandPK", "سمند"), ("modelPK", "LX"), ("percent", "12.5") })
+            Hand.Driving<CyleNia.CarDossiers.CarUsersPercent>(form =>
             {
-                grid.CurrentCell = grid[column, 0];
-                grid.BeginEdit(true);
-                if (grid.EditingControl is ComboBox list)
-                    list.SelectedIndex = list.FindStringExact(text);
-                else
-                    grid.EditingControl.Text = text;
-            }
-            grid.CurrentCell = grid["userPK", grid.NewRowIndex];
-            Answering(DialogResult.OK, () => Hand.Press(form, "saveBtn"));
-            form.Close();
+                var grid = Field<DataGridView>(form, "grid1");
+                // Typed on the grid's new row: a technician, brand and model picked from their lists, then the percent.
+                foreach (var (column, text) in new[] { ("userPK", "صادقی"), ("brandPK", "سمند"), ("modelPK", "LX"), ("percent", "12.5") })
+                {
+                    grid.CurrentCell = grid[column, 0];
+                    grid.BeginEdit(true);
+                    if (grid.EditingControl is ComboBox list)
+                        list.SelectedIndex = list.FindStringExact(text);
+                    else
+                        grid.EditingControl.Text = text;
+                }
+                grid.CurrentCell = grid["userPK", grid.NewRowIndex];
+                Hand.Press(form, "saveBtn");
+                form.Close();
+            }, () => Press("تعییمدرصدتکنسینهاToolStripMenuItem"));
 
             DataTable rows = Select("select userPK, brandPK, modelPK, percent, fpCode from CyleniaUsersPercent");
             Assert.Single(rows.Rows);
@@ -249,13 +275,13 @@ namespace Enterprise.Tests
             Assert.Equal(84000L, Convert.ToInt64(rows.Rows[0]["karkardNow"]));
             Assert.Equal(91L, Convert.ToInt64(rows.Rows[0]["modelPk"]));
 
-            // Opened again from today's receptions list, with a double click on its row.
-            var list = new Public.Modules.CyleNia.Reports1.ReceptionsReport();
-            list.Show();
-            Application.DoEvents();
-            var receptions = Field<DataGridView>(list, "grid1");
-            Hand.Click(receptions, receptions.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk"].Value) == Convert.ToInt64(rows.Rows[0]["pk"])).Index, "شماره پذیرش", 2);
-            list.Close();
+            // Opened again from today's receptions list, from the main window's menu, with a double click on its row.
+            Hand.Driving<Public.Modules.CyleNia.Reports1.ReceptionsReport>(list =>
+            {
+                var receptions = Field<DataGridView>(list, "grid1");
+                Hand.Click(receptions, receptions.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk"].Value) == Convert.ToInt64(rows.Rows[0]["pk"])).Index, "شماره پذیرش", 2);
+                list.Close();
+            }, () => Press("لیستپذیرشهاToolStripMenuItem"));
             var again = Application.OpenForms.OfType<CyleNia.Reception>().Last();
             Application.DoEvents();
             Hand.Activate(again);
@@ -281,15 +307,17 @@ namespace Enterprise.Tests
             Sql("insert into factorHeader (pk, code, date, fpCode, factorType) values (7001, 40, '1405/02/03', 2, 'cylenia')");
             Sql("insert into CarFactorReceptionAssign (factorPK, receptionPK, fpCode) values (7001, 702, 2)");
 
-            var form = new CyleNia.Reports1.CarHistory();
-            form.Show();
-            Field<TextBox>(form, "textBox1").Text = "NAS1";
-            Hand.Press(form, "searchBtn");
-            var grid = Field<DataGridView>(form, "grid1");
+            DataGridView grid = null;
+            Hand.Driving<CyleNia.Reports1.CarHistory>(form =>
+            {
+                Hand.Write(Field<TextBox>(form, "textBox1"), "NAS1");
+                Hand.Press(form, "searchBtn");
+                grid = Field<DataGridView>(form, "grid1");
+                form.Close();
+            }, () => Press("CyleNiaHistoryBtn"));
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal(50000L, Convert.ToInt64(grid.Rows[0].Cells["کارکرد"].Value));
             Assert.Equal(40L, Convert.ToInt64(grid.Rows[1].Cells["شماره فاکتور"].Value));
-            form.Close();
         }
 
         [Fact]
@@ -350,16 +378,17 @@ namespace Enterprise.Tests
             Sql("insert into carreception (pk, pcode, fpCode, name, pdate, brandPK) values (801, 21, 1, N'الف', '1405/03/01', 12), (802, 22, 1, N'ب', '1405/03/05', 0)," +
                 " (803, 23, 1, N'ج', '1405/04/01', 0), (804, 24, 2, N'د', '1405/03/02', 0)");
 
-            var form = new Public.Modules.CyleNia.Reports1.ReceptionsReport();
-            form.Show();
-            Application.DoEvents();
-            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/03/01");
-            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/31");
-            Hand.Press(form, "showBtn");
-            var grid = Field<DataGridView>(form, "grid1");
+            DataGridView grid = null;
+            Hand.Driving<Public.Modules.CyleNia.Reports1.ReceptionsReport>(form =>
+            {
+                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/03/01");
+                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/31");
+                Hand.Press(form, "showBtn");
+                grid = Field<DataGridView>(form, "grid1");
+                form.Close();
+            }, () => Press("لیستپذیرشهاToolStripMenuItem"));
             Assert.Equal(new[] { 21L, 22L }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["شماره پذیرش"].Value)).ToArray());
             Assert.Equal("رنو", grid.Rows[0].Cells["برند"].Value);
-            form.Close();
         }
     
 
@@ -439,9 +468,7 @@ namespace Enterprise.Tests
             Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (66, 1, N'کاوه', N'مرادی', 'customer', 6)");
             Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (67, N'تماس', 1)");
 
-            var desk = new CRM.MizKar();
-            desk.Show();
-            Application.DoEvents();
+            var desk = Desk();
             var grid = Field<DataGridView>(desk, "grid1");
             grid.CurrentCell = grid["name1", 0];
             bool dialog = false;
@@ -477,17 +504,27 @@ namespace Enterprise.Tests
             Sql("insert into CRMShenavarRequest (pk, name, fpCode) values (73, N'نصب', 1)");
             Sql("insert into CRMTasksShenavar (pk, active, session, contactPK, etmamPK, userPK, requestPK, fori, priority, fpCode, startDateTime) values (71, 1, 9, 72, 0, 1, 73, 0, 2, 1, '1405/01/05 10:00')");
 
-            var form = new CRM.RequestAction(71, 72);
-            form.Show();
-            Application.DoEvents();
-            var action = Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestAction>(form, "crmRequestAction1");
-            Assert.Contains("صالحی", Field<Label>(action, "infoLbl").Text);
-            Field<TextBox>(action, "resultTxt").Text = "تماس گرفته شد";
-            var user = Field<ComboBox>(action, "userCmb");
-            user.SelectedIndex = user.Items.Cast<object>().ToList().FindIndex(u => u.ToString() == "بهرام شریفی");
-            Field<TextBox>(action, "startTxt").Text = "1405/01/06 09:00";
-            Hand.Press(action, "erjaBtn");
-            Assert.True(form.IsDisposed);
+            // The request chosen in the desk's list and acted on with the desk's button: its result written and referred to the other user.
+            var desk = Desk();
+            ChooseRequest(desk, 71);
+            string info = null;
+            bool closed = false;
+            Hand.Driving<CRM.RequestAction>(form =>
+            {
+                var action = Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestAction>(form, "crmRequestAction1");
+                info = Field<Label>(action, "infoLbl").Text;
+                Hand.Write(Field<TextBox>(action, "resultTxt"), "تماس گرفته شد");
+                var user = Field<ComboBox>(action, "userCmb");
+                user.SelectedIndex = user.Items.Cast<object>().ToList().FindIndex(u => u.ToString() == "بهرام شریفی");
+                Field<TextBox>(action, "startTxt").Text = "1405/01/06 09:00";
+                // The request closes itself once referred.
+                bool closing = false;
+                form.FormClosed += (sender, e) => closing = true;
+                Hand.Press(action, "erjaBtn");
+                closed = closing;
+            }, () => Hand.Press(desk, "toolStripButton14"));
+            Assert.Contains("صالحی", info);
+            Assert.True(closed);
 
             DataTable tasks = Select("select pk, active, session, contactPK, userPK, requestPK, priority, result, startDateTime from CRMTasksShenavar order by pk");
             Assert.Equal(2, tasks.Rows.Count);
@@ -510,45 +547,35 @@ namespace Enterprise.Tests
             Sql("insert into CRMLevels (pk, name, tarhKarPK, priority, FpCode) values (83, N'تماس اول', 82, 1, 1), (84, N'پایان', 82, 9, 1)");
             Sql("insert into CRMEtmam (pk, name, fpCode) values (85, N'خرید کرد', 1)");
 
-            // The desk holds the lead lists that the finish refreshes.
-            var desk = new CRM.MizKar();
-            desk.Show();
-            Application.DoEvents();
-            var form = new CRM.Lead.LeadAction(0, 82, "فروش", 83, "تماس اول", 1, "مدیر", 81, "عباسی پرویز", "1405/01/10 10:00:00", 0, "lead", "0912");
-            form.Show();
-            Application.DoEvents();
-            var info = Field<WindowsFormsControlLibrary1.CRM1.Lead.LeadInfo>(form, "leadInfo1");
-            Field<TextBox>(info, "descriptionTxt").Text = "پیش فاکتور خواست";
-            Answering(DialogResult.OK, () => Hand.Press(info, "saveBtn"));
-            DataTable first = Select("select pk, levelPK, contactPK, finished, description, startDateTime from CRMTasks");
+            // The plan gives the lead to the desk's user, from the time given.
+            Sql("delete from CRMTarhKarContacts");
+            Sql("insert into CRMTarhKar (pk, name, fpCode, active, etmamDate) values (82, N'فروش', 1, 1, '1450/01/01')");
+            Sql("insert into CRMTarhKarContacts (tarhKarPK, contactPK, userPK, fpCode, startDateTime) values (82, 81, 1, 1, '1405/01/10 10:00:00')");
+
+            // The lead opened from the desk's lead list with a double click: written about and saved, then finished with a reason.
+            var desk = Desk();
+            var leads = Field<DataGridView>(Field<object>(desk, "leadList1"), "grid1");
+            DataTable first = null;
+            bool finished = false;
+            Hand.Driving<CRM.Lead.LeadAction>(form =>
+            {
+                var info = Field<WindowsFormsControlLibrary1.CRM1.Lead.LeadInfo>(form, "leadInfo1");
+                Hand.Write(Field<TextBox>(info, "descriptionTxt"), "پیش فاکتور خواست");
+                Hand.Press(info, "saveBtn");
+                first = Select("select pk, levelPK, contactPK, finished, description, startDateTime from CRMTasks");
+                Hand.Driving<CRM.Lead.Etmam>(etmam =>
+                {
+                    finished = true;
+                    Field<Telerik.WinControls.UI.RadDropDownList>(etmam, "radDropDownList1").SelectedIndex = 0;
+                    Hand.Press(etmam, "buttonX1");
+                }, () => Hand.Press(info, "etmamBtn"), DialogResult.Yes);
+                if (!form.IsDisposed)
+                    form.Close();
+            }, () => Hand.Click(leads, leads.Rows.Cast<DataGridViewRow>().First(r => r.Cells["contact"].Value.ToString() == "عباسی پرویز").Index, "contact", 2), DialogResult.Yes);
+            desk.Close();
             Assert.Single(first.Rows);
             Assert.Equal(83L, Convert.ToInt64(first.Rows[0]["levelPK"]));
             Assert.Equal("1405/01/10 10:00:00", first.Rows[0]["startDateTime"]);
-
-            bool finished = false;
-            var dialogs = new List<Form>();
-            var answer = new Timer { Interval = 200 };
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open is CRM.Lead.Etmam && !finished)
-                    {
-                        finished = true;
-                        dialogs.Add(open);
-                        Field<Telerik.WinControls.UI.RadDropDownList>(open, "radDropDownList1").SelectedIndex = 0;
-                        open.BeginInvoke((Action)(() => Hand.Press(open, "buttonX1")));
-                    }
-                    else if (open.Modal && !(open is CRM.Lead.Etmam))
-                        open.DialogResult = DialogResult.Yes;
-                }
-            };
-            answer.Start();
-            Hand.Press(info, "etmamBtn");
-            answer.Stop();
-            dialogs.ForEach(d => d.Dispose());
-            form.Close();
-            desk.Close();
 
             Assert.True(finished);
             DataTable tasks = Select("select pk, levelPK, finished, erjaLevelPK, etmampk, description from CRMTasks order by pk");
@@ -571,39 +598,23 @@ namespace Enterprise.Tests
             Sql("insert into CRMTasksShenavar (pk, active, session, contactPK, etmamPK, userPK, requestPK, fpCode, startDateTime) values" +
                 " (754, 0, 12, 751, 0, 1, 752, 1, '1405/01/05 10:00'), (755, 1, 12, 751, 0, 1, 752, 1, '1405/01/06 10:00'), (756, 1, 13, 751, 0, 1, 752, 1, '1405/01/06 11:00')");
 
-            // The desk holds the request lists that the finish refreshes.
-            var desk = new CRM.MizKar();
-            desk.Show();
-            Application.DoEvents();
-            var form = new CRM.RequestAction(755, 751);
-            form.Show();
-            Application.DoEvents();
-            var action = Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestAction>(form, "crmRequestAction1");
-            Field<TextBox>(action, "resultTxt").Text = "پیگیری و حل شد";
-
+            // The request chosen in the desk's list and acted on with the desk's button: its result written, then finished with a reason.
+            var desk = Desk();
+            ChooseRequest(desk, 755);
             bool finished = false;
-            var dialogs = new List<Form>();
-            var answer = new Timer { Interval = 200 };
-            answer.Tick += (s, e) =>
+            Hand.Driving<CRM.RequestAction>(form =>
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                var action = Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestAction>(form, "crmRequestAction1");
+                Hand.Write(Field<TextBox>(action, "resultTxt"), "پیگیری و حل شد");
+                Hand.Driving<CRM.Lead.Etmam>(etmam =>
                 {
-                    if (open is CRM.Lead.Etmam && !finished)
-                    {
-                        finished = true;
-                        dialogs.Add(open);
-                        Field<Telerik.WinControls.UI.RadDropDownList>(open, "radDropDownList1").SelectedIndex = 0;
-                        open.BeginInvoke((Action)(() => Hand.Press(open, "buttonX1")));
-                    }
-                    else if (open.Modal && !(open is CRM.Lead.Etmam))
-                        open.DialogResult = DialogResult.Yes;
-                }
-            };
-            answer.Start();
-            Hand.Press(action, "etmamBtn");
-            answer.Stop();
-            dialogs.ForEach(d => d.Dispose());
-            form.Close();
+                    finished = true;
+                    Field<Telerik.WinControls.UI.RadDropDownList>(etmam, "radDropDownList1").SelectedIndex = 0;
+                    Hand.Press(etmam, "buttonX1");
+                }, () => Hand.Press(action, "etmamBtn"), DialogResult.Yes);
+                if (!form.IsDisposed)
+                    form.Close();
+            }, () => Hand.Press(desk, "toolStripButton14"), DialogResult.Yes);
             desk.Close();
 
             Assert.True(finished);
@@ -623,31 +634,33 @@ namespace Enterprise.Tests
             Sql("insert into users (pk, name, family, active, fpCode) values (761, N'رضا', N'فروشنده', 1, 1)");
             Sql("insert into CRMTarhKar (pk, name, fpCode, active, etmamDate) values (762, N'نمایشگاه', 1, 1, '1450/01/01')");
 
-            var define = new CRM.Lead.LeadDefine();
-            define.Show();
-            Application.DoEvents();
-            Field<TextBox>(define, "haFamilyTxt").Text = "یزدانی";
-            Field<TextBox>(define, "mobileTxt").Text = "09350000000";
-            Answering(DialogResult.OK, () => Hand.Press(define, "saveBtn"));
+            Hand.Driving<CRM.Lead.LeadDefine>(define =>
+            {
+                Hand.Write(Field<TextBox>(define, "haFamilyTxt"), "یزدانی");
+                Hand.Write(Field<TextBox>(define, "mobileTxt"), "09350000000");
+                Hand.Press(define, "saveBtn");
+                if (!define.IsDisposed)
+                    define.Close();
+            }, () => Press("buttonItem153"));
             DataTable lead = Select("select pk, type, code, fpCode from contacts where haFamily = N'یزدانی'");
             Assert.Single(lead.Rows);
             Assert.Equal("lead", lead.Rows[0]["type"]);
             long leadPK = Convert.ToInt64(lead.Rows[0]["pk"]);
 
-            var plan = new CRM.Lead.TarhKar();
-            plan.Show();
-            Application.DoEvents();
-            var plans = Field<DataGridView>(plan, "grid1");
-            // The plan clicked in the list, the new lead ticked among its contacts, its starting user picked in the user list, and saved.
-            Hand.Click(plans, plans.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 762).Index, "name");
-            Hand.Driving<CRM.Lead.TarhKarContactsDefine>(open =>
+            Hand.Driving<CRM.Lead.TarhKar>(plan =>
             {
-                Hand.Tick(Field<DataGridView>(open, "grid1"), "tik", r => (long)r.Tag == leadPK || Convert.ToBoolean(r.Cells["tik"].Value));
-                Hand.Press(open, "okBtn");
-            }, () => Hand.Press(plan, "toolStripButton5"));
-            Hand.Pick<UserManagement.UsersList>(plan, "pk", "761", () => Hand.Press(plan, "toolStripButton2"));
-            Answering(DialogResult.OK, () => Hand.Press(plan, "buttonX1"));
-            plan.Close();
+                var plans = Field<DataGridView>(plan, "grid1");
+                // The plan clicked in the list, the new lead ticked among its contacts, its starting user picked in the user list, and saved.
+                Hand.Click(plans, plans.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 762).Index, "name");
+                Hand.Driving<CRM.Lead.TarhKarContactsDefine>(open =>
+                {
+                    Hand.Tick(Field<DataGridView>(open, "grid1"), "tik", r => (long)r.Tag == leadPK || Convert.ToBoolean(r.Cells["tik"].Value));
+                    Hand.Press(open, "okBtn");
+                }, () => Hand.Press(plan, "toolStripButton5"));
+                Hand.Pick<UserManagement.UsersList>(plan, "pk", "761", () => Hand.Press(plan, "toolStripButton2"));
+                Hand.Press(plan, "buttonX1");
+                plan.Close();
+            }, () => Press("buttonItem174"));
 
             DataTable members = Select("select tarhKarPK, contactPK, userPK, fpCode from CRMTarhKarContacts");
             Assert.Single(members.Rows);
@@ -662,23 +675,25 @@ namespace Enterprise.Tests
             Sql("delete from carQC");
             Sql("insert into carreception (pk, pcode, fpCode, name, pdate, shasiNo) values (901, 31, 1, N'هادی', '1405/04/02', 'QC1')");
 
-            var form = new CyleNia.QC();
-            form.Show();
-            Application.DoEvents();
-            var grid = Field<DataGridView>(form, "grid2");
-            grid.CurrentCell = grid["code2", grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk2"].Value) == 901).Index];
-            Action select = () => Hand.Key(grid, Keys.Return);
-            select();
-            Field<TextBox>(form, "textBox9").Text = "تنظیم فرمان";
-            Field<NumericTextBox.NTextBox>(form, "nTextBox2").Text = "91000";
-            Field<CheckBox>(form, "checkBox7").Checked = true;
-            Answering(DialogResult.OK, () => Hand.Press(form, "buttonX9"));
+            string shownAgain = null;
+            Hand.Driving<CyleNia.QC>(form =>
+            {
+                var grid = Field<DataGridView>(form, "grid2");
+                grid.CurrentCell = grid["code2", grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk2"].Value) == 901).Index];
+                Action select = () => Hand.Key(grid, Keys.Return);
+                select();
+                Field<TextBox>(form, "textBox9").Text = "تنظیم فرمان";
+                Field<NumericTextBox.NTextBox>(form, "nTextBox2").Text = "91000";
+                Field<CheckBox>(form, "checkBox7").Checked = true;
+                Hand.Press(form, "buttonX9");
 
-            select();
-            Assert.Equal("تنظیم فرمان", Field<TextBox>(form, "textBox9").Text);
-            Field<TextBox>(form, "textBox9").Text = "تنظیم فرمان و باد";
-            Answering(DialogResult.OK, () => Hand.Press(form, "buttonX9"));
-            form.Close();
+                select();
+                shownAgain = Field<TextBox>(form, "textBox9").Text;
+                Field<TextBox>(form, "textBox9").Text = "تنظیم فرمان و باد";
+                Hand.Press(form, "buttonX9");
+                form.Close();
+            }, () => Press("CyleniaQCBtn"));
+            Assert.Equal("تنظیم فرمان", shownAgain);
 
             DataTable rows = Select("select receptionPK, anotherWorks, tahvilKarkard, cleanIN, fpCode from carQC");
             Assert.Single(rows.Rows);
@@ -694,18 +709,20 @@ namespace Enterprise.Tests
         {
             Sql("delete from CRMTarhKar");
 
-            var form = new CRM.Lead.TarhKar();
-            form.Show();
-            Application.DoEvents();
-            Hand.Press(form, "toolStripButton1");
-            Field<TextBox>(form, "textBox1").Text = "جشنواره بهار";
-            Field<CheckBox>(form, "checkBox2").Checked = true;
-            Answering(DialogResult.OK, () => Hand.Press(form, "buttonX1"));
-            Assert.Empty(Select("select pk from CRMTarhKar").Rows);
+            int keptWithoutDate = -1;
+            Hand.Driving<CRM.Lead.TarhKar>(form =>
+            {
+                Hand.Press(form, "toolStripButton1");
+                Hand.Write(Field<TextBox>(form, "textBox1"), "جشنواره بهار");
+                Field<CheckBox>(form, "checkBox2").Checked = true;
+                Hand.Press(form, "buttonX1");
+                keptWithoutDate = Select("select pk from CRMTarhKar").Rows.Count;
 
-            Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/12/29");
-            Answering(DialogResult.OK, () => Hand.Press(form, "buttonX1"));
-            form.Close();
+                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/12/29");
+                Hand.Press(form, "buttonX1");
+                form.Close();
+            }, () => Press("buttonItem174"));
+            Assert.Equal(0, keptWithoutDate);
 
             DataTable plans = Select("select name, etmamDate, active, fpCode from CRMTarhKar");
             Assert.Single(plans.Rows);
@@ -725,9 +742,8 @@ namespace Enterprise.Tests
             Sql("insert into products (pk, code, name, type, scale, fpCode, defualtDepo) values (671, 6710, N'فیلتر روغن', 1, 666, 1, -1), (672, 6720, N'تعویض روغن', 2, 666, 1, -1)");
             Sql("insert into depo (pk, code, name, fpCode) values (663, 6630, N'انبار قطعات', 1)");
 
-            var form = new CyleNia.KhadamatFactor("cylenia", "advance");
-            form.Show();
-            Application.DoEvents();
+            Press("cyleniaFactorBtn");
+            var form = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
             var customer = Field<ComboBox>(form, "comboBox1");
             customer.SelectedIndex = customer.Items.Cast<object>().ToList().FindIndex(c => c.ToString().StartsWith("661 - "));
 
@@ -819,9 +835,8 @@ namespace Enterprise.Tests
             Assert.Equal(691L, Convert.ToInt64(lines.Rows[0]["userPK"]));
 
             // Opened again from its list (the list button, Enter on its row), its quantity typed anew and saved.
-            var again = new CyleNia.CarResidHavaleh("havalehcarfix");
-            again.Show();
-            Application.DoEvents();
+            Press("CyleNiaHavalehBtn");
+            var again = Application.OpenForms.OfType<CyleNia.CarResidHavaleh>().Single();
             Hand.Pick<CyleNia.CarResidHavalehList>(again, "pk", header.Rows[0]["pk"].ToString(), () => Hand.Press(again, "buttonX1"));
             var grid2 = Field<DataGridView>(again, "grid1");
             Assert.Equal("لنت ترمز", grid2["product", 0].Value);
