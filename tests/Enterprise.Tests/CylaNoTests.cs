@@ -10,14 +10,31 @@ namespace Enterprise.Tests
 {
     // CylaNo's customisation (src/Customization/CylaNo) on a fresh database.
     [Collection("PublicVars")]
-    public class CylaNoTests : IClassFixture<FreshDatabase>
+    public class CylaNoTests : IClassFixture<FreshDatabase>, IDisposable
     {
+        // Other test classes set the session once for all their tests: it is given back after each test.
+        private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
+        private readonly long fpCode = Public.PublicVars.fpCode;
+
         public CylaNoTests(FreshDatabase db)
         {
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
             Public.PublicVars.fpCode = 1;
+            Public.PublicVars.multiUserOrSingleUser = "singleuser";
+        }
+
+        public void Dispose()
+        {
+            // Disposed, not closed: closing the main window asks whether to leave the program.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Public.PublicVars.publicConString = conString;
+            Public.PublicVars.publicDBName = dbName;
+            Public.PublicVars.userPK = userPK;
+            Public.PublicVars.databaseType = databaseType;
+            Public.PublicVars.fpCode = fpCode;
         }
 
         [Fact]
@@ -35,7 +52,6 @@ namespace Enterprise.Tests
         [Fact]
         public void A_product_is_saved_with_its_form_type_unit_and_brands()
         {
-            Public.PublicVars.userPK = "1";
             Public.DBManagement.MainAction.PublicIUD("insert into cylaNoFormType (fpCode, name) values (1, N'چادر')");
             Public.DBManagement.MainAction.PublicIUD("insert into productsUnits (fpCode, name) values (1, N'عدد')");
             Public.DBManagement.MainAction.PublicIUD("insert into productsScale (fpCode, bigUnit, littleUnit, bigScale, littleScale) values (1, 1, 1, 1, 1)");
@@ -43,32 +59,31 @@ namespace Enterprise.Tests
             Public.DBManagement.MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
             Public.DBManagement.MainAction.PublicIUD("insert into contacts (fpCode, HAname, hafamily) values (1, N'رضا', N'کریمی')");
             Public.DBManagement.MainAction.PublicIUD("insert into brand2 (fpCode, name) values (1, N'ایرانی')");
-            var shown = new System.Collections.Generic.List<string>();
-            using (var timer = new Timer { Interval = 100 })
+            // The settings' customization chosen as CylaNo's: the main window's products item then opens CylaNo's products screen.
+            MainForm.MainForm main = Hand.LogIn();
+            var settings = Hand.Open<Public.Setting>(main, "تنظیماتنرمافزارToolStripMenuItem");
+            Hand.Find<RadioButton>(settings, "radioButton23").Checked = true;
+            var customization = Hand.Find<ComboBox>(settings, "comboBox2");
+            customization.SelectedIndex = customization.FindStringExact("CylaNo");
+            Hand.Answering(() => Hand.Press(settings, "buttonX37"));
+            settings.Close();
+
+            var shown = new List<string>();
+            Hand.Driving<Customization.CylaNo.Products>(screen =>
             {
-                timer.Tick += (o, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        shown.Add((form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form) ?? form.Text).ToString());
-                        form.Close();
-                    }
-                };
-                timer.Start();
-                var screen = new Customization.CylaNo.Products();
-                screen.Show();
-                Application.DoEvents();
-                screen.Controls.Find("textBox1", true)[0].Text = "سایبان ۳ در ۴";
-                Hand.Press(screen, "toolStripButton2");
+                Hand.Write(screen.Controls.Find("textBox1", true)[0], "سایبان ۳ در ۴");
+                shown = Hand.Answering(() => Hand.Press(screen, "toolStripButton2"));
                 screen.Close();
-                DataTable saved = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = 1");
-                Assert.True(saved.Rows.Count == 1, string.Join("|", shown));
-                Assert.Equal("سایبان ۳ در ۴", saved.Rows[0]["name"].ToString());
-            }
+            }, () => Hand.Press(main, "buttonItem15"));
+            DataTable saved = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = 1");
+            Assert.True(saved.Rows.Count == 1, string.Join("|", shown));
+            Assert.Equal("سایبان ۳ در ۴", saved.Rows[0]["name"].ToString());
         }
     }
 
-    // CylaNo's own order screen (Customization.CylaNo.MainFormFactor), on a database of its own.
+    // CylaNo's own order screen (Customization.CylaNo.MainFormFactor), on a database of its own. The program opens it
+    // only for the CylaNo customization of the machine's settings (customizeName), which lifts the lock's trial
+    // limits and so is set by no test: the test makes the screen.
     [Collection("PublicVars")]
     public class CylaNoOrderTests : IClassFixture<FreshDatabase>
     {

@@ -208,12 +208,30 @@ namespace Enterprise.Tests
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        /// <summary>Runs the action, answering each window that waits on the user with the answer given; the texts of the message boxes among them are returned.</summary>
+        /// <summary>
+        /// Runs the action, answering each window that it opens and that waits on the user (but a window a hand is
+        /// driving) with the answer given; the texts of the message boxes among them are returned.
+        /// </summary>
         public static List<string> Answering(Action action, DialogResult answer = DialogResult.OK)
         {
             var shown = new List<string>();
-            // Mono's message box draws its text: it is read from the box's own field.
-            Driving<Form>(form => { if (form.GetType().GetField("msgbox_text", Flags)?.GetValue(form) is string text) shown.Add(text); }, action, answer);
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var answered = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal && !before.Contains(form) && !driven.Any(t => t.IsInstanceOfType(form)))
+                    {
+                        // Mono's message box draws its text: it is read from the box's own field.
+                        if (answered.Add(form) && form.GetType().GetField("msgbox_text", Flags)?.GetValue(form) is string text)
+                            shown.Add(text);
+                        form.DialogResult = answer;
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
             return shown;
         }
     }
