@@ -49,12 +49,10 @@ namespace Enterprise.Tests
                 Public.DBManagement.MainAction.PublicIUDWithConString("truncate table " + table[0], web);
         }
 
-        /// <summary>The DalriRia shop's settings, opened as the user opens them: Ctrl+L on the main window (its key event raised as the message loop raises it).</summary>
+        /// <summary>The DalriRia shop's settings, opened as the user opens them: Ctrl+L on the main window.</summary>
         private static Customization.DalriRia.Setting OpenDalriRia(MainForm.MainForm main)
         {
-            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(main, new object[] { new KeyEventArgs(Keys.Control | Keys.L) });
-            Application.DoEvents();
+            Hand.Key(main, Keys.Control | Keys.L);
             return Application.OpenForms.OfType<Customization.DalriRia.Setting>().Last();
         }
 
