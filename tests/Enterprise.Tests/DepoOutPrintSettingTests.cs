@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -68,20 +69,31 @@ namespace Enterprise.Tests
             Hand.Type(grid, 0, "product", "7301");
             Hand.Type(grid, 0, "depo", "1");
             Hand.Type(grid, 0, "littleUnitQuantity", "2");
-            // The exit sheet's print, answered Yes, asks for its settings first: A4 and landscape chosen and saved.
+            // The exit sheet's print opens with no error and, answered Yes, asks for its settings first: A4 and landscape chosen and saved.
             bool asked = false;
-            Hand.Driving<Public.Print>(print =>
+            var errors = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler noted = (sender, e) => errors.Add(e.Exception);
+            Application.ThreadException += noted;
+            try
             {
-                Hand.Driving<Selletra.DepoOutPrintSetting>(setting =>
+                Hand.Driving<Public.Print>(print =>
                 {
-                    asked = true;
-                    Hand.Find<RadioButton>(setting, "radioButtonA4").Checked = true;
-                    Hand.Find<RadioButton>(setting, "radioButtonLandscape").Checked = true;
-                    Hand.Press(setting, "buttonSave");
-                }, () => Hand.Press(print, "buttonX12"));
-                print.Close();
-            }, () => Hand.Press(invoice, "toolStripButton2"), DialogResult.No);
+                    Hand.Driving<Selletra.DepoOutPrintSetting>(setting =>
+                    {
+                        asked = true;
+                        Hand.Find<RadioButton>(setting, "radioButtonA4").Checked = true;
+                        Hand.Find<RadioButton>(setting, "radioButtonLandscape").Checked = true;
+                        Hand.Press(setting, "buttonSave");
+                    }, () => Hand.Press(print, "buttonX12"));
+                    print.Close();
+                }, () => Hand.Press(invoice, "toolStripButton2"), DialogResult.No);
+            }
+            finally
+            {
+                Application.ThreadException -= noted;
+            }
 
+            Assert.Empty(errors);
             Assert.True(asked);
             var c = new Public.Class1();
             Assert.Equal("A4", c.GetCustomeVariable(1, 0, "depoOutPrintSizeStatic"));
