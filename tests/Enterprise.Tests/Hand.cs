@@ -177,26 +177,39 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Logs in to the session's database as the period's administrator (admin, admin), as the program starts (the
-        /// lock server from the settings first), and returns the main window that opens; a message the login shows
-        /// meanwhile is answered.
+        /// Enters the program as Program.Main does: the lock's settings read, then the login, typed and pressed (in the
+        /// fiscal period of the name given, chosen in its list, or else the one it offers), each message box on the way
+        /// answered OK. The main window that opens is returned.
         /// </summary>
-        public static T LogIn<T>() where T : Form
+        public static T LogIn<T>(string user = "admin", string password = "admin", string period = null) where T : Form
         {
             Public.PublicVars.multiUserOrSingleUser = "singleuser";
-            // As Program.Main reads them: the main window checks the lock with them.
             Public.PublicVars.GetSoftLock();
             Public.PublicVars.GetLockServer();
             var login = new Public.LogInSystem();
             login.Show();
-            Find<TextBox>(login, "textBox1").Text = "admin";
-            Find<TextBox>(login, "textBox2").Text = "admin";
-            Driving<Public.LogInSystem>(form => { }, () => Press(login, "button1"));
+            Application.DoEvents();
+            if (period != null)
+            {
+                var periods = Find<ComboBox>(login, "comboBox1");
+                periods.SelectedIndex = periods.Items.Cast<string>().ToList().FindIndex(p => p.EndsWith(" - " + period));
+            }
+            login.Controls.Find("textBox1", true)[0].Text = user;
+            login.Controls.Find("textBox2", true)[0].Text = password;
+            Answering(() => Press(login, "button1"));
             Application.DoEvents();
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        public static MainForm.MainForm LogIn() => LogIn<MainForm.MainForm>();
+        public static MainForm.MainForm LogIn(string user = "admin", string password = "admin", string period = null) => LogIn<MainForm.MainForm>(user, password, period);
+
+        /// <summary>Presses the item of the window, which opens a screen of type T without waiting on it; the screen is returned.</summary>
+        public static T Open<T>(Form window, string item) where T : Form
+        {
+            Answering(() => Press(window, item));
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
 
         /// <summary>Types the date (yyyy/MM/dd) into the calendar's year, month and day boxes, over what each held.</summary>
         public static void Date(Control calendar, string date)
@@ -233,6 +246,33 @@ namespace Enterprise.Tests
             T shown = Application.OpenForms.OfType<T>().Last();
             hand(shown);
             shown.Dispose();
+        }
+
+        /// <summary>
+        /// Runs the action, answering each window that it opens and that waits on the user (but a window a hand is
+        /// driving) with the answer given; the texts of the message boxes among them are returned.
+        /// </summary>
+        public static List<string> Answering(Action action, DialogResult answer = DialogResult.OK)
+        {
+            var shown = new List<string>();
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var answered = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal && !before.Contains(form) && !driven.Any(t => t.IsInstanceOfType(form)))
+                    {
+                        // Mono's message box draws its text: it is read from the box's own field.
+                        if (answered.Add(form) && form.GetType().GetField("msgbox_text", Flags)?.GetValue(form) is string text)
+                            shown.Add(text);
+                        form.DialogResult = answer;
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return shown;
         }
     }
 }
