@@ -952,6 +952,46 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_monthly_sales_chart_lists_and_draws_a_months_goods_and_services_of_sales_and_service_invoices()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            // In Azar, 81,000 of goods on a sales invoice, and a service invoice of 9,000 of parts and 25,000 of service.
+            Sql("insert into factorHeader (pk, fpCode, factorType, code, date, time) values (4401, 1, 'foroosh', 1, '1405/09/10', '10:00'), (4402, 1, 'cylenia', 1, '1405/09/20', '11:00')");
+            Sql("insert into factorBody (headerCode, fpCode, productPK, recordType, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3) values"
+                + " (4401, 1, 4403, 'factor', 3, 27000, 81000, 81000, 81000), (4402, 1, 4403, 'factor', 1, 9000, 9000, 9000, 9000), (4402, 1, 4404, 'khadamat', 1, 25000, 25000, 25000, 25000)");
+
+            var errors = new List<string>();
+            var listed = new List<string>();
+            var drawn = new List<string>();
+            Hand.Driving<CyleNia.Reports1.ForooshKPChart1>(window =>
+            {
+                var report = Field<WindowsFormsControlLibrary1.Cylenia.ForooshKPChart>(window, "forooshKPChart1");
+                Hand.Choose(Field<ComboBox>(report, "comboBoxEx1"), "1405");
+                Hand.Choose(Field<ComboBox>(report, "radDropDownList1"), "همه کالاها و خدمات");
+                Hand.Choose(Field<ComboBox>(report, "radDropDownList4"), "مبلغ خالص");
+                Hand.Choose(Field<ComboBox>(report, "radDropDownList5"), "Column");
+                var chart = Field<System.Windows.Forms.DataVisualization.Charting.Chart>(report, "chart1");
+                foreach (string measure in new[] { "فروش خدمات(کلی)", "فروش قطعات" })
+                {
+                    Hand.Choose(Field<ComboBox>(report, "radDropDownList3"), measure);
+                    errors.AddRange(Hand.Answering(() => Hand.Press(report, "buttonX47")));
+                    var grid = Field<DataGridView>(report, "grid1");
+                    listed.Add(grid["name", 8].Value + "|" + grid["khadamat", 8].Value + "|" + grid["products", 8].Value);
+                    // Azar's column, the only one not empty, and the chart's title; the chart is drawn as the window shows it.
+                    drawn.Add(string.Join("|", chart.Series.Where(s => s.Points[0].YValues[0] != 0).Select(s => s.LegendText + "|" + s.Points[0].Label)) + "|" + chart.Titles[0].Text);
+                    using (var picture = new System.Drawing.Bitmap(chart.Width, chart.Height))
+                        chart.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, chart.Width, chart.Height));
+                }
+                window.Close();
+            }, () => Press("forooshKPChartBtn"));
+
+            Assert.Empty(errors);
+            Assert.Equal(new List<string> { "آذر|25,000|0", "آذر|0|90,000" }, listed);
+            Assert.Equal(new List<string> { "آذر|25,000|جمع خدمات : 25,000", "آذر|90,000|جمع قطعات : 90,000" }, drawn);
+        }
+
+        [Fact]
         public void A_part_left_empty_in_a_service_invoice_is_chosen_from_the_product_list()
         {
             Sql("insert into productsUnits (pk, name, fpCode) values (795, N'عدد', 1)");
