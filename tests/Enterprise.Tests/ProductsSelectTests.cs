@@ -66,7 +66,7 @@ namespace Enterprise.Tests
             Sql("insert into anbartoanbar (fpCode, productPK, depoSource, depoDestination, date, quantity, time, sanadNo, uniqPrice) values (1, 7, 1, 2, '1405/03/01', 2, '09:00:00', 1, 1000)");
 
             int listed = 0;
-            List<string> depos = null, goods = null, card = null;
+            List<string> depos = null, goods = null, card = null, depoHeaders = null, cardHeaders = null, cardCells = null;
             Hand.FromMenu<Public.ProductsSelect>(Hand.LogIn(), "buttonItem36", select =>
             {
                 var grid = Hand.Find<DataGridView>(select, "grid1");
@@ -77,12 +77,18 @@ namespace Enterprise.Tests
                 {
                     var depoRows = Hand.Find<DataGridView>(byDepot, "grid1");
                     depos = ((DataTable)depoRows.DataSource).Rows.Cast<DataRow>().Select(r => string.Join("|", r["pk"], r["inQuantity"], r["outQuantity"], r["mandeh"], r["rmandeh"])).ToList();
+                    depoHeaders = Headers(depoRows);
                     Opening<Reports.Cardex.CardexMR2>(byDepot, depoRows, depoGoods =>
                     {
                         var goodsRows = Hand.Find<DataGridView>(depoGoods, "grid1");
                         goods = goodsRows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pk"].Value + "|" + r.Cells["manQuantity_1"].Tag + "|" + r.Cells["manTotalPrice_1"].Tag).ToList();
                         Opening<Reports.Cardex.CardexMR3>(depoGoods, goodsRows, one =>
-                            card = ((DataView)Hand.Find<DataGridView>(one, "grid1").DataSource).Cast<DataRowView>().Select(r => Convert.ToString(r["mandehQuantity"])).ToList());
+                        {
+                            var lines = Hand.Find<DataGridView>(one, "grid1");
+                            card = ((DataView)lines.DataSource).Cast<DataRowView>().Select(r => Convert.ToString(r["mandehQuantity"])).ToList();
+                            cardHeaders = Headers(lines);
+                            cardCells = lines.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>().Where(c => c.Visible).Select(c => Convert.ToString(c.FormattedValue))).ToList();
+                        });
                     });
                     byDepot.Close();
                 }, () => Hand.Press(select, "buttonOK"));
@@ -92,6 +98,17 @@ namespace Enterprise.Tests
             Assert.Equal(new List<string> { "1|10|5|5|5000", "2|6|0|6|6000" }, depos);
             Assert.Equal(new List<string> { "7|5|5000" }, goods);
             Assert.Equal(new List<string> { "10", "7", "5" }, card);
+            // Captions, not field names, and no internal code of a line's kind.
+            Assert.Equal(new List<string> { "انبار", "تعداد وارده", "جمع قیمت وارده", "تعداد خروجی", "جمع قیمت خروجی ب.ت.ش", "تعداد مانده", "قیمت مانده", "مانده امانی" }, depoHeaders);
+            Assert.Equal(new List<string> { "تاریخ", "ساعت", "شماره", "شرح", "تعداد وارده", "فی", "تعداد خروجی", "جمع قیمت خروجی ب.ت.ش", "تعداد مانده", "قیمت مانده" }, cardHeaders);
+            Assert.DoesNotContain(cardCells, text => new[] { "input", "output", "kharid", "foroosh", "anbartoanbar" }.Contains(text));
+            Assert.Contains("1405/02/05", cardCells);
+        }
+
+        /// <summary>The captions of the grid's shown columns, in the order shown.</summary>
+        private static List<string> Headers(DataGridView grid)
+        {
+            return grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToList();
         }
     }
 }

@@ -105,6 +105,12 @@ namespace Reports.Cardex
             this.grid1.ReadOnly = true;
             this.grid1.AllowUserToAddRows = false;
             this.grid1.Name = "grid1";
+            // The table's fields shown under their captions; pk only opens the depot's goods.
+            this.grid1.AutoGenerateColumns = false;
+            string[,] columns = { { "pk", "pk" }, { "name", "انبار" }, { "inQuantity", "تعداد وارده" }, { "rinput", "جمع قیمت وارده" }, { "outQuantity", "تعداد خروجی" }, { "routput", "جمع قیمت خروجی ب.ت.ش" }, { "mandeh", "تعداد مانده" }, { "rmandeh", "قیمت مانده" }, { "amaniMandeh", "مانده امانی" } };
+            for (int i = 0; i < columns.GetLength(0); i++)
+                this.grid1.Columns.Add(new DataGridViewTextBoxColumn { Name = columns[i, 0], DataPropertyName = columns[i, 0], HeaderText = columns[i, 1] });
+            this.grid1.Columns["pk"].Visible = false;
             this.grid1.DoubleClick += new EventHandler(this.grid1_DoubleClick);
             this.ClientSize = new System.Drawing.Size(1000, 500);
             this.Controls.Add(this.grid1);

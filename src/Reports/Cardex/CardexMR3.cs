@@ -42,6 +42,12 @@ namespace Reports.Cardex
             this.grid1.ReadOnly = true;
             this.grid1.AllowUserToAddRows = false;
             this.grid1.Name = "grid1";
+            // The card's fields shown under their captions: a line's document shows in its description, its internal
+            // kind (type, factorType) is not shown.
+            this.grid1.AutoGenerateColumns = false;
+            string[,] columns = { { "date", "تاریخ" }, { "time", "ساعت" }, { "code", "شماره" }, { "description", "شرح" }, { "inQuantity", "تعداد وارده" }, { "uniqPrice", "فی" }, { "outQuantity", "تعداد خروجی" }, { "outRemain", "جمع قیمت خروجی ب.ت.ش" }, { "mandehQuantity", "تعداد مانده" }, { "mandehRemain", "قیمت مانده" } };
+            for (int i = 0; i < columns.GetLength(0); i++)
+                this.grid1.Columns.Add(new DataGridViewTextBoxColumn { Name = columns[i, 0], DataPropertyName = columns[i, 0], HeaderText = columns[i, 1] });
             this.ClientSize = new System.Drawing.Size(900, 500);
             this.Controls.Add(this.grid1);
             this.KeyPreview = true;
