@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Management;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
@@ -57,11 +58,17 @@ namespace Public
         }
 
         /// <summary>
-        /// Fills the list with the printers installed on the local machine; each printer's name is
-        /// used as both text and value.
+        /// Fills the list from WMI Win32_Printer on the local machine; each printer's Name is used
+        /// as both text and value.
         /// </summary>
         private void GetAllPrinterList()
         {
+            ManagementScope objMS = new ManagementScope(ManagementPath.DefaultPath);
+            objMS.Connect();
+            SelectQuery objquery = new SelectQuery();
+            objquery.QueryString = "Select * from win32_Printer";
+            ManagementObjectSearcher objMOS = new ManagementObjectSearcher(objMS, objquery);
+            ManagementObjectCollection objMOC = objMOS.Get();
             // The warehouse slip path has no "default printer" entry, so there index 0 is already
             // a real printer; buttonX12_Click relies on this when it reads SelectedIndex 0.
             if (source != "depoout")
@@ -72,11 +79,11 @@ namespace Public
                 item1.Tag = "defPrinter";
                 radDropDownList1.Items.Add(item1);
             }
-            foreach (string printer in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
+            foreach (ManagementObject mo in objMOC)
             {
                 RadListDataItem item = new RadListDataItem();
-                item.Text = printer;
-                item.Value = printer;
+                item.Text = mo["Name"].ToString();
+                item.Value = mo["Name"].ToString();
                 radDropDownList1.Items.Add(item);
             }
         }
