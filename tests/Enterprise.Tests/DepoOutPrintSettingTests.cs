@@ -69,24 +69,27 @@ namespace Enterprise.Tests
             Hand.Type(grid, 0, "product", "7301");
             Hand.Type(grid, 0, "depo", "1");
             Hand.Type(grid, 0, "littleUnitQuantity", "2");
-            // The exit sheet's print opens with no error and, answered Yes, asks for its settings first: A4 and landscape chosen and saved.
+            // The exit sheet's print opens with no error and, answered Yes, asks for its settings first: A4 and landscape chosen and
+            // saved; Yes again prints the sheet to the default printer (the printer's stand-in, whose job lands in its file).
+            DateTime before = Hand.LastPrinted();
             bool asked = false;
             var errors = new List<Exception>();
+            var shown = new List<string>();
             System.Threading.ThreadExceptionEventHandler noted = (sender, e) => errors.Add(e.Exception);
             Application.ThreadException += noted;
             try
             {
-                Hand.Driving<Public.Print>(print =>
+                shown.AddRange(Hand.Driving<Public.Print>(print =>
                 {
-                    Hand.Driving<Selletra.DepoOutPrintSetting>(setting =>
+                    shown.AddRange(Hand.Driving<Selletra.DepoOutPrintSetting>(setting =>
                     {
                         asked = true;
                         Hand.Find<RadioButton>(setting, "radioButtonA4").Checked = true;
                         Hand.Find<RadioButton>(setting, "radioButtonLandscape").Checked = true;
                         Hand.Press(setting, "buttonSave");
-                    }, () => Hand.Press(print, "buttonX12"));
-                    print.Close();
-                }, () => Hand.Press(invoice, "toolStripButton2"), DialogResult.No);
+                    }, () => Hand.Press(print, "buttonX12")));
+                    Hand.Press(print, "buttonX12");
+                }, () => Hand.Press(invoice, "toolStripButton2"), DialogResult.No));
             }
             finally
             {
@@ -99,6 +102,10 @@ namespace Enterprise.Tests
             Assert.Equal("A4", c.GetCustomeVariable(1, 0, "depoOutPrintSizeStatic"));
             Assert.Equal("land", c.GetCustomeVariable(1, 0, "depoOutPortLandStatic"));
             Assert.Equal("2", c.GetCustomeVariable(1, 0, "depoOutWichPrintStatic"));
+            // No other message than the invoice's print question (answered No), the size not yet set and the sale's number; the sale stored once.
+            Assert.True(shown.Distinct().OrderBy(m => m).SequenceEqual(new[] { "آیا می خواهید این فاکتور را چاپ کنید؟", "سایز ثابت برگه ورود و خروج انبار مشخص نشده است", "فاکتور با شماره 1 ثبت شد" }.OrderBy(m => m)), string.Join(" | ", shown));
+            Assert.Equal(1, Convert.ToInt32(Public.DBManagement.MainAction.PublicSelect("select count(*) from factorHeader where factorType = 'foroosh'").Rows[0][0]));
+            Assert.True(Hand.PrintedSince(before));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -104,12 +105,14 @@ namespace Enterprise.Tests
         /// <summary>
         /// Runs the action; each window of type T that it opens is handed once to the hand, which works in it as a
         /// user does, and every other modal window (a message box, or a T the hand left open) is closed with the
-        /// answer given.
+        /// answer given. The texts of the message boxes it answered are returned.
         /// </summary>
-        public static void Driving<T>(Action<T> hand, Action action, DialogResult answer = DialogResult.OK) where T : Form
+        public static List<string> Driving<T>(Action<T> hand, Action action, DialogResult answer = DialogResult.OK) where T : Form
         {
             var handed = new HashSet<Form>();
             var done = new HashSet<Form>();
+            var answered = new HashSet<Form>();
+            var shown = new List<string>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -117,12 +120,17 @@ namespace Enterprise.Tests
                     if (form is T && form.Visible && handed.Add(form))
                         form.BeginInvoke(new Action(() => { try { hand((T)form); } finally { done.Add(form); } }));
                     else if (form.Modal && (done.Contains(form) || !driven.Any(t => t.IsInstanceOfType(form))))
+                    {
+                        if (answered.Add(form) && form.GetType().GetField("msgbox_text", Flags)?.GetValue(form) is string text)
+                            shown.Add(text);
                         form.DialogResult = answer;
+                    }
             };
             driven.Add(typeof(T));
             timer.Start();
             try { action(); }
             finally { timer.Dispose(); driven.Remove(typeof(T)); }
+            return shown;
         }
 
         /// <summary>
@@ -246,6 +254,21 @@ namespace Enterprise.Tests
             T shown = Application.OpenForms.OfType<T>().Last();
             hand(shown);
             shown.Dispose();
+        }
+
+        /// <summary>The file where the printer's stand-in (stubs/Printer, the machine's default printer) puts each job.</summary>
+        private static readonly string Printer = Path.Combine(Environment.GetEnvironmentVariable("ENTERPRISE_PRINTER_DATA") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../.data/printer"), "Enterprise.prn");
+
+        /// <summary>When the printer last put a job in its file.</summary>
+        public static DateTime LastPrinted() => File.Exists(Printer) ? File.GetLastWriteTimeUtc(Printer) : DateTime.MinValue;
+
+        /// <summary>Whether a job, as PostScript, lands in the printer's file after the time given (CUPS writes it within moments).</summary>
+        public static bool PrintedSince(DateTime time)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; System.Threading.Thread.Sleep(100))
+                if (LastPrinted() > time)
+                    return File.ReadAllText(Printer).StartsWith("%!PS");
+            return false;
         }
 
         /// <summary>

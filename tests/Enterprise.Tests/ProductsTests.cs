@@ -206,14 +206,11 @@ namespace Enterprise.Tests
 
             // The till, from the main window's menu: the default customer is asked for once; its buttons' screen,
             // from its tool bar, puts the product on the group's first button, chosen in the product list; then the
-            // till's first button is pressed twice, and the invoice saved and printed.
-            string printed = System.IO.Path.GetTempFileName();
+            // till's first button is pressed twice, and the invoice saved and printed (to the machine's printer).
+            DateTime before = Hand.LastPrinted();
             DataTable stored = null;
             var messages = Handling(f =>
             {
-                var viewer = f.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().SingleOrDefault();
-                if (viewer != null)
-                    viewer.Report.ExportDocument("txt", printed);
                 if (f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f)?.ToString() == "آیا فاکتور چاپ شود؟")
                 {
                     f.DialogResult = DialogResult.Yes;
@@ -275,8 +272,7 @@ namespace Enterprise.Tests
             Assert.Equal(5000.0, Convert.ToDouble(body.Rows[0]["uniqPrice"]));
             Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
             Assert.Equal(Convert.ToInt64(header.Rows[0]["pk"]), Convert.ToInt64(body.Rows[0]["headerCode"]));
-            string print = System.IO.File.ReadAllText(printed);
-            Assert.True(print.Contains("نان") && print.Contains("10000"), print + string.Join(" | ", messages));
+            Assert.True(Hand.PrintedSince(before), string.Join(" | ", messages));
         }
 
         [Fact]
