@@ -47,10 +47,10 @@ namespace Public
         }
 
         /// <summary>
-        /// A line of the opening-stock invoice: the amount is the line's, as typed on the product card.
+        /// A line of the opening-stock invoice: the quantity at the unit price, as typed on the product card.
         /// A warehouse that holds none of the good has no line.
         /// </summary>
-        public static void CreateFactor(long productPK, long depoPK, double quantity, double amount, long unitPK, double uniqPriceArzi, double arzPrice, long arzPK)
+        public static void CreateFactor(long productPK, long depoPK, double quantity, double price, long unitPK, double uniqPriceArzi, double arzPrice, long arzPK)
         {
             if (quantity == 0)
             {
@@ -67,8 +67,8 @@ namespace Public
                     cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
                     cmd.Parameters.AddWithValue("@depo", depoPK);
                     cmd.Parameters.AddWithValue("@quantity", quantity);
-                    cmd.Parameters.AddWithValue("@price", amount / quantity);
-                    cmd.Parameters.AddWithValue("@total", amount);
+                    cmd.Parameters.AddWithValue("@price", price);
+                    cmd.Parameters.AddWithValue("@total", quantity * price);
                     cmd.Parameters.AddWithValue("@unit", unitPK);
                     cmd.Parameters.AddWithValue("@uniqPriceArzi", uniqPriceArzi);
                     cmd.Parameters.AddWithValue("@arzPrice", arzPrice);

@@ -1122,7 +1122,7 @@ namespace Dossiers.Product
             this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "depo", HeaderText = "انبار" });
             this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "quantity", HeaderText = "مقدار" });
             this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "uniqPrice", HeaderText = "فی" });
-            this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "price", HeaderText = "مبلغ" });
+            this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "price", HeaderText = "فی ریالی" });
             this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "arz", HeaderText = "ارز" });
             this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "arzPrice", HeaderText = "نرخ ارز" });
             this.grid3.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "uniqPriceArzi", HeaderText = "فی ارزی" });
