@@ -30,11 +30,11 @@ namespace Public
                     Class1.money(Convert.ToDouble(row["avaleDorePrice"]).ToString()), row["avaleDoreMahiat"].ToString());
             }
             grid2.Rows.Clear();
-            foreach (DataRow row in ParamSql.Select("select products.code, products.name, depo.name as depoName, productsAvvaleDore.quantity, productsAvvaleDore.uniqPrice from productsAvvaleDore" +
+            foreach (DataRow row in ParamSql.Select("select products.code, products.name, depo.name as depoName, productsAvvaleDore.quantity, productsAvvaleDore.price from productsAvvaleDore" +
                 " inner join products on products.pk = productsAvvaleDore.productPK left join depo on depo.pk = productsAvvaleDore.depoPK where productsAvvaleDore.fpCode = @p0 order by products.name", PublicVars.fpCode).Rows)
             {
                 grid2.Rows.Add(row["code"].ToString(), row["name"].ToString(), row["depoName"].ToString(), row["quantity"].ToString(),
-                    Class1.money((row["uniqPrice"] == DBNull.Value ? 0 : Convert.ToDouble(row["uniqPrice"])).ToString()));
+                    Class1.money((row["price"] == DBNull.Value ? 0 : Convert.ToDouble(row["price"])).ToString()));
             }
             label1.Text = ParamSql.Select("select pk from shHeader where type = 41 and fpCode = @p0", PublicVars.fpCode).Rows.Count > 0
                 ? "سند افتتاحیه صادر شده است" : "سند افتتاحیه صادر نشده است";

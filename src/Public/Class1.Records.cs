@@ -113,15 +113,16 @@ namespace Public
 
         /// <summary>
         /// Makes the current fiscal period's opening-stock invoice (factorType "avaledore") again
-        /// from the products' opening stock (productsAvvaleDore): one line a product and depo,
-        /// dated at the start of the period, of the period's opening-balance contact.
+        /// from the products' opening stock (productsAvvaleDore): one line a product and depo that
+        /// holds it, its quantity at its unit price (price), dated at the start of the period, of
+        /// the period's opening-balance contact.
         /// </summary>
         public static void CreateAvaleDoreFactor()
         {
             long fpCode = PublicVars.fpCode;
             foreach (DataRow old in Select("select pk from factorHeader where factorType = 'avaledore' and fpCode = @p0", fpCode).Rows)
                 DeleteFactor(Long(old["pk"]), fpCode);
-            DataTable stock = Select("select productPK, depoPK, quantity, uniqPrice, arzPK, uniqPriceArzi, arzPrice from productsAvvaleDore where fpCode = @p0", fpCode);
+            DataTable stock = Select("select productPK, depoPK, quantity, price, arzPK, uniqPriceArzi, arzPrice from productsAvvaleDore where fpCode = @p0", fpCode);
             if (stock.Rows.Count == 0)
                 return;
             string date = Column("select dateStart from CompanyFP where code = @p0", fpCode);
@@ -130,7 +131,10 @@ namespace Public
             foreach (DataRow row in stock.Rows)
             {
                 double quantity = row["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(row["quantity"]);
-                double uniqPrice = row["uniqPrice"] == DBNull.Value ? 0 : Convert.ToDouble(row["uniqPrice"]);
+                // As the product card makes it: a depo that holds none of the good has no line.
+                if (quantity == 0)
+                    continue;
+                double uniqPrice = row["price"] == DBNull.Value ? 0 : Convert.ToDouble(row["price"]);
                 Execute("insert into factorBody(headerCode,productPK,depoPK,quantity,littleUnitQuantity,uniqPrice,totalPrice1,totalPrice2,totalPrice3,recordType,arzPK,uniqPriceArzi,arzPrice,fpCode)" +
                     " values(@p0,@p1,@p2,@p3,@p3,@p4,@p5,@p5,@p5,'factor',@p6,@p7,@p8,@p9)",
                     headerPK, Long(row["productPK"]), Long(row["depoPK"]), quantity, uniqPrice, quantity * uniqPrice, Long(row["arzPK"]),

@@ -477,7 +477,7 @@ namespace Enterprise.Tests
             long depo = Count("select max(pk) from depo");
             long product = Product(7301, "سیم");
             // As the product file stores a good's opening stock in a depot.
-            MainAction.PublicIUD("insert into productsAvvaleDore (productPK, fpCode, depoPK, quantity, uniqPrice) values (" + product + ", 1, " + depo + ", 12, 5000)");
+            MainAction.PublicIUD("insert into productsAvvaleDore (productPK, fpCode, depoPK, quantity, price) values (" + product + ", 1, " + depo + ", 12, 5000)");
 
             var form = Open<Reports.SelleTra.FactorAvvaleDore>("buttonItem100");
             Answering(DialogResult.Yes, () => Hand.Press(form, "rebuildButton"));
