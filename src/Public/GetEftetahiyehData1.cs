@@ -318,8 +318,11 @@ namespace Public
                 DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_quantity = mojoodi;
                 DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_arzPK = Convert.ToInt64(arzC);
                 DBManagement.MainDB.ProductsAvvaleDore.Insert(PublicVars.publicConString);
+                // The good's scale's small unit, and the carried quantity at its cost made the year's
+                // opening-stock line, as the product card makes it.
                 DataTable ttScale = new DataTable();
-                ttScale = DBManagement.MainAction.PublicSelect("select productsUnits.pk as unitPK,* from productsScale inner join productsUnits on productsScale.littleUnit = productsUnits.pk where productsScale.pk = " + destProductPK + " and productsUnits.fpCode = " + PublicVars.fpCode);
+                ttScale = DBManagement.MainAction.PublicSelect("select productsUnits.pk as unitPK,* from productsScale inner join productsUnits on productsScale.littleUnit = productsUnits.pk where productsScale.pk = " + productDest.Select("pk = " + destProductPK)[0]["scale"] + " and productsUnits.fpCode = " + PublicVars.fpCode);
+                CreateAvaleDoreFactor.CreateFactor(destProductPK, destDepoPK, mojoodi, realPrice, Convert.ToInt64(ttScale.Rows[0]["unitPK"]), uniqPrice, arzPrice, Convert.ToInt64(arzC));
             }
         }
         /// <summary>
@@ -584,11 +587,12 @@ namespace Public
                     checkBox5.Refresh();
                     this.Refresh();
                 }
-                // Product opening stock is rebuilt. ProductsAvvaleDore is cleared for the current
-                // year before any inserts.
+                // Product opening stock is rebuilt. ProductsAvvaleDore and the lines of the opening-stock
+                // invoice are cleared for the current year before any inserts.
                 if (checkBox11.Checked) //موجودی کالاها
                 {
                     DBManagement.MainAction.PublicIUD("delete from ProductsAvvaleDore where fpCode = " + PublicVars.fpCode);
+                    ParamSql.Execute("delete from factorBody where fpCode = @p0 and headerCode in (select pk from factorHeader where factorType = 'avaledore' and fpCode = @p0)", PublicVars.fpCode);
                     DataTable tArz = new DataTable();
                     tArz = MainAction.PublicSelectThread("select * from arz where fpCode = " + PublicVars.fpCode, PublicVars.publicConString);
                     string sourceFPName = cls.GetFPName(sourceFP, PublicVars.publicConString);
