@@ -208,11 +208,12 @@ namespace Public
 
         /// <summary>
         /// The product's average purchase price between two dates: total paid over quantity
-        /// bought, net of purchase returns when withReturns is set; depoPK 0 takes every depo.
+        /// bought, the period's opening stock (avaledore) at its cost among them, net of purchase
+        /// returns when withReturns is set; depoPK 0 takes every depo.
         /// </summary>
         public static double GetAveragePriceKharid(bool withReturns, long depoPK, long productPK, string date1, string date2, long fpCode)
         {
-            string types = withReturns ? "'kharid','bkharid'" : "'kharid'";
+            string types = withReturns ? "'kharid','avaledore','bkharid'" : "'kharid','avaledore'";
             DataTable dt = Select("select factorHeader.factorType, sum(factorBody.totalPrice1) as price, sum(factorBody.quantity) as quantity from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode" +
                 " where factorHeader.factorType in (" + types + ") and factorBody.productPK = @p0 and factorHeader.date >= @p1 and factorHeader.date <= @p2 and factorHeader.fpCode = @p3" +
                 (depoPK != 0 ? " and factorBody.depoPK = @p4" : "") + " group by factorHeader.factorType",
