@@ -19,6 +19,7 @@ namespace Enterprise.Tests
         private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
         private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate, fpName = Public.PublicVars.fpName;
         private readonly long fpCode = Public.PublicVars.fpCode;
+        private readonly string database;
         private readonly Timer answer = new Timer { Interval = 150 };
         // The message boxes shown, and the answer each is given.
         private readonly List<string> shown = new List<string>();
@@ -30,7 +31,7 @@ namespace Enterprise.Tests
         {
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
-            Public.PublicVars.publicDBName = db.Name;
+            Public.PublicVars.publicDBName = database = db.Name;
             Public.PublicVars.multiUserOrSingleUser = "singleuser";
             Public.PublicVars.fpCode = 1;
             // As the program's first start seeds a database it makes: the default accounts, settings and the
@@ -109,9 +110,9 @@ namespace Enterprise.Tests
         }
 
         /// <summary>Opens the product card from the main window («معرفی کالا»), makes a new product of that name
-        /// kept in the central warehouse, with the quantity and the amount in all typed on that warehouse's
+        /// kept in the central warehouse, with the quantity and the unit price typed on that warehouse's
         /// opening-stock line, and saves it; its code.</summary>
-        private long ProductWithOpeningStock(string name, string quantity, string amount)
+        private long ProductWithOpeningStock(string name, string quantity, string price)
         {
             Hand.Press(main, "buttonItem15");
             Application.DoEvents();
@@ -124,7 +125,7 @@ namespace Enterprise.Tests
             var stock = Hand.Find<DataGridView>(card, "grid3");
             int central = stock.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["depo"].Value) == "انبار مرکزی").Index;
             Hand.Type(stock, central, "quantity", quantity);
-            Hand.Type(stock, central, "price", amount);
+            Hand.Type(stock, central, "price", price);
             Hand.Press(card, "toolStripButton2");
             card.Close();
             return Count("select code from products where name = N'" + name + "' and fpCode = " + Public.PublicVars.fpCode);
@@ -168,6 +169,19 @@ namespace Enterprise.Tests
                 throw new Exception("In " + typeof(T).Name, failure);
         }
 
+        /// <summary>«فاکتور اول دوره» from the main window, made again with its button: its lines' quantity, unit price and total.</summary>
+        private string[] Rebuilt()
+        {
+            Hand.Press(main, "buttonItem100");
+            var invoice = Application.OpenForms.OfType<Reports.SelleTra.FactorAvvaleDore>().Last();
+            reply = DialogResult.Yes;
+            Hand.Press(invoice, "rebuildButton");
+            reply = DialogResult.OK;
+            string[] lines = Hand.Find<DataGridView>(invoice, "grid1").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Skip(3).Select(c => c.Value))).ToArray();
+            invoice.Close();
+            return lines;
+        }
+
         private void Close(Form form)
         {
             reply = DialogResult.Yes;
@@ -180,11 +194,18 @@ namespace Enterprise.Tests
         {
             long customer = Basics(1);
             LogIn(0);
-            long product = ProductWithOpeningStock("کابل", "10", "1500000");
-            // The opening stock is one line, of the central warehouse: it keeps the amount typed, and the unit
-            // price it makes.
+            long product = ProductWithOpeningStock("کابل", "10", "150000");
+            // The opening stock is one line, of the central warehouse: 10 at the unit price typed, 1,500,000 in all,
+            // kept by «فاکتور اول دوره» made again, and the capital report's stock.
             DataRow opening = Select("select b.quantity, b.uniqPrice, b.totalPrice1, b.totalPrice2 from factorBody b join factorHeader h on h.pk = b.headerCode where h.factorType = 'avaledore'").Rows.Cast<DataRow>().Single();
             Assert.Equal(new[] { 10.0, 150000.0, 1500000.0, 1500000.0 }, opening.ItemArray.Select(Convert.ToDouble));
+            shown.Clear();
+            Assert.Equal(new[] { "10 150,000 1,500,000" }, Rebuilt());
+            object capital = null;
+            Drive<Reports.Sarmayeh>(report => capital = Hand.Find<DataGridView>(report, "grid1").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["name"].Value) == "موجودی کالا").Cells["bedehkar"].Tag,
+                () => Hand.Press(main, "buttonItem172"));
+            Assert.Equal(1500000.0, Convert.ToDouble(capital));
+            Assert.True(shown.All(m => m.EndsWith("ساخته شود؟")), string.Join(" / ", shown));
             shown.Clear();
 
             Close(TypeInvoice("buttonItem25", customer, product, "2", "200000"));
@@ -213,6 +234,17 @@ namespace Enterprise.Tests
             Assert.True(!shown.Any(m => m.Contains(" | ")), string.Join(" / ", shown));
             Assert.Equal(3, Count("select count(*) from factorHeader where factorType in ('foroosh', 'bforoosh')"));
             Assert.Equal(1, Count("select count(*) from anbartoanbar"));
+            // «سود فاکتور» of the first sale: 2 sold at 200,000 that cost 150,000 each.
+            shown.Clear();
+            object profit = null;
+            Drive<Reports.SoodoZian.SZFrmMsg>(form => Drive<Reports.SoodoZian.SZFactor>(invoice =>
+            {
+                Hand.Write(Hand.Find<Control>(invoice, "nTextBox2"), "1");
+                Hand.Press(invoice, "buttonX1");
+                profit = Hand.Find<DataGridView>(invoice, "grid1")["sz", 0].Tag;
+            }, () => Hand.Press(form, "buttonX2")), () => Hand.Press(main, "buttonItem160"));
+            Assert.Equal(100000.0, Convert.ToDouble(profit));
+            Assert.Empty(shown);
         }
 
         [Fact]
@@ -220,14 +252,14 @@ namespace Enterprise.Tests
         {
             Basics(1);
             LogIn(0);
-            ProductWithOpeningStock("سیم", "12", "600000");
+            ProductWithOpeningStock("سیم", "12", "50000");
             // The next fiscal year, with its accounts and settings as a new period has them, its admin, and the
             // same good and warehouses.
             Sql("insert into companyFP (code, companyId, dateStart, dateEnd, name, active) values (2, 1, '1406/01/01', '1406/12/29', N'1406', 1)");
             Public.CreateDefaultCodes.fpc = 2;
             Public.CreateDefaultCodes.Create();
             Basics(2);
-            Sql("insert into products (fpCode, code, name, type, scale) select 2, code, name, type, (select max(pk) from productsScale) from products where fpCode = 1");
+            Sql("insert into products (fpCode, code, name, type, scale, brandPK) select 2, code, name, type, (select max(pk) from productsScale), (select max(pk) from brand) from products where fpCode = 1");
             Sql("insert into users (name, family, UserName, password, passwordText, fpCode, admin, active, code) select name, family, UserName, password, passwordText, 2, admin, active, code from users where fpCode = 1 and UserName = 'admin'");
             // «تغییر سال مالی», and the login to 1406.
             reply = DialogResult.Yes;
@@ -235,12 +267,14 @@ namespace Enterprise.Tests
             reply = DialogResult.OK;
             LogIn(1);
 
-            // «اول دوره»: its carrying of another year's balances, 1405 chosen and its goods' stock alone.
+            // «اول دوره»: its carrying of another year's balances, this database's 1405 chosen and its goods' stock alone.
             string[] listed = null;
             Drive<Public.AvaleDore>(opening =>
             {
                 Drive<Public.GetEftetahiyehData1>(carry =>
                 {
+                    // The database that holds the year, picked in the screen's list of databases, lists its years.
+                    Hand.Choose(Hand.Find<ComboBox>(carry, "comboBoxEx2"), database);
                     var years = Hand.Find<DataGridView>(carry, "grid1");
                     years.CurrentCell = years["company", years.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["fp"].Value) == "1").Index];
                     Hand.Press(carry, "buttonX2");
@@ -248,12 +282,27 @@ namespace Enterprise.Tests
                         box.Checked = box.Name == "checkBox11";
                     Hand.Press(carry, "buttonX1");
                 }, () => Hand.Press(opening, "buttonX1"));
-                listed = Hand.Find<DataGridView>(opening, "grid2").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Take(4).Select(c => c.Value))).ToArray();
+                listed = Hand.Find<DataGridView>(opening, "grid2").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
             }, () => Hand.Press(main, "buttonItem84"));
+            // At once, the stock report of the good with its cost («میانگین قیمت خرید»): its quantity, cost and value.
+            string[] carried = shown.ToArray();
+            shown.Clear();
+            string stock = null;
+            Drive<Public.ProductsSelect>(goods =>
+            {
+                Hand.Tick(Hand.Find<DataGridView>(goods, "grid1"), "tik", r => true);
+                Drive<Reports.SelleTra.MojoodiAnbar>(report =>
+                {
+                    var grid = Hand.Find<DataGridView>(report, "grid1");
+                    stock = string.Join(" ", new[] { "totalDepo", "kharidAverage", "totalPrice" }.Select(c => grid[c, 0].Value));
+                }, () => Hand.Press(goods, "buttonOK"));
+            }, () => Hand.Press(main, "buttonItem124"));
 
-            Assert.True(new[] { "1 سیم انبار مرکزی 12" }.SequenceEqual(listed), string.Join(" / ", shown));
-            // At its cost: the amount typed over the quantity.
-            Assert.Equal(50000.0, Convert.ToDouble(Select("select price from productsAvvaleDore where fpCode = 2").Rows[0][0]));
+            // At its cost, the unit price typed on last year's card; «فاکتور اول دوره» made again keeps it.
+            Assert.True(new[] { "1 سیم انبار مرکزی 12 50,000" }.SequenceEqual(listed), string.Join(" / ", listed.Concat(carried)));
+            Assert.Equal("12 50,000 600,000", stock);
+            Assert.Equal(new[] { "12 50,000 600,000" }, Rebuilt());
+            Assert.True(shown.All(m => m.EndsWith("ساخته شود؟")), string.Join(" / ", shown));
         }
 
         [Fact]

@@ -462,7 +462,7 @@ namespace Enterprise.Tests
                 Field<Control>(form, "textBox1").Text = "پیچ";
                 Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX16").PerformClick();
                 Field<ComboBox>(form, "comboBox6").SelectedIndex = 0;
-                // The opening stock of the depot's line: its quantity and total price typed in their cells.
+                // The opening stock of the depot's line: its quantity and unit price typed in their cells.
                 var stock = Field<DataGridView>(form, "grid3");
                 Hand.Type(stock, 0, "quantity", "5");
                 Hand.Type(stock, 0, "price", "15000");
