@@ -7,8 +7,9 @@ namespace Public
 {
     /// <summary>
     /// Asks for the password of a manager (an admin user of the current fiscal period) before an
-    /// edit or delete goes ahead. A right password sets the permission flag of the screen named by
-    /// wichForm, or, for ChequeHistory, deletes the cheque with all of its history.
+    /// edit or delete goes ahead. Each asking gives its own answer: the permission flag of the screen
+    /// named by wichForm is false unless the right password is given this time (or, for ChequeHistory,
+    /// the right password deletes the cheque with all of its history).
     /// </summary>
     public partial class GetPassword : Form
     {
@@ -20,6 +21,7 @@ namespace Public
             this.wichForm = wichForm;
             this.pk = pk;
             InitializeComponent();
+            SetPermit(false);
         }
 
         /// <summary>
@@ -73,31 +75,37 @@ namespace Public
                 textBox1.Focus();
                 return;
             }
+            SetPermit(true);
+            Close();
+        }
+
+        private void SetPermit(bool permit)
+        {
             switch (wichForm.ToLower())
             {
                 case "editfactor":
-                    Selletra.MainFormFactor.hasPermitToEditFactor = true;
+                    Selletra.MainFormFactor.hasPermitToEditFactor = permit;
                     break;
                 case "sooratnew":
-                    EstelamKala.hasPermitToEditFactor = true;
+                    EstelamKala.hasPermitToEditFactor = permit;
                     break;
                 case "pishfactorquickedit":
-                    WindowsFormsControlLibrary1.KF.PishFactorQuick.hasPermitToEditFactor = true;
+                    WindowsFormsControlLibrary1.KF.PishFactorQuick.hasPermitToEditFactor = permit;
                     break;
                 case "cylanomainformfactor":
-                    Customization.CylaNo.MainFormFactor.hasPermitToDeleteFactor = true;
+                    Customization.CylaNo.MainFormFactor.hasPermitToDeleteFactor = permit;
                     break;
                 case "pardakht":
-                    Khazaneh.Pardakht.hasPermitToDeleteFactor = true;
+                    Khazaneh.Pardakht.hasPermitToDeleteFactor = permit;
                     break;
                 case "daryaft":
-                    Khazaneh.Daryaft.hasPermitToDeleteFactor = true;
+                    Khazaneh.Daryaft.hasPermitToDeleteFactor = permit;
                     break;
                 case "chequehistory":
-                    DeleteCheque();
+                    if (permit)
+                        DeleteCheque();
                     break;
             }
-            Close();
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

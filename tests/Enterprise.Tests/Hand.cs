@@ -100,6 +100,10 @@ namespace Enterprise.Tests
 
         // The types of window that a hand is driving: no other driver answers them.
         private static readonly List<Type> driven = new List<Type>();
+        private static readonly HashSet<Form> noted = new HashSet<Form>();
+
+        /// <summary>The texts of the message boxes that Driving has answered, in turn (a test that reads them clears them first).</summary>
+        public static readonly List<string> Shown = new List<string>();
 
         /// <summary>
         /// Runs the action; each window of type T that it opens is handed once to the hand, which works in it as a
@@ -117,7 +121,11 @@ namespace Enterprise.Tests
                     if (form is T && form.Visible && handed.Add(form))
                         form.BeginInvoke(new Action(() => { try { hand((T)form); } finally { done.Add(form); } }));
                     else if (form.Modal && (done.Contains(form) || !driven.Any(t => t.IsInstanceOfType(form))))
+                    {
+                        if (noted.Add(form) && form.GetType().GetField("msgbox_text", Flags)?.GetValue(form) is string text)
+                            Shown.Add(text);
                         form.DialogResult = answer;
+                    }
             };
             driven.Add(typeof(T));
             timer.Start();

@@ -241,7 +241,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_line_of_an_invoice_opened_from_the_list_lists_its_tiers_and_is_stored_again_as_a_sales_line()
+        public void A_line_of_an_invoice_opened_from_the_list_lists_its_tiers_and_is_stored_again_only_with_a_manager_s_password()
         {
             long customer = Start(7901);
             MainAction.PublicIUD("insert into priceType (type, fpCode, name, code) values (1, 1, N'عمده', 1), (1, 1, N'خرده', 2)");
@@ -252,10 +252,36 @@ namespace Enterprise.Tests
             Hand.Press(form, "toolStripButton2");
             form.Close();
 
-            // «فاکتورهای فروش», «مشاهده», the invoice chosen with Enter; on its line the price is cleared and the tier خرده chosen, then «ذخیره».
+            // On its line the price is cleared and the tier خرده chosen; «ذخیره» asks for a manager's password, which is given.
+            var tiers = new List<string>();
+            List<string> given = Edit(grid => Hand.Driving<Selletra.PriceTypes>(prices =>
+            {
+                var choices = Hand.Find<DataGridView>(prices, "grid1");
+                tiers.AddRange(choices.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["type"].Value + " " + r.Cells["price"].Value));
+                choices.CurrentCell = choices.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["type"].Value) == "خرده").Cells["type"];
+                Hand.Key(choices, Keys.Return);
+                Hand.Activate(grid.FindForm());
+            }, () => Hand.Type(grid, 0, "uniqPrice", "")), "admin");
+            // The next edit asks again: a wrong password, then «انصراف».
+            List<string> refused = Edit(grid => Hand.Type(grid, 0, "uniqPrice", "18000"), "nimda");
+
+            Assert.Equal(new[] { "خرده 17,000", "عمده 16,000" }, tiers.ToArray());
+            Assert.Equal(new[] { "عملیات با موفقیت انجام شد", "آیا مایل به خروج هستید؟" }, given);
+            Assert.Equal(new[] { "رمز عبور اشتباه است", "شما امکان ویرایش فاکتور را ندارید", "آیا مایل به خروج هستید؟" }, refused);
+            Assert.Equal("17000 factor", Select("select uniqPrice, recordType from factorBody").Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + " " + r[1]).Single());
+        }
+
+        /// <summary>
+        /// «فاکتورهای فروش», «مشاهده», the invoice chosen with Enter; its grid is edited, then «ذخیره», and the password typed
+        /// where the manager's password is asked and its button pressed (and «انصراف» if it is refused).
+        /// </summary>
+        private List<string> Edit(Action<DataGridView> edit, string password)
+        {
+            // The message boxes are left to the hands, which note them and answer Yes.
+            answer.Stop();
+            Hand.Shown.Clear();
             Hand.Press(main, "buttonItem90");
             Application.DoEvents();
-            var tiers = new List<string>();
             Hand.Driving<Public.FactorsList>(list =>
             {
                 var rows = Hand.Find<DataGridView>(list, "grid1");
@@ -263,28 +289,20 @@ namespace Enterprise.Tests
                 Hand.Driving<Selletra.MainFormFactor>(invoice =>
                 {
                     Hand.Activate(invoice);
-                    var grid = Hand.Find<DataGridView>(invoice, "grid1");
-                    Hand.Driving<Selletra.PriceTypes>(prices =>
+                    edit(Hand.Find<DataGridView>(invoice, "grid1"));
+                    Hand.Driving<Public.GetPassword>(asking =>
                     {
-                        var choices = Hand.Find<DataGridView>(prices, "grid1");
-                        tiers.AddRange(choices.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["type"].Value + " " + r.Cells["price"].Value));
-                        choices.CurrentCell = choices.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["type"].Value) == "خرده").Cells["type"];
-                        Hand.Key(choices, Keys.Return);
-                        Hand.Activate(invoice);
-                    }, () => Hand.Type(grid, 0, "uniqPrice", ""));
-                    // «ذخیره» asks for a manager's password before an invoice is edited.
-                    Hand.Driving<Public.GetPassword>(password =>
-                    {
-                        Hand.Write(Hand.Find<TextBox>(password, "textBox1"), "admin");
-                        Hand.Press(password, "buttonOK");
-                    }, () => Hand.Press(invoice, "toolStripButton2"));
+                        Hand.Write(Hand.Find<TextBox>(asking, "textBox1"), password);
+                        Hand.Press(asking, "buttonOK");
+                        if (asking.Visible)
+                            Hand.Press(asking, "buttonCancel");
+                    }, () => Hand.Press(invoice, "toolStripButton2"), DialogResult.Yes);
                     invoice.Close();
-                }, () => Hand.Key(rows, Keys.Return));
+                }, () => Hand.Key(rows, Keys.Return), DialogResult.Yes);
                 list.Close();
-            }, () => Hand.Press(Application.OpenForms.OfType<Reports.SelleTra.GetDate>().Last(), "buttonX1"));
-
-            Assert.Equal(new[] { "خرده 17,000", "عمده 16,000" }, tiers.ToArray());
-            Assert.Equal("17000 factor", Select("select uniqPrice, recordType from factorBody").Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + " " + r[1]).Single());
+            }, () => Hand.Press(Application.OpenForms.OfType<Reports.SelleTra.GetDate>().Last(), "buttonX1"), DialogResult.Yes);
+            answer.Start();
+            return Hand.Shown.ToList();
         }
     }
 }
