@@ -8,7 +8,9 @@ namespace WindowsFormsControlLibrary1
     /// <summary>
     /// Lists the databases on the server and switches the program to the one picked. On the login
     /// screen the pick only changes the database the login reads; in a main window the user must
-    /// log in again, so the window closes and a new login opens on the database picked.
+    /// log in again, so the window closes and a new login opens on the database picked. The switch
+    /// is made only once the window has closed: No to its closing question keeps it, and the
+    /// program, on the database it shows.
     /// </summary>
     public partial class DBSelect : UserControl
     {
@@ -21,6 +23,7 @@ namespace WindowsFormsControlLibrary1
 
         private Form mainForm;
         private bool loading = false;
+        private string chosenDBName;
 
         public DBSelect()
         {
@@ -30,11 +33,13 @@ namespace WindowsFormsControlLibrary1
         public void SetMainForm(Form form)
         {
             mainForm = form;
+            mainForm.FormClosed += mainForm_FormClosed;
         }
 
         public void SetButtonMain(Form form)
         {
             mainForm = form;
+            mainForm.FormClosed += mainForm_FormClosed;
         }
 
         /// <summary>
@@ -70,13 +75,42 @@ namespace WindowsFormsControlLibrary1
             {
                 if (MessageBox.Show("برای کار با بانک اطلاعاتی " + dbName + " باید دوباره وارد شوید. ادامه می دهید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
-                    loading = true;
-                    listBox1.SelectedIndex = listBox1.Items.IndexOf(PublicVars.publicDBName ?? "");
-                    loading = false;
+                    ShowCurrent();
                     return;
                 }
             }
 
+            if (isFromMainForm && mainForm != null)
+            {
+                // Both logout flags are set, as the main windows' own logout does, so closing the
+                // main window is not taken for leaving the program. The window switches the program
+                // when it has closed (mainForm_FormClosed); if its closing question keeps it open,
+                // the pick and the flags are undone.
+                global::MainForm.MainForm.goForLogOut = 1;
+                global::MainForm.ButtonForm.ButtonMain.goForLogOut = 1;
+                chosenDBName = dbName;
+                mainForm.Close();
+                if (chosenDBName != null)
+                {
+                    chosenDBName = null;
+                    global::MainForm.MainForm.goForLogOut = 0;
+                    global::MainForm.ButtonForm.ButtonMain.goForLogOut = 0;
+                    ShowCurrent();
+                }
+                return;
+            }
+            SwitchTo(dbName);
+        }
+
+        private void ShowCurrent()
+        {
+            loading = true;
+            listBox1.SelectedIndex = listBox1.Items.IndexOf(PublicVars.publicDBName ?? "");
+            loading = false;
+        }
+
+        private void SwitchTo(string dbName)
+        {
             // The connection string is built as the other screens build one for a database on
             // the server.
             PublicVars.setPublicConString(
@@ -86,17 +120,15 @@ namespace WindowsFormsControlLibrary1
                 "server=" + PublicVars.serverName);
             PublicVars.setPublicDbName(dbName);
             DatabaseChanged?.Invoke(this, EventArgs.Empty);
+        }
 
-            if (isFromMainForm && mainForm != null)
-            {
-                // Both logout flags are set, as the main windows' own logout does, so closing the
-                // main window is not taken for leaving the program.
-                global::MainForm.MainForm.goForLogOut = 1;
-                global::MainForm.ButtonForm.ButtonMain.goForLogOut = 1;
-                LogInSystem login = new LogInSystem();
-                login.Show();
-                mainForm.Close();
-            }
+        private void mainForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (chosenDBName == null)
+                return;
+            SwitchTo(chosenDBName);
+            chosenDBName = null;
+            new LogInSystem().Show();
         }
     }
 }

@@ -66,6 +66,17 @@ namespace Enterprise.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks the list box's item with the left button, as the message loop hands the mouse on.</summary>
+        public static void Click(ListBox list, string item)
+        {
+            list.TopIndex = list.Items.IndexOf(item);
+            System.Drawing.Rectangle rectangle = list.GetItemRectangle(list.Items.IndexOf(item));
+            var at = (IntPtr)((rectangle.Y + rectangle.Height / 2) << 16 | (rectangle.X + rectangle.Width / 2));
+            Send(list, 0x201, (IntPtr)1, at);
+            Send(list, 0x202, IntPtr.Zero, at);
+            Application.DoEvents();
+        }
+
         private static void Send(Control control, int message, IntPtr w, IntPtr l)
         {
             typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { Message.Create(control.Handle, message, w, l) });

@@ -179,5 +179,74 @@ namespace Enterprise.Tests
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is Public.LogInSystem && f.Visible);
             Assert.Equal(1, MainForm.MainForm.goForLogOut);
         }
+
+        [Fact]
+        public void A_database_chosen_in_the_main_window_is_switched_to_only_when_the_window_closes()
+        {
+            // The program was started on this database; the other is on the same server.
+            Public.PublicVars.GetPublicConString();
+            Public.PublicVars.GetPublicDBName();
+            string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName;
+            Public.PublicVars.setPublicConString(FreshDatabase.Server + db.Name);
+            Public.PublicVars.setPublicDbName(db.Name);
+            using (var other = new FreshDatabase())
+                try
+                {
+                    var main = Hand.LogIn();
+                    var list = Hand.Find<ListBox>(Hand.Find<Control>(main, "dbSelect1"), "listBox1");
+                    var asked = new[] { "برای کار با بانک اطلاعاتی " + other.Name + " باید دوباره وارد شوید. ادامه می دهید؟", "آیا مطمئن هستید که می خواهید از برنامه خارج شوید؟" };
+
+                    // The other database clicked in the main window's list, the new login agreed to, and No to leaving the program.
+                    Assert.Equal(asked, Choose(list, other.Name, DialogResult.No));
+                    Assert.False(main.IsDisposed);
+                    Assert.Equal(db.Name, list.SelectedItem);
+                    Assert.Equal(db.Name, Public.PublicVars.publicDBName);
+                    Assert.Equal(0, MainForm.MainForm.goForLogOut);
+                    Public.PublicVars.GetPublicConString();
+                    Public.PublicVars.GetPublicDBName();
+                    Assert.Equal(FreshDatabase.Server + db.Name, Public.PublicVars.publicConString);
+                    Assert.Equal(db.Name, Public.PublicVars.publicDBName);
+
+                    // Again, and Yes: the login opens on the other database, which the next start takes too.
+                    Assert.Equal(asked, Choose(list, other.Name, DialogResult.Yes));
+                    Assert.True(main.IsDisposed);
+                    var login = Application.OpenForms.OfType<Public.LogInSystem>().Single();
+                    Assert.Equal(other.Name, Hand.Find<ListBox>(Hand.Find<Control>(login, "dbSelect1"), "listBox1").SelectedItem);
+                    Public.PublicVars.GetPublicConString();
+                    Public.PublicVars.GetPublicDBName();
+                    Assert.Contains("database= " + other.Name + ";", Public.PublicVars.publicConString);
+                    Assert.Equal(other.Name, Public.PublicVars.publicDBName);
+                }
+                finally
+                {
+                    Public.PublicVars.setPublicConString(conString);
+                    Public.PublicVars.setPublicDbName(dbName);
+                }
+        }
+
+        /// <summary>
+        /// Clicks the database in the list; the new login is agreed to and the question whether to leave the program
+        /// answered as given. The texts of the message boxes are returned.
+        /// </summary>
+        private List<string> Choose(ListBox list, string database, DialogResult leave)
+        {
+            var shown = new List<string>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.Modal)
+                    {
+                        // Mono's message box draws its text: it is read from the box's own field.
+                        shown.Add(form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form) as string);
+                        Answer(form, shown.Count == 1 ? DialogResult.Yes : leave);
+                    }
+            };
+            answer.Start();
+            Hand.Click(list, database);
+            answer.Dispose();
+            Application.DoEvents();
+            return shown;
+        }
     }
 }
