@@ -74,22 +74,22 @@ namespace Enterprise.Tests
             DateTime before = Hand.LastPrinted();
             bool asked = false;
             var errors = new List<Exception>();
-            var shown = new List<string>();
+            Hand.Shown.Clear();
             System.Threading.ThreadExceptionEventHandler noted = (sender, e) => errors.Add(e.Exception);
             Application.ThreadException += noted;
             try
             {
-                shown.AddRange(Hand.Driving<Public.Print>(print =>
+                Hand.Driving<Public.Print>(print =>
                 {
-                    shown.AddRange(Hand.Driving<Selletra.DepoOutPrintSetting>(setting =>
+                    Hand.Driving<Selletra.DepoOutPrintSetting>(setting =>
                     {
                         asked = true;
                         Hand.Find<RadioButton>(setting, "radioButtonA4").Checked = true;
                         Hand.Find<RadioButton>(setting, "radioButtonLandscape").Checked = true;
                         Hand.Press(setting, "buttonSave");
-                    }, () => Hand.Press(print, "buttonX12")));
+                    }, () => Hand.Press(print, "buttonX12"));
                     Hand.Press(print, "buttonX12");
-                }, () => Hand.Press(invoice, "toolStripButton2"), DialogResult.No));
+                }, () => Hand.Press(invoice, "toolStripButton2"), DialogResult.No);
             }
             finally
             {
@@ -103,7 +103,7 @@ namespace Enterprise.Tests
             Assert.Equal("land", c.GetCustomeVariable(1, 0, "depoOutPortLandStatic"));
             Assert.Equal("2", c.GetCustomeVariable(1, 0, "depoOutWichPrintStatic"));
             // No other message than the invoice's print question (answered No), the size not yet set and the sale's number; the sale stored once.
-            Assert.True(shown.Distinct().OrderBy(m => m).SequenceEqual(new[] { "آیا می خواهید این فاکتور را چاپ کنید؟", "سایز ثابت برگه ورود و خروج انبار مشخص نشده است", "فاکتور با شماره 1 ثبت شد" }.OrderBy(m => m)), string.Join(" | ", shown));
+            Assert.True(Hand.Shown.Distinct().OrderBy(m => m).SequenceEqual(new[] { "آیا می خواهید این فاکتور را چاپ کنید؟", "سایز ثابت برگه ورود و خروج انبار مشخص نشده است", "فاکتور با شماره 1 ثبت شد" }.OrderBy(m => m)), string.Join(" | ", Hand.Shown));
             Assert.Equal(1, Convert.ToInt32(Public.DBManagement.MainAction.PublicSelect("select count(*) from factorHeader where factorType = 'foroosh'").Rows[0][0]));
             Assert.True(Hand.PrintedSince(before));
         }

@@ -67,6 +67,17 @@ namespace Enterprise.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks the list box's item with the left button, as the message loop hands the mouse on.</summary>
+        public static void Click(ListBox list, string item)
+        {
+            list.TopIndex = list.Items.IndexOf(item);
+            System.Drawing.Rectangle rectangle = list.GetItemRectangle(list.Items.IndexOf(item));
+            var at = (IntPtr)((rectangle.Y + rectangle.Height / 2) << 16 | (rectangle.X + rectangle.Width / 2));
+            Send(list, 0x201, (IntPtr)1, at);
+            Send(list, 0x202, IntPtr.Zero, at);
+            Application.DoEvents();
+        }
+
         private static void Send(Control control, int message, IntPtr w, IntPtr l)
         {
             typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { Message.Create(control.Handle, message, w, l) });
@@ -101,18 +112,20 @@ namespace Enterprise.Tests
 
         // The types of window that a hand is driving: no other driver answers them.
         private static readonly List<Type> driven = new List<Type>();
+        private static readonly HashSet<Form> noted = new HashSet<Form>();
+
+        /// <summary>The texts of the message boxes that Driving has answered, in turn (a test that reads them clears them first).</summary>
+        public static readonly List<string> Shown = new List<string>();
 
         /// <summary>
         /// Runs the action; each window of type T that it opens is handed once to the hand, which works in it as a
         /// user does, and every other modal window (a message box, or a T the hand left open) is closed with the
-        /// answer given. The texts of the message boxes it answered are returned.
+        /// answer given.
         /// </summary>
-        public static List<string> Driving<T>(Action<T> hand, Action action, DialogResult answer = DialogResult.OK) where T : Form
+        public static void Driving<T>(Action<T> hand, Action action, DialogResult answer = DialogResult.OK) where T : Form
         {
             var handed = new HashSet<Form>();
             var done = new HashSet<Form>();
-            var answered = new HashSet<Form>();
-            var shown = new List<string>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -121,8 +134,8 @@ namespace Enterprise.Tests
                         form.BeginInvoke(new Action(() => { try { hand((T)form); } finally { done.Add(form); } }));
                     else if (form.Modal && (done.Contains(form) || !driven.Any(t => t.IsInstanceOfType(form))))
                     {
-                        if (answered.Add(form) && form.GetType().GetField("msgbox_text", Flags)?.GetValue(form) is string text)
-                            shown.Add(text);
+                        if (noted.Add(form) && form.GetType().GetField("msgbox_text", Flags)?.GetValue(form) is string text)
+                            Shown.Add(text);
                         form.DialogResult = answer;
                     }
             };
@@ -130,7 +143,6 @@ namespace Enterprise.Tests
             timer.Start();
             try { action(); }
             finally { timer.Dispose(); driven.Remove(typeof(T)); }
-            return shown;
         }
 
         /// <summary>
