@@ -92,6 +92,9 @@ namespace Public
                 case "pishfactorquickedit":
                     WindowsFormsControlLibrary1.KF.PishFactorQuick.hasPermitToEditFactor = permit;
                     break;
+                case "mainformfactor":
+                    Selletra.MainFormFactor.hasPermitToDeleteFactor = permit;
+                    break;
                 case "cylanomainformfactor":
                     Customization.CylaNo.MainFormFactor.hasPermitToDeleteFactor = permit;
                     break;

@@ -38,7 +38,7 @@ namespace Enterprise.Tests
                 Public.CreateDefaultCodes.fpc = 1;
                 Public.CreateDefaultCodes.Create();
             }
-            foreach (string table in new[] { "factorHeader", "factorBody", "products", "productsUnits", "productsScale", "depo", "contacts", "priceType", "productToPriceType", "visitors" })
+            foreach (string table in new[] { "factorHeader", "factorBody", "products", "productsUnits", "productsScale", "depo", "contacts", "priceType", "productToPriceType", "visitors", "shBody" })
                 MainAction.PublicIUD("delete from " + table);
             // The invoice screen loads its icon from beside the running program (here the test runner).
             string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
@@ -271,11 +271,32 @@ namespace Enterprise.Tests
             Assert.Equal("17000 factor", Select("select uniqPrice, recordType from factorBody").Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + " " + r[1]).Single());
         }
 
+        [Fact]
+        public void A_sales_invoice_opened_from_the_list_is_deleted_with_its_lines_and_voucher_lines_only_with_a_manager_s_password()
+        {
+            long customer = Start(7911);
+            var form = NewLine(customer, 7911, 2);
+            Hand.Type(Hand.Find<DataGridView>(form, "grid1"), 0, "uniqPrice", "15000");
+            Hand.Press(form, "toolStripButton2");
+            form.Close();
+            Func<string> stored = () => string.Join(" ", new[] { "factorHeader", "factorBody", "shBody" }.Select(table => Count("select count(*) from " + table) > 0));
+
+            // «حذف» on the invoice, Yes to its question; a wrong password (then «انصراف»), and next time the right one.
+            List<string> refused = Edit(grid => { }, "nimda", "toolStripButton3");
+            string kept = stored();
+            List<string> given = Edit(grid => { }, "admin", "toolStripButton3");
+
+            Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید؟", "رمز عبور اشتباه است", "آیا مایل به خروج هستید؟" }, refused);
+            Assert.Equal("True True True", kept);
+            Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید؟", "آیا مایل به خروج هستید؟" }, given);
+            Assert.Equal("False False False", stored());
+        }
+
         /// <summary>
-        /// «فاکتورهای فروش», «مشاهده», the invoice chosen with Enter; its grid is edited, then «ذخیره», and the password typed
-        /// where the manager's password is asked and its button pressed (and «انصراف» if it is refused).
+        /// «فاکتورهای فروش», «مشاهده», the invoice chosen with Enter; its grid is edited, then «ذخیره» (or the button given), and
+        /// the password typed where the manager's password is asked and its button pressed (and «انصراف» if it is refused).
         /// </summary>
-        private List<string> Edit(Action<DataGridView> edit, string password)
+        private List<string> Edit(Action<DataGridView> edit, string password, string button = "toolStripButton2")
         {
             // The message boxes are left to the hands, which note them and answer Yes.
             answer.Stop();
@@ -296,7 +317,7 @@ namespace Enterprise.Tests
                         Hand.Press(asking, "buttonOK");
                         if (asking.Visible)
                             Hand.Press(asking, "buttonCancel");
-                    }, () => Hand.Press(invoice, "toolStripButton2"), DialogResult.Yes);
+                    }, () => Hand.Press(invoice, button), DialogResult.Yes);
                     invoice.Close();
                 }, () => Hand.Key(rows, Keys.Return), DialogResult.Yes);
                 list.Close();
