@@ -25,8 +25,9 @@ namespace Evbera
                             grid2["quantity2", i].Tag = (Convert.ToDouble(grid2.Rows[i].Cells["quantity2"].Value) + 1);
                             grid2["quantity2", i].Value = grid2["quantity2", i].Tag;
                             newRow = false;
-                            grid2["totalPrice1_2", i].Value = Convert.ToDouble(grid2["quantity2", i].Value) *
+                            grid2["totalPrice1_2", i].Tag = Convert.ToDouble(grid2["quantity2", i].Value) *
                                                               Convert.ToDouble(grid2["uniqPrice2", i].Value);
+                            grid2["totalPrice1_2", i].Value = grid2["totalPrice1_2", i].Tag;
                             double takhfif = 0;
                             if (Convert.ToDouble(grid2["takhfifPercent2", i].Tag) > 0)
                             {

@@ -274,40 +274,89 @@ namespace Enterprise.Tests
             Assert.Equal("office@shop.ir", mail["from"].ToString());
         }
 
-        [Fact]
-        public void A_new_till_sale_paid_in_cash_shows_its_cash_when_found_again_from_the_tills_search()
+        // The till's questions and its note of success: any other message box is an error.
+        private static readonly string[] TillMessages = { "آیا فاکتور چاپ شود؟", "عملیات با موفقیت انجام شد" };
+
+        /// <summary>The till opened from the main window; its shop is set up first, once: the default customer, the dairy group's buttons (buttonX1 شیر at 30,000, buttonX2 پیچ at 11,000, buttonX3 مهره at 4,000), a depot, a cash box and a bank.</summary>
+        private Evbera.EvberaMain Till()
         {
-            Sql("insert into products (pk, code, name, type, fpCode, scale, defualtDepo, salePrice, minForooshPrice) values (951, 51, N'شیر', 1, 1, 1, 0, 30000, 30000)");
-            Sql("insert into depo (fpCode, code, name) values (1, 1, N'انبار فروشگاه')");
-            Sql("insert into contacts (pk, code, HAName, HAFamily, type, fpCode) values (61, 61, N'مینا', N'صبور', 'customer', 1)");
-            Sql("insert into evbera (fpCode, name) values (1, N'صندوق فروشگاه')");
-            Sql("insert into bank1 (fpCode, name) values (1, N'ملی')");
-            Sql("insert into evberaProductsGroup (fpCode, name) values (1, N'لبنیات')");
-            Sql("insert into evberaButtons (fpCode, productGroup, buttonName, productPK, productName) values (1, (select max(pk) from evberaProductsGroup), 'buttonX1', 951, N'شیر')");
-            Sql("insert into settingEvberaMale (fpCode, defualtCustomer) values (1, 61)");
-
+            if (Select("select pk from products where pk = 951").Rows.Count == 0)
+            {
+                // Sales post a voucher of their own, at the default sales, cost-of-goods and stock accounts.
+                Sql("insert into settingForoosh (fpCode, sanadHesabdariType) values (1, 1)");
+                Sql("insert into settingSabtMojoodi (fpCode, type) values (1, N'advari')");
+                Sql("insert into ForooshDefCodes (fpCode, kol, moeen, tafsili1) values (1, 601, 1, 0)");
+                Sql("insert into kol (code, fpCode, name, groupPK) values (501, 1, N'بهای تمام شده', 1), (105, 1, N'موجودی کالا', 1)");
+                Sql("insert into bahayeTamamShodehDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) select 1, pk, 0, 0, 0, 0, 0 from kol where code = 501");
+                Sql("insert into mojoodiyeKalaDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) select 1, pk, 0, 0, 0, 0, 0 from kol where code = 105");
+                Sql("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
+                Sql("insert into productsScale (fpCode, bigUnit, bigScale, littleUnit, littleScale, thirdUnit, thirdScale) select 1, pk, 1, pk, 1, pk, 1 from productsUnits");
+                Sql("insert into products (pk, code, name, type, fpCode, scale, defualtDepo, salePrice, minForooshPrice) select 951, 51, N'شیر', 1, 1, max(pk), 0, 30000, 30000 from productsScale union all select 952, 52, N'پیچ', 1, 1, max(pk), 0, 11000, 11000 from productsScale union all select 953, 53, N'مهره', 1, 1, max(pk), 0, 4000, 4000 from productsScale");
+                Sql("insert into depo (fpCode, code, name) values (1, 1, N'انبار فروشگاه')");
+                Sql("insert into contacts (pk, code, HAName, HAFamily, type, fpCode) values (61, 61, N'مینا', N'صبور', 'customer', 1)");
+                Sql("insert into evbera (fpCode, name) values (1, N'صندوق فروشگاه')");
+                Sql("insert into bank1 (fpCode, name, hesabNo) values (1, N'ملی', '1111')");
+                Sql("insert into evberaProductsGroup (fpCode, name) values (1, N'لبنیات')");
+                Sql("insert into evberaButtons (fpCode, productGroup, buttonName, productPK, productName) select 1, max(pk), 'buttonX1', 951, N'شیر' from evberaProductsGroup union all select 1, max(pk), 'buttonX2', 952, N'پیچ' from evberaProductsGroup union all select 1, max(pk), 'buttonX3', 953, N'مهره' from evberaProductsGroup");
+                Sql("insert into settingEvberaMale (fpCode, defualtCustomer) values (1, 61)");
+            }
             Press("buttonItem78");
-            var till = Application.OpenForms.OfType<Evbera.EvberaMain>().Single();
-            Hand.Press(till, "buttonX1");
-            var cash = Hand.Find<TextBox>(till, "naqdPriceTXT");
-            cash.SelectAll();
-            Hand.Write(cash, "30000");
+            return Application.OpenForms.OfType<Evbera.EvberaMain>().Single();
+        }
+
+        /// <summary>In the till: the products' buttons pressed, the cash typed and the sale saved; its code is returned.</summary>
+        private static string Sell(Evbera.EvberaMain till, string cash, params string[] buttons)
+        {
+            foreach (string button in buttons)
+                Hand.Press(till, button);
+            var box = Hand.Find<TextBox>(till, "naqdPriceTXT");
+            box.SelectAll();
+            Hand.Write(box, cash);
             Hand.Press(till, "buttonX72");
-            Assert.True(Select("select pk from daryaft").Rows.Count == 1, string.Join(" | ", shown));
-            till.Close();
+            return Select("select max(code) from factorHeader where factorType = 'evbera'").Rows[0][0].ToString();
+        }
 
-            // The till opened again, the sale found from its invoice search.
-            Press("buttonItem78");
-            till = Application.OpenForms.OfType<Evbera.EvberaMain>().Single();
+        /// <summary>The till's sale of that code found from its invoice search and shown; its invoice's pk is returned.</summary>
+        private static long Find(Evbera.EvberaMain till, string code)
+        {
             Hand.Driving<Public.FactorSearch>(search =>
             {
-                Hand.Write(Hand.Find<TextBox>(search, "textBox1"), "صبور");
+                // The exact code, not every sale whose fields hold its digits.
+                Hand.Find<RadioButton>(search, "radioButton1").PerformClick();
+                Hand.Write(Hand.Find<TextBox>(search, "textBox1"), code);
                 Hand.Press(search, "buttonX1");
                 var found = Hand.Find<DataGridView>(search, "grid1");
                 found.CurrentCell = found.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Hand.Key(found, Keys.Return);
             }, () => Hand.Press(till, "toolStripButton6"));
             Hand.Activate(till);
+            return Convert.ToInt64(Select("select pk from factorHeader where factorType = 'evbera' and code = " + code).Rows[0][0]);
+        }
+
+        private static string Count(params string[] tables)
+        {
+            return string.Join(" ", tables.Select(t => Select("select count(*) from " + t).Rows[0][0]));
+        }
+
+        [Fact]
+        public void A_till_sale_with_a_products_button_pressed_twice_posts_its_voucher_at_the_sales_total()
+        {
+            string code = Sell(Till(), "26000", "buttonX2", "buttonX2", "buttonX3");
+            Assert.Empty(shown.Except(TillMessages));
+            var sale = Select("select sum(bedehkar), sum(bestankar) from shbody where type = 4 and sourcePK = (select pk from factorHeader where factorType = 'evbera' and code = " + code + ")").Rows[0];
+            Assert.Equal(new[] { 26000.0, 26000.0 }, new[] { Convert.ToDouble(sale[0]), Convert.ToDouble(sale[1]) });
+        }
+
+        [Fact]
+        public void A_new_till_sale_paid_in_cash_shows_its_cash_when_found_again_from_the_tills_search()
+        {
+            var till = Till();
+            string code = Sell(till, "30000", "buttonX1");
+            till.Close();
+
+            // The till opened again, the sale found from its invoice search.
+            till = Till();
+            Find(till, code);
             Assert.Equal("30,000", Hand.Find<TextBox>(till, "naqdPriceTXT").Text);
         }
 
