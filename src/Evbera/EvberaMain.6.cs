@@ -196,9 +196,9 @@ namespace Evbera {
 						dt = Public.DBManagement.MainAction.PublicSelect("select code from factorHeader where pk = " + headerPK + " and fpCode = " + Public.PublicVars.fpCode);
 						long cod = Convert.ToInt64(dt.Rows[0]["code"]);
 						dt = Public.DBManagement.MainAction.PublicSelect("select pk from factorbody where headerCode = " + headerPK + " and fpCode = " + Public.PublicVars.fpCode);
-						if (dt.Rows.Count < 1) {
-						} else {
-							Public.DBManagement.MainAction.PublicIUD("delete from factorbody where pk = " + dt.Rows[0]["pk"] + " and fpCode  = " + Public.PublicVars.fpCode);
+						for (int i = 0; i < dt.Rows.Count; i++) {
+							Public.SodooreAsnad.Delete(Convert.ToInt64(dt.Rows[i]["pk"]), 44, Public.PublicVars.fpCode);
+							Public.DBManagement.MainAction.PublicIUD("delete from factorbody where pk = " + dt.Rows[i]["pk"] + " and fpCode  = " + Public.PublicVars.fpCode);
 						}
 						Public.DBManagement.MainDB.UsersHistory.Reset();
 						Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();

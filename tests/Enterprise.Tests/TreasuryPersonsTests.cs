@@ -15,6 +15,7 @@ namespace Enterprise.Tests
         private MainForm.MainForm main;
         private readonly Timer answer = new Timer { Interval = 100 };
         private readonly List<string> shown = new List<string>();
+        private DialogResult reply = DialogResult.OK;
         // Other test classes set the session once for all their tests: it is given back after each test.
         private readonly string conString = Public.PublicVars.publicConString, dbName = Public.PublicVars.publicDBName, userPK = Public.PublicVars.userPK, databaseType = Public.PublicVars.databaseType;
         private readonly string fpStartDate = Public.PublicVars.fpStartDate, fpEndDate = Public.PublicVars.fpEndDate;
@@ -32,7 +33,7 @@ namespace Enterprise.Tests
             foreach (string picture in new[] { "evbera.png", "bank.png" })
                 if (!System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, picture)))
                     System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, picture), System.IO.Path.Combine(Application.StartupPath, picture));
-            // Each message box is noted and answered with OK.
+            // Each message box is noted and answered with the reply (OK unless the test says Yes).
             answer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
@@ -41,7 +42,7 @@ namespace Enterprise.Tests
                     if (form.Modal && text != null)
                     {
                         shown.Add((string)text.GetValue(form));
-                        form.DialogResult = DialogResult.OK;
+                        form.DialogResult = reply;
                     }
                 }
             };
@@ -275,7 +276,7 @@ namespace Enterprise.Tests
         }
 
         // The till's questions and its note of success: any other message box is an error.
-        private static readonly string[] TillMessages = { "آیا فاکتور چاپ شود؟", "عملیات با موفقیت انجام شد" };
+        private static readonly string[] TillMessages = { "آیا فاکتور چاپ شود؟", "عملیات با موفقیت انجام شد", "آیا مطمئن هستید که می خواهید این فاکتور را حذف کنید؟", "آیا سند دریافت این فاکتور حذف شود ؟ " };
 
         /// <summary>The till opened from the main window; its shop is set up first, once: the default customer, the dairy group's buttons (buttonX1 شیر at 30,000, buttonX2 پیچ at 11,000, buttonX3 مهره at 4,000), a depot, a cash box and a bank.</summary>
         private Evbera.EvberaMain Till()
@@ -345,6 +346,21 @@ namespace Enterprise.Tests
             Assert.Empty(shown.Except(TillMessages));
             var sale = Select("select sum(bedehkar), sum(bestankar) from shbody where type = 4 and sourcePK = (select pk from factorHeader where factorType = 'evbera' and code = " + code + ")").Rows[0];
             Assert.Equal(new[] { 26000.0, 26000.0 }, new[] { Convert.ToDouble(sale[0]), Convert.ToDouble(sale[1]) });
+        }
+
+        [Fact]
+        public void A_two_line_till_sale_found_from_the_tills_search_and_deleted_leaves_none_of_its_lines_receipt_or_voucher_lines()
+        {
+            var till = Till();
+            Sell(till, "30000", "buttonX1");
+            string before = Count("factorHeader", "factorBody", "daryaft", "shbody", "shheader");
+            long sale = Find(till, Sell(till, "26000", "buttonX2", "buttonX2", "buttonX3"));
+            Assert.Equal(2, Select("select pk from factorBody where headerCode = " + sale).Rows.Count);
+
+            reply = DialogResult.Yes;
+            Hand.Press(till, "toolStripButton8");
+            Assert.Equal(before, Count("factorHeader", "factorBody", "daryaft", "shbody", "shheader"));
+            Assert.Empty(shown.Except(TillMessages));
         }
 
         [Fact]
