@@ -374,7 +374,7 @@ namespace Evbera
                         // Same rule as in the new-invoice path: newHeaderID is the pk of header2
                         // only while no other factorHeader row has been inserted since
                         // header2.Insert. The re-inserted header gets a new pk, so the body lines
-                        // below use newHeaderID rather than headerPK.
+                        // and the receipt below use newHeaderID rather than headerPK.
                         long newHeaderID = numberer2.maxNumber("pk", "factorHeader", PublicVars.fpCode, PublicVars.publicConString) - 1L;
                         DBManagement.MainDB.UsersHistory.Reset();
                         DBManagement.MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
@@ -474,7 +474,7 @@ namespace Evbera
                             DBManagement.MainDB.Daryaft.Daryaft_fpCode = PublicVars.fpCode;
                             DBManagement.MainDB.Daryaft.Daryaft_naqd = Convert.ToDouble(this.naqdPriceTXT.SimpleText);
                             DBManagement.MainDB.Daryaft.Daryaft_naqdDescription = "سند دریافت صندوق فروشگاهی";
-                            DBManagement.MainDB.Daryaft.Daryaft_relatedFactorPK = headerPK;
+                            DBManagement.MainDB.Daryaft.Daryaft_relatedFactorPK = newHeaderID;
                             DBManagement.MainDB.Daryaft.Daryaft_relatedFactorSource = "evbera";
                             DBManagement.MainDB.Daryaft.Daryaft_evberaPK = Convert.ToInt64(this.radDropDownList5.SelectedItem.Tag);
                             DBManagement.MainDB.Daryaft.Daryaft_shenavar = "";

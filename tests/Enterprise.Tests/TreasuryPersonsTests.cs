@@ -364,16 +364,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_new_till_sale_paid_in_cash_shows_its_cash_when_found_again_from_the_tills_search()
+        public void A_till_sale_paid_in_cash_and_saved_over_shows_its_cash_when_found_again_from_the_tills_search_and_its_delete_takes_its_receipt()
         {
+            string receipts = Count("daryaft");
             var till = Till();
             string code = Sell(till, "30000", "buttonX1");
             till.Close();
 
-            // The till opened again, the sale found from its invoice search.
+            // The till opened again, the sale found from its invoice search and saved over; opened again, found again.
             till = Till();
             Find(till, code);
             Assert.Equal("30,000", Hand.Find<TextBox>(till, "naqdPriceTXT").Text);
+            Hand.Press(till, "buttonX72");
+            till.Close();
+            till = Till();
+            Find(till, code);
+            Assert.Equal("30,000", Hand.Find<TextBox>(till, "naqdPriceTXT").Text);
+
+            reply = DialogResult.Yes;
+            Hand.Press(till, "toolStripButton8");
+            Assert.Equal(receipts, Count("daryaft"));
+            Assert.Empty(shown.Except(TillMessages));
         }
 
         [Fact]
