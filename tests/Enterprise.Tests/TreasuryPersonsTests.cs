@@ -48,6 +48,8 @@ namespace Enterprise.Tests
             };
             answer.Start();
             LogIn();
+            // A box that what an earlier test class left shows while the login pumps messages is not this test's.
+            shown.Clear();
         }
 
         private void LogIn()
