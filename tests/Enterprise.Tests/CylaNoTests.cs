@@ -120,28 +120,56 @@ namespace Enterprise.Tests
         [Fact]
         public void An_order_of_two_rows_is_priced_from_each_products_area_fabric_iron_and_accessories_and_saved_with_its_totals()
         {
+            var shown = new List<string>();
+            Answering(DialogResult.Yes, SaveOrder(shown, out string total).Close);
+            DataTable body = Public.DBManagement.MainAction.PublicSelect("select p.code, b.quantity, b.uniqPrice, b.totalPrice3, c.a, c.b from factorBody b join products p on p.pk = b.productPK left join cylaNoFactorBody c on c.bodyPK = b.pk order by p.code");
+
+            Assert.True(body.Rows.Count == 2, string.Join(" | ", shown));
+            // 2 x 3 m (as in CylaNoTests): 11624171 each, two of them. 4 x 5 m, surface factor 1:
+            // fabric (20*1.1 + 18*0.5) m2 * 600000, fabrication 20*200, iron 20*2*30, accessories
+            // 1000, then the benefit factor: 24188060.
+            Assert.Equal(new object[] { 2.0, 11624171.0, 23248342.0, 3.0, 2.0 }, body.Rows[0].ItemArray.Skip(1).Select(Convert.ToDouble).Cast<object>().ToArray());
+            Assert.Equal(new object[] { 1.0, 24188060.0, 24188060.0, 5.0, 4.0 }, body.Rows[1].ItemArray.Skip(1).Select(Convert.ToDouble).Cast<object>().ToArray());
+            Assert.Equal(23248342.0 + 24188060.0, Convert.ToDouble(total));
+            Assert.Equal("pooshSabet", Public.DBManagement.MainAction.PublicSelect("select factorType from cylaNoFactorHeader").Rows[0][0]);
+        }
+
+        // The order chosen in the screen's list of orders, «حذف», Yes to its question and the manager's password.
+        [Fact]
+        public void A_saved_order_is_deleted_with_its_lines_and_voucher_lines_with_the_manager_s_password()
+        {
+            var shown = new List<string>();
+            var form = SaveOrder(shown, out _);
+            Func<string> stored = () => string.Join(" ", new[] { "factorHeader", "factorBody", "shBody" }.Select(table => Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select count(*) from " + table).Rows[0][0]) > 0));
+            string saved = stored();
+            Hand.Shown.Clear();
+            Hand.Choose(Hand.Find<ComboBox>(form, "comboBox2"), Hand.Find<ComboBox>(form, "comboBox2").Items[0].ToString());
+            Hand.Driving<Public.GetPassword>(asking =>
+            {
+                Hand.Write(Hand.Find<TextBox>(asking, "textBox1"), "admin");
+                Hand.Press(asking, "buttonOK");
+            }, () => Hand.Press(form, "toolStripButton3"), DialogResult.Yes);
+            form.Dispose();
+
+            Assert.True(saved == "True True True", saved + " " + string.Join(" | ", shown));
+            Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید؟" }, Hand.Shown);
+            Assert.Equal("False False False", stored());
+        }
+
+        // An order of two rows (8101 twice, 8102 once) saved on a new order screen, which is left open.
+        private Customization.CylaNo.MainFormFactor SaveOrder(List<string> shown, out string total)
+        {
             Public.PublicVars.userPK = "1";
-            Public.CreateDefaultCodes.fpc = 1;
-            Public.CreateDefaultCodes.Create();
-            string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
-            if (!System.IO.File.Exists(icon))
-                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mainLogo.ico"), icon);
-            Public.DBManagement.MainAction.PublicIUD("insert into cylaNoZarayeb (fpCode, zaribPerimeter, zarib1CoveredFloor, zarib2CoveredFloor) values (1, 2, 1.1, 0.5)");
-            Public.DBManagement.MainAction.PublicIUD("insert into dibatszarayeb (fpCode, zaribFabricPrice, euro, ironConstruction, zaribBenefit) values (1, 1.2, 50000, '30', 1.3)");
-            Public.DBManagement.MainAction.PublicIUD("insert into mehler (fpCode, name, price) values (1, N'برزنت', 10)");
-            long fabric = Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select max(pk) from mehler").Rows[0][0]);
-            Public.DBManagement.MainAction.PublicIUD("insert into productsUnits (fpCode, name) values (1, N'عدد')");
-            Public.DBManagement.MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, littleScale, bigScale) values (1, (select max(pk) from productsUnits), 0, 1, 1)");
-            Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, scale) values (1, 8101, N'سایبان ثابت', (select max(pk) from productsScale)), (1, 8102, N'سایبان بزرگ', (select max(pk) from productsScale))");
-            Public.DBManagement.MainAction.PublicIUD("insert into cylanoProducts (productPK, fpCode, width, length, surfaceFactor, fabricPriceEuroPK, fabrication_m2, iron1, priceAccessories) values" +
-                " ((select pk from products where code = 8101), 1, 2, 3, 1.5, " + fabric + ", 100, 4, 50), ((select pk from products where code = 8102), 1, 4, 5, 1, " + fabric + ", 200, 2, 1000)");
-            Public.DBManagement.MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
-            Public.DBManagement.MainAction.PublicIUD("insert into contacts (fpCode, HAname, hafamily, code, type) values (1, N'رضا', N'کریمی', 9301, 'customer')");
-            long contact = Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select max(pk) from contacts").Rows[0][0]);
+            // The class's database is seeded once; the orders of an earlier test are removed.
+            if (Public.DBManagement.MainAction.PublicSelect("select pk from contacts where code = 9301").Rows.Count == 0)
+                Seed();
+            foreach (string table in new[] { "factorHeader", "factorBody", "shBody", "cylaNoFactorHeader", "cylaNoFactorBody" })
+                Public.DBManagement.MainAction.PublicIUD("delete from " + table);
+            long contact = Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select pk from contacts where code = 9301").Rows[0][0]);
 
             Customization.CylaNo.MainFormFactor form = null;
-            string total = null;
-            var shown = Answering(DialogResult.OK, () => { form = new Customization.CylaNo.MainFormFactor("foroosh", "advance"); form.Show(); Application.DoEvents(); });
+            string sum = null;
+            shown.AddRange(Answering(DialogResult.OK, () => { form = new Customization.CylaNo.MainFormFactor("foroosh", "advance"); form.Show(); Application.DoEvents(); }));
             var grid = (DataGridView)form.Controls.Find("grid1", true)[0];
             // The customer picked in the list that F5 in the customer box opens.
             Hand.Pick<Public.CustomerSelect>(form, "pk", contact.ToString(), () => Hand.Key(Hand.Find<Control>(form, "comboBox1"), Keys.F5));
@@ -155,20 +183,31 @@ namespace Enterprise.Tests
                     Hand.Type(grid, row, "depo", "1");
                     Hand.Type(grid, row, "littleUnitQuantity", line[1]);
                 }
-                total = ((Label)form.Controls.Find("label6", true)[0]).Tag.ToString();
+                sum = ((Label)form.Controls.Find("label6", true)[0]).Tag.ToString();
                 Hand.Press(form, "toolStripButton2");
             }));
-            Answering(DialogResult.Yes, form.Close);
-            DataTable body = Public.DBManagement.MainAction.PublicSelect("select p.code, b.quantity, b.uniqPrice, b.totalPrice3, c.a, c.b from factorBody b join products p on p.pk = b.productPK left join cylaNoFactorBody c on c.bodyPK = b.pk order by p.code");
+            total = sum;
+            return form;
+        }
 
-            Assert.True(body.Rows.Count == 2, string.Join(" | ", shown));
-            // 2 x 3 m (as in CylaNoTests): 11624171 each, two of them. 4 x 5 m, surface factor 1:
-            // fabric (20*1.1 + 18*0.5) m2 * 600000, fabrication 20*200, iron 20*2*30, accessories
-            // 1000, then the benefit factor: 24188060.
-            Assert.Equal(new object[] { 2.0, 11624171.0, 23248342.0, 3.0, 2.0 }, body.Rows[0].ItemArray.Skip(1).Select(Convert.ToDouble).Cast<object>().ToArray());
-            Assert.Equal(new object[] { 1.0, 24188060.0, 24188060.0, 5.0, 4.0 }, body.Rows[1].ItemArray.Skip(1).Select(Convert.ToDouble).Cast<object>().ToArray());
-            Assert.Equal(23248342.0 + 24188060.0, Convert.ToDouble(total));
-            Assert.Equal("pooshSabet", Public.DBManagement.MainAction.PublicSelect("select factorType from cylaNoFactorHeader").Rows[0][0]);
+        private static void Seed()
+        {
+            Public.CreateDefaultCodes.fpc = 1;
+            Public.CreateDefaultCodes.Create();
+            string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
+            if (!System.IO.File.Exists(icon))
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mainLogo.ico"), icon);
+            Public.DBManagement.MainAction.PublicIUD("insert into cylaNoZarayeb (fpCode, zaribPerimeter, zarib1CoveredFloor, zarib2CoveredFloor) values (1, 2, 1.1, 0.5)");
+            Public.DBManagement.MainAction.PublicIUD("insert into dibatszarayeb (fpCode, zaribFabricPrice, euro, ironConstruction, zaribBenefit) values (1, 1.2, 50000, '30', 1.3)");
+            Public.DBManagement.MainAction.PublicIUD("insert into mehler (fpCode, name, price) values (1, N'برزنت', 10)");
+            long fabric = Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select max(pk) from mehler").Rows[0][0]);
+            Public.DBManagement.MainAction.PublicIUD("insert into productsUnits (fpCode, name) values (1, N'عدد')");
+            Public.DBManagement.MainAction.PublicIUD("insert into productsScale (fpCode, littleUnit, bigUnit, thirdUnit, littleScale, bigScale, thirdScale) values (1, (select max(pk) from productsUnits), 0, (select max(pk) from productsUnits), 1, 1, 1)");
+            Public.DBManagement.MainAction.PublicIUD("insert into products (fpCode, code, name, scale) values (1, 8101, N'سایبان ثابت', (select max(pk) from productsScale)), (1, 8102, N'سایبان بزرگ', (select max(pk) from productsScale))");
+            Public.DBManagement.MainAction.PublicIUD("insert into cylanoProducts (productPK, fpCode, width, length, surfaceFactor, fabricPriceEuroPK, fabrication_m2, iron1, priceAccessories) values" +
+                " ((select pk from products where code = 8101), 1, 2, 3, 1.5, " + fabric + ", 100, 4, 50), ((select pk from products where code = 8102), 1, 4, 5, 1, " + fabric + ", 200, 2, 1000)");
+            Public.DBManagement.MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')");
+            Public.DBManagement.MainAction.PublicIUD("insert into contacts (fpCode, HAname, hafamily, code, type) values (1, N'رضا', N'کریمی', 9301, 'customer')");
         }
     }
 }

@@ -346,15 +346,11 @@ namespace Customization.CylaNo
            zab = DBManagement.MainAction.PublicSelect(
                 "select rhPK from factorRH where factorpk = " + headerPK.ToString() +
                 " and fpCode = " + PublicVars.fpCode);
-            // When no factorRH row exists, the method returns here. The history entry, the SMS,
-            // the row deletes, the list refresh and the form reset below all run only when such a
-            // row exists.
-            if (zab.Rows.Count < 1)
-                return;
-            // A positive rhPK means a linked header exists. That header is set back to active = 1,
-            // and then the link row is removed. Because of this order, the link is only dropped
-            // once the other document has been restored.
-            if (Convert.ToInt64(zab.Rows[0]["rhPK"]) > 0)
+            // Only an invoice issued from a receipt or delivery note has a factorRH row. A positive
+            // rhPK means a linked header exists. That header is set back to active = 1, and then the
+            // link row is removed. Because of this order, the link is only dropped once the other
+            // document has been restored.
+            if (zab.Rows.Count > 0 && Convert.ToInt64(zab.Rows[0]["rhPK"]) > 0)
             {
                 DBManagement.MainAction.PublicIUD("update factorHeader set active = 1 where pk = " +
                                           zab.Rows[0]["rhpk"].ToString() + " and fpCode = " + PublicVars.fpCode);
