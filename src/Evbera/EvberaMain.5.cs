@@ -315,9 +315,14 @@ namespace Evbera
                         long factorCode = Convert.ToInt64(tbl.Rows[0]["code"]);
                         tbl = DBManagement.MainAction.PublicSelect("select pk from factorbody where headerCode = " + headerPK + " and fpCode = " + PublicVars.fpCode);
                         // The old body lines and header are deleted only when the header has at
-                        // least one body row.
+                        // least one body row. Each line's cost-of-goods entries (type 44, posted per
+                        // line) go first.
                         if (tbl.Rows.Count >= 1)
                         {
+                            for (int i = 0; i < tbl.Rows.Count; i++)
+                            {
+                                SodooreAsnad.Delete(Convert.ToInt64(tbl.Rows[i]["pk"]), 44, PublicVars.fpCode);
+                            }
                             DBManagement.MainAction.PublicIUD("delete from factorbody where headerCode = " + headerPK + " and fpCode  = " + PublicVars.fpCode);
                             DBManagement.MainAction.PublicIUD("delete from factorheader where pk = " + headerPK + " and fpCode  = " + PublicVars.fpCode);
                         }

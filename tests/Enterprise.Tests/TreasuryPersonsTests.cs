@@ -371,6 +371,8 @@ namespace Enterprise.Tests
             string receipts = Count("daryaft");
             var till = Till();
             string code = Sell(till, "30000", "buttonX1");
+            // The cost-of-goods lines (type 44) are posted once a line: saved over, the sale has one set, not two.
+            string cost = Count("shbody where type = 44");
             till.Close();
 
             // The till opened again, the sale found from its invoice search and saved over; opened again, found again.
@@ -378,6 +380,7 @@ namespace Enterprise.Tests
             Find(till, code);
             Assert.Equal("30,000", Hand.Find<TextBox>(till, "naqdPriceTXT").Text);
             Hand.Press(till, "buttonX72");
+            Assert.Equal(cost, Count("shbody where type = 44"));
             till.Close();
             till = Till();
             Find(till, code);
