@@ -2035,7 +2035,7 @@ namespace Selletra
             // code, newest first.
             if (factorType == "foroosh")
             {
-                factor = "SELECT  FactorHeader.pk,   FactorHeader.fpCode, FactorHeader.code, FactorHeader.customerPK, FactorHeader.date, Contacts.HAName, Contacts.HAFamily, Contacts.HOName FROM FactorHeader INNER JOIN " +
+                factor = "SELECT  FactorHeader.taxAction, FactorHeader.taxStatus, FactorHeader.pk,   FactorHeader.fpCode, FactorHeader.code, FactorHeader.customerPK, FactorHeader.date, Contacts.HAName, Contacts.HAFamily, Contacts.HOName FROM FactorHeader INNER JOIN " +
                 " Contacts ON FactorHeader.customerPK = Contacts.PK " +
                  " WHERE(FactorHeader.fpCode = " + PublicVars.fpCode + ") AND (FactorHeader.factorType = 'foroosh') " +
 

@@ -2253,6 +2253,7 @@ namespace Selletra
 
                     this.toolStripButton1.PerformClick();
                     this.comboBox1.Tag = null;
+                    dontDoActions = false;
                 }
                 catch (Exception es)
                 {

@@ -279,24 +279,29 @@ namespace Enterprise.Tests
             Hand.Type(Hand.Find<DataGridView>(form, "grid1"), 0, "uniqPrice", "15000");
             Hand.Press(form, "toolStripButton2");
             form.Close();
-            Func<string> stored = () => string.Join(" ", new[] { "factorHeader", "factorBody", "shBody" }.Select(table => Count("select count(*) from " + table) > 0));
+            // Two older invoices of the customer, listed below it, which stay.
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date) values ('foroosh', 1, " + customer + ", 2, '1400/01/01 10:00'), ('foroosh', 1, " + customer + ", 3, '1400/01/02 10:00')");
+            Func<string> stored = () => string.Join(" ", new[] { "factorHeader where code = 1", "factorBody", "shBody" }.Select(table => Count("select count(*) from " + table) > 0));
 
-            // «حذف» on the invoice, Yes to its question; a wrong password (then «انصراف»), and next time the right one.
+            // «حذف» on the invoice, Yes to its question; a wrong password (then «انصراف»), and next time the right one,
+            // after which the screen lists the invoices left.
             List<string> refused = Edit(grid => { }, "nimda", "toolStripButton3");
-            string kept = stored();
-            List<string> given = Edit(grid => { }, "admin", "toolStripButton3");
+            string kept = stored(), listed = null;
+            List<string> given = Edit(grid => { }, "admin", "toolStripButton3", invoice => listed = string.Join(" ", Hand.Find<DataGridView>(invoice, "grid2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code2"].Value)));
 
             Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید؟", "رمز عبور اشتباه است", "آیا مایل به خروج هستید؟" }, refused);
             Assert.Equal("True True True", kept);
             Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید؟", "آیا مایل به خروج هستید؟" }, given);
             Assert.Equal("False False False", stored());
+            Assert.Equal("3 2", listed);
         }
 
         /// <summary>
         /// «فاکتورهای فروش», «مشاهده», the invoice chosen with Enter; its grid is edited, then «ذخیره» (or the button given), and
-        /// the password typed where the manager's password is asked and its button pressed (and «انصراف» if it is refused).
+        /// the password typed where the manager's password is asked and its button pressed (and «انصراف» if it is refused);
+        /// the screen is then handed to done, if given, before it is closed.
         /// </summary>
-        private List<string> Edit(Action<DataGridView> edit, string password, string button = "toolStripButton2")
+        private List<string> Edit(Action<DataGridView> edit, string password, string button = "toolStripButton2", Action<Selletra.MainFormFactor> done = null)
         {
             // The message boxes are left to the hands, which note them and answer Yes.
             answer.Stop();
@@ -318,6 +323,7 @@ namespace Enterprise.Tests
                         if (asking.Visible)
                             Hand.Press(asking, "buttonCancel");
                     }, () => Hand.Press(invoice, button), DialogResult.Yes);
+                    done?.Invoke(invoice);
                     invoice.Close();
                 }, () => Hand.Key(rows, Keys.Return), DialogResult.Yes);
                 list.Close();

@@ -230,13 +230,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_sales_invoice_of_two_lines_typed_on_the_screen_is_stored_with_its_totals()
+        public void A_sales_invoice_of_two_lines_typed_on_the_screen_and_a_second_one_after_it_are_stored_with_their_totals()
         {
             long contactPK = Start(7201, 7202);
-            List<string> shown = TypeInvoice("foroosh", contactPK, new[] { 7201, 2, 15000 }, new[] { 7202, 3, 4000 });
+            // The second invoice is typed on the screen that the first one's save left open.
+            List<string> shown = TypeInvoices("foroosh", contactPK, new[] { new[] { 7201, 2, 15000 }, new[] { 7202, 3, 4000 } }, new[] { new[] { 7202, 5, 4000 } });
 
-            DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'foroosh'");
-            Assert.True(header.Rows.Count == 1 && shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
+            DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'foroosh' order by code");
+            Assert.True(header.Rows.Count == 2, string.Join(" | ", shown));
+            Assert.Equal("7202 5 20000", string.Join(" ", MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice3 from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[1]["pk"]).Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble)));
+            Assert.Equal(new[] { 1, 2 }.SelectMany(code => new[] { "BedehkarList: دریافت وجوه", "MessageBoxForm: آیا می خواهید این فاکتور را چاپ کنید؟", "MessageBoxForm: فاکتور با شماره " + code + " ثبت شد" }), shown);
             Assert.Equal(contactPK, Convert.ToInt64(header.Rows[0]["customerPK"]));
             DataTable body = MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice1, b.totalPrice3 from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[0]["pk"] + " order by p.code");
             Assert.Equal(2, body.Rows.Count);
@@ -278,23 +281,32 @@ namespace Enterprise.Tests
         /// </summary>
         private List<string> TypeInvoice(string factorType, long customerPK, params int[][] lines)
         {
+            return TypeInvoices(factorType, customerPK, lines);
+        }
+
+        /// <summary>As TypeInvoice, each invoice in turn on the one screen, left open between them.</summary>
+        private List<string> TypeInvoices(string factorType, long customerPK, params int[][][] invoices)
+        {
             var form = OpenInvoices(factorType);
             var grid = Hand.Find<DataGridView>(form, "grid1");
             List<string> shown = Answering(DialogResult.OK, () =>
             {
-                Hand.Press(form, "toolStripButton1");
-                PickCustomer(form, customerPK);
-                for (int i = 0; i < lines.Length; i++)
+                foreach (int[][] lines in invoices)
                 {
-                    if (i > 0)
-                        Hand.Press(form, "toolStripButton34");
-                    Hand.Type(grid, 0, "product", lines[i][0].ToString());
-                    Hand.Type(grid, 0, "depo", "1");
-                    // A fourth value of 1 types the quantity in the big units' cell.
-                    Hand.Type(grid, 0, lines[i].Length > 3 && lines[i][3] == 1 ? "bigUnitQuantity" : "littleUnitQuantity", lines[i][1].ToString());
-                    Hand.Type(grid, 0, "uniqPrice", lines[i][2].ToString());
+                    Hand.Press(form, "toolStripButton1");
+                    PickCustomer(form, customerPK);
+                    for (int i = 0; i < lines.Length; i++)
+                    {
+                        if (i > 0)
+                            Hand.Press(form, "toolStripButton34");
+                        Hand.Type(grid, 0, "product", lines[i][0].ToString());
+                        Hand.Type(grid, 0, "depo", "1");
+                        // A fourth value of 1 types the quantity in the big units' cell.
+                        Hand.Type(grid, 0, lines[i].Length > 3 && lines[i][3] == 1 ? "bigUnitQuantity" : "littleUnitQuantity", lines[i][1].ToString());
+                        Hand.Type(grid, 0, "uniqPrice", lines[i][2].ToString());
+                    }
+                    Hand.Press(form, "toolStripButton2");
                 }
-                Hand.Press(form, "toolStripButton2");
             });
             Answering(DialogResult.Yes, form.Close);
             return shown;
@@ -306,16 +318,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_purchase_invoice_typed_on_the_screen_raises_the_stock_of_its_product()
+        public void A_purchase_invoice_typed_on_the_screen_and_a_second_one_after_it_raise_the_stock_of_their_products()
         {
             long supplier = Start(7311, 7312);
-            // The second line's quantity in big units, its little units left empty.
-            List<string> shown = TypeInvoice("kharid", supplier, new[] { 7311, 5, 2000 }, new[] { 7312, 7, 1000, 1 });
+            // The second line's quantity in big units, its little units left empty; a second invoice of 4 typed
+            // on the screen after the first one's save.
+            List<string> shown = TypeInvoices("kharid", supplier, new[] { new[] { 7311, 5, 2000 }, new[] { 7312, 7, 1000, 1 } }, new[] { new[] { 7311, 4, 2500 } });
 
-            Assert.True(shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
-            Assert.Equal(supplier, Count("select customerPK from factorHeader where factorType = 'kharid'"));
-            Assert.Equal(5.0, Stock(ProductPK(7311)));
+            Assert.Equal(supplier, Count("select customerPK from factorHeader where factorType = 'kharid' and code = 2"));
+            Assert.Equal(10000.0, Count("select sum(b.totalPrice3) from factorBody b join factorHeader h on h.pk = b.headerCode where h.code = 2"));
+            Assert.Equal(9.0, Stock(ProductPK(7311)));
             Assert.Equal(7.0, Stock(ProductPK(7312)));
+            Assert.Equal(new[] { 1, 2 }.SelectMany(code => new[] { "BestankarList: پرداخت وجوه", "MessageBoxForm: فاکتور با شماره " + code + " ثبت شد" }), shown);
         }
 
         [Fact]

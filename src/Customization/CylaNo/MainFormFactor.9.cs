@@ -1506,6 +1506,7 @@ namespace Customization.CylaNo
                     this.dontDoActions = true;
                     this.toolStripButton1.PerformClick();
                     this.comboBox1.Tag = null;
+                    this.dontDoActions = false;
                 }
             }
             catch (Exception exception)
