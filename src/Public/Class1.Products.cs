@@ -215,7 +215,7 @@ namespace Public
             counted.Add(productPK);
             object quantity = Scalar("select sum(case when factorHeader.factorType in ('kharid','bforoosh','avaledore') then factorBody.quantity else -factorBody.quantity end)" +
                 " from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorBody.productPK = @p0 and factorHeader.fpCode = @p1" +
-                " and factorHeader.factorType in ('kharid','bforoosh','avaledore','foroosh','bkharid') and factorHeader.date >= @p2 and factorHeader.date <= @p3",
+                " and factorHeader.factorType in ('kharid','bforoosh','avaledore','foroosh','bkharid','cylenia','evbera') and factorHeader.date >= @p2 and factorHeader.date <= @p3",
                 productPK, fpCode, date1, date2.Length == 10 ? date2 + " 23:59:59" : date2);
             double mandeh = quantity == null ? 0 : Convert.ToDouble(quantity);
             return mandeh * GetAveragePriceKharid(true, 0, productPK, date1, date2, fpCode);

@@ -188,20 +188,46 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "21|4500", "22|10000", "5500" }, shown);
         }
 
+        /// <summary>The capital report's «موجودی کالا».</summary>
+        private static double Stock(Form form)
+        {
+            return Convert.ToDouble(Find<DataGridView>(form, "grid1").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["name"].Value) == "موجودی کالا").Cells["bedehkar"].Tag);
+        }
+
         [Fact]
-        public void Capital_is_the_stock_and_debtors_less_the_creditors()
+        public void Capital_is_the_stock_and_debtors_less_the_creditors_and_its_stock_goes_down_with_a_part_sold_on_a_service_invoice_and_at_the_till()
         {
             double capital = 0;
             bool red = false;
+            var stock = new List<double>();
+            Hand.Shown.Clear();
             FromMenu<Reports.Sarmayeh>("buttonItem172", form =>
             {
                 capital = Convert.ToDouble(Find<Label>(form, "label5").Tag);
                 red = Draws(Find<DataGridView>(form, "grid1"), System.Drawing.Color.Red);
+                stock.Add(Stock(form));
             });
             // 7 left at 1,000, Rezaei's 4,500, less Karimi's 10,000.
             Assert.Equal(1500.0, capital);
             // The creditors' row is written in red, in its column's 12pt font.
             Assert.True(red);
+            // One sold to Rezaei on a service invoice, then one at the till; taken away again for the other tests.
+            try
+            {
+                foreach (string[] sale in new[] { new[] { "3", "cylenia", "factor" }, new[] { "4", "evbera", "evbera" } })
+                {
+                    Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values (" + sale[0] + ", '" + sale[1] + "', 1, 21, '12:00:00', 1, '1405/02/06', 1)");
+                    Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3, recordType) values (" + sale[0] + ", 7, 1, 1, 1, 1500, 1500, 1500, 1500, '" + sale[2] + "')");
+                    FromMenu<Reports.Sarmayeh>("buttonItem172", form => stock.Add(Stock(form)));
+                }
+            }
+            finally
+            {
+                Sql("delete from factorBody where headerCode in (3, 4)");
+                Sql("delete from factorHeader where pk in (3, 4)");
+            }
+            Assert.Equal(new List<double> { 7000, 6000, 5000 }, stock);
+            Assert.Empty(Hand.Shown);
         }
 
         [Fact]

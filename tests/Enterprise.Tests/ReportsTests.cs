@@ -98,7 +98,7 @@ namespace Enterprise.Tests
             Sql("insert into products (pk, scale, fpCode, code, name, type) values (8, 2, 1, 101, N'مهره', 1)");
             Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
                 " (3, 'kharid', 1, 21, '10:00:00', 2, '1405/04/01', 1), (4, 'foroosh', 1, 22, '11:00:00', 2, '1405/04/05', 1), (5, 'foroosh', 1, 23, '11:00:00', 3, '1405/05/07', 1)");
-            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice) values (3, 8, 1, 1, 10, 1000), (4, 8, 1, 1, 3, 1500), (5, 8, 1, 1, 2, 2000)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1) values (3, 8, 1, 1, 10, 1000, 10000), (4, 8, 1, 1, 3, 1500, 4500), (5, 8, 1, 1, 2, 2000, 4000)");
 
             DataRow row = ProductsReport("1405", 8);
             Assert.Equal(10.0, row["kharidQuantity"]);
@@ -134,6 +134,31 @@ namespace Enterprise.Tests
                 Assert.Equal(1500.0, grid["sz", 0].Value);
                 Assert.Equal(2000.0, grid["sz", 1].Value);
             }
+        }
+
+        [Fact]
+        public void A_products_profit_by_invoice_and_by_month_costs_a_sale_from_the_opening_stock_at_its_opening_price()
+        {
+            // The card's opening stock: 10 at 150,000; 2 sold at 200,000.
+            Sql("insert into productsScale (pk, thirdScale, fpCode) values (5, 1, 1)");
+            Sql("insert into products (pk, scale, fpCode, code, name, type) values (12, 5, 1, 104, N'کابل', 1)");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
+                " (14, 'avaledore', 1, 0, '08:00:00', 1, '1405/01/01', 1), (15, 'foroosh', 1, 22, '11:00:00', 7, '1405/06/10', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3) values" +
+                " (14, 12, 1, 1, 10, 150000, 1500000, 1500000, 1500000), (15, 12, 1, 1, 2, 200000, 400000, 400000, 400000)");
+
+            // «ریز سود و زیان» and «ماهانه» on the product's row in the profit screen's list of goods: its cost and profit.
+            List<string> invoices = null, months = null;
+            Hand.Shown.Clear();
+            FromMenu<Reports.SoodoZian.SZFrmMsg>("buttonItem160", form => Hand.Driving<Reports.SoodoZian.SZKalaGrid>(goods =>
+            {
+                invoices = RowMenu<Reports.SoodoZian.SZOneProduct>(goods, 12, "ریزسودوزیانToolStripMenuItem1", "bts", "sz");
+                months = RowMenu<Reports.SoodoZian.SZMahaneh>(goods, 12, "ماهانهToolStripMenuItem1", "period", "bts", "sz");
+                goods.Close();
+            }, () => Hand.Press(form, "buttonX4")));
+            Assert.Equal(new List<string> { "300000|100000" }, invoices);
+            Assert.Equal(new List<string> { "1405/06|300000|100000" }, months);
+            Assert.Empty(Hand.Shown);
         }
 
         /// <summary>The sales comparison of the dates, from the main window: each sale below the average purchase price.</summary>

@@ -122,11 +122,7 @@ namespace Reports.SoodoZian
         /// </summary>
         protected DataTable FillSZ(long productPK, int monthsPerPeriod)
         {
-            DataTable kharid = Fill("select sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
-                "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
-                "where factorHeader.factorType = 'kharid' and factorBody.productPK = @p0 and factorHeader.fpCode = @p1", productPK, PublicVars.fpCode);
-            double kharidQuantity = kharid.Rows[0]["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(kharid.Rows[0]["quantity"]);
-            double average = kharidQuantity == 0 ? 0 : Convert.ToDouble(kharid.Rows[0]["totalPrice"]) / kharidQuantity;
+            double average = Class1.GetAveragePriceKharid(false, 0, productPK, "1300/01/01", "1450/01/01", PublicVars.fpCode);
 
             DataTable months = FillMonths("foroosh", productPK);
             DataTable dt = new DataTable();
@@ -159,11 +155,7 @@ namespace Reports.SoodoZian
         /// </summary>
         protected DataTable FillSZFactors(long productPK, string date1, string date2, bool stockCardCost)
         {
-            DataTable kharid = Fill("select sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
-                "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
-                "where factorHeader.factorType = 'kharid' and factorBody.productPK = @p0 and factorHeader.fpCode = @p1", productPK, PublicVars.fpCode);
-            double kharidQuantity = kharid.Rows[0]["quantity"] == DBNull.Value ? 0 : Convert.ToDouble(kharid.Rows[0]["quantity"]);
-            double average = kharidQuantity == 0 ? 0 : Convert.ToDouble(kharid.Rows[0]["totalPrice"]) / kharidQuantity;
+            double average = Class1.GetAveragePriceKharid(false, 0, productPK, "1300/01/01", "1450/01/01", PublicVars.fpCode);
 
             DataTable dt = Fill("select factorHeader.pk, factorHeader.Code as code, factorHeader.date, factorHeader.customerPK, sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
                 "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
