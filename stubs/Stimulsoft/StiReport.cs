@@ -148,13 +148,13 @@ namespace Stimulsoft.Report
                 document.PrintPage += (sender, e) =>
                 {
                     using (Font font = new Font(FontFamily.GenericSansSerif, 9))
-                    using (StringFormat format = new StringFormat(StringFormatFlags.DirectionRightToLeft))
                     {
-                        float y = e.MarginBounds.Top;
-                        while (next < lines.Count && y + font.Height <= e.MarginBounds.Bottom)
+                        // Each line is drawn from a point at the left margin: Mono's printing draws no text laid out in a box one line tall.
+                        float y = e.MarginBounds.Top, height = font.GetHeight(e.Graphics);
+                        while (next < lines.Count && y + height <= e.MarginBounds.Bottom)
                         {
-                            e.Graphics.DrawString(lines[next++], font, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, e.MarginBounds.Width, font.Height), format);
-                            y += font.Height;
+                            e.Graphics.DrawString(lines[next++], font, Brushes.Black, new PointF(e.MarginBounds.Left, y));
+                            y += height;
                         }
                     }
                     e.HasMorePages = next < lines.Count;

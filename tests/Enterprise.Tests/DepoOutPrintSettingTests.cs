@@ -105,7 +105,7 @@ namespace Enterprise.Tests
             // No other message than the invoice's print question (answered No), the size not yet set and the sale's number; the sale stored once.
             Assert.True(Hand.Shown.Distinct().OrderBy(m => m).SequenceEqual(new[] { "آیا می خواهید این فاکتور را چاپ کنید؟", "سایز ثابت برگه ورود و خروج انبار مشخص نشده است", "فاکتور با شماره 1 ثبت شد" }.OrderBy(m => m)), string.Join(" | ", Hand.Shown));
             Assert.Equal(1, Convert.ToInt32(Public.DBManagement.MainAction.PublicSelect("select count(*) from factorHeader where factorType = 'foroosh'").Rows[0][0]));
-            Assert.True(Hand.PrintedSince(before));
+            Assert.Contains("factorCode: 1", Hand.PrintedSince(before));
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Enterprise.Tests
@@ -274,13 +275,23 @@ namespace Enterprise.Tests
         /// <summary>When the printer last put a job in its file.</summary>
         public static DateTime LastPrinted() => File.Exists(Printer) ? File.GetLastWriteTimeUtc(Printer) : DateTime.MinValue;
 
-        /// <summary>Whether a job, as PostScript, lands in the printer's file after the time given (CUPS writes it within moments).</summary>
-        public static bool PrintedSince(DateTime time)
+        /// <summary>
+        /// The text drawn on the pages of the job, as PostScript, that lands in the printer's file after the time given
+        /// (CUPS writes it within moments), a line a string shown; its Latin letters and digits are read, the glyphs of other
+        /// scripts left out. Null where no job lands.
+        /// </summary>
+        public static string PrintedSince(DateTime time)
         {
             for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; System.Threading.Thread.Sleep(100))
                 if (LastPrinted() > time)
-                    return File.ReadAllText(Printer).StartsWith("%!PS");
-            return false;
+                {
+                    string job = File.ReadAllText(Printer, System.Text.Encoding.GetEncoding("iso-8859-1"));
+                    Xunit.Assert.StartsWith("%!PS", job);
+                    return string.Join("\n", Regex.Matches(job, @"\[((?:[^\]\\]|\\.)*)\]\s*TJ").Cast<Match>()
+                        .Select(shown => string.Concat(Regex.Matches(shown.Groups[1].Value, @"\(((?:\\.|[^\\)])*)\)").Cast<Match>()
+                            .Select(part => Regex.Replace(part.Groups[1].Value, @"\\(.)", "$1")))));
+                }
+            return null;
         }
 
         /// <summary>

@@ -272,7 +272,8 @@ namespace Enterprise.Tests
             Assert.Equal(5000.0, Convert.ToDouble(body.Rows[0]["uniqPrice"]));
             Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
             Assert.Equal(Convert.ToInt64(header.Rows[0]["pk"]), Convert.ToInt64(body.Rows[0]["headerCode"]));
-            Assert.True(Hand.PrintedSince(before), string.Join(" | ", messages));
+            // The till's print: its row (its total, unit price and quantity, in the order the right-to-left line shows them).
+            Assert.Contains("10000  |  5000  |  2", Hand.PrintedSince(before) ?? string.Join(" | ", messages));
         }
 
         [Fact]
