@@ -38,6 +38,9 @@ namespace CyleNia
             this.calendar2.SetDate(Public.Class1.GetCurrentDate());
             this.calendar2.Tag = Public.Class1.GetCurrentTime();
             this.Grid3_Refresh();
+            // The save moves grid3's current cell, which its tab, not shown yet, does not give it.
+            if (this.grid3.Rows.Count > 0)
+                this.grid3.CurrentCell = this.grid3["name3", 0];
             // A new invoice is laid out first; a saved one (dPK) is then loaded over it.
             this.toolStripButton1_Click(this, EventArgs.Empty);
             if (this.dPK > 0)

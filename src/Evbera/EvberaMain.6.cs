@@ -91,6 +91,9 @@ namespace Evbera {
 			}
 			DataTable dt3 = new DataTable();
 			dt3 = Public.DBManagement.MainAction.PublicSelect("select * from daryaft where relatedFactorSource = 'evbera' and relatedFactorPK = " + pk + " and fpCode = " + Public.PublicVars.fpCode);
+			// A bank with no stored row was paid nothing, not the total the recalculation above put in the card box.
+			foreach (DataRow bank in bankPrices.Rows)
+				bank["price"] = 0;
 			if (dt3.Rows.Count > 0) {
 				naqdPriceTXT.Text = dt3.Rows[0]["naqd"].ToString();
 				for (int i = 0; i < radDropDownList5.Items.Count; i++) {
@@ -114,6 +117,8 @@ namespace Evbera {
 					}
 				}
 			}
+			// The card box shows the chosen bank's amount.
+			radDropDownList1_SelectedIndexChanged(this, null);
 		}
 		/// <summary>
 		/// Both Tag and Text are cleared so an emptied button carries no leftover value.

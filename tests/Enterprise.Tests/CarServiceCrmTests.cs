@@ -732,10 +732,11 @@ namespace Enterprise.Tests
         }
     
         [Fact]
-        public void A_service_invoice_with_a_service_and_a_part_is_stored_with_its_lines_and_totals()
+        public void A_service_invoice_with_a_service_and_a_part_is_stored_with_its_lines_and_totals_with_periodic_services_defined_and_their_tab_never_opened()
         {
             Sql("delete from factorBody");
             Sql("delete from factorHeader");
+            Sql("insert into CarSD (name, fpCode) values (N'سرویس 10000', 1)");
             Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (661, 1, N'سارا', N'امینی', 'customer', 661)");
             Sql("insert into productsUnits (pk, name, fpCode) values (665, N'عدد', 1)");
             Sql("insert into productsScale (pk, littleUnit, fpCode) values (666, 665, 1)");
@@ -744,7 +745,10 @@ namespace Enterprise.Tests
 
             Press("cyleniaFactorBtn");
             var form = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+            // With no customer chosen the save is refused, and the customer list drops down (closed again with Escape).
+            Assert.Equal(new List<string> { "مشتری انتخاب نشده است" }, Hand.Answering(() => Hand.Press(form, "toolStripButton2")));
             var customer = Field<ComboBox>(form, "comboBox1");
+            Hand.Key(customer, Keys.Escape);
             customer.SelectedIndex = customer.Items.Cast<object>().ToList().FindIndex(c => c.ToString().StartsWith("661 - "));
 
             // The part: its code, its depot's code, its quantity and price typed.
@@ -762,7 +766,7 @@ namespace Enterprise.Tests
             Hand.Type(services, 0, "uniqPrice1", "400000");
 
             Assert.Equal("700,000", Field<Label>(form, "label6").Text);
-            Answering(DialogResult.OK, () => Hand.Press(form, "toolStripButton2"));
+            Assert.Equal(new List<string> { "عملیات با موفقیت انجام شد" }, Hand.Answering(() => Hand.Press(form, "toolStripButton2")));
             form.Close();
 
             DataTable header = Select("select pk, factorType, customerPK from factorHeader");

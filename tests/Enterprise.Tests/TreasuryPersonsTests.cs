@@ -307,14 +307,17 @@ namespace Enterprise.Tests
             return Application.OpenForms.OfType<Evbera.EvberaMain>().Single();
         }
 
-        /// <summary>In the till: the products' buttons pressed, the cash typed and the sale saved; its code is returned.</summary>
+        /// <summary>In the till: the products' buttons pressed, the card box (it takes the sale's total) set to 0, the cash typed and the sale saved; its code is returned.</summary>
         private static string Sell(Evbera.EvberaMain till, string cash, params string[] buttons)
         {
             foreach (string button in buttons)
                 Hand.Press(till, button);
-            var box = Hand.Find<TextBox>(till, "naqdPriceTXT");
-            box.SelectAll();
-            Hand.Write(box, cash);
+            foreach (var (name, amount) in new[] { ("bankPriceTXT", "0"), ("naqdPriceTXT", cash) })
+            {
+                var box = Hand.Find<TextBox>(till, name);
+                box.SelectAll();
+                Hand.Write(box, amount);
+            }
             Hand.Press(till, "buttonX72");
             return Select("select max(code) from factorHeader where factorType = 'evbera'").Rows[0][0].ToString();
         }
@@ -366,7 +369,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_till_sale_paid_in_cash_and_saved_over_shows_its_cash_when_found_again_from_the_tills_search_and_its_delete_takes_its_receipt()
+        public void A_till_sale_paid_in_cash_and_saved_over_shows_its_cash_and_no_card_amount_when_found_again_from_the_tills_search_keeps_one_cash_receipt_and_its_delete_takes_its_receipt()
         {
             string receipts = Count("daryaft");
             var till = Till();
@@ -379,8 +382,10 @@ namespace Enterprise.Tests
             till = Till();
             Find(till, code);
             Assert.Equal("30,000", Hand.Find<TextBox>(till, "naqdPriceTXT").Text);
+            Assert.Equal("0", Hand.Find<TextBox>(till, "bankPriceTXT").Text);
             Hand.Press(till, "buttonX72");
             Assert.Equal(cost, Count("shbody where type = 44"));
+            Assert.Equal("30000 0 0", string.Join(" ", Select("select naqd, bankPrice, (select count(*) from DaryaftBank where daryaftPK = daryaft.pk) from daryaft where relatedFactorSource = 'evbera' and relatedFactorPK = (select pk from factorHeader where factorType = 'evbera' and code = " + code + ")").Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble)));
             till.Close();
             till = Till();
             Find(till, code);
