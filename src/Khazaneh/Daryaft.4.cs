@@ -534,9 +534,8 @@ namespace Khazaneh
                                         SodooreAsnad.Delete(daryaftPK, 2, PublicVars.fpCode);
                                         SodooreAsnad.Delete(daryaftPK, 43, PublicVars.fpCode);
                                         SodooreAsnad.Delete(daryaftPK, 69, PublicVars.fpCode);
-                                        // Each cheque gets its own history line. Its kind 24 link
-                                        // and kind 2 entries are then removed, keyed by the
-                                        // cheque's own pk rather than the receipt's.
+                                        // Each cheque gets its own history line. Its entries are
+                                        // the receipt's, removed above under daryaftPK.
                                         for (int i = 0; i < grid1.Rows.Count; i++)
                                         {
                                             UsersHistory.Reset();
@@ -551,8 +550,6 @@ namespace Khazaneh
                                             UsersHistory.UsersHistory_fpCode = PublicVars.fpCode;
                                             UsersHistory.UsersHistory_source = "daryaft";
                                             UsersHistory.Insert(PublicVars.publicConString);
-                                            SodooreAsnad.DeleteShenavar(Convert.ToInt64(grid1["pk", i].Value), 24, PublicVars.fpCode);
-                                            SodooreAsnad.Delete(Convert.ToInt64(grid1["pk", i].Value), 2, PublicVars.fpCode);
                                             Class1.DeleteChequeCompletely(Convert.ToInt64(grid1["pk", i].Value), PublicVars.fpCode);
                                             Public.DBManagement.MainAction.PublicIUD("delete from cheque where pk = " +
                                                                  grid1["pk", i].Value?.ToString());

@@ -72,8 +72,9 @@ namespace Khazaneh
                                     SodooreAsnad.Delete(pardakhtPK, 40, PublicVars.fpCode);
                                     SodooreAsnad.Delete(pardakhtPK, 68, PublicVars.fpCode);
                                     SodooreAsnad.Delete(pardakhtPK, 63, PublicVars.fpCode);
-                                    // Each customer cheque gets its own audit row. Its code 29
-                                    // entries are removed and its state is set back to 1. State 1
+                                    // Each customer cheque gets its own audit row. The code 29
+                                    // entries, posted under the payment's pk, are removed and the
+                                    // cheque's state is set back to 1. State 1
                                     // is the only state GetCheque(string) accepts, so the cheque
                                     // can be picked for another voucher.
                                     for (int i = 0; i < grid1.Rows.Count; i++)
@@ -88,8 +89,8 @@ namespace Khazaneh
                                         MainDB.UsersHistory.UsersHistory_source = "pardakht";
                                         MainDB.UsersHistory.Insert(PublicVars.publicConString);
 
-                                        SodooreAsnad.DeleteShenavar(Convert.ToInt64(grid1["pk", i].Value), 29, PublicVars.fpCode);
-                                        SodooreAsnad.Delete(Convert.ToInt64(grid1["pk", i].Value), 29, PublicVars.fpCode);
+                                        SodooreAsnad.DeleteShenavar(pardakhtPK, 29, PublicVars.fpCode);
+                                        SodooreAsnad.Delete(pardakhtPK, 29, PublicVars.fpCode);
                                         MainAction.PublicIUD("update cheque set state = 1 where pk = " + grid1["pk", i].Value?.ToString());
                                     }
                                     // Clearing the grid raises RowsRemoved, which recomputes the
@@ -100,8 +101,9 @@ namespace Khazaneh
                                     nTextBox2.Text = "0";
                                     if (grid2.Rows.Count > 0)
                                     {
-                                        // Own cheques are removed completely, together with their
-                                        // code 30 entries, instead of being returned to a state.
+                                        // Own cheques are removed completely, together with the
+                                        // code 30 entries posted under the payment's pk, instead of
+                                        // being returned to a state.
                                         for (int i = 0; i < grid2.Rows.Count; i++)
                                         {
                                             MainDB.UsersHistory.Reset();
@@ -114,8 +116,8 @@ namespace Khazaneh
                                             MainDB.UsersHistory.UsersHistory_source = "pardakht";
                                             MainDB.UsersHistory.Insert(PublicVars.publicConString);
 
-                                            SodooreAsnad.DeleteShenavar(Convert.ToInt64(grid2["pk2", i].Value), 30, PublicVars.fpCode);
-                                            SodooreAsnad.Delete(Convert.ToInt64(grid2["pk2", i].Value), 30, PublicVars.fpCode);
+                                            SodooreAsnad.DeleteShenavar(pardakhtPK, 30, PublicVars.fpCode);
+                                            SodooreAsnad.Delete(pardakhtPK, 30, PublicVars.fpCode);
                                             Class1.DeleteChequeCompletely(Convert.ToInt64(grid2["pk2", i].Value), PublicVars.fpCode);
                                             MainAction.PublicIUD("delete from cheque where pk = " + grid2["pk2", i].Value?.ToString());
 

@@ -163,8 +163,9 @@ besTafsili3;
             TakhfifatKharid(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
         }
         /// <summary>
-        /// Same pattern for types 4, 8, 12, 16, 44, 49 and 59. It also generates the commission
-        /// entries through ForooshPoorsant.
+        /// Same pattern for types 4, 8, 12, 16, 49 and 59, and for 44 under each invoice line's pk,
+        /// which Foroosh posts it under. It also generates the commission entries through
+        /// ForooshPoorsant.
         /// </summary>
         public void SodooreAsnadForoosh(long pk, DataTable shenavarTbl)
         {
@@ -173,7 +174,6 @@ besTafsili3;
             type.Add(8);
             type.Add(12);
             type.Add(16);
-            type.Add(44);
             type.Add(49);
             type.Add(59);
 
@@ -182,7 +182,11 @@ besTafsili3;
             DeleteShenavar(pk, 8, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 12, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 16, Public.PublicVars.fpCode);
-            DeleteShenavar(pk, 44, Public.PublicVars.fpCode);
+            foreach (DataRow line in ParamSql.Select("select pk from factorBody where headerCode = @p0", pk).Rows)
+            {
+                DeleteShenavar(Convert.ToInt64(line["pk"]), 44, Public.PublicVars.fpCode);
+                Delete(Convert.ToInt64(line["pk"]), 44, Public.PublicVars.fpCode);
+            }
             DeleteShenavar(pk, 49, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 59, Public.PublicVars.fpCode);
 

@@ -1733,58 +1733,33 @@ namespace Selletra
             // current PublicVars.fpCode. New statements should keep that filter.
             factorFields = DBManagement.MainAction.PublicSelect("select * from factorbody where fpcode = " + PublicVars.fpCode.ToString() + " and headercode = " + headerPK.ToString());
 
-            // For each body row, every code listed for the type is passed to DeleteShenavar and
-            // then to Delete, in that order. The header pk gets the same treatment below with the
-            // same list of codes. If the list for a type changes, it has to change in both places.
+            // For each body row, every code that SodooreAsnad posts under the line's pk is passed
+            // to DeleteShenavar and then to Delete, in that order. The codes it posts under the
+            // header pk get the same treatment below; a code posted under both is in both lists.
             for (int jj = 0; jj < factorFields.Rows.Count; jj++)
             {
 
-                // The sale type clears seven codes per line: 4, 8, 12, 16, 20, 44 and 49.
+                // The sale type clears three codes per line: 8, 16 and 44.
                 if (factorType == "foroosh")
                 {
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 4, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 4, PublicVars.fpCode);
-
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 8, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 8, PublicVars.fpCode);
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 12, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 12, PublicVars.fpCode);
 
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 16, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 16, PublicVars.fpCode);
 
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 20, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 20, PublicVars.fpCode);
-
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 49, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 49, PublicVars.fpCode);
 
                 }
                 if (factorType == "kharid")
                 {
 
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 5, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 5, PublicVars.fpCode);
-
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 10, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 10, PublicVars.fpCode);
 
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 14, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 14, PublicVars.fpCode);
-
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 18, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 18, PublicVars.fpCode);
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 22, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 22, PublicVars.fpCode);
-
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 50, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 50, PublicVars.fpCode);
 
                 }
                 if (factorType == "bforoosh")
@@ -1795,72 +1770,26 @@ namespace Selletra
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 9, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 9, PublicVars.fpCode);
 
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 13, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 13, PublicVars.fpCode);
-
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 17, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 17, PublicVars.fpCode);
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 21, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 21, PublicVars.fpCode);
-
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 51, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 51, PublicVars.fpCode);
 
                 }
                 if (factorType == "bkharid")
                 {
 
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 7, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 7, PublicVars.fpCode);
-
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 11, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 11, PublicVars.fpCode);
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 15, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 15, PublicVars.fpCode);
 
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 19, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 19, PublicVars.fpCode);
 
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 23, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 23, PublicVars.fpCode);
-
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 52, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 52, PublicVars.fpCode);
-
                 }
                 // pishfactorforoosh has no branch in this loop or in the header block below. No
-                // entries are removed for pro-forma invoices.
-                if (factorType == "pamani")
-                {
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 38, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 38, PublicVars.fpCode);
-
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 54, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 54, PublicVars.fpCode);
-
-                }
-                if (factorType == "damani")
-                {
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 39, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 39, PublicVars.fpCode);
-
-
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 53, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 53, PublicVars.fpCode);
-
-                }
+                // entries are removed for pro-forma invoices. pamani and damani post under the
+                // header pk only.
             }
 
-            // These are the same code lists as in the loop above, applied here to the header pk
-            // instead of a body pk.
+            // The codes posted under the header pk (44 is posted per line only).
             if (factorType == "foroosh")
             {
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 4, PublicVars.fpCode);
@@ -1877,9 +1806,6 @@ namespace Selletra
 
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 20, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 20, PublicVars.fpCode);
-
-                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
-                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
 
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 49, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 49, PublicVars.fpCode);

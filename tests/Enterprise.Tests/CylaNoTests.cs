@@ -134,14 +134,21 @@ namespace Enterprise.Tests
             Assert.Equal("pooshSabet", Public.DBManagement.MainAction.PublicSelect("select factorType from cylaNoFactorHeader").Rows[0][0]);
         }
 
-        // The order chosen in the screen's list of orders, «حذف», Yes to its question and the manager's password.
+        // The order chosen in the screen's list of orders, «حذف», Yes to its question and the manager's password. Another
+        // sale's voucher lines under the order's keys (the cost of goods of a line of its header's key, a sale of its line's
+        // key) are left.
         [Fact]
         public void A_saved_order_is_deleted_with_its_lines_and_voucher_lines_with_the_manager_s_password()
         {
             var shown = new List<string>();
+            // The lines' keys run ahead of the headers', as in a database in use.
+            Public.DBManagement.MainAction.PublicIUD("insert into factorBody (pk, headerCode, fpCode) select coalesce(max(pk), 0) + 100, 0, 1 from factorBody");
             var form = SaveOrder(shown, out _);
             Func<string> stored = () => string.Join(" ", new[] { "factorHeader", "factorBody", "shBody" }.Select(table => Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select count(*) from " + table).Rows[0][0]) > 0));
             string saved = stored();
+            Func<string> lines = () => string.Join(" ", Public.DBManagement.MainAction.PublicSelect("select pk from shBody order by pk").Rows.Cast<DataRow>().Select(r => r[0]));
+            Public.DBManagement.MainAction.PublicIUD("insert into shBody (headerPK, type, sourcePK, bedehkar, bestankar, fpCode) select 0, 44, pk, 100, 0, 1 from factorHeader union all select 0, 4, min(pk), 0, 100, 1 from factorBody");
+            string others = string.Join(" ", Public.DBManagement.MainAction.PublicSelect("select pk from shBody where headerPK = 0 order by pk").Rows.Cast<DataRow>().Select(r => r[0]));
             Hand.Shown.Clear();
             Hand.Choose(Hand.Find<ComboBox>(form, "comboBox2"), Hand.Find<ComboBox>(form, "comboBox2").Items[0].ToString());
             Hand.Driving<Public.GetPassword>(asking =>
@@ -153,7 +160,8 @@ namespace Enterprise.Tests
 
             Assert.True(saved == "True True True", saved + " " + string.Join(" | ", shown));
             Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید؟" }, Hand.Shown);
-            Assert.Equal("False False False", stored());
+            Assert.Equal("False False True", stored());
+            Assert.Equal(others, lines());
         }
 
         // An order of two rows (8101 twice, 8102 once) saved on a new order screen, which is left open.

@@ -362,6 +362,62 @@ namespace Enterprise.Tests
             Assert.Equal(6.0, Stock(ProductPK(7511)));
         }
 
+        private static string VoucherLines(string where = "1 = 1")
+        {
+            return string.Join(" ", MainAction.PublicSelect("select pk from shBody where " + where + " order by pk").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        // Another sale's lines posted under this invoice's keys (its header's pk for the cost of goods of a line of
+        // that key, a line's pk for a sale of that key) are left; the invoice's own lines are all taken.
+        [Fact]
+        public void A_sales_invoice_deleted_on_the_screen_takes_its_voucher_lines_and_leaves_other_documents_lines_under_its_keys()
+        {
+            long customer = Start(7521);
+            OpeningStock(7521);
+            // The lines' keys run ahead of the headers', as in a database in use.
+            MainAction.PublicIUD("insert into factorBody (pk, headerCode, fpCode) values (" + (Count("select max(pk) from factorBody") + Count("select max(pk) from factorHeader") + 10) + ", 0, 1)");
+            string before = VoucherLines();
+            TypeInvoice("foroosh", customer, new[] { 7521, 2, 3000 });
+            long invoice = Count("select pk from factorHeader where factorType = 'foroosh'"), line = Count("select pk from factorBody where headerCode = " + invoice);
+            Assert.True(Count("select count(*) from shBody where type = 44 and sourcePK = " + line) > 0, VoucherLines());
+            MainAction.PublicIUD("insert into shBody (headerPK, type, sourcePK, bedehkar, bestankar, fpCode) values (0, 44, " + invoice + ", 100, 0, 1), (0, 4, " + line + ", 0, 100, 1)");
+            string others = VoucherLines("headerPK = 0");
+
+            var form = OpenInvoices("foroosh");
+            var invoices = Hand.Find<DataGridView>(form, "grid2");
+            Hand.Click(invoices, invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk2"].Value) == invoice).Index, "code2");
+            List<string> shown = Answering(DialogResult.Yes, () => Driving<GetPassword>(password =>
+            {
+                Hand.Write(Hand.Find<TextBox>(password, "textBox1"), "admin");
+                Hand.Press(password, "buttonOK");
+            }, () => Hand.Press(form, "toolStripButton3")));
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Equal(new[] { "MessageBoxForm: آیا مطمئن هستید که می خواهید این سند را حذف کنید؟" }, shown);
+            Assert.Equal(0, Count("select count(*) from factorHeader where pk = " + invoice));
+            Assert.Equal((before + " " + others).Trim(), VoucherLines());
+        }
+
+        // «صدور مجدد اسناد حسابداری» with «فاکتور فروش» ticked, pressed twice: the cost of goods (posted per line) stays one set.
+        [Fact]
+        public void Sales_vouchers_issued_again_twice_keep_one_set_of_cost_of_goods_lines()
+        {
+            long customer = Start(7531);
+            OpeningStock(7531);
+            TypeInvoice("foroosh", customer, new[] { 7531, 2, 3000 });
+            Func<string> cost = () => string.Join(" ", MainAction.PublicSelect("select count(*), sum(bedehkar) from shBody where type = 44").Rows[0].ItemArray);
+            string issued = cost();
+            Assert.True(Count("select count(*) from shBody where type = 44") > 0, issued);
+
+            var form = Open<SodooreAsnadTotal>("buttonItem63");
+            Hand.Click(Hand.Find<CheckedListBox>(form, "checkedListBox1"), "فاکتور فروش");
+            List<string> shown = Answering(DialogResult.OK, () => { Hand.Press(form, "buttonX1"); Hand.Press(form, "buttonX1"); });
+            form.Close();
+
+            Assert.Equal(new[] { "MessageBoxForm: اسناد 1 سند صادر شد", "MessageBoxForm: اسناد 1 سند صادر شد" }, shown);
+            Assert.Equal(issued, cost());
+        }
+
         /// <summary>
         /// Opens the customer's account statement as the program does («صورتحساب اشخاص» from the main window, the
         /// customer's row and «نمایش»), chooses the row of the document of that key and source, and hands the statement

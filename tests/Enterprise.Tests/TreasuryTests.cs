@@ -150,7 +150,7 @@ namespace Enterprise.Tests
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
-            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "daryaftBank", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "varizNaqdi", "settingKhazaneh", "shHeader", "shBody", "hazineh", "daramad", "hazinehDefCodes", "sayerDaramadhaDefCodes", "moeen" })
+            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "daryaftBank", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "varizNaqdi", "settingKhazaneh", "asnadDaryaftaniDefCodes", "asnadPardakhtaniDefCodes", "shHeader", "shBody", "hazineh", "daramad", "hazinehDefCodes", "sayerDaramadhaDefCodes", "moeen" })
                 Sql("delete from " + table);
             // The expense and income screens load their cash-box and bank pictures from beside the running program (here the test runner).
             foreach (string picture in new[] { "evbera.png", "bank.png" })
@@ -340,6 +340,66 @@ namespace Enterprise.Tests
             Assert.True(lines.Rows.Count == 2, string.Join(" | ", messages));
             Assert.Equal(new object[] { 2L, 4L, 21L, 300000.0, 0.0 }, Line(lines.Rows[0]));
             Assert.Equal(new object[] { 1L, 1L, 1L, 0.0, 300000.0 }, Line(lines.Rows[1]));
+        }
+
+        private static string VoucherLines()
+        {
+            return string.Join(" ", Public.ParamSql.Select("select pk from shBody order by pk").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        // The document on the screen loaded with «آخرین» and deleted with «حذف», Yes to its questions and the manager's password; the questions are returned.
+        private static List<string> DeleteLast(Form form)
+        {
+            Hand.Press(form, "buttonX11");
+            Hand.Shown.Clear();
+            Hand.Driving<Public.GetPassword>(password =>
+            {
+                Hand.Write(Field<TextBox>(password, "textBox1"), "admin");
+                Hand.Press(password, "buttonOK");
+            }, () => Hand.Press(form, "toolStripButton3"), DialogResult.Yes);
+            return Hand.Shown.ToList();
+        }
+
+        // A payment spending a customer's cheque and one of ours, deleted, leaves none of its voucher lines (their lines are
+        // posted under the payment's key); a receipt of a cheque, deleted, leaves another receipt's lines posted under the
+        // key that its cheque has. The cheques' keys run ahead of the documents', as in a database in use.
+        [Fact]
+        public void A_payment_and_a_receipt_with_cheques_deleted_take_their_own_voucher_lines_only()
+        {
+            Sql("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
+            foreach (string codes in new[] { "asnadDaryaftaniDefCodes", "asnadPardakhtaniDefCodes" })
+                Sql("insert into " + codes + " (fpCode, kol, moeen, tafsili1) values (1, 1, 4, 0)");
+            var messages = new List<string>();
+            Form form = OpenForCustomer<Khazaneh.Pardakht>("buttonItem32", messages);
+            Sql("update contacts set kol = 2, moeen = 4, tafsili1 = 21 where pk = 21");
+            string ahead = Public.ParamSql.Select("select max(pk) + 50 from (select pk from pardakht union all select pk from daryaft union all select pk from cheque union all select 0) k").Rows[0][0].ToString();
+            Sql("insert into cheque (pk, price, state, dahandeh, girandeh, number, hesab, sarresidDate, fpCode, source, bank, date) select " + ahead + ", 400000, 1, 21, 0, '601', '11', '1405/10/01', 1, 'daryaft', max(pk), '1405/01/10' from bank2");
+            string before = VoucherLines();
+            Hand.Write(Field<TextBox>(form, "textBox2"), "601\r");
+            Hand.Write(Field<Control>(form, "textBox8"), "9001");
+            Hand.Date(Field<Control>(form, "calendar3"), "1405/12/01");
+            Hand.Choose(Field<ComboBox>(form, "comboBox3"), "ملت مرکزی");
+            messages.AddRange(ClosingMessages(() => Retype(Field<Control>(form, "nTextBox7"), "120000\r")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+            Assert.True(Public.ParamSql.Select("select * from shBody where type in (29, 30)").Rows.Count == 4, string.Join(" | ", messages));
+            Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید", "در این سند چکهای مشتری یا خودمان خرج شده اند ، آیا هنوز مطمئن به حذف هستید ؟", "عملیات با موفقیت انجام شد" }, DeleteLast(form));
+            Assert.Equal(before, VoucherLines());
+
+            form = Open<Khazaneh.Daryaft>("buttonItem31", messages);
+            Hand.Pick<Public.CustomerSelect>(form, "pk", "21", () => Hand.Key(Field<TextBox>(form, "textBox5"), Keys.Return));
+            Hand.Write(Field<TextBox>(form, "textBox2"), "777");
+            Hand.Write(Field<TextBox>(form, "textBox3"), "1234");
+            Hand.Date(Field<Control>(form, "calendar2"), "1405/11/01");
+            Hand.Choose(Field<ComboBox>(form, "comboBox1"), "تجارت");
+            messages.AddRange(ClosingMessages(() => Retype(Field<Control>(form, "nTextBox4"), "250000\r")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+            Assert.True(Public.ParamSql.Select("select * from shBody where type = 2").Rows.Count == 2, string.Join(" | ", messages));
+            Sql("insert into shBody (headerPK, type, sourcePK, bedehkar, bestankar, fpCode) select 0, 2, pk, 100, 0, 1 from cheque where number = '777'");
+            string other = Public.ParamSql.Select("select pk from shBody where headerPK = 0").Rows[0][0].ToString();
+            Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید", "در این سند چکهایی ثبت شده اند ، آیا هنوز مایل به حذف هستید؟", "عملیات با موفقیت انجام شد" }, DeleteLast(form));
+            Assert.Equal((before + " " + other).Trim(), VoucherLines());
+            // The saves tell of their success and offer to print, nothing else.
+            Assert.All(messages, m => Assert.True(m.StartsWith("عملیات با موفقیت انجام شد") || m == "آیا می خواهید رسید چاپ شود", m));
         }
 
         // The cheque's number typed in the screen's number box, and Enter.
