@@ -720,7 +720,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_quick_pro_forma_of_two_products_picked_from_the_list_is_stored_with_its_totals()
+        public void A_quick_pro_forma_of_two_products_picked_from_the_list_and_a_second_one_after_it_are_stored_with_their_totals()
         {
             long customer = Start(7701, 7702);
             List<string> shown = null;
@@ -728,45 +728,55 @@ namespace Enterprise.Tests
             {
                 var quick = Hand.Find<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
                 var grid = Hand.Find<DataGridView>(quick, "grid1");
-                shown = Answering(DialogResult.OK, () =>
+                // The customer's name typed, and Enter on the customer among those it lists.
+                void Customer()
                 {
-                    // The customer's name typed, and Enter on the customer among those it lists.
                     Hand.Write(Hand.Find<TextBox>(quick, "nameTxt"), "مینا");
                     var customers = Hand.Find<DataGridView>(quick, "grid4");
                     customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk4"].Value) == customer).Cells["name4"];
                     Hand.Key(customers, Keys.Return);
-                    foreach (string code in new[] { "7701", "7702" })
-                    {
-                        // Part of the product's name typed in the line's product cell; Down takes the focus to the
-                        // products it lists, and Enter there picks the product.
-                        grid.Focus();
-                        grid.CurrentCell = grid["product", 0];
-                        grid.BeginEdit(true);
-                        Hand.Write(grid.EditingControl, code);
-                        KeyUp(grid.EditingControl, Keys.D1);
-                        Hand.Key(grid.EditingControl, Keys.Down);
-                        var products = Hand.Find<DataGridView>(quick, "grid3");
-                        products.CurrentCell = products["name3", 0];
-                        Hand.Key(products, Keys.Return);
-                        Hand.Type(grid, 0, "littleUnitQuantity", code == "7701" ? "2" : "3");
-                        Hand.Type(grid, 0, "uniqPrice", code == "7701" ? "15000" : "4000");
-                        // "درج سطر": the next product goes into an empty line above.
-                        if (code == "7701")
-                            Hand.Press(quick, "toolStripButton34");
-                    }
+                }
+                // Part of the product's name typed in the line's product cell; Down takes the focus to the products it
+                // lists, and Enter there picks the product; then the quantity and price.
+                void Line(string code, string quantity, string price)
+                {
+                    grid.Focus();
+                    grid.CurrentCell = grid["product", 0];
+                    grid.BeginEdit(true);
+                    Hand.Write(grid.EditingControl, code);
+                    KeyUp(grid.EditingControl, Keys.D1);
+                    Hand.Key(grid.EditingControl, Keys.Down);
+                    var products = Hand.Find<DataGridView>(quick, "grid3");
+                    products.CurrentCell = products["name3", 0];
+                    Hand.Key(products, Keys.Return);
+                    Hand.Type(grid, 0, "littleUnitQuantity", quantity);
+                    Hand.Type(grid, 0, "uniqPrice", price);
+                }
+                shown = Answering(DialogResult.OK, () =>
+                {
+                    Customer();
+                    Line("7701", "2", "15000");
+                    // "درج سطر": the next product goes into an empty line above.
+                    Hand.Press(quick, "toolStripButton34");
+                    Line("7702", "3", "4000");
+                    Hand.Press(quick, "toolStripButton2");
+                    // The second is typed on the screen that the first one's save left open.
+                    Customer();
+                    Line("7702", "5", "4000");
                     Hand.Press(quick, "toolStripButton2");
                 });
                 Answering(DialogResult.Yes, form.Close);
             }, () => Hand.Press(main, "buttonItem125"));
 
-            DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'pishfactorquick'");
-            Assert.True(header.Rows.Count == 1 && shown.Last().EndsWith("فاکتور با شماره 1 ثبت شد"), string.Join(" | ", shown));
-            Assert.Equal(customer, Convert.ToInt64(header.Rows[0]["customerPK"]));
+            DataTable header = MainAction.PublicSelect("select pk, customerPK from factorHeader where factorType = 'pishfactorquick' order by code");
+            Assert.Equal(new[] { "MessageBoxForm: فاکتور با شماره 1 ثبت شد", "MessageBoxForm: فاکتور با شماره 2 ثبت شد" }, shown);
+            Assert.Equal(new[] { customer, customer }, header.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["customerPK"])));
             // The lines hold the products picked (none made from the typed text).
             DataTable body = MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice3, b.unitPK from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[0]["pk"] + " order by p.code");
             Assert.Equal(2, Count("select count(*) from products"));
             long scale = Count("select pk from productsScale");
             Assert.Equal(new[] { "7701 2 30000 " + scale, "7702 3 12000 " + scale }, body.Rows.Cast<DataRow>().Select(r => r["code"] + " " + Convert.ToDouble(r["quantity"]) + " " + Convert.ToDouble(r["totalPrice3"]) + " " + r["unitPK"]).ToArray());
+            Assert.Equal("7702 5 20000", string.Join(" ", MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice3 from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[1]["pk"]).Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble)));
         }
     }
 }

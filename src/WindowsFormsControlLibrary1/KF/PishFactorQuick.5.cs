@@ -809,11 +809,12 @@ namespace WindowsFormsControlLibrary1.KF
                     }
                     residHavalehStatus = "";
                     residHavalehDate = "";
-                    // dontDoActions is set before the reset runs through toolStripButton1.
+                    // dontDoActions is set while the reset runs through toolStripButton1.
                     // Clearing nameTxt.Tag keeps the next invoice from reusing this customer.
                     dontDoActions = true;
                     toolStripButton1.PerformClick();
                     nameTxt.Tag = null;
+                    dontDoActions = false;
                 }
                 catch (Exception ex)
                 {
