@@ -432,6 +432,34 @@ namespace Enterprise.Tests
             Assert.Equal(issued, cost());
         }
 
+        // A sale opened again from the screen's list, its quantity changed to 3 and saved over (the manager's password
+        // given): its cost of goods (posted per line) is one pair, of 3 pieces at the purchase price.
+        [Fact]
+        public void A_sales_invoice_saved_over_on_the_screen_keeps_one_set_of_cost_of_goods_lines()
+        {
+            long customer = Start(7541);
+            List<string> typed = TypeInvoice("kharid", customer, new[] { 7541, 10, 1000 });
+            typed.AddRange(TypeInvoice("foroosh", customer, new[] { 7541, 2, 3000 }));
+            Assert.Equal(new[] { "BestankarList: پرداخت وجوه", "MessageBoxForm: فاکتور با شماره 1 ثبت شد", "BedehkarList: دریافت وجوه", "MessageBoxForm: آیا می خواهید این فاکتور را چاپ کنید؟", "MessageBoxForm: فاکتور با شماره 1 ثبت شد" }, typed);
+            long invoice = Count("select pk from factorHeader where factorType = 'foroosh'");
+            Func<string> cost = () => string.Join(" ", MainAction.PublicSelect("select count(*), sum(bedehkar), sum(bestankar) from shBody where type = 44 and sourcePK in (select pk from factorBody where headerCode = " + invoice + ")").Rows[0].ItemArray.Select(Convert.ToDouble));
+            Assert.Equal("2 2000 2000", cost());
+
+            var form = OpenInvoices("foroosh");
+            var invoices = Hand.Find<DataGridView>(form, "grid2");
+            Hand.Click(invoices, invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk2"].Value) == invoice).Index, "code2");
+            Hand.Type(Hand.Find<DataGridView>(form, "grid1"), 0, "littleUnitQuantity", "3");
+            List<string> shown = Answering(DialogResult.OK, () => Driving<GetPassword>(password =>
+            {
+                Hand.Write(Hand.Find<TextBox>(password, "textBox1"), "admin");
+                Hand.Press(password, "buttonOK");
+            }, () => Hand.Press(form, "toolStripButton2")));
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Equal(new[] { "MessageBoxForm: عملیات با موفقیت انجام شد" }, shown);
+            Assert.Equal("2 3000 3000", cost());
+        }
+
         /// <summary>
         /// Opens the customer's account statement as the program does («صورتحساب اشخاص» from the main window, the
         /// customer's row and «نمایش»), chooses the row of the document of that key and source, and hands the statement
