@@ -1789,21 +1789,13 @@ namespace Selletra
                                             if (!(Convert.ToInt16(dt15.Rows[0]["sanadHesabdariType"]) == 5))
                                             {
                                                 var al1 = new ArrayList();
-                                                /// 4, 8, 12, 16, 20, 49, 44, 59
-                                                al1.Add(4);
+                                                /// 8, 16, 44, 59: the kinds posted under each line's pk
                                                 al1.Add(8);
-                                                al1.Add(12);
                                                 al1.Add(16);
-                                                al1.Add(20);
-                                                al1.Add(49);
                                                 al1.Add(44);
                                                 al1.Add(59);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 4, fpCode1);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 8, fpCode1);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 12, fpCode1);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 16, fpCode1);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 20, fpCode1);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 49, fpCode1);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 44, fpCode1);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 59, fpCode1);
                                                 Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[t1]), al1, fpCode1);
@@ -1818,19 +1810,11 @@ namespace Selletra
                                             if (!(Convert.ToInt16(dt15.Rows[0]["sanadHesabdariType"]) == 5))
                                             {
                                                 var al1 = new ArrayList();
-                                                ///5, 10, 14, 18, 22, 50
-                                                al1.Add(5);
+                                                ///10, 18
                                                 al1.Add(10);
-                                                al1.Add(14);
                                                 al1.Add(18);
-                                                al1.Add(22);
-                                                al1.Add(50);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 5, fpCode1);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 10, fpCode1);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 14, fpCode1);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 18, fpCode1);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 22, fpCode1);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 50, fpCode1);
                                                 Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[t1]), al1, fpCode1);
                                             }
                                         }
@@ -1839,53 +1823,27 @@ namespace Selletra
                                     if (factorType == "bforoosh")
                                     {
                                         var al1 = new ArrayList();
-                                        /// 6, 9, 13, 17, 21, 51
+                                        /// 6, 9, 17
                                         al1.Add(6);
                                         al1.Add(9);
-                                        al1.Add(13);
                                         al1.Add(17);
-                                        al1.Add(21);
-                                        al1.Add(51);
 
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 6, fpCode1);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 9, fpCode1);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 13, fpCode1);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 17, fpCode1);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 21, fpCode1);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 51, fpCode1);
                                         Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[t1]), al1, fpCode1);
                                     }
 
                                     if (factorType == "bkharid")
                                     {
                                         var al1 = new ArrayList();
-                                        ///7, 11, 15, 19, 23, 52
-                                        al1.Add(7);
+                                        ///11, 19
                                         al1.Add(11);
-                                        al1.Add(15);
                                         al1.Add(19);
-                                        al1.Add(23);
-                                        al1.Add(52);
 
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 7, fpCode1);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 11, fpCode1);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 15, fpCode1);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 19, fpCode1);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 23, fpCode1);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 52, fpCode1);
                                         Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[t1]), al1, fpCode1);
-                                    }
-
-                                    if (factorType == "pamani")
-                                    {
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 38, fpCode1);
-                                        Public.SodooreAsnad.Delete(Convert.ToInt64(this.delPK[t1]), 38, fpCode1);
-                                    }
-
-                                    if (factorType == "damani")
-                                    {
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 39, fpCode1);
-                                        Public.SodooreAsnad.Delete(Convert.ToInt64(this.delPK[t1]), 39, fpCode1);
                                     }
                                 }
 

@@ -433,17 +433,22 @@ namespace Enterprise.Tests
         }
 
         // A sale opened again from the screen's list, its quantity changed to 3 and saved over (the manager's password
-        // given): its cost of goods (posted per line) is one pair, of 3 pieces at the purchase price.
+        // given): its cost of goods (posted per line) is one pair, of 3 pieces at the purchase price; another document's
+        // line of a kind posted under a header's pk (type 4), keyed by the sale's line pk, is left.
         [Fact]
-        public void A_sales_invoice_saved_over_on_the_screen_keeps_one_set_of_cost_of_goods_lines()
+        public void A_sales_invoice_saved_over_on_the_screen_keeps_one_set_of_cost_of_goods_lines_and_other_documents_lines_under_its_line_keys()
         {
             long customer = Start(7541);
+            // The lines' keys run ahead of the headers', as in a database in use.
+            MainAction.PublicIUD("insert into factorBody (pk, headerCode, fpCode) values (" + (Count("select coalesce(max(pk), 0) from factorBody") + Count("select coalesce(max(pk), 0) from factorHeader") + 10) + ", 0, 1)");
             List<string> typed = TypeInvoice("kharid", customer, new[] { 7541, 10, 1000 });
             typed.AddRange(TypeInvoice("foroosh", customer, new[] { 7541, 2, 3000 }));
             Assert.Equal(new[] { "BestankarList: پرداخت وجوه", "MessageBoxForm: فاکتور با شماره 1 ثبت شد", "BedehkarList: دریافت وجوه", "MessageBoxForm: آیا می خواهید این فاکتور را چاپ کنید؟", "MessageBoxForm: فاکتور با شماره 1 ثبت شد" }, typed);
             long invoice = Count("select pk from factorHeader where factorType = 'foroosh'");
             Func<string> cost = () => string.Join(" ", MainAction.PublicSelect("select count(*), sum(bedehkar), sum(bestankar) from shBody where type = 44 and sourcePK in (select pk from factorBody where headerCode = " + invoice + ")").Rows[0].ItemArray.Select(Convert.ToDouble));
             Assert.Equal("2 2000 2000", cost());
+            MainAction.PublicIUD("insert into shBody (headerPK, type, sourcePK, bedehkar, bestankar, fpCode) values (0, 4, " + Count("select pk from factorBody where headerCode = " + invoice) + ", 0, 100, 1)");
+            string others = VoucherLines("headerPK = 0");
 
             var form = OpenInvoices("foroosh");
             var invoices = Hand.Find<DataGridView>(form, "grid2");
@@ -458,6 +463,7 @@ namespace Enterprise.Tests
 
             Assert.Equal(new[] { "MessageBoxForm: عملیات با موفقیت انجام شد" }, shown);
             Assert.Equal("2 3000 3000", cost());
+            Assert.Equal(others, VoucherLines("headerPK = 0"));
         }
 
         /// <summary>

@@ -1211,37 +1211,21 @@ namespace Customization.CylaNo
                                     if (this.factorType == "foroosh")
                                     {
                                         ArrayList list = new ArrayList();
-                                        list.Add(4);
                                         list.Add(8);
-                                        list.Add(12);
                                         list.Add(16);
-                                        list.Add(20);
-                                        list.Add(49);
                                         list.Add(44);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 4, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 8, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 12, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 16, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 20, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 49, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 44, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[deletedIndex]), list, Public.PublicVars.fpCode);
                                     }
                                     if (this.factorType == "kharid")
                                     {
                                         ArrayList list2 = new ArrayList();
-                                        list2.Add(5);
                                         list2.Add(10);
-                                        list2.Add(14);
                                         list2.Add(18);
-                                        list2.Add(22);
-                                        list2.Add(50);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 5, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 10, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 14, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 18, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 22, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 50, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[deletedIndex]), list2, Public.PublicVars.fpCode);
                                     }
                                     if (this.factorType == "bforoosh")
@@ -1249,44 +1233,20 @@ namespace Customization.CylaNo
                                         ArrayList list3 = new ArrayList();
                                         list3.Add(6);
                                         list3.Add(9);
-                                        list3.Add(13);
                                         list3.Add(17);
-                                        list3.Add(21);
-                                        list3.Add(51);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 6, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 9, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 13, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 17, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 21, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 51, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[deletedIndex]), list3, Public.PublicVars.fpCode);
                                     }
                                     if (this.factorType == "bkharid")
                                     {
                                         ArrayList list4 = new ArrayList();
-                                        list4.Add(7);
                                         list4.Add(11);
-                                        list4.Add(15);
                                         list4.Add(19);
-                                        list4.Add(23);
-                                        list4.Add(52);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 7, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 11, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 15, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 19, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 23, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 52, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[deletedIndex]), list4, Public.PublicVars.fpCode);
-                                    }
-                                    if (this.factorType == "pamani")
-                                    {
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 38, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.Delete(Convert.ToInt64(this.delPK[deletedIndex]), 38, Public.PublicVars.fpCode);
-                                    }
-                                    if (this.factorType == "damani")
-                                    {
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 39, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.Delete(Convert.ToInt64(this.delPK[deletedIndex]), 39, Public.PublicVars.fpCode);
                                     }
                                 }
                                 if (this.factorType == "foroosh")
