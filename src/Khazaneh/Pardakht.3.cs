@@ -478,8 +478,8 @@ namespace Khazaneh
                                     long chequePK = 0L;
                                     for (int i = 0; i < grid2.Rows.Count; i++)
                                     {
-                                        SodooreAsnad.DeleteShenavar(Convert.ToInt64(grid2["pk2", i].Value), 30, PublicVars.fpCode);
-                                        SodooreAsnad.Delete(Convert.ToInt64(grid2["pk2", i].Value), 30, PublicVars.fpCode);
+                                        SodooreAsnad.DeleteShenavar(pardakhtPK, 30, PublicVars.fpCode);
+                                        SodooreAsnad.Delete(pardakhtPK, 30, PublicVars.fpCode);
                                         if (grid2["edited2", i].Value.ToString() == "add")
                                         {
                                             DBManagement.MainDB.Cheque.Reset();
@@ -524,8 +524,8 @@ namespace Khazaneh
                                     }
                                     for (int i = 0; i < grid1.Rows.Count; i++)
                                     {
-                                        SodooreAsnad.DeleteShenavar(Convert.ToInt64(grid1["pk", i].Value), 29, PublicVars.fpCode);
-                                        SodooreAsnad.Delete(Convert.ToInt64(grid1["pk", i].Value), 29, PublicVars.fpCode);
+                                        SodooreAsnad.DeleteShenavar(pardakhtPK, 29, PublicVars.fpCode);
+                                        SodooreAsnad.Delete(pardakhtPK, 29, PublicVars.fpCode);
                                         if (grid1["edited", i].Value.ToString() == "edited")
                                         {
                                             DBManagement.MainAction.PublicIUD("update cheque set girandeh = " + textBox5.Tag + " where pk = " + grid1["pk", i].Value);

@@ -59,7 +59,7 @@ namespace Khazaneh
             }
             else
             {
-                factorCodeTxt.Tag = "";
+                factorCodeTxt.Tag = 0;
                 factorCodeTxt.Text = string.Empty;
             }
 

@@ -360,11 +360,12 @@ namespace Enterprise.Tests
             return Hand.Shown.ToList();
         }
 
-        // A payment spending a customer's cheque and one of ours, deleted, leaves none of its voucher lines (their lines are
-        // posted under the payment's key); a receipt of a cheque, deleted, leaves another receipt's lines posted under the
-        // key that its cheque has. The cheques' keys run ahead of the documents', as in a database in use.
+        // A payment spending a customer's cheque and one of ours, loaded with «آخرین» and saved over unchanged, keeps one set of
+        // its voucher lines and leaves another payment's lines posted under its cheques' keys; deleted, it leaves none of its
+        // own (their lines are posted under the payment's key); a receipt of a cheque, deleted, leaves another receipt's lines
+        // posted under the key that its cheque has. The cheques' keys run ahead of the documents', as in a database in use.
         [Fact]
-        public void A_payment_and_a_receipt_with_cheques_deleted_take_their_own_voucher_lines_only()
+        public void A_payment_with_cheques_saved_over_keeps_one_set_of_its_voucher_lines_and_deleted_like_a_receipt_takes_its_own_only()
         {
             Sql("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
             foreach (string codes in new[] { "asnadDaryaftaniDefCodes", "asnadPardakhtaniDefCodes" })
@@ -382,6 +383,12 @@ namespace Enterprise.Tests
             messages.AddRange(ClosingMessages(() => Retype(Field<Control>(form, "nTextBox7"), "120000\r")));
             messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
             Assert.True(Public.ParamSql.Select("select * from shBody where type in (29, 30)").Rows.Count == 4, string.Join(" | ", messages));
+            Sql("insert into shBody (headerPK, type, sourcePK, bedehkar, bestankar, fpCode) select 0, case when number = '601' then 29 else 30 end, pk, 100, 0, 1 from cheque");
+            before = (before + " " + string.Join(" ", Public.ParamSql.Select("select pk from shBody where headerPK = 0 order by pk").Rows.Cast<DataRow>().Select(r => r[0].ToString()))).Trim();
+            Hand.Press(form, "buttonX11");
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+            Assert.True(Public.ParamSql.Select("select * from shBody where type in (29, 30) and headerPK <> 0").Rows.Count == 4, string.Join(" | ", messages));
+            Assert.Equal(2, Public.ParamSql.Select("select * from shBody where headerPK = 0").Rows.Count);
             Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید", "در این سند چکهای مشتری یا خودمان خرج شده اند ، آیا هنوز مطمئن به حذف هستید ؟", "عملیات با موفقیت انجام شد" }, DeleteLast(form));
             Assert.Equal(before, VoucherLines());
 
@@ -395,7 +402,7 @@ namespace Enterprise.Tests
             messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
             Assert.True(Public.ParamSql.Select("select * from shBody where type = 2").Rows.Count == 2, string.Join(" | ", messages));
             Sql("insert into shBody (headerPK, type, sourcePK, bedehkar, bestankar, fpCode) select 0, 2, pk, 100, 0, 1 from cheque where number = '777'");
-            string other = Public.ParamSql.Select("select pk from shBody where headerPK = 0").Rows[0][0].ToString();
+            string other = Public.ParamSql.Select("select pk from shBody where headerPK = 0 and type = 2").Rows[0][0].ToString();
             Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید", "در این سند چکهایی ثبت شده اند ، آیا هنوز مایل به حذف هستید؟", "عملیات با موفقیت انجام شد" }, DeleteLast(form));
             Assert.Equal((before + " " + other).Trim(), VoucherLines());
             // The saves tell of their success and offer to print, nothing else.
