@@ -84,8 +84,8 @@ besTafsili3;
             HazinehFactorDAmani(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
         }
         /// <summary>
-        /// Same pattern for types 7, 11, 15, 19 and 52. The four generators write their entries in
-        /// this order after the clean-up.
+        /// Same pattern for types 7, 11, 15, 19 and 52, and for 11 and 19 under each invoice line's
+        /// pk. The four generators write their entries in this order after the clean-up.
         /// </summary>
         public void SodooreAsnadBKharid(long pk, DataTable shenavarTbl)
         {
@@ -102,6 +102,12 @@ besTafsili3;
             DeleteShenavar(pk, 15, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 19, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 52, Public.PublicVars.fpCode);
+            foreach (DataRow line in ParamSql.Select("select pk from factorBody where headerCode = @p0", pk).Rows)
+                foreach (int kind in new[] { 11, 19 })
+                {
+                    DeleteShenavar(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
+                    Delete(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
+                }
 
             DeleteWithSomeType(pk, type, Public.PublicVars.fpCode);
 
@@ -111,7 +117,7 @@ besTafsili3;
             TakhfifatBKharid(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
         }
         /// <summary>
-        /// Same pattern for types 6, 9, 13, 17 and 51.
+        /// Same pattern for types 6, 9, 13, 17 and 51, and for 6, 9 and 17 under each invoice line's pk.
         /// </summary>
         public void SodooreAsnadBForoosh(long pk, DataTable shenavarTbl)
         {
@@ -128,6 +134,12 @@ besTafsili3;
             DeleteShenavar(pk, 13, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 17, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 51, Public.PublicVars.fpCode);
+            foreach (DataRow line in ParamSql.Select("select pk from factorBody where headerCode = @p0", pk).Rows)
+                foreach (int kind in new[] { 6, 9, 17 })
+                {
+                    DeleteShenavar(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
+                    Delete(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
+                }
 
             DeleteWithSomeType(pk, type, Public.PublicVars.fpCode);
 
@@ -137,7 +149,7 @@ besTafsili3;
             TakhfifatBForoosh(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
         }
         /// <summary>
-        /// Same pattern for types 5, 10, 14, 18 and 50.
+        /// Same pattern for types 5, 10, 14, 18 and 50, and for 10 and 18 under each invoice line's pk.
         /// </summary>
         public void SodooreAsnadKharid(long pk, DataTable shenavarTbl)
         {
@@ -154,6 +166,12 @@ besTafsili3;
             DeleteShenavar(pk, 14, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 18, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 50, Public.PublicVars.fpCode);
+            foreach (DataRow line in ParamSql.Select("select pk from factorBody where headerCode = @p0", pk).Rows)
+                foreach (int kind in new[] { 10, 18 })
+                {
+                    DeleteShenavar(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
+                    Delete(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
+                }
 
             DeleteWithSomeType(pk, type, Public.PublicVars.fpCode);
 
@@ -163,9 +181,9 @@ besTafsili3;
             TakhfifatKharid(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
         }
         /// <summary>
-        /// Same pattern for types 4, 8, 12, 16, 49 and 59, and for 44 under each invoice line's pk,
-        /// which Foroosh posts it under. It also generates the commission entries through
-        /// ForooshPoorsant.
+        /// Same pattern for types 4, 8, 12, 16, 49 and 59, and for 8, 16, 44 and 59 under each invoice
+        /// line's pk, which TakhfifatForoosh, AFForoosh, Foroosh and ForooshPoorsant post them under.
+        /// It also generates the commission entries through ForooshPoorsant.
         /// </summary>
         public void SodooreAsnadForoosh(long pk, DataTable shenavarTbl)
         {
@@ -183,10 +201,11 @@ besTafsili3;
             DeleteShenavar(pk, 12, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 16, Public.PublicVars.fpCode);
             foreach (DataRow line in ParamSql.Select("select pk from factorBody where headerCode = @p0", pk).Rows)
-            {
-                DeleteShenavar(Convert.ToInt64(line["pk"]), 44, Public.PublicVars.fpCode);
-                Delete(Convert.ToInt64(line["pk"]), 44, Public.PublicVars.fpCode);
-            }
+                foreach (int kind in new[] { 8, 16, 44, 59 })
+                {
+                    DeleteShenavar(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
+                    Delete(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
+                }
             DeleteShenavar(pk, 49, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 59, Public.PublicVars.fpCode);
 

@@ -412,24 +412,34 @@ namespace Enterprise.Tests
             Assert.Equal((before + " " + others).Trim(), VoucherLines());
         }
 
-        // «صدور مجدد اسناد حسابداری» with «فاکتور فروش» ticked, pressed twice: the cost of goods (posted per line) stays one set.
+        // «صدور مجدد اسناد حسابداری» with «فاکتور فروش» ticked, pressed twice: the cost of goods (posted per line) and the
+        // line discount of the sale (posted per line and as a total under the invoice) stay one set.
         [Fact]
-        public void Sales_vouchers_issued_again_twice_keep_one_set_of_cost_of_goods_lines()
+        public void Sales_vouchers_issued_again_twice_keep_one_set_of_cost_of_goods_and_discount_lines()
         {
             long customer = Start(7531);
             OpeningStock(7531);
+            // The lines' keys run ahead of the headers', as in a database in use.
+            MainAction.PublicIUD("insert into factorBody (pk, headerCode, fpCode) values (" + (Count("select max(pk) from factorBody") + Count("select max(pk) from factorHeader") + 10) + ", 0, 1)");
             TypeInvoice("foroosh", customer, new[] { 7531, 2, 3000 });
-            Func<string> cost = () => string.Join(" ", MainAction.PublicSelect("select count(*), sum(bedehkar) from shBody where type = 44").Rows[0].ItemArray);
-            string issued = cost();
-            Assert.True(Count("select count(*) from shBody where type = 44") > 0, issued);
+            // A fixed discount of 500 on the line, posted as discount vouchers.
+            MainAction.PublicIUD("update factorBody set takhfifType = 1, takhfifPrice = 500 where headerCode = " + Count("select pk from factorHeader where factorType = 'foroosh'"));
+            MainAction.PublicIUD("delete from settingTakhfifat");
+            MainAction.PublicIUD("insert into settingTakhfifat (fpCode, sanadHesabdariType) values (1, 1)");
+            Func<string> lines = () => string.Join(" ", MainAction.PublicSelect("select type, count(*), sum(bedehkar), sum(bestankar) from shBody where type in (8, 44) group by type order by type").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray.Select(Convert.ToDouble)));
+            Assert.True(Count("select count(*) from shBody where type = 44") > 0, lines());
 
             var form = Open<SodooreAsnadTotal>("buttonItem63");
             Hand.Click(Hand.Find<CheckedListBox>(form, "checkedListBox1"), "فاکتور فروش");
-            List<string> shown = Answering(DialogResult.OK, () => { Hand.Press(form, "buttonX1"); Hand.Press(form, "buttonX1"); });
+            List<string> shown = Answering(DialogResult.OK, () => Hand.Press(form, "buttonX1"));
+            string issued = lines();
+            shown.AddRange(Answering(DialogResult.OK, () => Hand.Press(form, "buttonX1")));
             form.Close();
+            MainAction.PublicIUD("delete from settingTakhfifat");
 
             Assert.Equal(new[] { "MessageBoxForm: اسناد 1 سند صادر شد", "MessageBoxForm: اسناد 1 سند صادر شد" }, shown);
-            Assert.Equal(issued, cost());
+            Assert.StartsWith("8 2 500 500 ", issued);
+            Assert.Equal(issued, lines());
         }
 
         // A sale opened again from the screen's list, its quantity changed to 3 and saved over (the manager's password
