@@ -84,7 +84,7 @@ besTafsili3;
             HazinehFactorDAmani(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
         }
         /// <summary>
-        /// Same pattern for types 7, 11, 15, 19 and 52, and for 11 and 19 under each invoice line's
+        /// Same pattern for types 7, 11, 15, 19, 44 and 52, and for 11 and 19 under each invoice line's
         /// pk. The four generators write their entries in this order after the clean-up.
         /// </summary>
         public void SodooreAsnadBKharid(long pk, DataTable shenavarTbl)
@@ -96,12 +96,14 @@ besTafsili3;
             type.Add(15);
             type.Add(19);
             type.Add(52);
+            type.Add(44);
 
             DeleteShenavar(pk, 7, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 11, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 15, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 19, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 52, Public.PublicVars.fpCode);
+            DeleteShenavar(pk, 44, Public.PublicVars.fpCode);
             foreach (DataRow line in ParamSql.Select("select pk from factorBody where headerCode = @p0", pk).Rows)
                 foreach (int kind in new[] { 11, 19 })
                 {
@@ -117,7 +119,7 @@ besTafsili3;
             TakhfifatBKharid(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
         }
         /// <summary>
-        /// Same pattern for types 6, 9, 13, 17 and 51, and for 6, 9 and 17 under each invoice line's pk.
+        /// Same pattern for types 6, 9, 13, 17, 44 and 51, and for 6, 9, 17 and 44 under each invoice line's pk.
         /// </summary>
         public void SodooreAsnadBForoosh(long pk, DataTable shenavarTbl)
         {
@@ -128,14 +130,16 @@ besTafsili3;
             type.Add(13);
             type.Add(17);
             type.Add(51);
+            type.Add(44);
 
             DeleteShenavar(pk, 6, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 9, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 13, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 17, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 51, Public.PublicVars.fpCode);
+            DeleteShenavar(pk, 44, Public.PublicVars.fpCode);
             foreach (DataRow line in ParamSql.Select("select pk from factorBody where headerCode = @p0", pk).Rows)
-                foreach (int kind in new[] { 6, 9, 17 })
+                foreach (int kind in new[] { 6, 9, 17, 44 })
                 {
                     DeleteShenavar(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
                     Delete(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);

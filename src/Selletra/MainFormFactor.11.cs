@@ -1739,7 +1739,7 @@ namespace Selletra
             for (int jj = 0; jj < factorFields.Rows.Count; jj++)
             {
 
-                // The sale type clears three codes per line: 8, 16 and 44.
+                // The sale type clears four codes per line: 8, 16, 44 and 59.
                 if (factorType == "foroosh")
                 {
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 8, PublicVars.fpCode);
@@ -1750,6 +1750,9 @@ namespace Selletra
 
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
+
+                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 59, PublicVars.fpCode);
+                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 59, PublicVars.fpCode);
 
                 }
                 if (factorType == "kharid")
@@ -1773,6 +1776,9 @@ namespace Selletra
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 17, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 17, PublicVars.fpCode);
 
+                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
+                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
+
                 }
                 if (factorType == "bkharid")
                 {
@@ -1789,7 +1795,8 @@ namespace Selletra
                 // header pk only.
             }
 
-            // The codes posted under the header pk (44 is posted per line only).
+            // The codes posted under the header pk (a sale's 44 is posted per line only; a sales
+            // return's 44 under both keys, a purchase return's under the header pk).
             if (factorType == "foroosh")
             {
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 4, PublicVars.fpCode);
@@ -1809,6 +1816,9 @@ namespace Selletra
 
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 49, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 49, PublicVars.fpCode);
+
+                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 59, PublicVars.fpCode);
+                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 59, PublicVars.fpCode);
 
             }
             if (factorType == "kharid")
@@ -1855,6 +1865,9 @@ namespace Selletra
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 51, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 51, PublicVars.fpCode);
 
+                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
+                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
+
             }
             if (factorType == "bkharid")
             {
@@ -1877,6 +1890,9 @@ namespace Selletra
 
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 52, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 52, PublicVars.fpCode);
+
+                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
+                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
 
             }
             if (factorType == "pamani")

@@ -1823,14 +1823,16 @@ namespace Selletra
                                     if (factorType == "bforoosh")
                                     {
                                         var al1 = new ArrayList();
-                                        /// 6, 9, 17
+                                        /// 6, 9, 17, 44
                                         al1.Add(6);
                                         al1.Add(9);
                                         al1.Add(17);
+                                        al1.Add(44);
 
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 6, fpCode1);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 9, fpCode1);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 17, fpCode1);
+                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 44, fpCode1);
                                         Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[t1]), al1, fpCode1);
                                     }
 
@@ -1915,13 +1917,14 @@ namespace Selletra
                                 if (factorType == "bforoosh")
                                 {
                                     var al1 = new ArrayList();
-                                    /// 6, 9, 13, 17, 21, 51
+                                    /// 6, 9, 13, 17, 21, 51, 44
                                     al1.Add(6);
                                     al1.Add(9);
                                     al1.Add(13);
                                     al1.Add(17);
                                     al1.Add(21);
                                     al1.Add(51);
+                                    al1.Add(44);
 
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 6, fpCode1);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 9, fpCode1);
@@ -1929,19 +1932,21 @@ namespace Selletra
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 17, fpCode1);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 21, fpCode1);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 51, fpCode1);
+                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, fpCode1);
                                     Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(headerPK), al1, fpCode1);
                                 }
 
                                 if (factorType == "bkharid")
                                 {
                                     var al1 = new ArrayList();
-                                    /// 7, 11, 15, 19, 23, 52
+                                    /// 7, 11, 15, 19, 23, 52, 44
                                     al1.Add(7);
                                     al1.Add(11);
                                     al1.Add(15);
                                     al1.Add(19);
                                     al1.Add(23);
                                     al1.Add(52);
+                                    al1.Add(44);
 
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 7, fpCode1);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 11, fpCode1);
@@ -1949,6 +1954,7 @@ namespace Selletra
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 19, fpCode1);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 23, fpCode1);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 52, fpCode1);
+                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, fpCode1);
                                     Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(headerPK), al1, fpCode1);
                                 }
 

@@ -332,19 +332,38 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { 1, 2 }.SelectMany(code => new[] { "BestankarList: پرداخت وجوه", "MessageBoxForm: فاکتور با شماره " + code + " ثبت شد" }), shown);
         }
 
+        // The sales return, then opened from its screen's list and deleted with the manager's password, takes all its
+        // voucher lines, the cost of goods (type 44, posted per line and under the return) among them.
         [Fact]
-        public void A_sales_return_brings_its_goods_back_into_stock_and_a_purchase_return_takes_them_out()
+        public void A_sales_return_brings_its_goods_back_into_stock_and_a_purchase_return_takes_them_out_and_the_sales_return_deleted_takes_its_voucher_lines()
         {
             long customer = Start(7411);
             OpeningStock(7411);
+            long first = Count("select coalesce(max(pk), 0) from shBody") + 1;
 
             List<string> shown = TypeInvoice("bforoosh", customer, new[] { 7411, 2, 3000 });
+            long last = Count("select max(pk) from shBody"), salesReturn = Count("select pk from factorHeader where factorType = 'bforoosh'");
+            Assert.True(Count("select count(*) from shBody where type = 44 and pk >= " + first) > 0, VoucherLines());
             shown.AddRange(TypeInvoice("bkharid", customer, new[] { 7411, 3, 2500 }));
 
             // The screen tells of each saved invoice once its lines and vouchers are stored.
             Assert.True(shown.Count(m => m.EndsWith("فاکتور با شماره 1 ثبت شد")) == 2, string.Join(" | ", shown));
             Assert.Equal(2, Count("select count(*) from factorHeader where factorType in ('bforoosh', 'bkharid')"));
             Assert.Equal(9.0, Stock(ProductPK(7411)));
+
+            var form = OpenInvoices("bforoosh");
+            var invoices = Hand.Find<DataGridView>(form, "grid2");
+            Hand.Click(invoices, invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk2"].Value) == salesReturn).Index, "code2");
+            shown = Answering(DialogResult.Yes, () => Driving<GetPassword>(password =>
+            {
+                Hand.Write(Hand.Find<TextBox>(password, "textBox1"), "admin");
+                Hand.Press(password, "buttonOK");
+            }, () => Hand.Press(form, "toolStripButton3")));
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Equal(new[] { "MessageBoxForm: آیا مطمئن هستید که می خواهید این سند را حذف کنید؟" }, shown);
+            Assert.Equal(0, Count("select count(*) from factorHeader where pk = " + salesReturn));
+            Assert.Equal("", VoucherLines("pk between " + first + " and " + last));
         }
 
         /// <summary>Ten pieces of the product in the central warehouse, as the opening stock of the period.</summary>

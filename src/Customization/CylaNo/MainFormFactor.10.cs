@@ -136,6 +136,9 @@ namespace Customization.CylaNo
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 17, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 17, PublicVars.fpCode);
 
+                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
+                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
+
                 }
                 if (factorType == "bkharid")
                 {
@@ -152,7 +155,8 @@ namespace Customization.CylaNo
                 // header pk only.
             }
 
-            // The codes posted under the header pk (44 is posted per line only).
+            // The codes posted under the header pk (a sale's 44 is posted per line only; a sales
+            // return's 44 under both keys, a purchase return's under the header pk).
             if (factorType == "foroosh")
             {
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 4, PublicVars.fpCode);
@@ -218,6 +222,9 @@ namespace Customization.CylaNo
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 51, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 51, PublicVars.fpCode);
 
+                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
+                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
+
             }
             if (factorType == "bkharid")
             {
@@ -240,6 +247,9 @@ namespace Customization.CylaNo
 
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 52, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 52, PublicVars.fpCode);
+
+                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
+                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
 
             }
             if (factorType == "pamani")

@@ -1234,9 +1234,11 @@ namespace Customization.CylaNo
                                         list3.Add(6);
                                         list3.Add(9);
                                         list3.Add(17);
+                                        list3.Add(44);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 6, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 9, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 17, Public.PublicVars.fpCode);
+                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 44, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[deletedIndex]), list3, Public.PublicVars.fpCode);
                                     }
                                     if (this.factorType == "bkharid")
@@ -1292,12 +1294,14 @@ namespace Customization.CylaNo
                                     headerList3.Add(17);
                                     headerList3.Add(21);
                                     headerList3.Add(51);
+                                    headerList3.Add(44);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 6, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 9, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 13, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 17, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 21, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 51, Public.PublicVars.fpCode);
+                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 44, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.headerPK), headerList3, Public.PublicVars.fpCode);
                                 }
                                 if (this.factorType == "bkharid")
@@ -1309,12 +1313,14 @@ namespace Customization.CylaNo
                                     headerList4.Add(19);
                                     headerList4.Add(23);
                                     headerList4.Add(52);
+                                    headerList4.Add(44);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 7, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 11, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 15, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 19, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 23, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 52, Public.PublicVars.fpCode);
+                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 44, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.headerPK), headerList4, Public.PublicVars.fpCode);
                                 }
                                 if (this.factorType == "pamani")
