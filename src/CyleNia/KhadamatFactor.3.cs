@@ -286,10 +286,10 @@ namespace CyleNia
                         }
 
                         // The warehouse is picked or looked up when the line already has one, or
-                        // when the product has no default warehouse (-1). Otherwise the product's
+                        // when the product has no default warehouse (-1 or 0). Otherwise the product's
                         // default warehouse is filled in. An empty dtProduct throws here, and the
                         // outer empty catch then skips the rest of this step.
-                        if (Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value) > 0 || dtProduct.Rows[0]["defualtDepo"].ToString() == "-1")
+                        if (Convert.ToInt64(grid1["anbarPK", grid1.CurrentCell.RowIndex].Value) > 0 || dtProduct.Rows[0]["defualtDepo"].ToString() == "-1" || dtProduct.Rows[0]["defualtDepo"].ToString() == "0")
                         {
                             if (grid1.Columns["depo"].ReadOnly != true)
                             {

@@ -740,7 +740,7 @@ namespace Enterprise.Tests
             Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (661, 1, N'سارا', N'امینی', 'customer', 661)");
             Sql("insert into productsUnits (pk, name, fpCode) values (665, N'عدد', 1)");
             Sql("insert into productsScale (pk, littleUnit, fpCode) values (666, 665, 1)");
-            Sql("insert into products (pk, code, name, type, scale, fpCode, defualtDepo) values (671, 6710, N'فیلتر روغن', 1, 666, 1, -1), (672, 6720, N'تعویض روغن', 2, 666, 1, -1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode, defualtDepo) values (671, 6710, N'فیلتر روغن', 1, 666, 1, 0), (672, 6720, N'تعویض روغن', 2, 666, 1, -1)");
             Sql("insert into depo (pk, code, name, fpCode) values (663, 6630, N'انبار قطعات', 1)");
 
             Press("cyleniaFactorBtn");
@@ -751,7 +751,7 @@ namespace Enterprise.Tests
             Hand.Key(customer, Keys.Escape);
             customer.SelectedIndex = customer.Items.Cast<object>().ToList().FindIndex(c => c.ToString().StartsWith("661 - "));
 
-            // The part: its code, its depot's code, its quantity and price typed.
+            // The part (no default depot on its card): its code, its depot's code, its quantity and price typed.
             var parts = Field<DataGridView>(form, "grid1");
             foreach (var cell in new[] { new[] { "product", "6710" }, new[] { "depo", "6630" }, new[] { "littleUnitQuantity", "2" }, new[] { "uniqPrice", "150000" } })
                 Hand.Type(parts, 0, cell[0], cell[1]);
