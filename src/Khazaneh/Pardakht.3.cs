@@ -323,8 +323,8 @@ namespace Khazaneh
                                             DBManagement.MainDB.PardakhtChequeCustomer.PardakhtChequeCustomer_pardakhtPK = pardakhtPK;
                                             DBManagement.MainDB.PardakhtChequeCustomer.PardakhtChequeCustomer_fpCode = PublicVars.fpCode;
                                             DBManagement.MainDB.PardakhtChequeCustomer.Insert(PublicVars.publicConString);
-                                            SodooreAsnad.PardakhtChequeCustomer(pardakhtPK, tShenavar1.GetData(), PublicVars.fpCode);
                                         }
+                                        SodooreAsnad.PardakhtChequeCustomer(pardakhtPK, tShenavar1.GetData(), PublicVars.fpCode);
                                     }
                                     if (Convert.ToDouble(nTextBox1.Text) > 0)
                                     {
@@ -395,8 +395,8 @@ namespace Khazaneh
                                                 DBManagement.MainDB.UsersHistory.UsersHistory_source = "daryaft";
                                                 DBManagement.MainDB.UsersHistory.Insert(PublicVars.publicConString);
 
-                                                SodooreAsnad.DeleteShenavar(Convert.ToInt64(deletedCheques1[z]), 29, PublicVars.fpCode);
-                                                SodooreAsnad.Delete(Convert.ToInt64(deletedCheques1[z]), 29, PublicVars.fpCode);
+                                                SodooreAsnad.DeleteShenavar(pardakhtPK, 29, PublicVars.fpCode);
+                                                SodooreAsnad.Delete(pardakhtPK, 29, PublicVars.fpCode);
                                                 DBManagement.MainAction.PublicIUD("update cheque set state = 1 where pk = " + deletedCheques1[z]);
                                                 DBManagement.MainAction.PublicIUD("delete from pardakhtchequecustomer where chequepk =  " + deletedCheques1[z] + " and fpCode = " + PublicVars.fpCode.ToString());
                                             }
@@ -419,8 +419,8 @@ namespace Khazaneh
                                             DBManagement.MainDB.UsersHistory.UsersHistory_fpCode = PublicVars.fpCode;
                                             DBManagement.MainDB.UsersHistory.UsersHistory_source = "daryaft";
                                             DBManagement.MainDB.UsersHistory.Insert(PublicVars.publicConString);
-                                            SodooreAsnad.DeleteShenavar(Convert.ToInt64(deletedCheques2[z]), 30, PublicVars.fpCode);
-                                            SodooreAsnad.Delete(Convert.ToInt64(deletedCheques2[z]), 30, PublicVars.fpCode);
+                                            SodooreAsnad.DeleteShenavar(pardakhtPK, 30, PublicVars.fpCode);
+                                            SodooreAsnad.Delete(pardakhtPK, 30, PublicVars.fpCode);
                                             DBManagement.MainAction.PublicIUD("delete from cheque where pk =  " + deletedCheques2[z] + "");
                                             DBManagement.MainAction.PublicIUD("delete from pardakhtchequeus where chequepk =  " + deletedCheques2[z] + " and fpCode = " + PublicVars.fpCode.ToString());
                                         }
@@ -517,8 +517,8 @@ namespace Khazaneh
                                             DBManagement.MainAction.PublicIUD("update cheque set number = '" + Convert.ToString(grid2["checkNo2", i].Value).Replace("'", "''") + "', hesab = '" + Convert.ToString(grid2["hesabNo2", i].Value).Replace("'", "''") + "',sarresidDate = '" + Convert.ToString(grid2["sarresidDate2", i].Value).Replace("'", "''") + "', bank = " + grid2["bank2", i].Tag + ", poshtNo = '" + Convert.ToString(grid2["poshtNo", i].Value).Replace("'", "''") + "', price = " + grid2["price2", i].Tag + " ,state = '" + Convert.ToString(grid2["state2", i].Value).Replace("'", "''") + "', girandeh = " + textBox5.Tag + ",description = '" + grid2["chequeDescription", i].Value.ToString().Trim().Replace("'", "''") + "' ,dahandeh = 0,source = 'pardakht' ,sourcePK = " + nTextBox5.Tag + " where pk = " + grid2["pk2", i].Value);
                                             if (grid2["state2", i].Value.ToString() == "6")
                                             {
-                                                SodooreAsnad.DeleteShenavar(Convert.ToInt64(grid2["pk2", i].Value), 2, PublicVars.fpCode);
-                                                SodooreAsnad.Delete(Convert.ToInt64(grid2["pk2", i].Value), 2, PublicVars.fpCode);
+                                                SodooreAsnad.DeleteShenavar(pardakhtPK, 30, PublicVars.fpCode);
+                                                SodooreAsnad.Delete(pardakhtPK, 30, PublicVars.fpCode);
                                             }
                                         }
                                     }

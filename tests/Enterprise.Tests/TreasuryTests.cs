@@ -409,6 +409,51 @@ namespace Enterprise.Tests
             Assert.All(messages, m => Assert.True(m.StartsWith("عملیات با موفقیت انجام شد") || m == "آیا می خواهید رسید چاپ شود", m));
         }
 
+        // A payment spending two customer's cheques and two of ours, saved once, has one set of each kind of cheque line; loaded
+        // with «آخرین», one cheque of each grid removed, ours left edited and saved over, it keeps one set of its remaining lines
+        // and leaves other documents' lines posted under its cheques' keys.
+        [Fact]
+        public void A_payment_with_two_customer_cheques_posts_them_once_and_its_cheques_removed_or_edited_on_a_save_over_leave_others_lines()
+        {
+            Sql("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
+            Sql("insert into asnadDaryaftaniDefCodes (fpCode, kol, moeen, tafsili1) values (1, 1, 4, 0)");
+            Sql("insert into asnadPardakhtaniDefCodes (fpCode, kol, moeen, tafsili1) values (1, 1, 4, 0)");
+            var messages = new List<string>();
+            Form form = OpenForCustomer<Khazaneh.Pardakht>("buttonItem32", messages);
+            Sql("update contacts set kol = 2, moeen = 4, tafsili1 = 21 where pk = 21");
+            string ahead = Public.ParamSql.Select("select max(pk) + 50 from (select pk from pardakht union all select pk from cheque union all select 0) k").Rows[0][0].ToString();
+            foreach (string number in new[] { "601", "602" })
+                Sql("insert into cheque (pk, price, state, dahandeh, girandeh, number, hesab, sarresidDate, fpCode, source, bank, date) select " + ahead + " + " + number + " - 600, 400000, 1, 21, 0, '" + number + "', '11', '1405/10/01', 1, 'daryaft', max(pk), '1405/01/10' from bank2");
+            messages.AddRange(ClosingMessages(() => { Hand.Write(Field<TextBox>(form, "textBox2"), "601\r"); Retype(Field<TextBox>(form, "textBox2"), "602\r"); }));
+            foreach (string number in new[] { "9001", "9002" })
+            {
+                Retype(Field<Control>(form, "textBox8"), number);
+                Hand.Date(Field<Control>(form, "calendar3"), "1405/12/01");
+                Hand.Choose(Field<ComboBox>(form, "comboBox3"), "ملت مرکزی");
+                messages.AddRange(ClosingMessages(() => Retype(Field<Control>(form, "nTextBox7"), "120000\r")));
+            }
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+            Assert.True(Public.ParamSql.Select("select * from shBody where type = 30").Rows.Count == 4, string.Join(" | ", messages));
+            Assert.Equal(4, Public.ParamSql.Select("select * from shBody where type = 29").Rows.Count);
+
+            Sql("insert into shBody (headerPK, type, sourcePK, bedehkar, bestankar, fpCode) select 0, case number when '602' then 29 when '9001' then 2 else 30 end, pk, 100, 0, 1 from cheque where number in ('602', '9001', '9002')");
+            Hand.Press(form, "buttonX11");
+            DataGridView grid1 = Field<DataGridView>(form, "grid1"), grid2 = Field<DataGridView>(form, "grid2");
+            Hand.Click(grid1, grid1.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["checkNo"].Value.ToString() == "602").Index, "checkNo");
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "toolStripMenuItem1")));
+            Hand.Click(grid2, grid2.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["checkNo2"].Value.ToString() == "9002").Index, "checkNo2");
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "toolStripMenuItem4")));
+            Hand.Click(grid2, 0, "checkNo2");
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "ویرایشچکToolStripMenuItem")));
+            Retype(Field<Control>(form, "textBox8"), "9003");
+            messages.AddRange(ClosingMessages(() => Hand.Write(Field<Control>(form, "nTextBox7"), "\r")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+            Assert.True(Public.ParamSql.Select("select * from cheque where number = '9003'").Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(new[] { "2 29", "2 30" }, Public.ParamSql.Select("select count(*), type from shBody where headerPK <> 0 group by type order by type").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Equal(3, Public.ParamSql.Select("select * from shBody where headerPK = 0").Rows.Count);
+            Assert.All(messages, m => Assert.True(m.StartsWith("عملیات با موفقیت انجام شد") || m == "آیا می خواهید رسید چاپ شود", m));
+        }
+
         // The cheque's number typed in the screen's number box, and Enter.
         private static void TypeCheque(Form form, string number)
         {
