@@ -168,32 +168,58 @@ namespace Enterprise.Tests
             typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>The file dialogs whose Open is pressed: false while the press is under way, true once it was refused.</summary>
+        private static readonly Dictionary<Form, bool> pressedOpen = new Dictionary<Form, bool>();
+
         /// <summary>
         /// If the form is Mono's file dialog, types the file's path into its name box and presses Open, and
         /// tells so. Its file view hands each thumbnail of the folder's pictures to the screen from a thread
         /// that holds the view's lock meanwhile, and Open waits for that lock: so Open is pressed only once
         /// the view is filled and the lock is free, holding it, and the two never wait on each other (until
-        /// then the dialog is left for a later call).
+        /// then the dialog is left for a later call). Open is pressed from the form's queue, so that a message
+        /// it shows is answered by the caller; a dialog still open after its Open is cancelled, not pressed again.
         /// </summary>
         public static bool ChooseFile(Form form, string file)
         {
             var picker = form.GetType().GetField("owner", Flags)?.GetValue(form) as FileDialog;
             if (picker == null)
                 return false;
+            if (pressedOpen.TryGetValue(form, out bool refused))
+            {
+                if (refused)
+                {
+                    pressedOpen.Remove(form);
+                    form.DialogResult = DialogResult.Cancel;
+                }
+                return true;
+            }
             object view = typeof(FileDialog).GetField("mwfFileView", Flags).GetValue(picker);
             object thumbnails = view.GetType().GetField("thumbCreator", Flags).GetValue(view);
             object busy = thumbnails?.GetType().GetField("lockobject", Flags).GetValue(thumbnails);
-            if (busy == null || !System.Threading.Monitor.TryEnter(busy))
+            if (busy == null)
                 return true;
-            try
+            pressedOpen[form] = false;
+            form.BeginInvoke(new Action(() =>
             {
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(picker)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(picker)).PerformClick();
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(busy);
-            }
+                if (!System.Threading.Monitor.TryEnter(busy))
+                {
+                    pressedOpen.Remove(form);
+                    return;
+                }
+                try
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(picker)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(picker)).PerformClick();
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(busy);
+                    if (form.DialogResult == DialogResult.None)
+                        pressedOpen[form] = true;
+                    else
+                        pressedOpen.Remove(form);
+                }
+            }));
             return true;
         }
 
