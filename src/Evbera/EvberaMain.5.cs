@@ -327,13 +327,12 @@ namespace Evbera
                             DBManagement.MainAction.PublicIUD("delete from factorheader where pk = " + headerPK + " and fpCode  = " + PublicVars.fpCode);
                         }
                         // The old receipt is found by relatedFactorSource 'evbera' and headerPK.
-                        // Only the first match is removed, with its bank rows deleted before the
-                        // receipt itself.
+                        // Only the first match is removed, as the till's delete removes it: its
+                        // voucher lines, its bank rows and the receipt itself.
                         tbl = DBManagement.MainAction.PublicSelect("select * from daryaft where relatedFactorSource = 'evbera' and relatedFactorPK = " + headerPK + " and fpCode = " + PublicVars.fpCode);
                         if (tbl.Rows.Count >= 1)
                         {
-                            DBManagement.MainAction.PublicIUD("delete from DaryaftBank where daryaftPK = " + tbl.Rows[0]["pk"]?.ToString() + " and fpCode  = " + PublicVars.fpCode);
-                            DBManagement.MainAction.PublicIUD("delete from daryaft where pk = " + tbl.Rows[0]["pk"]?.ToString() + " and fpCode  = " + PublicVars.fpCode);
+                            Class1.DeleteDaryaftSanad(Convert.ToInt64(tbl.Rows[0]["pk"]));
                         }
                         tbl = DBManagement.MainAction.PublicSelect("select * from contacts where pk = " + this.combo1PK[this.comboBox1.SelectedIndex] + " and fpCode = " + PublicVars.fpCode);
                         DBManagement.MainDB.FactorHeader header2 = new DBManagement.MainDB.FactorHeader();

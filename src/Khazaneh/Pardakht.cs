@@ -397,11 +397,11 @@ namespace Khazaneh
         }
 
         /// <summary>
-        /// Adds each grid1 row's unformatted price from its Tag onto the number nTextBox2 already
-        /// holds.
+        /// Sets nTextBox2 to the sum of grid1 rows' unformatted prices from their Tags.
         /// </summary>
         private void TotalPriceCheck()
         {
+            nTextBox2.Text = "0";
             for (int i = 0; i < grid1.Rows.Count; i++)
             {
                 nTextBox2.Text = Convert.ToString(Convert.ToDouble(nTextBox2.SimpleText) + Convert.ToDouble(grid1["price", i].Tag));

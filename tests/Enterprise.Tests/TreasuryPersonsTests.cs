@@ -285,8 +285,9 @@ namespace Enterprise.Tests
         {
             if (Select("select pk from products where pk = 951").Rows.Count == 0)
             {
-                // Sales post a voucher of their own, at the default sales, cost-of-goods and stock accounts.
+                // Sales and their receipts post a voucher of their own, at the default sales, cost-of-goods and stock accounts.
                 Sql("insert into settingForoosh (fpCode, sanadHesabdariType) values (1, 1)");
+                Sql("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
                 Sql("insert into settingSabtMojoodi (fpCode, type) values (1, N'advari')");
                 Sql("insert into ForooshDefCodes (fpCode, kol, moeen, tafsili1) values (1, 601, 1, 0)");
                 Sql("insert into kol (code, fpCode, name, groupPK) values (501, 1, N'بهای تمام شده', 1), (105, 1, N'موجودی کالا', 1)");
@@ -374,8 +375,8 @@ namespace Enterprise.Tests
             string receipts = Count("daryaft");
             var till = Till();
             string code = Sell(till, "30000", "buttonX1");
-            // The cost-of-goods lines (type 44) are posted once a line: saved over, the sale has one set, not two.
-            string cost = Count("shbody where type = 44");
+            // The cost-of-goods lines (type 44, posted once a line) and the receipt's (24): saved over, the sale has one set of each, not two.
+            string lines = Count("shbody where type = 44", "shbody where type = 24");
             till.Close();
 
             // The till opened again, the sale found from its invoice search and saved over; opened again, found again.
@@ -384,7 +385,7 @@ namespace Enterprise.Tests
             Assert.Equal("30,000", Hand.Find<TextBox>(till, "naqdPriceTXT").Text);
             Assert.Equal("0", Hand.Find<TextBox>(till, "bankPriceTXT").Text);
             Hand.Press(till, "buttonX72");
-            Assert.Equal(cost, Count("shbody where type = 44"));
+            Assert.Equal(lines, Count("shbody where type = 44", "shbody where type = 24"));
             Assert.Equal("30000 0 0", string.Join(" ", Select("select naqd, bankPrice, (select count(*) from DaryaftBank where daryaftPK = daryaft.pk) from daryaft where relatedFactorSource = 'evbera' and relatedFactorPK = (select pk from factorHeader where factorType = 'evbera' and code = " + code + ")").Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble)));
             till.Close();
             till = Till();

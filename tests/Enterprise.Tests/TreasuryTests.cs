@@ -410,8 +410,8 @@ namespace Enterprise.Tests
         }
 
         // A payment spending two customer's cheques and two of ours, saved once, has one set of each kind of cheque line; loaded
-        // with «آخرین», one cheque of each grid removed, ours left edited and saved over, it keeps one set of its remaining lines
-        // and leaves other documents' lines posted under its cheques' keys.
+        // with «آخرین», one cheque of each grid removed, ours left edited and saved over, it keeps one set of its remaining lines,
+        // leaves other documents' lines posted under its cheques' keys and stores the customer's cheque left at its amount.
         [Fact]
         public void A_payment_with_two_customer_cheques_posts_them_once_and_its_cheques_removed_or_edited_on_a_save_over_leave_others_lines()
         {
@@ -452,6 +452,14 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "2 29", "2 30" }, Public.ParamSql.Select("select count(*), type from shBody where headerPK <> 0 group by type order by type").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
             Assert.Equal(3, Public.ParamSql.Select("select * from shBody where headerPK = 0").Rows.Count);
             Assert.All(messages, m => Assert.True(m.StartsWith("عملیات با موفقیت انجام شد") || m == "آیا می خواهید رسید چاپ شود", m));
+            // The customer's cheque left is stored at its own amount, and the person's statement shows that.
+            Assert.Equal(400000.0, System.Convert.ToDouble(Public.ParamSql.Select("select asnad1 from pardakht").Rows[0][0]));
+            var statement = Open<Reports.SoorathesabeAshkhas>("buttonItem74", messages);
+            var people = Field<DataGridView>(statement, "grid1");
+            Hand.Click(people, people.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["pk"].Value.ToString() == "21").Index, "name");
+            var rows = new List<string>();
+            Hand.Driving<Reports.ContactActionHistory>(history => rows.AddRange(Field<DataGridView>(history, "grid1").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["description"].Value?.ToString().StartsWith("پرداخت 1 فقره چک مشتری") == true).Select(r => r.Cells["bedehkar"].Tag?.ToString())), () => Hand.Press(statement, "buttonX1"));
+            Assert.Equal(new[] { "400000" }, rows);
         }
 
         // The cheque's number typed in the screen's number box, and Enter.
