@@ -69,15 +69,15 @@ namespace Reports.SoodoZian
         }
 
         /// <summary>
-        /// Quantity and price of one product's invoices of one type, month by month (the month is
-        /// the first seven characters of the Persian date).
+        /// Quantity and price of one product's invoices of one type (or of the types given), month by
+        /// month (the month is the first seven characters of the Persian date).
         /// </summary>
-        protected DataTable FillMonths(string factorType, long productPK)
+        protected DataTable FillMonths(string factorType, long productPK, string factorType2 = null, string factorType3 = null)
         {
             return Fill("select substring(factorHeader.date, 1, 7) as month, sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
                 "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
-                "where factorHeader.factorType = @p0 and factorBody.productPK = @p1 and factorHeader.fpCode = @p2 " +
-                "group by substring(factorHeader.date, 1, 7) order by substring(factorHeader.date, 1, 7)", factorType, productPK, PublicVars.fpCode);
+                "where factorHeader.factorType in (@p0, @p3, @p4) and factorBody.productPK = @p1 and factorHeader.fpCode = @p2 " +
+                "group by substring(factorHeader.date, 1, 7) order by substring(factorHeader.date, 1, 7)", factorType, productPK, PublicVars.fpCode, factorType2 ?? factorType, factorType3 ?? factorType);
         }
 
         /// <summary>
@@ -116,15 +116,16 @@ namespace Reports.SoodoZian
         }
 
         /// <summary>
-        /// Profit of one product's sales, period by period: monthsPerPeriod 1 gives months, 3 seasons,
-        /// 6 half years. The cost of a sale is its quantity at the product's average purchase price
-        /// in the fiscal period.
+        /// Profit of one product's sales, purchase returns and service invoices (the kinds the goods
+        /// list SZKalaGrid counts, each as a sale), period by period: monthsPerPeriod 1 gives months,
+        /// 3 seasons, 6 half years. The cost of a sale is its quantity at the product's average
+        /// purchase price in the fiscal period.
         /// </summary>
         protected DataTable FillSZ(long productPK, int monthsPerPeriod)
         {
             double average = Class1.GetAveragePriceKharid(false, 0, productPK, "1300/01/01", "1450/01/01", PublicVars.fpCode);
 
-            DataTable months = FillMonths("foroosh", productPK);
+            DataTable months = FillMonths("foroosh", productPK, "bkharid", "cylenia");
             DataTable dt = new DataTable();
             dt.Columns.Add("period", typeof(string));
             dt.Columns.Add("quantity", typeof(double));
@@ -149,9 +150,10 @@ namespace Reports.SoodoZian
         }
 
         /// <summary>
-        /// Profit of one product, sales invoice by sales invoice between two dates. The cost of a sale
-        /// is its quantity at the product's average purchase price in the fiscal period, or, with
-        /// stockCardCost, the value the stock card (Cardex.proccess) takes out of its depot at that sale.
+        /// Profit of one product, invoice by invoice of the kinds FillSZ counts, between two dates. The
+        /// cost of a sale is its quantity at the product's average purchase price in the fiscal period,
+        /// or, with stockCardCost, the value the stock card (Cardex.proccess) takes out of its depot at
+        /// that sale.
         /// </summary>
         protected DataTable FillSZFactors(long productPK, string date1, string date2, bool stockCardCost)
         {
@@ -159,8 +161,8 @@ namespace Reports.SoodoZian
 
             DataTable dt = Fill("select factorHeader.pk, factorHeader.Code as code, factorHeader.date, factorHeader.customerPK, sum(factorBody.quantity) as quantity, sum(factorBody.quantity * factorBody.uniqprice) as totalPrice " +
                 "from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
-                "where factorHeader.factorType = 'foroosh' and factorBody.productPK = @p0 and factorHeader.fpCode = @p1 and factorHeader.date >= @p2 and factorHeader.date <= @p3 " +
-                "group by factorHeader.pk, factorHeader.Code, factorHeader.date, factorHeader.customerPK order by factorHeader.date", productPK, PublicVars.fpCode, date1, date2 + " 23:59:59");
+                "where factorHeader.factorType in ('foroosh', @p4, @p5) and factorBody.productPK = @p0 and factorHeader.fpCode = @p1 and factorHeader.date >= @p2 and factorHeader.date <= @p3 " +
+                "group by factorHeader.pk, factorHeader.Code, factorHeader.date, factorHeader.customerPK order by factorHeader.date", productPK, PublicVars.fpCode, date1, date2 + " 23:59:59", "bkharid", "cylenia");
             dt.Columns.Add("customer", typeof(string)).SetOrdinal(4);
             dt.Columns.Add("bts", typeof(double));
             dt.Columns.Add("sz", typeof(double));
@@ -176,7 +178,7 @@ namespace Reports.SoodoZian
                     {
                         DataView card = Cardex.Cardex.proccess(Convert.ToInt64(depo["depoPK"]), productPK, "1300/01/01", date2, new DataTable(), new DataTable(), PublicVars.fpCode, 1);
                         for (int i = 0; i < card.Count; i++)
-                            if (card[i]["factorType"].ToString() == "foroosh" && Convert.ToInt64(card[i]["factorPK"]) == Convert.ToInt64(row["pk"]))
+                            if (Convert.ToInt64(card[i]["factorPK"]) == Convert.ToInt64(row["pk"]))
                                 bts += Convert.ToDouble(card[i]["outRemain"]);
                     }
                 }

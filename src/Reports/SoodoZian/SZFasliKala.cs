@@ -4,7 +4,7 @@ using Public;
 namespace Reports.SoodoZian
 {
     /// <summary>
-    /// The profit of one product's sales, season by season.
+    /// The profit of one product's sales, purchase returns and service invoices, season by season.
     /// </summary>
     public class SZFasliKala : FactorSumList
     {

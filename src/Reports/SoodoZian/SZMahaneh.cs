@@ -4,7 +4,7 @@ using Public;
 namespace Reports.SoodoZian
 {
     /// <summary>
-    /// The profit of one product's sales, month by month.
+    /// The profit of one product's sales, purchase returns and service invoices, month by month.
     /// </summary>
     public class SZMahaneh : FactorSumList
     {

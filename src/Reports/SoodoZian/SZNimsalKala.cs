@@ -4,7 +4,7 @@ using Public;
 namespace Reports.SoodoZian
 {
     /// <summary>
-    /// The profit of one product's sales, half year by half year.
+    /// The profit of one product's sales, purchase returns and service invoices, half year by half year.
     /// </summary>
     public class SZNimsalKala : FactorSumList
     {

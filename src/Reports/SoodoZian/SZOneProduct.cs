@@ -4,7 +4,7 @@ using Public;
 namespace Reports.SoodoZian
 {
     /// <summary>
-    /// The profit of one product, sales invoice by sales invoice, at its average purchase price.
+    /// The profit of one product, invoice by invoice (sales, purchase returns, service invoices), at its average purchase price.
     /// </summary>
     public class SZOneProduct : FactorSumList
     {

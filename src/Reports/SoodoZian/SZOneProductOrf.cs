@@ -4,7 +4,7 @@ using Public;
 namespace Reports.SoodoZian
 {
     /// <summary>
-    /// The profit of one product, sales invoice by sales invoice, at the cost its stock card takes out at each sale.
+    /// The profit of one product, invoice by invoice (sales, purchase returns, service invoices), at the cost its stock card takes out at each sale.
     /// </summary>
     public class SZOneProductOrf : FactorSumList
     {
