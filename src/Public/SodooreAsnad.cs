@@ -103,7 +103,7 @@ besTafsili3;
             DeleteShenavar(pk, 15, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 19, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 52, Public.PublicVars.fpCode);
-            DeleteShenavar(pk, 44, Public.PublicVars.fpCode);
+            DeleteShenavar(pk, 44, Public.PublicVars.fpCode, "bkharid");
             foreach (DataRow line in ParamSql.Select("select pk from factorBody where headerCode = @p0", pk).Rows)
                 foreach (int kind in new[] { 11, 19 })
                 {
@@ -111,7 +111,7 @@ besTafsili3;
                     Delete(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
                 }
 
-            DeleteWithSomeType(pk, type, Public.PublicVars.fpCode);
+            DeleteWithSomeType(pk, type, Public.PublicVars.fpCode, "bkharid");
 
             BKharid(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
             AFBKharid(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
@@ -137,15 +137,15 @@ besTafsili3;
             DeleteShenavar(pk, 13, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 17, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 51, Public.PublicVars.fpCode);
-            DeleteShenavar(pk, 44, Public.PublicVars.fpCode);
+            DeleteShenavar(pk, 44, Public.PublicVars.fpCode, "bforoosh");
             foreach (DataRow line in ParamSql.Select("select pk from factorBody where headerCode = @p0", pk).Rows)
                 foreach (int kind in new[] { 6, 9, 17, 44 })
                 {
-                    DeleteShenavar(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
-                    Delete(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
+                    DeleteShenavar(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode, "bforoosh");
+                    Delete(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode, "bforoosh");
                 }
 
-            DeleteWithSomeType(pk, type, Public.PublicVars.fpCode);
+            DeleteWithSomeType(pk, type, Public.PublicVars.fpCode, "bforoosh");
 
             BForoosh(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
             AFBForoosh(pk.ToString(), shenavarTbl, Public.PublicVars.fpCode);
@@ -207,8 +207,8 @@ besTafsili3;
             foreach (DataRow line in ParamSql.Select("select pk from factorBody where headerCode = @p0", pk).Rows)
                 foreach (int kind in new[] { 8, 16, 44, 59 })
                 {
-                    DeleteShenavar(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
-                    Delete(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode);
+                    DeleteShenavar(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode, "foroosh");
+                    Delete(Convert.ToInt64(line["pk"]), kind, Public.PublicVars.fpCode, "foroosh");
                 }
             DeleteShenavar(pk, 49, Public.PublicVars.fpCode);
             DeleteShenavar(pk, 59, Public.PublicVars.fpCode);
@@ -283,7 +283,7 @@ besTafsili3;
         /// Deletes the voucher body rows of one source record for the given types. Then it deletes
         /// any header that has no body rows of those types left.
         /// </summary>
-        public static void DeleteWithSomeType(long pk, ArrayList type, long fpCode)
+        public static void DeleteWithSomeType(long pk, ArrayList type, long fpCode, string kind = null)
         {
             // Builds the filter " and (type = a or type = b ...)". For example, [38, 54] gives "
             // and (type = 38 or type = 54)". The parentheses are needed because "and" binds
@@ -313,6 +313,7 @@ besTafsili3;
                     queryText += " or type = " + type[i];
                 }
             }
+            queryText += OfKind(kind);
 
             DataTable Tbl = new DataTable();
             // The header keys are read before the delete, because afterwards the body rows that
@@ -339,6 +340,15 @@ besTafsili3;
                     else { }
                 }
             }
+        }
+        /// <summary>
+        /// The cost of goods (type 44) of sales, sales returns and purchase returns is posted under a line's pk or a
+        /// header's, and those keys meet: given the invoice's kind ('foroosh', 'bforoosh', 'bkharid'), a delete takes
+        /// only the type-44 lines of that kind.
+        /// </summary>
+        private static string OfKind(string kind)
+        {
+            return kind == null ? "" : " and (type <> 44 or relatedSanadType = '" + kind + "')";
         }
         /// <summary>
         /// Deletes the linked shenavartosh rows of a single body row of the given voucher type.
@@ -536,10 +546,10 @@ besTafsili3;
         /// Deletes only the shenavartosh rows linked to the body rows of this source and type. The
         /// body rows themselves are left in place for DeleteWithSomeType.
         /// </summary>
-        public static void DeleteShenavar(long pk, int type, long fpCode)
+        public static void DeleteShenavar(long pk, int type, long fpCode, string kind = null)
         {
             DataTable Tbl = new DataTable();
-            Tbl = Public.DBManagement.MainAction.PublicSelect("select headerPK,pk from shbody where sourcepk = " + pk + " and type = " + type + " and fpCode = " + fpCode);
+            Tbl = Public.DBManagement.MainAction.PublicSelect("select headerPK,pk from shbody where sourcepk = " + pk + " and type = " + type + " and fpCode = " + fpCode + OfKind(kind));
 
             if (Tbl.Rows.Count < 1)
             {
@@ -556,11 +566,11 @@ besTafsili3;
         /// <summary>
         /// Single-type form of DeleteWithSomeType.
         /// </summary>
-        public static void Delete(long pk, int type, long fpCode)
+        public static void Delete(long pk, int type, long fpCode, string kind = null)
         {
             DataTable Tbl = new DataTable();
-            Tbl = Public.DBManagement.MainAction.PublicSelect("select headerPK from shbody where sourcepk = " + pk + " and type = " + type + " and fpCode = " + fpCode);
-            Public.DBManagement.MainAction.PublicIUD("delete from shbody where sourcepk = " + pk + " and type = " + type + " and fpCode = " + fpCode);
+            Tbl = Public.DBManagement.MainAction.PublicSelect("select headerPK from shbody where sourcepk = " + pk + " and type = " + type + " and fpCode = " + fpCode + OfKind(kind));
+            Public.DBManagement.MainAction.PublicIUD("delete from shbody where sourcepk = " + pk + " and type = " + type + " and fpCode = " + fpCode + OfKind(kind));
 
             if (Tbl.Rows.Count < 1)
             { return; }

@@ -1748,8 +1748,8 @@ namespace Selletra
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 16, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 16, PublicVars.fpCode);
 
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
+                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode, "foroosh");
+                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode, "foroosh");
 
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 59, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 59, PublicVars.fpCode);
@@ -1776,8 +1776,8 @@ namespace Selletra
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 17, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 17, PublicVars.fpCode);
 
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
+                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode, "bforoosh");
+                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode, "bforoosh");
 
                 }
                 if (factorType == "bkharid")
@@ -1865,8 +1865,8 @@ namespace Selletra
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 51, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 51, PublicVars.fpCode);
 
-                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
-                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
+                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode, "bforoosh");
+                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode, "bforoosh");
 
             }
             if (factorType == "bkharid")
@@ -1891,8 +1891,8 @@ namespace Selletra
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 52, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 52, PublicVars.fpCode);
 
-                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
-                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
+                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode, "bkharid");
+                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode, "bkharid");
 
             }
             if (factorType == "pamani")

@@ -610,8 +610,8 @@ namespace Selletra
                                             Public.SodooreAsnad.Delete(maxFirstUnused, 20, fpCode1);
                                             Public.SodooreAsnad.DeleteShenavar(maxFirstUnused, 49, fpCode1);
                                             Public.SodooreAsnad.Delete(maxFirstUnused, 49, fpCode1);
-                                            Public.SodooreAsnad.DeleteShenavar(maxFirstUnused, 44, fpCode1);
-                                            Public.SodooreAsnad.Delete(maxFirstUnused, 44, fpCode1);
+                                            Public.SodooreAsnad.DeleteShenavar(maxFirstUnused, 44, fpCode1, "foroosh");
+                                            Public.SodooreAsnad.Delete(maxFirstUnused, 44, fpCode1, "foroosh");
                                             Public.SodooreAsnad.DeleteShenavar(maxFirstUnused, 59, fpCode1);
                                             Public.SodooreAsnad.Delete(maxFirstUnused, 59, fpCode1);
                                         }
@@ -1796,9 +1796,9 @@ namespace Selletra
                                                 al1.Add(59);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 8, fpCode1);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 16, fpCode1);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 44, fpCode1);
+                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 44, fpCode1, "foroosh");
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 59, fpCode1);
-                                                Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[t1]), al1, fpCode1);
+                                                Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[t1]), al1, fpCode1, "foroosh");
                                             }
                                         }
                                     }
@@ -1832,8 +1832,8 @@ namespace Selletra
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 6, fpCode1);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 9, fpCode1);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 17, fpCode1);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 44, fpCode1);
-                                        Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[t1]), al1, fpCode1);
+                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[t1]), 44, fpCode1, "bforoosh");
+                                        Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[t1]), al1, fpCode1, "bforoosh");
                                     }
 
                                     if (factorType == "bkharid")
@@ -1932,8 +1932,8 @@ namespace Selletra
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 17, fpCode1);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 21, fpCode1);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 51, fpCode1);
-                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, fpCode1);
-                                    Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(headerPK), al1, fpCode1);
+                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, fpCode1, "bforoosh");
+                                    Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(headerPK), al1, fpCode1, "bforoosh");
                                 }
 
                                 if (factorType == "bkharid")
@@ -1954,8 +1954,8 @@ namespace Selletra
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 19, fpCode1);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 23, fpCode1);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 52, fpCode1);
-                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, fpCode1);
-                                    Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(headerPK), al1, fpCode1);
+                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, fpCode1, "bkharid");
+                                    Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(headerPK), al1, fpCode1, "bkharid");
                                 }
 
                                 if (factorType == "pamani")

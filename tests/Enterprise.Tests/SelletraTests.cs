@@ -332,24 +332,49 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { 1, 2 }.SelectMany(code => new[] { "BestankarList: پرداخت وجوه", "MessageBoxForm: فاکتور با شماره " + code + " ثبت شد" }), shown);
         }
 
-        // The sales return, then opened from its screen's list and deleted with the manager's password, takes all its
-        // voucher lines, the cost of goods (type 44, posted per line and under the return) among them.
+        // A sale, a sales return and a purchase return whose keys meet (the sale's line pk is the return's pk, the return's
+        // line pk the purchase return's): their vouchers issued again from «صدور اسناد», the three kinds together and each
+        // alone, leave each one's cost of goods (type 44) as its save posted it and each voucher balanced. The sales return,
+        // then opened from its screen's list and deleted with the manager's password, takes all its voucher lines, the cost
+        // of goods (posted per line and under the return) among them, and leaves the others'.
         [Fact]
-        public void A_sales_return_brings_its_goods_back_into_stock_and_a_purchase_return_takes_them_out_and_the_sales_return_deleted_takes_its_voucher_lines()
+        public void A_sales_return_brings_its_goods_back_into_stock_and_a_purchase_return_takes_them_out_their_vouchers_issued_again_keep_each_one_s_cost_of_goods_and_the_sales_return_deleted_takes_its_voucher_lines()
         {
             long customer = Start(7411);
-            OpeningStock(7411);
             long first = Count("select coalesce(max(pk), 0) from shBody") + 1;
-
-            List<string> shown = TypeInvoice("bforoosh", customer, new[] { 7411, 2, 3000 });
-            long last = Count("select max(pk) from shBody"), salesReturn = Count("select pk from factorHeader where factorType = 'bforoosh'");
-            Assert.True(Count("select count(*) from shBody where type = 44 and pk >= " + first) > 0, VoucherLines());
+            List<string> shown = TypeInvoice("kharid", customer, new[] { 7411, 10, 1000 });
+            // The next line's key runs one ahead of the next header's.
+            long next = Math.Max(Count("select max(pk) from factorHeader"), Count("select max(pk) from factorBody")) + 10;
+            MainAction.PublicIUD("insert into factorBody (pk, headerCode, fpCode) values (" + (next + 1) + ", 0, 1)");
+            MainAction.PublicIUD("insert into factorHeader (pk, fpCode) values (" + next + ", 1)");
+            MainAction.PublicIUD("delete from factorHeader where pk = " + next);
+            shown.AddRange(TypeInvoice("foroosh", customer, new[] { 7411, 1, 3000 }));
+            // At the purchase price, so that each piece costs 1000 whichever of them is costed first.
+            shown.AddRange(TypeInvoice("bforoosh", customer, new[] { 7411, 2, 1000 }));
+            long salesReturn = Count("select pk from factorHeader where factorType = 'bforoosh'");
             shown.AddRange(TypeInvoice("bkharid", customer, new[] { 7411, 3, 2500 }));
 
             // The screen tells of each saved invoice once its lines and vouchers are stored.
-            Assert.True(shown.Count(m => m.EndsWith("فاکتور با شماره 1 ثبت شد")) == 2, string.Join(" | ", shown));
-            Assert.Equal(2, Count("select count(*) from factorHeader where factorType in ('bforoosh', 'bkharid')"));
-            Assert.Equal(9.0, Stock(ProductPK(7411)));
+            Assert.True(shown.Count(m => m.EndsWith("فاکتور با شماره 1 ثبت شد")) == 4, string.Join(" | ", shown));
+            Assert.Equal(salesReturn, Count("select pk from factorBody where headerCode = " + (salesReturn - 1)));
+            Assert.Equal(salesReturn + 1, Count("select pk from factorHeader where factorType = 'bkharid'"));
+            Assert.Equal(8.0, Stock(ProductPK(7411)));
+            Func<string> cost = () => string.Join(" | ", MainAction.PublicSelect("select relatedSanadType, sourcePK - " + salesReturn + ", bedehkar, bestankar from shBody where type = 44 and pk >= " + first + " order by 1, 2, 3").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            string posted = cost();
+            Assert.Equal("bforoosh 0 2000 0 | bforoosh 1 0 2000 | bkharid 1 0 3000 | bkharid 1 3000 0 | foroosh 0 0 1000 | foroosh 0 1000 0", posted);
+            var issued = new List<string>();
+            foreach (string[] kinds in new[] { new[] { "فاکتور فروش", "برگشت از فروش", "برگشت از خرید" }, new[] { "فاکتور فروش" }, new[] { "برگشت از فروش" }, new[] { "برگشت از خرید" } })
+            {
+                var issue = Open<SodooreAsnadTotal>("buttonItem63");
+                foreach (string kind in kinds)
+                    Hand.Click(Hand.Find<CheckedListBox>(issue, "checkedListBox1"), kind);
+                issued.AddRange(Answering(DialogResult.OK, () => Hand.Press(issue, "buttonX1")));
+                issue.Close();
+                Assert.Equal(posted, cost());
+                Assert.Equal(0, Count("select count(*) from (select headerPK from shBody where pk >= " + first + " group by headerPK having sum(bedehkar) <> sum(bestankar)) t"));
+            }
+            Assert.Equal(new[] { 3, 1, 1, 1 }.Select(n => "MessageBoxForm: اسناد " + n + " سند صادر شد"), issued);
+            string others = VoucherLines("pk >= " + first + " and headerPK not in (select headerPK from shBody where relatedSanadType = 'bforoosh')");
 
             var form = OpenInvoices("bforoosh");
             var invoices = Hand.Find<DataGridView>(form, "grid2");
@@ -363,7 +388,7 @@ namespace Enterprise.Tests
 
             Assert.Equal(new[] { "MessageBoxForm: آیا مطمئن هستید که می خواهید این سند را حذف کنید؟" }, shown);
             Assert.Equal(0, Count("select count(*) from factorHeader where pk = " + salesReturn));
-            Assert.Equal("", VoucherLines("pk between " + first + " and " + last));
+            Assert.Equal(others, VoucherLines("pk >= " + first));
         }
 
         /// <summary>Ten pieces of the product in the central warehouse, as the opening stock of the period.</summary>

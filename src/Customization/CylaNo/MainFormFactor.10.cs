@@ -111,8 +111,8 @@ namespace Customization.CylaNo
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 16, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 16, PublicVars.fpCode);
 
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
+                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode, "foroosh");
+                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode, "foroosh");
 
                 }
                 if (factorType == "kharid")
@@ -136,8 +136,8 @@ namespace Customization.CylaNo
                     SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 17, PublicVars.fpCode);
                     SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 17, PublicVars.fpCode);
 
-                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
-                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode);
+                    SodooreAsnad.DeleteShenavar(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode, "bforoosh");
+                    SodooreAsnad.Delete(Convert.ToInt64(factorFields.Rows[jj]["pk"]), 44, PublicVars.fpCode, "bforoosh");
 
                 }
                 if (factorType == "bkharid")
@@ -222,8 +222,8 @@ namespace Customization.CylaNo
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 51, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 51, PublicVars.fpCode);
 
-                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
-                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
+                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode, "bforoosh");
+                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode, "bforoosh");
 
             }
             if (factorType == "bkharid")
@@ -248,8 +248,8 @@ namespace Customization.CylaNo
                 SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 52, PublicVars.fpCode);
                 SodooreAsnad.Delete(Convert.ToInt64(headerPK), 52, PublicVars.fpCode);
 
-                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
-                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode);
+                SodooreAsnad.DeleteShenavar(Convert.ToInt64(headerPK), 44, PublicVars.fpCode, "bkharid");
+                SodooreAsnad.Delete(Convert.ToInt64(headerPK), 44, PublicVars.fpCode, "bkharid");
 
             }
             if (factorType == "pamani")

@@ -374,8 +374,8 @@ namespace Customization.CylaNo
                                     Public.SodooreAsnad.Delete(previousHeaderPK, 20, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(previousHeaderPK, 49, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.Delete(previousHeaderPK, 49, Public.PublicVars.fpCode);
-                                    Public.SodooreAsnad.DeleteShenavar(previousHeaderPK, 44, Public.PublicVars.fpCode);
-                                    Public.SodooreAsnad.Delete(previousHeaderPK, 44, Public.PublicVars.fpCode);
+                                    Public.SodooreAsnad.DeleteShenavar(previousHeaderPK, 44, Public.PublicVars.fpCode, "foroosh");
+                                    Public.SodooreAsnad.Delete(previousHeaderPK, 44, Public.PublicVars.fpCode, "foroosh");
                                 }
                                 if (this.factorType == "kharid")
                                 {
@@ -1216,8 +1216,8 @@ namespace Customization.CylaNo
                                         list.Add(44);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 8, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 16, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 44, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[deletedIndex]), list, Public.PublicVars.fpCode);
+                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 44, Public.PublicVars.fpCode, "foroosh");
+                                        Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[deletedIndex]), list, Public.PublicVars.fpCode, "foroosh");
                                     }
                                     if (this.factorType == "kharid")
                                     {
@@ -1238,8 +1238,8 @@ namespace Customization.CylaNo
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 6, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 9, Public.PublicVars.fpCode);
                                         Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 17, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 44, Public.PublicVars.fpCode);
-                                        Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[deletedIndex]), list3, Public.PublicVars.fpCode);
+                                        Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[deletedIndex]), 44, Public.PublicVars.fpCode, "bforoosh");
+                                        Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[deletedIndex]), list3, Public.PublicVars.fpCode, "bforoosh");
                                     }
                                     if (this.factorType == "bkharid")
                                     {
@@ -1301,8 +1301,8 @@ namespace Customization.CylaNo
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 17, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 21, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 51, Public.PublicVars.fpCode);
-                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 44, Public.PublicVars.fpCode);
-                                    Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.headerPK), headerList3, Public.PublicVars.fpCode);
+                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 44, Public.PublicVars.fpCode, "bforoosh");
+                                    Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.headerPK), headerList3, Public.PublicVars.fpCode, "bforoosh");
                                 }
                                 if (this.factorType == "bkharid")
                                 {
@@ -1320,8 +1320,8 @@ namespace Customization.CylaNo
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 19, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 23, Public.PublicVars.fpCode);
                                     Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 52, Public.PublicVars.fpCode);
-                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 44, Public.PublicVars.fpCode);
-                                    Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.headerPK), headerList4, Public.PublicVars.fpCode);
+                                    Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 44, Public.PublicVars.fpCode, "bkharid");
+                                    Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.headerPK), headerList4, Public.PublicVars.fpCode, "bkharid");
                                 }
                                 if (this.factorType == "pamani")
                                 {
