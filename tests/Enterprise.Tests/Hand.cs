@@ -112,7 +112,7 @@ namespace Enterprise.Tests
         }
 
         // The types of window that a hand is driving: no other driver answers them.
-        private static readonly List<Type> driven = new List<Type>();
+        internal static readonly List<Type> driven = new List<Type>();
         private static readonly HashSet<Form> noted = new HashSet<Form>();
 
         /// <summary>The texts of the message boxes that Driving has answered, in turn (a test that reads them clears them first).</summary>

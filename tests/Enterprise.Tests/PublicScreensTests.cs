@@ -56,7 +56,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Runs the action; the screen of type T that it opens is handed once to the hand, which works in it as a user
-        /// does; the open-file dialog gets the file given, and every other window that waits on the user the answer.
+        /// does; the open-file dialog gets the file given, and every other window that waits on the user the answer
+        /// (but one that Hand.Driving drives).
         /// The texts of the message boxes are returned.
         /// </summary>
         private static List<string> Driving<T>(Action<T> hand, Action action, string file = null, DialogResult answer = DialogResult.OK) where T : Form
@@ -73,7 +74,7 @@ namespace Enterprise.Tests
                         if (handed.Add(form))
                             form.BeginInvoke(new Action(() => { try { hand((T)form); } catch (Exception x) { failure = x; } finally { form.Close(); } }));
                     }
-                    else if (form.Modal && !(file != null && Hand.ChooseFile(form, file)))
+                    else if (form.Modal && !Hand.driven.Any(t => t.IsInstanceOfType(form)) && !(file != null && Hand.ChooseFile(form, file)))
                     {
                         messages.Add(MessageText(form));
                         form.DialogResult = answer;
@@ -378,7 +379,8 @@ namespace Enterprise.Tests
             MainAction.PublicIUD("delete from products");
             // The price history opened from the main window: its date given, then each asking typed in the entry its new button opens.
             DataGridViewRow row = null;
-            Driving<Public.EstelamPriceHistory>(history =>
+            Hand.Shown.Clear();
+            var messages = Driving<Public.EstelamPriceHistory>(history =>
             {
                 Field<WindowsFormsControlLibrary1.Calendar>(history, "calendar2").SetDate("1403/03/01");
                 foreach (var asked in new[] { new[] { "250000", "علی" }, new[] { "270000", "رضا" } })
@@ -399,6 +401,7 @@ namespace Enterprise.Tests
             Assert.StartsWith("250,000", (string)row.Cells[2].Value);
             Assert.EndsWith("علی", (string)row.Cells[2].Value);
             Assert.StartsWith("270,000", (string)row.Cells[3].Value);
+            Assert.All(messages.Concat(Hand.Shown), m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
         }
 
         [Fact]
