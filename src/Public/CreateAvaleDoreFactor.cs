@@ -38,7 +38,7 @@ namespace Public
             {
                 cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
                 cmd.Parameters.AddWithValue("@code", Class1.maxNumberFactor("avaledore", PublicVars.fpCode));
-                cmd.Parameters.AddWithValue("@date", PublicVars.fpStartDate ?? Class1.GetCurrentDate());
+                cmd.Parameters.AddWithValue("@date", (PublicVars.fpStartDate ?? Class1.GetCurrentDate()) + " 00:00:00");
                 cmd.Parameters.AddWithValue("@description", "موجودی اول دوره");
                 cmd.Parameters.AddWithValue("@userPK", Convert.ToInt64(string.IsNullOrEmpty(PublicVars.userPK) ? "0" : PublicVars.userPK));
                 cmd.ExecuteNonQuery();

@@ -182,6 +182,31 @@ namespace Enterprise.Tests
             return lines;
         }
 
+        /// <summary>«گزارش مدیریتی» from the main window, from the year's first day to its last, shown: its «ارزش انبار».</summary>
+        private string StockValue()
+        {
+            string value = "";
+            Drive<Reports.ManagementReport1>(report =>
+            {
+                foreach (string[] date in new[] { new[] { "date1Button", "1405/01/01" }, new[] { "date2Button", "1405/12/29" } })
+                    Drive<Public.DateTimeCP>(picker =>
+                    {
+                        Hand.Find<WindowsFormsControlLibrary1.Calendar>(picker, "calendar2").SetDate(date[1]);
+                        Hand.Press(picker, "buttonX1");
+                    }, () => Hand.Press(report, date[0]));
+                Hand.Press(report, "showButton");
+                // Each figure is worked out on a thread of its own.
+                Control box = Hand.Find<FlowLayoutPanel>(report, "panel1").Controls.Cast<Control>().Single(b => b.Controls.Find("textBox1", true)[0].Text == "ارزش انبار");
+                for (int wait = 0; wait < 300 && value == ""; wait++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                    value = box.Controls.Find("textBox2", true)[0].Text;
+                }
+            }, () => Hand.Press(main, "buttonItem115"));
+            return value;
+        }
+
         private void Close(Form form)
         {
             reply = DialogResult.Yes;
@@ -200,7 +225,10 @@ namespace Enterprise.Tests
             DataRow opening = Select("select b.quantity, b.uniqPrice, b.totalPrice1, b.totalPrice2 from factorBody b join factorHeader h on h.pk = b.headerCode where h.factorType = 'avaledore'").Rows.Cast<DataRow>().Single();
             Assert.Equal(new[] { 10.0, 150000.0, 1500000.0, 1500000.0 }, opening.ItemArray.Select(Convert.ToDouble));
             shown.Clear();
+            // The management report's stock value counts it, as the card stores it and as it is made again.
+            string valued = StockValue();
             Assert.Equal(new[] { "10 150,000 1,500,000" }, Rebuilt());
+            Assert.Equal(new[] { "1,500,000", "1,500,000" }, new[] { valued, StockValue() });
             object capital = null;
             Drive<Reports.Sarmayeh>(report => capital = Hand.Find<DataGridView>(report, "grid1").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["name"].Value) == "موجودی کالا").Cells["bedehkar"].Tag,
                 () => Hand.Press(main, "buttonItem172"));

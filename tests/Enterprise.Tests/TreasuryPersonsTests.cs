@@ -397,6 +397,51 @@ namespace Enterprise.Tests
             Assert.Empty(shown.Except(TillMessages));
         }
 
+        /// <summary>The goods list of the main window's item, the good ticked and «تایید» pressed: the report of type T that it opens is handed to the hand, then closed.</summary>
+        private void Goods<T>(string item, long good, Action<T> hand) where T : Form
+        {
+            Hand.FromMenu<Public.ProductsSelect>(main, item, select =>
+            {
+                Hand.Tick(Hand.Find<DataGridView>(select, "grid1"), "tik", r => Convert.ToInt64(r.Cells["pk"].Value) == good);
+                Hand.Driving<T>(report => { hand(report); report.Close(); }, () => Hand.Press(select, "buttonOK"));
+            });
+        }
+
+        /// <summary>Double-clicks the grid's row: the window of type T that it opens is handed to the hand, then closed.</summary>
+        private static void Opening<T>(DataGridView grid, int row, Action<T> hand) where T : Form
+        {
+            Hand.Driving<T>(shown => { hand(shown); shown.Close(); }, () => Hand.Click(grid, row, grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Name, 2));
+        }
+
+        [Fact]
+        public void A_good_sold_at_the_till_is_taken_off_its_depots_stock_in_the_stock_by_warehouse_report_and_on_the_depots_stock_card()
+        {
+            Till().Close();
+            // A washer on the till's fourth button, three of them bought into the shop depot (the till's, the first); one sold at the till.
+            string depot = Select("select min(pk) from depo where fpCode = 1").Rows[0][0].ToString();
+            Sql("insert into brand (fpCode, code, name) values (1, 54, N'عمومی')");
+            Sql("insert into products (pk, code, name, type, fpCode, scale, brandPK, defualtDepo, salePrice, minForooshPrice) select 954, 54, N'واشر', 1, 1, max(pk), (select max(pk) from brand), 0, 2000, 2000 from productsScale");
+            Sql("insert into evberaButtons (fpCode, productGroup, buttonName, productPK, productName) select 1, max(pk), 'buttonX4', 954, N'واشر' from evberaProductsGroup");
+            Sql("insert into factorHeader (factorType, fpCode, customerPK, time, Code, date, active) values ('kharid', 1, 61, '10:00:00', 54, '1405/02/01 10:00:00', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3, recordType) select max(pk), 954, 1, " + depot + ", 3, 1000, 3000, 3000, 3000, 'factor' from factorHeader");
+            string sale = Sell(Till(), "2000", "buttonX4");
+
+            object left = null;
+            List<string> card = null;
+            Goods<Reports.SelleTra.MojoodiAnbar>("buttonItem98", 954, report => left = Hand.Find<DataGridView>(report, "grid1")[depot, 0].Tag);
+            // The stock card: the depot's row opens its goods, the good's row its card there.
+            Goods<Reports.Cardex.CardexMR1>("buttonItem36", 954, byDepot =>
+            {
+                var depos = Hand.Find<DataGridView>(byDepot, "grid1");
+                Opening<Reports.Cardex.CardexMR2>(depos, depos.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["pk"].Value.ToString() == depot).Index, goods =>
+                    Opening<Reports.Cardex.CardexMR3>(Hand.Find<DataGridView>(goods, "grid1"), 0, one =>
+                        card = ((DataView)Hand.Find<DataGridView>(one, "grid1").DataSource).Cast<DataRowView>().Select(r => r["code"] + "|" + r["mandehQuantity"]).ToList()));
+            });
+            Assert.Equal(2.0, Convert.ToDouble(left));
+            Assert.Equal(new List<string> { "54|3", sale + "|2" }, card);
+            Assert.Empty(shown.Except(TillMessages));
+        }
+
         [Fact]
         public void The_cheque_cashing_screen_shows_its_cash_box_and_floating_accounts_whole_each_with_its_caption_at_its_right()
         {

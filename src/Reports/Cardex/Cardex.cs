@@ -61,7 +61,7 @@ namespace Reports.Cardex
                     "select factorBody.description as bodyDescription,factorBody.mostarName,factorHeader.active,ProductsScale.thirdScale, factorHeader.customerPK,factorBody.depoPK,factorBody.depo2PK, factorHeader.iszayeatHazineh,factorHeader.factorType as factorType,factorHeader.time as factorTime,factorHeader.Code as factorCode,factorHeader.date as factorDate,factorHeader.pk as factorPK,factorBody.depopk,factorBody.productpk,factorBody.recordType,factorBody.quantity,factorBody.uniqprice,factorBody.btUniqPrice " +
                     "from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode inner join products on factorBody.productPK = products.pk inner join ProductsScale on ProductsScale.pk = products.scale " +
                     "where date >='" + firstDateSql + "' and date <= '" + secondDateSql + "' and (factorType = 'avaledore' or factorType = 'cylenia' or factorType = 'resid' or factorType = 'residcarfix' or factorType = 'havaleh' " +
-                    "or factorType = 'havalehcarfix' or factorType = 'kharid' or factorType = 'foroosh' or factorType = 'bkharid' or factorType = 'bforoosh' or factorType = 'pamani' or factorType = 'damani' or factorType = 'zayeat') " +
+                    "or factorType = 'havalehcarfix' or factorType = 'kharid' or factorType = 'foroosh' or factorType = 'evbera' or factorType = 'bkharid' or factorType = 'bforoosh' or factorType = 'pamani' or factorType = 'damani' or factorType = 'zayeat') " +
                     "and (depopk = " + depo.ToString() + " or depo2pk = " + depo.ToString() + ") and productpk = " + product.ToString());
             }
             else
