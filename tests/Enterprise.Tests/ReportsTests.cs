@@ -150,6 +150,11 @@ namespace Enterprise.Tests
             Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3) values" +
                 " (14, 12, 1, 1, 10, 150000, 1500000, 1500000, 1500000), (15, 12, 1, 1, 2, 200000, 400000, 400000, 400000)");
 
+            // The voucher settings and codes cached by another class's database are cleared, as on a fresh start of the program.
+            Public.SodooreAsnad.sanadHesabdariType = -1;
+            Public.SodooreAsnad.saleMaliType = string.Empty;
+            Array.Clear(Public.SodooreAsnad.btsDefCodes, 0, 6);
+            Array.Clear(Public.SodooreAsnad.mojoodiyeKalaDefCodes, 0, 6);
             // And 1 on a service invoice at 180,000: its date, customer and the part's code, depot, quantity and price given on its screen.
             var invoice = Hand.Open<CyleNia.KhadamatFactor>(main = Hand.LogIn(), "cyleniaFactorBtn");
             Hand.Date(Hand.Find<Control>(invoice, "calendar2"), "1405/06/20");
