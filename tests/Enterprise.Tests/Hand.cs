@@ -13,6 +13,14 @@ namespace Enterprise.Tests
     {
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+        // Mono ends the application, disposing every window, on an exception in a window's message that no handler takes,
+        // as it does with its own drop-down menu painted after its owner has gone (ToolStripDropDownMenu.CalculateConnectedArea):
+        // that one is let pass, so that it closes no later test's windows; any other still ends the application.
+        static Hand()
+        {
+            Application.ThreadException += (s, e) => { if (e.Exception.TargetSite?.Name != "CalculateConnectedArea") Application.Exit(); };
+        }
+
         /// <summary>The screen's control (or tool strip or ribbon item) of that name.</summary>
         public static T Find<T>(object form, string name)
         {

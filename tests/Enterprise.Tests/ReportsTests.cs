@@ -137,27 +137,46 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_products_profit_by_invoice_and_by_month_costs_a_sale_from_the_opening_stock_at_its_opening_price()
+        public void A_products_profit_by_invoice_and_by_month_costs_a_sale_from_the_opening_stock_at_its_opening_price_and_counts_its_service_invoices()
         {
             // The card's opening stock: 10 at 150,000; 2 sold at 200,000.
-            Sql("insert into productsScale (pk, thirdScale, fpCode) values (5, 1, 1)");
-            Sql("insert into products (pk, scale, fpCode, code, name, type) values (12, 5, 1, 104, N'کابل', 1)");
+            Sql("insert into productsUnits (pk, name, fpCode) values (6, N'عدد', 1)");
+            Sql("insert into productsScale (pk, thirdScale, littleUnit, fpCode) values (5, 1, 6, 1)");
+            Sql("insert into products (pk, scale, fpCode, code, name, type, defualtDepo) values (12, 5, 1, 104, N'کابل', 1, 0)");
+            Sql("insert into depo (pk, fpCode, code, name) values (1, 1, 1, N'انبار قطعات')");
+            Sql("insert into contacts (pk, fpCode, haname, haFamily, type, code) values (22, 1, N'رضا', N'کریمی', 'customer', 22)");
             Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
                 " (14, 'avaledore', 1, 0, '08:00:00', 1, '1405/01/01', 1), (15, 'foroosh', 1, 22, '11:00:00', 7, '1405/06/10', 1)");
             Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3) values" +
                 " (14, 12, 1, 1, 10, 150000, 1500000, 1500000, 1500000), (15, 12, 1, 1, 2, 200000, 400000, 400000, 400000)");
 
-            // «ریز سود و زیان» and «ماهانه» on the product's row in the profit screen's list of goods: its cost and profit.
-            List<string> invoices = null, months = null;
+            // The voucher settings and codes cached by another class's database are cleared, as on a fresh start of the program.
+            Public.SodooreAsnad.sanadHesabdariType = -1;
+            Public.SodooreAsnad.saleMaliType = string.Empty;
+            Array.Clear(Public.SodooreAsnad.btsDefCodes, 0, 6);
+            Array.Clear(Public.SodooreAsnad.mojoodiyeKalaDefCodes, 0, 6);
+            // And 1 on a service invoice at 180,000: its date, customer and the part's code, depot, quantity and price given on its screen.
+            var invoice = Hand.Open<CyleNia.KhadamatFactor>(main = Hand.LogIn(), "cyleniaFactorBtn");
+            Hand.Date(Hand.Find<Control>(invoice, "calendar2"), "1405/06/20");
+            Hand.Choose(Hand.Find<ComboBox>(invoice, "comboBox1"), "22 - کریمی رضا ");
+            foreach (var cell in new[] { new[] { "product", "104" }, new[] { "depo", "1" }, new[] { "littleUnitQuantity", "1" }, new[] { "uniqPrice", "180000" } })
+                Hand.Type(Hand.Find<DataGridView>(invoice, "grid1"), 0, cell[0], cell[1]);
+            Assert.Equal(new List<string> { "عملیات با موفقیت انجام شد" }, Hand.Answering(() => Hand.Press(invoice, "toolStripButton2")));
+            invoice.Close();
+
+            // The product's profit in the profit screen's list of goods, and «ریز سود و زیان» and «ماهانه» on its row there: its cost and profit.
+            List<string> profit = null, invoices = null, months = null;
             Hand.Shown.Clear();
             FromMenu<Reports.SoodoZian.SZFrmMsg>("buttonItem160", form => Hand.Driving<Reports.SoodoZian.SZKalaGrid>(goods =>
             {
+                profit = Rows(goods, "pk", "sz");
                 invoices = RowMenu<Reports.SoodoZian.SZOneProduct>(goods, 12, "ریزسودوزیانToolStripMenuItem1", "bts", "sz");
                 months = RowMenu<Reports.SoodoZian.SZMahaneh>(goods, 12, "ماهانهToolStripMenuItem1", "period", "bts", "sz");
                 goods.Close();
             }, () => Hand.Press(form, "buttonX4")));
-            Assert.Equal(new List<string> { "300000|100000" }, invoices);
-            Assert.Equal(new List<string> { "1405/06|300000|100000" }, months);
+            Assert.Contains("12|130000", profit);
+            Assert.Equal(new List<string> { "300000|100000", "150000|30000" }, invoices);
+            Assert.Equal(new List<string> { "1405/06|450000|130000" }, months);
             Assert.Empty(Hand.Shown);
         }
 
