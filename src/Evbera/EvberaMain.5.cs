@@ -321,7 +321,7 @@ namespace Evbera
                         {
                             for (int i = 0; i < tbl.Rows.Count; i++)
                             {
-                                SodooreAsnad.Delete(Convert.ToInt64(tbl.Rows[i]["pk"]), 44, PublicVars.fpCode);
+                                SodooreAsnad.Delete(Convert.ToInt64(tbl.Rows[i]["pk"]), 44, PublicVars.fpCode, "foroosh");
                             }
                             DBManagement.MainAction.PublicIUD("delete from factorbody where headerCode = " + headerPK + " and fpCode  = " + PublicVars.fpCode);
                             DBManagement.MainAction.PublicIUD("delete from factorheader where pk = " + headerPK + " and fpCode  = " + PublicVars.fpCode);

@@ -202,7 +202,7 @@ namespace Evbera {
 						long cod = Convert.ToInt64(dt.Rows[0]["code"]);
 						dt = Public.DBManagement.MainAction.PublicSelect("select pk from factorbody where headerCode = " + headerPK + " and fpCode = " + Public.PublicVars.fpCode);
 						for (int i = 0; i < dt.Rows.Count; i++) {
-							Public.SodooreAsnad.Delete(Convert.ToInt64(dt.Rows[i]["pk"]), 44, Public.PublicVars.fpCode);
+							Public.SodooreAsnad.Delete(Convert.ToInt64(dt.Rows[i]["pk"]), 44, Public.PublicVars.fpCode, "foroosh");
 							Public.DBManagement.MainAction.PublicIUD("delete from factorbody where pk = " + dt.Rows[i]["pk"] + " and fpCode  = " + Public.PublicVars.fpCode);
 						}
 						Public.DBManagement.MainDB.UsersHistory.Reset();

@@ -398,6 +398,31 @@ namespace Enterprise.Tests
             Assert.Empty(shown.Except(TillMessages));
         }
 
+        [Fact]
+        public void A_till_sale_whose_line_pks_meet_two_sales_returns_pks_saved_over_and_deleted_leaves_the_returns_cost_of_goods_lines()
+        {
+            Till().Close();
+            // Two sales returns of pks p and p + 1, each with its cost of goods (type 44) under its pk and its line's; the till's next line is p.
+            long p = Convert.ToInt64(Select("select greatest(coalesce(max(h.pk), 0), (select coalesce(max(pk), 0) from factorBody)) + 10 from factorHeader h").Rows[0][0]);
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, code, date) values (" + p + ", 'bforoosh', 1, 61, 1, '1405/02/01'), (" + (p + 1) + ", 'bforoosh', 1, 61, 2, '1405/02/01')");
+            Sql("insert into shheader (type, fpcode, date, code) values (1, 1, '1405/02/01', 90)");
+            Sql("insert into shbody (headerPK, fpCode, type, relatedSanadType, sourcepk, bedehkar, bestankar) select max(pk), 1, 44, 'bforoosh', " + p + ", 11000, 0 from shheader union all select max(pk), 1, 44, 'bforoosh', " + (p + 100) + ", 0, 11000 from shheader union all select max(pk), 1, 44, 'bforoosh', " + (p + 1) + ", 11000, 0 from shheader union all select max(pk), 1, 44, 'bforoosh', " + (p + 101) + ", 0, 11000 from shheader");
+            Sql("insert into factorBody (pk, headerCode, fpCode) values (" + (p - 1) + ", 0, 1)");
+            Sql("delete from factorBody where pk = " + (p - 1));
+
+            var till = Till();
+            string code = Sell(till, "11000", "buttonX2");
+            Assert.Equal(p, Convert.ToInt64(Select("select pk from factorBody where headerCode = " + Find(till, code)).Rows[0][0]));
+            Hand.Press(till, "buttonX72");
+            Assert.Equal(p + 1, Convert.ToInt64(Select("select pk from factorBody where headerCode = " + Find(till, code)).Rows[0][0]));
+            reply = DialogResult.Yes;
+            Hand.Press(till, "toolStripButton8");
+
+            Assert.Equal("4", Count("shbody where relatedSanadType = 'bforoosh'"));
+            Assert.Equal("0", Count("(select headerPK from shbody group by headerPK having sum(bedehkar) <> sum(bestankar)) t"));
+            Assert.Empty(shown.Except(TillMessages));
+        }
+
         /// <summary>The goods list of the main window's item, the good ticked and «تایید» pressed: the report of type T that it opens is handed to the hand, then closed.</summary>
         private void Goods<T>(string item, long good, Action<T> hand) where T : Form
         {
