@@ -125,7 +125,7 @@ namespace Public
             DataTable stock = Select("select productPK, depoPK, quantity, price, arzPK, uniqPriceArzi, arzPrice from productsAvvaleDore where fpCode = @p0", fpCode);
             if (stock.Rows.Count == 0)
                 return;
-            string date = Column("select dateStart from CompanyFP where code = @p0", fpCode) + " 00:00:00";
+            string date = Column("select dateStart from CompanyFP where code = @p0", fpCode) + " 00:00:01";
             Execute("insert into factorHeader(factorType,fpCode,customerPK,Code,date,time,active) values('avaledore',@p0,coalesce((select min(pk) from contacts where type = 'eftetahiyeh' and fpCode = @p0),0),1,@p1,'00:00:00',1)", fpCode, date);
             long headerPK = Long(Scalar("select max(pk) from factorHeader where factorType = 'avaledore' and fpCode = @p0", fpCode));
             foreach (DataRow row in stock.Rows)

@@ -7,7 +7,7 @@ namespace Public
     /// <summary>
     /// The opening stock of the fiscal period as the stock reports read it: one invoice of type
     /// "avaledore" of the period's opening-balance contact (type "eftetahiyeh"), dated the period's
-    /// first day, holding a row per good and warehouse that holds it, with its quantity, unit price and amount.
+    /// first day at 00:00:01 (where a stock card from a bare day begins), holding a row per good and warehouse that holds it, with its quantity, unit price and amount.
     /// </summary>
     public static class CreateAvaleDoreFactor
     {
@@ -38,7 +38,7 @@ namespace Public
             {
                 cmd.Parameters.AddWithValue("@fpCode", PublicVars.fpCode);
                 cmd.Parameters.AddWithValue("@code", Class1.maxNumberFactor("avaledore", PublicVars.fpCode));
-                cmd.Parameters.AddWithValue("@date", (PublicVars.fpStartDate ?? Class1.GetCurrentDate()) + " 00:00:00");
+                cmd.Parameters.AddWithValue("@date", (PublicVars.fpStartDate ?? Class1.GetCurrentDate()) + " 00:00:01");
                 cmd.Parameters.AddWithValue("@description", "موجودی اول دوره");
                 cmd.Parameters.AddWithValue("@userPK", Convert.ToInt64(string.IsNullOrEmpty(PublicVars.userPK) ? "0" : PublicVars.userPK));
                 cmd.ExecuteNonQuery();

@@ -276,6 +276,34 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_stock_card_from_the_period_s_first_day_starts_with_the_opening_stock()
+        {
+            long customer = Basics(1);
+            LogIn(0);
+            Close(TypeInvoice("buttonItem25", customer, ProductWithOpeningStock("کابل", "10", "150000"), "2", "200000"));
+            // «سود و زیان» for the year, its goods, the good's «کاردکس مقداری ریالی»: the central depot's row opens its goods, the good's row its card.
+            List<string> card = null;
+            shown.Clear();
+            Drive<Reports.SoodoZian.SZFrmMsg>(form =>
+            {
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/12/29");
+                Drive<Reports.SoodoZian.SZKalaGrid>(goods =>
+                {
+                    var grid = Hand.Find<DataGridView>(goods, "grid1");
+                    grid.CurrentCell = grid["name", 0];
+                    Drive<Reports.Cardex.CardexMR1>(byDepot => Drive<Reports.Cardex.CardexMR2>(depoGoods => Drive<Reports.Cardex.CardexMR3>(one =>
+                        card = ((DataView)Hand.Find<DataGridView>(one, "grid1").DataSource).Cast<DataRowView>().Select(r => r["factorType"] + "|" + r["mandehQuantity"]).ToList(),
+                        () => Hand.Click(Hand.Find<DataGridView>(depoGoods, "grid1"), 0, "name", 2)),
+                        () => Hand.Click(Hand.Find<DataGridView>(byDepot, "grid1"), 0, "name", 2)),
+                        () => Hand.Press(goods, "کاردکسمقداریریالیToolStripMenuItem"));
+                }, () => Hand.Press(form, "buttonX4"));
+            }, () => Hand.Press(main, "buttonItem160"));
+            Assert.Equal(new List<string> { "avaledore|10", "foroosh|8" }, card);
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void A_year_carried_forward_gets_the_opening_stock_typed_on_the_last_year_s_product_card()
         {
             Basics(1);
