@@ -1371,13 +1371,10 @@ namespace Selletra
         }
 
         /// <summary>
-        /// Removing a row marks the invoice as new unless the screen is in "resid" or "havaleh"
-        /// mode. rowDeleted records that lines changed, and the row numbers are renumbered.
+        /// rowDeleted records that lines changed, and the row numbers are renumbered. A saved
+        /// invoice stays in "edit": its save replaces the loaded lines' voucher lines (delPK).
         /// </summary>
         private void grid1_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e){
-
-            if(residHavalehStatus != "resid" && residHavalehStatus != "havaleh")
-                status = "new";
 
             rowDeleted = true;
             SetRowNo();

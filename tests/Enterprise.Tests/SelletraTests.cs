@@ -520,6 +520,48 @@ namespace Enterprise.Tests
             Assert.Equal(others, VoucherLines("headerPK = 0"));
         }
 
+        // A saved sale of two lines opened again from the screen's list, one line removed with «حذف سطر» and saved over:
+        // the removed line, its voucher lines and its stock movement are gone, the other line's voucher lines stand once,
+        // and another sale's cost of goods keyed by this invoice's header pk is left.
+        [Fact]
+        public void A_line_removed_from_a_saved_sales_invoice_is_gone_with_its_voucher_lines_and_stock_and_the_rest_stands()
+        {
+            long customer = Start(7551, 7552);
+            // The lines' keys run ahead of the headers', as in a database in use.
+            MainAction.PublicIUD("insert into factorBody (pk, headerCode, fpCode) values (" + (Count("select coalesce(max(pk), 0) from factorBody") + Count("select coalesce(max(pk), 0) from factorHeader") + 10) + ", 0, 1)");
+            TypeInvoice("kharid", customer, new[] { 7551, 10, 1000 }, new[] { 7552, 10, 1000 });
+            TypeInvoice("foroosh", customer, new[] { 7551, 2, 3000 }, new[] { 7552, 3, 4000 });
+            long invoice = Count("select pk from factorHeader where factorType = 'foroosh'");
+            long kept = Count("select pk from factorBody where productPK = " + ProductPK(7551) + " and headerCode = " + invoice), removed = Count("select pk from factorBody where productPK = " + ProductPK(7552) + " and headerCode = " + invoice);
+            Func<long, string> lines = line => string.Join(" | ", MainAction.PublicSelect("select type, bedehkar, bestankar from shBody where sourcePK = " + line + " order by 1, 2, 3").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            string keptLines = lines(kept);
+            Assert.Contains("44 ", lines(removed));
+            // Another sale's cost of goods for its line whose pk is this invoice's header pk (under a voucher of its own).
+            MainAction.PublicIUD("insert into shBody (headerPK, type, sourcePK, bedehkar, bestankar, fpCode, relatedSanadType) values (-1, 44, " + invoice + ", 100, 0, 1, 'foroosh')");
+            string others = VoucherLines("headerPK = -1");
+
+            var form = OpenInvoices("foroosh");
+            var invoices = Hand.Find<DataGridView>(form, "grid2");
+            Hand.Click(invoices, invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk2"].Value) == invoice).Index, "code2");
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["pk"].Value) == removed.ToString()).Cells["product"];
+            Answering(DialogResult.Yes, () => Hand.Press(form, "toolStripButton5"));
+            List<string> shown = Answering(DialogResult.OK, () => Driving<GetPassword>(password =>
+            {
+                Hand.Write(Hand.Find<TextBox>(password, "textBox1"), "admin");
+                Hand.Press(password, "buttonOK");
+            }, () => Hand.Press(form, "toolStripButton2")));
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Equal(new[] { "MessageBoxForm: عملیات با موفقیت انجام شد" }, shown);
+            Assert.Equal(kept + " 1", string.Join(" ", MainAction.PublicSelect("select max(pk), count(*) from factorBody where headerCode = " + invoice).Rows[0].ItemArray));
+            Assert.Equal(keptLines, lines(kept));
+            Assert.Equal("", lines(removed));
+            Assert.Equal(0, Count("select count(*) from (select headerPK from shBody where headerPK > 0 group by headerPK having sum(bedehkar) <> sum(bestankar)) t"));
+            Assert.Equal(10.0, Stock(ProductPK(7552)));
+            Assert.Equal(others, VoucherLines("headerPK = -1"));
+        }
+
         /// <summary>
         /// Opens the customer's account statement as the program does («صورتحساب اشخاص» from the main window, the
         /// customer's row and «نمایش»), chooses the row of the document of that key and source, and hands the statement
