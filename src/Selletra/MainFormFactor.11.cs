@@ -2047,7 +2047,8 @@ namespace Selletra
 
 
             // The grid, the fields and the label tags are cleared so the deleted invoice no longer
-            // shows on the form.
+            // shows on the form, and the next one typed there is saved as new.
+            status = "new";
             grid1.Rows.Clear();
             textBox1.Text = string.Empty;
             nTextBox1.Text = string.Empty;
