@@ -200,7 +200,8 @@ namespace CyleNia
         /// <summary>
         /// Loads the saved invoice pk: its header, its customer and reception, its discount
         /// schemes, its parts lines (grid1) and its service lines (grid2), for editing, with the
-        /// totals of each grid and of the invoice.
+        /// totals of each grid and of the invoice. Each line's pk goes to delPK, whose voucher lines
+        /// the save over removes before posting the invoice again.
         /// </summary>
         private void GetInfo(long pk)
         {
@@ -226,6 +227,8 @@ namespace CyleNia
             comboBox5.SelectedIndex = Math.Min(Convert.ToInt32(Num(h, "hazinehType")), comboBox5.Items.Count - 1);
             nTextBox1.Text = Num(h, "hazinehValue").ToString();
             label26.Tag = Num(h, "hazinehPrice");
+            label11.Tag = Num(h, "afPrice");
+            label12.Tag = Num(h, "afPercent");
             hazinehDescription = Col(h, "hazinehDescription");
             comboBox4.SelectedIndex = Math.Min(Convert.ToInt32(Num(h, "afTypeAll")), comboBox4.Items.Count - 1);
             motoriName = Col(h, "motoriName");
@@ -248,7 +251,8 @@ namespace CyleNia
 
             grid1.Rows.Clear();
             grid2.Rows.Clear();
-            DataTable body = Public.ParamSql.Select("select factorBody.*, products.name as productName, products.code as productCode, productsUnits.name as unitName, users.name as userName from factorBody left join products on products.pk = factorBody.productPK left join productsUnits on productsUnits.pk = factorBody.unitPK left join users on users.pk = factorBody.CyleNiaUserPK where factorBody.headerCode = @p0 order by factorBody.pk", pk);
+            delPK.Clear();
+            DataTable body = Public.ParamSql.Select("select factorBody.*, products.name as productName, products.code as productCode, productsUnits.name as unitName, users.name as userName from factorBody left join products on products.pk = factorBody.productPK left join productsScale on productsScale.pk = factorBody.unitPK left join productsUnits on productsUnits.pk = productsScale.littleUnit left join users on users.pk = factorBody.CyleNiaUserPK where factorBody.headerCode = @p0 order by factorBody.pk", pk);
             foreach (DataRow b in body.Rows)
             {
                 bool khadamat = Col(b, "recordType") == "khadamat";
@@ -257,6 +261,7 @@ namespace CyleNia
                 string y = khadamat ? "_1" : string.Empty;
                 int r = grid.Rows.Add();
                 grid["pk" + x, r].Value = Col(b, "pk");
+                delPK.Add(Col(b, "pk"));
                 grid["product" + x, r].Value = Col(b, "productName");
                 grid["product" + x, r].Tag = Col(b, "productCode");
                 grid["kalaPK" + x, r].Value = Col(b, "productPK");

@@ -931,28 +931,98 @@ namespace Enterprise.Tests
 
             string parts = null, services = null, total = null;
             object partTax = null;
-            // The invoice is found by its number in the invoice search and opened with Enter on its row.
-            Hand.Driving<CyleNia.KhadamatFactor>(invoice =>
+            Searched("75", invoice =>
             {
-                Hand.Activate(invoice);
                 parts = Field<Label>(invoice, "label28").Text;
                 services = Field<Label>(invoice, "label29").Text;
                 total = Field<Label>(invoice, "label6").Text;
                 partTax = Field<DataGridView>(invoice, "grid1")["af", 0].Value;
+            });
+            Assert.Equal("320,000", parts);
+            Assert.Equal("150,000", services);
+            Assert.Equal("470,000", total);
+            Assert.Equal("محاسبه شود", partTax);
+        }
+
+        /// <summary>The invoice found by its number in the main window's invoice search, opened with Enter on its row and handed to the hand.</summary>
+        private void Searched(string code, Action<CyleNia.KhadamatFactor> hand)
+        {
+            Hand.Driving<CyleNia.KhadamatFactor>(invoice =>
+            {
+                Hand.Activate(invoice);
+                hand(invoice);
                 invoice.Close();
             }, () => Hand.Driving<Public.FactorSearch>(search =>
             {
-                Field<TextBox>(search, "textBox1").Text = "75";
+                // The exact number, not every invoice whose fields hold its digits.
+                Field<RadioButton>(search, "radioButton1").PerformClick();
+                Field<TextBox>(search, "textBox1").Text = code;
                 Hand.Press(search, "buttonX1");
                 var found = Field<DataGridView>(search, "grid1");
                 found.CurrentCell = found.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Hand.Key(found, Keys.Return);
                 search.Close();
             }, () => Press("buttonItem67")));
-            Assert.Equal("320,000", parts);
-            Assert.Equal("150,000", services);
-            Assert.Equal("470,000", total);
-            Assert.Equal("محاسبه شود", partTax);
+        }
+
+        [Fact]
+        public void A_service_invoice_found_again_and_saved_over_with_its_parts_new_quantity_and_price_keeps_one_set_of_voucher_lines_and_moves_the_stock_by_the_difference()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            // Sales post a voucher of their own, at the default sales, cost-of-goods and stock accounts (the codes cached by another database cleared).
+            Public.SodooreAsnad.sanadHesabdariType = -1;
+            Public.SodooreAsnad.saleMaliType = string.Empty;
+            Array.Clear(Public.SodooreAsnad.btsDefCodes, 0, 6);
+            Array.Clear(Public.SodooreAsnad.mojoodiyeKalaDefCodes, 0, 6);
+            Sql("insert into settingForoosh (fpCode, sanadHesabdariType) values (1, 1)");
+            Sql("insert into settingSabtMojoodi (fpCode, type) values (1, N'advari')");
+            Sql("insert into ForooshDefCodes (fpCode, kol, moeen, tafsili1) values (1, 601, 1, 0)");
+            Sql("insert into kol (code, fpCode, name, groupPK) values (501, 1, N'بهای تمام شده', 1), (105, 1, N'موجودی کالا', 1)");
+            Sql("insert into bahayeTamamShodehDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) select 1, pk, 0, 0, 0, 0, 0 from kol where code = 501");
+            Sql("insert into mojoodiyeKalaDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) select 1, pk, 0, 0, 0, 0, 0 from kol where code = 105");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (861, 1, N'پرویز', N'صادقی', 'customer', 861)");
+            Sql("insert into productsUnits (pk, name, fpCode) values (865, N'عدد', 1)");
+            Sql("insert into productsScale (pk, bigUnit, bigScale, littleUnit, littleScale, thirdUnit, thirdScale, fpCode) values (866, 865, 1, 865, 1, 865, 1, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode, defualtDepo) values (867, 8670, N'لنت جلو', 1, 866, 1, 0), (868, 8680, N'تعویض لنت', 2, 866, 1, -1)");
+            Sql("insert into depo (pk, code, name, fpCode) values (863, 8630, N'انبار لنت', 1)");
+            // 10 of the part bought at 150,000.
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, code, date, active) values (869, 'kharid', 1, 861, '08:00', 901, '1405/01/01', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, recordType, quantity, littleUnitQuantity, bigUnitQuantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3) values (869, 867, 1, 863, 'factor', 10, 10, 0, 150000, 1500000, 1500000, 1500000)");
+
+            // One of the part at 200,000 and the service at 400,000, saved.
+            Press("cyleniaFactorBtn");
+            var form = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+            Hand.Date(Hand.Find<Control>(form, "calendar2"), "1405/06/20");
+            Hand.Choose(Field<ComboBox>(form, "comboBox1"), "861 - صادقی پرویز ");
+            foreach (var cell in new[] { new[] { "product", "8670" }, new[] { "depo", "8630" }, new[] { "littleUnitQuantity", "1" }, new[] { "uniqPrice", "200000" } })
+                Hand.Type(Field<DataGridView>(form, "grid1"), 0, cell[0], cell[1]);
+            Field<DevComponents.DotNetBar.TabControl>(form, "tabControl1").SelectedTab = Field<DevComponents.DotNetBar.TabItem>(form, "tabItem2");
+            foreach (var cell in new[] { new[] { "product1", "8680" }, new[] { "littleUnitQuantity1", "1" }, new[] { "uniqPrice1", "400000" } })
+                Hand.Type(Field<DataGridView>(form, "grid2"), 0, cell[0], cell[1]);
+            Assert.Equal(new List<string> { "عملیات با موفقیت انجام شد" }, Hand.Answering(() => Hand.Press(form, "toolStripButton2")));
+            form.Close();
+            DataRow invoice = Select("select pk, code from factorHeader where factorType = 'cylenia'").Rows.Cast<DataRow>().Single();
+            string line = Select("select pk from factorBody where productPK = 867 and headerCode = " + invoice["pk"]).Rows[0][0].ToString();
+            double stock = Reports.Cardex.Cardex.CardexQuick(863, 867, "1300/01/01", "1450/01/01", 1);
+
+            // Found again, the part's quantity made 2 and its price 250,000, saved over.
+            Hand.Shown.Clear();
+            Searched(invoice["code"].ToString(), again =>
+            {
+                Hand.Type(Field<DataGridView>(again, "grid1"), 0, "littleUnitQuantity", "2");
+                Hand.Type(Field<DataGridView>(again, "grid1"), 0, "uniqPrice", "250000");
+                Hand.Press(again, "toolStripButton2");
+            });
+            Sql("delete from settingForoosh");
+            Public.SodooreAsnad.sanadHesabdariType = -1;
+
+            Assert.Equal(new List<string> { "عملیات با موفقیت انجام شد" }, Hand.Shown);
+            Assert.Equal("2 250000", string.Join(" ", Select("select quantity, uniqPrice from factorBody where pk = " + line).Rows[0].ItemArray.Select(Convert.ToDouble)));
+            Assert.Empty(Select("select headerPK from shBody group by headerPK having sum(bedehkar) <> sum(bestankar)").Rows);
+            // The part's cost of goods once: 2 at 150,000, debited and credited.
+            Assert.Equal("2 300000 300000", string.Join(" ", Select("select count(*), sum(bedehkar), sum(bestankar) from shBody where type = 44 and sourcePK = " + line).Rows[0].ItemArray.Select(Convert.ToDouble)));
+            Assert.Equal(stock - 1, Reports.Cardex.Cardex.CardexQuick(863, 867, "1300/01/01", "1450/01/01", 1));
         }
 
         [Fact]
