@@ -1142,13 +1142,13 @@ namespace CyleNia
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 12, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 16, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 20, Public.PublicVars.fpCode);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 44, Public.PublicVars.fpCode);
+                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 44, Public.PublicVars.fpCode, "foroosh");
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 49, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 58, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 59, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 62, Public.PublicVars.fpCode);
 
-                                                Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[i]), zakhireh, Public.PublicVars.fpCode);
+                                                Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[i]), zakhireh, Public.PublicVars.fpCode, "foroosh");
                                             }
 
 
@@ -1174,7 +1174,7 @@ namespace CyleNia
                                             Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 58, Public.PublicVars.fpCode);
                                             Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 59, Public.PublicVars.fpCode);
                                             Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 62, Public.PublicVars.fpCode);
-                                            Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.headerPK), zakhireh, Public.PublicVars.fpCode);
+                                            Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.headerPK), zakhireh, Public.PublicVars.fpCode, "foroosh");
                                         }
                                         // Records the update, passing the "update" action.
                                         Public.TablesRec.factorHeaderRec(headerPK, "update", Public.PublicVars.fpCode);
