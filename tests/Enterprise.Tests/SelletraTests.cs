@@ -426,9 +426,10 @@ namespace Enterprise.Tests
         }
 
         // Another sale's lines posted under this invoice's keys (its header's pk for the cost of goods of a line of
-        // that key, a line's pk for a sale of that key) are left; the invoice's own lines are all taken.
+        // that key, a line's pk for a sale of that key) are left; the invoice's own lines are all taken. The next sale
+        // typed on the same screen is stored as a new invoice.
         [Fact]
-        public void A_sales_invoice_deleted_on_the_screen_takes_its_voucher_lines_and_leaves_other_documents_lines_under_its_keys()
+        public void A_sales_invoice_deleted_on_the_screen_takes_its_voucher_lines_and_leaves_other_documents_lines_under_its_keys_and_the_next_sale_typed_there_is_stored()
         {
             long customer = Start(7521);
             OpeningStock(7521);
@@ -449,11 +450,21 @@ namespace Enterprise.Tests
                 Hand.Write(Hand.Find<TextBox>(password, "textBox1"), "admin");
                 Hand.Press(password, "buttonOK");
             }, () => Hand.Press(form, "toolStripButton3")));
-            Answering(DialogResult.Yes, form.Close);
 
             Assert.Equal(new[] { "MessageBoxForm: آیا مطمئن هستید که می خواهید این سند را حذف کنید؟" }, shown);
             Assert.Equal(0, Count("select count(*) from factorHeader where pk = " + invoice));
             Assert.Equal((before + " " + others).Trim(), VoucherLines());
+            // The number box the delete left empty is typed in, as the rest of the sale.
+            Hand.Write(Hand.Find<Control>(form, "nTextBox1"), "1");
+            PickCustomer(form, customer);
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            foreach (var cell in new[] { new[] { "product", "7521" }, new[] { "depo", "1" }, new[] { "littleUnitQuantity", "3" }, new[] { "uniqPrice", "3000" } })
+                Hand.Type(grid, 0, cell[0], cell[1]);
+            shown = Answering(DialogResult.OK, () => Hand.Press(form, "toolStripButton2"));
+            Answering(DialogResult.Yes, form.Close);
+            Assert.Equal(new[] { "BedehkarList: دریافت وجوه", "MessageBoxForm: آیا می خواهید این فاکتور را چاپ کنید؟", "MessageBoxForm: فاکتور با شماره 1 ثبت شد" }, shown);
+            Assert.Equal("7521 3", string.Join(" ", MainAction.PublicSelect("select p.code, b.quantity from factorBody b join products p on p.pk = b.productPK join factorHeader h on h.pk = b.headerCode where h.factorType = 'foroosh'").Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble)));
+            Assert.Equal(0, Count("select count(*) from (select headerPK from shBody where headerPK > 0 group by headerPK having sum(bedehkar) <> sum(bestankar)) t"));
         }
 
         // «صدور مجدد اسناد حسابداری» with «فاکتور فروش» ticked, pressed twice: the cost of goods (posted per line) and the
