@@ -1005,6 +1005,9 @@ namespace Enterprise.Tests
             DataRow invoice = Select("select pk, code from factorHeader where factorType = 'cylenia'").Rows.Cast<DataRow>().Single();
             string line = Select("select pk from factorBody where productPK = 867 and headerCode = " + invoice["pk"]).Rows[0][0].ToString();
             double stock = Reports.Cardex.Cardex.CardexQuick(863, 867, "1300/01/01", "1450/01/01", 1);
+            // A sales return's cost of goods (type 44) in a voucher of its own, under pks that meet the part line's and the invoice's.
+            Sql("insert into shheader (type, fpcode, date, code) values (1, 1, '1405/02/01', 90)");
+            Sql("insert into shbody (headerPK, fpCode, type, relatedSanadType, sourcepk, bedehkar, bestankar) select max(pk), 1, 44, 'bforoosh', " + line + ", 11000, 0 from shheader union all select max(pk), 1, 44, 'bforoosh', " + invoice["pk"] + ", 0, 11000 from shheader");
 
             // Found again, the part's quantity made 2 and its price 250,000, saved over.
             Hand.Shown.Clear();
@@ -1021,8 +1024,9 @@ namespace Enterprise.Tests
             Assert.Equal("2 250000", string.Join(" ", Select("select quantity, uniqPrice from factorBody where pk = " + line).Rows[0].ItemArray.Select(Convert.ToDouble)));
             Assert.Empty(Select("select headerPK from shBody group by headerPK having sum(bedehkar) <> sum(bestankar)").Rows);
             // The part's cost of goods once: 2 at 150,000, debited and credited.
-            Assert.Equal("2 300000 300000", string.Join(" ", Select("select count(*), sum(bedehkar), sum(bestankar) from shBody where type = 44 and sourcePK = " + line).Rows[0].ItemArray.Select(Convert.ToDouble)));
+            Assert.Equal("2 300000 300000", string.Join(" ", Select("select count(*), sum(bedehkar), sum(bestankar) from shBody where type = 44 and relatedSanadType = 'foroosh' and sourcePK = " + line).Rows[0].ItemArray.Select(Convert.ToDouble)));
             Assert.Equal(stock - 1, Reports.Cardex.Cardex.CardexQuick(863, 867, "1300/01/01", "1450/01/01", 1));
+            Assert.Equal("2", Select("select count(*) from shBody where relatedSanadType = 'bforoosh' and sourcePK in (" + line + ", " + invoice["pk"] + ")").Rows[0][0].ToString());
         }
 
         [Fact]
