@@ -204,7 +204,8 @@ namespace Khazaneh
             }
         }
         /// <summary>
-        /// A form opened for a loan starts with type index 2 preselected.
+        /// A form opened for a loan starts with type index 2 preselected; the flag is then cleared,
+        /// so a receipt opened elsewhere afterwards starts plain.
         /// </summary>
         private void Daryaft_Shown(object sender, EventArgs e)
         {
@@ -212,6 +213,7 @@ namespace Khazaneh
             if (IsVam)
             {
                 comboBox4.SelectedIndex = 2;
+                IsVam = false;
             }
         }
         private void nTextBox8_KeyDown(object sender, KeyEventArgs e)

@@ -298,6 +298,28 @@ namespace Enterprise.Tests
             Assert.Equal(0, Public.ParamSql.Select("select * from daryaft").Rows.Count);
         }
 
+        // The loans window's «دریافت» opens a loan receipt; one opened from the main window after it is a plain receipt.
+        [Fact]
+        public void A_cash_receipt_after_the_loans_windows_receipt_is_stored()
+        {
+            Basics();
+            var loans = new MainForm.Vam();
+            loans.Show();
+            Hand.Press(loans, "buttonItem11");
+            Application.DoEvents();
+            var loan = Application.OpenForms.OfType<Khazaneh.Daryaft>().Single();
+            Assert.Equal(2, Field<ComboBox>(loan, "comboBox4").SelectedIndex);
+            loan.Close();
+            var messages = new List<string>();
+            var form = Open<Khazaneh.Daryaft>("buttonItem31", messages);
+            Hand.Pick<Public.CustomerSelect>(form, "pk", "21", () => Hand.Key(Field<TextBox>(form, "textBox5"), Keys.Return));
+            Retype(Field<Control>(form, "nTextBox1"), "300000");
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+
+            Assert.All(messages, m => Assert.True(m.StartsWith("عملیات با موفقیت انجام شد") || m == "آیا می خواهید رسید چاپ شود", m));
+            Assert.Equal(300000.0, System.Convert.ToDouble(Public.ParamSql.Select("select naqd from daryaft").Rows[0][0]));
+        }
+
         [Fact]
         public void A_payment_in_cash_and_by_our_cheque_is_saved_for_the_supplier()
         {
