@@ -192,7 +192,7 @@ namespace Public
             }
         }
 
-        private void saveBtn_Click(object sender, EventArgs e)
+        protected virtual void saveBtn_Click(object sender, EventArgs e)
         {
             grid1.EndEdit();
             try

@@ -488,6 +488,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_unit_scale_with_its_big_unit_left_empty_is_refused_and_the_product_card_still_opens()
+        {
+            Basics();
+            var scale = Hand.Open<Dossiers.Product.ProductsScale>(main, "buttonItem12");
+            var grid = Hand.Find<DataGridView>(scale, "grid1");
+            grid.Focus();
+            Hand.Type(grid, grid.NewRowIndex, "bigScale", "12");
+            foreach (string unit in new[] { "littleUnit", "thirdUnit" })
+            {
+                grid.CurrentCell = grid[unit, 1];
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedIndex = 0;
+            }
+            Assert.Equal(new[] { "لطفا واحدها را وارد نمائید" }, Hand.Answering(() => Hand.Press(scale, "saveBtn")));
+            Assert.Single(Select("select pk from ProductsScale").Rows);
+            scale.Close();
+            Assert.Empty(Hand.Answering(() => Hand.Press(main, "buttonItem15")));
+        }
+
+        [Fact]
         public void Without_a_dongle_the_seventeenth_product_is_not_stored()
         {
             Basics();

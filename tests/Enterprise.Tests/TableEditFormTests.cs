@@ -109,11 +109,12 @@ namespace Enterprise.Tests
             Type(grid, 0, "bigScale", "1");
             Pick(grid, 0, "littleUnit", "گرم");
             Type(grid, 0, "littleScale", "1000");
+            Pick(grid, 0, "thirdUnit", "گرم");
             grid.CurrentCell = grid["bigUnit", grid.NewRowIndex];
             Press(scale, "ثبت");
             stored = Select("select bigUnit, bigScale, littleUnit, littleScale, thirdUnit from ProductsScale");
             Assert.Single(stored.Rows);
-            Assert.Equal("1 1 2 1000 0", string.Join(" ", stored.Rows[0].ItemArray.Select(Convert.ToInt64)));
+            Assert.Equal("1 1 2 1000 2", string.Join(" ", stored.Rows[0].ItemArray.Select(Convert.ToInt64)));
             Assert.Equal("کیلوگرم", grid["bigUnit", 0].FormattedValue);
             scale.Close();
             Assert.Equal(Enumerable.Repeat("عملیات با موفقیت انجام شد", 2), messages);

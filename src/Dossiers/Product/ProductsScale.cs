@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Dossiers.Product
@@ -18,6 +20,18 @@ namespace Dossiers.Product
             if (column == "bigUnit" || column == "littleUnit" || column == "thirdUnit")
                 return LookupColumn("ProductsUnits", "name");
             return base.CreateColumn(column);
+        }
+
+        /// <summary>Every scale has its three units (the product card reads each): a row with a unit left empty is not saved.</summary>
+        protected override void saveBtn_Click(object sender, EventArgs e)
+        {
+            grid1.EndEdit();
+            if (grid1.Rows.Cast<DataGridViewRow>().Any(r => !r.IsNewRow && new[] { "bigUnit", "littleUnit", "thirdUnit" }.Any(c => Convert.ToString(r.Cells[c].Value) == "")))
+            {
+                MessageBox.Show("لطفا واحدها را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            base.saveBtn_Click(sender, e);
         }
     }
 }
