@@ -648,8 +648,8 @@ namespace Public
                             if (tt.Rows.Count > 0)
                             {
                                 double mojoodi = 0;
-                                // The result is read product by product. When row i starts a new
-                                // product, row i-1 carries the quantity to transfer, and
+                                // The result is read in runs of one depot and product. When row i
+                                // starts a new run, row i-1 carries the quantity to transfer, and
                                 // SubmitProduct receives i so that it reads row i-1. Rows whose
                                 // quantity is 0, or negative when radioButton2 is checked, are
                                 // skipped by advancing i.
@@ -660,7 +660,7 @@ namespace Public
                                     {
                                         progressBar1.Value = i;
                                         mojoodi = 0;
-                                        if (i == 0 || tt.Rows[i]["product"].ToString() == tt.Rows[i - 1]["product"].ToString())
+                                        if (i == 0 || tt.Rows[i]["product"].ToString() == tt.Rows[i - 1]["product"].ToString() && tt.Rows[i]["depo"].ToString() == tt.Rows[i - 1]["depo"].ToString())
                                         {
                                             break;
                                         }
@@ -677,7 +677,7 @@ namespace Public
                                     {
                                         SubmitProduct(tt, i, mojoodi, fromProductCode, toProductCode, fromDepotCode, toDepotCode, sourceFPName, PublicConstring,tArz);
                                     }
-                                    // The final row is never followed by a product change, so its
+                                    // The final row is never followed by a change, so its
                                     // quantity is submitted here, from that row itself (i + 1), under
                                     // the same zero and negative rules.
                                     if (i == tt.Rows.Count - 1)

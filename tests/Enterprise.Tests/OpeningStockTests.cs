@@ -132,8 +132,8 @@ namespace Enterprise.Tests
         }
 
         /// <summary>Opens the invoice screen of the main window's item, presses «جدید», picks the customer in
-        /// its list, types one line (product code, central warehouse, quantity, unit price) and presses «ثبت».</summary>
-        private Selletra.MainFormFactor TypeInvoice(string item, long customer, long product, string quantity, string price)
+        /// its list, types one line (product code, warehouse, central by default, quantity, unit price) and presses «ثبت».</summary>
+        private Selletra.MainFormFactor TypeInvoice(string item, long customer, long product, string quantity, string price, string depo = "1")
         {
             Hand.Press(main, item);
             Application.DoEvents();
@@ -142,7 +142,7 @@ namespace Enterprise.Tests
             Hand.Press(form, "toolStripButton1");
             Hand.Pick<Public.CustomerSelect>(form, "pk", customer.ToString(), () => Hand.Press(form, "buttonX7"));
             Hand.Type(grid, 0, "product", product.ToString());
-            Hand.Type(grid, 0, "depo", "1");
+            Hand.Type(grid, 0, "depo", depo);
             Hand.Type(grid, 0, "littleUnitQuantity", quantity);
             Hand.Type(grid, 0, "uniqPrice", price);
             Hand.Press(form, "toolStripButton2");
@@ -205,6 +205,42 @@ namespace Enterprise.Tests
                 }
             }, () => Hand.Press(main, "buttonItem115"));
             return value;
+        }
+
+        /// <summary>The next fiscal year, with its accounts and settings as a new period has them, its admin, and the
+        /// same goods and warehouses, logged into; the lines its «اول دوره» lists after carrying 1405's goods' stock.</summary>
+        private string[] CarryStock()
+        {
+            Sql("insert into companyFP (code, companyId, dateStart, dateEnd, name, active) values (2, 1, '1406/01/01', '1406/12/29', N'1406', 1)");
+            Public.CreateDefaultCodes.fpc = 2;
+            Public.CreateDefaultCodes.Create();
+            Basics(2);
+            Sql("insert into products (fpCode, code, name, type, scale, brandPK) select 2, code, name, type, (select max(pk) from productsScale), (select max(pk) from brand) from products where fpCode = 1");
+            Sql("insert into users (name, family, UserName, password, passwordText, fpCode, admin, active, code) select name, family, UserName, password, passwordText, 2, admin, active, code from users where fpCode = 1 and UserName = 'admin'");
+            // «تغییر سال مالی», and the login to 1406.
+            reply = DialogResult.Yes;
+            Hand.Press(main, "buttonItem80");
+            reply = DialogResult.OK;
+            LogIn(1);
+
+            // «اول دوره»: its carrying of another year's balances, this database's 1405 chosen and its goods' stock alone.
+            string[] listed = null;
+            Drive<Public.AvaleDore>(opening =>
+            {
+                Drive<Public.GetEftetahiyehData1>(carry =>
+                {
+                    // The database that holds the year, picked in the screen's list of databases, lists its years.
+                    Hand.Choose(Hand.Find<ComboBox>(carry, "comboBoxEx2"), database);
+                    var years = Hand.Find<DataGridView>(carry, "grid1");
+                    years.CurrentCell = years["company", years.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["fp"].Value) == "1").Index];
+                    Hand.Press(carry, "buttonX2");
+                    foreach (CheckBox box in Hand.Find<Control>(carry, "tabControlPanel3").Controls.OfType<CheckBox>())
+                        box.Checked = box.Name == "checkBox11";
+                    Hand.Press(carry, "buttonX1");
+                }, () => Hand.Press(opening, "buttonX1"));
+                listed = Hand.Find<DataGridView>(opening, "grid2").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+            }, () => Hand.Press(main, "buttonItem84"));
+            return listed;
         }
 
         private void Close(Form form)
@@ -309,37 +345,7 @@ namespace Enterprise.Tests
             Basics(1);
             LogIn(0);
             ProductWithOpeningStock("سیم", "12", "50000");
-            // The next fiscal year, with its accounts and settings as a new period has them, its admin, and the
-            // same good and warehouses.
-            Sql("insert into companyFP (code, companyId, dateStart, dateEnd, name, active) values (2, 1, '1406/01/01', '1406/12/29', N'1406', 1)");
-            Public.CreateDefaultCodes.fpc = 2;
-            Public.CreateDefaultCodes.Create();
-            Basics(2);
-            Sql("insert into products (fpCode, code, name, type, scale, brandPK) select 2, code, name, type, (select max(pk) from productsScale), (select max(pk) from brand) from products where fpCode = 1");
-            Sql("insert into users (name, family, UserName, password, passwordText, fpCode, admin, active, code) select name, family, UserName, password, passwordText, 2, admin, active, code from users where fpCode = 1 and UserName = 'admin'");
-            // «تغییر سال مالی», and the login to 1406.
-            reply = DialogResult.Yes;
-            Hand.Press(main, "buttonItem80");
-            reply = DialogResult.OK;
-            LogIn(1);
-
-            // «اول دوره»: its carrying of another year's balances, this database's 1405 chosen and its goods' stock alone.
-            string[] listed = null;
-            Drive<Public.AvaleDore>(opening =>
-            {
-                Drive<Public.GetEftetahiyehData1>(carry =>
-                {
-                    // The database that holds the year, picked in the screen's list of databases, lists its years.
-                    Hand.Choose(Hand.Find<ComboBox>(carry, "comboBoxEx2"), database);
-                    var years = Hand.Find<DataGridView>(carry, "grid1");
-                    years.CurrentCell = years["company", years.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["fp"].Value) == "1").Index];
-                    Hand.Press(carry, "buttonX2");
-                    foreach (CheckBox box in Hand.Find<Control>(carry, "tabControlPanel3").Controls.OfType<CheckBox>())
-                        box.Checked = box.Name == "checkBox11";
-                    Hand.Press(carry, "buttonX1");
-                }, () => Hand.Press(opening, "buttonX1"));
-                listed = Hand.Find<DataGridView>(opening, "grid2").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
-            }, () => Hand.Press(main, "buttonItem84"));
+            string[] listed = CarryStock();
             // At once, the stock report of the good with its cost («میانگین قیمت خرید»): its quantity, cost and value.
             string[] carried = shown.ToArray();
             shown.Clear();
@@ -359,6 +365,18 @@ namespace Enterprise.Tests
             Assert.Equal("12 50,000 600,000", stock);
             Assert.Equal(new[] { "12 50,000 600,000" }, Rebuilt());
             Assert.True(shown.All(m => m.EndsWith("ساخته شود؟")), string.Join(" / ", shown));
+        }
+
+        [Fact]
+        public void A_good_held_in_two_warehouses_is_carried_with_each_warehouse_s_stock()
+        {
+            long customer = Basics(1);
+            LogIn(0);
+            // 8 in the central warehouse, typed on the card, and 2 bought into the shop.
+            Close(TypeInvoice("buttonItem24", customer, ProductWithOpeningStock("سیم", "8", "50000"), "2", "60000", "2"));
+            shown.Clear();
+            string[] listed = CarryStock();
+            Assert.True(new[] { "1 سیم انبار مرکزی 8 50,000", "1 سیم انبار فروشگاه 2 60,000" }.SequenceEqual(listed), string.Join(" / ", listed.Concat(shown)));
         }
 
         [Fact]
