@@ -227,10 +227,9 @@ namespace CyleNia
                                             {
                                                 // Each document type for the old header is removed
                                                 // in two steps: DeleteShenavar first, then Delete,
-                                                // always for the same type value. The types listed
-                                                // here must match the set the edit branch removes
-                                                // through DeleteWithSomeType, apart from 44, which
-                                                // only the edit branch includes.
+                                                // always for the same type value. The edit branch
+                                                // removes these types and 44, each under the PKs it
+                                                // is posted under: the invoice's or its lines'.
                                                 Public.SodooreAsnad.DeleteShenavar(HP, 4, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.Delete(HP, 4, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(HP, 8, Public.PublicVars.fpCode);
@@ -1117,33 +1116,26 @@ namespace CyleNia
                                         }
                                         if (this.factorType != "pishfactorforooshcarfix")
                                         {
-                                            // The zakhireh list is never cleared, so it grows by
-                                            // ten types for each deleted PK, and the header call
-                                            // receives those plus nine more. Duplicate type values
-                                            // are passed along as they are.
+                                            // The zakhireh list grows by the six per-line types for
+                                            // each line PK, duplicates passed along as they are,
+                                            // and is cleared before the header's types.
                                             ArrayList zakhireh = new ArrayList();
-                                            // Documents posted for each PK in delPK are removed
-                                            // for every listed type before the current invoice's
-                                            // documents are rebuilt.
+                                            // Under each line's PK in delPK only the types posted
+                                            // per line (8, 16, 44, 58, 59, 62) are removed, and
+                                            // under the header only those posted under its PK,
+                                            // before the current invoice's documents are rebuilt:
+                                            // these keys meet other invoices' header and line PKs.
                                             for (int i = 0; i < this.delPK.Count; i++)
                                             {
-                                                zakhireh.Add(4);
                                                 zakhireh.Add(8);
-                                                zakhireh.Add(12);
                                                 zakhireh.Add(16);
-                                                zakhireh.Add(20);
                                                 zakhireh.Add(44);
-                                                zakhireh.Add(49);
                                                 zakhireh.Add(58);
                                                 zakhireh.Add(59);
                                                 zakhireh.Add(62);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 4, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 8, Public.PublicVars.fpCode);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 12, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 16, Public.PublicVars.fpCode);
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 20, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 44, Public.PublicVars.fpCode, "foroosh");
-                                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 49, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 58, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 59, Public.PublicVars.fpCode);
                                                 Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[i]), 62, Public.PublicVars.fpCode);
@@ -1152,8 +1144,8 @@ namespace CyleNia
                                             }
 
 
+                                            zakhireh.Clear();
                                             zakhireh.Add(4);
-                                            zakhireh.Add(8);
                                             zakhireh.Add(12);
                                             zakhireh.Add(16);
                                             zakhireh.Add(20);
@@ -1162,11 +1154,7 @@ namespace CyleNia
                                             zakhireh.Add(59);
                                             zakhireh.Add(62);
 
-                                            // Type 44 is not removed individually for the header
-                                            // here, but it is in zakhireh whenever delPK is
-                                            // non-empty.
                                             Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 4, Public.PublicVars.fpCode);
-                                            Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 8, Public.PublicVars.fpCode);
                                             Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 12, Public.PublicVars.fpCode);
                                             Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 16, Public.PublicVars.fpCode);
                                             Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 20, Public.PublicVars.fpCode);

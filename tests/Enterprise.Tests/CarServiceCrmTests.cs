@@ -966,7 +966,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void A_service_invoice_found_again_and_saved_over_with_its_parts_new_quantity_and_price_keeps_one_set_of_voucher_lines_and_moves_the_stock_by_the_difference()
+        public void A_service_invoice_found_again_and_saved_over_with_its_parts_new_quantity_and_price_keeps_one_set_of_its_voucher_lines_leaves_other_invoices_and_moves_the_stock_by_the_difference()
         {
             Sql("delete from factorBody");
             Sql("delete from factorHeader");
@@ -1008,10 +1008,13 @@ namespace Enterprise.Tests
             // A sales return's cost of goods (type 44) in a voucher of its own, under pks that meet the part line's and the invoice's.
             Sql("insert into shheader (type, fpcode, date, code) values (1, 1, '1405/02/01', 90)");
             Sql("insert into shbody (headerPK, fpCode, type, relatedSanadType, sourcepk, bedehkar, bestankar) select max(pk), 1, 44, 'bforoosh', " + line + ", 11000, 0 from shheader union all select max(pk), 1, 44, 'bforoosh', " + invoice["pk"] + ", 0, 11000 from shheader");
+            // And other sales': a cost of goods and a discount (types 44, 8) under a line's pk that meets the invoice's, and the sales (type 4) of two invoices whose pks meet its lines'.
+            string others = "select " + invoice["pk"] + " as s, 44 as t union select " + invoice["pk"] + ", 8 union select pk, 4 from factorBody where headerCode = " + invoice["pk"];
+            Sql("insert into shbody (headerPK, fpCode, type, relatedSanadType, sourcepk, bedehkar, bestankar) select (select max(pk) from shheader), 1, t, 'foroosh', s, d, 50000 - d from (" + others + ") o, (select 0 as d union select 50000) a");
 
-            // Found again, the part's quantity made 2 and its price 250,000, saved over.
+            // Found again, the part's quantity made 2 and its price 250,000, saved over, twice.
             Hand.Shown.Clear();
-            Searched(invoice["code"].ToString(), again =>
+            for (int time = 0; time < 2; time++) Searched(invoice["code"].ToString(), again =>
             {
                 Hand.Type(Field<DataGridView>(again, "grid1"), 0, "littleUnitQuantity", "2");
                 Hand.Type(Field<DataGridView>(again, "grid1"), 0, "uniqPrice", "250000");
@@ -1020,13 +1023,16 @@ namespace Enterprise.Tests
             Sql("delete from settingForoosh");
             Public.SodooreAsnad.sanadHesabdariType = -1;
 
-            Assert.Equal(new List<string> { "عملیات با موفقیت انجام شد" }, Hand.Shown);
+            Assert.Equal(new List<string> { "عملیات با موفقیت انجام شد", "عملیات با موفقیت انجام شد" }, Hand.Shown);
             Assert.Equal("2 250000", string.Join(" ", Select("select quantity, uniqPrice from factorBody where pk = " + line).Rows[0].ItemArray.Select(Convert.ToDouble)));
             Assert.Empty(Select("select headerPK from shBody group by headerPK having sum(bedehkar) <> sum(bestankar)").Rows);
             // The part's cost of goods once: 2 at 150,000, debited and credited.
             Assert.Equal("2 300000 300000", string.Join(" ", Select("select count(*), sum(bedehkar), sum(bestankar) from shBody where type = 44 and relatedSanadType = 'foroosh' and sourcePK = " + line).Rows[0].ItemArray.Select(Convert.ToDouble)));
+            // Its sales once: the customer debited 900,000, the parts and the service credited.
+            Assert.Equal("3 900000 900000", string.Join(" ", Select("select count(*), sum(bedehkar), sum(bestankar) from shBody where type = 4 and sourcePK = " + invoice["pk"]).Rows[0].ItemArray.Select(Convert.ToDouble)));
             Assert.Equal(stock - 1, Reports.Cardex.Cardex.CardexQuick(863, 867, "1300/01/01", "1450/01/01", 1));
-            Assert.Equal("2", Select("select count(*) from shBody where relatedSanadType = 'bforoosh' and sourcePK in (" + line + ", " + invoice["pk"] + ")").Rows[0][0].ToString());
+            // The other invoices' lines all stay: the sales return's 2 and the sales' 8.
+            Assert.Equal("10", Select("select count(*) from shBody where bedehkar + bestankar in (11000, 50000)").Rows[0][0].ToString());
         }
 
         [Fact]
