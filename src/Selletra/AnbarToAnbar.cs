@@ -981,7 +981,7 @@ namespace Selletra
                                         double cntnt = 0;
                                         try
                                         {
-                                            cntnt = Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["outPrice"]) * Convert.ToDouble(grid1["quantity", i].Tag);
+                                            cntnt = Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["averagePrice"]) * Convert.ToDouble(grid1["quantity", i].Tag);
                                         }
                                         catch
                                         {
@@ -1009,7 +1009,7 @@ namespace Selletra
                                         }
                                         else
                                         {
-                                            Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_uniqPrice = Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["outPrice"]);
+                                            Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_uniqPrice = Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["averagePrice"]);
                                         }
                                         Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_totalPrice = cntnt;
                                         Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_radif = i + 1;
@@ -1101,7 +1101,7 @@ namespace Selletra
                                             double cntnt = 0;
                                             try
                                             {
-                                                cntnt = Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["outPrice"]) * Convert.ToDouble(grid1["quantity", i].Tag);
+                                                cntnt = Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["averagePrice"]) * Convert.ToDouble(grid1["quantity", i].Tag);
                                             }
                                             catch
                                             {
@@ -1129,7 +1129,7 @@ namespace Selletra
                                             }
                                             else
                                             {
-                                                Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_uniqPrice = Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["outPrice"]);
+                                                Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_uniqPrice = Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["averagePrice"]);
                                             }
                                             Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_totalPrice = cntnt;
                                             Public.DBManagement.MainDB.AnbarToAnbar.AnbarToAnbar_radif = i + 1;
@@ -1155,7 +1155,7 @@ namespace Selletra
                                             double cntnt = 0;
                                             try
                                             {
-                                                cntnt = Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["outPrice"]) * Convert.ToDouble(grid1["quantity", i].Tag);
+                                                cntnt = Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["averagePrice"]) * Convert.ToDouble(grid1["quantity", i].Tag);
                                             }
                                             catch
                                             {
@@ -1165,7 +1165,7 @@ namespace Selletra
                                             {
                                                 grid1["description", i].Value = "";
                                             }
-                                            Public.DBManagement.MainAction.PublicIUD("update anbartoanbar set depoDestination = " + Convert.ToInt64(grid1["depoDestinationPK", i].Value).ToString() + ",depoSource = " + Convert.ToInt64(grid1["depoSourcePK", i].Value).ToString() + ",productPK = " + Convert.ToInt64(grid1["kalaPK", i].Value).ToString() + ",rowDescription = '" + grid1["description", i].Value.ToString().Replace("'", "''") + "',uniqPrice = " + Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["outPrice"]).ToString() + ",totalDescription = '" + textBox1.Text.Trim().Replace("'", "''") + "',sanadNo = " + nTextBox1.SimpleText + ",totalPrice = " + cntnt.ToString() + ",shenavar = '" + Public.Class1.MakeShenavarToString(shenavarTbl) + "',quantity = " + Convert.ToDouble(grid1["quantity", i].Tag).ToString() + " where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + grid1["pk", i].Value?.ToString());
+                                            Public.DBManagement.MainAction.PublicIUD("update anbartoanbar set depoDestination = " + Convert.ToInt64(grid1["depoDestinationPK", i].Value).ToString() + ",depoSource = " + Convert.ToInt64(grid1["depoSourcePK", i].Value).ToString() + ",productPK = " + Convert.ToInt64(grid1["kalaPK", i].Value).ToString() + ",rowDescription = '" + grid1["description", i].Value.ToString().Replace("'", "''") + "',uniqPrice = " + Convert.ToDouble(dv.Rows[dv.Rows.Count - 1]["averagePrice"]).ToString() + ",totalDescription = '" + textBox1.Text.Trim().Replace("'", "''") + "',sanadNo = " + nTextBox1.SimpleText + ",totalPrice = " + cntnt.ToString() + ",shenavar = '" + Public.Class1.MakeShenavarToString(shenavarTbl) + "',quantity = " + Convert.ToDouble(grid1["quantity", i].Tag).ToString() + " where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + grid1["pk", i].Value?.ToString());
                                         }
                                         Public.DBManagement.MainAction.PublicIUD("update anbartoanbar set radif = " + (i + 1).ToString() + " where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + grid1["pk", i].Value?.ToString());
                                     }

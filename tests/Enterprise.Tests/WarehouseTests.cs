@@ -269,6 +269,59 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_transfer_after_a_purchase_is_stored_at_the_average_cost_and_the_management_report_s_stock_equals_the_capital_report_s()
+        {
+            // 10 screws bought from Karimi into the central depot at 1,000 and 10 at 2,000: 1,500 each on average.
+            Sql("insert into contacts (pk, fpCode, haname, haFamily, type, code) values (31, 1, N'حسن', N'کریمی', 'customer', 1)");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, code, date, active) values (1, 'kharid', 1, 31, '10:00:00', 1, '1405/02/01', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3, recordType) values" +
+                " (1, 17, 1, 21, 10, 1000, 10000, 10000, 10000, 'factor'), (1, 17, 1, 21, 10, 2000, 20000, 20000, 20000, 'factor')");
+            Press("buttonItem105");
+            var transfer = Application.OpenForms.OfType<Selletra.AnbarToAnbar>().Single();
+            var grid = Field<DataGridView>(transfer, "grid1");
+            Field<WindowsFormsControlLibrary1.Calendar>(transfer, "calendar2").SetDate("1405/03/01");
+            Answering(DialogResult.OK, () =>
+            {
+                TypeInto(grid, "depoSource", 0, "1");
+                TypeInto(grid, "product", 0, "170");
+                TypeInto(grid, "quantity", 0, "4");
+                TypeInto(grid, "depoDestination", 0, "2");
+                Field<ToolStripButton>(transfer, "toolStripButton2").PerformClick();
+            });
+            // The product's stock is told, then the save.
+            Assert.Equal(new[] { "حداکثر تعداد مجاز :  20", "سند انتقال بین انبارها با شماره 1 ثبت شد" }, messages);
+            DataRow row = Select("select uniqPrice, totalPrice from anbarToAnbar").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { 1500.0, 6000.0 }, row.ItemArray.Select(Convert.ToDouble));
+
+            string value = "";
+            double capital = 0;
+            Hand.Shown.Clear();
+            Hand.FromMenu<Reports.ManagementReport1>(main, "buttonItem115", report =>
+            {
+                foreach (string[] date in new[] { new[] { "date1Button", "1405/01/01" }, new[] { "date2Button", "1405/12/29" } })
+                    Hand.Driving<Public.DateTimeCP>(picker =>
+                    {
+                        Hand.Find<WindowsFormsControlLibrary1.Calendar>(picker, "calendar2").SetDate(date[1]);
+                        Hand.Press(picker, "buttonX1");
+                    }, () => Hand.Press(report, date[0]));
+                Hand.Press(report, "showButton");
+                // Each figure is worked out on a thread of its own.
+                Control box = Hand.Find<FlowLayoutPanel>(report, "panel1").Controls.Cast<Control>().Single(b => b.Controls.Find("textBox1", true)[0].Text == "ارزش انبار");
+                for (int wait = 0; wait < 300 && value == ""; wait++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                    value = box.Controls.Find("textBox2", true)[0].Text;
+                }
+            });
+            Hand.FromMenu<Reports.Sarmayeh>(main, "buttonItem172", report => capital = Convert.ToDouble(Hand.Find<DataGridView>(report, "grid1").Rows.Cast<DataGridViewRow>()
+                .Single(r => Convert.ToString(r.Cells["name"].Value) == "موجودی کالا").Cells["bedehkar"].Tag));
+            Assert.Equal("30,000", value);
+            Assert.Equal(30000.0, capital);
+            Assert.Empty(Hand.Shown);
+        }
+
+        [Fact]
         public void A_production_formulas_product_and_depot_typed_by_their_codes_show_their_names()
         {
             DataGridView grid = null;
