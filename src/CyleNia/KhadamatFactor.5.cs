@@ -1162,7 +1162,7 @@ namespace CyleNia
                                             Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 58, Public.PublicVars.fpCode);
                                             Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 59, Public.PublicVars.fpCode);
                                             Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.headerPK), 62, Public.PublicVars.fpCode);
-                                            Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.headerPK), zakhireh, Public.PublicVars.fpCode, "foroosh");
+                                            Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.headerPK), zakhireh, Public.PublicVars.fpCode);
                                         }
                                         // Records the update, passing the "update" action.
                                         Public.TablesRec.factorHeaderRec(headerPK, "update", Public.PublicVars.fpCode);
