@@ -1036,7 +1036,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void The_monthly_sales_chart_lists_and_draws_a_months_goods_and_services_of_sales_and_service_invoices()
+        public void The_monthly_sales_chart_lists_and_draws_a_months_goods_and_services_of_sales_and_service_invoices_and_totals_the_months_parts_profit()
         {
             Sql("delete from factorBody");
             Sql("delete from factorHeader");
@@ -1048,6 +1048,7 @@ namespace Enterprise.Tests
             var errors = new List<string>();
             var listed = new List<string>();
             var drawn = new List<string>();
+            var profit = new List<double>();
             Hand.Driving<CyleNia.Reports1.ForooshKPChart1>(window =>
             {
                 var report = Field<WindowsFormsControlLibrary1.Cylenia.ForooshKPChart>(window, "forooshKPChart1");
@@ -1067,12 +1068,18 @@ namespace Enterprise.Tests
                     using (var picture = new System.Drawing.Bitmap(chart.Width, chart.Height))
                         chart.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, chart.Width, chart.Height));
                 }
+                // The parts profit of the months (rows 0-11) and of the totals row (12).
+                Hand.Choose(Field<ComboBox>(report, "radDropDownList3"), "سود و زیان قطعات");
+                errors.AddRange(Hand.Answering(() => Hand.Press(report, "buttonX47")));
+                profit.AddRange(Enumerable.Range(0, 13).Select(r => Convert.ToDouble(Field<DataGridView>(report, "grid1")["sz", r].Tag)));
                 window.Close();
             }, () => Press("forooshKPChartBtn"));
 
             Assert.Empty(errors);
             Assert.Equal(new List<string> { "آذر|25,000|0", "آذر|0|90,000" }, listed);
             Assert.Equal(new List<string> { "آذر|25,000|جمع خدمات : 25,000", "آذر|90,000|جمع قطعات : 90,000" }, drawn);
+            Assert.NotEqual(0, profit[8]);
+            Assert.Equal(profit.Take(12).Sum(), profit[12]);
         }
 
         [Fact]

@@ -137,6 +137,7 @@ namespace WindowsFormsControlLibrary1.Cylenia
             try
             {
                 double sztot = 0;
+                double szTotal = 0;
                 progressBar1.Visible = true;
                 progressBar1.Maximum = 12;
                 grid1.Rows.Clear();
@@ -1186,6 +1187,7 @@ namespace WindowsFormsControlLibrary1.Cylenia
                     // also feed the chart title after the loop.
                     khadamatTotal += khadamat;
                     productsTotal += products;
+                    szTotal += sztot;
                     if (i == 1)
                     {
                         grid1["name", 0].Value = "فروردین";
@@ -1318,10 +1320,8 @@ namespace WindowsFormsControlLibrary1.Cylenia
                     grid1["khadamat", 12].Value = Public.Class1.money(Math.Round(khadamatTotal).ToString());
                     grid1["products", 12].Tag = productsTotal;
                     grid1["products", 12].Value = Public.Class1.money(productsTotal.ToString());
-                    // The sz cell of the totals row receives the sztot of the month just
-                    // processed, not a sum over the months.
-                    grid1["sz", 12].Tag = sztot;
-                    grid1["sz", 12].Value = Public.Class1.money(sztot.ToString());
+                    grid1["sz", 12].Tag = szTotal;
+                    grid1["sz", 12].Value = Public.Class1.money(szTotal.ToString());
                 }
 
                 // The chart is built only after all 12 months are written, because SetChart reads
