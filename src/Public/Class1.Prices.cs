@@ -209,14 +209,16 @@ namespace Public
         /// <summary>
         /// The product's average purchase price between two dates: total paid over quantity
         /// bought, the period's opening stock (avaledore) at its cost among them, net of purchase
-        /// returns when withReturns is set; depoPK 0 takes every depo.
+        /// returns when withReturns is set; depoPK 0 takes every depo. For one depo, the transfers
+        /// it received (anbarToAnbar) count among its receipts at their stored price.
         /// </summary>
         public static double GetAveragePriceKharid(bool withReturns, long depoPK, long productPK, string date1, string date2, long fpCode)
         {
             string types = withReturns ? "'kharid','avaledore','bkharid'" : "'kharid','avaledore'";
             DataTable dt = Select("select factorHeader.factorType, sum(factorBody.totalPrice1) as price, sum(factorBody.quantity) as quantity from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode" +
                 " where factorHeader.factorType in (" + types + ") and factorBody.productPK = @p0 and factorHeader.date >= @p1 and factorHeader.date <= @p2 and factorHeader.fpCode = @p3" +
-                (depoPK != 0 ? " and factorBody.depoPK = @p4" : "") + " group by factorHeader.factorType",
+                (depoPK != 0 ? " and factorBody.depoPK = @p4" : "") + " group by factorHeader.factorType" +
+                (depoPK != 0 ? " union all select 'anbarToAnbar', sum(totalPrice), sum(quantity) from anbarToAnbar where productPK = @p0 and date >= @p1 and date <= @p2 and fpCode = @p3 and depoDestination = @p4" : ""),
                 productPK, date1, date2.Length == 10 ? date2 + " 23:59:59" : date2, fpCode, depoPK);
             double price = 0, quantity = 0;
             foreach (DataRow row in dt.Rows)

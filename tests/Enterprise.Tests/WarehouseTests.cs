@@ -322,6 +322,39 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_sale_from_a_depot_stocked_by_a_transfer_is_costed_at_the_transfer_s_price_in_the_goods_profit_list()
+        {
+            // 3 nuts bought from Nazari into the central depot at 5,000; 2 moved to the second depot, then 1 sold there at 7,000.
+            Sql("insert into contacts (pk, fpCode, haname, haFamily, type, code) values (32, 1, N'رضا', N'نظری', 'customer', 2)");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, code, date, active) values (1, 'kharid', 1, 32, '10:00:00', 1, '1405/02/01', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3, recordType) values (1, 18, 1, 21, 3, 5000, 15000, 15000, 15000, 'factor')");
+            Press("buttonItem105");
+            var transfer = Application.OpenForms.OfType<Selletra.AnbarToAnbar>().Single();
+            var grid = Field<DataGridView>(transfer, "grid1");
+            Field<WindowsFormsControlLibrary1.Calendar>(transfer, "calendar2").SetDate("1405/03/01");
+            Answering(DialogResult.OK, () =>
+            {
+                foreach (string[] cell in new[] { new[] { "depoSource", "1" }, new[] { "product", "180" }, new[] { "quantity", "2" }, new[] { "depoDestination", "2" } })
+                    TypeInto(grid, cell[0], 0, cell[1]);
+                Field<ToolStripButton>(transfer, "toolStripButton2").PerformClick();
+            });
+            Assert.Equal(new[] { "حداکثر تعداد مجاز :  3", "سند انتقال بین انبارها با شماره 1 ثبت شد" }, messages);
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, code, date, active) values (2, 'foroosh', 1, 32, '10:00:00', 1, '1405/04/01', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3, recordType) values (2, 18, 1, 22, 1, 7000, 7000, 7000, 7000, 'factor')");
+
+            // «سود و زیان», its goods: the nut's profit, the sale less the transfer's 5,000.
+            object profit = null;
+            Hand.Shown.Clear();
+            Hand.FromMenu<Reports.SoodoZian.SZFrmMsg>(main, "buttonItem160", form => Hand.Driving<Reports.SoodoZian.SZKalaGrid>(goods =>
+            {
+                profit = Hand.Find<DataGridView>(goods, "grid1").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["pk"].Value) == "18").Cells["sz"].Value;
+                goods.Close();
+            }, () => Hand.Press(form, "buttonX4")));
+            Assert.Equal(2000.0, Convert.ToDouble(profit));
+            Assert.Empty(Hand.Shown);
+        }
+
+        [Fact]
         public void A_production_formulas_product_and_depot_typed_by_their_codes_show_their_names()
         {
             DataGridView grid = null;
