@@ -652,7 +652,8 @@ namespace Public
                                 // starts a new run, row i-1 carries the quantity to transfer, and
                                 // SubmitProduct receives i so that it reads row i-1. Rows whose
                                 // quantity is 0, or negative when radioButton2 is checked, are
-                                // skipped by advancing i.
+                                // skipped by advancing i, but not past the final row, which the
+                                // final-row block below carries.
                                 for (int i = 0; i < tt.Rows.Count; i++)
                                 {
                                     bool productChanged = false;
@@ -666,7 +667,7 @@ namespace Public
                                         }
                                         mojoodi = Convert.ToDouble(tt.Rows[i - 1]["realQuantity"]);
                                         if ((mojoodi < 0 && radioButton2.Checked == true) || mojoodi == 0)
-                                        { i++; }
+                                        { if (i == tt.Rows.Count - 1) { break; } i++; }
                                         else
                                         {
                                             productChanged = true;

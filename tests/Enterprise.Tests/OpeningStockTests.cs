@@ -380,6 +380,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_good_sold_out_before_the_last_good_leaves_the_last_good_carried()
+        {
+            long customer = Basics(1);
+            LogIn(0);
+            // 2 bolts sold of the 2 held, then 3 nuts, the last good held.
+            Close(TypeInvoice("buttonItem25", customer, ProductWithOpeningStock("پیچ", "2", "50000"), "2", "60000"));
+            ProductWithOpeningStock("مهره", "3", "5000");
+            shown.Clear();
+            // The carry ends with its success message, not «0» and an error.
+            string[] listed = CarryStock();
+            Assert.True(new[] { "2 مهره انبار مرکزی 3 5,000" }.SequenceEqual(listed) && shown.Last() == "عملیات با موفقیت انجام شد", string.Join(" / ", listed.Concat(shown)));
+        }
+
+        [Fact]
         public void The_printed_sales_invoice_s_total_is_the_screen_s_with_an_amount_discount()
         {
             long customer = Basics(1);
