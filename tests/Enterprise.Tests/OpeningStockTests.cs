@@ -45,6 +45,8 @@ namespace Enterprise.Tests
                 Sql("delete from " + table);
             Sql("delete from contacts where type = 'customer'");
             Sql("delete from companyFP where code <> 1");
+            // The next year's admins that a carry made: its default codes would leave only the newest one admin.
+            Sql("delete from users where fpCode <> 1");
             // The invoice screen loads its icon from beside the running program (here the test runner).
             string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
             if (!System.IO.File.Exists(icon))
