@@ -45,6 +45,8 @@ namespace Enterprise.Tests
                 Sql("delete from " + table);
             Sql("delete from contacts where type = 'customer'");
             Sql("delete from companyFP where code <> 1");
+            // The next year's admins that a carry made: its default codes would leave only the newest one admin.
+            Sql("delete from users where fpCode <> 1");
             // The invoice screen loads its icon from beside the running program (here the test runner).
             string icon = System.IO.Path.Combine(Application.StartupPath, "mainLogo.ico");
             if (!System.IO.File.Exists(icon))
@@ -377,6 +379,20 @@ namespace Enterprise.Tests
             shown.Clear();
             string[] listed = CarryStock();
             Assert.True(new[] { "1 سیم انبار مرکزی 8 50,000", "1 سیم انبار فروشگاه 2 60,000" }.SequenceEqual(listed), string.Join(" / ", listed.Concat(shown)));
+        }
+
+        [Fact]
+        public void A_good_sold_out_before_the_last_good_leaves_the_last_good_carried()
+        {
+            long customer = Basics(1);
+            LogIn(0);
+            // 2 bolts sold of the 2 held, then 3 nuts, the last good held.
+            Close(TypeInvoice("buttonItem25", customer, ProductWithOpeningStock("پیچ", "2", "50000"), "2", "60000"));
+            ProductWithOpeningStock("مهره", "3", "5000");
+            shown.Clear();
+            // The carry ends with its success message, not «0» and an error.
+            string[] listed = CarryStock();
+            Assert.True(new[] { "2 مهره انبار مرکزی 3 5,000" }.SequenceEqual(listed) && shown.Last() == "عملیات با موفقیت انجام شد", string.Join(" / ", listed.Concat(shown)));
         }
 
         [Fact]
