@@ -54,9 +54,9 @@ namespace CRM
         public void setCustomerInfo(string haqiqiName,string haqiqiFamily,string hoquqiName, string customerMobile,string haqiqiNationalCode,
             string  hoquqiEqtesadiCode , long carBrand , long carModel,  string year , string pelakIran1 , string pelakIran2 , string pelakIran3 , string pelakIran4  , string pelakSayer)
         {
-            // contactPK is cleared only when no customer name has been set before this call, so
-            // the first call drops the key given to the constructor and later calls keep it.
-            if (this.haName == string.Empty && this.haFamily == string.Empty && hoName == string.Empty)
+            // contactPK is cleared only when this call supplies no customer name, so a key given
+            // to the constructor is kept whenever names are passed.
+            if (haqiqiName == string.Empty && haqiqiFamily == string.Empty && hoquqiName == string.Empty)
             {
                 this.contactPK = 0;
             }
