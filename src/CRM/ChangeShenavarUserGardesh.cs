@@ -157,10 +157,9 @@ namespace CRM
             {
                 if (Convert.ToBoolean(grid1["tik", i].Value))
                 {
-                    // Each ticked row sends its own UPDATE keyed by session and fpCode, not by the
-                    // hidden pk column, so every task row sharing that session number moves to the
-                    // target user, not just the row shown.
-                    OBJ.PublicIUDThread(@"update CRMTasksShenavar set userPK = " + radDropDownList2.SelectedItem.Tag + " where session = " + grid1["session", i].Value + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
+                    // Each ticked row sends its own UPDATE keyed by the hidden pk column and fpCode,
+                    // so only the task row shown moves to the target user.
+                    OBJ.PublicIUDThread(@"update CRMTasksShenavar set userPK = " + radDropDownList2.SelectedItem.Tag + " where pk = " + grid1["pk", i].Value + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
                 }
             }
             
