@@ -65,9 +65,8 @@ namespace CRM.Lead
                 {
                     MainDB.UsersHistory.Reset();
                     MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
-                    // The log text comes from textBox1, not from the grid row being deleted, so it
-                    // holds whatever the box shows at that moment.
-                    MainDB.UsersHistory.UsersHistory_description = "حذف دلیل اتمام - " + this.textBox1.Text.Trim();
+                    // The log text comes from the grid row being deleted, not from textBox1.
+                    MainDB.UsersHistory.UsersHistory_description = "حذف دلیل اتمام - " + this.grid1["description", this.grid1.CurrentCell.RowIndex].Value?.ToString();
                     MainDB.UsersHistory.UsersHistory_time = Class1.GetCurrentTime();
                     MainDB.UsersHistory.UsersHistory_userName = PublicVars.userName;
                     MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(PublicVars.userPK);
@@ -77,6 +76,10 @@ namespace CRM.Lead
                     // Delete runs after the history insert; if the delete fails, the log entry
                     // already exists.
                     MainAction.PublicIUD("delete from crmetmam where pk = " + this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value?.ToString());
+                    if (this.status == "edit")
+                    {
+                        this.status = string.Empty;
+                    }
                     this.grid1_Refresh();
                     Class1.SuccessMessage();
                 }
@@ -126,9 +129,8 @@ namespace CRM.Lead
             {
                 return;
             }
-            // Only an exactly empty string is rejected; whitespace passes this check and is saved
-            // trimmed.
-            if (this.textBox1.Text == string.Empty)
+            // Empty or whitespace-only text is rejected; the name is saved trimmed.
+            if (this.textBox1.Text.Trim() == string.Empty)
             {
                 MessageBox.Show("لطفا دلیل اتمام را مشخص نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.textBox1.Focus();
