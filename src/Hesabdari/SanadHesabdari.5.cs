@@ -612,7 +612,7 @@ namespace Hesabdari
         {
             try
             {
-                if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+                if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown || e.KeyCode == Keys.Home || e.KeyCode == Keys.End)
                 {
                     nTextBox1.Text = grid2["hesabdaricode", grid2.CurrentCell.RowIndex].Value.ToString();
                     getInfo();

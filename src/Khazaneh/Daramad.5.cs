@@ -689,9 +689,9 @@ namespace Khazaneh
                 }
             }
 
-            // Moving through rows with the arrow or page keys reloads the current row into the
-            // form in edit mode.
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Prior || e.KeyCode == Keys.Next)
+            // Moving through rows with the arrow, page, Home or End keys reloads the current row
+            // into the form in edit mode.
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Prior || e.KeyCode == Keys.Next || e.KeyCode == Keys.Home || e.KeyCode == Keys.End)
             {
                 status = "edit";
                 GetInfo();

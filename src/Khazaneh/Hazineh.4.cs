@@ -674,7 +674,7 @@ namespace Khazaneh
 
             // Moving through rows with the keyboard loads that record in edit mode, the same as a
             // mouse click does.
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Next || e.KeyCode == Keys.Prior)
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Next || e.KeyCode == Keys.Prior || e.KeyCode == Keys.Home || e.KeyCode == Keys.End)
             {
                 status = "edit";
                 GetInfo();

@@ -282,9 +282,9 @@ public class DefineArzPrice : Form
 
 	private void grid1_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 	{
-		// Only arrow keys reselect, so that the form follows keyboard row changes. KeyUp fires
-		// after the current cell has moved.
-		if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
+		// The arrow, page, Home and End keys reselect, so that the form follows keyboard row
+		// changes. KeyUp fires after the current cell has moved.
+		if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown || e.KeyCode == Keys.Home || e.KeyCode == Keys.End)
 		{
 			Grid1_Select();
 		}

@@ -698,12 +698,12 @@ namespace Public
         }
 
         /// <summary>
-        /// Only the Up and Down arrows refresh the panel from the keyboard. Other navigation keys
-        /// move the selection without calling GetInfo.
+        /// The Up and Down arrows, Page Up, Page Down, Home and End refresh the panel from the
+        /// keyboard, so the panel always shows the row that its edits are written to.
         /// </summary>
         private void grid1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown || e.KeyCode == Keys.Home || e.KeyCode == Keys.End)
             {
                 GetInfo();
             }

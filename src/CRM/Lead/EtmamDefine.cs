@@ -215,9 +215,9 @@ namespace CRM.Lead
 
         private void grid1_KeyUp(object sender, KeyEventArgs e)
         {
-            // Only arrow keys change the selection here; other keys would reload the text box and
-            // switch to edit mode.
-            if (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down)
+            // Only the keys that move the row (arrows, Page Up/Down, Home, End) reload here; other
+            // keys would reload the text box and switch to edit mode.
+            if (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down && e.KeyCode != Keys.PageUp && e.KeyCode != Keys.PageDown && e.KeyCode != Keys.Home && e.KeyCode != Keys.End)
             {
                 return;
             }

@@ -254,12 +254,16 @@ namespace CRM.Lead
 
         /// <summary>
         /// Loads the plan selected in grid1 into the editor and switches to "edit" mode. Any
-        /// failure is swallowed, which leaves the previous state and status in place.
+        /// failure shows its message and clears the status, so no save follows a partial load.
         /// </summary>
         void Grid1_Select()
         {
             try
             {
+                if (grid1.CurrentCell == null)
+                {
+                    return;
+                }
                 // Cleared up front so leads from the previously selected plan never carry over,
                 // even when the query returns nothing.
                 ctk.contacts.Clear();
@@ -268,9 +272,9 @@ namespace CRM.Lead
                 if (dt.Rows.Count > 0)
                 {
                     ctk.CRMTarhKar_name = dt.Rows[0]["name"].ToString();
-                    // An empty etmamDate means no expiry, so the expiry box is unticked and the
-                    // calendar cleared.
-                    if (dt.Rows[0]["etmamDate"].ToString() != string.Empty)
+                    // An empty etmamDate, or the fixed date saved with the expiry box unticked,
+                    // means no expiry, so the expiry box is unticked and the calendar cleared.
+                    if (dt.Rows[0]["etmamDate"].ToString() != string.Empty && dt.Rows[0]["etmamDate"].ToString() != "1450/01/01")
                     {
                         checkBox2.Checked = true;
                         calendar1.SetDate(dt.Rows[0]["etmamDate"].ToString());
@@ -333,9 +337,10 @@ namespace CRM.Lead
                 SetRowNo();
                 label3.Text = this.grid2.Rows.Count.ToString();
             }
-            catch
+            catch (Exception ex)
             {
-
+                status = string.Empty;
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -560,6 +565,11 @@ namespace CRM.Lead
                         Public.DBManagement.MainAction.PublicIUD("delete from crmTarhKar where fpCode = " + Public.PublicVars.fpCode + " and pk = " + this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value);
                         Public.DBManagement.MainAction.PublicIUD("delete from crmtarhkarcontacts where tarhkarpk = " + this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value);
                         this.grid2.Rows.Clear();
+                        ctk.contacts.Clear();
+                        if (status == "edit")
+                        {
+                            status = string.Empty;
+                        }
                         grid1_Refresh();
                         Public.Class1.SuccessMessage();
                     }
@@ -569,7 +579,7 @@ namespace CRM.Lead
 
         void grid1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown || e.KeyCode == Keys.Home || e.KeyCode == Keys.End)
             {
                 Grid1_Select();
             }
