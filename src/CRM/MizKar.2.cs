@@ -179,7 +179,10 @@ namespace CRM
 		{
 			// Moving the current cell ends any pending edit of a tick cell, so a tick the user
 			// just clicked is counted by GridHasTik.
-			grid1.CurrentCell = grid1["name1", grid1.CurrentCell.RowIndex];
+			if (grid1.CurrentCell != null)
+			{
+				grid1.CurrentCell = grid1["name1", grid1.CurrentCell.RowIndex];
+			}
 			if (!Public.Class1.GridHasTik(grid1, "tik1"))
 			{
 				MessageBox.Show("لطفا گزینه های مورد نظر را تیک بزنید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -230,7 +233,10 @@ namespace CRM
 			}
 			// As in the send handler, moving the current cell first makes sure the last clicked
 			// tick is counted.
-			grid1.CurrentCell = grid1["name1", grid1.CurrentCell.RowIndex];
+			if (grid1.CurrentCell != null)
+			{
+				grid1.CurrentCell = grid1["name1", grid1.CurrentCell.RowIndex];
+			}
 			if (!Public.Class1.GridHasTik(grid1, "tik1"))
 			{
 				MessageBox.Show("لطفا گزینه های مورد نظر را تیک بزنید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
