@@ -512,6 +512,10 @@ namespace CRM
         }
         private void Grid1_Select()
         {
+            if (grid1.CurrentCell == null)
+            {
+                return;
+            }
             if (grid1["type1", grid1.CurrentCell.RowIndex].Tag.ToString() == "lead")
             {
                 CRM.Lead.LeadDefine ld = new CRM.Lead.LeadDefine();
@@ -519,7 +523,7 @@ namespace CRM
                 ld.ShowDialog();
                 Grid1_Refresh(CustomerSearchBox.Text.Trim());
             }
-            if (grid1["type1", grid1.CurrentCell.RowIndex].Tag.ToString() == "customer")
+            else if (grid1["type1", grid1.CurrentCell.RowIndex].Tag.ToString() == "customer")
             {
                 //العمل پرونده
                 Dossiers.Contacts.ContactsSimple1 cntssc1 = new Dossiers.Contacts.ContactsSimple1("customer");
@@ -527,7 +531,7 @@ namespace CRM
                 cntssc1.ShowDialog();
                 Grid1_Refresh(CustomerSearchBox.Text.Trim());
             }
-            if (grid1["type1", grid1.CurrentCell.RowIndex].Tag.ToString() == "shenasaee")
+            else if (grid1["type1", grid1.CurrentCell.RowIndex].Tag.ToString() == "shenasaee")
             {
                 //العمل پرونده
                 Dossiers.Contacts.ContactsSimple1 cntssc1 = new Dossiers.Contacts.ContactsSimple1("shenasaee");

@@ -565,6 +565,10 @@ namespace WindowsFormsControlLibrary1.CRM1.Requests
 
         void Grid1_DBClick()
         {
+            if (grid1.CurrentCell == null)
+            {
+                return;
+            }
             try
             {
                 if (etmamShodeh1 == false)
