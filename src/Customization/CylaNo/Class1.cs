@@ -38,8 +38,8 @@ namespace Customization.CylaNo
                 // The next number is the largest code among this year's invoices of this factor
                 // type for the current fpCode. year is spliced into the date bounds, so it must
                 // begin with the year in the same text layout as the stored dates. The range ends
-                // on day 29 of month 12.
-                dt1 = Public.DBManagement.MainAction.PublicSelect("select max (code) as maxNum from factorHeader where factorType = '" + EscapeSqlText(factorType) + "' and date >= '" + EscapeSqlText(year) + "/01/01' and date <= '" + EscapeSqlText(year) + "/12/29' and  fpCode = " + Public.PublicVars.fpCode);
+                // on day 30 of month 12.
+                dt1 = Public.DBManagement.MainAction.PublicSelect("select max (code) as maxNum from factorHeader where factorType = '" + EscapeSqlText(factorType) + "' and date >= '" + EscapeSqlText(year) + "/01/01' and date <= '" + EscapeSqlText(year) + "/12/30' and  fpCode = " + Public.PublicVars.fpCode);
 
                 // If the table has no row, or max() returns NULL because the year has no invoices
                 // yet, the conversion throws and the catch starts the sequence at 1. For example,
@@ -84,7 +84,7 @@ namespace Customization.CylaNo
                 // This check runs after the "P" branch, so "bazoo" always ends with the "B"
                 // prefix. For example, sequence 42 gives "B", the first four characters of year,
                 // then "-42".
-                if (projectType == "bazoo")
+                if (projectType.ToLower() == "bazoo")
                 {
                     maxnumber = "B" + year.Substring(0, 4) + "-" + maxnum;
                 }
