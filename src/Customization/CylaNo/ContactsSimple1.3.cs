@@ -353,7 +353,13 @@ namespace Customization.CylaNo
                 oldTafsili4Code = Convert.ToInt64(tafsili4TextBox.Text.Trim());
 
                 // Each description lookup is wrapped on its own, so a missing description leaves
-                // that label unchanged without stopping the others.
+                // that label empty without stopping the others.
+                lKol.Text = string.Empty;
+                lMoeen.Text = string.Empty;
+                lTafsili1.Text = string.Empty;
+                lTafsili2.Text = string.Empty;
+                lTafsili3.Text = string.Empty;
+                lTafsili4.Text = string.Empty;
                 try
                 {
                     lKol.Text = Class1.GetKolDescription(Convert.ToInt64(kolTextBox.Tag), PublicVars.fpCode);
@@ -420,6 +426,7 @@ namespace Customization.CylaNo
             // This throws when grid5 has no current cell.
             Products products = new Products(Convert.ToInt64(grid5["pk5", grid5.CurrentCell.RowIndex].Value));
             products.ShowDialog();
+            products.Dispose();
         }
 
         private void grid1_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -439,6 +446,7 @@ namespace Customization.CylaNo
             {
                 Dossiers.Contacts.Contacts contacts = new Dossiers.Contacts.Contacts();
                 contacts.ShowDialog();
+                contacts.Dispose();
             }
 
             if (e.KeyCode == Keys.S && e.Control)
