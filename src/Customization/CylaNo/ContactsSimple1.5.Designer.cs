@@ -208,6 +208,7 @@ namespace Customization.CylaNo
             this.pk.HeaderText = "pk";
             this.pk.Visible = false;
             this.grid1.Columns.Add(this.pk);
+            this.grid2.AllowUserToAddRows = false;
             this.grid2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.tik2.Name = "tik2";
             this.tik2.HeaderText = "";

@@ -246,7 +246,7 @@ namespace Customization.CylaNo
                             dtMel = Public.DBManagement.MainAction.PublicSelect("select pk from contacts where hanationalCode = '" + textBox4.Text.Trim().Replace("'", "''") + "' and fpCode = " + Public.PublicVars.fpCode.ToString());
                             if (dtMel.Rows.Count > 0)
                             {
-                                if (grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString() == dtMel.Rows[0]["pk"].ToString())
+                                if (status == "edit" && grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString() == dtMel.Rows[0]["pk"].ToString())
                                 {
 
                                 }
@@ -273,7 +273,7 @@ namespace Customization.CylaNo
                             dtEqtesadi = Public.DBManagement.MainAction.PublicSelect("select pk from contacts where hoeqtesadiCode = '" + textBox5.Text.Trim().Replace("'", "''") + "' and fpCode = " + Public.PublicVars.fpCode.ToString());
                             if (dtEqtesadi.Rows.Count > 0)
                             {
-                                if (grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString() == dtEqtesadi.Rows[0]["pk"].ToString())
+                                if (status == "edit" && grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString() == dtEqtesadi.Rows[0]["pk"].ToString())
                                 {
 
                                 }
@@ -569,6 +569,13 @@ namespace Customization.CylaNo
                             tafsili4TextBox.Tag = 0;
                         }
                         #endregion
+
+                        kl = Convert.ToInt64(kolTextBox.Tag);
+                        mo = Convert.ToInt64(moeenTextBox.Tag);
+                        tf1 = Convert.ToInt64(tafsili1TextBox.Tag);
+                        tf2 = Convert.ToInt64(tafsili2TextBox.Tag);
+                        tf3 = Convert.ToInt64(tafsili3TextBox.Tag);
+                        tf4 = Convert.ToInt64(tafsili4TextBox.Tag);
 
                         #region کنترل ضرورت تغییر عمومی
                         if (codeChanges == true)
