@@ -433,6 +433,7 @@ namespace Customization.CylaNo
             {
                 MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
+                return;
             }
             // The financial-period name and user name are appended so that several open copies of
             // the form can be told apart.
