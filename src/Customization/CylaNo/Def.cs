@@ -71,8 +71,11 @@ namespace Customization.CylaNo
 
 		private void Grid1_Select()
 		{
-			// Assumes a current cell exists; with an empty grid CurrentCell is null and this
-			// throws.
+			// Does nothing when no current cell exists, as with an empty grid.
+			if (grid1.CurrentCell == null)
+			{
+				return;
+			}
 			textBox1.Text = grid1["name", grid1.CurrentCell.RowIndex].Value.ToString();
 			// The grid column is named "rtfText"; the lookup by "rtftext" works because
 			// DataGridView column names match case-insensitively.
@@ -224,6 +227,7 @@ namespace Customization.CylaNo
 			// Deletes only within the current fiscal period, even if a key were shared across
 			// periods.
 			Public.DBManagement.MainAction.PublicIUD("delete from CylaNoDef where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + grid1["pk1", grid1.CurrentCell.RowIndex].Value);
+			status = string.Empty;
 			grid1_Refresh();
 			Public.Class1.SuccessMessage();
 		}
@@ -383,7 +387,7 @@ namespace Customization.CylaNo
 			grid1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			grid1.Size = new Size(431, 465);
 			grid1.TabIndex = 11;
-			grid1.KeyDown += grid1_KeyDown;
+			grid1.KeyUp += grid1_KeyDown;
 			grid1.MouseClick += grid1_MouseClick;
 			nameStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			nameStyle.Font = new Font("B Traffic", 12f, FontStyle.Bold, GraphicsUnit.Point, 178);
