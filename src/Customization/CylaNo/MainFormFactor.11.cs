@@ -560,8 +560,9 @@ namespace Customization.CylaNo
                     vchap = Convert.ToInt32(dtp.Rows[0]["printpishfactorForooshQuantity"]);
                 }
 
-                // Unlike DefineDefaultPrint, these comparisons are case-sensitive, so the stored
-                // printType must match each literal exactly. a5portrateatlaspart has no branch
+                // Unlike DefineDefaultPrint, these comparisons are case-sensitive except for
+                // simplea4landscape2, so the stored printType must otherwise match each literal
+                // exactly. a5portrateatlaspart has no branch
                 // here, so it prints nothing.
                 if (dtp.Rows[0]["printType"].ToString() == "simplea5portrate")
                 {
@@ -601,7 +602,7 @@ namespace Customization.CylaNo
                     else
                         Public.Class1.PrintFactorSimpleA4Portrate(factorHeaderPK, "directprint", Public.PublicVars.fpCode, "mainformfactor", Convert.ToInt16(vchap), true, Convert.ToInt64(dtp.Rows[0]["printCustomizePK"]), "", false, printerName);
                 }
-                if (dtp.Rows[0]["printType"].ToString() == "simplea4Landscape2")
+                if (dtp.Rows[0]["printType"].ToString().ToLower() == "simplea4landscape2")
                 {
                     if (dtp.Rows[0]["printCustomizePK"].ToString() == "0")
                         Public.Class1.PrintFactorSimpleA4Landscape2(factorHeaderPK, "directprint", Public.PublicVars.fpCode, "mainformfactor", Convert.ToInt16(vchap), false, 0, "", false, printerName);
@@ -612,13 +613,13 @@ namespace Customization.CylaNo
                 {
                     PrintCustomize(factorHeaderPK, "directprint", "", printerName);
                 }
-                // Any failure, including a copy count too large for Int16, ends in the empty catch
-                // with nothing shown. In that case dtp is not disposed.
+                // Any failure, including a copy count too large for Int16, ends in the catch,
+                // which shows the error message. In that case dtp is not disposed.
                 dtp.Dispose();
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
