@@ -792,7 +792,7 @@ namespace Customization.CylaNo
                                         DataTable dt2 = new DataTable();
                                         // Sales-side invoices draw on earlier foroosh, bkharid and
                                         // pamani lines; purchase-side invoices draw on kharid,
-                                        // bforoosh, foroosh and damani lines. Both are limited to
+                                        // bforoosh and damani lines. Both are limited to
                                         // this product and the customer key held in comboBox1.Tag.
                                         if (factorType == "foroosh" || factorType == "bkharid" || factorType == "pamani")
                                         {
@@ -801,7 +801,7 @@ namespace Customization.CylaNo
                                         }
                                         if (factorType == "kharid" || factorType == "bforoosh" || factorType == "damani")
                                         {
-                                            dt2 = Public.DBManagement.MainAction.PublicSelect("SELECT MAX(FactorHeader.date) AS date FROM factorHeader INNER JOIN FactorBody ON FactorBody.headerCode = FactorHeader.pk WHERE (FactorBody.productPK = " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + ") AND (FactorHeader.customerPK = " + ToSqlNumber(comboBox1.Tag) + ") AND (FactorHeader.factorType = 'kharid' or FactorHeader.factorType = 'bforoosh' or FactorHeader.factorType = 'foroosh' or FactorHeader.factorType = 'damani')");
+                                            dt2 = Public.DBManagement.MainAction.PublicSelect("SELECT MAX(FactorHeader.date) AS date FROM factorHeader INNER JOIN FactorBody ON FactorBody.headerCode = FactorHeader.pk WHERE (FactorBody.productPK = " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + ") AND (FactorHeader.customerPK = " + ToSqlNumber(comboBox1.Tag) + ") AND (FactorHeader.factorType = 'kharid' or FactorHeader.factorType = 'bforoosh' or FactorHeader.factorType = 'damani')");
 
                                         }
                                         if (dt2.Rows.Count < 1)
@@ -830,7 +830,7 @@ namespace Customization.CylaNo
                                                 }
                                                 if (factorType == "kharid" || factorType == "bforoosh" || factorType == "damani")
                                                 {
-                                                    dt3 = Public.DBManagement.MainAction.PublicSelect("SELECT MAX(FactorHeader.time) AS time  FROM FactorBody INNER JOIN FactorHeader ON FactorBody.headerCode = FactorHeader.pk  WHERE (FactorBody.productPK = " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + ") AND (FactorHeader.customerPK = " + ToSqlNumber(comboBox1.Tag) + ") AND (FactorHeader.factorType = 'kharid' or FactorHeader.factorType = 'bforoosh' or FactorHeader.factorType = 'foroosh' or FactorHeader.factorType = 'damani') AND (FactorHeader.date = '" + ToSqlText(dt2.Rows[0]["date"]) + "')");
+                                                    dt3 = Public.DBManagement.MainAction.PublicSelect("SELECT MAX(FactorHeader.time) AS time  FROM FactorBody INNER JOIN FactorHeader ON FactorBody.headerCode = FactorHeader.pk  WHERE (FactorBody.productPK = " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + ") AND (FactorHeader.customerPK = " + ToSqlNumber(comboBox1.Tag) + ") AND (FactorHeader.factorType = 'kharid' or FactorHeader.factorType = 'bforoosh' or FactorHeader.factorType = 'damani') AND (FactorHeader.date = '" + ToSqlText(dt2.Rows[0]["date"]) + "')");
 
                                                 }
                                                 if (dt3.Rows.Count < 1)
@@ -846,7 +846,7 @@ namespace Customization.CylaNo
                                                     }
                                                     if (factorType == "kharid" || factorType == "bforoosh" || factorType == "damani")
                                                     {
-                                                        dt4 = Public.DBManagement.MainAction.PublicSelect("SELECT FactorBody.uniqPrice FROM FactorBody INNER JOIN  FactorHeader ON FactorBody.headerCode = FactorHeader.pk WHERE (FactorBody.productPK = " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + ") AND (FactorHeader.customerPK = " + ToSqlNumber(comboBox1.Tag) + ") AND (FactorHeader.factorType = 'kharid' or FactorHeader.factorType = 'bforoosh' or FactorHeader.factorType = 'foroosh' or FactorHeader.factorType = 'damani') AND (FactorHeader.date = '" + ToSqlText(dt2.Rows[0]["date"]) + "') AND  (FactorHeader.time = '" + ToSqlText(dt3.Rows[0]["time"]) + "')");
+                                                        dt4 = Public.DBManagement.MainAction.PublicSelect("SELECT FactorBody.uniqPrice FROM FactorBody INNER JOIN  FactorHeader ON FactorBody.headerCode = FactorHeader.pk WHERE (FactorBody.productPK = " + ToSqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + ") AND (FactorHeader.customerPK = " + ToSqlNumber(comboBox1.Tag) + ") AND (FactorHeader.factorType = 'kharid' or FactorHeader.factorType = 'bforoosh' or FactorHeader.factorType = 'damani') AND (FactorHeader.date = '" + ToSqlText(dt2.Rows[0]["date"]) + "') AND  (FactorHeader.time = '" + ToSqlText(dt3.Rows[0]["time"]) + "')");
 
                                                     }
                                                     if (dt4.Rows.Count < 1)
