@@ -310,6 +310,7 @@ namespace Selletra
 
 
             double afterTakhfifOnetail = totalAfOneTail;
+            label7.Tag = "0";
             if (comboBox3.SelectedIndex == 0)
             {
                 label8.Tag = "0";

@@ -31,6 +31,7 @@ namespace Customization.CylaNo
             total = price + Convert.ToDouble(label52.Tag);
 
             //محاسبه تخفیف فاکتور
+            label7.Tag = "0";
             if (comboBox3.SelectedIndex == 0)//بدون تخفیف
             {
                 label8.Tag = "0";
@@ -43,7 +44,7 @@ namespace Customization.CylaNo
                     // For a fixed-amount discount, label8 gets the sum minus the entered amount.
                     // With 1,000,000 plus 50,000 and a discount of 50,000, label8 is 1,000,000. An
                     // empty or non-numeric entry throws, and the catch shows the undiscounted sum
-                    // and leaves label7.Tag as it was.
+                    // and label7.Tag stays at 0.
                     label8.Tag = Convert.ToDouble(label6.Tag) + Convert.ToDouble(label52.Tag) - Convert.ToDouble(nTextBox2.SimpleText);
                     label8.Text = Public.Class1.money(label8.Tag.ToString());
                     label7.Tag = nTextBox2.SimpleText;
@@ -84,8 +85,8 @@ namespace Customization.CylaNo
                 }
             }
 
-            // Subtracts whatever label7.Tag currently holds. Only the fixed and percent branches
-            // write it; the no-discount branch leaves it untouched. A null Tag converts to 0.
+            // Subtracts whatever label7.Tag currently holds. It is reset to 0 before the branches,
+            // and only a successful fixed or percent discount writes it.
             total -= Convert.ToDouble(label7.Tag);
 
             //محاسبه مالیات
@@ -383,6 +384,7 @@ namespace Customization.CylaNo
             {
                 try
                 {
+                    depoAddress = string.Empty;
                     //create output data table
                     System.Data.DataTable outPut = new System.Data.DataTable();
                     outPut.Columns.Add("name", typeof(string));
@@ -672,7 +674,7 @@ namespace Customization.CylaNo
                     // The final grid row is treated as the entry row, not an invoice line, so
                     // rowCount - 2 is the last line that can move. The print loops stop before the
                     // same row.
-                    if (selectedIndex == rowCount-2)
+                    if (selectedIndex >= rowCount-2)
                     { //Selected Row is the last row.
                         return; //Swap Not Possible.
                     }
