@@ -145,13 +145,13 @@ namespace Selletra
 
             if (factorType == "foroosh")
             {
-                // The message and Close() do not leave this method, so the following steps still
-                // run for this form instance.
                 if (Class1.HasAccess("MainFormforoosh") == false)
                 {
+                    userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
                     Close();
+                    return;
                 }
 
             }
@@ -163,9 +163,11 @@ namespace Selletra
             {
                 if (Class1.HasAccess("MainFormBkhadamatCylenia") == false)
                 {
+                    userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
                     Close();
+                    return;
                 }
             }
 
@@ -173,27 +175,33 @@ namespace Selletra
             {
                 if (Class1.HasAccess("MainFormkharid") == false)
                 {
+                    userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
                     Close();
+                    return;
                 }
             }
             if (factorType == "bkharid")
             {
                 if (Class1.HasAccess("MainFormbkharid") == false)
                 {
+                    userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
                     Close();
+                    return;
                 }
             }
             if (factorType == "bforoosh")
             {
                 if (Class1.HasAccess("MainFormbforoosh") == false)
                 {
+                    userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
                     Close();
+                    return;
                 }
             }
             // These three visibility blocks overlap. A button shown by one block is never hidden

@@ -10,8 +10,8 @@ using System.Windows.Forms;
 namespace Customization.CylaNo {
     public partial class MainFormFactor : Form {
         /// <summary>
-        /// Close() does not end this method, so after a failed page-access check the rest of the
-        /// setup still runs. Only the price-access check further down returns at once.
+        /// Close() does not end this method, so each failed page-access or price-access check
+        /// returns at once after closing.
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e) {
             tabControl1.SelectedTab = tabItem1;
@@ -44,8 +44,10 @@ namespace Customization.CylaNo {
                 if (Class1.HasAccess("MainFormforoosh") == true) {
 
                 } else {
+                    userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Close();
+                    return;
                 }
             }
             // Only this type check lower-cases factorType. Every other comparison here is
@@ -53,16 +55,20 @@ namespace Customization.CylaNo {
             if (factorType.ToLower() == "bkhadamatcarfix") {
                 if (Class1.HasAccess("MainFormBkhadamatCylenia") == true) {
                 } else {
+                    userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Close();
+                    return;
                 }
             }
 
             if (factorType == "kharid") {
                 if (Class1.HasAccess("MainFormkharid") == true) {
                 } else {
+                    userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Close();
+                    return;
                 }
             }
 
@@ -70,16 +76,20 @@ namespace Customization.CylaNo {
             if (factorType == "bkharid") {
                 if (Class1.HasAccess("MainFormbkharid") == true) {
                 } else {
+                    userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Close();
+                    return;
                 }
             }
 
             if (factorType == "bforoosh") {
                 if (Class1.HasAccess("MainFormbforoosh") == true) {
                 } else {
+                    userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Close();
+                    return;
                 }
             }
 
