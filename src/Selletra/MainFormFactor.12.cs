@@ -54,6 +54,7 @@ namespace Selletra
                 label21.Text = string.Empty;
                 status = "edit";
                 DataTable tt = new DataTable();
+                bool rhLocked = false;
 
                 deletedRowsPK.Clear();
 
@@ -112,6 +113,7 @@ namespace Selletra
                         if (!Public.Class1.UserCanEditRH(Convert.ToInt64(Public.PublicVars.userPK)))
                         {
                             toolStripStatusLabel1.Text = "این فاکتور از قسمت رسید و حواله صادر شده است ";
+                            rhLocked = true;
                             groupPanel1.Enabled = false;
                             toolStripButton2.Enabled = false;
                             toolStripButton3.Enabled = false;
@@ -365,13 +367,18 @@ namespace Selletra
                         ttt2.Dispose();
                     }
                 }
+                else
+                {
+                    grid1.Rows.Clear();
+                    delPK.Clear();
+                }
 
                 try
                 {
-                    // These two buttons are re-enabled here whatever the factorRH check above
-                    // decided. Only the date check that follows can turn them off again.
-                    toolStripButton2.Enabled = true;
-                    toolStripButton3.Enabled = true;
+                    // These two buttons are re-enabled here unless the factorRH check above
+                    // locked the invoice. The date check that follows can also turn them off.
+                    toolStripButton2.Enabled = !rhLocked;
+                    toolStripButton3.Enabled = !rhLocked;
                     // Runs after calendar2 has been set from the loaded invoice, so the check uses
                     // that invoice's date. If the conversion or the check throws, the buttons stay
                     // enabled.
@@ -416,7 +423,7 @@ namespace Selletra
             }
             catch
             {
-
+                dontDoActions = false;
             }
         }
         /// <summary>

@@ -49,6 +49,7 @@ namespace Customization.CylaNo
                 label21.Text = string.Empty;
                 status = "edit";
                 DataTable tt = new DataTable();
+                bool rhLocked = false;
 
                 deletedRowsPK.Clear();
 
@@ -107,6 +108,7 @@ INNER JOIN  ProductsUnits ON ProductsScale.littleUnit = ProductsUnits.pk
                         if (!Public.Class1.UserCanEditRH(Convert.ToInt64(Public.PublicVars.userPK)))
                         {
                             toolStripStatusLabel1.Text = "این فاکتور از قسمت رسید و حواله صادر شده است ";
+                            rhLocked = true;
                             groupPanel1.Enabled = false;
                             toolStripButton2.Enabled = false;
                             toolStripButton3.Enabled = false;
@@ -178,6 +180,11 @@ INNER JOIN  ProductsUnits ON ProductsScale.littleUnit = ProductsUnits.pk
                     {
                         textBox2.Tag = tt.Rows[0]["projectPK"];
                         textBox2.Text = Public.Class1.GetProjectName(Convert.ToInt64(tt.Rows[0]["projectPK"]));
+                    }
+                    else
+                    {
+                        textBox2.Tag = 0;
+                        textBox2.Text = string.Empty;
                     }
                     calendar2.SetDate(tt.Rows[0]["date"].ToString());
                     time1.SetTime(tt.Rows[0]["time"].ToString());
@@ -320,6 +327,22 @@ INNER JOIN  ProductsUnits ON ProductsScale.littleUnit = ProductsUnits.pk
                         pictureBox1.Image = null;
                         pictureBox2.Image = null;
                         pictureBox3.Image = null;
+                        pictureBox1.Tag = 0;
+                        pictureBox2.Tag = 0;
+                        pictureBox3.Tag = 0;
+                        nTextBox7.Text = "0.0";
+                        richTextBoxEx6.Text = "";
+                        richTextBoxEx7.Text = "";
+                        richTextBoxEx8.Text = "";
+                        nTextBox26.Text = "0.0";
+                        nTextBox8.Text = "0.0";
+                        nTextBox9.Text = "0.0";
+                        nTextBox10.Text = "0.0";
+                        nTextBox11.Text = "0.0";
+                        nTextBox12.Text = "0.0";
+                        nTextBox13.Text = "0.0";
+                        nTextBox19.Text = "0.0";
+                        nTextBox18.Text = "0.0";
                     }
 
 
@@ -498,13 +521,18 @@ INNER JOIN  ProductsUnits ON ProductsScale.littleUnit = ProductsUnits.pk
                         ttt2.Dispose();
                     }
                 }
+                else
+                {
+                    grid1.Rows.Clear();
+                    delPK.Clear();
+                }
 
                 try
                 {
-                    // These two buttons are re-enabled here whatever the factorRH check above
-                    // decided. Only the date check that follows can turn them off again.
-                    toolStripButton2.Enabled = true;
-                    toolStripButton3.Enabled = true;
+                    // These two buttons are re-enabled here unless the factorRH check above
+                    // locked the invoice. The date check that follows can also turn them off.
+                    toolStripButton2.Enabled = !rhLocked;
+                    toolStripButton3.Enabled = !rhLocked;
                     // Runs after calendar2 has been set from the loaded invoice, so the check uses
                     // that invoice's date. If the conversion or the check throws, the buttons stay
                     // enabled.
@@ -551,7 +579,7 @@ INNER JOIN  ProductsUnits ON ProductsScale.littleUnit = ProductsUnits.pk
             }
             catch
             {
-
+                dontDoActions = false;
             }
         }
 
