@@ -152,7 +152,7 @@ namespace Customization.CylaNo
         public int getNextVisibleColIndex(int currentColIndex)
         {
             int result = 0;
-            for (int n = currentColIndex; n < grid1.Columns.Count; n++)
+            for (int n = currentColIndex; n < grid1.Columns.Count - 1; n++)
             {
                 // This tests column n + 1, not column n, so currentColIndex itself is never
                 // returned.
