@@ -198,9 +198,10 @@ namespace Customization.CylaNo
             Products.wichCom = "bkharid";
             // The "Products" argument identifies this form to the picker as the caller.
             Public.CodesSelect codesSelect = new Public.CodesSelect("Products");
-            // The picker is not disposed after ShowDialog here, and its result is not read here,
-            // so the chosen code has to reach this form by some other route.
+            // The picker's result is not read here, so the chosen code has to reach this form by
+            // some other route.
             codesSelect.ShowDialog();
+            codesSelect.Dispose();
         }
 
         /// <summary>
@@ -211,6 +212,7 @@ namespace Customization.CylaNo
             Products.wichCom = "bforoosh";
             Public.CodesSelect codesSelect = new Public.CodesSelect("Products");
             codesSelect.ShowDialog();
+            codesSelect.Dispose();
         }
 
         /// <summary>
@@ -221,6 +223,7 @@ namespace Customization.CylaNo
             Products.wichCom = "kharid";
             Public.CodesSelect codesSelect = new Public.CodesSelect("Products");
             codesSelect.ShowDialog();
+            codesSelect.Dispose();
         }
 
         /// <summary>
@@ -231,6 +234,7 @@ namespace Customization.CylaNo
             Products.wichCom = "tforoosh";
             Public.CodesSelect codesSelect = new Public.CodesSelect("Products");
             codesSelect.ShowDialog();
+            codesSelect.Dispose();
         }
 
         /// <summary>
@@ -241,6 +245,7 @@ namespace Customization.CylaNo
             Products.wichCom = "tbforoosh";
             Public.CodesSelect codesSelect = new Public.CodesSelect("Products");
             codesSelect.ShowDialog();
+            codesSelect.Dispose();
         }
 
         /// <summary>
@@ -251,6 +256,7 @@ namespace Customization.CylaNo
             Products.wichCom = "tkharid";
             Public.CodesSelect codesSelect = new Public.CodesSelect("Products");
             codesSelect.ShowDialog();
+            codesSelect.Dispose();
         }
 
         /// <summary>
@@ -261,6 +267,7 @@ namespace Customization.CylaNo
             Products.wichCom = "tbkharid";
             Public.CodesSelect codesSelect = new Public.CodesSelect("Products");
             codesSelect.ShowDialog();
+            codesSelect.Dispose();
         }
 
         /// <summary>

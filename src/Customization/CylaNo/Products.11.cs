@@ -109,6 +109,7 @@ namespace Customization.CylaNo
             // back after it closes.
             Public.CodesSelect P = new CodesSelect("Products");
             P.ShowDialog();
+            P.Dispose();
         }
 
         private void buttonX12_Click(object sender, EventArgs e)
@@ -116,6 +117,7 @@ namespace Customization.CylaNo
             wichCom = "afbforoosh";
             Public.CodesSelect P = new CodesSelect("Products");
             P.ShowDialog();
+            P.Dispose();
         }
 
         private void buttonX11_Click(object sender, EventArgs e)
@@ -123,6 +125,7 @@ namespace Customization.CylaNo
             wichCom = "afkharid";
             Public.CodesSelect P = new CodesSelect("Products");
             P.ShowDialog();
+            P.Dispose();
         }
 
         private void buttonX10_Click(object sender, EventArgs e)
@@ -130,6 +133,7 @@ namespace Customization.CylaNo
             wichCom = "afbkharid";
             Public.CodesSelect P = new CodesSelect("Products");
             P.ShowDialog();
+            P.Dispose();
         }
 
         private void txtkol9_MouseEnter(object sender, EventArgs e)
