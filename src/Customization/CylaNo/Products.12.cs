@@ -393,11 +393,11 @@ namespace Customization.CylaNo
                 {
                     wichCol = "price2";
                 }
-                if (grid2.CurrentCell.ColumnIndex == 2)
+                if (grid2.Columns["takhfifPrice2"].Index == grid2.CurrentCell.ColumnIndex)
                 {
                     wichCol = "takhfifprice2";
                 }
-                if (grid2.CurrentCell.ColumnIndex == 2)
+                if (grid2.Columns["takhfifPercent2"].Index == grid2.CurrentCell.ColumnIndex)
                 {
                     wichCol = "takhfifpercent2";
                 }
@@ -485,6 +485,7 @@ namespace Customization.CylaNo
                     if (mfGroupCode[p].ToString() == treeNode.Tag.ToString())
                     {
                         mfGroupCode.RemoveAt(p);
+                        p--;
                     }
                 }
 
@@ -501,6 +502,7 @@ namespace Customization.CylaNo
         private void CallRecursive4(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
+            mfGroupCode.Clear();
             foreach (TreeNode n in nodes)
             {
                 PrintRecursive4(n);
@@ -795,6 +797,10 @@ namespace Customization.CylaNo
                 }
 
             }
+
+            workbook.Close(false, Type.Missing, Type.Missing);
+            app.Quit();
+            System.Threading.Thread.CurrentThread.CurrentCulture = prevCI;
 
         }
 

@@ -41,11 +41,11 @@ namespace Dossiers.Product
                 {
                     wichCol = "price2";
                 }
-                if (((System.Windows.Forms.DataGridView)grid2).CurrentCell.ColumnIndex == 2)
+                if (((System.Windows.Forms.DataGridView)grid2).Columns["takhfifPrice2"].Index == ((System.Windows.Forms.DataGridView)grid2).CurrentCell.ColumnIndex)
                 {
                     wichCol = "takhfifprice2";
                 }
-                if (((System.Windows.Forms.DataGridView)grid2).CurrentCell.ColumnIndex == 2)
+                if (((System.Windows.Forms.DataGridView)grid2).Columns["takhfifPercent2"].Index == ((System.Windows.Forms.DataGridView)grid2).CurrentCell.ColumnIndex)
                 {
                     wichCol = "takhfifpercent2";
                 }
@@ -92,6 +92,7 @@ namespace Dossiers.Product
                     if (this.mfGroupCode[i].ToString() == treeNode.Tag.ToString())
                     {
                         this.mfGroupCode.RemoveAt(i);
+                        i--;
                     }
 
                 }
@@ -109,6 +110,7 @@ namespace Dossiers.Product
         private void CallRecursive4(System.Windows.Forms.TreeView treeView)
         {
             System.Windows.Forms.TreeNodeCollection nodes = treeView.Nodes;
+            this.mfGroupCode.Clear();
             foreach (System.Windows.Forms.TreeNode n in nodes)
             {
                 PrintRecursive4(n);
@@ -413,6 +415,9 @@ namespace Dossiers.Product
                 }
 
             }
+            oWB.Close(false, Type.Missing, Type.Missing);
+            oXL.Quit();
+            System.Threading.Thread.CurrentThread.CurrentCulture = ci;
 
             // At most the first two unmatched names are shown, each in its own message box.
             if (alErrorNames.Count > 0)
@@ -788,6 +793,7 @@ namespace Dossiers.Product
 
                 xlWorkbook.Close(true, misValue, misValue);
                 xlApp.Quit();
+                System.Threading.Thread.CurrentThread.CurrentCulture = ci;
 
                 MessageBox.Show("عملیات با موفقیت به پایان رسید و فایل اکسل ساخته شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

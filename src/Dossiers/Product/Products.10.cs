@@ -339,12 +339,12 @@ namespace Dossiers.Product
                     wichCol = "price2";
                 }
 
-                if (grid2.CurrentCell.ColumnIndex == 2)
+                if (grid2.Columns["takhfifPrice2"].Index == grid2.CurrentCell.ColumnIndex)
                 {
                     wichCol = "takhfifprice2";
                 }
 
-                if (grid2.CurrentCell.ColumnIndex == 2)
+                if (grid2.Columns["takhfifPercent2"].Index == grid2.CurrentCell.ColumnIndex)
                 {
                     wichCol = "takhfifpercent2";
                 }
@@ -425,6 +425,7 @@ namespace Dossiers.Product
         private void CallRecursive4(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
+            mfGroupCode.Clear();
             foreach (TreeNode n in nodes)
             {
                 PrintRecursive4(n);
