@@ -391,6 +391,7 @@ namespace Customization.CylaNo
 
         private void toolStripButton12_Click(object sender, EventArgs e)
         {
+            System.Globalization.CultureInfo CurrentCI = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 Excel.Application excelapp = new Excel.ApplicationClass();
@@ -398,7 +399,6 @@ namespace Customization.CylaNo
                 Excel.Worksheet wsheet;
                 object misvalues = System.Reflection.Missing.Value;
 
-                System.Globalization.CultureInfo CurrentCI = System.Threading.Thread.CurrentThread.CurrentCulture;
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
                 excelapp = new Excel.ApplicationClass();
@@ -422,6 +422,10 @@ namespace Customization.CylaNo
             catch (Exception exc)
             {
                 System.Windows.Forms.MessageBox.Show(exc.Message);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = CurrentCI;
             }
         }
 
@@ -468,7 +472,7 @@ namespace Customization.CylaNo
             {
                 try
                 {
-                    if ((string)(Excel_range2.Cells[i, 3] as Microsoft.Office.Interop.Excel.Range).Value2 != null)
+                    if ((object)(Excel_range2.Cells[i, 3] as Microsoft.Office.Interop.Excel.Range).Value2 != null)
                     {
                         Class1 numbering = new Class1();
                         DBManagement.MainDB.Products products = new DBManagement.MainDB.Products();
@@ -487,7 +491,7 @@ namespace Customization.CylaNo
                         products.group = 0;
                         products.isGuarantee = 2;
                         products.minForooshPrice = 0;
-                        products.name = ((string)(Excel_range2.Cells[i, 3] as Microsoft.Office.Interop.Excel.Range).Value2).ToString().Trim();
+                        products.name = ((object)(Excel_range2.Cells[i, 3] as Microsoft.Office.Interop.Excel.Range).Value2).ToString().Trim();
                         products.ns = 0;
                         products.sahmPeymankar = 0;
                         products.sahmSherkat = 100;
@@ -510,6 +514,7 @@ namespace Customization.CylaNo
                     MessageBox.Show(ex.Message + " - " + i.ToString());
                 }
             }
+            System.Threading.Thread.CurrentThread.CurrentCulture = CurrentCI;
         }
         private void عرضToolStripMenuItem_Click(object sender, EventArgs e)
         {

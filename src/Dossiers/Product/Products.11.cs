@@ -439,13 +439,13 @@ namespace Dossiers.Product
 
         private void toolStripButton12_Click(object sender, EventArgs e)
         {
+            CultureInfo oldCI = Thread.CurrentThread.CurrentCulture;
             try
             {
                 Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
                 Microsoft.Office.Interop.Excel.Workbook excelWorkbook;
                 Microsoft.Office.Interop.Excel.Worksheet excelWorksheet; 
                 object m = System.Reflection.Missing.Value;
-                CultureInfo oldCI = Thread.CurrentThread.CurrentCulture;
                 // Switches the culture to en-US while Excel interop runs; oldCI holds the previous
                 // culture.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
@@ -477,6 +477,10 @@ namespace Dossiers.Product
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message); 
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oldCI;
             }
             
         }
