@@ -746,9 +746,9 @@ namespace Customization.CylaNo
 
 		private void nTextBox62_KeyDown(object sender, KeyEventArgs e)
 		{
-			// Enter here jumps to nTextBox68 rather than nTextBox63, so nTextBox63 through
-			// nTextBox67 are skipped in the Enter chain.
-			if (e.KeyCode == Keys.Return) nTextBox68.Focus();
+			// Enter here moves on to nTextBox63, which continues the chain through nTextBox67
+			// to nTextBox68.
+			if (e.KeyCode == Keys.Return) nTextBox63.Focus();
 		}
 
 		private void nTextBox63_KeyDown(object sender, KeyEventArgs e)
