@@ -251,6 +251,16 @@ namespace Customization.CylaNo
                             fabricPriceToman, Convert.ToDouble(dt1TS.Rows[0]["fabrication_m2"]),
                             Convert.ToDouble(dt1TS.Rows[0]["iron1"]), Convert.ToDouble(dt1TS.Rows[0]["priceAccessories"]))).ToString();
                     }
+                    else
+                    {
+                        nTextBox6.Text = "0"; nTextBox7.Text = "0"; nTextBox10.Text = "0"; nTextBox13.Text = "0";
+                        nTextBox17.Text = "0"; nTextBox19.Text = "0"; nTextBox23.Text = "0";
+                        nTextBox8.Text = "0"; nTextBox9.Text = "0"; nTextBox11.Text = "0"; nTextBox14.Text = "0";
+                        nTextBox15.Text = "0"; nTextBox16.Text = "0"; nTextBox24.Text = "0"; nTextBox18.Text = "0";
+                        nTextBox20.Text = "0"; nTextBox21.Text = "0"; nTextBox22.Text = "0"; nTextBox12.Text = "0";
+                        comboBox7.SelectedIndex = -1;
+                        comboBox1.SelectedIndex = -1;
+                    }
                     #endregion
 
                     
@@ -333,7 +343,6 @@ namespace Customization.CylaNo
 
                     dt1TS = MainAction.PublicSelect("select * from NorvofenBazoo where fpCode = " + PublicVars.fpCode
                        + " and productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value);
-                    ClearTab();
                     if (dt1TS.Rows.Count > 0)
                     {
                         nTextBox169.Text = dt1TS.Rows[0]["sazahScalePrice"].ToString();
