@@ -426,9 +426,9 @@ namespace Customization.CylaNo
                 treeView1.Sort();
                 treeView1.CollapseAll();
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 

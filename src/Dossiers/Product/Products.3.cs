@@ -110,7 +110,7 @@ namespace Dossiers.Product
                             {
                                 Public.DBManagement.MainDB.UsersHistory.Reset();
                                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
-                                Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف کالا " + textBox1.Text.Trim();
+                                Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف کالا " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["name"].Value?.ToString();
                                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
                                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(Public.PublicVars.userPK);

@@ -424,8 +424,8 @@ namespace Dossiers.Product
 		/// <summary>
 		/// Ground rules for the tree: a parent of 0 marks a root node, and each pk is placed at
 		/// most once, which the hashSet enforces. Rows whose parent pk does not exist among the
-		/// groups are never shown. All errors are swallowed by the outer catch, so a failure leaves
-		/// the tree empty or only partly built.
+		/// groups are never shown. An error that reaches the outer catch shows its message, and the
+		/// tree is left empty or only partly built.
 		/// </summary>
 		public void tv_Refresh()
 		{
@@ -549,8 +549,9 @@ namespace Dossiers.Product
 				dataTable3.Dispose();
 				dataTable4.Dispose();
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 
