@@ -42,6 +42,7 @@ namespace Customization.CylaNo
                 if (MessageBox.Show("آیا مطمئن هستید که می خواهید این کالاها را حذف کنید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
 
+                    bool deleted = false;
                     for (int i = 0; i < grid1.Rows.Count; i++)
                     {
                         if (Convert.ToBoolean(grid1.Rows[i].Cells["tik1"].Value))
@@ -85,7 +86,7 @@ namespace Customization.CylaNo
                             {
                                 Public.DBManagement.MainDB.UsersHistory.Reset();
                                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
-                                Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف کالا " + textBox1.Text.Trim();
+                                Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف کالا " + grid1.Rows[grid1.CurrentRow.Index].Cells["name"].Value?.ToString();
                                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = PublicVars.userName;
                                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(PublicVars.userPK);
@@ -101,6 +102,7 @@ namespace Customization.CylaNo
                                 Public.DBManagement.MainAction.PublicIUD("delete from CylaNoSize where fpCode = " + Public.PublicVars.fpCode.ToString() + " and productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value?.ToString());
                                 Public.DBManagement.MainAction.PublicIUD("delete from productsAvvaleDore where productPk = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value?.ToString());
                                 Public.DBManagement.MainAction.PublicIUD("delete from NS where productPk = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value?.ToString());
+                                deleted = true;
                                 toolStripStatusLabel1.Text = string.Empty;
                                 //delete factor for avaledore
                                 DataTable dt1 = new DataTable();
@@ -130,10 +132,14 @@ namespace Customization.CylaNo
                         }
                     }
                         grid1_Refresh();
-                        Public.Class1.SuccessMessage();
+                        if (deleted)
+                            Public.Class1.SuccessMessage();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
@@ -338,6 +344,7 @@ namespace Customization.CylaNo
 
         void CallRecursive(TreeView treeView)
         {
+            treeView.SelectedNode = null;
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
@@ -357,7 +364,6 @@ namespace Customization.CylaNo
         private void PrintRecursive(TreeNode treeNode)
         {
             treeNode.BackColor = Color.Empty;
-            treeNode.TreeView.SelectedNode = null;
             if (treeNode.Tag.ToString()==txtFind)
             {
                 treeNode.BackColor = Color.Yellow;
@@ -610,7 +616,7 @@ namespace Customization.CylaNo
                 grid5.Rows.Clear();
                 grid5.Columns.Clear();
                 DataTable dt = new DataTable();
-                dt = MainAction.PublicSelect("select * from dibatslength where fpCode = " + PublicVars.fpCode.ToString() + " and productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value?.ToString() + " order by [order]");
+                dt = MainAction.PublicSelect("select * from CylaNoLength where fpCode = " + PublicVars.fpCode.ToString() + " and productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value?.ToString() + " order by [order]");
                 if (dt.Rows.Count < 1)
                 {
                     return;
@@ -619,7 +625,7 @@ namespace Customization.CylaNo
                 {
                     grid5.Columns.Add(dt.Rows[i]["pk"].ToString(), dt.Rows[i]["length"].ToString());
                 }
-                dt = MainAction.PublicSelect("select * from dibatswidth where fpCode = " + PublicVars.fpCode.ToString() + " and productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value?.ToString() + " order by [order]");
+                dt = MainAction.PublicSelect("select * from CylaNoWidth where fpCode = " + PublicVars.fpCode.ToString() + " and productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value?.ToString() + " order by [order]");
                 if (dt.Rows.Count < 1)
                 {
                     return;

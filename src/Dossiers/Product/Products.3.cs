@@ -32,6 +32,7 @@ namespace Dossiers.Product
                     // Maximum equals the row count while Value goes up to Count - 1, so the bar
                     // never quite fills before it is hidden.
                     progressBar1.Maximum = grid1.Rows.Count;
+                    bool deleted = false;
                     for (int j = 0; j < grid1.Rows.Count; j++)
                     {
                         progressBar1.Value = j;
@@ -125,7 +126,7 @@ namespace Dossiers.Product
                                 Public.DBManagement.MainAction.PublicIUD("delete from visitors where productPK = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value?.ToString() + " and fpCode = " + Public.PublicVars.fpCode);
                                 // This table is keyed by product code from nTextBox1, not by pk. A
                                 // non-numeric code throws here, and the outer catch then ends the
-                                // whole loop with no message, leaving this product partly deleted
+                                // whole loop with its message, leaving this product partly deleted
                                 // and later ticked rows untouched.
                                 Public.DBManagement.MainAction.PublicIUD("delete from productToPriceType where productCode = " + Convert.ToInt64(nTextBox1.SimpleText, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture) + " and fpCode = " + Public.PublicVars.fpCode);
                                 Public.DBManagement.MainAction.PublicIUD("delete from products where fpCode = " + Public.PublicVars.fpCode + " and pk = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value?.ToString());
@@ -135,6 +136,7 @@ namespace Dossiers.Product
                                 Public.DBManagement.MainAction.PublicIUD("delete from productsAvvaleDore where productPk = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value?.ToString());
                                 Public.DBManagement.MainAction.PublicIUD("delete from ProductFeatures where productPk = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value?.ToString());
                                 Public.DBManagement.MainAction.PublicIUD("delete from NS where productPk = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value?.ToString());
+                                deleted = true;
 
                                 ClearDepoPlaceText();
                                 Public.DBManagement.MainAction.PublicIUD("delete from ProductToPlaceText where productPK = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value?.ToString());
@@ -230,11 +232,13 @@ namespace Dossiers.Product
                     // row indices while j and CurrentCell are still walking the old rows.
                     grid1_Refresh(string.Empty);
                     progressBar1.Visible = false;
-                    Public.Class1.SuccessMessage();
+                    if (deleted)
+                        Public.Class1.SuccessMessage();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
@@ -457,6 +461,7 @@ namespace Dossiers.Product
         }
         private void CallRecursive(TreeView treeView)
         {
+            treeView.SelectedNode = null;
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
@@ -478,9 +483,6 @@ namespace Dossiers.Product
         private void PrintRecursive(TreeNode treeNode)
         {
             treeNode.BackColor = System.Drawing.Color.Empty;
-            // Selection is cleared at every node visited, so when several nodes match, the one
-            // visited last stays selected.
-            treeNode.TreeView.SelectedNode = null;
             // This throws if a node has a null Tag.
             if (treeNode.Tag.ToString() == txtFind)
             {
