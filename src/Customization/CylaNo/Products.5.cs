@@ -164,6 +164,10 @@ namespace Customization.CylaNo
 				nTextBox74.Text = "0";
 				nTextBox75.Text = "0";
 				nTextBox76.Text = "0";
+				nTextBox77.Text = "0";
+				nTextBox78.Text = "0";
+				nTextBox79.Text = "0";
+				nTextBox80.Text = "0";
 				nTextBox81.Text = "0";
 
 			}
