@@ -261,9 +261,9 @@ namespace Customization.CylaNo
             // assumes it returns a table and never null.
             dt = MainAction.PublicSelect(sql);
 
-            // When no row matches, newPK is left as it was, so it still holds the key from the
-            // previous lookup. Callers cannot tell a miss from a hit by reading newPK alone.
-            if (dt.Rows.Count < 1) { }
+            // When no row matches, newPK is reset to 0, the value the key fields start with, so
+            // a key from the previous lookup is never reused.
+            if (dt.Rows.Count < 1) { this.newPK = 0; }
             else
             {
                 // Only the first row is used. If a code repeats within a period under the same
