@@ -666,8 +666,8 @@ namespace Customization.CylaNo
             }
             if (aff == 2)
             {
-                dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + PublicVars.fpCode);
-                affKol = Convert.ToInt64(txtkol1.Tag);
+                dt = MainAction.PublicSelect("select pk from moeen where code = " + nTextBox1.SimpleText + " and kolpk = " + txtkol9.Tag + " and fpCode = " + PublicVars.fpCode);
+                affKol = Convert.ToInt64(txtkol9.Tag);
                 affMoeen = Convert.ToInt64(dt.Rows[0]["pk"]);
                 affTafsili1 = 0;
                 affTafsili2 = 0;
@@ -677,8 +677,8 @@ namespace Customization.CylaNo
             if (aff == 3)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + PublicVars.fpCode);
-                affKol = Convert.ToInt64(txtkol1.Tag);
-                affMoeen = Convert.ToInt64(txtMoeen1.Tag);
+                affKol = Convert.ToInt64(txtkol9.Tag);
+                affMoeen = Convert.ToInt64(txtMoeen9.Tag);
                 affTafsili1 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 affTafsili2 = 0;
                 affTafsili3 = 0;
@@ -687,9 +687,9 @@ namespace Customization.CylaNo
             if (aff == 4)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili2 where code = " + nTextBox1.SimpleText + " and tafsili1pk =  " + txtTafsili1_9.Tag + " and fpCode = " + PublicVars.fpCode);
-                affKol = Convert.ToInt64(txtkol1.Tag);
-                affMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                affTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
+                affKol = Convert.ToInt64(txtkol9.Tag);
+                affMoeen = Convert.ToInt64(txtMoeen9.Tag);
+                affTafsili1 = Convert.ToInt64(txtTafsili1_9.Tag);
                 affTafsili2 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 affTafsili3 = 0;
                 affTafsili4 = 0;
@@ -697,21 +697,21 @@ namespace Customization.CylaNo
             if (aff == 5)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili3 where code = " + nTextBox1.SimpleText + " and tafsili2pk =  " + txtTafsili2_9.Tag + " and fpCode = " + PublicVars.fpCode);
-                affKol = Convert.ToInt64(txtkol1.Tag);
-                affMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                affTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                affTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
+                affKol = Convert.ToInt64(txtkol9.Tag);
+                affMoeen = Convert.ToInt64(txtMoeen9.Tag);
+                affTafsili1 = Convert.ToInt64(txtTafsili1_9.Tag);
+                affTafsili2 = Convert.ToInt64(txtTafsili2_9.Tag);
                 affTafsili3 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 affTafsili4 = 0;
             }
             if (aff == 6)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili4 where code = " + nTextBox1.SimpleText + " and tafsili3pk =  " + txtTafsili3_9.Tag + " and fpCode = " + PublicVars.fpCode);
-                affKol = Convert.ToInt64(txtkol1.Tag);
-                affMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                affTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                affTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
-                affTafsili3 = Convert.ToInt64(txtTafsili3_1.Tag);
+                affKol = Convert.ToInt64(txtkol9.Tag);
+                affMoeen = Convert.ToInt64(txtMoeen9.Tag);
+                affTafsili1 = Convert.ToInt64(txtTafsili1_9.Tag);
+                affTafsili2 = Convert.ToInt64(txtTafsili2_9.Tag);
+                affTafsili3 = Convert.ToInt64(txtTafsili3_9.Tag);
                 affTafsili4 = Convert.ToInt64(dt.Rows[0]["pk"]);
             }
             if (afbf == 1)
@@ -726,8 +726,8 @@ namespace Customization.CylaNo
             }
             if (afbf == 2)
             {
-                dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + PublicVars.fpCode);
-                afbfKol = Convert.ToInt64(txtkol1.Tag);
+                dt = MainAction.PublicSelect("select pk from moeen where code = " + nTextBox1.SimpleText + " and kolpk = " + txtkol10.Tag + " and fpCode = " + PublicVars.fpCode);
+                afbfKol = Convert.ToInt64(txtkol10.Tag);
                 afbfMoeen = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbfTafsili1 = 0;
                 afbfTafsili2 = 0;
@@ -737,8 +737,8 @@ namespace Customization.CylaNo
             if (afbf == 3)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + PublicVars.fpCode);
-                afbfKol = Convert.ToInt64(txtkol1.Tag);
-                afbfMoeen = Convert.ToInt64(txtMoeen1.Tag);
+                afbfKol = Convert.ToInt64(txtkol10.Tag);
+                afbfMoeen = Convert.ToInt64(txtMoeen10.Tag);
                 afbfTafsili1 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbfTafsili2 = 0;
                 afbfTafsili3 = 0;
@@ -747,9 +747,9 @@ namespace Customization.CylaNo
             if (afbf == 4)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili2 where code = " + nTextBox1.SimpleText + " and tafsili1pk =  " + txtTafsili1_10.Tag + " and fpCode = " + PublicVars.fpCode);
-                afbfKol = Convert.ToInt64(txtkol1.Tag);
-                afbfMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbfTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
+                afbfKol = Convert.ToInt64(txtkol10.Tag);
+                afbfMoeen = Convert.ToInt64(txtMoeen10.Tag);
+                afbfTafsili1 = Convert.ToInt64(txtTafsili1_10.Tag);
                 afbfTafsili2 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbfTafsili3 = 0;
                 afbfTafsili4 = 0;
@@ -757,21 +757,21 @@ namespace Customization.CylaNo
             if (afbf == 5)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili3 where code = " + nTextBox1.SimpleText + " and tafsili2pk =  " + txtTafsili2_10.Tag + " and fpCode = " + PublicVars.fpCode);
-                afbfKol = Convert.ToInt64(txtkol1.Tag);
-                afbfMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbfTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afbfTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
+                afbfKol = Convert.ToInt64(txtkol10.Tag);
+                afbfMoeen = Convert.ToInt64(txtMoeen10.Tag);
+                afbfTafsili1 = Convert.ToInt64(txtTafsili1_10.Tag);
+                afbfTafsili2 = Convert.ToInt64(txtTafsili2_10.Tag);
                 afbfTafsili3 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbfTafsili4 = 0;
             }
             if (afbf == 6)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili4 where code = " + nTextBox1.SimpleText + " and tafsili3pk =  " + txtTafsili3_10.Tag + " and fpCode = " + PublicVars.fpCode);
-                afbfKol = Convert.ToInt64(txtkol1.Tag);
-                afbfMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbfTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afbfTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
-                afbfTafsili3 = Convert.ToInt64(txtTafsili3_1.Tag);
+                afbfKol = Convert.ToInt64(txtkol10.Tag);
+                afbfMoeen = Convert.ToInt64(txtMoeen10.Tag);
+                afbfTafsili1 = Convert.ToInt64(txtTafsili1_10.Tag);
+                afbfTafsili2 = Convert.ToInt64(txtTafsili2_10.Tag);
+                afbfTafsili3 = Convert.ToInt64(txtTafsili3_10.Tag);
                 afbfTafsili4 = Convert.ToInt64(dt.Rows[0]["pk"]);
             }
             if (afk == 1)
@@ -786,8 +786,8 @@ namespace Customization.CylaNo
             }
             if (afk == 2)
             {
-                dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + PublicVars.fpCode);
-                afkKol = Convert.ToInt64(txtkol1.Tag);
+                dt = MainAction.PublicSelect("select pk from moeen where code = " + nTextBox1.SimpleText + " and kolpk = " + txtkol11.Tag + " and fpCode = " + PublicVars.fpCode);
+                afkKol = Convert.ToInt64(txtkol11.Tag);
                 afkMoeen = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afkTafsili1 = 0;
                 afkTafsili2 = 0;
@@ -797,8 +797,8 @@ namespace Customization.CylaNo
             if (afk == 3)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + PublicVars.fpCode);
-                afkKol = Convert.ToInt64(txtkol1.Tag);
-                afkMoeen = Convert.ToInt64(txtMoeen1.Tag);
+                afkKol = Convert.ToInt64(txtkol11.Tag);
+                afkMoeen = Convert.ToInt64(txtMoeen11.Tag);
                 afkTafsili1 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afkTafsili2 = 0;
                 afkTafsili3 = 0;
@@ -807,9 +807,9 @@ namespace Customization.CylaNo
             if (afk == 4)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili2 where code = " + nTextBox1.SimpleText + " and tafsili1pk =  " + txtTafsili1_11.Tag + " and fpCode = " + PublicVars.fpCode);
-                afkKol = Convert.ToInt64(txtkol1.Tag);
-                afkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
+                afkKol = Convert.ToInt64(txtkol11.Tag);
+                afkMoeen = Convert.ToInt64(txtMoeen11.Tag);
+                afkTafsili1 = Convert.ToInt64(txtTafsili1_11.Tag);
                 afkTafsili2 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afkTafsili3 = 0;
                 afkTafsili4 = 0;
@@ -817,21 +817,21 @@ namespace Customization.CylaNo
             if (afk == 5)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili3 where code = " + nTextBox1.SimpleText + " and tafsili2pk =  " + txtTafsili2_11.Tag + " and fpCode = " + PublicVars.fpCode);
-                afkKol = Convert.ToInt64(txtkol1.Tag);
-                afkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afkTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
+                afkKol = Convert.ToInt64(txtkol11.Tag);
+                afkMoeen = Convert.ToInt64(txtMoeen11.Tag);
+                afkTafsili1 = Convert.ToInt64(txtTafsili1_11.Tag);
+                afkTafsili2 = Convert.ToInt64(txtTafsili2_11.Tag);
                 afkTafsili3 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afkTafsili4 = 0;
             }
             if (afk == 6)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili4 where code = " + nTextBox1.SimpleText + " and tafsili3pk =  " + txtTafsili3_11.Tag + " and fpCode = " + PublicVars.fpCode);
-                afkKol = Convert.ToInt64(txtkol1.Tag);
-                afkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afkTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
-                afkTafsili3 = Convert.ToInt64(txtTafsili3_1.Tag);
+                afkKol = Convert.ToInt64(txtkol11.Tag);
+                afkMoeen = Convert.ToInt64(txtMoeen11.Tag);
+                afkTafsili1 = Convert.ToInt64(txtTafsili1_11.Tag);
+                afkTafsili2 = Convert.ToInt64(txtTafsili2_11.Tag);
+                afkTafsili3 = Convert.ToInt64(txtTafsili3_11.Tag);
                 afkTafsili4 = Convert.ToInt64(dt.Rows[0]["pk"]);
             }
             if (afbk == 1)
@@ -846,8 +846,8 @@ namespace Customization.CylaNo
             }
             if (afbk == 2)
             {
-                dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + PublicVars.fpCode);
-                afbkKol = Convert.ToInt64(txtkol1.Tag);
+                dt = MainAction.PublicSelect("select pk from moeen where code = " + nTextBox1.SimpleText + " and kolpk = " + txtkol12.Tag + " and fpCode = " + PublicVars.fpCode);
+                afbkKol = Convert.ToInt64(txtkol12.Tag);
                 afbkMoeen = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbkTafsili1 = 0;
                 afbkTafsili2 = 0;
@@ -857,8 +857,8 @@ namespace Customization.CylaNo
             if (afbk == 3)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + PublicVars.fpCode);
-                afbkKol = Convert.ToInt64(txtkol1.Tag);
-                afbkMoeen = Convert.ToInt64(txtMoeen1.Tag);
+                afbkKol = Convert.ToInt64(txtkol12.Tag);
+                afbkMoeen = Convert.ToInt64(txtMoeen12.Tag);
                 afbkTafsili1 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbkTafsili2 = 0;
                 afbkTafsili3 = 0;
@@ -867,9 +867,9 @@ namespace Customization.CylaNo
             if (afbk == 4)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili2 where code = " + nTextBox1.SimpleText + " and tafsili1pk =  " + txtTafsili1_12.Tag + " and fpCode = " + PublicVars.fpCode);
-                afbkKol = Convert.ToInt64(txtkol1.Tag);
-                afbkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
+                afbkKol = Convert.ToInt64(txtkol12.Tag);
+                afbkMoeen = Convert.ToInt64(txtMoeen12.Tag);
+                afbkTafsili1 = Convert.ToInt64(txtTafsili1_12.Tag);
                 afbkTafsili2 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbkTafsili3 = 0;
                 afbkTafsili4 = 0;
@@ -877,21 +877,21 @@ namespace Customization.CylaNo
             if (afbk == 5)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili3 where code = " + nTextBox1.SimpleText + " and tafsili2pk =  " + txtTafsili2_12.Tag + " and fpCode = " + PublicVars.fpCode);
-                afbkKol = Convert.ToInt64(txtkol1.Tag);
-                afbkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afbkTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
+                afbkKol = Convert.ToInt64(txtkol12.Tag);
+                afbkMoeen = Convert.ToInt64(txtMoeen12.Tag);
+                afbkTafsili1 = Convert.ToInt64(txtTafsili1_12.Tag);
+                afbkTafsili2 = Convert.ToInt64(txtTafsili2_12.Tag);
                 afbkTafsili3 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbkTafsili4 = 0;
             }
             if (afbk == 6)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili4 where code = " + nTextBox1.SimpleText + " and tafsili3pk =  " + txtTafsili3_12.Tag + " and fpCode = " + PublicVars.fpCode);
-                afbkKol = Convert.ToInt64(txtkol1.Tag);
-                afbkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afbkTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
-                afbkTafsili3 = Convert.ToInt64(txtTafsili3_1.Tag);
+                afbkKol = Convert.ToInt64(txtkol12.Tag);
+                afbkMoeen = Convert.ToInt64(txtMoeen12.Tag);
+                afbkTafsili1 = Convert.ToInt64(txtTafsili1_12.Tag);
+                afbkTafsili2 = Convert.ToInt64(txtTafsili2_12.Tag);
+                afbkTafsili3 = Convert.ToInt64(txtTafsili3_12.Tag);
                 afbkTafsili4 = Convert.ToInt64(dt.Rows[0]["pk"]);
             }
             #endregion
