@@ -792,6 +792,7 @@ namespace Customization.CylaNo
             this.pk7.Name = "pk7";
             this.pk7.Visible = false;
             this.grid7.Columns.Add(this.pk7);
+            this.grid7.AllowUserToAddRows = false;
             this.grid7.Name = "grid7";
             this.grid7.Location = new System.Drawing.Point(6, 86);
             this.grid7.Size = new System.Drawing.Size(286, 136);

@@ -64,9 +64,10 @@ namespace Customization.CylaNo
                 }
                 #endregion
                 // Moves the current cell off the edited column, so a value still being typed in
-                // grid7 is committed before the loop below reads it. This throws when grid7 has no
-                // current cell.
-                grid7.CurrentCell = grid7["name7", grid7.CurrentCell.RowIndex];
+                // grid7 is committed before the loop below reads it. It is skipped when grid7 has
+                // no current cell.
+                if (grid7.CurrentCell != null)
+                    grid7.CurrentCell = grid7["name7", grid7.CurrentCell.RowIndex];
                 radGridView3.Visible = false;
                 // Null quantity and price cells become 0, and their Tag is set to match, so later
                 // reads of Value or Tag do not meet a null.
@@ -159,9 +160,8 @@ namespace Customization.CylaNo
                     }
                 }
                 #region دستکاری شده جدید
-                // Only a truly empty name is refused here. A name made only of spaces gets through
-                // this check and is later saved trimmed to empty.
-                if (textBox1.Text == string.Empty)
+                // An empty name, or one made only of spaces, is refused here.
+                if (textBox1.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show("لطفا نام کالا را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     textBox1.Focus();
@@ -241,8 +241,16 @@ namespace Customization.CylaNo
                     }
                 }
 
-                // These two fields are also given a value because NumericLiteral later parses them
+                // These fields are also given a value because NumericLiteral later parses them
                 // into the update SQL, and it throws on empty text.
+                if (nTextBox4.Text == string.Empty)
+                {
+                    nTextBox4.Text = "0";
+                }
+                if (nTextBox5.Text == string.Empty)
+                {
+                    nTextBox5.Text = "0";
+                }
                 if (nTextBox3.Text == string.Empty)
                 {
                     nTextBox3.Text = "0.0";
@@ -258,8 +266,8 @@ namespace Customization.CylaNo
                 Public.Class1 nwp = new Public.Class1();
 
                 // New-product branch. It does nothing unless the user has the "productsnew" right.
-                // Without it, only a message is shown, but the size and reload steps below still
-                // run.
+                // Without it, only a message is shown and the save stops before the size and
+                // reload steps below.
                 if (status == "new" )//نوع ثبت جدید مورد نظر است
                 {
                     if (Convert.ToBoolean(Public.Class1.HasAccessIUD("productsnew")))
@@ -437,8 +445,7 @@ namespace Customization.CylaNo
                         #region agent Save
                         // Every ticked customer row is linked with the selected revision text.
                         // This sits outside a try. If no revision was saved above, SelectedItem
-                        // may be null and ToString throws, which sends the save to the outer catch
-                        // after the product has already been inserted.
+                        // may be null and the link is saved with an empty revision.
                         for (int i = 0; i < grid7.Rows.Count; i++)
                         {
                             if (Convert.ToBoolean(grid7["tik7", i].Value))
@@ -447,7 +454,7 @@ namespace Customization.CylaNo
                                 Public.DBManagement.MainDB.NorvofenProductCustomer.NorvofenProductCustomer_customerPK = Convert.ToInt64(grid7["pk7", i].Value);
                                 Public.DBManagement.MainDB.NorvofenProductCustomer.NorvofenProductCustomer_fpCode = Public.PublicVars.fpCode;
                                 Public.DBManagement.MainDB.NorvofenProductCustomer.NorvofenProductCustomer_productPK = productPK;
-                                Public.DBManagement.MainDB.NorvofenProductCustomer.NorvofenProductCustomer_revision = radDropDownList1.SelectedItem.ToString();
+                                Public.DBManagement.MainDB.NorvofenProductCustomer.NorvofenProductCustomer_revision = Convert.ToString(radDropDownList1.SelectedItem);
                                 Public.DBManagement.MainDB.NorvofenProductCustomer.Insert(Public.PublicVars.publicConString);
                             }
                         }
@@ -575,10 +582,8 @@ namespace Customization.CylaNo
                             group3 = 0;
 
                         // The structure row is replaced by deleting it and inserting it again.
-                        // This insert is not guarded, so a parse failure here stops the whole edit
-                        // after the delete has already run.
-                        Public.DBManagement.MainAction.PublicIUD("delete from cylanoProducts where productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value.ToString() + " and fpCode =  " + Public.PublicVars.fpCode.ToString());
-
+                        // The values are read before the delete, so a parse failure here stops
+                        // the whole edit while the old row is still there.
                         Public.DBManagement.MainDB.CylaNoProducts.Reset();
                         Public.DBManagement.MainDB.CylaNoProducts.CylaNoProducts_fabrication_m2 = Convert.ToDouble(nTextBox13.SimpleText);
                         Public.DBManagement.MainDB.CylaNoProducts.CylaNoProducts_fabricPriceEuroPK = combo7PK[comboBox7.SelectedIndex];
@@ -591,6 +596,7 @@ namespace Customization.CylaNo
                         Public.DBManagement.MainDB.CylaNoProducts.CylaNoProducts_surfaceFactor = Convert.ToDouble(nTextBox10.SimpleText);
                         Public.DBManagement.MainDB.CylaNoProducts.CylaNoProducts_width = Convert.ToDouble(nTextBox7.SimpleText);
                         Public.DBManagement.MainDB.CylaNoProducts.CylaNoProducts_formTypePK = combo1FormTypePK[comboBox1.SelectedIndex];
+                        Public.DBManagement.MainAction.PublicIUD("delete from cylanoProducts where productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value.ToString() + " and fpCode =  " + Public.PublicVars.fpCode.ToString());
                         Public.DBManagement.MainDB.CylaNoProducts.Insert(Public.PublicVars.publicConString);
 
                         #region cylanoOrders Save
@@ -608,7 +614,6 @@ namespace Customization.CylaNo
                                 dtprod = Public.DBManagement.MainAction.PublicSelect("select revisionDate,revisionCode from" +
                                     " cylanoProductsOrders where revisionCode = " + (GetMaxRevisionCode(Convert.ToInt64(grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value)) - 1).ToString() +
                                     " and  productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-                                Public.DBManagement.MainAction.PublicIUD("delete from cylanoProductsOrders where revisionCode = " + (GetMaxRevisionCode(Convert.ToInt64(grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value)) - 1).ToString() + " and  productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value.ToString() + " and fpCode =  " + Public.PublicVars.fpCode.ToString());
                                 Public.DBManagement.MainDB.CylaNoProductsOrders.Reset();
                                 Public.DBManagement.MainDB.CylaNoProductsOrders.CylaNoProductsOrders_revisionDate = dtprod.Rows[0]["revisionDate"].ToString();
                                 Public.DBManagement.MainDB.CylaNoProductsOrders.CylaNoProductsOrders_revisionCode = Convert.ToInt64(dtprod.Rows[0]["revisionCode"]);
@@ -655,6 +660,7 @@ namespace Customization.CylaNo
                                 Public.DBManagement.MainDB.CylaNoProductsOrders.CylaNoProductsOrders_zaribTotalTDiscount = Convert.ToDouble(nTextBox80.SimpleText);
 
 
+                                Public.DBManagement.MainAction.PublicIUD("delete from cylanoProductsOrders where revisionCode = " + (GetMaxRevisionCode(Convert.ToInt64(grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value)) - 1).ToString() + " and  productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value.ToString() + " and fpCode =  " + Public.PublicVars.fpCode.ToString());
                                 Public.DBManagement.MainDB.CylaNoProductsOrders.Insert(Public.PublicVars.publicConString);
                             }
                             catch
@@ -738,9 +744,9 @@ namespace Customization.CylaNo
                         #region dibatstab
                         try
                         {
-                            // The delete and insert are in one try, so a failed insert can leave
-                            // the product with no tab row.
-                            Public.DBManagement.MainAction.PublicIUD("delete from cylanoProductsTab where productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value.ToString() + " and fpCode =  " + Public.PublicVars.fpCode.ToString());
+                            // The old row is deleted only after all values are read, so a parse
+                            // failure keeps it. A failed insert can still leave the product with
+                            // no tab row.
                             Public.DBManagement.MainDB.CylaNoProductsTab.Reset();
                             Public.DBManagement.MainDB.CylaNoProductsTab.CylaNoProductsTab_anker = Convert.ToDouble(nTextBox157.SimpleText);
                             Public.DBManagement.MainDB.CylaNoProductsTab.CylaNoProductsTab_engineer = Convert.ToDouble(nTextBox159.SimpleText);
@@ -757,6 +763,7 @@ namespace Customization.CylaNo
                             Public.DBManagement.MainDB.CylaNoProductsTab.CylaNoProductsTab_sood = Convert.ToDouble(nTextBox161.SimpleText);
                             Public.DBManagement.MainDB.CylaNoProductsTab.CylaNoProductsTab_soorakhkari = Convert.ToDouble(nTextBox152.SimpleText);
                             Public.DBManagement.MainDB.CylaNoProductsTab.CylaNoProductsTab_width = Convert.ToDouble(nTextBox150.SimpleText);
+                            Public.DBManagement.MainAction.PublicIUD("delete from cylanoProductsTab where productPK = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value.ToString() + " and fpCode =  " + Public.PublicVars.fpCode.ToString());
                             Public.DBManagement.MainDB.CylaNoProductsTab.Insert(Public.PublicVars.publicConString);
 
                         }
@@ -808,19 +815,18 @@ namespace Customization.CylaNo
                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "products";
                         Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
 
-                        // The product row is updated by company and code, not by pk. For the
-                        // update to reach the right row, the code in nTextBox1 must be the one
-                        // stored. Text values have single quotes doubled, and numbers go through
-                        // NumericLiteral, which throws on empty sale price or buy price text.
+                        // The product row is updated by company and pk, and its code is set from
+                        // nTextBox1. Text values have single quotes doubled, and numbers go through
+                        // NumericLiteral.
                         Public.DBManagement.MainAction.PublicIUD("update products set" +
-                            " name ='" + textBox1.Text.Trim().Replace("'", "''") + "',serialNo = '" + textBox2.Text.Trim().Replace("'", "''") + "'," +
+                            " code = " + NumericLiteral(nTextBox1.SimpleText) + ", name ='" + textBox1.Text.Trim().Replace("'", "''") + "',serialNo = '" + textBox2.Text.Trim().Replace("'", "''") + "'," +
                             "ns = " + NumericLiteral(nTextBox3.SimpleText) + " , brand2PK = " + combo6PK[comboBox6.SelectedIndex].ToString() +
                             " ,brandPK = " + combo3PK[comboBox3.SelectedIndex].ToString() + " ,scale = " +
                             Convert.ToInt64(combo2PK[comboBox2.SelectedIndex]).ToString() + ",[group] = " + groupCode1.ToString() +
                             ",isGuarantee =  " + group.ToString() + ", af = " + group2.ToString() + " ,defualtdepo = " + combo4PK[comboBox4.SelectedIndex].ToString() +
                             ",buyPrice = " + NumericLiteral(nTextBox4.SimpleText) + " , salePrice = " + NumericLiteral(nTextBox5.SimpleText) + ",canSaveZeroPrice = " + group3.ToString() + " , barCode = '" + textBox3.Text.Trim().Replace("'", "''") + "' ,minforooshPrice = " + NumericLiteral(nTextBox2.SimpleText) +
                             ", description = '" + textBox5.Text.Trim().Replace("'", "''") + "'   where fpCode = " + Public.PublicVars.fpCode.ToString()
-                            + " and code = " + NumericLiteral(nTextBox1.Text));
+                            + " and pk = " + grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value.ToString());
                         #endregion
 
                         #region norvofenCustomer
@@ -844,13 +850,13 @@ namespace Customization.CylaNo
                                     if (grid7["revision", i].Value.ToString() == "")
                                     {
 
-                                        grid7["revision", i].Value = radDropDownList1.SelectedItem.ToString();
+                                        grid7["revision", i].Value = Convert.ToString(radDropDownList1.SelectedItem);
                                     }
 
                                 }
                                 else
                                 {
-                                    grid7["revision", i].Value = radDropDownList1.SelectedItem.ToString();
+                                    grid7["revision", i].Value = Convert.ToString(radDropDownList1.SelectedItem);
                                 }
                                 if (grid7["revision", i].Value != null)
                                 {
@@ -913,7 +919,7 @@ namespace Customization.CylaNo
 
                 // In edit mode the pk comes from the grid. In new mode it is looked up again by
                 // the saved code. If the new-product insert did not happen, for example because
-                // the right was missing, Rows[0] throws at this point.
+                // the right was missing, no row is found and the save stops at this point.
                 long productPK1 = 0;
                 if (status == "edit")
                 {
@@ -924,6 +930,10 @@ namespace Customization.CylaNo
                 {
                     DataTable dtprod = new DataTable();
                     dtprod = Public.DBManagement.MainAction.PublicSelect("select pk from products where code = " + NumericLiteral(nTextBox1.SimpleText) + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                    if (dtprod.Rows.Count < 1)
+                    {
+                        return;
+                    }
                     productPK1 = Convert.ToInt64(dtprod.Rows[0]["pk"]);
                 }
                 #endregion

@@ -70,6 +70,10 @@ namespace Dossiers.Product
             {
               nTextBox4.Text = "0";
             }
+            if (nTextBox5.Text == string.Empty)
+            {
+              nTextBox5.Text = "0";
+            }
             radGridView3.Visible = false;
             // If nothing is selected and the list has items, the first item is picked. If the list
             // is empty, SelectedIndex stays -1: arzPK then stays 0 below, but reading
@@ -242,7 +246,7 @@ namespace Dossiers.Product
 
             // Required selections are checked only after the duplicate checks, so a duplicate
             // prompt can appear before a missing-name message.
-            if (textBox1.Text == string.Empty)
+            if (textBox1.Text.Trim() == string.Empty)
             {
               MessageBox.Show("لطفا نام کالا را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
               textBox1.Focus();
