@@ -279,6 +279,7 @@ namespace Customization.DalriRia
                 int logoscale = 0;
                 int imageQuality = 0;
                 bool isLogo = false;
+                bool uploadFailed = false;
                 DataTable dt2 = new DataTable();
                 dt2 = Public.DBManagement.MainAction.PublicSelectWithConString("select productHasLogo,productLogoScale,productImageScale,productImageQuality from setting", conStringWeb);
                 // Image settings fall back to scale 600, logo scale 50 and quality 50 when the
@@ -405,16 +406,19 @@ namespace Customization.DalriRia
                         Public.DBManagement.MainDB.DalriRia.ProductImages.ProductImages_productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                         Public.DBManagement.MainDB.DalriRia.ProductImages.Insert(conStringWeb);
                         Public.Class1 cl = new Public.Class1();
-                        // The new row's pk is taken as maxNumber minus 1. This only holds if
-                        // maxNumberWithConString returns the highest pk plus one and no other
-                        // insert happens in between. For example, if it returns 58, the row is 57
-                        // and the file becomes 57.jpg.
-                        long maxNumber = Public.Class1.maxNumberWithConString("pk", "ProductImages", conStringWeb);
+                        // The new row's pk is taken as maxNumber minus 1, where maxNumber is one
+                        // above the highest placeholder row of this product. For example, if that
+                        // row is 57, maxNumber is 58 and the file becomes 57.jpg.
+                        DataTable dtMax = Public.DBManagement.MainAction.PublicSelectWithConString("select max(pk) from ProductImages where fileName = '0' and productPK = " + Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value), conStringWeb);
+                        long maxNumber = Convert.ToInt64(dtMax.Rows[0][0]) + 1;
                         Public.DBManagement.MainAction.PublicIUDWithConString("update ProductImages set fileName = '" + (maxNumber - 1) + Path.GetExtension(ProductImages.Rows[i]["fileName"].ToString()) + "' where pk = " + (maxNumber - 1), conStringWeb);
+                        ProductImages.Rows[i]["pkweb"] = maxNumber - 1;
 
-                        System.Drawing.Image imageInput = Public.Class1.ConvertByteArrayToImage((byte[])ProductImages.Rows[i]["image"]);
-                        imageInput = Public.Class1.CustomizeImageSizeWebSiteStore(imageInput, imagescale, "product");
+                        System.Drawing.Image original = Public.Class1.ConvertByteArrayToImage((byte[])ProductImages.Rows[i]["image"]);
+                        System.Drawing.Image imageInput = Public.Class1.CustomizeImageSizeWebSiteStore(original, imagescale, "product");
                         byte[] arr = Public.Class1.CompressImageFromImage(imageInput, imageQuality, Path.GetExtension(ProductImages.Rows[i]["fileName"].ToString()));
+                        imageInput.Dispose();
+                        if (!ReferenceEquals(original, imageInput)) original.Dispose();
                         string message = cl.UploadFileFTP("ftp://" + ftpHost + "/" + ftpFolder + "/wwwroot/products/", ftpUserName, ftpPassword, arr, (maxNumber - 1) + Path.GetExtension(ProductImages.Rows[i]["fileName"].ToString()));
                         ProductImages.Rows[i]["status"] = "";
                         // Any FTP reply other than this exact text, newline included, counts as a
@@ -423,18 +427,23 @@ namespace Customization.DalriRia
                         if (message != "226 Transfer complete.\r\n")
                         {
                             Public.DBManagement.MainAction.PublicIUDWithConString("delete productImages where pk = " + (maxNumber - 1), conStringWeb);
+                            uploadFailed = true;
+                            MessageBox.Show(message);
                         }
                     }
                 }
                 // Alt texts are rewritten for every row, including new and deleted ones, each by
-                // its pkweb. For a new image, pkweb holds the product key, not the image key.
+                // its pkweb. For a new image, pkweb is set to the new image key above.
                 for (int i = 0; i < ProductImages.Rows.Count; i++)
                 {
 
                     Public.DBManagement.MainAction.PublicIUDWithConString("update ProductImages set alttext = '" + ProductImages.Rows[i]["alttext"].ToString().Replace("'", "''") + "' where pk = " + ProductImages.Rows[i]["pkweb"].ToString(), conStringWeb);
                 }
                 Grid1_Select();
-                Public.Class1.SuccessMessage();
+                if (!uploadFailed)
+                {
+                    Public.Class1.SuccessMessage();
+                }
             }
             catch (Exception er)
             {
@@ -522,6 +531,7 @@ namespace Customization.DalriRia
                     byte[] image = Public.Class1.ConvertFileToByte(fd.FileName);
                     Image img = Public.Class1.ConvertByteArrayToImage(image);
                     item.Image = resizeImage(img, new Size(180, 180));
+                    img.Dispose();
                     radListView1.Items.Add(item);
                     DataRow dr = ProductImages.NewRow();
                     dr["index"] = radListView1.Items.Count - 1;
@@ -565,9 +575,11 @@ namespace Customization.DalriRia
 
         private void buttonX8_Click(object sender, EventArgs e)
         {
-            // This assumes a selected picture. With none selected, SelectedIndex is -1 and the
-            // indexer throws an exception that nothing here catches.
-            ProductImages.Rows[radListView1.SelectedIndex]["alttext"] = textBox8.Text.Trim();
+            // With no picture selected, SelectedIndex is -1 and nothing is changed.
+            if (radListView1.SelectedIndex != -1)
+            {
+                ProductImages.Rows[radListView1.SelectedIndex]["alttext"] = textBox8.Text.Trim();
+            }
         }
 
 

@@ -462,6 +462,7 @@ namespace Customization.DalriRia
 								radListView1.ItemSize = new Size(180, 180);
 								listViewDataItem.ImageAlignment = ContentAlignment.MiddleCenter;
 								listViewDataItem.Image = resizeImage(image, new Size(180, 180));
+								if (!ReferenceEquals(listViewDataItem.Image, image)) image.Dispose();
 								radListView1.Items.Add(listViewDataItem);
 								listViewDataItem.Dispose();
 							}
