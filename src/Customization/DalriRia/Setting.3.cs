@@ -333,10 +333,11 @@ namespace Customization.DalriRia
                     "customer", "", "male", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", ""
                     , "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "",
                     "", "", "", "", "", "", "", "", "", "", "", Public.PublicVars.fpCode);
-                // The new contact's key is derived the same way, as maxNumber minus one. Example:
-                // a result of 88 means the created contact is 87. Any contact inserted in between
-                // would make this point at the wrong row.
-                res = cls.maxNumber("pk", "contacts", Public.PublicVars.fpCode, Public.PublicVars.publicConString) - 1;
+                // The new contact's key is read back by its mobile number within this fpCode,
+                // taking the newest matching row.
+                DataTable dtNew = DBManagement.MainAction.PublicSelect("select pk from contacts where hamobile = '" + dt.Rows[0]["mobile"]?.ToString().Replace("'", "''") + "' and fpCode = " + Public.PublicVars.fpCode.ToString() + " order by pk desc");
+                if (dtNew.Rows.Count > 0)
+                    res = Convert.ToInt64(dtNew.Rows[0]["pk"]);
             }
 
             return res;
@@ -579,7 +580,7 @@ namespace Customization.DalriRia
 
         private void button1_Click(object sender, EventArgs e)
         {
-            for (int i = 1734; i < grid1.Rows.Count; i++)
+            for (int i = 0; i < grid1.Rows.Count; i++)
             {
                 grid1.CurrentCell = grid1["code", i];
                 Grid1_Select();

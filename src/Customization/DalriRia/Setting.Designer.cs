@@ -538,6 +538,7 @@ namespace Customization.DalriRia
 
             // Products tab, on its right the shop's products: tools, the list, the groups and the send.
             this.grid1.Name = "grid1";
+            this.grid1.AllowUserToAddRows = false;
             this.grid1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grid1.ContextMenuStrip = this.contextMenuStrip1;
             this.superTabControlPanel2.Controls.Add(this.grid1);
@@ -775,6 +776,7 @@ namespace Customization.DalriRia
             this.tabItem3.AttachedControl = this.tabControlPanel3;
             // The car models the product fits.
             this.grid7.Name = "grid7";
+            this.grid7.AllowUserToAddRows = false;
             this.grid7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControlPanel4.Controls.Add(this.grid7);
             this.panelEx6.Controls.Add(this.toolStrip3);
