@@ -41,7 +41,7 @@ namespace Customization.Web
             pBox = pb;
             Public.GetDoubleValue fgd = new Public.GetDoubleValue("لطفا عرض عکس را مشخص نمائید", "websetting");
             fgd.ShowDialog();
-            if (Convert.ToInt32(newImageWidth1) > 0)
+            if (Convert.ToInt32(newImageWidth1) > 0 && pictureBox3.Image != null)
             {
                 // Target width as a percentage of the main image's pixel width, then applied to
                 // the box's size. Example: 200 px wanted on an 800 px image gives 25, so a 669x572
@@ -52,10 +52,14 @@ namespace Customization.Web
 
                 // Both sides use the same percentage of the box, so the picture takes the box's
                 // aspect ratio rather than its own.
+                Image oldImage = pBox.Image;
                 pBox.Image = Class1.ResizeImage(pBox.Image, insW, insH);
+                if (oldImage != null && !ReferenceEquals(oldImage, pBox.Image))
+                    oldImage.Dispose();
                 pBox.Width = insW;
                 pBox.Height = insH;
             }
+            newImageWidth1 = 0;
         }
 
         private void productImage_MouseDown(object sender, MouseEventArgs e)
@@ -106,7 +110,10 @@ namespace Customization.Web
         /// </summary>
         void CmsDelete(object sender, EventArgs e, PictureBox pb)
         {
+            Image img = pb.Image;
             pb.Dispose();
+            if (img != null)
+                img.Dispose();
         }
 
         /// <summary>
@@ -118,10 +125,12 @@ namespace Customization.Web
             try
             {
                 OpenFileDialog ofd2 = new OpenFileDialog();
-                ofd2.ShowDialog();
+                if (ofd2.ShowDialog() != DialogResult.OK)
+                    return;
 
                 PictureBox pb = new PictureBox();
-                pb.Image = Image.FromFile(ofd2.FileName);
+                using (Image fileImage = Image.FromFile(ofd2.FileName))
+                    pb.Image = new Bitmap(fileImage);
                 pb.Location = new Point(1, 1);
                 pictureBox3.Controls.Add(pb);
 
@@ -162,7 +171,10 @@ namespace Customization.Web
 
                 pictureBox3.Refresh();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
