@@ -420,8 +420,9 @@ namespace Customization.Web
                 {
                     var m = new MainAction();
                     m.PublicIUDThread("delete from ProductProperty where pk = " + grid1["pk", grid1.CurrentCell.RowIndex].Value, conStringWeb);
-                    // The box is emptied, but status keeps its value, so a later save still
-                    // follows the previous mode.
+                    // The box is emptied and the form returns to New mode, so a later save
+                    // inserts rather than updates.
+                    status = "new";
                     textBox1.Text = string.Empty;
                     list1_Refresh();
                 }
