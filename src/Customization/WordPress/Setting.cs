@@ -34,9 +34,9 @@ namespace Customization.WordPress
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
         private void LoadInfo()
@@ -204,6 +204,7 @@ namespace Customization.WordPress
                 int productLogoScale = 0;
                 int productImageQuality = 0;
                 bool productHasLogo = false;
+                bool uploadFailed = false;
                 var dt = new DataTable();
                 dt = MainAction.PublicSelectWithConString("select productHasLogo,productLogoScale,productImageScale,productImageQuality from setting", conStringWeb);
                 if (dt.Rows.Count == 0)
@@ -305,16 +306,21 @@ namespace Customization.WordPress
                         MainDB.DalriRia.ProductImages.ProductImages_productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                         MainDB.DalriRia.ProductImages.Insert(conStringWeb);
                         Class1 Class1 = new Class1();
-                        long max = Class1.maxNumberWithConString("pk", "ProductImages", conStringWeb);
+                        long max = Convert.ToInt64(MainAction.PublicSelectWithConString("select max(pk) from ProductImages where fileName = '0' and productPK = " + Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value), conStringWeb).Rows[0][0]) + 1;
                         MainAction.PublicIUDWithConString("update ProductImages set fileName = '" + (max - 1).ToString() + Path.GetExtension(ProductImages.Rows[i]["fileName"].ToString()).Replace("'", "''") + "' where pk = " + (max - 1).ToString(), conStringWeb);
-                        Image img = Class1.ConvertByteArrayToImage((byte[])ProductImages.Rows[i]["image"]);
-                        img = Class1.CustomizeImageSizeWebSiteStore(img, productImageScale, "product");
+                        Image original = Class1.ConvertByteArrayToImage((byte[])ProductImages.Rows[i]["image"]);
+                        Image img = Class1.CustomizeImageSizeWebSiteStore(original, productImageScale, "product");
                         var b = Class1.CompressImageFromImage(img, productImageQuality, Path.GetExtension(ProductImages.Rows[i]["fileName"].ToString()));
+                        img.Dispose();
+                        if (!ReferenceEquals(original, img)) original.Dispose();
                         string sm = Class1.UploadFileFTP("ftp://" + ftpHost + "/" + ftpFolder + "/wwwroot/products/", ftpUserName, ftpPassword, b, (max - 1).ToString() + Path.GetExtension(ProductImages.Rows[i]["fileName"].ToString()));
                         ProductImages.Rows[i]["status"] = "";
+                        ProductImages.Rows[i]["pkweb"] = max - 1;
                         if (sm != "226 Transfer complete.\r\n")
                         {
                             MainAction.PublicIUDWithConString("delete productImages where pk = " + (max - 1).ToString(), conStringWeb);
+                            uploadFailed = true;
+                            MessageBox.Show(sm);
                         }
                     }
                 }
@@ -323,7 +329,8 @@ namespace Customization.WordPress
                     MainAction.PublicIUDWithConString("update ProductImages set alttext = '" + ProductImages.Rows[i]["alttext"]?.ToString().Replace("'", "''") + "' where pk = " + ProductImages.Rows[i]["pkweb"]?.ToString(), conStringWeb);
                 }
                 Grid1_Select();
-                Class1.SuccessMessage();
+                if (!uploadFailed)
+                    Class1.SuccessMessage();
             }
             catch (Exception ex)
             {
@@ -399,6 +406,7 @@ namespace Customization.WordPress
                     var byteArray = Class1.ConvertFileToByte(openFileDialog1.FileName);
                     var image = Class1.ConvertByteArrayToImage(byteArray);
                     newItem.Image = resizeImage(image, new System.Drawing.Size(180, 180));
+                    if (!ReferenceEquals(newItem.Image, image)) image.Dispose();
                     radListView1.Items.Add(newItem);
                     DataRow row = ProductImages.NewRow();
                     row["index"] = radListView1.Items.Count - 1;
