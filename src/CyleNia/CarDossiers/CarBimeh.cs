@@ -205,9 +205,7 @@ namespace CyleNia.CarDossiers
             {
                 MainDB.UsersHistory.Reset();
                 MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
-                // The history text takes the edit box, not the grid row, so it names whatever was
-                // last selected or typed.
-                MainDB.UsersHistory.UsersHistory_description = "حذف بیمه - " + this.textBox1.Text.Trim();
+                MainDB.UsersHistory.UsersHistory_description = "حذف بیمه - " + this.grid1["description", this.grid1.CurrentCell.RowIndex].Value?.ToString().Trim();
                 MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                 MainDB.UsersHistory.UsersHistory_userName = PublicVars.userName;
                 MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(PublicVars.userPK);
@@ -215,6 +213,7 @@ namespace CyleNia.CarDossiers
                 MainDB.UsersHistory.UsersHistory_source = "carBimeh";
                 MainDB.UsersHistory.Insert(PublicVars.publicConString);
                 MainAction.PublicIUD("delete from CarBimeh where fpCode = " + PublicVars.fpCode.ToString() + " and pk = " + this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value?.ToString());
+                this.status = string.Empty;
                 this.grid1_Refresh();
                 Public.Class1.SuccessMessage();
             }
@@ -225,12 +224,12 @@ namespace CyleNia.CarDossiers
         }
 
         /// <summary>
-        /// Up and Down load the row reached after the key moves the current cell, so this runs on
+        /// Up, Down, Page Up, Page Down, Home and End load the row reached after the key moves the current cell, so this runs on
         /// key release rather than key press.
         /// </summary>
         private void grid1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down)
+            if (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down && e.KeyCode != Keys.PageUp && e.KeyCode != Keys.PageDown && e.KeyCode != Keys.Home && e.KeyCode != Keys.End)
                 return;
             this.Grid1_Select();
         }
