@@ -206,7 +206,7 @@ namespace CyleNia.CarDossiers
                 {
                     Public.DBManagement.MainDB.UsersHistory.Reset();
                     Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
-                    Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف نوع خودرو - " + textBox1.Text.Trim();
+                    Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف نوع خودرو - " + grid1["description", grid1.CurrentCell.RowIndex].Value?.ToString().Trim();
                     Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                     Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
                     Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(Public.PublicVars.userPK);
@@ -214,6 +214,7 @@ namespace CyleNia.CarDossiers
                     Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "carType";
                     Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
                     Public.DBManagement.MainAction.PublicIUD("delete from cartype where fpCode = " + Public.PublicVars.fpCode + " and pk = " + grid1["pk", grid1.CurrentCell.RowIndex].Value?.ToString());
+                    status = string.Empty;
                     grid1_Refresh();
                     Public.Class1.SuccessMessage();
                 }
@@ -226,7 +227,7 @@ namespace CyleNia.CarDossiers
 
         private void grid1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
+            if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Up || e.KeyCode == Keys.PageDown || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.Home || e.KeyCode == Keys.End)
             {
                 Grid1_Select();
             }
