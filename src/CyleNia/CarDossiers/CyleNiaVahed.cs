@@ -357,6 +357,7 @@ namespace CyleNia.CarDossiers
             this.Controls.Add(this.grid1);
             this.Controls.Add(this.buttonX1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.Name = "CyleNiaVahed";
             this.StartPosition = FormStartPosition.CenterScreen;
