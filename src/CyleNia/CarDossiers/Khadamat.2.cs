@@ -30,6 +30,8 @@ namespace CyleNia.CarDossiers
                 txtTafsili2_12.Tag = tableSetting.Rows[0]["afbkharidCodingTafsili2"].ToString();
                 txtTafsili3_12.Tag = tableSetting.Rows[0]["afbkharidCodingTafsili3"].ToString();
                 txtTafsili4_12.Tag = tableSetting.Rows[0]["afbkharidCodingTafsili4"].ToString();
+                try
+                {
 
                 // "0" marks an unset level. It is shown as is, with no lookup. Any other value,
                 // including the empty string that a DBNull column gives through ToString, goes to
@@ -63,6 +65,16 @@ namespace CyleNia.CarDossiers
                     txtTafsili4_12.Text = "0";
                 else
                     txtTafsili4_12.Text = Public.Class1.GetTafsili4Code(Convert.ToInt64(tableSetting.Rows[0]["afbkharidCodingTafsili4"]), Public.PublicVars.fpCode);
+                }
+                catch
+                {
+                    txtkol12.Text = string.Empty;
+                    txtMoeen12.Text = string.Empty;
+                    txtTafsili1_12.Text = string.Empty;
+                    txtTafsili2_12.Text = string.Empty;
+                    txtTafsili3_12.Text = string.Empty;
+                    txtTafsili4_12.Text = string.Empty;
+                }
 
             }
         }
@@ -88,10 +100,10 @@ namespace CyleNia.CarDossiers
                 txtTafsili2_5.Tag = tableSetting.Rows[0]["tforooshCodingTafsili2"].ToString();
                 txtTafsili3_5.Tag = tableSetting.Rows[0]["tforooshCodingTafsili3"].ToString();
                 txtTafsili4_5.Tag = tableSetting.Rows[0]["tforooshCodingTafsili4"].ToString();
-
-                // Levels resolve in a fixed order: Kol, Moeen, then Tafsili1 to Tafsili4. Outside
-                // a try, the order decides which fields are already filled when a conversion
-                // fails.
+                try
+                {
+                // Levels resolve in a fixed order: Kol, Moeen, then Tafsili1 to Tafsili4. A
+                // failed conversion blanks all six display fields.
                 if (tableSetting.Rows[0]["tforooshCodingKol"].ToString() == "0")
                     txtkol5.Text = "0";
                 else
@@ -119,12 +131,22 @@ namespace CyleNia.CarDossiers
                 else
                     txtTafsili3_5.Text = Public.Class1.GetTafsili3Code(Convert.ToInt64(tableSetting.Rows[0]["tforooshCodingTafsili3"]), Public.PublicVars.fpCode);
 
-                // This method has no try either. A conversion failure here goes up to the caller
-                // and leaves the earlier sales discount fields already filled.
+                // A conversion failure here blanks all six sales discount display fields, while
+                // their Tags keep the stored ids.
                 if (tableSetting.Rows[0]["tforooshCodingTafsili4"].ToString() == "0")
                     txtTafsili4_5.Text = "0";
                 else
                     txtTafsili4_5.Text = Public.Class1.GetTafsili4Code(Convert.ToInt64(tableSetting.Rows[0]["tforooshCodingTafsili4"]), Public.PublicVars.fpCode);
+                }
+                catch
+                {
+                    txtkol5.Text = string.Empty;
+                    txtMoeen5.Text = string.Empty;
+                    txtTafsili1_5.Text = string.Empty;
+                    txtTafsili2_5.Text = string.Empty;
+                    txtTafsili3_5.Text = string.Empty;
+                    txtTafsili4_5.Text = string.Empty;
+                }
 
             }
         }
