@@ -339,7 +339,7 @@ namespace CyleNia.CarDossiers
                         {
                             Public.DBManagement.MainDB.UsersHistory.Reset();
                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
-                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف خدمات - " + this.textBox1.Text.Trim();
+                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف خدمات - " + this.grid1["name", this.grid1.CurrentCell.RowIndex].Value?.ToString().Trim();
                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = System.Convert.ToInt64(Public.PublicVars.userPK);
@@ -547,6 +547,7 @@ namespace CyleNia.CarDossiers
                     }
                     catch
                     {
+                        this.grid1.Rows[j].Visible = false;
                     }
                 }
             }
@@ -576,8 +577,7 @@ namespace CyleNia.CarDossiers
             if (e.KeyCode == System.Windows.Forms.Keys.Up && this.grid1.CurrentCell != null && this.grid1.CurrentCell.RowIndex == 0)
             {
                 // Search mode "2" is a prefix match on the service name. A name shorter than the
-                // typed text throws in Substring, the empty catch swallows it, and that row keeps
-                // whatever visibility it had before.
+                // typed text throws in Substring, and the catch hides that row.
                 this.textBox4.Focus();
             }
         }
@@ -694,13 +694,12 @@ namespace CyleNia.CarDossiers
 
         /// <summary>
         /// Clears the highlight on every node and turns yellow the one whose Tag equals txtFind.
-        /// SelectedNode is reset to null at each node visited, so only a match found later in the
-        /// walk can set the final selection.
+        /// The caller clears SelectedNode once before the walk, so it stays null only when no node
+        /// matches.
         /// </summary>
         private void PrintRecursive(System.Windows.Forms.TreeNode treeNode)
         {
             treeNode.BackColor = System.Drawing.Color.Empty;
-            treeNode.TreeView.SelectedNode = null;
             if (treeNode.Tag.ToString() == this.txtFind)
             {
                 treeNode.BackColor = System.Drawing.Color.Yellow;
@@ -719,6 +718,7 @@ namespace CyleNia.CarDossiers
         private void CallRecursive(System.Windows.Forms.TreeView treeView)
         {
             System.Windows.Forms.TreeNodeCollection nodes = treeView.Nodes;
+            treeView.SelectedNode = null;
             foreach (System.Windows.Forms.TreeNode treeNode in nodes)
             {
                 this.PrintRecursive(treeNode);

@@ -437,6 +437,7 @@ namespace Dossiers.Product
         void CallRecursive(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
+            treeView.SelectedNode = null;
             foreach (TreeNode n in nodes)
             {
                 PrintRecursive(n);
@@ -452,13 +453,12 @@ namespace Dossiers.Product
         }
         /// <summary>
         /// Walks the whole tree and highlights only the node whose Tag equals txtFind, making it
-        /// the selected node. Every node's selection is cleared first, so when several nodes match,
-        /// the last one visited stays selected.
+        /// the selected node. The caller clears the selection once before the walk, so when several
+        /// nodes match, the last one visited stays selected.
         /// </summary>
         void PrintRecursive(TreeNode treeNode)
         {
             treeNode.BackColor = Color.Empty;
-            treeNode.TreeView.SelectedNode = null;
             if (treeNode.Tag.ToString() == txtFind)
             {
                 treeNode.BackColor = Color.Yellow;
