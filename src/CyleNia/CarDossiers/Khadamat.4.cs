@@ -126,9 +126,9 @@ namespace CyleNia.CarDossiers
             if (form == "aff")
             {
                 if (level == 1) { q = "select pk from kol where fpCode = " + Public.PublicVars.fpCode + " and code = " + SqlNumber(txtkol9.Text); }
-                // The moeen code for this row is read from txtMoeen5, while its kol key comes from
+                // The moeen code for this row is read from txtMoeen9, while its kol key comes from
                 // txtkol9.Tag.
-                if (level == 2) { q = "select pk from moeen where fpCode = " + Public.PublicVars.fpCode + " and kolPK = " + SqlNumber(txtkol9.Tag) + " and code = " + SqlNumber(txtMoeen5.Text); }
+                if (level == 2) { q = "select pk from moeen where fpCode = " + Public.PublicVars.fpCode + " and kolPK = " + SqlNumber(txtkol9.Tag) + " and code = " + SqlNumber(txtMoeen9.Text); }
                 if (level == 3) { q = "select pk from tafsili1 where fpCode = " + Public.PublicVars.fpCode + " and code = " + SqlNumber(txtTafsili1_9.Text); }
                 if (level == 4) { q = "select pk from tafsili2 where fpCode = " + Public.PublicVars.fpCode + " and tafsili1PK = " + SqlNumber(txtTafsili1_9.Tag) + " and code = " + SqlNumber(txtTafsili2_9.Text); }
                 if (level == 5) { q = "select pk from tafsili3 where fpCode = " + Public.PublicVars.fpCode + " and tafsili2PK = " + SqlNumber(txtTafsili2_9.Tag) + " and code = " + SqlNumber(txtTafsili3_9.Text); }
@@ -146,9 +146,9 @@ namespace CyleNia.CarDossiers
             if (form == "afk")
             {
                 if (level == 1) { q = "select pk from kol where fpCode = " + Public.PublicVars.fpCode + " and code = " + SqlNumber(txtkol11.Text); }
-                // The moeen code for this row is read from txtMoeen7, while its kol key comes from
+                // The moeen code for this row is read from txtMoeen11, while its kol key comes from
                 // txtkol11.Tag.
-                if (level == 2) { q = "select pk from moeen where fpCode = " + Public.PublicVars.fpCode + " and kolPK = " + SqlNumber(txtkol11.Tag) + " and code = " + SqlNumber(txtMoeen7.Text); }
+                if (level == 2) { q = "select pk from moeen where fpCode = " + Public.PublicVars.fpCode + " and kolPK = " + SqlNumber(txtkol11.Tag) + " and code = " + SqlNumber(txtMoeen11.Text); }
                 if (level == 3) { q = "select pk from tafsili1 where fpCode = " + Public.PublicVars.fpCode + " and code = " + SqlNumber(txtTafsili1_11.Text); }
                 if (level == 4) { q = "select pk from tafsili2 where fpCode = " + Public.PublicVars.fpCode + " and tafsili1PK = " + SqlNumber(txtTafsili1_11.Tag) + " and code = " + SqlNumber(txtTafsili2_11.Text); }
                 if (level == 5) { q = "select pk from tafsili3 where fpCode = " + Public.PublicVars.fpCode + " and tafsili2PK = " + SqlNumber(txtTafsili2_11.Tag) + " and code = " + SqlNumber(txtTafsili3_11.Text); }
@@ -157,9 +157,9 @@ namespace CyleNia.CarDossiers
             if (form == "afbk")
             {
                 if (level == 1) { q = "select pk from kol where fpCode = " + Public.PublicVars.fpCode + " and code = " + SqlNumber(txtkol12.Text); }
-                // The moeen code for this row is read from txtMoeen8, while its kol key comes from
+                // The moeen code for this row is read from txtMoeen12, while its kol key comes from
                 // txtkol12.Tag.
-                if (level == 2) { q = "select pk from moeen where fpCode = " + Public.PublicVars.fpCode + " and kolPK = " + SqlNumber(txtkol12.Tag) + " and code = " + SqlNumber(txtMoeen8.Text); }
+                if (level == 2) { q = "select pk from moeen where fpCode = " + Public.PublicVars.fpCode + " and kolPK = " + SqlNumber(txtkol12.Tag) + " and code = " + SqlNumber(txtMoeen12.Text); }
                 if (level == 3) { q = "select pk from tafsili1 where fpCode = " + Public.PublicVars.fpCode + " and code = " + SqlNumber(txtTafsili1_12.Text); }
                 if (level == 4) { q = "select pk from tafsili2 where fpCode = " + Public.PublicVars.fpCode + " and tafsili1PK = " + SqlNumber(txtTafsili1_12.Tag) + " and code = " + SqlNumber(txtTafsili2_12.Text); }
                 if (level == 5) { q = "select pk from tafsili3 where fpCode = " + Public.PublicVars.fpCode + " and tafsili2PK = " + SqlNumber(txtTafsili2_12.Tag) + " and code = " + SqlNumber(txtTafsili3_12.Text); }
