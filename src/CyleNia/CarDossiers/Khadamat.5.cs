@@ -528,7 +528,7 @@ namespace CyleNia.CarDossiers
             }
             if (f == 2)
             {
-                dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + fpCode);
+                dt = MainAction.PublicSelect("select pk from moeen where code = " + nTextBox1.SimpleText + " and kolpk = " + txtkol1.Tag + " and fpCode = " + fpCode);
                 fKol = Convert.ToInt64(txtkol1.Tag);
                 fMoeen = Convert.ToInt64(dt.Rows[0]["pk"]);
                 fTafsili1 = 0;
@@ -1032,8 +1032,8 @@ namespace CyleNia.CarDossiers
             }
             if (aff == 2)
             {
-                dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + fpCode);
-                affKol = Convert.ToInt64(txtkol1.Tag);
+                dt = MainAction.PublicSelect("select pk from moeen where code = " + nTextBox1.SimpleText + " and kolpk = " + txtkol9.Tag + " and fpCode = " + fpCode);
+                affKol = Convert.ToInt64(txtkol9.Tag);
                 affMoeen = Convert.ToInt64(dt.Rows[0]["pk"]);
                 affTafsili1 = 0;
                 affTafsili2 = 0;
@@ -1043,8 +1043,8 @@ namespace CyleNia.CarDossiers
             if (aff == 3)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + fpCode);
-                affKol = Convert.ToInt64(txtkol1.Tag);
-                affMoeen = Convert.ToInt64(txtMoeen1.Tag);
+                affKol = Convert.ToInt64(txtkol9.Tag);
+                affMoeen = Convert.ToInt64(txtMoeen9.Tag);
                 affTafsili1 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 affTafsili2 = 0;
                 affTafsili3 = 0;
@@ -1053,9 +1053,9 @@ namespace CyleNia.CarDossiers
             if (aff == 4)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili2 where code = " + nTextBox1.SimpleText + " and tafsili1pk =  " + txtTafsili1_9.Tag + " and fpCode = " + fpCode);
-                affKol = Convert.ToInt64(txtkol1.Tag);
-                affMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                affTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
+                affKol = Convert.ToInt64(txtkol9.Tag);
+                affMoeen = Convert.ToInt64(txtMoeen9.Tag);
+                affTafsili1 = Convert.ToInt64(txtTafsili1_9.Tag);
                 affTafsili2 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 affTafsili3 = 0;
                 affTafsili4 = 0;
@@ -1063,21 +1063,21 @@ namespace CyleNia.CarDossiers
             if (aff == 5)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili3 where code = " + nTextBox1.SimpleText + " and tafsili2pk =  " + txtTafsili2_9.Tag + " and fpCode = " + fpCode);
-                affKol = Convert.ToInt64(txtkol1.Tag);
-                affMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                affTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                affTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
+                affKol = Convert.ToInt64(txtkol9.Tag);
+                affMoeen = Convert.ToInt64(txtMoeen9.Tag);
+                affTafsili1 = Convert.ToInt64(txtTafsili1_9.Tag);
+                affTafsili2 = Convert.ToInt64(txtTafsili2_9.Tag);
                 affTafsili3 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 affTafsili4 = 0;
             }
             if (aff == 6)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili4 where code = " + nTextBox1.SimpleText + " and tafsili3pk =  " + txtTafsili3_9.Tag + " and fpCode = " + fpCode);
-                affKol = Convert.ToInt64(txtkol1.Tag);
-                affMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                affTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                affTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
-                affTafsili3 = Convert.ToInt64(txtTafsili3_1.Tag);
+                affKol = Convert.ToInt64(txtkol9.Tag);
+                affMoeen = Convert.ToInt64(txtMoeen9.Tag);
+                affTafsili1 = Convert.ToInt64(txtTafsili1_9.Tag);
+                affTafsili2 = Convert.ToInt64(txtTafsili2_9.Tag);
+                affTafsili3 = Convert.ToInt64(txtTafsili3_9.Tag);
                 affTafsili4 = Convert.ToInt64(dt.Rows[0]["pk"]);
             }
             #endregion affoosh
@@ -1095,8 +1095,8 @@ namespace CyleNia.CarDossiers
             }
             if (afbf == 2)
             {
-                dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + fpCode);
-                afbfKol = Convert.ToInt64(txtkol1.Tag);
+                dt = MainAction.PublicSelect("select pk from moeen where code = " + nTextBox1.SimpleText + " and kolpk = " + txtkol10.Tag + " and fpCode = " + fpCode);
+                afbfKol = Convert.ToInt64(txtkol10.Tag);
                 afbfMoeen = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbfTafsili1 = 0;
                 afbfTafsili2 = 0;
@@ -1106,8 +1106,8 @@ namespace CyleNia.CarDossiers
             if (afbf == 3)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + fpCode);
-                afbfKol = Convert.ToInt64(txtkol1.Tag);
-                afbfMoeen = Convert.ToInt64(txtMoeen1.Tag);
+                afbfKol = Convert.ToInt64(txtkol10.Tag);
+                afbfMoeen = Convert.ToInt64(txtMoeen10.Tag);
                 afbfTafsili1 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbfTafsili2 = 0;
                 afbfTafsili3 = 0;
@@ -1116,9 +1116,9 @@ namespace CyleNia.CarDossiers
             if (afbf == 4)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili2 where code = " + nTextBox1.SimpleText + " and tafsili1pk =  " + txtTafsili1_10.Tag + " and fpCode = " + fpCode);
-                afbfKol = Convert.ToInt64(txtkol1.Tag);
-                afbfMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbfTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
+                afbfKol = Convert.ToInt64(txtkol10.Tag);
+                afbfMoeen = Convert.ToInt64(txtMoeen10.Tag);
+                afbfTafsili1 = Convert.ToInt64(txtTafsili1_10.Tag);
                 afbfTafsili2 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbfTafsili3 = 0;
                 afbfTafsili4 = 0;
@@ -1126,21 +1126,21 @@ namespace CyleNia.CarDossiers
             if (afbf == 5)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili3 where code = " + nTextBox1.SimpleText + " and tafsili2pk =  " + txtTafsili2_10.Tag + " and fpCode = " + fpCode);
-                afbfKol = Convert.ToInt64(txtkol1.Tag);
-                afbfMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbfTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afbfTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
+                afbfKol = Convert.ToInt64(txtkol10.Tag);
+                afbfMoeen = Convert.ToInt64(txtMoeen10.Tag);
+                afbfTafsili1 = Convert.ToInt64(txtTafsili1_10.Tag);
+                afbfTafsili2 = Convert.ToInt64(txtTafsili2_10.Tag);
                 afbfTafsili3 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbfTafsili4 = 0;
             }
             if (afbf == 6)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili4 where code = " + nTextBox1.SimpleText + " and tafsili3pk =  " + txtTafsili3_10.Tag + " and fpCode = " + fpCode);
-                afbfKol = Convert.ToInt64(txtkol1.Tag);
-                afbfMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbfTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afbfTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
-                afbfTafsili3 = Convert.ToInt64(txtTafsili3_1.Tag);
+                afbfKol = Convert.ToInt64(txtkol10.Tag);
+                afbfMoeen = Convert.ToInt64(txtMoeen10.Tag);
+                afbfTafsili1 = Convert.ToInt64(txtTafsili1_10.Tag);
+                afbfTafsili2 = Convert.ToInt64(txtTafsili2_10.Tag);
+                afbfTafsili3 = Convert.ToInt64(txtTafsili3_10.Tag);
                 afbfTafsili4 = Convert.ToInt64(dt.Rows[0]["pk"]);
             }
             #endregion afbforoosh
@@ -1158,8 +1158,8 @@ namespace CyleNia.CarDossiers
             }
             if (afk == 2)
             {
-                dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + fpCode);
-                afkKol = Convert.ToInt64(txtkol1.Tag);
+                dt = MainAction.PublicSelect("select pk from moeen where code = " + nTextBox1.SimpleText + " and kolpk = " + txtkol11.Tag + " and fpCode = " + fpCode);
+                afkKol = Convert.ToInt64(txtkol11.Tag);
                 afkMoeen = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afkTafsili1 = 0;
                 afkTafsili2 = 0;
@@ -1169,8 +1169,8 @@ namespace CyleNia.CarDossiers
             if (afk == 3)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + fpCode);
-                afkKol = Convert.ToInt64(txtkol1.Tag);
-                afkMoeen = Convert.ToInt64(txtMoeen1.Tag);
+                afkKol = Convert.ToInt64(txtkol11.Tag);
+                afkMoeen = Convert.ToInt64(txtMoeen11.Tag);
                 afkTafsili1 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afkTafsili2 = 0;
                 afkTafsili3 = 0;
@@ -1179,9 +1179,9 @@ namespace CyleNia.CarDossiers
             if (afk == 4)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili2 where code = " + nTextBox1.SimpleText + " and tafsili1pk =  " + txtTafsili1_11.Tag + " and fpCode = " + fpCode);
-                afkKol = Convert.ToInt64(txtkol1.Tag);
-                afkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
+                afkKol = Convert.ToInt64(txtkol11.Tag);
+                afkMoeen = Convert.ToInt64(txtMoeen11.Tag);
+                afkTafsili1 = Convert.ToInt64(txtTafsili1_11.Tag);
                 afkTafsili2 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afkTafsili3 = 0;
                 afkTafsili4 = 0;
@@ -1189,21 +1189,21 @@ namespace CyleNia.CarDossiers
             if (afk == 5)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili3 where code = " + nTextBox1.SimpleText + " and tafsili2pk =  " + txtTafsili2_11.Tag + " and fpCode = " + fpCode);
-                afkKol = Convert.ToInt64(txtkol1.Tag);
-                afkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afkTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
+                afkKol = Convert.ToInt64(txtkol11.Tag);
+                afkMoeen = Convert.ToInt64(txtMoeen11.Tag);
+                afkTafsili1 = Convert.ToInt64(txtTafsili1_11.Tag);
+                afkTafsili2 = Convert.ToInt64(txtTafsili2_11.Tag);
                 afkTafsili3 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afkTafsili4 = 0;
             }
             if (afk == 6)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili4 where code = " + nTextBox1.SimpleText + " and tafsili3pk =  " + txtTafsili3_11.Tag + " and fpCode = " + fpCode);
-                afkKol = Convert.ToInt64(txtkol1.Tag);
-                afkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afkTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
-                afkTafsili3 = Convert.ToInt64(txtTafsili3_1.Tag);
+                afkKol = Convert.ToInt64(txtkol11.Tag);
+                afkMoeen = Convert.ToInt64(txtMoeen11.Tag);
+                afkTafsili1 = Convert.ToInt64(txtTafsili1_11.Tag);
+                afkTafsili2 = Convert.ToInt64(txtTafsili2_11.Tag);
+                afkTafsili3 = Convert.ToInt64(txtTafsili3_11.Tag);
                 afkTafsili4 = Convert.ToInt64(dt.Rows[0]["pk"]);
             }
             #endregion afkharid
@@ -1221,8 +1221,8 @@ namespace CyleNia.CarDossiers
             }
             if (afbk == 2)
             {
-                dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + fpCode);
-                afbkKol = Convert.ToInt64(txtkol1.Tag);
+                dt = MainAction.PublicSelect("select pk from moeen where code = " + nTextBox1.SimpleText + " and kolpk = " + txtkol12.Tag + " and fpCode = " + fpCode);
+                afbkKol = Convert.ToInt64(txtkol12.Tag);
                 afbkMoeen = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbkTafsili1 = 0;
                 afbkTafsili2 = 0;
@@ -1232,8 +1232,8 @@ namespace CyleNia.CarDossiers
             if (afbk == 3)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili1 where code = " + nTextBox1.SimpleText + " and fpCode = " + fpCode);
-                afbkKol = Convert.ToInt64(txtkol1.Tag);
-                afbkMoeen = Convert.ToInt64(txtMoeen1.Tag);
+                afbkKol = Convert.ToInt64(txtkol12.Tag);
+                afbkMoeen = Convert.ToInt64(txtMoeen12.Tag);
                 afbkTafsili1 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbkTafsili2 = 0;
                 afbkTafsili3 = 0;
@@ -1242,9 +1242,9 @@ namespace CyleNia.CarDossiers
             if (afbk == 4)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili2 where code = " + nTextBox1.SimpleText + " and tafsili1pk =  " + txtTafsili1_12.Tag + " and fpCode = " + fpCode);
-                afbkKol = Convert.ToInt64(txtkol1.Tag);
-                afbkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
+                afbkKol = Convert.ToInt64(txtkol12.Tag);
+                afbkMoeen = Convert.ToInt64(txtMoeen12.Tag);
+                afbkTafsili1 = Convert.ToInt64(txtTafsili1_12.Tag);
                 afbkTafsili2 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbkTafsili3 = 0;
                 afbkTafsili4 = 0;
@@ -1252,21 +1252,21 @@ namespace CyleNia.CarDossiers
             if (afbk == 5)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili3 where code = " + nTextBox1.SimpleText + " and tafsili2pk =  " + txtTafsili2_12.Tag + " and fpCode = " + fpCode);
-                afbkKol = Convert.ToInt64(txtkol1.Tag);
-                afbkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afbkTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
+                afbkKol = Convert.ToInt64(txtkol12.Tag);
+                afbkMoeen = Convert.ToInt64(txtMoeen12.Tag);
+                afbkTafsili1 = Convert.ToInt64(txtTafsili1_12.Tag);
+                afbkTafsili2 = Convert.ToInt64(txtTafsili2_12.Tag);
                 afbkTafsili3 = Convert.ToInt64(dt.Rows[0]["pk"]);
                 afbkTafsili4 = 0;
             }
             if (afbk == 6)
             {
                 dt = MainAction.PublicSelect("select pk from tafsili4 where code = " + nTextBox1.SimpleText + " and tafsili3pk =  " + txtTafsili3_12.Tag + " and fpCode = " + fpCode);
-                afbkKol = Convert.ToInt64(txtkol1.Tag);
-                afbkMoeen = Convert.ToInt64(txtMoeen1.Tag);
-                afbkTafsili1 = Convert.ToInt64(txtTafsili1_1.Tag);
-                afbkTafsili2 = Convert.ToInt64(txtTafsili2_1.Tag);
-                afbkTafsili3 = Convert.ToInt64(txtTafsili3_1.Tag);
+                afbkKol = Convert.ToInt64(txtkol12.Tag);
+                afbkMoeen = Convert.ToInt64(txtMoeen12.Tag);
+                afbkTafsili1 = Convert.ToInt64(txtTafsili1_12.Tag);
+                afbkTafsili2 = Convert.ToInt64(txtTafsili2_12.Tag);
+                afbkTafsili3 = Convert.ToInt64(txtTafsili3_12.Tag);
                 afbkTafsili4 = Convert.ToInt64(dt.Rows[0]["pk"]);
             }
             #endregion afbkharid
