@@ -230,10 +230,9 @@ namespace CyleNia.CarDossiers
                             DBManagement.MainDB.ProductsMinForooshPriceHistory.ProductsMinForooshPriceHistory_date = Class1.GetCurrentDate();
                             DBManagement.MainDB.ProductsMinForooshPriceHistory.ProductsMinForooshPriceHistory_fpCode = PublicVars.fpCode;
                             DBManagement.MainDB.ProductsMinForooshPriceHistory.ProductsMinForooshPriceHistory_price = Convert.ToDouble(nTextBox5.SimpleText);
-                            // The service key here comes from the row currently selected in grid1,
-                            // not from the code in nTextBox1. Those two must refer to the same
-                            // service, and grid1 must have a current cell, or this throws.
-                            DBManagement.MainDB.ProductsMinForooshPriceHistory.ProductsMinForooshPriceHistory_productPK = Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value);
+                            // The service key here comes from the products row found for the
+                            // code in nTextBox1.
+                            DBManagement.MainDB.ProductsMinForooshPriceHistory.ProductsMinForooshPriceHistory_productPK = Convert.ToInt64(dt2.Rows[0]["pk"]);
                             DBManagement.MainDB.ProductsMinForooshPriceHistory.ProductsMinForooshPriceHistory_time = Class1.GetCurrentTime();
                             DBManagement.MainDB.ProductsMinForooshPriceHistory.Insert(PublicVars.publicConString);
                         }
@@ -242,7 +241,7 @@ namespace CyleNia.CarDossiers
                         // service are deleted, and then only the grid rows that pass the same
                         // checks as on insert are written back. Clearing every price in the grid
                         // leaves the service with no model prices.
-                        DBManagement.MainAction.PublicIUD("delete from cyleniaKhadamatPrice where khedmatpk = " + Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value).ToString(CultureInfo.InvariantCulture) + " and fpCode = " + PublicVars.fpCode.ToString());
+                        DBManagement.MainAction.PublicIUD("delete from cyleniaKhadamatPrice where khedmatpk = " + Convert.ToInt64(dt2.Rows[0]["pk"]).ToString(CultureInfo.InvariantCulture) + " and fpCode = " + PublicVars.fpCode.ToString());
                         for (int i = 0; i < grid3.Rows.Count; i++)
                         {
                             if (grid3["price", i].Value != null)
@@ -253,7 +252,7 @@ namespace CyleNia.CarDossiers
                                     {
                                         DBManagement.MainDB.CyleniaKhadamatPrice.Reset();
                                         DBManagement.MainDB.CyleniaKhadamatPrice.CyleniaKhadamatPrice_fpCode = PublicVars.fpCode;
-                                        DBManagement.MainDB.CyleniaKhadamatPrice.CyleniaKhadamatPrice_khedmatPK = Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value);
+                                        DBManagement.MainDB.CyleniaKhadamatPrice.CyleniaKhadamatPrice_khedmatPK = Convert.ToInt64(dt2.Rows[0]["pk"]);
                                         DBManagement.MainDB.CyleniaKhadamatPrice.CyleniaKhadamatPrice_price = Convert.ToDouble(grid3["price", i].Tag);
                                         DBManagement.MainDB.CyleniaKhadamatPrice.CyleniaKhadamatPrice_modelPK = Convert.ToInt64(grid3["pk3", i].Value);
                                         DBManagement.MainDB.CyleniaKhadamatPrice.Insert(PublicVars.publicConString);
