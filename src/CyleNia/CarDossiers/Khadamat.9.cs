@@ -284,7 +284,8 @@ namespace CyleNia.CarDossiers
         /// </summary>
         private void grid2_MouseClick(object sender, MouseEventArgs e)
         {
-            this.grid2.CurrentCell = this.grid2.Rows[this.grid2.CurrentCell.RowIndex].Cells[1];
+            if (this.grid2.CurrentCell != null)
+                this.grid2.CurrentCell = this.grid2.Rows[this.grid2.CurrentCell.RowIndex].Cells[1];
         }
 
         /// <summary>
@@ -414,6 +415,7 @@ namespace CyleNia.CarDossiers
                 }
                 catch { MessageBox.Show(row.ToString()); }
             }
+            System.Threading.Thread.CurrentThread.CurrentCulture = ci;
         }
 
         protected override void Dispose(bool disposing)
