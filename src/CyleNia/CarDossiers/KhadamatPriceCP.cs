@@ -98,6 +98,10 @@ namespace CyleNia.CarDossiers
                                 grid1.Rows[grid1.CurrentCell.RowIndex].Cells["minPrice2"].Tag = grid1.Rows[grid1.CurrentCell.RowIndex].Cells["minPrice2"].Value.ToString().Replace(",", "");
                                 grid1.Rows[grid1.CurrentCell.RowIndex].Cells["minPrice2"].Value = Class1.money(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["minPrice2"].Tag.ToString());
                             }
+                            else
+                            {
+                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["minPrice2"].Tag = 0;
+                            }
                         }
                     }
                 }
@@ -354,6 +358,7 @@ namespace CyleNia.CarDossiers
                                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         textBox1.Text = string.Empty;
                         textBox1.Focus();
+                        break;
                     }
                 }
             }
