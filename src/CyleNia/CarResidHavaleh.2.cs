@@ -113,7 +113,7 @@ namespace CyleNia
 					{
 						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Value = dataTable3.Rows[0]["code"].ToString() + " " + dataTable3.Rows[0]["name"].ToString();
 						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Tag = dataTable3.Rows[0]["code"].ToString();
-						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["serial"].Tag = dataTable3.Rows[0]["serialNo"].ToString();
+						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["serial"].Value = dataTable3.Rows[0]["serialNo"].ToString();
 						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value = dataTable3.Rows[0]["pk"].ToString();
 						this.GetUnit();
 					}
