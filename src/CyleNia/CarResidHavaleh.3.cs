@@ -16,6 +16,7 @@ namespace CyleNia
 
             
             Class1 c = new Class1();
+            bool invoiced = false;
             DataTable dt = new DataTable();
          
             // Loads the voucher header by dPK within the current fpCode and skips rows of type
@@ -140,6 +141,7 @@ namespace CyleNia
                     // which voucher it shows but no longer treats it as the one being edited.
                     firstPK = dPK;
                     dPK = 0;
+                    invoiced = true;
 
                     MessageBox.Show("  کاربر گرامی ، برای این حواله فاکتور صادر شده است ، بنابراین قابل تغییر یا حذف نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     toolStripButton2.Enabled = false;
@@ -148,19 +150,22 @@ namespace CyleNia
             }
 
             // This date-lock check runs after the invoice check, so its result decides the final
-            // state of both buttons. Any exception is swallowed, which leaves the buttons as the
-            // code above set them.
+            // state of both buttons, except that an invoiced voucher stays locked. Any exception
+            // is swallowed, which leaves the buttons as the code above set them.
             try
             {
                 DataTable prev = new DataTable();
                
                 prev = MainAction.PublicSelect("select * from PrevDateUsers where fpCode = " + PublicVars.fpCode.ToString());
                 // When PrevDateUsers has no rows for this fpCode, no date lock applies and both
-                // buttons are enabled.
+                // buttons are enabled unless the voucher has an invoice.
                 if (prev.Rows.Count == 0)
                 {
-                    toolStripButton2.Enabled = true;
-                    toolStripButton3.Enabled = true;
+                    if (!invoiced)
+                    {
+                        toolStripButton2.Enabled = true;
+                        toolStripButton3.Enabled = true;
+                    }
                     
                 }
                 else
