@@ -307,7 +307,7 @@ namespace CyleNia
 											Public.PublicVars.fpCode,
 											this.firstFactorNo,
 											this.factorType);
-										dataTable2 = CarResidHavaleh.SelectTable("select pk from factorHeader where fpCode = @p0 and code = @p1 and factorType = @p2", Public.PublicVars.fpCode, this.firstFactorNo, this.factorType);
+										dataTable2 = CarResidHavaleh.SelectTable("select pk from factorHeader where fpCode = @p0 and code = @p1 and factorType = @p2", Public.PublicVars.fpCode, this.nTextBox1.SimpleText, this.factorType);
 										long num = Convert.ToInt64(dataTable2.Rows[0]["pk"]);
 										for (int l = 0; l < this.grid1.Rows.Count - 1; l++)
 										{
@@ -341,7 +341,7 @@ namespace CyleNia
 															factorBody.littleUnitQuantity = Convert.ToDouble(this.grid1["littleUnitQuantity", l].Tag);
 															factorBody.productPK = Convert.ToInt64(this.grid1["kalaPK", l].Value);
 															factorBody.unitPK = Convert.ToInt64(this.grid1["vahedPK", l].Value);
-															factorBody.quantity = Convert.ToInt64(this.grid1["quan", l].Value);
+															factorBody.quantity = Convert.ToDouble(this.grid1["quan", l].Value);
 															factorBody.fpCode = Public.PublicVars.fpCode;
 															factorBody.Insert(Public.PublicVars.publicConString);
 														}
