@@ -256,8 +256,8 @@ namespace CyleNia
                 report["receptionCode"] = this.nTextBox3.Text.Trim();
                 report["Car"] = this.nTextBox5.Text.Trim();
                 report["userName"] = this.comboBox1.SelectedItem;
-                report["motorNo"] = this.nTextBox6.Text.Trim();
-                report["shasiNo"] = this.nTextBox7.Text.Trim();
+                report["motorNo"] = this.nTextBox7.Text.Trim();
+                report["shasiNo"] = this.nTextBox6.Text.Trim();
                 report["pelak"] = this.textBox1.Text.Trim();
                 report["darkhastNo"] = this.nTextBox2.Text.Trim();
                 report["name"] = this.nTextBox4.Text.Trim();
@@ -265,8 +265,8 @@ namespace CyleNia
 
                 view1.Report.Show(this);
             }
-            catch
-            { }
+            catch (Exception w)
+            { MessageBox.Show(w.Message); }
         }
         private void چاپToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -309,8 +309,9 @@ namespace CyleNia
                 view1.Report.Show(this);
 
             }
-            catch
+            catch (Exception w)
             {
+                MessageBox.Show(w.Message);
             }
         }
         private void Print2Btn_Click(object sender, EventArgs e)
