@@ -431,7 +431,7 @@ namespace CyleNia
 
 		/// <summary>
 		/// Prints the voucher straight to the printer, with no dialog. Any failure, such as a
-		/// missing report file or a null cell, is swallowed and nothing is printed.
+		/// missing report file or a null cell, is shown in a message and nothing is printed.
 		/// </summary>
 		private void printA4OnTime()
 		{
@@ -486,14 +486,15 @@ namespace CyleNia
 				stiReport["darkhastNo"] = this.nTextBox2.Text.Trim();
 				stiReport["receptionCode"] = this.nTextBox3.Text.Trim();
 				stiReport["Car"] = this.nTextBox5.Text.Trim();
-				stiReport["motorNo"] = this.nTextBox6.Text.Trim();
-				stiReport["shasiNo"] = this.nTextBox7.Text.Trim();
+				stiReport["motorNo"] = this.nTextBox7.Text.Trim();
+				stiReport["shasiNo"] = this.nTextBox6.Text.Trim();
 				stiReport["darkhastNo"] = this.nTextBox2.Text.Trim();
 				stiReport["name"] = this.nTextBox4.Text.Trim();
 				stiViewerControl.Report.Print(false);
 			}
-			catch
+			catch (Exception ex)
 			{
+				System.Windows.Forms.MessageBox.Show(ex.Message, "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
 			}
 		}
 

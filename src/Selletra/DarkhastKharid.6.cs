@@ -301,8 +301,8 @@ namespace Selletra
                     report["receptionCode"] = nTextBox3.Text.Trim();
                     report["Car"] = nTextBox5.Text.Trim();
                     report["userName"] = comboBox1.SelectedItem;
-                    report["motorNo"] = nTextBox6.Text.Trim();
-                    report["shasiNo"] = nTextBox7.Text.Trim();
+                    report["motorNo"] = nTextBox7.Text.Trim();
+                    report["shasiNo"] = nTextBox6.Text.Trim();
                     report["pelak"] = textBox1.Text.Trim();
                     report["name"] = nTextBox4.Text.Trim();             
 

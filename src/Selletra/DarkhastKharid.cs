@@ -347,8 +347,8 @@ namespace Selletra
                 sti["sanadNo"] = nTextBox1.Text.Trim();
                 sti["receptionCode"] = nTextBox3.Text.Trim();
                 sti["Car"] = nTextBox5.Text.Trim();
-                sti["motorNo"] = nTextBox6.Text.Trim();
-                sti["shasiNo"] = nTextBox7.Text.Trim();
+                sti["motorNo"] = nTextBox7.Text.Trim();
+                sti["shasiNo"] = nTextBox6.Text.Trim();
                 sti["name"] = nTextBox4.Text.Trim();
 
                 // false means print without showing the print dialog. Any failure anywhere in this
