@@ -30,8 +30,9 @@ namespace CyleNia
             Stream stream = client.OpenRead("http://crm.example/crm/plugin/vendor-software/vehicle_request_json.php");
             StreamReader reader = new StreamReader(stream);
             String content = reader.ReadToEnd();
-            JArray jsonVal = JArray.Parse(content);
+            reader.Close();
             stream.Close();
+            JArray jsonVal = JArray.Parse(content);
 
             string columnResult = string.Empty;
 
@@ -313,7 +314,7 @@ namespace CyleNia
                     descFilesContent = descFilesContent.Trim();
                 }
 
-                if (saveMode == "local")
+                if (saveMode == "local" && File.Exists(savePath))
                 {
                     descFilesContent = File.ReadAllText(savePath);
                     descFilesContent = descFilesContent.Trim();
@@ -612,19 +613,25 @@ namespace CyleNia
         public static string GetResponse()
         {
             WebResponse response = request.GetResponse();
-            status1 = ((HttpWebResponse)response).StatusDescription;
-            dataStream = response.GetResponseStream();
-            StreamReader reader = new StreamReader(dataStream);
-            string responseFromServer = reader.ReadToEnd();
-            reader.Close();
-            dataStream.Close();
-            response.Close();
-            return responseFromServer;
+            try
+            {
+                status1 = ((HttpWebResponse)response).StatusDescription;
+                dataStream = response.GetResponseStream();
+                StreamReader reader = new StreamReader(dataStream);
+                string responseFromServer = reader.ReadToEnd();
+                reader.Close();
+                dataStream.Close();
+                return responseFromServer;
+            }
+            finally
+            {
+                response.Close();
+            }
         }
         public static void MyWebRequest(string url, string method, string data)
         {
             request = WebRequest.Create(url);
-            request.Method = "POST";
+            request.Method = method;
             string postData = data;
             byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(postData);
             request.ContentType = "application/x-www-form-urlencoded";
