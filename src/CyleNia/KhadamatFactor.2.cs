@@ -411,6 +411,10 @@ namespace CyleNia
                 {
                     result1 = JsonConvert.SerializeObject(result);
                 }
+                else if (result.Length == 0)
+                {
+                    result1 = lastData;
+                }
                 else
                 {
                     // Merging two JSON arrays: drop the old closing ']', add a comma, then drop
