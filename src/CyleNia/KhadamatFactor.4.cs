@@ -53,14 +53,13 @@ namespace CyleNia
                 }
                 if (e.KeyCode == Keys.F5)
                 {
-                    // The discount column is checked twice under F5, so combo1ExShow runs two
-                    // times for one key press. Only the second pass sets wichFocus to
-                    // "takhfifprice".
+                    // The discount column is checked twice under F5. The first pass only sets
+                    // wichFocus to "takhfifprice", and the second pass opens combo1ExShow once.
                     if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "takhfifprice")
                     {
                         if (Class1.SetTakhfifAccess(Convert.ToInt64(PublicVars.userPK)))
                         {
-                            combo1ExShow( );
+                            wichFocus = "takhfifprice";
                         }
 
                     }
@@ -213,8 +212,8 @@ namespace CyleNia
                 deletedRecord.Clear();
                 residHavalehPK1.Clear();
                 // dontShowAnyBox stays true during the reset so that change handlers fired by the
-                // resets below can skip their pop-ups. It is set back to false only at the end of
-                // a successful reset.
+                // resets below can skip their pop-ups. It is set back to false at the end of the
+                // reset, or when the reset fails.
                 dontShowAnyBox = true;
                 panelEx1.Enabled = true;
                 tabControl1.Enabled = true;
@@ -316,6 +315,7 @@ namespace CyleNia
             }
             catch (Exception ex)
             {
+                dontShowAnyBox = false;
                 MessageBox.Show(ex.Message);
 
             }
