@@ -171,9 +171,8 @@ namespace CyleNia
                     }
                     else
                     {
-                        // Dates outside the active fiscal period fail silently: nothing is saved
-                        // and no message is shown. Execution still reaches the form reset at the
-                        // end.
+                        // Dates outside the active fiscal period are not saved: a message is shown
+                        // and the method returns, keeping the entered data.
                         if (Public.Class1.IsDateInFPRange(calendar2.GetDate(), Public.PublicVars.fpCode))
                         {
                             Public.Class1 clss = new Public.Class1();
@@ -197,10 +196,9 @@ namespace CyleNia
                                     {
                                         // HP keeps the previous headerPK so its accounting
                                         // documents can be removed below. headerPK is reset to 0
-                                        // so a fresh record is created. After this point headerPK
-                                        // stays 0 for the rest of the new branch. HPK holds the
-                                        // inserted key, and the receivables dialog at the end
-                                        // receives headerPK, which is 0.
+                                        // so a fresh record is created. headerPK stays 0 until the
+                                        // header is inserted, then takes the inserted key HPK,
+                                        // which the receivables dialog at the end receives.
                                         long HP = this.headerPK;
                                         this.headerPK = 0;
                                         if (this.goNew)
@@ -266,6 +264,7 @@ namespace CyleNia
                                             {
                                                 MessageBox.Show("کد فاکتور قبلا ثبت شده است ، لطفا کد دیگری وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                                 nTextBox5.Focus();
+                                                return;
                                             }
                                             else
                                             {
@@ -400,6 +399,7 @@ namespace CyleNia
                                                 // throws after the header has already been stored.
                                                 dtHeader = Public.DBManagement.MainAction.PublicSelect("select pk from factorHeader where factorType = '" + this.factorType + "' and fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + SqlNumber(this.nTextBox5.SimpleText));
                                                 long HPK = Convert.ToInt64(dtHeader.Rows[0]["pk"]);
+                                                this.headerPK = HPK;
                                                 if (this.factorType != "pishfactorforooshcarfix")
                                                 {
                                                     // Each linked receipt or delivery record is tied to
@@ -763,6 +763,7 @@ namespace CyleNia
                                                 for (int i = 0; i < residHavalehPK.Count; i++)
                                                 {
                                                     Public.DBManagement.MainDB.FactorRH.Reset();
+                                                    Public.DBManagement.MainDB.FactorRH.FactorRH_factorPK = this.headerPK;
                                                     Public.DBManagement.MainDB.FactorRH.FactorRH_fpCode = Public.PublicVars.fpCode;
                                                     Public.DBManagement.MainDB.FactorRH.FactorRH_rhPK = Convert.ToInt64(residHavalehPK[i]);
                                                     Public.DBManagement.MainDB.FactorRH.Insert(Public.PublicVars.publicConString);
@@ -865,9 +866,12 @@ namespace CyleNia
                                                         }
                                                         data.description = this.grid1["description", i].Value.ToString();
                                                         data.mostarName = this.grid1["mostarName", i].Value.ToString();
-                                                        // Unlike the new branch, a null visitor Tag is not
-                                                        // replaced here, so it throws for a newly added row
-                                                        // that has no visitor.
+                                                        // As in the new branch, a null visitor Tag is
+                                                        // replaced with an empty string.
+                                                        if (this.grid1["visitor", i].Tag == null)
+                                                        {
+                                                            this.grid1["visitor", i].Tag = string.Empty;
+                                                        }
                                                         data.visitors = this.grid1["visitor", i].Tag.ToString();
                                                         data.mostarPK = Convert.ToInt64(this.grid1["mostarName", i].Tag);
                                                         data.headerCode = this.headerPK;
@@ -880,10 +884,10 @@ namespace CyleNia
                                                         data.totalPrice1 = Convert.ToInt64(this.grid1["totalPrice1", i].Tag);
                                                         data.totalPrice2 = Convert.ToInt64(this.grid1["totalPrice2", i].Tag);
                                                         data.totalPrice3 = Convert.ToInt64(this.grid1["totalPrice3", i].Tag);
-                                                        // afPercent is truncated to a whole number on this
-                                                        // path, so 9.5 is stored as 9. The update path below
-                                                        // sends the cell value as written.
-                                                        data.afPercent = Convert.ToInt64(this.grid1["afpercent", i].Value);
+                                                        // afPercent keeps its fraction on this path, as in
+                                                        // the new branch. The update path below sends the
+                                                        // cell value as written.
+                                                        data.afPercent = Convert.ToDouble(this.grid1["afpercent", i].Value);
                                                         data.afPrice = Convert.ToDouble(this.grid1["afPrice", i].Tag);
                                                         data.uniqPrice = Convert.ToInt64(this.grid1["uniqPrice", i].Tag);
                                                         data.unitPK = Convert.ToInt64(this.grid1["vahedPK", i].Value);
@@ -1026,7 +1030,7 @@ namespace CyleNia
                                                         data.totalPrice1 = Convert.ToInt64(this.grid2["totalPrice1_1", i].Tag);
                                                         data.totalPrice2 = Convert.ToInt64(this.grid2["totalPrice2_1", i].Tag);
                                                         data.totalPrice3 = Convert.ToInt64(this.grid2["totalPrice3_1", i].Tag);
-                                                        data.afPercent = Convert.ToInt64(this.grid2["afPercent1", i].Value);
+                                                        data.afPercent = Convert.ToDouble(this.grid2["afPercent1", i].Value);
                                                         data.afPrice = Convert.ToDouble(this.grid2["afPrice1", i].Tag);
                                                         data.uniqPrice = Convert.ToInt64(this.grid2["uniqPrice1", i].Tag);
                                                         data.quantity = Convert.ToDouble(this.grid2["quan1", i].Value);
@@ -1084,10 +1088,9 @@ namespace CyleNia
                                                         // total. For example, totalPrice3 150000 with
                                                         // sahmSherkat 40 gives 60000. The percent columns
                                                         // themselves are not changed here. The numbers are
-                                                        // written with the current culture's ToString, so
-                                                        // the result must format with '.' as the decimal
-                                                        // separator to form valid SQL.
-                                                        Public.DBManagement.MainAction.PublicIUD("update CarFactorKhadamatInfo set sahmSherkatPrice = " + (Convert.ToDouble(this.grid2["totalPrice3_1", i].Tag) * Convert.ToDouble(this.grid2["sahmSherkat", i].Value) / 100).ToString() + ",sahmPeymankarPrice = " + (Convert.ToDouble(this.grid2["totalPrice3_1", i].Tag) * Convert.ToDouble(this.grid2["sahmPeymankar", i].Value) / 100).ToString() + " where factorPK = " + this.headerPK.ToString() + " and khedmatPK = " + SqlNumber(this.grid2["kalaPK1", i].Value));
+                                                        // written with the invariant culture, so '.' is
+                                                        // the decimal separator and the SQL stays valid.
+                                                        Public.DBManagement.MainAction.PublicIUD("update CarFactorKhadamatInfo set sahmSherkatPrice = " + (Convert.ToDouble(this.grid2["totalPrice3_1", i].Tag) * Convert.ToDouble(this.grid2["sahmSherkat", i].Value) / 100).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",sahmPeymankarPrice = " + (Convert.ToDouble(this.grid2["totalPrice3_1", i].Tag) * Convert.ToDouble(this.grid2["sahmPeymankar", i].Value) / 100).ToString(System.Globalization.CultureInfo.InvariantCulture) + " where factorPK = " + this.headerPK.ToString() + " and khedmatPK = " + SqlNumber(this.grid2["kalaPK1", i].Value));
                                                     }
 
                                                 }
@@ -1235,11 +1238,13 @@ namespace CyleNia
                                     {
                                         Selletra.BedehkarList bedehkar = new Selletra.BedehkarList(this.combo1PK[this.comboBox1.SelectedIndex].ToString(), this.calendar2.GetDate(), Convert.ToDouble(this.label9.Tag), "carfixforoosh", this.headerPK);
                                         bedehkar.ShowDialog();
+                                        bedehkar.Dispose();
                                     }
                                     if (a.Rows[0]["sendPriceToDaryaft"].ToString() == "0")
                                     {
                                         Selletra.BedehkarList bedehkar = new Selletra.BedehkarList(this.combo1PK[this.comboBox1.SelectedIndex].ToString(), this.calendar2.GetDate(), 0, "carfixforoosh", this.headerPK);
                                         bedehkar.ShowDialog();
+                                        bedehkar.Dispose();
                                     }
                                 }
                             }
@@ -1247,10 +1252,14 @@ namespace CyleNia
                             // neither "new" nor "edit" and saves nothing.
                             this.status = string.Empty;
                         }
+                        else
+                        {
+                            MessageBox.Show("تاریخ وارد شده خارج از محدوده سال مالی است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
                     }
                     this.residHavalehDate = string.Empty;
-                    // Resets the form after every path that reaches here, including a date outside
-                    // the fiscal period.
+                    // Resets the form after every path that reaches here.
                     toolStripButton1.PerformClick();
                 }
                 catch (Exception error)

@@ -1136,12 +1136,14 @@ namespace Selletra
                                                 {
                                                     BedehkarList bdf = new BedehkarList(comboBox1.Tag.ToString(), calendar2.GetDate(), Convert.ToDouble(label9.Tag), factorType, hpk);
                                                     bdf.ShowDialog();
+                                                    bdf.Dispose();
                                                 }
 
                                                 if (dtrj.Rows[0]["sendPriceToDaryaft"].ToString() == "0")
                                                 {
                                                     BedehkarList bdf = new BedehkarList(comboBox1.Tag.ToString(), calendar2.GetDate(), 0, factorType, hpk);
                                                     bdf.ShowDialog();
+                                                    bdf.Dispose();
                                                 }
                                             }
 

@@ -793,11 +793,17 @@ namespace Customization.CylaNo
                                             {
                                                 if (khazanehSetting.Rows[0]["sendPriceToDaryaft"].ToString() == "1")
                                                 {
-                                                    new Selletra.BedehkarList(this.comboBox1.Tag.ToString(), this.calendar2.GetDate(), Convert.ToDouble(this.label9.Tag), this.factorType, newHeaderPK).ShowDialog();
+                                                    using (Selletra.BedehkarList bedehkar = new Selletra.BedehkarList(this.comboBox1.Tag.ToString(), this.calendar2.GetDate(), Convert.ToDouble(this.label9.Tag), this.factorType, newHeaderPK))
+                                                    {
+                                                        bedehkar.ShowDialog();
+                                                    }
                                                 }
                                                 if (khazanehSetting.Rows[0]["sendPriceToDaryaft"].ToString() == "0")
                                                 {
-                                                    new Selletra.BedehkarList(this.comboBox1.Tag.ToString(), this.calendar2.GetDate(), 0.0, this.factorType, newHeaderPK).ShowDialog();
+                                                    using (Selletra.BedehkarList bedehkar = new Selletra.BedehkarList(this.comboBox1.Tag.ToString(), this.calendar2.GetDate(), 0.0, this.factorType, newHeaderPK))
+                                                    {
+                                                        bedehkar.ShowDialog();
+                                                    }
                                                 }
                                             }
                                         }
