@@ -43,8 +43,8 @@ namespace CyleNia
                 double totalKhadamat = 0;
                 int i = 0;
                 // The last grid row is skipped (Count - 1), which is the new-row placeholder of an
-                // editable grid. A row that throws anywhere in its body is silently dropped and
-                // adds nothing to totalProducts.
+                // editable grid. A row that throws anywhere in its body ends the whole print, and
+                // its message is shown; a blank line with no product is left out.
                 while (i< grid1.Rows.Count - 1)
                 {
                     try
@@ -54,18 +54,24 @@ namespace CyleNia
                         DataTable dtsrch = new DataTable();
                         // When mostarName is set and not "0", the row takes its code and name from
                         // the product whose pk is in mostarName's Tag instead of the product
-                        // column. If that lookup finds no row, the indexing on the next lines
-                        // throws, and the whole grid row is dropped by the catch.
-                        if ((grid1["mostarName", i].Value.ToString() != String.Empty) && (grid1["mostarName", i].Value.ToString() != "0"))
+                        // column. If that lookup finds no row, code and name come from the
+                        // product column and the serial is left empty.
+                        if ((Convert.ToString(grid1["mostarName", i].Value) != String.Empty) && (Convert.ToString(grid1["mostarName", i].Value) != "0"))
                         {
                             dtsrch = DBManagement.MainAction.PublicSelect("select code,name,serialNo from products where pk = " + grid1["mostarName", i].Tag + " and fpCode = " + PublicVars.fpCode);
                             if (dtsrch.Rows.Count < 1)
+                            {
                                 serial = String.Empty;
+                                nr["productCode"] = grid1["product", i].Tag.ToString();
+                                nr["productName"] = grid1["product", i].Value.ToString().Trim();
+                            }
                             else
+                            {
                                 serial = dtsrch.Rows[0]["serialNo"].ToString();
-                            nr["productCode"] = dtsrch.Rows[0]["code"].ToString();
+                                nr["productCode"] = dtsrch.Rows[0]["code"].ToString();
+                                nr["productName"] = dtsrch.Rows[0]["name"].ToString().Trim();
+                            }
                             nr["serial"] = serial;
-                            nr["productName"] = dtsrch.Rows[0]["name"].ToString().Trim();
                         }
                         else
                         {
@@ -84,8 +90,8 @@ namespace CyleNia
                         nr["quantity"] = Convert.ToDouble(grid1["quan", i].Value);
                         nr["unit"] = grid1["unit", i].Value.ToString();
                         // Prices are read from each cell's Tag, not its Value, so the Tag must
-                        // hold a number. A null Tag converts to 0, and a non-numeric Tag drops the
-                        // row.
+                        // hold a number. A null Tag converts to 0, and a non-numeric Tag ends the
+                        // print.
                         nr["totalPrice1"] = Convert.ToDouble(grid1["totalPrice1", i].Tag);
                         nr["takhfifPrice"] = Convert.ToDouble(grid1["takhfifPrice", i].Tag);
                         nr["totalPrice2"] = Convert.ToDouble(grid1["totalPrice2", i].Tag);
@@ -110,7 +116,8 @@ namespace CyleNia
                     }
                     catch
                     {
-
+                        if (Convert.ToString(grid1["kalaPK", i].Value) != String.Empty)
+                            throw;
                     }
                     i = i + 1;
                 }
@@ -143,7 +150,8 @@ namespace CyleNia
                     }
                     catch
                     {
-
+                        if (Convert.ToString(grid2["kalaPK1", i].Value) != String.Empty)
+                            throw;
                     }
                     i = i + 1;
                 }
@@ -215,15 +223,20 @@ namespace CyleNia
                 dt1 = DBManagement.MainAction.PublicSelect("select * from settingSelleTra where fpCode = " + PublicVars.fpCode);
                 string bedehi = string.Empty;
 
-                // An empty printshowBedehi hides the balance labels Text57 and Text58 without a
-                // try, so a layout that lacks those components fails here. The other branch guards
-                // the same calls. This also indexes dt1.Rows[0] directly, so there must be a
+                // An empty printshowBedehi hides the balance labels Text57 and Text58, and a
+                // layout that lacks those components is skipped, as in the other branch.
+                // This also indexes dt1.Rows[0] directly, so there must be a
                 // settings row for this fpCode.
                 if (dt1.Rows[0]["printshowBedehi"].ToString() == string.Empty)
                 {
                     bedehi = "--";
-                    (report1["Text57"] as Stimulsoft.Report.Components.StiText).Enabled = false;
-                    (report1["Text58"] as Stimulsoft.Report.Components.StiText).Enabled = false;
+                    try
+                    {
+                        (report1["Text57"] as Stimulsoft.Report.Components.StiText).Enabled = false;
+                        (report1["Text58"] as Stimulsoft.Report.Components.StiText).Enabled = false;
+                    }
+                    catch
+                    { }
                 }
                 else
                 {
