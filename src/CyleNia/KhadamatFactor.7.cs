@@ -49,8 +49,8 @@ namespace CyleNia
                 for (int i = 0; i < (this.grid1.Rows.Count - 1); i++)
                 {
                     // A row that throws while being read (missing Tag, null Value, non-numeric
-                    // text) is dropped silently, so the printed lines and the products total can
-                    // lose rows without any message.
+                    // text) ends the whole print, and its message is shown; a blank line with no
+                    // product is left out.
                     try
                     {
                         DataRow row = table.NewRow();
@@ -59,22 +59,24 @@ namespace CyleNia
                         // When mostarName holds something other than empty or "0", code, name and
                         // serial are looked up by the pk in its Tag; otherwise they come from the
                         // product cell and the serial from kalapk.
-                        if ((this.grid1["mostarName", i].Value.ToString() != string.Empty) && (this.grid1["mostarName", i].Value.ToString() != "0"))
+                        if ((Convert.ToString(this.grid1["mostarName", i].Value) != string.Empty) && (Convert.ToString(this.grid1["mostarName", i].Value) != "0"))
                         {
                             table2 = Public.DBManagement.MainAction.PublicSelect("select code,name,serialNo from products where pk = " + this.grid1["mostarName", i].Tag?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-                            // An empty lookup only clears the serial; the next line still reads
-                            // Rows[0], which throws and drops the row through the catch below.
+                            // An empty lookup takes code and name from the product cell and
+                            // leaves the serial empty.
                             if (table2.Rows.Count < 1)
                             {
                                 str = string.Empty;
+                                row["productCode"] = this.grid1["product", i].Tag.ToString();
+                                row["productName"] = this.grid1["product", i].Value.ToString().Trim();
                             }
                             else
                             {
                                 str = table2.Rows[0]["serialNo"].ToString();
+                                row["productCode"] = table2.Rows[0]["code"].ToString();
+                                row["productName"] = table2.Rows[0]["name"].ToString().Trim();
                             }
-                            row["productCode"] = table2.Rows[0]["code"].ToString();
                             row["serial"] = str;
-                            row["productName"] = table2.Rows[0]["name"].ToString().Trim();
                         }
                         else
                         {
@@ -114,6 +116,8 @@ namespace CyleNia
                     }
                     catch
                     {
+                        if (Convert.ToString(this.grid1["kalaPK", i].Value) != string.Empty)
+                            throw;
                     }
                 }
                 // Service rows share the parts table schema; they have no serial or daghi, and
@@ -140,6 +144,8 @@ namespace CyleNia
                     }
                     catch
                     {
+                        if (Convert.ToString(this.grid2["kalaPK1", j].Value) != string.Empty)
+                            throw;
                     }
                 }
                 StiReport report = new StiReport();
