@@ -45,7 +45,8 @@ namespace CyleNia
 
 
                 // The last grid row is skipped, so the grid's trailing empty row is never printed;
-                // a row whose lookup or conversion throws is silently left out of the invoice.
+                // a row whose lookup or conversion throws ends the print, and its message is shown;
+                // a blank line with no product is left out.
                 for (int j = 0; j < grid1.Rows.Count - 1; j++)
                 {
                     try
@@ -58,13 +59,14 @@ namespace CyleNia
                         // chosen by key, so name and serial both come from the products table
                         // through the cell's Tag; otherwise the serial is looked up by kalapk and
                         // the name is taken from the grid as typed.
-                        if (grid1["mostarName", j].Value.ToString() != string.Empty && grid1["mostarName", j].Value.ToString() != "0")
+                        if (Convert.ToString(grid1["mostarName", j].Value) != string.Empty && Convert.ToString(grid1["mostarName", j].Value) != "0")
                         {
-                            // An empty Tag makes long.Parse throw, which drops this row through
-                            // the inner catch rather than aborting the print.
+                            // An empty Tag makes long.Parse throw, which ends the print. If the
+                            // lookup finds no row, the name comes from the product column and the
+                            // serial is left empty.
                             p = MainAction.PublicSelect("select code,name,serialNo from products" + $" where pk = {long.Parse(grid1["mostarName", j].Tag?.ToString())} and fpCode = {PublicVars.fpCode.ToString()}");
-                            r["serial"] = p.Rows[0]["serialNo"];
-                            r["Name"] = p.Rows[0]["name"].ToString().Trim();
+                            r["serial"] = p.Rows.Count < 1 ? string.Empty : p.Rows[0]["serialNo"];
+                            r["Name"] = p.Rows.Count < 1 ? grid1["product", j].Value.ToString().Trim() : p.Rows[0]["name"].ToString().Trim();
                         }
 
                         else
@@ -83,7 +85,11 @@ namespace CyleNia
                         dt.Rows.Add(r);
                     }
 
-                    catch { }
+                    catch
+                    {
+                        if (Convert.ToString(grid1["kalaPK", j].Value) != string.Empty)
+                            throw;
+                    }
                 }
 
                 StiReport report = new StiReport();
@@ -121,7 +127,7 @@ namespace CyleNia
                     // phone or address parts add no leading or trailing spaces.
                     report["buyerName"] = (c.Rows[0]["HAFamily"].ToString() + " " + c.Rows[0]["HAName"].ToString() + " " + c.Rows[0]["HoName"].ToString()).Trim();
                     report["buyerTel"] = (c.Rows[0]["HAHomeTel"].ToString() + " " + c.Rows[0]["HAWorkTel"].ToString() + " " + c.Rows[0]["Hamobile"].ToString()).Trim();
-                    report["buyerAddress"] = (c.Rows[0]["HAHomeAddress"].ToString() + " " + c.Rows[0]["HAWorkAddress"].ToString() + " " + c.Rows[0]["HaMainOfficeAddress"].ToString()).Trim();
+                    report["buyerAddress"] = (c.Rows[0]["HAHomeAddress"].ToString() + " " + c.Rows[0]["HAWorkAddress"].ToString() + " " + c.Rows[0]["HOMainOfficeAddress"].ToString()).Trim();
                 }
 
                 catch { }
