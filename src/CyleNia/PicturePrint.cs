@@ -37,10 +37,20 @@ namespace CyleNia
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         radGridView1.Rows.AddNew();
-                        // Image.FromFile keeps the file open until the image is disposed. A
-                        // missing or unreadable file throws, and the empty catch below then stops
-                        // the loop, so any later photos are not listed either.
-                        radGridView1.Rows[radGridView1.Rows.Count - 1].Cells["picture"].Value = Image.FromFile(dt.Rows[i]["fileName"].ToString());
+                        // The image is copied into memory so the file is not held open. A
+                        // missing or unreadable file is reported and the remaining photos are
+                        // still listed.
+                        try
+                        {
+                            using (Image img = Image.FromFile(dt.Rows[i]["fileName"].ToString()))
+                            {
+                                radGridView1.Rows[radGridView1.Rows.Count - 1].Cells["picture"].Value = new Bitmap(img);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
                         radGridView1.Rows[radGridView1.Rows.Count - 1].Cells["address"].Value = dt.Rows[i]["fileName"].ToString();
                         // A height of 100 gives room for the Zoom-layout thumbnail in the picture
                         // column.
@@ -49,7 +59,10 @@ namespace CyleNia
                 }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         private void buttonX1_Click(object sender, EventArgs e)
         {
