@@ -78,7 +78,7 @@ namespace CyleNia
                 }
                 if (dt0.Rows[0]["CallCustomerTime"].ToString().Length > 3)
                 {
-                    maskedTextBox8.Text = dt0.Rows[0]["CallCustomerTime"].ToString().Substring(3, 2);
+                    maskedTextBox8.Text = dt0.Rows[0]["CallCustomerTime"].ToString().Substring(3, Math.Min(2, dt0.Rows[0]["CallCustomerTime"].ToString().Length - 3));
                 }
                 if (dt0.Rows[0]["changeTahvilDate"].ToString() != string.Empty)
                 {
@@ -90,7 +90,7 @@ namespace CyleNia
                 }
                 if (dt0.Rows[0]["changeTahvilTime"].ToString().Length > 3)
                 {
-                    maskedTextBox7.Text = dt0.Rows[0]["changeTahvilTime"].ToString().Substring(3, 2);
+                    maskedTextBox7.Text = dt0.Rows[0]["changeTahvilTime"].ToString().Substring(3, Math.Min(2, dt0.Rows[0]["changeTahvilTime"].ToString().Length - 3));
                 }
 
                 textBox7.Tag = dt0.Rows[0]["callCustomerCallerUser"].ToString();
@@ -115,7 +115,7 @@ namespace CyleNia
                 }
                 if (dt0.Rows[0]["peygiriTime"].ToString().Length > 3)
                 {
-                    maskedTextBox1.Text = dt0.Rows[0]["peygiriTime"].ToString().Substring(3, 2);
+                    maskedTextBox1.Text = dt0.Rows[0]["peygiriTime"].ToString().Substring(3, Math.Min(2, dt0.Rows[0]["peygiriTime"].ToString().Length - 3));
                 }
 
                 textBox9.Text = dt0.Rows[0]["anotherWorks"].ToString();
@@ -146,7 +146,7 @@ namespace CyleNia
                 }
                 if (dt0.Rows[0]["endTime"].ToString().Length > 3)
                 {
-                    maskedTextBox3.Text = dt0.Rows[0]["endTime"].ToString().Substring(3, 2);
+                    maskedTextBox3.Text = dt0.Rows[0]["endTime"].ToString().Substring(3, Math.Min(2, dt0.Rows[0]["endTime"].ToString().Length - 3));
                 }
 
                 textBox13.Text = dt0.Rows[0]["tahvilParking"].ToString();
@@ -166,7 +166,7 @@ namespace CyleNia
 
                 if (dt0.Rows[0]["tahvilTime"].ToString().Length > 3)
                 {
-                    maskedTextBox5.Text = dt0.Rows[0]["tahvilTime"].ToString().Substring(3, 2);
+                    maskedTextBox5.Text = dt0.Rows[0]["tahvilTime"].ToString().Substring(3, Math.Min(2, dt0.Rows[0]["tahvilTime"].ToString().Length - 3));
                 }
                 nTextBox2.Text = dt0.Rows[0]["tahvilKarkard"].ToString();
 
