@@ -211,7 +211,10 @@ namespace CyleNia.Reports1
             // very wide fixed date range, for every contact of type customer or eftetahiyeh in
             // this fpCode.
             CardexOneProductGrid grid = new CardexOneProductGrid(Convert.ToInt64(this.grid1["product", this.grid1.CurrentCell.RowIndex].Tag), "1300/01/01", "1450/01/01", customers, true, data, true);
-            grid.ShowDialog();
+            using (grid)
+            {
+                grid.ShowDialog();
+            }
         }
 
         private void InitializeComponent()
