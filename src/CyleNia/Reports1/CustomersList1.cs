@@ -90,7 +90,7 @@ namespace CyleNia.Reports1
         /// </summary>
         private void GoToNextPage()
         {
-            if (grid1.Rows.Count > 0)
+            if (grid1.Rows.Count > 0 && grid1.CurrentCell != null)
             {
                 Reports.ContactActionHistory frm = new Reports.ContactActionHistory(grid1["customerName", grid1.CurrentCell.RowIndex].Tag.ToString(), "1300/01/01 00:00:00", "1450/01/01 00:00:00");
                 frm.Show();
@@ -387,7 +387,7 @@ namespace CyleNia.Reports1
                             {
                                 if (dtFactorHeader.Rows[0]["takhfifat"] != DBNull.Value)
                                 {
-                                    takhfifat = (Convert.ToInt64(dtFactorHeader.Rows[0]["takhfifat"]));
+                                    takhfifat += (Convert.ToInt64(dtFactorHeader.Rows[0]["takhfifat"]));
                                 }
                             }
                             // The invoice-wide discount is read from the first returned row only,
