@@ -397,7 +397,7 @@ namespace CyleNia.Reports1
                 DataTable dtMaxTime = new DataTable();
                 // Rows are grouped per body row on that latest date, and only the first row's body
                 // and header keys are used.
-                dtMaxTime = DBManagement.MainAction.PublicSelect("select max(time) as maxTime, dkbody.pk as bodyPK,dkheader.pk as headerPK from dkheader inner join dkbody on dkheader.pk = dkbody.headerPK where dkheader.date = '" + SqlLiteral(dtMaxdate.Rows[0]["maxdate"].ToString()) + "' and dkbody.productPK = " + productPK + " and dkheader.fpCode = "+PublicVars.fpCode+" group by time,dkbody.pk,dkheader.pk");
+                dtMaxTime = DBManagement.MainAction.PublicSelect("select max(time) as maxTime, dkbody.pk as bodyPK,dkheader.pk as headerPK from dkheader inner join dkbody on dkheader.pk = dkbody.headerPK where dkheader.date = '" + SqlLiteral(dtMaxdate.Rows[0]["maxdate"].ToString()) + "' and dkbody.productPK = " + productPK + " and dkheader.fpCode = "+PublicVars.fpCode+" group by time,dkbody.pk,dkheader.pk order by time desc");
                 if (dtMaxTime.Rows.Count > 0)
                 {
                     DataTable dt = new DataTable();
