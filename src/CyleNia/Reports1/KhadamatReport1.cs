@@ -28,10 +28,10 @@ namespace CyleNia.Reports1 {
                 this.calendar2.SetDate("1450/01/01");
 
             // Appending 23:59:59 to the end date keeps the whole last day inside the range.
-            KhadamatReport2 frm = new KhadamatReport2(
-                this.calendar1.GetDate()+" 00:00:01" , 
-                this.calendar2.GetDate()+" 23:59:59");
-            frm.ShowDialog();
+            using (KhadamatReport2 frm = new KhadamatReport2(
+                this.calendar1.GetDate()+" 00:00:00" , 
+                this.calendar2.GetDate()+" 23:59:59"))
+                frm.ShowDialog();
         }
 
         private void KhadamatReport1_Load(object sender, System.EventArgs e) {
