@@ -414,7 +414,7 @@ namespace Dossiers.Mali
                     HesabMng hesabMng = new HesabMng("new", "group", 0, 0);
                     hesabMng.ShowDialog();
                     // The new node is added only when the record can be read back. A failure in
-                    // the dialog or the query is swallowed by the empty catch.
+                    // the dialog or the query shows its message.
                     if (retPK != 0)
                     {
                         RadTreeNode treeNode = new RadTreeNode();
@@ -432,9 +432,9 @@ namespace Dossiers.Mali
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -447,7 +447,7 @@ namespace Dossiers.Mali
         /// This creates a child under the selected node. The child's type is fixed by the selected
         /// node's level: a group (0) gets a kol, and so on down to tafsili3 (5), which gets a
         /// tafsili4. There is no branch for level 6 because tafsili4 has no children. With no
-        /// selection, SelectedNode.Level throws and the empty catch ends the call.
+        /// selection, SelectedNode.Level throws and the catch ends the call without a message.
         /// </summary>
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
@@ -640,9 +640,10 @@ namespace Dossiers.Mali
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                if (treeView1.SelectedNode != null)
+                    MessageBox.Show(ex.Message);
             }
         }
 
@@ -792,15 +793,16 @@ namespace Dossiers.Mali
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                if (treeView1.SelectedNode != null)
+                    MessageBox.Show(ex.Message);
             }
         }
 
         /// <summary>
         /// This deletes the selected record after a Yes confirmation. The node is removed only when
-        /// the matching Delete method returns true. All exceptions are swallowed.
+        /// the matching Delete method returns true. Exceptions show their message.
         /// </summary>
         private void toolStripButton4_Click(object sender, EventArgs e)
         {
@@ -973,9 +975,10 @@ namespace Dossiers.Mali
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                if (treeView1.SelectedNode != null)
+                    MessageBox.Show(ex.Message);
             }
         }
 
@@ -1229,7 +1232,7 @@ namespace Dossiers.Mali
                             // The dragged kol's code (tag segment 1) must be numeric. This looks
                             // for an existing kol with the same code under the target group to
                             // detect a clash.
-                            tbl = publicaction2.PublicSelectThread("select * from kol where code=" + Convert.ToInt64(tmp[1]) + " and grouppk = " + Convert.ToInt64(tmp1[0]), Public.PublicVars.publicConString);
+                            tbl = publicaction2.PublicSelectThread("select * from kol where code=" + Convert.ToInt64(tmp[1]) + " and grouppk = " + Convert.ToInt64(tmp1[0]) + " and pk <> " + Convert.ToInt64(tmp[0]), Public.PublicVars.publicConString);
                             long code = 0;
                             if (tbl.Rows.Count > 0)
                             {
@@ -1253,8 +1256,8 @@ namespace Dossiers.Mali
                             // The tag is rebuilt as "pk-code-name" with the code that is now in
                             // effect. For example, tag "7-101-Cash" given code 105 becomes
                             // "7-105-Cash".
-                            draggedNode.Tag = tmp[0] + "-" + code + "-" + tmp[2];
-                            draggedNode.Text = code + " - " + tmp[2];
+                            draggedNode.Tag = tmp[0] + "-" + code + "-" + string.Join("-", tmp, 2, tmp.Length - 2);
+                            draggedNode.Text = code + " - " + string.Join("-", tmp, 2, tmp.Length - 2);
 
                             targetNode.Nodes.Add(draggedNode);
                         }
@@ -1268,7 +1271,7 @@ namespace Dossiers.Mali
 
                             DataTable tbl = new DataTable();
                             Public.DBManagement.MainAction publicaction2 = new Public.DBManagement.MainAction();
-                            tbl = publicaction2.PublicSelectThread("select * from moeen where code=" + Convert.ToInt64(tmp[1]) + " and kolpk = " + Convert.ToInt64(tmp1[0]), Public.PublicVars.publicConString);
+                            tbl = publicaction2.PublicSelectThread("select * from moeen where code=" + Convert.ToInt64(tmp[1]) + " and kolpk = " + Convert.ToInt64(tmp1[0]) + " and pk <> " + Convert.ToInt64(tmp[0]), Public.PublicVars.publicConString);
                             long code = 0;
                             if (tbl.Rows.Count > 0)
                             {
@@ -1285,8 +1288,8 @@ namespace Dossiers.Mali
 
                             draggedNode.Remove();
 
-                            draggedNode.Tag = tmp[0] + "-" + code + "-" + tmp[2];
-                            draggedNode.Text = code + " - " + tmp[2];
+                            draggedNode.Tag = tmp[0] + "-" + code + "-" + string.Join("-", tmp, 2, tmp.Length - 2);
+                            draggedNode.Text = code + " - " + string.Join("-", tmp, 2, tmp.Length - 2);
 
                             targetNode.Nodes.Add(draggedNode);
                         }
@@ -1301,11 +1304,11 @@ namespace Dossiers.Mali
                             // From tafsili1 down, the parent link is held in the matching Related
                             // table, so only that row's parent column is changed. The code and
                             // name are kept, and the tag is rebuilt from the same segments.
-                            Public.DBManagement.MainAction.PublicIUD("update Tafsili1Related set moeenPK = " + Convert.ToInt64(tmp1[0]) + " where pk = " + Convert.ToInt64(tmp[0]) + " and fpCode = " + Public.PublicVars.fpCode);
+                            Public.DBManagement.MainAction.PublicIUD("update Tafsili1Related set moeenPK = " + Convert.ToInt64(tmp1[0]) + " where tafsili1PK = " + Convert.ToInt64(tmp[0]) + " and moeenPK = " + Convert.ToInt64(draggedNode.Parent.Tag.ToString().Split('-')[0]) + " and fpCode = " + Public.PublicVars.fpCode);
                             draggedNode.Remove();
 
-                            draggedNode.Tag = tmp[0] + "-" + tmp[1] + "-" + tmp[2];
-                            draggedNode.Text = tmp[1] + " - " + tmp[2];
+                            draggedNode.Tag = tmp[0] + "-" + tmp[1] + "-" + string.Join("-", tmp, 2, tmp.Length - 2);
+                            draggedNode.Text = tmp[1] + " - " + string.Join("-", tmp, 2, tmp.Length - 2);
 
                             targetNode.Nodes.Add(draggedNode);
                         }
@@ -1317,11 +1320,11 @@ namespace Dossiers.Mali
                             string[] tmp1 = new string[3];
                             tmp1 = targetNode.Tag.ToString().Split('-');
 
-                            Public.DBManagement.MainAction.PublicIUD("update Tafsili2Related set tafsili1PK = " + Convert.ToInt64(tmp1[0]) + " where pk = " + Convert.ToInt64(tmp[0]) + " and fpCode = " + Public.PublicVars.fpCode);
+                            Public.DBManagement.MainAction.PublicIUD("update Tafsili2Related set tafsili1PK = " + Convert.ToInt64(tmp1[0]) + " where tafsili2PK = " + Convert.ToInt64(tmp[0]) + " and tafsili1PK = " + Convert.ToInt64(draggedNode.Parent.Tag.ToString().Split('-')[0]) + " and fpCode = " + Public.PublicVars.fpCode);
                             draggedNode.Remove();
 
-                            draggedNode.Tag = tmp[0] + "-" + tmp[1] + "-" + tmp[2];
-                            draggedNode.Text = tmp[1] + " - " + tmp[2];
+                            draggedNode.Tag = tmp[0] + "-" + tmp[1] + "-" + string.Join("-", tmp, 2, tmp.Length - 2);
+                            draggedNode.Text = tmp[1] + " - " + string.Join("-", tmp, 2, tmp.Length - 2);
 
                             targetNode.Nodes.Add(draggedNode);
                         }
@@ -1333,11 +1336,11 @@ namespace Dossiers.Mali
                             string[] tmp1 = new string[3];
                             tmp1 = targetNode.Tag.ToString().Split('-');
 
-                            Public.DBManagement.MainAction.PublicIUD("update Tafsili3Related set tafsili2PK = " + Convert.ToInt64(tmp1[0]) + " where pk = " + Convert.ToInt64(tmp[0]) + " and fpCode = " + Public.PublicVars.fpCode);
+                            Public.DBManagement.MainAction.PublicIUD("update Tafsili3Related set tafsili2PK = " + Convert.ToInt64(tmp1[0]) + " where tafsili3PK = " + Convert.ToInt64(tmp[0]) + " and tafsili2PK = " + Convert.ToInt64(draggedNode.Parent.Tag.ToString().Split('-')[0]) + " and fpCode = " + Public.PublicVars.fpCode);
                             draggedNode.Remove();
 
-                            draggedNode.Tag = tmp[0] + "-" + tmp[1] + "-" + tmp[2];
-                            draggedNode.Text = tmp[1] + " - " + tmp[2];
+                            draggedNode.Tag = tmp[0] + "-" + tmp[1] + "-" + string.Join("-", tmp, 2, tmp.Length - 2);
+                            draggedNode.Text = tmp[1] + " - " + string.Join("-", tmp, 2, tmp.Length - 2);
 
                             targetNode.Nodes.Add(draggedNode);
                         }
@@ -1349,11 +1352,11 @@ namespace Dossiers.Mali
                             string[] tmp1 = new string[3];
                             tmp1 = targetNode.Tag.ToString().Split('-');
 
-                            Public.DBManagement.MainAction.PublicIUD("update Tafsili4Related set tafsili3PK = " + Convert.ToInt64(tmp1[0]) + " where pk = " + Convert.ToInt64(tmp[0]) + " and fpCode = " + Public.PublicVars.fpCode);
+                            Public.DBManagement.MainAction.PublicIUD("update Tafsili4Related set tafsili3PK = " + Convert.ToInt64(tmp1[0]) + " where tafsili4PK = " + Convert.ToInt64(tmp[0]) + " and tafsili3PK = " + Convert.ToInt64(draggedNode.Parent.Tag.ToString().Split('-')[0]) + " and fpCode = " + Public.PublicVars.fpCode);
                             draggedNode.Remove();
 
-                            draggedNode.Tag = tmp[0] + "-" + tmp[1] + "-" + tmp[2];
-                            draggedNode.Text = tmp[1] + " - " + tmp[2];
+                            draggedNode.Tag = tmp[0] + "-" + tmp[1] + "-" + string.Join("-", tmp, 2, tmp.Length - 2);
+                            draggedNode.Text = tmp[1] + " - " + string.Join("-", tmp, 2, tmp.Length - 2);
 
                             targetNode.Nodes.Add(draggedNode);
                         }
@@ -1617,6 +1620,7 @@ namespace Dossiers.Mali
                                         treeView1.Nodes[i].Nodes[j].Visible = true;
                                         treeView1.Nodes[i].Nodes[j].ForeColor = Color.Black;
                                         treeView1.Nodes[i].Nodes[j].Nodes[e].Visible = true;
+                                        treeView1.Nodes[i].Nodes[j].Nodes[e].ForeColor = Color.Black;
                                         treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Visible = true;
                                         treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].ForeColor = Color.Black;
                                         treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Nodes[l].Visible = true;
@@ -1631,7 +1635,9 @@ namespace Dossiers.Mali
                                             treeView1.Nodes[i].Nodes[j].Visible = true;
                                             treeView1.Nodes[i].Nodes[j].ForeColor = Color.Black;
                                             treeView1.Nodes[i].Nodes[j].Nodes[e].Visible = true;
+                                            treeView1.Nodes[i].Nodes[j].Nodes[e].ForeColor = Color.Black;
                                             treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Visible = true;
+                                            treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].ForeColor = Color.Black;
                                             treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Nodes[l].Visible = true;
                                             treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Nodes[l].ForeColor = Color.Black;
                                             treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Nodes[l].Nodes[m].Visible = true;
@@ -1646,8 +1652,11 @@ namespace Dossiers.Mali
                                                 treeView1.Nodes[i].Nodes[j].Visible = true;
                                                 treeView1.Nodes[i].Nodes[j].ForeColor = Color.Black;
                                                 treeView1.Nodes[i].Nodes[j].Nodes[e].Visible = true;
+                                                treeView1.Nodes[i].Nodes[j].Nodes[e].ForeColor = Color.Black;
                                                 treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Visible = true;
+                                                treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].ForeColor = Color.Black;
                                                 treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Nodes[l].Visible = true;
+                                                treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Nodes[l].ForeColor = Color.Black;
                                                 treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Nodes[l].Nodes[m].Visible = true;
                                                 treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Nodes[l].Nodes[m].ForeColor = Color.Black;
                                                 treeView1.Nodes[i].Nodes[j].Nodes[e].Nodes[k].Nodes[l].Nodes[m].Nodes[n].Visible = true;
