@@ -463,6 +463,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_double_click_on_the_desk_s_empty_list_of_requests_shows_no_error()
+        {
+            var desk = Desk();
+            var requests = Field<DataGridView>(Field<WindowsFormsControlLibrary1.CRM1.Requests.CRMRequestsList>(desk, "crmRequestsList1"), "grid1");
+            Assert.Empty(requests.Rows);
+            // Double-clicked below the column headers, where no row is.
+            var at = (IntPtr)((requests.ColumnHeadersHeight + 20) << 16 | 20);
+            var messages = Hand.Answering(() =>
+            {
+                foreach (int message in new[] { 0x201, 0x202, 0x203, 0x202 })
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(requests, new object[] { Message.Create(requests.Handle, message, (IntPtr)(message == 0x202 ? 0 : 1), at) });
+                Application.DoEvents();
+            });
+            Assert.Empty(messages);
+            desk.Close();
+        }
+
+        [Fact]
         public void The_desk_sends_no_request_when_no_contact_is_ticked()
         {
             Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (66, 1, N'کاوه', N'مرادی', 'customer', 6)");
@@ -493,6 +511,19 @@ namespace Enterprise.Tests
 
             Assert.False(dialog);
             Assert.Empty(Select("select pk from CRMTasksShenavar").Rows);
+        }
+
+        [Fact]
+        public void The_desk_asks_for_ticked_contacts_when_its_search_finds_none()
+        {
+            var desk = Desk();
+            Hand.Write(Field<ToolStripTextBox>(desk, "CustomerSearchBox").TextBox, "ناموجود");
+            Assert.Empty(Field<DataGridView>(desk, "grid1").Rows);
+
+            List<string> shown = Hand.Answering(() => Hand.Press(desk, "ارسالبهToolStripMenuItem"));
+            shown.AddRange(Hand.Answering(() => Hand.Press(desk, "deleteContactBtn")));
+            desk.Close();
+            Assert.Equal(new[] { "لطفا گزینه های مورد نظر را تیک بزنید", "لطفا گزینه های مورد نظر را تیک بزنید" }, shown);
         }
     
 
@@ -702,6 +733,36 @@ namespace Enterprise.Tests
             Assert.Equal(91000L, Convert.ToInt64(rows.Rows[0]["tahvilKarkard"]));
             Assert.Equal(1L, Convert.ToInt64(rows.Rows[0]["cleanIN"]));
         }
+
+        [Fact]
+        public void A_receptions_QC_whose_call_time_was_saved_with_one_minute_digit_opens_again_whole()
+        {
+            Sql("delete from carQC");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, shasiNo) values (903, 33, 1, N'نادر', '1405/04/03', 'QC3')");
+
+            string minute = null, works = null;
+            Hand.Shown.Clear();
+            Hand.Driving<CyleNia.QC>(form =>
+            {
+                var grid = Field<DataGridView>(form, "grid2");
+                grid.CurrentCell = grid["code2", grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk2"].Value) == 903).Index];
+                Action select = () => Hand.Key(grid, Keys.Return);
+                select();
+                Field<TextBox>(form, "textBox9").Text = "تعویض لامپ";
+                Field<MaskedTextBox>(form, "maskedTextBox9").Text = "09";
+                Field<MaskedTextBox>(form, "maskedTextBox8").Text = "5";
+                Hand.Press(form, "buttonX9");
+
+                select();
+                minute = Field<MaskedTextBox>(form, "maskedTextBox8").Text;
+                works = Field<TextBox>(form, "textBox9").Text;
+                form.Close();
+            }, () => Press("CyleniaQCBtn"));
+            Assert.Equal("09:5", Select("select CallCustomerTime from carQC").Rows[0]["CallCustomerTime"]);
+            Assert.Equal("5", minute);
+            Assert.Equal("تعویض لامپ", works);
+            Assert.Equal(new List<string> { "عملیات با موفقیت انجام شد" }, Hand.Shown);
+        }
     
 
         [Fact]
@@ -788,6 +849,94 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_service_invoice_dated_outside_the_fiscal_period_is_refused_with_a_message_and_keeps_its_lines()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (4501, 1, N'بهرام', N'نوری', 'customer', 4501)");
+            Sql("insert into productsUnits (pk, name, fpCode) values (4505, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (4506, 4505, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode, defualtDepo) values (4507, 45070, N'واشر سرسیلندر', 1, 4506, 1, 0)");
+            Sql("insert into depo (pk, code, name, fpCode) values (4503, 45030, N'انبار واشر', 1)");
+
+            Press("cyleniaFactorBtn");
+            var form = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+            Hand.Choose(Field<ComboBox>(form, "comboBox1"), "4501 - نوری بهرام ");
+            var parts = Field<DataGridView>(form, "grid1");
+            foreach (var cell in new[] { new[] { "product", "45070" }, new[] { "depo", "45030" }, new[] { "littleUnitQuantity", "1" }, new[] { "uniqPrice", "300000" } })
+                Hand.Type(parts, 0, cell[0], cell[1]);
+            // A day of the next year, past the period's end (1405/12/29).
+            Hand.Date(Hand.Find<Control>(form, "calendar2"), "1406/01/10");
+            Assert.Equal(new List<string> { "تاریخ وارد شده خارج از محدوده سال مالی است" }, Hand.Answering(() => Hand.Press(form, "toolStripButton2")));
+            Assert.Equal("واشر سرسیلندر", parts["product", 0].Value);
+            form.Close();
+            Assert.Empty(Select("select pk from factorHeader").Rows);
+        }
+
+        [Fact]
+        public void A_receipt_taken_on_saving_a_new_service_invoice_is_tied_to_that_invoice()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("delete from daryaft");
+            // A new invoice's amount is sent on to a receipt.
+            Sql("delete from settingKhazaneh");
+            Sql("insert into settingKhazaneh (fpCode, sendPriceToDaryaft) values (1, 1)");
+            // A cash box, one of our banks and one of the customers' banks, as the receipt screen lists them.
+            Sql("insert into evbera (fpCode, name, kol, moeen, tafsili1, priority) values (1, N'صندوق تعمیرگاه', 1, 1, 1, 1)");
+            Sql("insert into bank1 (fpCode, name, kol, moeen, tafsili1, priority, hesabNo) values (1, N'ملت تعمیرگاه', 1, 3, 5, 1, '4444')");
+            Sql("insert into bank2 (fpCode, name, code) values (1, N'صادرات', 1)");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (4511, 1, N'فرید', N'سلامی', 'customer', 4511)");
+            Sql("insert into productsUnits (pk, name, fpCode) values (4515, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (4516, 4515, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (4517, 45170, N'سرویس ترمز', 2, 4516, 1)");
+
+            Press("cyleniaFactorBtn");
+            var form = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+            Hand.Choose(Field<ComboBox>(form, "comboBox1"), "4511 - سلامی فرید ");
+            Field<DevComponents.DotNetBar.TabControl>(form, "tabControl1").SelectedTab = Field<DevComponents.DotNetBar.TabItem>(form, "tabItem2");
+            foreach (var cell in new[] { new[] { "product1", "45170" }, new[] { "littleUnitQuantity1", "1" }, new[] { "uniqPrice1", "500000" } })
+                Hand.Type(Field<DataGridView>(form, "grid2"), 0, cell[0], cell[1]);
+            // Saved, «دریافت وجه» is pressed in the question that follows, and the receipt's cash typed and saved.
+            Hand.Driving<Selletra.BedehkarList>(question => Hand.Driving<Khazaneh.Daryaft>(receipt =>
+            {
+                Hand.Activate(receipt);
+                var cash = Field<Control>(receipt, "nTextBox1");
+                ((TextBoxBase)cash).SelectAll();
+                Hand.Write(cash, "500000");
+                Hand.Press(receipt, "buttonX1");
+            }, () => Hand.Press(question, "buttonX2")), () => Hand.Press(form, "toolStripButton2"));
+            form.Close();
+            Sql("delete from settingKhazaneh");
+
+            long invoice = Convert.ToInt64(Select("select pk from factorHeader where factorType = 'cylenia'").Rows.Cast<DataRow>().Single()[0]);
+            DataRow receipt1 = Select("select naqd, relatedFactorPK from daryaft").Rows.Cast<DataRow>().Single();
+            Assert.Equal(500000.0, Convert.ToDouble(receipt1["naqd"]));
+            Assert.Equal(invoice, Convert.ToInt64(receipt1["relatedFactorPK"]));
+        }
+
+        [Fact]
+        public void The_parts_invoice_preview_shows_the_buyers_address()
+        {
+            Sql("delete from settingCylenia");
+            Sql("insert into settingCylenia (fpCode, factorType) values (1, 3)");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, HAHomeAddress, type, code) values (4521, 1, N'سیما', N'راد', N'تهران خیابان آزادی', 'customer', 4521)");
+
+            Press("cyleniaFactorBtn");
+            var form = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+            Hand.Choose(Field<ComboBox>(form, "comboBox1"), "4521 - راد سیما ");
+            // «چاپ», the kind of print chosen in the settings: the parts invoice, previewed.
+            Assert.Empty(Hand.Answering(() => Hand.Press(form, "toolStripButton14")));
+            Sql("delete from settingCylenia");
+            Form viewer = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Any());
+            Stimulsoft.Report.StiReport report = viewer.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Single().Report;
+            viewer.Close();
+            form.Close();
+            Assert.Equal("راد سیما", report["buyerName"]);
+            Assert.Equal("تهران خیابان آزادی", report["buyerAddress"]);
+        }
+
+        [Fact]
         public void A_delivery_note_gives_the_picked_receptions_car_its_typed_parts_from_the_depot()
         {
             Sql("delete from factorBody");
@@ -855,6 +1004,72 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_delivery_notes_printout_gives_the_receptions_chassis_and_engine_numbers_each_under_its_own_name()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into users (pk, name, family, active, fpCode) values (951, N'رضا', N'مکانیک', 1, 1)");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (952, 1, N'مهدی', N'کاظمی', 'customer', 952)");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, customerPK, shasiNo, motorNo) values (953, 43, 1, N'مهدی کاظمی', '1405/05/03', 952, 'SH5501', 'MO7702')");
+            Sql("insert into productsUnits (pk, name, fpCode) values (954, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, littleScale, fpCode) values (955, 954, 1, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (956, 9560, N'شمع موتور', 1, 955, 1)");
+            Sql("insert into depo (pk, code, name, fpCode) values (957, 9570, N'انبار قطعات', 1)");
+
+            DateTime before = Hand.LastPrinted();
+            Func<Form, bool> reception = Picking<CyleNia.ReceptionList>("pk", 953), technician = Picking<CyleNia.TamirkarList>("pk", 951);
+            // The reception is picked in its list, a part typed and saved; asked whether to print, Yes.
+            Driving(DialogResult.Yes, open => reception(open) || technician(open), () =>
+            {
+                Press("CyleNiaHavalehBtn");
+                var form = Application.OpenForms.OfType<CyleNia.CarResidHavaleh>().Single();
+                Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2").PerformClick();
+                Hand.Activate(form);
+                Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/05/04");
+                var grid = Field<DataGridView>(form, "grid1");
+                grid.Focus();
+                Hand.Type(grid, 0, "code", "9560");
+                Hand.Type(grid, 0, "depo", "9570");
+                Hand.Type(grid, 0, "littleUnitQuantity", "1");
+                Hand.Activate(form);
+                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
+                form.Close();
+            });
+
+            string printed = Hand.PrintedSince(before);
+            Assert.NotNull(printed);
+            Assert.Contains("motorNo: MO7702", printed);
+            Assert.Contains("shasiNo: SH5501", printed);
+        }
+
+        [Fact]
+        public void The_services_report_from_a_day_counts_a_service_invoice_stamped_at_that_days_midnight()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into products (pk, code, name, type, fpCode) values (961, 9610, N'تنظیم موتور', 2, 1)");
+            Sql("insert into factorHeader (pk, code, factorType, date, fpCode) values (962, 962, 'cylenia', '1405/05/10 00:00:00', 1)");
+            Sql("insert into factorBody (pk, headerCode, productPK, recordType, quantity, totalPrice2, fpCode) values (963, 962, 961, 'khadamat', 1, 250000, 1)");
+
+            DataTable shown = null;
+            Hand.Driving<CyleNia.Reports1.KhadamatReport1>(form =>
+            {
+                Hand.Date(Field<Control>(form, "calendar1"), "1405/05/10");
+                Hand.Date(Field<Control>(form, "calendar2"), "1405/05/10");
+                Hand.Driving<CyleNia.Reports1.KhadamatReport2>(report =>
+                {
+                    shown = (DataTable)Field<DataGridView>(report, "grid1").DataSource;
+                    report.Close();
+                }, () => Hand.Press(form, "buttonX1"));
+                form.Close();
+            }, () => Press("toolStripMenuItem9"));
+
+            Assert.Single(shown.Rows);
+            Assert.Equal("تنظیم موتور", shown.Rows[0]["khedmat"]);
+            Assert.Equal(250000.0, Convert.ToDouble(shown.Rows[0]["price"]));
+        }
+
+        [Fact]
         public void A_service_invoices_services_are_summed_in_its_services_total()
         {
             Sql("insert into productsUnits (pk, name, fpCode) values (725, N'عدد', 1)");
@@ -900,6 +1115,132 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Workshop_units_ticked_are_saved_with_F2()
+        {
+            Sql("delete from CyleNiaVahed");
+            Sql("insert into userGroups (pk, name, fpCode) values (781, N'نقاشی', 1)");
+
+            Hand.Driving<CyleNia.CarDossiers.CyleNiaVahed>(units =>
+            {
+                var grid = Field<DataGridView>(units, "grid1");
+                Hand.Tick(grid, "tik", r => Convert.ToInt64(r.Cells["pk"].Value) == 781);
+                Hand.Key(grid, Keys.F2);
+                units.Close();
+            }, () => Press("defineCarUnitsBtn"));
+            Sql("delete from userGroups where pk = 781");
+
+            DataTable units = Select("select groupPK from CyleNiaVahed where fpCode = 1");
+            Assert.Equal(new[] { 781L }, units.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["groupPK"])).ToArray());
+        }
+
+        [Fact]
+        public void A_car_type_deleted_right_after_the_screen_opens_is_named_in_the_users_history()
+        {
+            Sql("delete from cartype");
+            Sql("insert into cartype (pk, description, fpCode) values (765, N'سواری', 1)");
+
+            Hand.Driving<CyleNia.CarDossiers.CarType>(form =>
+            {
+                Hand.Press(form, "toolStripButton3");
+                form.Close();
+            }, () => Press("defineCarTypeBtn"), DialogResult.Yes);
+
+            Assert.Empty(Select("select pk from cartype").Rows);
+            DataTable history = Select("select description from UsersHistory where source = 'carType' order by pk desc");
+            Assert.Equal("حذف نوع خودرو - سواری", history.Rows[0]["description"]);
+        }
+
+        [Fact]
+        public void A_car_type_chosen_and_deleted_leaves_the_next_ones_name_as_it_was_when_save_is_pressed()
+        {
+            Sql("delete from cartype");
+            Sql("insert into cartype (pk, description, fpCode) values (766, N'سواری', 1), (767, N'وانت', 1)");
+
+            Hand.Driving<CyleNia.CarDossiers.CarType>(form =>
+            {
+                var grid = Field<DataGridView>(form, "grid1");
+                Hand.Click(grid, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["pk"].Value) == "766").Index, "description");
+                Hand.Press(form, "toolStripButton3");
+                Hand.Press(form, "buttonX1");
+                form.Close();
+            }, () => Press("defineCarTypeBtn"), DialogResult.Yes);
+
+            DataTable types = Select("select pk, description from cartype");
+            Assert.Single(types.Rows);
+            Assert.Equal("وانت", types.Rows[0]["description"]);
+        }
+
+        [Fact]
+        public void An_insurance_chosen_and_deleted_leaves_the_next_ones_name_as_it_was_when_save_is_pressed()
+        {
+            Sql("delete from CarBimeh");
+            Sql("insert into CarBimeh (pk, description, fpCode) values (768, N'ایران', 1), (769, N'پارسیان', 1)");
+
+            Hand.Driving<CyleNia.CarDossiers.CarBimeh>(form =>
+            {
+                var grid = Field<DataGridView>(form, "grid1");
+                Hand.Click(grid, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["pk"].Value) == "768").Index, "description");
+                Hand.Press(form, "toolStripButton3");
+                Hand.Press(form, "buttonX1");
+                form.Close();
+            }, () => Press("defineCarBimehBtn"), DialogResult.Yes);
+
+            DataTable insurances = Select("select pk, description from CarBimeh");
+            Assert.Single(insurances.Rows);
+            Assert.Equal("پارسیان", insurances.Rows[0]["description"]);
+        }
+
+        [Fact]
+        public void A_new_service_saved_under_an_existing_services_code_leaves_the_model_prices_of_the_service_chosen_in_the_list()
+        {
+            Sql("insert into userGroups (pk, name, fpCode) values (771, N'تعمیرات', 1)");
+            Sql("insert into CyleNiaVahed (groupPK, fpCode) values (771, 1)");
+            Sql("insert into carModel (pk, description, brandPK, fpCode) values (772, N'پارس', 0, 1)");
+            Sql("insert into products (pk, code, name, type, fpCode) values (773, 773, N'تعویض کلاچ', 2, 1), (774, 774, N'تنظیم باد', 2, 1)");
+            Sql("insert into CyleniaKhadamatPrice (khedmatPK, modelPK, price, fpCode) values (773, 772, 50000, 1)");
+
+            // The list points at the clutch service; a new service is typed under the code of the other one.
+            Hand.Driving<CyleNia.CarDossiers.Khadamat>(form =>
+            {
+                var services = Field<DataGridView>(form, "grid1");
+                Hand.Click(services, services.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["pk"].Value) == "773").Index, "name");
+                Hand.Press(form, "toolStripButton1");
+                var code = Field<TextBoxBase>(form, "nTextBox1");
+                code.SelectAll();
+                Hand.Write(code, "774");
+                Hand.Write(Field<TextBox>(form, "textBox1"), "تنظیم باد");
+                Hand.Press(form, "toolStripButton2");
+                form.Close();
+            }, () => Press("defineCarKhadamatBtn"));
+            Sql("delete from userGroups where pk = 771");
+
+            DataTable prices = Select("select khedmatPK, price from CyleniaKhadamatPrice where modelPK = 772");
+            Assert.Single(prices.Rows);
+            Assert.Equal(773L, Convert.ToInt64(prices.Rows[0]["khedmatPK"]));
+        }
+
+        [Fact]
+        public void A_service_name_shorter_than_the_beginning_typed_in_the_search_is_hidden()
+        {
+            Sql("insert into userGroups (pk, name, fpCode) values (782, N'کارواش', 1)");
+            Sql("insert into CyleNiaVahed (groupPK, fpCode) values (782, 1)");
+            Sql("insert into products (pk, code, name, type, fpCode) values (783, 783, N'شستشو', 2, 1), (784, 784, N'شستشو موتور', 2, 1)");
+
+            var shown = new List<string>();
+            Hand.Driving<CyleNia.CarDossiers.Khadamat>(form =>
+            {
+                // The search by the beginning of the name.
+                Hand.Press(form, "buttonItem2");
+                Hand.Write(Field<TextBox>(form, "textBox4"), "شستشو م");
+                shown.AddRange(Field<DataGridView>(form, "grid1").Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => Convert.ToString(r.Cells["name"].Value)));
+                form.Close();
+            }, () => Press("defineCarKhadamatBtn"));
+            Sql("delete from userGroups where pk = 782");
+
+            Assert.Equal(new[] { "شستشو موتور" }, shown.ToArray());
+        }
+
+        [Fact]
         public void A_second_work_plan_of_the_same_name_is_asked_about_and_not_stored_when_refused()
         {
             Sql("delete from CRMTarhKar");
@@ -916,6 +1257,98 @@ namespace Enterprise.Tests
 
             Assert.Single(Select("select pk from CRMTarhKar").Rows);
             Assert.Empty(Select("select pk from CRMShenavarRequest").Rows);
+        }
+
+        [Fact]
+        public void A_work_plan_kept_without_an_expiry_opens_again_without_one()
+        {
+            Sql("delete from CRMTarhKarContacts");
+            Sql("delete from CRMTarhKar");
+            Sql("insert into CRMTarhKar (pk, name, fpCode, active, etmamDate) values (771, N'تابستان', 1, 1, '1450/01/01')");
+
+            bool expiry = true;
+            Hand.Driving<CRM.Lead.TarhKar>(plan =>
+            {
+                Hand.Click(Field<DataGridView>(plan, "grid1"), 0, "name");
+                expiry = Field<CheckBox>(plan, "checkBox2").Checked;
+                plan.Close();
+            }, () => Press("buttonItem174"));
+            Assert.False(expiry);
+        }
+
+        [Fact]
+        public void A_work_plan_deleted_and_then_saved_leaves_the_other_plan_as_it_was()
+        {
+            Sql("delete from CRMTarhKarContacts");
+            Sql("delete from CRMTarhKar");
+            Sql("insert into CRMTarhKar (pk, name, fpCode, active, etmamDate) values (772, N'زمستان', 1, 1, '1450/01/01'), (773, N'بهار', 1, 1, '1450/01/01')");
+
+            Hand.Driving<CRM.Lead.TarhKar>(plan =>
+            {
+                var plans = Field<DataGridView>(plan, "grid1");
+                Hand.Click(plans, plans.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 772).Index, "name");
+                Hand.Press(plan, "toolStripButton3");
+                Hand.Press(plan, "buttonX1");
+                plan.Close();
+            }, () => Press("buttonItem174"), DialogResult.Yes);
+
+            DataTable plans = Select("select pk, name from CRMTarhKar");
+            Assert.Single(plans.Rows);
+            Assert.Equal(773L, Convert.ToInt64(plans.Rows[0]["pk"]));
+            Assert.Equal("بهار", plans.Rows[0]["name"]);
+        }
+
+        [Fact]
+        public void A_reason_of_only_spaces_is_not_kept()
+        {
+            Sql("delete from CRMEtmam");
+
+            Hand.Driving<CRM.Lead.EtmamDefine>(reasons =>
+            {
+                Hand.Press(reasons, "toolStripButton1");
+                Hand.Write(Field<TextBox>(reasons, "textBox1"), "   ");
+                Hand.Press(reasons, "buttonX1");
+                reasons.Close();
+            }, () => Press("buttonItem168"));
+            Assert.Empty(Select("select pk from CRMEtmam").Rows);
+        }
+
+        [Fact]
+        public void A_reason_deleted_and_then_saved_leaves_the_other_reason_as_it_was()
+        {
+            Sql("delete from CRMEtmam");
+            Sql("insert into CRMEtmam (pk, name, fpCode) values (791, N'انصراف مشتری', 1), (792, N'خرید انجام شد', 1)");
+
+            Hand.Driving<CRM.Lead.EtmamDefine>(reasons =>
+            {
+                var grid = Field<DataGridView>(reasons, "grid1");
+                Hand.Click(grid, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["pk"].Value) == 791).Index, "description");
+                Hand.Press(reasons, "toolStripButton3");
+                Hand.Press(reasons, "buttonX1");
+                reasons.Close();
+            }, () => Press("buttonItem168"), DialogResult.Yes);
+
+            DataTable rows = Select("select pk, name from CRMEtmam");
+            Assert.Single(rows.Rows);
+            Assert.Equal("خرید انجام شد", rows.Rows[0]["name"]);
+        }
+
+        [Fact]
+        public void A_reason_whose_name_was_typed_over_is_logged_by_its_own_name_when_deleted()
+        {
+            Sql("delete from CRMEtmam");
+            Sql("insert into CRMEtmam (pk, name, fpCode) values (795, N'بدهی معوق', 1)");
+
+            Hand.Driving<CRM.Lead.EtmamDefine>(reasons =>
+            {
+                Hand.Click(Field<DataGridView>(reasons, "grid1"), 0, "description");
+                Hand.Write(Field<TextBox>(reasons, "textBox1"), "جدید ");
+                Hand.Press(reasons, "toolStripButton3");
+                reasons.Close();
+            }, () => Press("buttonItem168"), DialogResult.Yes);
+
+            Assert.Empty(Select("select pk from CRMEtmam").Rows);
+            Assert.Equal("حذف دلیل اتمام - بدهی معوق", Select("select description from UsersHistory where source = 'crmetmam' order by pk desc").Rows[0]["description"]);
         }
 
         [Fact]
@@ -1033,6 +1466,54 @@ namespace Enterprise.Tests
             Assert.Equal(stock - 1, Reports.Cardex.Cardex.CardexQuick(863, 867, "1300/01/01", "1450/01/01", 1));
             // The other invoices' lines all stay: the sales return's 2 and the sales' 8.
             Assert.Equal("10", Select("select count(*) from shBody where bedehkar + bestankar in (11000, 50000)").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void The_one_page_invoice_with_VAT_of_a_service_invoice_found_again_lists_its_part_whose_stored_product_is_gone_and_a_part_typed_on_it()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("delete from settingCylenia");
+            Sql("insert into settingCylenia (fpCode, factorType) values (1, 7)");
+            Sql("delete from settingSelleTra");
+            Sql("insert into settingSelleTra (fpCode) values (1)");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (4541, 1, N'کامران', N'شریفی', 'customer', 4541)");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, customerPK, shasiNo) values (4542, 77, 1, N'کامران شریفی', '1405/07/01', 4541, 'AF1')");
+            Sql("insert into productsUnits (pk, name, fpCode) values (4545, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (4546, 4545, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode, defualtDepo) values (4547, 45470, N'تسمه دینام', 1, 4546, 1, 0), (4548, 45480, N'بلبرینگ چرخ', 1, 4546, 1, 0)");
+            Sql("insert into depo (pk, code, name, fpCode) values (4543, 45430, N'انبار تسمه', 1)");
+            // The invoice's part stood in for another product, since removed.
+            Sql("insert into factorHeader (pk, fpCode, factorType, code, customerPK, date, time) values (4544, 1, 'cylenia', 76, 4541, '1405/07/01 10:00', '10:00')");
+            Sql("insert into factorBody (headerCode, fpCode, productPK, depoPK, recordType, quantity, littleUnitQuantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3, mostarName, mostarPK) values "
+                + "(4544, 1, 4547, 4543, 'factor', 1, 1, 70000, 70000, 70000, 70000, N'تسمه قدیمی', 4549)");
+            Sql("insert into CarFactorReceptionAssign (factorPK, receptionPK, fpCode) values (4544, 4542, 1)");
+
+            var errors = new List<string>();
+            string printed = null;
+            Hand.Shown.Clear();
+            Searched("76", invoice =>
+            {
+                foreach (var cell in new[] { new[] { "product", "45480" }, new[] { "depo", "45430" }, new[] { "littleUnitQuantity", "2" }, new[] { "uniqPrice", "50000" } })
+                    Hand.Type(Field<DataGridView>(invoice, "grid1"), 1, cell[0], cell[1]);
+                // «چاپ», the kind of print chosen in the settings: one invoice with VAT, shown.
+                errors.AddRange(Hand.Answering(() => Hand.Press(invoice, "toolStripButton14")));
+                foreach (Form viewer in Application.OpenForms.Cast<Form>().Where(f => f.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Any()).ToList())
+                {
+                    string file = System.IO.Path.GetTempFileName();
+                    viewer.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Single().Report.ExportDocument("pdf", file);
+                    printed = System.IO.File.ReadAllText(file);
+                    System.IO.File.Delete(file);
+                    viewer.Close();
+                }
+            });
+            Sql("delete from settingCylenia");
+            Sql("delete from settingSelleTra");
+
+            Assert.Empty(errors);
+            Assert.Empty(Hand.Shown);
+            Assert.Contains("تسمه دینام", printed ?? string.Empty);
+            Assert.Contains("بلبرینگ چرخ", printed ?? string.Empty);
         }
 
         [Fact]

@@ -137,6 +137,19 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Enter_on_the_desk_whose_search_found_no_contact_opens_nothing()
+        {
+            Press("buttonItem158");
+            var desk = Application.OpenForms.OfType<CRM.MizKar>().Single();
+            Hand.Write(Hand.Find<ToolStripTextBox>(desk, "CustomerSearchBox").TextBox, "0909999");
+            var grid = Hand.Find<DataGridView>(desk, "grid1");
+            Assert.Empty(grid.Rows);
+
+            Assert.Empty(Hand.Answering(() => Hand.Key(grid, Keys.Return)));
+            Assert.Empty(Application.OpenForms.OfType<Form>().Where(f => f.Modal));
+        }
+
+        [Fact]
         public void A_text_written_in_the_SMS_panel_for_a_group_reaches_the_gateway_for_each_of_its_mobiles()
         {
             Sql("insert into ContactsGroups1 (name, fpCode) values (N'همکاران', 1), (N'مشتریان', 1)");

@@ -79,6 +79,97 @@ namespace Enterprise.Tests
             Assert.True(saved.Rows.Count == 1, string.Join("|", shown));
             Assert.Equal("سایبان ۳ در ۴", saved.Rows[0]["name"].ToString());
         }
+
+        // A new product, saved with its only customer ticked; it has no size, so no price revision is made.
+        [Fact]
+        public void A_new_product_is_linked_to_its_ticked_customer()
+        {
+            Public.DBManagement.MainAction.PublicIUD("delete from contacts");
+            Public.DBManagement.MainAction.PublicIUD("insert into contacts (fpCode, HAname, hafamily) values (1, N'سارا', N'احمدی')");
+            var shown = OnProducts(screen =>
+            {
+                Hand.Write(Hand.Find<TextBox>(screen, "textBox1"), "سایبان برقی");
+                Hand.Tick(Hand.Find<DataGridView>(screen, "grid7"), "tik7", r => r.Index == 0);
+                return Hand.Answering(() => Hand.Press(screen, "toolStripButton2"));
+            });
+            DataTable linked = Public.DBManagement.MainAction.PublicSelect("select customerPK from norvofenProductCustomer where productPK in (select pk from products where fpCode = 1)");
+            Public.DBManagement.MainAction.PublicIUD("delete from products");
+
+            Assert.True(linked.Rows.Count == 1, string.Join("|", shown));
+            Assert.Equal(Public.DBManagement.MainAction.PublicSelect("select pk from contacts").Rows[0][0].ToString(), linked.Rows[0][0].ToString());
+        }
+
+        // A saved product chosen in the list, its code and name typed over and saved.
+        [Fact]
+        public void An_edited_product_keeps_its_new_code_and_name()
+        {
+            var shown = OnProducts(screen =>
+            {
+                var name = Hand.Find<TextBox>(screen, "textBox1");
+                Hand.Write(name, "سایبان");
+                var messages = Hand.Answering(() => Hand.Press(screen, "toolStripButton2"));
+                Hand.Click(Hand.Find<DataGridView>(screen, "grid1"), 0, "name");
+                var code = Hand.Find<TextBox>(screen, "nTextBox1");
+                code.SelectAll();
+                Hand.Write(code, "777");
+                name.SelectAll();
+                Hand.Write(name, "سایبان تاشو");
+                messages.AddRange(Hand.Answering(() => Hand.Press(screen, "toolStripButton2")));
+                return messages;
+            });
+            string saved = string.Join("|", Public.DBManagement.MainAction.PublicSelect("select code, name from products where fpCode = 1").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Public.DBManagement.MainAction.PublicIUD("delete from products");
+
+            Assert.True(saved == "777 سایبان تاشو", saved + " " + string.Join("|", shown));
+        }
+
+        // A saved product with figures stored for its tab, chosen in the list.
+        [Fact]
+        public void A_chosen_product_shows_its_stored_tab_height()
+        {
+            string height = OnProducts(screen =>
+            {
+                Hand.Write(Hand.Find<TextBox>(screen, "textBox1"), "سایبان");
+                Hand.Answering(() => Hand.Press(screen, "toolStripButton2"));
+                Public.DBManagement.MainAction.PublicIUD("insert into cylanoProductsTab (productPK, fpCode, height) select pk, 1, 3 from products");
+                Hand.Answering(() => Hand.Click(Hand.Find<DataGridView>(screen, "grid1"), 0, "name"));
+                return Hand.Find<TextBox>(screen, "nTextBox148").Text;
+            });
+            Public.DBManagement.MainAction.PublicIUD("delete from products");
+
+            Assert.Equal("3", height);
+        }
+
+        // As A_product_is_saved_with_its_form_type_unit_and_brands, on no product: the form type, unit, brands, depot, a
+        // fabric and the factors of Order_price_takes_area_fabric_iron_and_accessories_with_the_stored_factors made once in
+        // the class's database, the settings' customization chosen as CylaNo's and CylaNo's products screen opened from the
+        // main window's products item; the hand works in it and gives back what it saw, then the screen is closed.
+        private static T OnProducts<T>(Func<Customization.CylaNo.Products, T> hand)
+        {
+            Public.DBManagement.MainAction.PublicIUD("delete from products");
+            if (Public.DBManagement.MainAction.PublicSelect("select pk from cylaNoFormType").Rows.Count == 0)
+                foreach (string seed in new[] { "cylaNoFormType (fpCode, name) values (1, N'چادر')", "productsUnits (fpCode, name) values (1, N'عدد')",
+                    "productsScale (fpCode, bigUnit, littleUnit, bigScale, littleScale) values (1, 1, 1, 1, 1)", "brand (fpCode, name) values (1, N'برزنت')",
+                    "depo (fpCode, code, name) values (1, 1, N'انبار مرکزی')", "brand2 (fpCode, name) values (1, N'ایرانی')",
+                    "mehler (fpCode, name, price) values (1, N'برزنت', 10)",
+                    "cylaNoZarayeb (fpCode, zaribPerimeter, zarib1CoveredFloor, zarib2CoveredFloor) values (1, 2, 1.1, 0.5)",
+                    "dibatszarayeb (fpCode, zaribFabricPrice, euro, ironConstruction, zaribBenefit) values (1, 1.2, 50000, '30', 1.3)" })
+                    Public.DBManagement.MainAction.PublicIUD("insert into " + seed);
+            MainForm.MainForm main = Hand.LogIn();
+            var settings = Hand.Open<Public.Setting>(main, "تنظیماتنرمافزارToolStripMenuItem");
+            Hand.Find<RadioButton>(settings, "radioButton23").Checked = true;
+            var customization = Hand.Find<ComboBox>(settings, "comboBox2");
+            customization.SelectedIndex = customization.FindStringExact("CylaNo");
+            Hand.Answering(() => Hand.Press(settings, "buttonX37"));
+            settings.Close();
+            T seen = default(T);
+            Hand.Driving<Customization.CylaNo.Products>(screen =>
+            {
+                seen = hand(screen);
+                screen.Close();
+            }, () => Hand.Press(main, "buttonItem15"));
+            return seen;
+        }
     }
 
     // CylaNo's own order screen (Customization.CylaNo.MainFormFactor), on a database of its own. The program opens it
@@ -162,6 +253,60 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید؟" }, Hand.Shown);
             Assert.Equal("False False True", stored());
             Assert.Equal(others, lines());
+        }
+
+        // The saved order chosen in the list, a fixed discount typed, then the discount type set back to «بدون تخفیف»:
+        // the order's total is whole again.
+        [Fact]
+        public void A_discount_taken_off_the_order_again_leaves_its_total_whole()
+        {
+            var shown = new List<string>();
+            var form = SaveOrder(shown, out _);
+            var types = Hand.Find<ComboBox>(form, "comboBox3");
+            Func<double> total = () => Convert.ToDouble(Hand.Find<Label>(form, "label9").Tag);
+            List<string> boxes = Hand.Answering(() =>
+            {
+                Hand.Choose(Hand.Find<ComboBox>(form, "comboBox2"), Hand.Find<ComboBox>(form, "comboBox2").Items[0].ToString());
+                double whole = total();
+                Hand.Choose(types, "مبلغی");
+                var amount = Hand.Find<TextBox>(form, "nTextBox2");
+                amount.SelectAll();
+                Hand.Write(amount, "1000");
+                Assert.Equal(whole - 1000, total());
+                Hand.Choose(types, "بدون تخفیف");
+                Assert.Equal(whole, total());
+            });
+            form.Dispose();
+            Assert.Empty(boxes);
+        }
+
+        // On a new order screen the saved order is chosen in the list, then an order of the same customer that has no
+        // lines: the first order's lines are no longer shown.
+        [Fact]
+        public void An_order_with_no_lines_chosen_after_another_shows_no_lines()
+        {
+            var shown = new List<string>();
+            SaveOrder(shown, out _).Dispose();
+            Public.DBManagement.MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, customerPK, date, time) select fpCode, factorType, code + 1, customerPK, date, time from factorHeader");
+            Customization.CylaNo.MainFormFactor form = null;
+            shown.AddRange(Answering(DialogResult.OK, () => { form = new Customization.CylaNo.MainFormFactor("foroosh", "advance"); form.Show(); Application.DoEvents(); }));
+            var list = Hand.Find<ComboBox>(form, "comboBox2");
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            Func<int> lines = () => grid.Rows.Cast<DataGridViewRow>().Count(r => r.Cells["kalaPK"].Value != null);
+            int saved = -1, after = -1;
+            List<string> boxes = Hand.Answering(() =>
+            {
+                // The list is ordered by code, highest first: the order with no lines, then the saved one.
+                Hand.Choose(list, list.Items[1].ToString());
+                saved = lines();
+                Hand.Choose(list, list.Items[0].ToString());
+                after = lines();
+            });
+            form.Dispose();
+
+            Assert.True(saved == 2, string.Join(" | ", shown));
+            Assert.Equal(0, after);
+            Assert.Empty(boxes);
         }
 
         // An order of two rows (8101 twice, 8102 once) saved on a new order screen, which is left open.

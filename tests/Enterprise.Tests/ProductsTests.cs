@@ -324,6 +324,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_feature_loaded_and_left_with_Page_Down_is_saved_as_the_feature_moved_to()
+        {
+            Basics();
+            Sql("delete from featuresHeader"); Sql("delete from features"); Sql("delete from productFeatures");
+            Sql("insert into featuresHeader (pk, name, fpCode) values (1, N'رنگ', 1)");
+            Sql("insert into features (name, headerPK, fpCode) values (N'آبی', 1, 1), (N'قرمز', 1, 1)");
+            var form = Card();
+            InScreen<Dossiers.Products.Features>(() => Hand.Press(form, "toolStripDropDownButton2"), features =>
+            {
+                var grid = Field<DataGridView>(features, "grid1");
+                Hand.Click(grid, 0, "feature");
+                // Page Down goes down and comes up on the grid, which moves to the last feature.
+                Hand.Key(grid, Keys.PageDown);
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Message.Create(grid.Handle, 0x101, (IntPtr)Keys.PageDown, IntPtr.Zero) });
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+                Hand.Press(features, "buttonX1");
+            });
+            Assert.Equal(new[] { "آبی", "قرمز" }, Select("select name from features order by pk").Rows.Cast<DataRow>().Select(r => r["name"].ToString()).ToArray());
+        }
+
+        [Fact]
         public void A_place_defined_in_a_depot_holds_the_products_ticked_for_it()
         {
             Basics();

@@ -300,6 +300,130 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_property_named_after_one_is_deleted_on_the_web_shops_property_screen_is_added_beside_the_rest()
+        {
+            answer.Dispose();
+            EmptyShop();
+            try
+            {
+                MainForm.MainForm main = Hand.LogIn();
+                // From the main window: the web shop's settings (its database), their product properties.
+                Hand.Driving<Customization.Web.Setting>(setting =>
+                {
+                    Hand.Write(setting.Controls.Find("dbIP", true)[0], "127.0.0.1");
+                    Hand.Write(setting.Controls.Find("dbName", true)[0], "dalririadb");
+                    Hand.Driving<Customization.Web.ProductProperty>(property =>
+                    {
+                        var box = Hand.Find<TextBox>(property, "textBox1");
+                        Hand.Write(box, "رنگ");
+                        Hand.Press(property, "buttonX1");
+                        Hand.Press(property, "toolStripButton1");
+                        Hand.Write(box, "وزن");
+                        Hand.Press(property, "buttonX1");
+                        // The first property chosen and deleted, then a new one typed and saved.
+                        Hand.Click(Hand.Find<DataGridView>(property, "grid1"), 0, "name");
+                        Hand.Press(property, "toolStripButton3");
+                        Hand.Write(box, "جنس");
+                        Hand.Press(property, "buttonX1");
+                        property.Close();
+                    }, () => Descendants(setting).OfType<Button>().First(b => b.Text == "ویژگی کالاها").PerformClick(), DialogResult.Yes);
+                    setting.Close();
+                }, () => Hand.Press(main, "bubbleButton17"), DialogResult.Yes);
+
+                DataTable saved = Public.DBManagement.MainAction.PublicSelectWithConString("select name from ProductProperty order by name", FreshDatabase.Server + "dalririadb");
+                Assert.Equal(new[] { "جنس", "وزن" }, saved.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            }
+            finally
+            {
+                EmptyShop();
+            }
+        }
+
+        [Fact]
+        public void The_DalriRia_screens_alt_text_set_with_no_picture_chosen_changes_nothing_and_shows_no_error()
+        {
+            var setting = OpenDalriRia(Hand.LogIn());
+            Hand.Write(setting.Controls.Find("textBox8", true)[0], "نمای جلو");
+            var shown = Hand.Answering(() => Hand.Press(setting, "buttonX8"));
+            Assert.Empty(shown);
+            Assert.False(setting.IsDisposed);
+            setting.Close();
+        }
+
+        [Fact]
+        public void A_picture_placed_on_the_product_picture_of_a_new_web_shop_is_resized_without_an_error()
+        {
+            answer.Dispose();
+            EmptyShop();
+            string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "logo-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var bitmap = new System.Drawing.Bitmap(40, 30))
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            Exception error = null;
+            var shown = new System.Collections.Generic.List<string>();
+            var driven = new System.Collections.Generic.HashSet<Form>();
+            Customization.Web.AddImages addImages = null;
+            // Each window is driven from its own queue, so that the timer ticks on while a window it opened waits.
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    if (Hand.ChooseFile(form, picture) || !driven.Add(form))
+                        continue;
+                    if (form is Customization.Web.Setting setting)
+                        form.BeginInvoke(new Action(() =>
+                        {
+                            Hand.Write(setting.Controls.Find("dbIP", true)[0], "127.0.0.1");
+                            Hand.Write(setting.Controls.Find("dbName", true)[0], "dalririadb");
+                            Descendants(setting).OfType<Button>().First(b => b.Text == "انتخاب عکس").PerformClick();
+                            Descendants(setting).OfType<Button>().First(b => b.Text == "افزودن عکس به عکس").PerformClick();
+                            setting.Close();
+                        }));
+                    else if (form is Customization.Web.AddImages)
+                        form.BeginInvoke(new Action(() =>
+                        {
+                            addImages = (Customization.Web.AddImages)form;
+                            Hand.Press(form, "toolStripButton21");
+                            // The picture placed on the main one: its menu's resize chosen.
+                            var placed = Hand.Find<PictureBox>(form, "pictureBox3").Controls.OfType<PictureBox>().Single();
+                            try { placed.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "تغییر اندازه").PerformClick(); }
+                            catch (Exception ex) { error = ex; }
+                            Hand.Press(form, "buttonX30");
+                        }));
+                    else if (form is Public.GetDoubleValue)
+                        form.BeginInvoke(new Action(() =>
+                        {
+                            var width = Hand.Find<Control>(form, "nTextBox1");
+                            Hand.Write(width, "20");
+                            Hand.Key(width, Keys.Return);
+                            Hand.Activate(addImages);
+                        }));
+                    else
+                    {
+                        shown.Add(form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(form) as string ?? form.Text);
+                        form.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            try
+            {
+                MainForm.MainForm main = Hand.LogIn();
+                timer.Start();
+                Hand.Press(main, "bubbleButton17");
+                timer.Stop();
+                Assert.NotNull(addImages);
+                Assert.Null(error);
+                Assert.Empty(shown);
+            }
+            finally
+            {
+                timer.Dispose();
+                EmptyShop();
+                System.IO.File.Delete(picture);
+            }
+        }
+
+        [Fact]
         public void An_order_placed_on_the_DalriRia_shop_is_listed_and_taken_into_the_program_as_a_sales_invoice_for_its_customer()
         {
             string shop = "dalririadb";
