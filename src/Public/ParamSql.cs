@@ -20,7 +20,13 @@ namespace Public
 
         public static DataTable Select(string query, params object[] values)
         {
-            using (SqlConnection cnn = new SqlConnection(PublicVars.publicConString))
+            return SelectOn(PublicVars.publicConString, query, values);
+        }
+
+        /// <summary>As Select, on the database that conString names (a web shop's).</summary>
+        public static DataTable SelectOn(string conString, string query, params object[] values)
+        {
+            using (SqlConnection cnn = new SqlConnection(conString))
             {
                 cnn.Open();
                 DataTable dt = new DataTable();

@@ -409,7 +409,7 @@ namespace Customization.DalriRia
                         // The new row's pk is taken as maxNumber minus 1, where maxNumber is one
                         // above the highest placeholder row of this product. For example, if that
                         // row is 57, maxNumber is 58 and the file becomes 57.jpg.
-                        DataTable dtMax = Public.DBManagement.MainAction.PublicSelectWithConString("select max(pk) from ProductImages where fileName = '0' and productPK = " + Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value), conStringWeb);
+                        DataTable dtMax = Public.ParamSql.SelectOn(conStringWeb, "select max(pk) from ProductImages where fileName = '0' and productPK = @p0", Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value));
                         long maxNumber = Convert.ToInt64(dtMax.Rows[0][0]) + 1;
                         Public.DBManagement.MainAction.PublicIUDWithConString("update ProductImages set fileName = '" + (maxNumber - 1) + Path.GetExtension(ProductImages.Rows[i]["fileName"].ToString()) + "' where pk = " + (maxNumber - 1), conStringWeb);
                         ProductImages.Rows[i]["pkweb"] = maxNumber - 1;

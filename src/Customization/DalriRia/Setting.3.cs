@@ -335,7 +335,7 @@ namespace Customization.DalriRia
                     "", "", "", "", "", "", "", "", "", "", "", Public.PublicVars.fpCode);
                 // The new contact's key is read back by its mobile number within this fpCode,
                 // taking the newest matching row.
-                DataTable dtNew = DBManagement.MainAction.PublicSelect("select pk from contacts where hamobile = '" + dt.Rows[0]["mobile"]?.ToString().Replace("'", "''") + "' and fpCode = " + Public.PublicVars.fpCode.ToString() + " order by pk desc");
+                DataTable dtNew = Public.ParamSql.Select("select pk from contacts where hamobile = @p0 and fpCode = @p1 order by pk desc", Convert.ToString(dt.Rows[0]["mobile"]), Public.PublicVars.fpCode);
                 if (dtNew.Rows.Count > 0)
                     res = Convert.ToInt64(dtNew.Rows[0]["pk"]);
             }

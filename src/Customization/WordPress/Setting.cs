@@ -306,7 +306,7 @@ namespace Customization.WordPress
                         MainDB.DalriRia.ProductImages.ProductImages_productPK = Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value);
                         MainDB.DalriRia.ProductImages.Insert(conStringWeb);
                         Class1 Class1 = new Class1();
-                        long max = Convert.ToInt64(MainAction.PublicSelectWithConString("select max(pk) from ProductImages where fileName = '0' and productPK = " + Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value), conStringWeb).Rows[0][0]) + 1;
+                        long max = Convert.ToInt64(ParamSql.SelectOn(conStringWeb, "select max(pk) from ProductImages where fileName = '0' and productPK = @p0", Convert.ToInt64(grid1["pkWeb", grid1.CurrentCell.RowIndex].Value)).Rows[0][0]) + 1;
                         MainAction.PublicIUDWithConString("update ProductImages set fileName = '" + (max - 1).ToString() + Path.GetExtension(ProductImages.Rows[i]["fileName"].ToString()).Replace("'", "''") + "' where pk = " + (max - 1).ToString(), conStringWeb);
                         Image original = Class1.ConvertByteArrayToImage((byte[])ProductImages.Rows[i]["image"]);
                         Image img = Class1.CustomizeImageSizeWebSiteStore(original, productImageScale, "product");
