@@ -413,9 +413,9 @@ namespace Dossiers.Mali
                         this.textBox1.Focus();
                         return;
                     }
-                    // An empty box and a literal "0" both count as a missing code. Text such as
-                    // "00" or " 0" does not match either test.
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    // An empty box, a literal "0" and text that does not parse to a nonzero code
+                    // all count as a missing code.
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -444,7 +444,7 @@ namespace Dossiers.Mali
                         this.textBox1.Focus();
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -470,7 +470,7 @@ namespace Dossiers.Mali
                         this.textBox1.Focus();
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -494,7 +494,7 @@ namespace Dossiers.Mali
                         this.textBox1.Focus();
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -518,7 +518,7 @@ namespace Dossiers.Mali
                         this.textBox1.Focus();
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -542,7 +542,7 @@ namespace Dossiers.Mali
                         this.textBox1.Focus();
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -566,7 +566,7 @@ namespace Dossiers.Mali
                         this.textBox1.Focus();
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -590,9 +590,9 @@ namespace Dossiers.Mali
                     // loaded in GetInfo. This lets an entry be saved under its own unchanged code
                     // without matching itself. If firstCode was never set because no row came
                     // back, it is still 0, so any nonzero code triggers the lookup.
-                    // Convert.ToInt64 throws on text that is not a whole number, and this happens
-                    // before the empty-code check below.
-                    if(this.firstCode != Convert.ToInt64(this.textBox1.SimpleText.Trim()))
+                    // CodeValue turns text that is not a whole number into 0, and the empty-code
+                    // check below then rejects it.
+                    if(this.firstCode != this.CodeValue(this.textBox1.SimpleText))
                     {
                         dt = ma.PublicSelectThread("select * from groups where code = " + this.CodeValue(this.textBox1.SimpleText) + " and fpCode = " + Public.PublicVars.fpCode , Public.PublicVars.publicConString);
                         if(dt.Rows.Count > 0)
@@ -612,7 +612,7 @@ namespace Dossiers.Mali
                         MessageBox.Show("کاربر گرامی ، لطفا گروه حساب را مشخص نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -632,7 +632,7 @@ namespace Dossiers.Mali
 
                 if(this.hesabType == "kol")
                 {
-                    if(this.firstCode != Convert.ToInt64(this.textBox1.SimpleText.Trim()))
+                    if(this.firstCode != this.CodeValue(this.textBox1.SimpleText))
                     {
                         dt = ma.PublicSelectThread("select * from kol where code = " + this.CodeValue(this.textBox1.SimpleText) + " and fpCode = " + Public.PublicVars.fpCode , Public.PublicVars.publicConString);
                         if(dt.Rows.Count > 0)
@@ -648,7 +648,7 @@ namespace Dossiers.Mali
                         MessageBox.Show("کاربر گرامی ، لطفا حساب کل را مشخص نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -666,9 +666,9 @@ namespace Dossiers.Mali
 
                 if(this.hesabType == "moeen")
                 {
-                    if(this.firstCode != Convert.ToInt64(this.textBox1.SimpleText.Trim()))
+                    if(this.firstCode != this.CodeValue(this.textBox1.SimpleText))
                     {
-                        dt = ma.PublicSelectThread("select * from moeen where code = " + this.CodeValue(this.textBox1.SimpleText) + " and fpCode = " + Public.PublicVars.fpCode , Public.PublicVars.publicConString);
+                        dt = ma.PublicSelectThread("select * from moeen where code = " + this.CodeValue(this.textBox1.SimpleText) + " and kolPK = " + this.parentPK + " and fpCode = " + Public.PublicVars.fpCode , Public.PublicVars.publicConString);
                         if(dt.Rows.Count > 0)
                         {
                             MessageBox.Show("کاربر گرامی ، این کد قبلا استفاده شده" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
@@ -682,7 +682,7 @@ namespace Dossiers.Mali
                         MessageBox.Show("کاربر گرامی ، لطفا حساب معین را مشخص نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -700,7 +700,7 @@ namespace Dossiers.Mali
 
                 if(this.hesabType == "tafsili1")
                 {
-                    if(this.firstCode != Convert.ToInt64(this.textBox1.SimpleText.Trim()))
+                    if(this.firstCode != this.CodeValue(this.textBox1.SimpleText))
                     {
                         dt = ma.PublicSelectThread("select * from tafsili1 where code = " + this.CodeValue(this.textBox1.SimpleText) + " and fpCode = " + Public.PublicVars.fpCode , Public.PublicVars.publicConString);
                         if(dt.Rows.Count > 0)
@@ -716,7 +716,7 @@ namespace Dossiers.Mali
                         MessageBox.Show("کاربر گرامی ، لطفا حساب تفصیلی 1 را مشخص نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -734,7 +734,7 @@ namespace Dossiers.Mali
 
                 if(this.hesabType == "tafsili2")
                 {
-                    if(this.firstCode != Convert.ToInt64(this.textBox1.SimpleText.Trim()))
+                    if(this.firstCode != this.CodeValue(this.textBox1.SimpleText))
                     {
                         dt = ma.PublicSelectThread("select * from tafsili2 where code = " + this.CodeValue(this.textBox1.SimpleText) + " and fpCode = " + Public.PublicVars.fpCode , Public.PublicVars.publicConString);
                         if(dt.Rows.Count > 0)
@@ -750,7 +750,7 @@ namespace Dossiers.Mali
                         MessageBox.Show("کاربر گرامی ، لطفا حساب تفصیلی 2 را مشخص نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -768,7 +768,7 @@ namespace Dossiers.Mali
 
                 if(this.hesabType == "tafsili3")
                 {
-                    if(this.firstCode != Convert.ToInt64(this.textBox1.SimpleText.Trim()))
+                    if(this.firstCode != this.CodeValue(this.textBox1.SimpleText))
                     {
                         dt = ma.PublicSelectThread("select * from tafsili3 where code = " + this.CodeValue(this.textBox1.SimpleText) + " and fpCode = " + Public.PublicVars.fpCode , Public.PublicVars.publicConString);
                         if(dt.Rows.Count > 0)
@@ -784,7 +784,7 @@ namespace Dossiers.Mali
                         MessageBox.Show("کاربر گرامی ، لطفا حساب تفصیلی 3 را مشخص نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();
@@ -802,7 +802,7 @@ namespace Dossiers.Mali
 
                 if(this.hesabType == "tafsili4")
                 {
-                    if(this.firstCode != Convert.ToInt64(this.textBox1.SimpleText.Trim()))
+                    if(this.firstCode != this.CodeValue(this.textBox1.SimpleText))
                     {
                         dt = ma.PublicSelectThread("select * from tafsili4 where code = " + this.CodeValue(this.textBox1.SimpleText) + " and fpCode = " + Public.PublicVars.fpCode , Public.PublicVars.publicConString);
                         if(dt.Rows.Count > 0)
@@ -818,7 +818,7 @@ namespace Dossiers.Mali
                         MessageBox.Show("کاربر گرامی ، لطفا حساب تفصیلی 4 را مشخص نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         return;
                     }
-                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0")
+                    if(this.textBox1.Text == string.Empty || this.textBox1.Text == "0" || this.CodeValue(this.textBox1.SimpleText) == 0)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا کد را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                         this.textBox1.Focus();

@@ -163,7 +163,8 @@ namespace Dossiers.Mali
         private void buttonX1_Click(object sender, EventArgs e)
         {
             //-----
-            if (textBox1.Text == string.Empty)
+            long kolCode;
+            if (textBox1.Text == string.Empty || !long.TryParse(textBox1.Text.Trim(), out kolCode))
             {
                 MessageBox.Show("کاربر گرامی ، لطفا شماره کد را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 textBox1.Focus();
