@@ -113,13 +113,14 @@ namespace Dossiers.Mali
         private void textBox1_Leave(object sender, EventArgs e)
         {
             textBox1.BackColor = Color.White;
-            if (textBox1.Text != string.Empty)
+            long kolCode;
+            if (textBox1.Text != string.Empty && long.TryParse(textBox1.Text.Trim(), out kolCode))
             {
-                DataTable dt = new DataTable("select kol.Code as kolCode ,kol.name as kolName,groups.code as groupCode , groups,name as groupName from Kol inner join Groups on Kol.GroupPK = Groups.Code  where fpCode = " + Public.PublicVars.fpCode + " and Code= " + textBox1.Text.Trim());
+                DataTable dt = Public.DBManagement.MainAction.PublicSelect("select kol.Code as kolCode ,kol.name as kolName,groups.code as groupCode , groups.name as groupName from Kol inner join Groups on Kol.GroupPK = Groups.pk  where Kol.fpCode = " + Public.PublicVars.fpCode + " and Kol.Code= " + kolCode);
                 if (dt.Rows.Count < 1)
                     return;
                 textBox2.Text = dt.Rows[0]["kolName"].ToString();
-                comboBox1.Text = dt.Rows[0]["groupName"].ToString();
+                comboBox1.Text = dt.Rows[0]["groupCode"].ToString() + " " + dt.Rows[0]["groupName"].ToString();
             }
         }
 
@@ -259,14 +260,20 @@ namespace Dossiers.Mali
             {
                 if (!menseraf)
                 {
-                    if (CheckEvbera(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value)) && CheckBank1(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value)))
+                    long kolCode;
+                    long.TryParse(textBox1.Text.Trim(), out kolCode);
+                    DataTable dtKol = Public.ParamSql.Select("select pk, name from Kol where fpCode = @p0 and Code = @p1", Public.PublicVars.fpCode, kolCode);
+                    if (dtKol.Rows.Count < 1)
+                        return;
+                    long kolPK = Convert.ToInt64(dtKol.Rows[0]["pk"]);
+                    if (CheckEvbera(kolPK) && CheckBank1(kolPK))
                     {
-                        Public.DBManagement.MainAction.PublicIUD("DELETE from kol where fpCode =  " + Public.PublicVars.fpCode + " and pk = " + grid1["pk", grid1.CurrentCell.RowIndex].Value?.ToString());
+                        Public.DBManagement.MainAction.PublicIUD("DELETE from kol where fpCode =  " + Public.PublicVars.fpCode + " and pk = " + kolPK);
                         getInfo();
                     }
                     else
                     {
-                        MessageBox.Show("کاربر گرامی حساب کل با عنوان " + grid1["name", grid1.CurrentCell.RowIndex].Value.ToString() + " در صندوق یا بانک خودمان تعریف شده است و باید از ریشه حذف شود ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("کاربر گرامی حساب کل با عنوان " + dtKol.Rows[0]["name"].ToString() + " در صندوق یا بانک خودمان تعریف شده است و باید از ریشه حذف شود ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                 }
@@ -296,7 +303,7 @@ namespace Dossiers.Mali
         {
             if (e.KeyCode == Keys.Up)
             {
-                if (grid1.CurrentCell.RowIndex == 0)
+                if (grid1.CurrentCell == null || grid1.CurrentCell.RowIndex == 0)
                     textBox4.Focus();
             }
 

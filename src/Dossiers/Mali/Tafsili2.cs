@@ -320,7 +320,7 @@ namespace Dossiers.Mali
             if (e.KeyCode == Keys.Up)
             {
                 // From the top row Up moves to this grid's search box.
-                if (grid1.CurrentCell.RowIndex == 0)
+                if (grid1.CurrentCell == null || grid1.CurrentCell.RowIndex == 0)
                 {
                     TextBox2.Focus();
                 }
@@ -443,7 +443,7 @@ namespace Dossiers.Mali
             }
             if (e.KeyCode == Keys.Up)
             {
-                if (grid2.CurrentCell.RowIndex == 0)
+                if (grid2.CurrentCell == null || grid2.CurrentCell.RowIndex == 0)
                 {
                     TextBox1.Focus();
                 }

@@ -323,7 +323,7 @@ namespace Dossiers.Mali
 
             if (e.KeyCode == Keys.Up)
             {
-                if (grid1.CurrentCell.RowIndex == 0)
+                if (grid1.CurrentCell == null || grid1.CurrentCell.RowIndex == 0)
                     TextBox2.Focus();
             }
             if (e.KeyCode == Keys.Right)
@@ -414,7 +414,7 @@ namespace Dossiers.Mali
 
             if (e.KeyCode == Keys.Up)
             {
-                if (grid2.CurrentCell.RowIndex == 0)
+                if (grid2.CurrentCell == null || grid2.CurrentCell.RowIndex == 0)
                     TextBox1.Focus();
             }
             if (e.KeyCode == Keys.Left)
