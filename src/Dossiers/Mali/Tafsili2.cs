@@ -78,6 +78,7 @@ namespace Dossiers.Mali
             DataTable TBL = new DataTable();
             // Links are scoped to the current fiscal period through fpCode; the same pair in
             // another period is neither shown nor affected.
+            if (grid1.CurrentCell == null) return;
             TBL = Public.DBManagement.MainAction.PublicSelect("select * from tafsili2Related where tafsili2pk = " + grid1["pk1", grid1.CurrentCell.RowIndex].Value + " and fpCode = " + Public.PublicVars.fpCode);
             if (TBL.Rows.Count < 1) { }
             else
@@ -111,6 +112,7 @@ namespace Dossiers.Mali
                 grid1["tik1", i].Value = false;
             }
             DataTable TBL = new DataTable();
+            if (grid2.CurrentCell == null) return;
             TBL = Public.DBManagement.MainAction.PublicSelect("select * from tafsili2Related where tafsili1pk = " + grid2["pk2", grid2.CurrentCell.RowIndex].Value + " and fpCode = " + Public.PublicVars.fpCode);
             if (TBL.Rows.Count < 1) { }
             else
@@ -622,7 +624,8 @@ namespace Dossiers.Mali
         private void grid2_KeyUp(object sender, KeyEventArgs e)
         {
             // Key navigation changes the current row too, so releasing any key reloads the links
-            // for the new row just as a click does.
+            // for the new row just as a click does. Right does not change the row, so it is skipped.
+            if (e.KeyCode == Keys.Right) return;
             grid2Click();
         }
 
@@ -638,6 +641,8 @@ namespace Dossiers.Mali
 
         private void grid1_KeyUp(object sender, KeyEventArgs e)
         {
+            // Left, which moves focus here from grid2, does not change the row either.
+            if (e.KeyCode == Keys.Left) return;
             grid1Click();
         }
 

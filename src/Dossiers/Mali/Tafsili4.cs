@@ -553,10 +553,12 @@ namespace Dossiers.Mali
         /// <summary>
         /// Key-up runs the link lookup for the new current row, so moving with the arrow keys
         /// refreshes the ticks in the other grid. This means every key release, Space included,
-        /// sends one query.
+        /// sends one query. Right and Left, which move focus between the grids and change no
+        /// row, are skipped, so the ticks not yet saved in the other grid stay.
         /// </summary>
         private void grid2_KeyUp(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Right) return;
             grid2Click();
         }
 
@@ -572,6 +574,7 @@ namespace Dossiers.Mali
 
         private void grid1_KeyUp(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Left) return;
             grid1Click();
         }
 
