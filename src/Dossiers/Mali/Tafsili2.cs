@@ -242,12 +242,14 @@ namespace Dossiers.Mali
                 grid2.Columns["tik2"].Visible = false;
                 grid2.ContextMenuStrip = null;
                 grid1.ContextMenuStrip = contextMenuStrip1;
+                grid2Click();
             }
             if (mode == "ttom")
             {
                 grid1.Columns["tik1"].Visible = false;
                 grid1.ContextMenuStrip = null;
                 grid2.ContextMenuStrip = contextMenuStrip2;
+                grid1Click();
             }
             #endregion
         }

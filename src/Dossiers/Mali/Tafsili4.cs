@@ -76,6 +76,7 @@ namespace Dossiers.Mali
             // account end up unticked even when the query returns nothing.
             for (int j = 0; j < grid2.Rows.Count; ++j) grid2["tik2", j].Value = false;
             deleted.Clear();
+            if (grid1.CurrentCell == null) return;
             DataTable dt = new DataTable();
             // Only links of the current fiscal period are read; the same pair stored under another
             // fpCode is ignored here and left untouched by save.
@@ -109,6 +110,7 @@ namespace Dossiers.Mali
             // Clears grid1 ticks first so that only the links of the clicked level-3 account
             // remain ticked, including when it has none.
             for (int j = 0; j < grid1.Rows.Count; ++j) grid1["tik1", j].Value = false;
+            if (grid2.CurrentCell == null) return;
             DataTable dt = new DataTable();
             dt =
                 MainAction.PublicSelect("select * from tafsili4Related where tafsili3pk = " +
@@ -140,6 +142,7 @@ namespace Dossiers.Mali
             // the ticked rows exactly. Unticking everything removes all links of that account.
             if (mode == "mtot")
             {
+                if (grid2.CurrentCell == null) return;
                 // The delete and the inserts are separate statements with no transaction in this
                 // method. If an insert fails partway, the rows deleted earlier stay deleted.
                 MainAction.PublicIUD("delete from tafsili4Related where tafsili3PK = " +
@@ -170,6 +173,7 @@ namespace Dossiers.Mali
             // nothing.
             if (mode == "ttom")
             {
+                if (grid1.CurrentCell == null) return;
                 MainAction.PublicIUD("delete from tafsili4Related where tafsili4PK = " +
                                      Convert.ToInt64(grid1["pk1", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " +
                                      PublicVars.fpCode);
@@ -258,6 +262,7 @@ namespace Dossiers.Mali
                 grid2.Columns["tik2"].Visible = false;
                 grid2.ContextMenuStrip = null;
                 grid1.ContextMenuStrip = contextMenuStrip1;
+                grid2Click();
             }
 
             if (mode == "ttom")
@@ -265,6 +270,7 @@ namespace Dossiers.Mali
                 grid1.Columns["tik1"].Visible = false;
                 grid1.ContextMenuStrip = null;
                 grid2.ContextMenuStrip = contextMenuStrip2;
+                grid1Click();
             }
 
         }
