@@ -156,6 +156,10 @@ namespace Dossiers.Mali
 			this.grid1.Columns["name"].HeaderText = "نام حساب تفصیلی 4 (" + this.grid1.Rows.Count.ToString() + ")";
 			// Loads the edit boxes from the current row, or clears them when the grid is empty.
 			this.grid1Click();
+			if (this.grid1.Rows.Count > 0 && this.grid1.CurrentCell != null)
+			{
+				this.firstCode = Convert.ToInt64(this.grid1["code", this.grid1.CurrentCell.RowIndex].Value);
+			}
 		}
 
 		/// <summary>
@@ -274,7 +278,7 @@ namespace Dossiers.Mali
 				}
 			}
 			// Up on the first row moves focus to the search box.
-			if (e.KeyCode == Keys.Up && this.grid1.CurrentCell.RowIndex == 0)
+			if (e.KeyCode == Keys.Up && this.grid1.CurrentCell != null && this.grid1.CurrentCell.RowIndex == 0)
 			{
 				this.textBox3.Focus();
 			}
@@ -283,7 +287,7 @@ namespace Dossiers.Mali
 				this.textBox1.Focus();
 			}
 			// Down on the last row moves focus to the code box, as Enter does.
-			if (e.KeyCode == Keys.Down && this.grid1.CurrentCell.RowIndex == this.grid1.Rows.Count - 1)
+			if (e.KeyCode == Keys.Down && this.grid1.CurrentCell != null && this.grid1.CurrentCell.RowIndex == this.grid1.Rows.Count - 1)
 			{
 				this.textBox1.Focus();
 			}
@@ -511,9 +515,9 @@ namespace Dossiers.Mali
 				this.textBox2.Focus();
 				return;
 			}
-			// status is "new" only after the free-code button has been used. Any other value edits
-			// the row under the current grid cell, using its pk.
-			if (this.status == "new")
+			// The save inserts when status is "new" (set by the free-code button) or when there is
+			// no current grid cell. Otherwise it edits the row under the current grid cell, using its pk.
+			if (this.status == "new" || this.grid1.CurrentCell == null)
 			{
 				if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili4Definenew")))
 				{
@@ -545,7 +549,7 @@ namespace Dossiers.Mali
 					{
 						MessageBox.Show("این کد قبل استفاده شده ، لطفا کد دیگری وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						this.textBox1.Focus();
-						this.status = string.Empty;
+						this.status = "new";
 					}
 				}
 				else
@@ -631,6 +635,8 @@ namespace Dossiers.Mali
 			if (this.grid1.Rows.Count > 0)
 			{
 				this.grid1Click();
+				// Picking a row leaves "new" mode: the next save edits that row.
+				this.status = string.Empty;
 				// Records the selected row's code so that a later save can tell whether the code
 				// was changed.
 				this.firstCode = Convert.ToInt64(this.grid1["code", this.grid1.CurrentCell.RowIndex].Value);
@@ -676,6 +682,7 @@ namespace Dossiers.Mali
 		private void grid1_KeyUp(object sender, KeyEventArgs e)
 		{
 			this.grid1Click();
+			this.status = string.Empty;
 			if (this.grid1.Rows.Count > 0 && this.grid1.CurrentCell != null)
 			{
 				this.firstCode = Convert.ToInt64(this.grid1["code", this.grid1.CurrentCell.RowIndex].Value);
@@ -743,7 +750,7 @@ namespace Dossiers.Mali
 
 		private void ازحالتسیستمیخارجکنToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (MessageBox.Show("آیا مطمئن هستید که می خواهید این حساب را از حالت سیستمی خارج کنید", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) == DialogResult.Yes)
+			if (this.grid1.CurrentCell != null && MessageBox.Show("آیا مطمئن هستید که می خواهید این حساب را از حالت سیستمی خارج کنید", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign) == DialogResult.Yes)
 			{
 				// Clears the systemic flag of the current row only. The grid is not reloaded,
 				// because the flag is not shown in it.
@@ -765,6 +772,10 @@ namespace Dossiers.Mali
 		{
 			// Opens the level-3 link dialog for the current row's pk and disposes it once it
 			// closes.
+			if (this.grid1.CurrentCell == null)
+			{
+				return;
+			}
 			Tafsili4ToTafsili3 tafsili4ToTafsili = new Tafsili4ToTafsili3(Convert.ToInt64(this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value));
 			tafsili4ToTafsili.ShowDialog();
 			tafsili4ToTafsili.Dispose();
