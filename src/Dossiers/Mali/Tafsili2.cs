@@ -280,9 +280,9 @@ namespace Dossiers.Mali
         //*******************************************************************************
         private void grid1_KeyDown(object sender, KeyEventArgs e)
         {
-            // Space toggles the tick on the current row and then moves down one row, so ticks can
-            // be set in a run from the keyboard. On the last row the current cell moves to another
-            // column of the same row instead.
+            // Space toggles the tick on the current row and then moves down to the next visible row,
+            // so ticks can be set in a run from the keyboard. On the last visible row the current
+            // cell moves to another column of the same row instead.
             if (e.KeyCode == Keys.Space)
             {
                 try
@@ -297,17 +297,18 @@ namespace Dossiers.Mali
                         {
                             grid1["tik1", grid1.CurrentCell.RowIndex].Value = false;
                         }
-                        // Setting CurrentCell to a row hidden by the search filter throws; that
-                        // error is swallowed so the toggle itself still stands.
+                        // The cursor moves to the next visible row, skipping rows hidden by the
+                        // search filter; on the last visible row it stays on the same row.
                         try
                         {
-                            if ((grid1.Rows.Count - 1) == grid1.CurrentCell.RowIndex)
+                            int nextRow = grid1.Rows.GetNextRow(grid1.CurrentCell.RowIndex, DataGridViewElementStates.Visible);
+                            if (nextRow == -1)
                             {
                                 grid1.CurrentCell = grid1[2, grid1.CurrentCell.RowIndex];
                             }
                             else
                             {
-                                grid1.CurrentCell = grid1[1, grid1.CurrentCell.RowIndex + 1];
+                                grid1.CurrentCell = grid1[1, nextRow];
                             }
                         }
                         catch
@@ -425,13 +426,14 @@ namespace Dossiers.Mali
                         }
                         try
                         {
-                            if ((grid2.Rows.Count - 1) == grid2.CurrentCell.RowIndex)
+                            int nextRow = grid2.Rows.GetNextRow(grid2.CurrentCell.RowIndex, DataGridViewElementStates.Visible);
+                            if (nextRow == -1)
                             {
                                 grid2.CurrentCell = grid2[2, grid2.CurrentCell.RowIndex];
                             }
                             else
                             {
-                                grid2.CurrentCell = grid2[1, grid2.CurrentCell.RowIndex + 1];
+                                grid2.CurrentCell = grid2[1, nextRow];
                             }
                         }
                         catch

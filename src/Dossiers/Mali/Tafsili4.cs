@@ -308,13 +308,14 @@ namespace Dossiers.Mali
                             grid1["tik1", grid1.CurrentCell.RowIndex].Value = false;
                         try
                         {
-                            // On the last row the cell moves sideways to column 2 instead of to a
-                            // row that does not exist. Any error from moving the cell is swallowed
-                            // on purpose, because the toggle has already happened.
-                            if (grid1.Rows.Count - 1 == grid1.CurrentCell.RowIndex)
+                            // The cell moves to the next visible row; on the last visible row it
+                            // moves sideways to column 2 instead. Any error from moving the cell is
+                            // swallowed on purpose, because the toggle has already happened.
+                            int nextRow = grid1.Rows.GetNextRow(grid1.CurrentCell.RowIndex, DataGridViewElementStates.Visible);
+                            if (nextRow == -1)
                                 grid1.CurrentCell = grid1[2, grid1.CurrentCell.RowIndex];//don't go to the next row
                             else
-                                grid1.CurrentCell = grid1[1, grid1.CurrentCell.RowIndex + 1];
+                                grid1.CurrentCell = grid1[1, nextRow];
                         }
                         catch
                         {
@@ -402,10 +403,11 @@ namespace Dossiers.Mali
                             grid2["tik2", grid2.CurrentCell.RowIndex].Value = false;
                         try
                         {
-                            if (grid2.Rows.Count - 1 == grid2.CurrentCell.RowIndex)
+                            int nextRow = grid2.Rows.GetNextRow(grid2.CurrentCell.RowIndex, DataGridViewElementStates.Visible);
+                            if (nextRow == -1)
                                 grid2.CurrentCell = grid2[2, grid2.CurrentCell.RowIndex];//don't go to the next row
                             else
-                                grid2.CurrentCell = grid2[1, grid2.CurrentCell.RowIndex + 1];
+                                grid2.CurrentCell = grid2[1, nextRow];
                         }
                         catch
                         {

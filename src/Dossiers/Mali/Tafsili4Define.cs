@@ -246,8 +246,8 @@ namespace Dossiers.Mali
 				{
 					if (this.grid1.Rows.Count > 0)
 					{
-						// Space toggles the tick of the current row and moves to the next row. On
-						// the last row it stays on that row and moves to column 2.
+						// Space toggles the tick of the current row and moves to the next visible
+						// row. On the last visible row it stays on that row and moves to column 2.
 						if (!Convert.ToBoolean(this.grid1["tik", this.grid1.CurrentCell.RowIndex].Value))
 						{
 							this.grid1["tik", this.grid1.CurrentCell.RowIndex].Value = true;
@@ -258,13 +258,14 @@ namespace Dossiers.Mali
 						}
 						try
 						{
-							if (this.grid1.Rows.Count - 1 == this.grid1.CurrentCell.RowIndex)
+							int nextRow = this.grid1.Rows.GetNextRow(this.grid1.CurrentCell.RowIndex, DataGridViewElementStates.Visible);
+							if (nextRow == -1)
 							{
 								this.grid1.CurrentCell = this.grid1[2, this.grid1.CurrentCell.RowIndex];
 							}
 							else
 							{
-								this.grid1.CurrentCell = this.grid1[1, this.grid1.CurrentCell.RowIndex + 1];
+								this.grid1.CurrentCell = this.grid1[1, nextRow];
 							}
 						}
 						catch

@@ -207,13 +207,14 @@ namespace Dossiers.Mali
 						}
 						try
 						{
-							// After a toggle the cursor moves down one row. On the last row it
-							// stays put and moves to column 2, so repeated presses of Space keep
-							// toggling that same row.
-							if (grid1.Rows.Count - 1 == grid1.CurrentCell.RowIndex)
+							// After a toggle the cursor moves down to the next visible row. On the
+							// last visible row it stays put and moves to column 2, so repeated
+							// presses of Space keep toggling that same row.
+							int nextRow = grid1.Rows.GetNextRow(grid1.CurrentCell.RowIndex, DataGridViewElementStates.Visible);
+							if (nextRow == -1)
 								grid1.CurrentCell = grid1[2, grid1.CurrentCell.RowIndex];
 							else
-								grid1.CurrentCell = grid1[1, grid1.CurrentCell.RowIndex + 1];
+								grid1.CurrentCell = grid1[1, nextRow];
 						}
 						catch { }
 					}
