@@ -75,7 +75,7 @@ namespace Dossiers.Mali
         }
         /// <summary>
         /// Loads the lines of the account selected in grid1 and switches the form into edit mode.
-        /// If the account has no lines, grid2 is cleared and the title box keeps its old text. Any
+        /// If the account has no lines, grid2 is cleared and the title box shows its title. Any
         /// exception is swallowed, so a failed load leaves the grids as they were.
         /// </summary>
         void GetInfo()
@@ -85,10 +85,12 @@ namespace Dossiers.Mali
                 if (grid1.Rows.Count > 0)
                 {
                     status = "edit";
+                    deletedRowsPK.Clear();
                     System.Data.DataTable dt = new System.Data.DataTable();
                     dt = Public.DBManagement.MainAction.PublicSelect("select * from tafsiliShenavarBody where fpCode  = " + Public.PublicVars.fpCode + " and headerPK = " + grid1["pk", grid1.CurrentCell.RowIndex].Value + " order by name");
                     if (dt.Rows.Count < 1)
                     {
+                        textBox4.Text = grid1["name", grid1.CurrentCell.RowIndex].Value.ToString().Trim();
                         grid2.Rows.Clear();
                         return;
                     }
@@ -253,6 +255,10 @@ namespace Dossiers.Mali
                 // Single quotes are doubled so a title containing an apostrophe stays inside the
                 // SQL string literal.
                 Public.DBManagement.MainAction.PublicIUD("update tafsilishenavarHeader set name = '" + textBox4.Text.Trim().Replace("'", "''") + "' where pk = " + grid1["pk", grid1.CurrentCell.RowIndex].Value + " and fpCode = " + Public.PublicVars.fpCode);
+                if (grid2.Rows.Count > 1)
+                {
+                    grid2.CurrentCell = grid2["name2", grid2.Rows.Count - 1];
+                }
                 for (int t = 0; t < grid2.Rows.Count - 1; t++)
                 {
                     // A null pk2 marks a line typed in this session and never stored, so it is
@@ -316,6 +322,13 @@ namespace Dossiers.Mali
                 {
                     Public.DBManagement.MainAction.PublicIUD("delete from tafsilishenavarHeader where pk = " + this.grid1["pk", grid1.CurrentCell.RowIndex].Value + " and fpCode = " + Public.PublicVars.fpCode);
                     Public.DBManagement.MainAction.PublicIUD("delete from tafsilishenavarBody where headerpk = " + this.grid1["pk", grid1.CurrentCell.RowIndex].Value + " and fpCode = " + Public.PublicVars.fpCode);
+                    if (status == "edit")
+                    {
+                        status = string.Empty;
+                        grid2.Rows.Clear();
+                        textBox4.Text = string.Empty;
+                        deletedRowsPK.Clear();
+                    }
                     Grid1_Refresh();
                     Class1.SuccessMessage();
                 }
@@ -382,6 +395,7 @@ namespace Dossiers.Mali
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             status = "new";
+            deletedRowsPK.Clear();
             grid2.Rows.Clear();
             textBox4.Text = string.Empty;
             textBox4.Focus();
