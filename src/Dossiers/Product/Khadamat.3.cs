@@ -151,14 +151,13 @@ namespace Dossiers.Product
                 }
                 catch (Exception ex) { MessageBox.Show("مشکلی در واحد خدمت پیش آمده" + Environment.NewLine + ex.Message); }
                 // Builds text such as "box(12) - piece(1) - gram(0)" from the three units and
-                // their scale factors; if any unit table is empty the combo text is left
-                // unchanged.
+                // their scale factors; if any unit table is empty the combo text is cleared.
                 try
                 {
                     comboBox2.Text = unitbigTable.Rows[0]["name"].ToString() + "(" + scaleTable.Rows[0]["bigScale"].ToString() + ")" + " - " + unitlittleTable.Rows[0]["name"].ToString() + "(" + scaleTable.Rows[0]["littleScale"].ToString() + ")" + " - " + unitthirdTable.Rows[0]["name"].ToString() + "(" + scaleTable.Rows[0]["thirdScale"].ToString() + ")";
                 }
                 catch
-                { }
+                { comboBox2.Text = string.Empty; }
                 // txtFind is set before CallRecursive, which reads it to find the service's group
                 // in treeView1.
                 txtFind = dtpt.Rows[0]["group"].ToString();
