@@ -200,6 +200,8 @@ namespace Dossiers.Product
                     integerInput1.Value = 0;
                 }
 
+                bool canSavePrices = (this.status == "new" && Convert.ToBoolean(Class1.HasAccessIUD("khadamatNew")))
+                                     || (this.status == "edit" && Convert.ToBoolean(Class1.HasAccessIUD("khadamatEdit")));
                 if (this.status == "new")
                 {
                     if (Convert.ToBoolean(Class1.HasAccessIUD("khadamatNew")))
@@ -298,7 +300,7 @@ namespace Dossiers.Product
                             ProductsMoshabeh.ProductsMoshabeh_productMoshabehPK =
                                 Convert.ToInt64(this.grid6["name6", lk].Tag);
                             ProductsMoshabeh.ProductsMoshabeh_productPK = z - 1;
-                            ProductsMoshabeh.ProductsMoshabeh_description = this.grid6["description6", lk].Value.ToString();
+                            ProductsMoshabeh.ProductsMoshabeh_description = Convert.ToString(this.grid6["description6", lk].Value);
                             ProductsMoshabeh.Insert(Public.publicConString);
                             DataTable ap = new DataTable();
                             ap = mainact.PublicSelectThread(
@@ -312,7 +314,7 @@ namespace Dossiers.Product
                                 ProductsMoshabeh.ProductsMoshabeh_productMoshabehPK = z - 1;
                                 ProductsMoshabeh.ProductsMoshabeh_productPK =
                                     Convert.ToInt64(this.grid6["name6", lk].Tag);
-                                ProductsMoshabeh.ProductsMoshabeh_description = this.grid6["description6", lk].Value.ToString();
+                                ProductsMoshabeh.ProductsMoshabeh_description = Convert.ToString(this.grid6["description6", lk].Value);
                                 ProductsMoshabeh.Insert(Public.publicConString);
                             }
                         }
@@ -644,10 +646,14 @@ namespace Dossiers.Product
                     }
                 }
 
-                MainAction.PublicIUD(
-                    "delete from ProductToPriceType where productCode = " + nTextBox1.SimpleText + " and fpCode = "
-                    + Public.fpCode);
-                if (this.grid2.Rows.Count > 0)
+                if (canSavePrices)
+                {
+                    MainAction.PublicIUD(
+                        "delete from ProductToPriceType where productCode = " + nTextBox1.SimpleText + " and fpCode = "
+                        + Public.fpCode);
+                }
+
+                if (canSavePrices && this.grid2.Rows.Count > 0)
                 {
                     for (int i = 0; i < this.grid2.Rows.Count; i++)
                     {
@@ -687,7 +693,7 @@ namespace Dossiers.Product
                                         Convert.ToDouble(this.grid2["takhfifPercent2", i].Value);
                                 }
 
-                                if (this.grid2["takhfifPercent2", i].Value == null)
+                                if (this.grid2["takhfifPrice2", i].Value == null)
                                 {
                                     ProductToPriceType.ProductToPriceType_takhfifPrice = 0;
                                 }

@@ -311,6 +311,8 @@ namespace Dossiers.Product
               }
             }
 
+            bool canSavePrices = (status == "new" && Convert.ToBoolean(Public.Class1.HasAccessIUD("productsnew")))
+                                 || (status == "edit" && Convert.ToBoolean(Public.Class1.HasAccessIUD("productsEdit")));
             if (status == "new")
             {
               if (Convert.ToBoolean(Public.Class1.HasAccessIUD("productsnew")) == true)
@@ -495,9 +497,7 @@ namespace Dossiers.Product
                     Public.DBManagement.MainDB.ProductsMoshabeh.ProductsMoshabeh_fpCode = Public.PublicVars.fpCode;
                     Public.DBManagement.MainDB.ProductsMoshabeh.ProductsMoshabeh_productMoshabehPK = Convert.ToInt64(grid6["name6", i].Tag);
                     Public.DBManagement.MainDB.ProductsMoshabeh.ProductsMoshabeh_productPK = stacode - 1;
-                    // In this branch the description cell is read with no null check, unlike the
-                    // edit branch.
-                    Public.DBManagement.MainDB.ProductsMoshabeh.ProductsMoshabeh_description = grid6["description6", i].Value.ToString();
+                    Public.DBManagement.MainDB.ProductsMoshabeh.ProductsMoshabeh_description = Convert.ToString(grid6["description6", i].Value);
                     Public.DBManagement.MainDB.ProductsMoshabeh.Insert(Public.PublicVars.publicConString);
 
                   System.Data.DataTable dt4 = new System.Data.DataTable();
@@ -514,7 +514,7 @@ namespace Dossiers.Product
                     Public.DBManagement.MainDB.ProductsMoshabeh.ProductsMoshabeh_fpCode = Public.PublicVars.fpCode;
                     Public.DBManagement.MainDB.ProductsMoshabeh.ProductsMoshabeh_productMoshabehPK = stacode - 1;
                     Public.DBManagement.MainDB.ProductsMoshabeh.ProductsMoshabeh_productPK = Convert.ToInt64(grid6["name6", i].Tag);
-                    Public.DBManagement.MainDB.ProductsMoshabeh.ProductsMoshabeh_description = grid6["description6", i].Value.ToString();
+                    Public.DBManagement.MainDB.ProductsMoshabeh.ProductsMoshabeh_description = Convert.ToString(grid6["description6", i].Value);
                     Public.DBManagement.MainDB.ProductsMoshabeh.Insert(Public.PublicVars.publicConString);
                   }
                 }
@@ -1024,12 +1024,15 @@ namespace Dossiers.Product
               }
             }
 
-            // The price-list rows run after both branches, also when permission was refused or the
-            // new branch did not save. They are keyed on the code in nTextBox1, not on pk.
+            // The price-list rows run after both branches, only when the user had the right for
+            // the mode. They are keyed on the code in nTextBox1, not on pk.
             // Existing rows for that code are deleted first and then re-inserted.
-            Public.DBManagement.MainAction.PublicIUD("delete from ProductToPriceType where productCode = " + Convert.ToInt64(nTextBox1.SimpleText) + " and fpCode = " + Public.PublicVars.fpCode);
+            if (canSavePrices)
+            {
+              Public.DBManagement.MainAction.PublicIUD("delete from ProductToPriceType where productCode = " + Convert.ToInt64(nTextBox1.SimpleText) + " and fpCode = " + Public.PublicVars.fpCode);
+            }
 
-            if (grid2.Rows.Count > 0)
+            if (canSavePrices && grid2.Rows.Count > 0)
             {
               for (int i = 0; i < grid2.Rows.Count; i++)
               {
@@ -1065,9 +1068,9 @@ namespace Dossiers.Product
                       Public.DBManagement.MainDB.ProductToPriceType.ProductToPriceType_takhfifPercent = System.Convert.ToDouble(grid2["takhfifPercent2", i].Value);
                     }
 
-                    // The discount amount is gated on the percent cell being non-null, and it is
+                    // The discount amount is gated on its own cell being non-null, and it is
                     // read from takhfifPrice2's Tag.
-                    if (grid2["takhfifPercent2", i].Value == null)
+                    if (grid2["takhfifPrice2", i].Value == null)
                     {
                       Public.DBManagement.MainDB.ProductToPriceType.ProductToPriceType_takhfifPrice = 0;
                     }
