@@ -199,7 +199,8 @@ namespace Dossiers.Product
             if (e.KeyCode == Keys.Delete)
             {
                 // Delete removes the current barcode row. It requires a current cell.
-                grid5.Rows.RemoveAt(grid5.CurrentCell.RowIndex);
+                if (grid5.CurrentCell != null)
+                    grid5.Rows.RemoveAt(grid5.CurrentCell.RowIndex);
             }
         }
         private void radGridView3_VisibleChanged(object sender, EventArgs e)
