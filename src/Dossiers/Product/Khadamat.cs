@@ -338,9 +338,9 @@ namespace Dossiers.Product
                                 {
                                     grid2.CurrentCell = grid2[colIndex, grid2.CurrentCell.RowIndex];
                                 }
-                                // Extra wrap: if the new column index equals the visible count
-                                // plus one, move to column 0 of the next row.
-                                if (grid2.CurrentCell.ColumnIndex == count + 1)
+                                // Extra wrap: if the new column index equals the total column
+                                // count plus one, move to column 0 of the next row.
+                                if (grid2.CurrentCell.ColumnIndex == grid2.Columns.Count + 1)
                                 {
                                     grid2.CurrentCell = grid2[0, grid2.CurrentCell.RowIndex + 1];
                                 }
@@ -817,7 +817,10 @@ namespace Dossiers.Product
                 treeView1.Sort();
                 treeView1.CollapseAll();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
