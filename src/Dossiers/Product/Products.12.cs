@@ -55,6 +55,16 @@ namespace Dossiers.Product
                     }
                 }
 
+                // The edited price or quantity cell's raw Tag is refreshed here, so the comparison
+                // and the history row below use the value just typed.
+                if (grid3.Columns[e.ColumnIndex].Name.ToLower() == "price" || grid3.Columns[e.ColumnIndex].Name.ToLower() == "quantity")
+                {
+                    if (grid3.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
+                    {
+                        grid3.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag = grid3.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Replace(",", "");
+                    }
+                }
+
                 // A history row is written only when groupPanel3's Tag is neither "+" nor "-".
                 // Otherwise the Tag is cleared instead, so the next validation is treated normally
                 // again.
@@ -322,6 +332,8 @@ namespace Dossiers.Product
                     // or not anything was applied.
                     if (Convert.ToDouble(nTextBox9.SimpleText) > 0)
                     {
+                        double arzPriceValue = Convert.ToDouble(grid3.Rows[grid3.CurrentRow.Index].Cells["arzPrice"].Value.ToString().Replace(",", ""));
+                        double uniqPriceArziValue = Convert.ToDouble(grid3.Rows[grid3.CurrentRow.Index].Cells["uniqPriceArzi"].Value.ToString().Replace(",", ""));
                         if (groupPanel4.Tag.ToString() == "-")
                         {
                             // The new quantity is worked out from the displayed Value, and the Tag
@@ -349,8 +361,8 @@ namespace Dossiers.Product
                             m["description"] = textBox8.Text.Trim();
                             m["productPK"] = Convert.ToInt64(grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value);
                             m["arzPK"] = Convert.ToInt64(grid3.Rows[grid3.CurrentRow.Index].Cells["arz"].Tag);
-                            m["arzPrice"] = Convert.ToDouble(grid3.Rows[grid3.CurrentRow.Index].Cells["arzPrice"].Value.ToString().Replace(",", ""));
-                            m["uniqPriceArzi"] = Convert.ToDouble(grid3.Rows[grid3.CurrentRow.Index].Cells["uniqPriceArzi"].Value.ToString().Replace(",", ""));
+                            m["arzPrice"] = arzPriceValue;
+                            m["uniqPriceArzi"] = uniqPriceArziValue;
                             avaleDoreHistory.Rows.Add(m);
                         }
                         if (groupPanel4.Tag.ToString() == "+")
@@ -369,15 +381,18 @@ namespace Dossiers.Product
                             m["description"] = textBox8.Text.Trim();
                             m["productPK"] = Convert.ToInt64(grid1.Rows[grid1.CurrentRow.Index].Cells["pk"].Value);
                             m["arzPK"] = Convert.ToInt64(grid3.Rows[grid3.CurrentRow.Index].Cells["arz"].Tag);
-                            m["arzPrice"] = Convert.ToDouble(grid3.Rows[grid3.CurrentRow.Index].Cells["arzPrice"].Value.ToString().Replace(",", ""));
-                            m["uniqPriceArzi"] = Convert.ToDouble(grid3.Rows[grid3.CurrentRow.Index].Cells["uniqPriceArzi"].Value.ToString().Replace(",", ""));
+                            m["arzPrice"] = arzPriceValue;
+                            m["uniqPriceArzi"] = uniqPriceArziValue;
                             avaleDoreHistory.Rows.Add(m);
                         }
                     }
                     groupPanel4.Visible = false;
                     grid3.Focus();
                 }
-                catch {}
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
