@@ -97,7 +97,7 @@ namespace Dossiers.Product {
                 this.textBox1.Focus();
             }
             if ((e.KeyCode == System.Windows.Forms.Keys.Up)) {
-                if ((this.grid1.CurrentCell.RowIndex == 0)) {
+                if (((this.grid1.CurrentCell == null) || (this.grid1.CurrentCell.RowIndex == 0))) {
                     this.textBox4.Focus();
                 }
             }
@@ -437,6 +437,9 @@ namespace Dossiers.Product {
                     this.comboBox2.Text = (dataTable11.Rows[0]["name"] + ("(" + (dataTable10.Rows[0]["bigScale"] + (") - " + (dataTable12.Rows[0]["name"] + ("(" + (dataTable10.Rows[0]["littleScale"] + (") - " + (dataTable13.Rows[0]["name"] + ("(" + (dataTable10.Rows[0]["thirdScale"] + ")")))))))))));
                 }
                 catch {
+                    // No unit is chosen, so the previous product's unit is neither shown nor saved
+                    // with this one.
+                    this.comboBox2.SelectedIndex = -1;
                 }
                 this.txtFind = dataTable.Rows[0]["group"].ToString();
                 CallRecursive(treeView1);
