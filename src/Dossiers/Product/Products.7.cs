@@ -183,7 +183,7 @@ namespace Dossiers.Product
 
         private void grid5_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && grid5.CurrentCell != null)
             {
                 // Delete removes the current row of grid5 at once, with no confirmation.
                 grid5.Rows.RemoveAt(grid5.CurrentCell.RowIndex);
@@ -309,6 +309,8 @@ MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.Righ
         {
             // Same capture as in CellBeginEdit, repeated so the stored values follow the row that
             // is now current.
+            if (grid3.CurrentRow == null || grid3.CurrentRow.Index < 0 || grid3.CurrentRow.Index >= grid3.Rows.Count)
+                return;
             lastQuantity = Convert.ToDouble(grid3.Rows[grid3.CurrentRow.Index].Cells["quantity"].Tag);
             lastPrice = Convert.ToDouble(grid3.Rows[grid3.CurrentRow.Index].Cells["price"].Tag);
             lastDepo = Convert.ToDouble(grid3.Rows[grid3.CurrentRow.Index].Cells["pk"].Value);
