@@ -29,15 +29,14 @@ namespace Dossiers.Product
 				// first level that no node text will match.
 				string[] strArrValues = valueStr.Split('%');
 				// An empty valueStr splits to [""] and becomes an empty array here. The trailing
-				// check below then indexes position -1, and the catch shows that exception's
-				// message.
+				// check below then skips it, so nothing is ticked.
 				if (strArrValues[0]==string.Empty)
 				{
 					List<string> list = new List<string>(strArrValues);
 					list.RemoveAt(0);
 					strArrValues = list.ToArray();
 				}
-				if (strArrValues[strArrValues.Length - 1] == string.Empty)
+				if (strArrValues.Length > 0 && strArrValues[strArrValues.Length - 1] == string.Empty)
 				{
 					List<string> list = new List<string>(strArrValues);
 					list.RemoveAt(strArrValues.Length-1);
@@ -89,6 +88,7 @@ namespace Dossiers.Product
 						num3++;
 						if (item3.Text.ToLower() == strArrValues[0].ToLower())
 						{
+							num4 = -1;
 							foreach (TreeNode node3 in this.treeView2.Nodes[num3].Nodes)
 							{
 								num4++;
@@ -116,11 +116,13 @@ namespace Dossiers.Product
 						num5++;
 						if (item4.Text.ToLower() == strArrValues[0].ToLower())
 						{
+							num6 = -1;
 							foreach (TreeNode node5 in this.treeView2.Nodes[num5].Nodes)
 							{
 								num6++;
 								if (node5.Text.ToLower() == strArrValues[1].ToLower())
 								{
+									num7 = -1;
 									foreach (TreeNode node6 in this.treeView2.Nodes[num5].Nodes[num6].Nodes)
 									{
 										num7++;
@@ -151,16 +153,19 @@ namespace Dossiers.Product
 						num8++;
 						if (!(item5.Text.ToLower() != strArrValues[0].ToLower()))
 						{
+							num9 = -1;
 							foreach (TreeNode node8 in this.treeView2.Nodes[num8].Nodes)
 							{
 								num9++;
 								if (!(node8.Text.ToLower() != strArrValues[1].ToLower()))
 								{
+									num10 = -1;
 									foreach (TreeNode node9 in this.treeView2.Nodes[num8].Nodes[num9].Nodes)
 									{
 										num10++;
 										if (!(node9.Text.ToLower() != strArrValues[2].ToLower()))
 										{
+											num11 = -1;
 											foreach (TreeNode node10 in this.treeView2.Nodes[num8].Nodes[num9].Nodes[num10].Nodes)
 											{
 												num11++;
@@ -194,21 +199,25 @@ namespace Dossiers.Product
 						num12++;
 						if (!(item6.Text.ToLower() != strArrValues[0].ToLower()))
 						{
+							num13 = -1;
 							foreach (TreeNode node12 in this.treeView2.Nodes[num12].Nodes)
 							{
 								num13++;
 								if (!(node12.Text.ToLower() != strArrValues[1].ToLower()))
 								{
+									num14 = -1;
 									foreach (TreeNode node13 in this.treeView2.Nodes[num12].Nodes[num13].Nodes)
 									{
 										num14++;
 										if (!(node13.Text.ToLower() != strArrValues[2].ToLower()))
 										{
+											num15 = -1;
 											foreach (TreeNode node14 in this.treeView2.Nodes[num12].Nodes[num13].Nodes[num14].Nodes)
 											{
 												num15++;
 												if (!(node14.Text.ToLower() != strArrValues[3].ToLower()))
 												{
+													num16 = -1;
 													foreach (TreeNode node15 in this.treeView2.Nodes[num12].Nodes[num13].Nodes[num14].Nodes[num15].Nodes)
 													{
 														num16++;
@@ -245,26 +254,31 @@ namespace Dossiers.Product
 						num17++;
 						if (!(item7.Text.ToLower() != strArrValues[0].ToLower()))
 						{
+							num18 = -1;
 							foreach (TreeNode node17 in this.treeView2.Nodes[num17].Nodes)
 							{
 								num18++;
 								if (!(node17.Text.ToLower() != strArrValues[1].ToLower()))
 								{
+									num19 = -1;
 									foreach (TreeNode node18 in this.treeView2.Nodes[num17].Nodes[num18].Nodes)
 									{
 										num19++;
 										if (!(node18.Text.ToLower() != strArrValues[2].ToLower()))
 										{
+											num20 = -1;
 											foreach (TreeNode node19 in this.treeView2.Nodes[num17].Nodes[num18].Nodes[num19].Nodes)
 											{
 												num20++;
 												if (!(node19.Text.ToLower() != strArrValues[3].ToLower()))
 												{
+													num21 = -1;
 													foreach (TreeNode node20 in this.treeView2.Nodes[num17].Nodes[num18].Nodes[num19].Nodes[num20].Nodes)
 													{
 														num21++;
 														if (!(node20.Text.ToLower() != strArrValues[4].ToLower()))
 														{
+															num22 = -1;
 															foreach (TreeNode node21 in this.treeView2.Nodes[num17].Nodes[num18].Nodes[num19].Nodes[num20].Nodes[num21].Nodes)
 															{
 																num22++;
@@ -304,31 +318,37 @@ namespace Dossiers.Product
 						num23++;
 						if (!(item8.Text.ToLower() != strArrValues[0].ToLower()))
 						{
+							num24 = -1;
 							foreach (TreeNode node23 in this.treeView2.Nodes[num23].Nodes)
 							{
 								num24++;
 								if (!(node23.Text.ToLower() != strArrValues[1].ToLower()))
 								{
+									num25 = -1;
 									foreach (TreeNode node24 in this.treeView2.Nodes[num23].Nodes[num24].Nodes)
 									{
 										num25++;
 										if (!(node24.Text.ToLower() != strArrValues[2].ToLower()))
 										{
+											num26 = -1;
 											foreach (TreeNode node25 in this.treeView2.Nodes[num23].Nodes[num24].Nodes[num25].Nodes)
 											{
 												num26++;
 												if (!(node25.Text.ToLower() != strArrValues[3].ToLower()))
 												{
+													num27 = -1;
 													foreach (TreeNode node26 in this.treeView2.Nodes[num23].Nodes[num24].Nodes[num25].Nodes[num26].Nodes)
 													{
 														num27++;
 														if (!(node26.Text.ToLower() != strArrValues[4].ToLower()))
 														{
+															num28 = -1;
 															foreach (TreeNode node27 in this.treeView2.Nodes[num23].Nodes[num24].Nodes[num25].Nodes[num26].Nodes[num27].Nodes)
 															{
 																num28++;
 																if (!(node27.Text.ToLower() != strArrValues[5].ToLower()))
 																{
+																	num29 = -1;
 																	foreach (TreeNode node28 in this.treeView2.Nodes[num23].Nodes[num24].Nodes[num25].Nodes[num26].Nodes[num27].Nodes[num28].Nodes)
 																	{
 																		num29++;
@@ -374,36 +394,43 @@ namespace Dossiers.Product
 						num30++;
 						if (!(item9.Text.ToLower() != strArrValues[0].ToLower()))
 						{
+							num31 = -1;
 							foreach (TreeNode node30 in this.treeView2.Nodes[num30].Nodes)
 							{
 								num31++;
 								if (!(node30.Text.ToLower() != strArrValues[1].ToLower()))
 								{
+									num32 = -1;
 									foreach (TreeNode node31 in this.treeView2.Nodes[num30].Nodes[num31].Nodes)
 									{
 										num32++;
 										if (!(node31.Text.ToLower() != strArrValues[2].ToLower()))
 										{
+											num33 = -1;
 											foreach (TreeNode node32 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes)
 											{
 												num33++;
 												if (!(node32.Text.ToLower() != strArrValues[3].ToLower()))
 												{
+													num34 = -1;
 													foreach (TreeNode node33 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes[num33].Nodes)
 													{
 														num34++;
 														if (!(node33.Text.ToLower() != strArrValues[4].ToLower()))
 														{
+															num35 = -1;
 															foreach (TreeNode node34 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes[num33].Nodes[num34].Nodes)
 															{
 																num35++;
 																if (!(node34.Text.ToLower() != strArrValues[5].ToLower()))
 																{
+																	num36 = -1;
 																	foreach (TreeNode node35 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes[num33].Nodes[num34].Nodes[num35].Nodes)
 																	{
 																		num36++;
 																		if (!(node35.Text.ToLower() != strArrValues[6].ToLower()))
 																		{
+																			num37 = -1;
 																			foreach (TreeNode node36 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes[num33].Nodes[num34].Nodes[num35].Nodes[num36].Nodes)
 																			{
 																				num37++;
@@ -449,41 +476,49 @@ namespace Dossiers.Product
 						num38++;
 						if (!(item10.Text.ToLower() != strArrValues[0].ToLower()))
 						{
+							num39 = -1;
 							foreach (TreeNode node38 in this.treeView2.Nodes[num38].Nodes)
 							{
 								num39++;
 								if (!(node38.Text.ToLower() != strArrValues[1].ToLower()))
 								{
+									num40 = -1;
 									foreach (TreeNode node39 in this.treeView2.Nodes[num38].Nodes[num39].Nodes)
 									{
 										num40++;
 										if (!(node39.Text.ToLower() != strArrValues[2].ToLower()))
 										{
+											num41 = -1;
 											foreach (TreeNode node40 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes)
 											{
 												num41++;
 												if (!(node40.Text.ToLower() != strArrValues[3].ToLower()))
 												{
+													num42 = -1;
 													foreach (TreeNode node41 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes)
 													{
 														num42++;
 														if (!(node41.Text.ToLower() != strArrValues[4].ToLower()))
 														{
+															num43 = -1;
 															foreach (TreeNode node42 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes[num42].Nodes)
 															{
 																num43++;
 																if (!(node42.Text.ToLower() != strArrValues[5].ToLower()))
 																{
+																	num44 = -1;
 																	foreach (TreeNode node43 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes[num42].Nodes[num43].Nodes)
 																	{
 																		num44++;
 																		if (!(node43.Text.ToLower() != strArrValues[6].ToLower()))
 																		{
+																			num45 = -1;
 																			foreach (TreeNode node44 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes[num42].Nodes[num43].Nodes[num44].Nodes)
 																			{
 																				num45++;
 																				if (!(node44.Text.ToLower() != strArrValues[7].ToLower()))
 																				{
+																					num46 = -1;
 																					foreach (TreeNode node45 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes[num42].Nodes[num43].Nodes[num44].Nodes[num45].Nodes)
 																					{
 																						num46++;
@@ -733,7 +768,7 @@ namespace Dossiers.Product
 			DataTable dataTable = new DataTable();
 			dataTable = mainAction.PublicSelectThread("select * from SettingSelleTra where fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
 			Public.Class1 class1 = new Public.Class1();
-			if (this.nTextBox15.Text != string.Empty && Convert.ToDouble(this.nTextBox15.SimpleText) > 0.0 && dataTable.Rows.Count > 0 && dataTable.Rows[0]["changeForooshPriceArziAuto"].ToString() == "1" && this.radDropDownList1.SelectedIndex != -1)
+			if (this.nTextBox15.Text != string.Empty && Convert.ToDouble(this.nTextBox15.SimpleText) > 0.0 && dataTable.Rows.Count > 0 && dataTable.Rows[0]["changeForooshPriceArziAuto"].ToString() == "1" && this.radDropDownList1.SelectedIndex != -1 && this.grid1.CurrentCell != null)
 			{
 				// Math.Round with no mode rounds halves to the even neighbour, so 2.5 gives 2 and
 				// 3.5 gives 4.
