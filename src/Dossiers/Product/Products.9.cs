@@ -95,7 +95,10 @@ namespace Dossiers.Product
 			{
 				// The row removed is the one holding the current cell, not necessarily a ticked
 				// row.
-				grid8.Rows.RemoveAt(grid8.CurrentCell.RowIndex);
+				if (grid8.CurrentCell != null)
+				{
+					grid8.Rows.RemoveAt(grid8.CurrentCell.RowIndex);
+				}
 			}
 		}
 
