@@ -159,6 +159,7 @@ namespace Dossiers.Product
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (treeView1.SelectedNode == null) return;
             NewGroup frm = new NewGroup(1, "اصلاح", Convert.ToInt64(treeView1.SelectedNode.Tag), Convert.ToInt64(treeView1.SelectedNode.Tag), "ProductsGroup", type);
             frm.ShowDialog();
             if (editOrNew == "edit")
@@ -181,6 +182,7 @@ namespace Dossiers.Product
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (treeView1.SelectedNode == null) return;
             TreeNode tn = treeView1.SelectedNode;
             DataTable dt = new DataTable();
             dt = MainAction.PublicSelect("select * from productGroupLevel where fpCode = " + PublicVars.fpCode + " and type  = " + type + " and parent =" + Convert.ToInt64(treeView1.SelectedNode.Tag));
@@ -283,6 +285,10 @@ namespace Dossiers.Product
                     // children. Example: a row with pk 7 and parent 3 is added under node 3 on the
                     // first pass where 3 is present; later copies find 7 already there and are
                     // skipped.
+                    int nodeCount = -1;
+                    while (nodeCount != treeView1.GetNodeCount(true))
+                    {
+                    nodeCount = treeView1.GetNodeCount(true);
                     foreach (System.Data.DataRow row in resultSet.Rows)
                     {
                         TreeNode tn = new TreeNode(row[1].ToString());
@@ -312,6 +318,7 @@ namespace Dossiers.Product
                                 treeView1.Nodes.Add(tn);
                             }
                         }
+                    }
                     }
                 }
                 catch (Exception err)
@@ -671,6 +678,7 @@ namespace Dossiers.Product
             Point pos = treeView1.PointToClient(new Point(e.X, e.Y));
             TreeNode targetNode = treeView1.GetNodeAt(pos);
             TreeNode nodeToCopy = (TreeNode)e.Data.GetData(typeof(TreeNode));
+            if (nodeToCopy == null) return;
             // Walk up from the target toward the root. If the walk reaches the dragged node, the
             // target is the dragged node's own descendant, and moving there would cut that branch
             // off from the tree.
