@@ -129,8 +129,8 @@ namespace Dossiers.Product
 		/// <summary>
 		/// Each scale row becomes one entry in the form "big(bigScale) - little(littleScale) -
 		/// third(thirdScale)". combo2PK[i] holds the pk for comboBox2 item i, so the two only stay
-		/// aligned if comboBox2 started out empty. Every scale needs a matching ProductsUnits row
-		/// for each of its three units; otherwise Rows[0] throws.
+		/// aligned if comboBox2 started out empty. A unit with no matching ProductsUnits row is
+		/// shown with an empty name.
 		/// </summary>
 		private void combo2Refresh()
 		{
@@ -145,7 +145,7 @@ namespace Dossiers.Product
 				dataTable3 = Public.DBManagement.MainAction.PublicSelect("select * from ProductsUnits where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + dataTable.Rows[i]["littleUnit"]?.ToString());
 				DataTable dataTable4 = new DataTable();
 				dataTable4 = Public.DBManagement.MainAction.PublicSelect("select * from ProductsUnits where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + dataTable.Rows[i]["thirdUnit"]?.ToString());
-				comboBox2.Items.Add(dataTable2.Rows[0]["name"]?.ToString() + "(" + dataTable.Rows[i]["bigScale"]?.ToString() + ") - " + dataTable3.Rows[0]["name"]?.ToString() + "(" + dataTable.Rows[i]["littleScale"]?.ToString() + ") - " + dataTable4.Rows[0]["name"]?.ToString() + "(" + dataTable.Rows[i]["thirdScale"]?.ToString() + ")");
+				comboBox2.Items.Add((dataTable2.Rows.Count > 0 ? dataTable2.Rows[0]["name"]?.ToString() : string.Empty) + "(" + dataTable.Rows[i]["bigScale"]?.ToString() + ") - " + (dataTable3.Rows.Count > 0 ? dataTable3.Rows[0]["name"]?.ToString() : string.Empty) + "(" + dataTable.Rows[i]["littleScale"]?.ToString() + ") - " + (dataTable4.Rows.Count > 0 ? dataTable4.Rows[0]["name"]?.ToString() : string.Empty) + "(" + dataTable.Rows[i]["thirdScale"]?.ToString() + ")");
 				combo2PK[i] = Convert.ToInt64(dataTable.Rows[i]["pk"]);
 			}
 		}
@@ -267,14 +267,12 @@ namespace Dossiers.Product
 
 		private void textBox1_DragDrop(object sender, EventArgs e)
 		{
-			// When text is dropped right after a non-space character, a space is pasted in so the
-			// dropped word stays separate. This overwrites the clipboard with " ", and
-			// Select(...,1) replaces the character at the caret.
+			// When text is dropped right after a non-space character, a space is inserted at the
+			// caret so the dropped word stays separate.
 			if (textBox1.SelectionStart > 0 && textBox1.Text.ToString().Substring(textBox1.SelectionStart - 1, 1) != " ")
 			{
-				textBox1.Select(textBox1.SelectionStart, 1);
-				Clipboard.SetText(" ");
-				textBox1.Paste();
+				textBox1.Select(textBox1.SelectionStart, 0);
+				textBox1.SelectedText = " ";
 			}
 		}
 
