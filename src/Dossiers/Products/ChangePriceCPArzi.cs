@@ -108,6 +108,10 @@ namespace Dossiers.Products
 					this.grid1.Rows[(this.grid1.CurrentCell).RowIndex].Cells["minPrice2"].Tag = (this.grid1.Rows[(this.grid1.CurrentCell).RowIndex].Cells["minPrice2"].Value).ToString().Replace(",", "");
 					this.grid1.Rows[(this.grid1.CurrentCell).RowIndex].Cells["minPrice2"].Value = Public.Class1.money((this.grid1.Rows[(this.grid1.CurrentCell).RowIndex].Cells["minPrice2"].Tag).ToString());
 				}
+				else
+				{
+					this.grid1.Rows[(this.grid1.CurrentCell).RowIndex].Cells["minPrice2"].Tag = (this.grid1.Rows[(this.grid1.CurrentCell).RowIndex].Cells["minPrice2"].Value).ToString().Replace(",", "");
+				}
 			}
 			// Change percent is round(new * 100 / current - 100). For example, current 200 and new
 			// 250 give 25, and new 150 gives -25. If minPrice1 is 0 the division gives Infinity.
@@ -254,9 +258,8 @@ namespace Dossiers.Products
 					this.pBar1.Value = i;
 					if (System.Convert.ToBoolean(this.grid1.Rows[i].Cells["tik"].Value))
 					{
-						// The input is validated once per ticked row. An invalid entry shows the
-						// message and clears textBox1, so the following ticked rows then fail the
-						// same check again.
+						// The input is validated for each ticked row. An invalid entry shows the
+						// message once, clears textBox1 and ends the loop.
 						if (Public.Class1.IsNumber(this.textBox1.Text))
 						{
 							if (this.radioButton1.Checked)
@@ -469,10 +472,9 @@ namespace Dossiers.Products
 											this.grid1.Rows[i].Cells["minPrice2"].Tag = System.Math.Round(System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) - System.Convert.ToDouble(this.textBox1.Text.Trim()));
 											this.grid1.Rows[i].Cells["minPrice2"].Value = Public.Class1.money((this.grid1.Rows[i].Cells["minPrice2"].Tag).ToString());
 
-											// Only the displayed Value is set in this branch, and
-											// the Tag is not. The colour test reads whatever Tag
-											// was left from an earlier preview, or null, which
-											// converts to 0.
+											// Tag keeps the bare number for the sign test, and
+											// Value adds the " % " suffix for display.
+											this.grid1.Rows[i].Cells["changeValue"].Tag = System.Math.Round(System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice2"].Tag) * 100.0 / System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) - 100.0);
 											this.grid1.Rows[i].Cells["changeValue"].Value = System.Math.Round(System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice2"].Tag) * 100.0 / System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) - 100.0) + " % ";
 											if (System.Convert.ToDouble(this.grid1.Rows[i].Cells["changeValue"].Tag) < 0.0)
 											{
@@ -517,8 +519,8 @@ namespace Dossiers.Products
 										this.grid1.Rows[i].Cells["minPrice2"].Tag = System.Math.Round(t - System.Convert.ToDouble(this.textBox1.Text.Trim()));
 										this.grid1.Rows[i].Cells["minPrice2"].Value = Public.Class1.money((this.grid1.Rows[i].Cells["minPrice2"].Tag).ToString());
 
-										// The Tag is not refreshed here, so the red/black test
-										// below uses the previous Tag.
+										// Tag keeps the bare number for the red/black test below.
+										this.grid1.Rows[i].Cells["changeValue"].Tag = System.Math.Round(System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice2"].Tag) * 100.0 / System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) - 100.0);
 										this.grid1.Rows[i].Cells["changeValue"].Value = System.Math.Round(System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice2"].Tag) * 100.0 / System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) - 100.0) + " % ";
 										if (System.Convert.ToDouble(this.grid1.Rows[i].Cells["changeValue"].Tag) < 0.0)
 										{
@@ -538,6 +540,7 @@ namespace Dossiers.Products
 							System.Windows.Forms.MessageBox.Show("مبلغ یا درصدی که وارد کرده اید صحیح نمی باشد ", "توجه", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
 							this.textBox1.Text = string.Empty;
 							this.textBox1.Focus();
+							break;
 						}
 					}
 				}
@@ -596,18 +599,6 @@ namespace Dossiers.Products
 					// text, so the Tag is what gets parsed and stored.
 					if (System.Convert.ToBoolean(this.grid1.Rows[i].Cells["tik"].Value) && this.grid1.Rows[i].Cells["minPrice2"].Tag != null && System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice2"].Tag) > 0.0)
 					{
-						// The history row is inserted before the price update and regardless of
-						// arzPk. A product with no currency still gets a log entry even though its
-						// price is not changed below.
-						Public.DBManagement.MainDB.UsersHistory.Reset();
-						Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
-						Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = string.Concat("تغییر گروهی قیمت فروش ارزی : کالا : ", (this.grid1.Rows[i].Cells["Name"].Value).ToString(), " | قیمت جدید : ", (this.grid1.Rows[i].Cells["minPrice2"].Tag).ToString());
-						Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
-						Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
-						Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = System.Convert.ToInt64(Public.PublicVars.userPK);
-						Public.DBManagement.MainDB.UsersHistory.UsersHistory_fpCode = Public.PublicVars.fpCode;
-						Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "products";
-						Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
 						
 						// A row keeps arzPk 0 when its arzPK cell is DBNull or 0, and such rows
 						// skip the update. Previewing on last purchase can fill the cell from the
@@ -620,6 +611,17 @@ namespace Dossiers.Products
 
 						if(arzPk != 0)
 						{
+							// The history row is inserted just before the price update, so only
+							// updated products get a log entry.
+							Public.DBManagement.MainDB.UsersHistory.Reset();
+							Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
+							Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = string.Concat("تغییر گروهی قیمت فروش ارزی : کالا : ", (this.grid1.Rows[i].Cells["Name"].Value).ToString(), " | قیمت جدید : ", (this.grid1.Rows[i].Cells["minPrice2"].Tag).ToString());
+							Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
+							Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
+							Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = System.Convert.ToInt64(Public.PublicVars.userPK);
+							Public.DBManagement.MainDB.UsersHistory.UsersHistory_fpCode = Public.PublicVars.fpCode;
+							Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "products";
+							Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
 							double newPrice = System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice2"].Tag);
 							long productPk = System.Convert.ToInt64(this.grid1.Rows[i].Cells["pk"].Value);
 							// The price is formatted with InvariantCulture so a locale decimal
