@@ -133,9 +133,8 @@ namespace Dossiers.Products
                     Public.DBManagement.MainAction.PublicIUD("update features set name = '" +
                                                              this.textBox1.Text.Trim().Replace("'", "''") +
                                                              "', headerPK = " +
-                                                             this.grid1["group",
-                                                                 this.grid1.CurrentCell.RowIndex]
-                                                                 .Tag + " where pk = " +
+                                                             Convert.ToInt64(this.radDropDownList1.SelectedItem.Tag) +
+                                                             " where pk = " +
                                                              this.grid1["pk",
                                                                  this.grid1.CurrentCell.RowIndex]
                                                                  .Value);
@@ -182,6 +181,11 @@ namespace Dossiers.Products
 
         private void Grid1_Select()
         {
+            if (this.grid1.CurrentCell == null)
+            {
+                return;
+            }
+
             var dt1 = new DataTable();
             dt1 = Public.DBManagement.MainAction.PublicSelect(
                 "SELECT Features.name,featuresHeader.name as headerNAme,featuresHeader.pk as headerPK,features.pk as pk FROM features INNER JOIN featuresHeader ON features.headerPK = featuresHeader.pk WHERE (features.fpCode = " +
@@ -248,6 +252,11 @@ namespace Dossiers.Products
 
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
+            if (this.grid1.CurrentCell == null)
+            {
+                return;
+            }
+
             var dt1 = new DataTable();
             dt1 = Public.DBManagement.MainAction.PublicSelect("select * from features where group2pk = ");
             if (dt1.Rows.Count < 1)
