@@ -118,6 +118,10 @@ namespace Dossiers.Products
                                 Grid1.Rows[Grid1.CurrentCell.RowIndex].Cells["minPrice2"].Tag = Grid1.Rows[Grid1.CurrentCell.RowIndex].Cells["minPrice2"].Value.ToString().Replace(",", "");
                                 Grid1.Rows[Grid1.CurrentCell.RowIndex].Cells["minPrice2"].Value = Public.Class1.money(Grid1.Rows[Grid1.CurrentCell.RowIndex].Cells["minPrice2"].Tag.ToString());
                             }
+                            else
+                            {
+                                Grid1.Rows[Grid1.CurrentCell.RowIndex].Cells["minPrice2"].Tag = Grid1.Rows[Grid1.CurrentCell.RowIndex].Cells["minPrice2"].Value.ToString().Replace(",", "");
+                            }
                         }
                     }
                 }
