@@ -521,6 +521,10 @@ namespace Evbera
         private void DefineButtons_Shown(object sender, EventArgs e)
         {
             Grid1_Refresh();
+            if (grid1.CurrentCell == null)
+            {
+                return;
+            }
             GetInfo();
         }
 
