@@ -181,7 +181,7 @@ namespace Evbera
             // "DefineButtons" is a plain literal that equals this class's name. Renaming the class
             // does not change it, so the two must be kept in step by hand. Each click also creates
             // a new dialog instance rather than reusing an earlier one.
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             // ShowDialog blocks here until the search dialog closes, and the handler does not look
             // at the DialogResult it returns.
             productSearch.ShowDialog();
@@ -192,7 +192,7 @@ namespace Evbera
             wichButton = "buttonX3";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -201,7 +201,7 @@ namespace Evbera
             wichButton = "buttonX2";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -210,7 +210,7 @@ namespace Evbera
             wichButton = "buttonX1";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -219,7 +219,7 @@ namespace Evbera
             wichButton = "buttonX8";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -228,7 +228,7 @@ namespace Evbera
             wichButton = "buttonX7";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -237,7 +237,7 @@ namespace Evbera
             wichButton = "buttonX6";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -246,7 +246,7 @@ namespace Evbera
             wichButton = "buttonX5";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -255,7 +255,7 @@ namespace Evbera
             wichButton = "buttonX12";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -264,7 +264,7 @@ namespace Evbera
             wichButton = "buttonX11";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -273,7 +273,7 @@ namespace Evbera
             wichButton = "buttonX10";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -282,7 +282,7 @@ namespace Evbera
             wichButton = "buttonX9";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -291,7 +291,7 @@ namespace Evbera
             wichButton = "buttonX16";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -300,7 +300,7 @@ namespace Evbera
             wichButton = "buttonX15";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -309,7 +309,7 @@ namespace Evbera
             wichButton = "buttonX13";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -318,7 +318,7 @@ namespace Evbera
             wichButton = "buttonX14";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -327,7 +327,7 @@ namespace Evbera
             wichButton = "buttonX17";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -336,7 +336,7 @@ namespace Evbera
             wichButton = "buttonX18";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -352,7 +352,7 @@ namespace Evbera
             // another that keeps the old string would record the wrong button, and the two would
             // become indistinguishable.
             wichButton = "buttonX19";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -361,7 +361,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX20";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
 
         }
@@ -371,7 +371,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX21";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -380,7 +380,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX22";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -389,7 +389,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX23";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -398,7 +398,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX24";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -407,7 +407,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX25";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -416,7 +416,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX26";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -425,7 +425,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX27";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -434,7 +434,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX28";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -443,7 +443,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX29";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -452,7 +452,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX30";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -461,7 +461,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX31";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -470,7 +470,7 @@ namespace Evbera
             var t = new List<int>();
             t.Add(1);
             wichButton = "buttonX32";
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -479,7 +479,7 @@ namespace Evbera
             wichButton = "buttonX36";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -488,7 +488,7 @@ namespace Evbera
             wichButton = "buttonX35";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -497,7 +497,7 @@ namespace Evbera
             wichButton = "buttonX34";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -506,7 +506,7 @@ namespace Evbera
             wichButton = "buttonX33";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -515,7 +515,7 @@ namespace Evbera
             wichButton = "buttonX37";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -524,7 +524,7 @@ namespace Evbera
             wichButton = "buttonX38";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -533,7 +533,7 @@ namespace Evbera
             wichButton = "buttonX39";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -542,7 +542,7 @@ namespace Evbera
             wichButton = "buttonX40";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -551,7 +551,7 @@ namespace Evbera
             wichButton = "buttonX41";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -560,7 +560,7 @@ namespace Evbera
             wichButton = "buttonX42";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -569,7 +569,7 @@ namespace Evbera
             wichButton = "buttonX43";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -578,7 +578,7 @@ namespace Evbera
             wichButton = "buttonX44";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -587,7 +587,7 @@ namespace Evbera
             wichButton = "buttonX45";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -596,7 +596,7 @@ namespace Evbera
             wichButton = "buttonX47";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -605,7 +605,7 @@ namespace Evbera
             wichButton = "buttonX48";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -614,7 +614,7 @@ namespace Evbera
             wichButton = "buttonX49";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -627,7 +627,7 @@ namespace Evbera
             wichButton = "buttonX52";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -636,7 +636,7 @@ namespace Evbera
             wichButton = "buttonX51";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -645,7 +645,7 @@ namespace Evbera
             wichButton = "buttonX50";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -654,7 +654,7 @@ namespace Evbera
             wichButton = "buttonX46";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -663,7 +663,7 @@ namespace Evbera
             wichButton = "buttonX67";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -672,7 +672,7 @@ namespace Evbera
             wichButton = "buttonX68";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -681,7 +681,7 @@ namespace Evbera
             wichButton = "buttonX69";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
 
@@ -690,7 +690,7 @@ namespace Evbera
             wichButton = "buttonX70";
             var t = new List<int>();
             t.Add(1);
-            ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t);
+            using (ProductSearch1 productSearch = new ProductSearch1("DefineButtons",t))
             productSearch.ShowDialog();
         }
     }
