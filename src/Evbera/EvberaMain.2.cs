@@ -45,7 +45,7 @@ namespace Evbera
                         }
                     }
                 }
-                if (newRow)
+                if (newRow && dt.Rows.Count >= 1)
                 {
                     grid2.Rows.Add();
                     grid2["pk2", grid2.Rows.Count - 1].Value = productPK;
@@ -86,6 +86,7 @@ namespace Evbera
 
         private void Grid1_Select()
         {
+            if (grid1.CurrentCell == null) return;
             PutProduct(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value));
         }
 
@@ -374,13 +375,13 @@ namespace Evbera
         {
             if (textBox2.Text == string.Empty)
             {
-                productQuery = "select name,serialNo from products where fpCode = " + PublicVars.fpCode +
+                productQuery = "select pk,name,serialNo from products where fpCode = " + PublicVars.fpCode +
                                " and type = 1 order by name";
             }
             else
             {
                 string search = textBox2.Text.Trim().Replace("'", "''");
-                productQuery = "select name,serialNo from products where (name like ('%" + search +
+                productQuery = "select pk,name,serialNo from products where (name like ('%" + search +
                                "%') or serialNo like ('%" + search + "%')) and fpCode = " +
                                PublicVars.fpCode + " and type = 1 order by name";
             }
