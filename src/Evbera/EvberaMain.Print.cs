@@ -49,7 +49,7 @@ namespace Evbera
                             dr["name"] = grid2.Rows[j].Cells["name2"].Value.ToString();
                             dr["quantity"] = grid2.Rows[j].Cells["quantity2"].Tag.ToString();
                             dr["totalPrice"] = Convert.ToDouble(grid2.Rows[j].Cells["totalPrice2"].Tag);
-                            dr["uniqPrice"] = Convert.ToInt64(grid2.Rows[j].Cells["uniqPrice2"].Tag);
+                            dr["uniqPrice"] = Convert.ToDouble(grid2.Rows[j].Cells["uniqPrice2"].Tag);
 
                             dt.Rows.Add(dr);
                         }
@@ -111,8 +111,8 @@ namespace Evbera
                         st["totalPriceWithTakhfif"] = Convert.ToDouble(nTextBox1.SimpleText);
                         st["dailyCode"] = dailyCode;
                         st["date"] = calendar2.GetDate();
-                        // Hour and minute are not zero-padded, so 9:05 prints as "9:5".
-                        st["time"] = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString();
+                        // Hour and minute are zero-padded, so 9:05 prints as "09:05".
+                        st["time"] = DateTime.Now.Hour.ToString("00") + ":" + DateTime.Now.Minute.ToString("00");
                         st["forooshandeh"] = Public.PublicVars.userPK;
                         st["takhfifTotalFactor"] = Convert.ToDouble(nTextBox2.SimpleText);
                         st["service"] = Convert.ToDouble(nTextBox3.SimpleText);
@@ -165,6 +165,7 @@ namespace Evbera
         {
             Public.SettingPrintWatermark sett = new Public.SettingPrintWatermark(this.Name, "form2");
             sett.ShowDialog();
+            sett.Dispose();
         }
 
         private void toolStripMenuItem4_Click(object sender, EventArgs e)
@@ -173,6 +174,7 @@ namespace Evbera
             {
                 Public.SettingPrintFonts f2 = new Public.SettingPrintFonts("EvberaMain", "form2");
                 f2.ShowDialog();
+                f2.Dispose();
             }
             catch (Exception ex)
             {
@@ -228,12 +230,14 @@ namespace Evbera
                 // If the selected item has no Tag, the null-conditional operator adds an empty
                 // string to the query.
                 dtBankForPayment = Public.DBManagement.MainAction.PublicSelect("select bank1.name as bankName,bank1.pk as bankPK, * from SettingPosInterface inner join bank1 on bank1.pk = SettingPosInterface.bankPK where evberaPK = " + radDropDownList5.SelectedItem.Tag?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                bankPrices.Rows.Clear();
+                radDropDownList1.Items.Clear();
                 if (dtBankForPayment.Rows.Count > 0)
                 {
                     for(int i = 0; i < dtBankForPayment.Rows.Count; i++)
                     {
-                        // Each terminal bank starts at 0. Rows and items are appended to what is
-                        // already in bankPrices and radDropDownList1.
+                        // Each terminal bank starts at 0. Rows and items replace those of the
+                        // previously selected cash desk in bankPrices and radDropDownList1.
                         DataRow newRow = bankPrices.NewRow();
                         newRow["bankPK"] = Convert.ToInt64(dtBankForPayment.Rows[i]["bankpk"]);
                         newRow["price"] = 0;
@@ -314,7 +318,7 @@ namespace Evbera
         {
             for (int i = 0; i < bankPrices.Rows.Count; i++)
             {
-                if (bankPrices.Rows[i]["bankPK"].ToString() == radDropDownList1.SelectedItem.Tag.ToString())
+                if (radDropDownList1.SelectedItem != null && bankPrices.Rows[i]["bankPK"].ToString() == radDropDownList1.SelectedItem.Tag.ToString())
                 {
                     // The column is named price here and Price above. DataTable finds columns
                     // without regard to case, so both reach the same column.
@@ -327,9 +331,9 @@ namespace Evbera
 
         private void buttonX46_Click(object sender, EventArgs e)
         {
-            // The amount is read from Text, not SimpleText, and must parse as a whole Int32
+            // The amount is read from SimpleText and must parse as a whole Int64
             // number. Anything else throws here, with no catch.
-            Public.Class1.SendToPos(Convert.ToInt64(radDropDownList1.SelectedItem.Tag), Convert.ToInt32(bankPriceTXT.Text.Trim()), comboBox1.Text);
+            Public.Class1.SendToPos(Convert.ToInt64(radDropDownList1.SelectedItem.Tag), Convert.ToInt64(bankPriceTXT.SimpleText), comboBox1.Text);
         }
 
         private void naqdPriceTXT_TextChanged(object sender, EventArgs e)
@@ -343,6 +347,7 @@ namespace Evbera
             // saved here replaces the default on the next print.
             Public.PrintCustomize.PCMain2 pc = new Public.PrintCustomize.PCMain2("evbera", "print1", Application.StartupPath + "\\print\\Evbera\\", "Evbera2.mrt", 0);
             pc.ShowDialog();
+            pc.Dispose();
         }
 
         /// <summary>

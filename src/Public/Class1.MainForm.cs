@@ -97,7 +97,7 @@ namespace Public
         /// Hands an amount to the bank's card terminal (SettingPosInterface). The terminals are
         /// devices that can't be had here: when none answers, the user is told so.
         /// </summary>
-        public static void SendToPos(long bankPK, int price, string description)
+        public static void SendToPos(long bankPK, long price, string description)
         {
             MSPOSBAN.MSPOS pos = new MSPOSBAN.MSPOS();
             pos.POS_Search_Devices();
