@@ -609,11 +609,11 @@ namespace Evbera
                         for (int i = 0; i < dt1.Rows.Count; i++)
                         {
                             System.Data.DataRow itemRow = bankPrices.NewRow();
-                            itemRow["bankPK"] = Convert.ToInt64(dt1.Rows[i]["pk"]);
+                            itemRow["bankPK"] = Convert.ToInt64(dt1.Rows[i]["bankPK"]);
                             itemRow["price"] = 0;
                             bankPrices.Rows.Add(itemRow);
                             Telerik.WinControls.UI.RadListDataItem listItem = new Telerik.WinControls.UI.RadListDataItem();
-                            listItem.Tag = dt1.Rows[i]["pk"];
+                            listItem.Tag = dt1.Rows[i]["bankPK"];
                             listItem.Value = dt1.Rows[i]["name"];
                             listItem.Text = dt1.Rows[i]["name"].ToString();
                             this.radDropDownList1.Items.Add(listItem);
@@ -635,12 +635,11 @@ namespace Evbera
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             Telerik.WinControls.UI.RadListDataItem listItem = new Telerik.WinControls.UI.RadListDataItem();
-                            // The aliases were selected as evberaPK and evberaName. DataRow column
-                            // lookup falls back to a case-insensitive match, so these lowercase
-                            // names still resolve.
-                            listItem.Tag = dt.Rows[i]["sandoqpk"];
-                            listItem.Value = dt.Rows[i]["sandoqname"];
-                            listItem.Text = dt.Rows[i]["sandoqname"].ToString();
+                            // The aliases were selected as evberaPK and evberaName, and are read
+                            // under those names.
+                            listItem.Tag = dt.Rows[i]["evberaPK"];
+                            listItem.Value = dt.Rows[i]["evberaName"];
+                            listItem.Text = dt.Rows[i]["evberaName"].ToString();
                             this.radDropDownList5.Items.Add(listItem);
                         }
                     }
