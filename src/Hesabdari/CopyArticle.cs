@@ -165,7 +165,7 @@ namespace Hesabdari {
                     LTafsili2.Text = "";
                     LTafsili3.Text = "";
                     LTafsili4.Text = "";
-                    textBox1.Text = "";
+                    textBox2.Text = "";
                     return;
                 } else {
                     grid2.Rows.Add(dt.Rows.Count);
@@ -192,12 +192,13 @@ namespace Hesabdari {
                 dt = MainAction.PublicSelect(query);
                 if (dt.Rows.Count < 1) {
                     grid3.Rows.Clear();
-                    LKol.Text = "";
-                    LMoeen.Text = "";
-                    LTafsili1.Text = "";
-                    LTafsili2.Text = "";
-                    LTafsili3.Text = "";
-                    LTafsili4.Text = "";
+                    grid4.Rows.Clear();
+                    LKol1.Text = "";
+                    LMoeen1.Text = "";
+                    LTafsili1_1.Text = "";
+                    LTafsili2_1.Text = "";
+                    LTafsili3_1.Text = "";
+                    LTafsili4_1.Text = "";
                     textBox1.Text = "";
                     return;
                 } else {
@@ -221,6 +222,7 @@ namespace Hesabdari {
         private void Grid2_Select() {
             try {
                 grid1.Rows.Clear();
+                if (grid2.CurrentCell == null) return;
                 DataTable dt = new DataTable();
                 dt = MainAction.PublicSelect("select * from shbody where headerpk = " + grid2["pk2", grid2.CurrentCell.RowIndex].Value?.ToString() + " and fpCode = " + PublicVars.fpCode);
                 if (dt.Rows.Count < 1) {
@@ -284,13 +286,16 @@ namespace Hesabdari {
                         grid1["bestankar1", i].Value = Public.Class1.money(dt.Rows[i]["bestankar"].ToString());
                     }
                 }
-            } catch {
+            } catch (Exception ex) {
+                grid1.Rows.Clear();
+                MessageBox.Show(ex.Message);
             }
         }
 
         private void Grid3_Select() {
             try {
                 grid4.Rows.Clear();
+                if (grid3.CurrentCell == null) return;
                 DataTable dt = new DataTable();
                 dt = MainAction.PublicSelect("select * from shbody where headerpk = " + grid3["pk3", grid3.CurrentCell.RowIndex].Value?.ToString() + " and fpCode = " + PublicVars.fpCode);
                 if (dt.Rows.Count < 1) {
@@ -454,15 +459,15 @@ namespace Hesabdari {
         }
 
         private void grid1_MouseClick(object sender, MouseEventArgs e) {
-            Grid1_Select();
+            if (grid1.CurrentCell != null) Grid1_Select();
         }
 
         private void grid4_MouseClick(object sender, MouseEventArgs e) {
-            Grid4_Select();
+            if (grid4.CurrentCell != null) Grid4_Select();
         }
 
         private void grid4_KeyUp(object sender, KeyEventArgs e) {
-            Grid4_Select();
+            if (grid4.CurrentCell != null) Grid4_Select();
         }
 
         private void buttonX4_Click(object sender, EventArgs e) {
@@ -522,6 +527,9 @@ namespace Hesabdari {
                 MessageBox.Show("هیچ آرتیکلی تیک ندارد ، لطفا آرتیک های مورد نظر را تیک بزنید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 grid1.Focus();
                 return;
+            } else if (grid2.CurrentCell == null || grid3.CurrentCell == null) {
+                MessageBox.Show("سندی یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                return;
             } else {
                 if (MessageBox.Show("آیا مطمئن به انجام این عمل هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes) {
                     MainDB.UsersHistory.Reset();
@@ -576,6 +584,7 @@ namespace Hesabdari {
                             }
                         }
                         toolStripButton4.PerformClick();
+                        Grid3_Select();
                         Class1.SuccessMessage();
                     }
                     if (radioButton2.Checked) {
@@ -622,6 +631,8 @@ namespace Hesabdari {
                             }
                         }
                         toolStripButton4.PerformClick();
+                        Grid2_Select();
+                        Grid3_Select();
                         Class1.SuccessMessage();
                     }
                     return;
