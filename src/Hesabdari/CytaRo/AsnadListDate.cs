@@ -139,8 +139,10 @@ namespace Hesabdari.CytaRo
                 }
                 text = "select sum(bedehkar) as bedehkarSum,sum(bestankar) as bestankarSum,SHHeader.pk as headerPK, SHHeader.code, SHHeader.date, SHHeader.description  from shheader " + "inner join shbody on shheader.pk = shbody.headerPK where shheader.date >='" + calendar1.GetDate() + "' and shheader.date <= '" + calendar2.GetDate() + "' and shheader.fpCode = " + Public.PublicVars.fpCode.ToString() + text + " GROUP BY SHHeader.pk, SHHeader.code, SHHeader.date, SHHeader.description ORDER BY SHHeader.date, SHHeader.pk";
             }
-            AsnadList asnadList = new AsnadList(calendar1.GetDate(), calendar2.GetDate(), text);
-            asnadList.ShowDialog();
+            using (AsnadList asnadList = new AsnadList(calendar1.GetDate(), calendar2.GetDate(), text))
+            {
+                asnadList.ShowDialog();
+            }
         }
 
         private void TarazMain_Load(object sender, EventArgs e)
