@@ -979,7 +979,7 @@ namespace Hesabdari.CytaRo
         private void Moeen_Shown(object sender, EventArgs e)
         {
             DataTable dtb = new DataTable();
-            dtb = Public.DBManagement.MainAction.PublicSelect("select * from HesabActionHistory where fpCode = " + PublicVars.fpCode + " and source = 'cytaromoeen' and userPK = " + PublicVars.userPK);
+            dtb = Public.DBManagement.MainAction.PublicSelect("select * from HesabActionHistory where fpCode = " + PublicVars.fpCode +  " and source = 'cytaromoeen' and userPK = " + PublicVars.userPK + " and kol = " + kolPK);
 
             if (dtb.Rows.Count > 0)
             {

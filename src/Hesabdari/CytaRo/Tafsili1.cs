@@ -338,6 +338,7 @@ namespace Hesabdari.CytaRo
 
             }
 
+            grid1.Rows.Clear();
             if (dt.Rows.Count > 0)
             {
                 string tafsili = "0";
@@ -683,7 +684,7 @@ namespace Hesabdari.CytaRo
 
             if (e.KeyCode == Keys.Up)
             {
-                if (grid1.CurrentCell.RowIndex == 0)
+                if (grid1.CurrentCell == null || grid1.CurrentCell.RowIndex == 0)
                 {
                     toolStripButton5.Focus();
                 }
@@ -692,13 +693,14 @@ namespace Hesabdari.CytaRo
 
             if (e.KeyCode == Keys.Delete)
             {
-                if (grid1["deletePK", grid1.CurrentCell.RowIndex].Value != null)
+                if (grid1.CurrentCell != null && grid1["deletePK", grid1.CurrentCell.RowIndex].Value != null)
                 {
                     if (grid1["deletePK", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
                     {
-                        if (Convert.ToInt64(grid1["deletePK", grid1.CurrentCell.RowIndex].Value) > 0)
+                        if (Convert.ToInt64(grid1["deletePK", grid1.CurrentCell.RowIndex].Value) > 0 && MessageBox.Show("آیا مطمئن به انجام عمل هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                         {
-                            MainAction.PublicIUD("delete from shbody where tafsili1 = " + grid1["deletePK", grid1.CurrentCell.RowIndex].Value.ToString());
+                            MainAction.PublicIUD("delete from shbody where tafsili1 = " + grid1["deletePK", grid1.CurrentCell.RowIndex].Value.ToString() + kolStr + moeenStr + " and shbody.headerPK in (select pk from shheader where fpCode = " + PublicVars.fpCode.ToString() + ")");
+                            GetInfo();
                         }
                     }
                 }
@@ -707,6 +709,7 @@ namespace Hesabdari.CytaRo
 
         void NextLevel()
         {
+            if (grid1.CurrentCell == null) return;
 
             if (reportType == "")
             {
@@ -918,7 +921,7 @@ namespace Hesabdari.CytaRo
         private void Tafsili1_Shown(object sender, EventArgs e)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
-            dt = MainAction.PublicSelect("select * from HesabActionHistory where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'cytarotafsili1' and userPK = " + PublicVars.userPK);
+            dt = MainAction.PublicSelect("select * from HesabActionHistory where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'cytarotafsili1' and userPK = " + PublicVars.userPK + " and kol = " + kolPK + " and moeen = " + moeenPK);
 
             if (dt.Rows.Count > 0)
             {
