@@ -624,7 +624,7 @@ namespace Hesabdari.CytaRo
             }
             if (e.KeyCode == Keys.Up)
             {
-                if (grid1.CurrentCell.RowIndex == 0)
+                if (grid1.CurrentCell == null || grid1.CurrentCell.RowIndex == 0)
                 {
                     toolStripButton5.Focus();
                 }
@@ -637,6 +637,10 @@ namespace Hesabdari.CytaRo
 
         void NextLevel()
         {
+            if (grid1.CurrentCell == null)
+            {
+                return;
+            }
             if (reportType == "")
             {
                 DataTable dt = new DataTable();
@@ -697,6 +701,7 @@ namespace Hesabdari.CytaRo
             SetColsWidth();
             if (refresh == true)
             {
+                grid1.Rows.Clear();
                 GetInfo();
                 refresh = false;
             }
@@ -720,9 +725,9 @@ namespace Hesabdari.CytaRo
                     dr["tafsili2code"] = grid1["code", i].Value.ToString();
                     dr["mahiat"] = grid1["mahiat", i].Value.ToString();
                     dr["description"] = grid1["name", i].Value.ToString();
-                    dr["bedehkar"] = Convert.ToInt64(grid1["bedehkar", i].Tag);
-                    dr["bestankar"] = Convert.ToInt64(grid1["bestankar", i].Tag);
-                    dr["mandeh"] = Convert.ToInt64(grid1["mandeh", i].Tag);
+                    dr["bedehkar"] = Convert.ToDouble(grid1["bedehkar", i].Tag);
+                    dr["bestankar"] = Convert.ToDouble(grid1["bestankar", i].Tag);
+                    dr["mandeh"] = Convert.ToDouble(grid1["mandeh", i].Tag);
                     dt.Rows.Add(dr);
                 }
             }
@@ -829,6 +834,7 @@ namespace Hesabdari.CytaRo
             {
                 AsnadListDate shenavarForm = new AsnadListDate("tafsili2", Convert.ToInt64(kolPK), Convert.ToInt64(moeenPK), Convert.ToInt64(tafsili1PK), Convert.ToInt64(grid1["code", grid1.CurrentCell.RowIndex].Tag), 0, 0, reportType);
                 shenavarForm.ShowDialog();
+                shenavarForm.Dispose();
             }
             catch (Exception exp)
             {
@@ -839,7 +845,7 @@ namespace Hesabdari.CytaRo
         private void Tafsili2_Shown(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
-            dt = MainAction.PublicSelect("select * from HesabActionHistory where fpCode = " + Public.PublicVars.fpCode + " and source = 'cytarotafsili2' and userPK = " + Public.PublicVars.userPK);
+            dt = MainAction.PublicSelect("select * from HesabActionHistory where fpCode = " + Public.PublicVars.fpCode + " and source = 'cytarotafsili2' and userPK = " + Public.PublicVars.userPK + " and kol = " + kolPK + " and moeen = " + moeenPK + " and tafsili1 = " + tafsili1PK);
             if (dt.Rows.Count > 0)
             {
                 for (int a = 0; a < dt.Rows.Count; a++)
