@@ -294,6 +294,7 @@ namespace Hesabdari.CytaRo
                 }
             }
            
+            grid1.Rows.Clear();
             if (data.Rows.Count > 0)
             {
                 string pv = "0";
@@ -651,7 +652,7 @@ namespace Hesabdari.CytaRo
             }
             if (e.KeyCode == Keys.Up)
             {
-                if (grid1.CurrentCell.RowIndex == 0)
+                if (grid1.CurrentCell == null || grid1.CurrentCell.RowIndex == 0)
                 {
                     textBox4.Focus();
                 }
@@ -664,6 +665,10 @@ namespace Hesabdari.CytaRo
 
         private void NextLevel()
         {
+            if (grid1.CurrentCell == null)
+            {
+                return;
+            }
             if (reportType == "")
             {
                 Daftar f = new Daftar(firstDate, secondDate,kolPK,moeenPK,tafsili1PK,tafsili2PK,tafsili3PK, grid1["code", grid1.CurrentCell.RowIndex].Tag.ToString(),mainQuery);
@@ -730,7 +735,7 @@ namespace Hesabdari.CytaRo
         private void Tafsili4_Shown(object sender, EventArgs e)
         {
             DataTable data = new DataTable();
-            data = Public.DBManagement.MainAction.PublicSelect("select * from HesabActionHistory where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'cytarotafsili4' and userPK = " + PublicVars.userPK);
+            data = Public.DBManagement.MainAction.PublicSelect("select * from HesabActionHistory where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'cytarotafsili4' and userPK = " + PublicVars.userPK + " and kol = " + kolPK + " and moeen = " + moeenPK + " and tafsili1 = " + tafsili1PK + " and tafsili2 = " + tafsili2PK + " and tafsili3 = " + tafsili3PK);
             if (data.Rows.Count > 0)
             {
                 for (int i = 0; i < data.Rows.Count; i++)
