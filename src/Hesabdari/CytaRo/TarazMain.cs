@@ -107,12 +107,12 @@ namespace Hesabdari.CytaRo
 
                 //-------------------------
                 //------------------------------
+                hesabKhas.Rows.Clear();
                 if (grid2.Rows.Count > 0)
                 {
                     // The table is refilled from grid2 on each run so the reports see exactly the
                     // accounts currently listed. Each row holds the six level keys from the cell
                     // Tags, with 0 where a level was not chosen.
-                    hesabKhas.Rows.Clear();
                     for (int i = 0; i < grid2.Rows.Count; i++)
                     {
                         DataRow newRow = hesabKhas.NewRow();
@@ -308,7 +308,7 @@ namespace Hesabdari.CytaRo
             }
             // The blank leading row is left out of the count, so 5 accounts give 6 rows and a
             // header count of 5.
-            grid3.Columns["name3"].HeaderText = "عنوان (" + (grid3.Rows.Count - 1).ToString() + ")";
+            grid3.Columns["name3"].HeaderText = "عنوان (" + Math.Max(0, grid3.Rows.Count - 1).ToString() + ")";
             // Adjacent rows are compared, starting after the blank row 0 and stopping one short of
             // the end so that i + 1 stays in range. A pair with the same code-name text and the
             // same level is highlighted, except at the moeen level. This only catches duplicates
@@ -585,6 +585,7 @@ namespace Hesabdari.CytaRo
             {
                 Public.CodesSelect frm = new Public.CodesSelect("tarazmain");
                 frm.ShowDialog();
+                frm.Dispose();
                 // Only a non-zero kol key adds a row. Lower levels may stay 0 when the pick
                 // stopped at a higher level.
                 if (kolPK != 0)
@@ -635,6 +636,8 @@ namespace Hesabdari.CytaRo
         {
             // The label shows the description of the level under the current cell, looked up by
             // the key in that cell's Tag.
+            if (grid2.CurrentCell == null)
+                return;
             if (grid2.Columns[grid2.CurrentCell.ColumnIndex].Name == "kol")
             {
                 label7.Text = Public.Class1.GetKolDescription(Convert.ToInt64(grid2["kol", grid2.CurrentCell.RowIndex].Tag), Public.PublicVars.fpCode);
