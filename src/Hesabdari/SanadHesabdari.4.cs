@@ -67,8 +67,16 @@ namespace Hesabdari
                 }
                 else
                 {
-                    // A date outside the fiscal period shows no message here. It falls through to
-                    // the field reset at the end of the method, which clears the description box.
+                    // A date outside the fiscal period is reported, and the method returns before
+                    // anything is written or cleared.
+                    if (!Public.Class1.IsDateInFPRange(calendar2.GetDate(), Public.PublicVars.fpCode))
+                    {
+                        MessageBox.Show("کاربر گرامی ، تاریخ وارد شده در محدوده سال مالی نمی باشد", "توجه", MessageBoxButtons.OK,
+                            MessageBoxIcon.Information);
+                        calendar2.Focus();
+                        return;
+                    }
+
                     if (Public.Class1.IsDateInFPRange(calendar2.GetDate(), Public.PublicVars.fpCode))
                     {
                         if (nTextBox1.Text == string.Empty)
@@ -339,14 +347,14 @@ namespace Hesabdari
                                     Public.DBManagement.MainDB.SHHeader.Insert(Public.PublicVars.publicConString);
 
                                     // The new header's pk is read back by hesabdariCode and
-                                    // fpCode, and the first row returned is used. Rows[0] throws
+                                    // fpCode, and the newest matching row is used. Rows[0] throws
                                     // if the header is not found. By then the header is already
                                     // stored.
                                     DataTable pkLoader = new DataTable();
                                     pkLoader =
                                         Public.DBManagement.MainAction.PublicSelect(
                                             "select pk from shheader where hesabdariCode = " + SqlNumber(nTextBox1.SimpleText) +
-                                            " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                                            " and fpCode = " + Public.PublicVars.fpCode.ToString() + " order by pk desc");
                                     // One body row is inserted per grid row, in grid order. Every
                                     // row gets the pk read back above.
                                     for (int i = 0; i < grid1.Rows.Count - 1; i++)
@@ -365,7 +373,7 @@ namespace Hesabdari
                                         Public.DBManagement.MainDB.SHBody.SHBody_bedehkar =
                                             Convert.ToDouble(grid1["bedehkar", i].Tag);
                                         Public.DBManagement.MainDB.SHBody.SHBody_bestankar =
-                                            Convert.ToDouble(grid1["bestankar", i].Value);
+                                            Convert.ToDouble(grid1["bestankar", i].Tag);
                                         Public.DBManagement.MainDB.SHBody.SHBody_description =
                                             grid1["description", i].Value.ToString().Trim();
                                         Public.DBManagement.MainDB.SHBody.SHBody_headerPK =
@@ -527,6 +535,22 @@ namespace Hesabdari
                             {
                                 if (Convert.ToBoolean(Public.Class1.HasAccessIUD("sanadHesabdariEdit")) == true)
                                 {
+                                    if (firstSanadCode != Convert.ToInt64(nTextBox1.SimpleText))
+                                    {
+                                        DataTable codesCheck =
+                                            Public.ParamSql.Select("select code from shheader where code = @p0 and fpCode = @p1",
+                                                Convert.ToInt64(nTextBox1.SimpleText), Public.PublicVars.fpCode);
+                                        if (codesCheck.Rows.Count > 0)
+                                        {
+                                            MessageBox.Show(
+                                                "کاربر گرامی ، کد جدید سند که وارد کرده اید قبلا ثبت شده است لطفا کد دیگری وارد نمائید",
+                                                "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                            nTextBox1.Focus();
+                                            return;
+                                        }
+
+                                        codesCheck.Dispose();
+                                    }
                                     // Rows the user removed are deleted first, each limited to the
                                     // current fpCode. A pk that fails SqlNumber throws here and
                                     // leaves the remaining deletions and the Clear undone.
@@ -543,9 +567,9 @@ namespace Hesabdari
                                     deletedRows.Clear();
 
                                     // In the edit path, a balanced voucher maps index 1 to 3 onto
-                                    // statuses 2 to 4. Index 0 leaves statusNew at 0, and an
+                                    // statuses 2 to 4. Index 0 leaves statusNew at 1, and an
                                     // unbalanced voucher always gets 1.
-                                    int statusNew = 0;
+                                    int statusNew = 1;
                                     if (totalBedehkarBody == totalBestankarBody)
                                     {
                                         if (comboBox1.SelectedIndex == 1)
@@ -641,7 +665,7 @@ namespace Hesabdari
                                                         Public.DBManagement.MainDB.SHBody.SHBody_bedehkar =
                                                             Convert.ToDouble(grid1["bedehkar", i].Tag);
                                                         Public.DBManagement.MainDB.SHBody.SHBody_bestankar =
-                                                            Convert.ToDouble(grid1["bestankar", i].Value);
+                                                            Convert.ToDouble(grid1["bestankar", i].Tag);
                                                         Public.DBManagement.MainDB.SHBody.SHBody_description =
                                                             grid1["description", i].Value.ToString().Trim();
                                                         // Inserted rows are attached to the header pk held
@@ -670,10 +694,15 @@ namespace Hesabdari
                                                         Public.DBManagement.MainDB.SHBody.SHBody_moeen =
                                                             Convert.ToInt64(grid1["moeen", i].Tag);
                                                         // The same edit mapping as statusNew applies. A
-                                                        // balanced voucher with index 0 sets no status, so
-                                                        // the value from Reset stays.
+                                                        // balanced voucher with index 0 gets 1, as a new
+                                                        // voucher does.
                                                         if (totalBedehkarBody == totalBestankarBody)
                                                         {
+                                                            if (comboBox1.SelectedIndex == 0)
+                                                            {
+                                                                Public.DBManagement.MainDB.SHBody.SHBody_status = 1L;
+                                                            }
+
                                                             if (comboBox1.SelectedIndex == 1)
                                                             {
                                                                 Public.DBManagement.MainDB.SHBody.SHBody_status = 2L;
@@ -802,8 +831,8 @@ namespace Hesabdari
                                     else
                                     {
                                         // The new code must not exist on any header of this fiscal
-                                        // period. This return happens after the deleted rows have
-                                        // already been removed.
+                                        // period. The same check already ran before the deleted
+                                        // rows were removed.
                                         DataTable codesLoader = new DataTable();
                                         codesLoader =
                                             Public.DBManagement.MainAction.PublicSelect(
@@ -854,7 +883,7 @@ namespace Hesabdari
                                                         Public.DBManagement.MainDB.SHBody.SHBody_bedehkar =
                                                             Convert.ToDouble(grid1["bedehkar", i].Tag);
                                                         Public.DBManagement.MainDB.SHBody.SHBody_bestankar =
-                                                            Convert.ToDouble(grid1["bestankar", i].Value);
+                                                            Convert.ToDouble(grid1["bestankar", i].Tag);
                                                         Public.DBManagement.MainDB.SHBody.SHBody_description =
                                                             grid1["description", i].Value.ToString().Trim();
                                                         Public.DBManagement.MainDB.SHBody.SHBody_radif = Convert.ToInt32(i);
@@ -882,6 +911,11 @@ namespace Hesabdari
                                                         }
                                                         if (totalBedehkarBody == totalBestankarBody)
                                                         {
+                                                            if (comboBox1.SelectedIndex == 0)
+                                                            {
+                                                                Public.DBManagement.MainDB.SHBody.SHBody_status = 1L;
+                                                            }
+
                                                             if (comboBox1.SelectedIndex == 1)
                                                             {
                                                                 Public.DBManagement.MainDB.SHBody.SHBody_status = 2L;
@@ -1043,7 +1077,7 @@ namespace Hesabdari
                 }
 
                 // This reset runs whenever the method did not return early. That includes a
-                // missing date and a date outside the fiscal period, not only a completed save.
+                // missing date, not only a completed save.
                 dontDoAnything = true;
                 totalBodyCountLbl.Text = string.Empty;
                 TotalBedLbl.Text = string.Empty;
