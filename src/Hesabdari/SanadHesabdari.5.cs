@@ -237,7 +237,8 @@ namespace Hesabdari
                             long tafsili4 = 0;
                             // All rows are added up front so the loop below can address cells by
                             // index.
-                            grid1.Rows.Add(dt2.Rows.Count);
+                            if (dt2.Rows.Count > 0)
+                                grid1.Rows.Add(dt2.Rows.Count);
                             for (int i = 0; i < dt2.Rows.Count; i++)
                             {
 
@@ -416,8 +417,9 @@ namespace Hesabdari
                 }
                 catch
                 {
-                    // Even after a failure the loading flag is cleared and rows are renumbered.
-                    // The same two steps run again just below.
+                    // Even after a failure the loading flags are cleared and rows are renumbered.
+                    // The loading flag and renumbering run again just below.
+                    dontDoAnything = false;
                     isLoadingSanad = false;
                     SetRadif();
                 }
@@ -638,7 +640,7 @@ namespace Hesabdari
                 {
                     DataTable typeTbl = new DataTable();
                     // If no header matches, Rows[0] throws and the catch shows the exception text.
-                    typeTbl = DBManagement.MainAction.PublicSelect("select type,pk,fpCode from shheader where pk = " + grid2["pk1", grid2.CurrentCell.RowIndex].Value?.ToString() + " and fpCode = " + Public.PublicVars.fpCode);
+                    typeTbl = DBManagement.MainAction.PublicSelect("select type,pk,fpCode,code,mabna,date,description from shheader where pk = " + grid2["pk1", grid2.CurrentCell.RowIndex].Value?.ToString() + " and fpCode = " + Public.PublicVars.fpCode);
                     if (typeTbl.Rows[0]["type"].ToString() == "1" || typeTbl.Rows[0]["type"].ToString() == "56")
                     {
                         // A voucher must be loaded in grid1 first; with one row or fewer the
@@ -658,12 +660,11 @@ namespace Hesabdari
                         {
                             #region Save History
 
-                            // History is written before anything is removed. Its text comes from
-                            // the loaded header fields, while the rows removed come from grid2's
-                            // current row.
+                            // History is written before anything is removed. Its text and the
+                            // rows removed both come from grid2's current row.
                             DBManagement.MainDB.UsersHistory.Reset();
                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
-                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف سند حسابداری به شماره " + nTextBox1.SimpleText + " و شماره مبنای " + label11.Text.Trim() + " و تاریخ " + calendar2.GetDate() + " و شرح " + textBox1.Text.Trim();
+                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف سند حسابداری به شماره " + typeTbl.Rows[0]["code"].ToString() + " و شماره مبنای " + typeTbl.Rows[0]["mabna"].ToString().Trim() + " و تاریخ " + typeTbl.Rows[0]["date"].ToString() + " و شرح " + typeTbl.Rows[0]["description"].ToString().Trim();
                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(Public.PublicVars.userPK);
