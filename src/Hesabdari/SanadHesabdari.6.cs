@@ -70,13 +70,15 @@ namespace Hesabdari
             try
             {
                 // Clipboard.SetText throws on an empty string. A blank or DBNull description
-                // therefore leaves the clipboard as it was, and the empty catch swallows the
-                // error. A null cell value throws on ToString and is swallowed the same way. This
+                // therefore leaves the clipboard as it was, and the catch shows the error
+                // message. A null cell value throws on ToString and is reported the same way. This
                 // reads grid1, not grid2.
                 Clipboard.SetText(grid1["description", grid1.CurrentCell.RowIndex].Value.ToString());
             }
-            catch
-            { }
+            catch (System.Exception excep)
+            {
+                MessageBox.Show(excep.Message);
+            }
         }
         private void toolStripButton18_Click(object sender, EventArgs e)
         {
