@@ -155,8 +155,9 @@ namespace Hesabdari
                     MessageBox.Show("سندی یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -565,6 +566,7 @@ namespace Hesabdari
 
                 Shenavar sh = new Shenavar(shenavarTbl, "SanadHesabdari");
                 sh.ShowDialog();
+                sh.Dispose();
 
                 // This runs however the dialog was closed. Every line except the last receives
                 // every item in shenavarTbl, not only the items its own ledger levels matched.
