@@ -188,8 +188,7 @@ namespace Hesabdari
             {
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name == "description")
                 {
-                    grid1["description", grid1.CurrentCell.RowIndex].Value = ".";
-                    grid1["description", grid1.CurrentCell.RowIndex].Value = true;
+                    grid1.NotifyCurrentCellDirty(true);
                     grid1.BeginEdit(true);
                 }
             }
