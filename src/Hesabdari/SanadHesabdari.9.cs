@@ -23,8 +23,12 @@ namespace Hesabdari
         {
             try
             {
-                // Clicking a header cell gives RowIndex -1, which makes the indexer throw. That
-                // exception is swallowed, so nothing loads.
+                // Clicking a header cell gives RowIndex -1, which would make the indexer throw,
+                // so nothing loads for it.
+                if (e.RowIndex < 0)
+                {
+                    return;
+                }
                 nTextBox1.Text = grid2["hesabdaricode", e.RowIndex].Value.ToString();
                 nTextBox1.Tag = grid2["pk1", e.RowIndex].Value.ToString();
                 this.getInfo();
@@ -32,8 +36,9 @@ namespace Hesabdari
                 // previous value.
                 this.status = "edit";
             }
-            catch
+            catch (Exception error)
             {
+                MessageBox.Show(error.Message);
             }
         }
 
@@ -323,7 +328,10 @@ namespace Hesabdari
 
                 // The current cell is moved to the radif column of the same row before any rows
                 // are removed.
-                grid1.CurrentCell = grid1["radif", grid1.CurrentCell.RowIndex];
+                if (grid1.CurrentCell != null)
+                {
+                    grid1.CurrentCell = grid1["radif", grid1.CurrentCell.RowIndex];
+                }
 
                 // Rows are walked from the end so that RemoveAt does not shift the indices of rows
                 // still to be checked. This loop also reaches the last grid row, which the
@@ -340,14 +348,17 @@ namespace Hesabdari
                     }
                 }
 
+            }
+            catch (Exception error)
+            {
+                MessageBox.Show(error.Message);
+            }
+            finally
+            {
                 TotalBedBes();
                 CalcTotalBedBes();
                 CalcRowsCount();
                 SetRadif();
-
-            }
-            catch
-            {
             }
         }
 
