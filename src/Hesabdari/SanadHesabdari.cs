@@ -321,9 +321,9 @@ namespace Hesabdari
                     #region Tafsilie1
                     if (this.grid1.Columns[this.grid1.CurrentCell.ColumnIndex].Name == "tafsili1")
                     {
-                        // This catch is empty. Any exception in the tafsili1 handling, such as
-                        // Convert.ToInt64 on a Tag that isn't a number, is dropped without a
-                        // message. The rest of the block, including the label update, is skipped.
+                        // Any exception in the tafsili1 handling, such as Convert.ToInt64 on a
+                        // Tag that isn't a number, is shown in a message box. The rest of the
+                        // block, including the label update, is skipped.
                         try
                         {
 
@@ -450,8 +450,9 @@ namespace Hesabdari
 
                         }
 
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
 
                         }
 
@@ -459,15 +460,15 @@ namespace Hesabdari
                     #endregion
 
                     #region Tafsili2
-                    // Like the tafsili1 block, this catch drops any exception without a message
+                    // Like the tafsili1 block, this catch shows any exception in a message box
                     // and leaves the row as it was at the point of failure.
                     try
                     {
                         if (this.grid1.Columns[this.grid1.CurrentCell.ColumnIndex].Name == "tafsili2")
                         {
                             // A tafsili1 of "0" means there is no tafsili2 level. A null tafsili1
-                            // Tag makes this line throw, and the empty catch below skips the whole
-                            // block.
+                            // Tag makes this line throw, and the catch below shows the message and
+                            // skips the whole block.
                             if (this.grid1["tafsili1", this.grid1.CurrentCell.RowIndex].Tag.ToString() == "0")
                             {
                                 this.grid1["tafsili2", this.grid1.CurrentCell.RowIndex].Value = "0";
@@ -589,8 +590,9 @@ namespace Hesabdari
                             this.LTafsili2.Text = Public.Class1.GetTafsili2Description(Convert.ToInt64(this.grid1["tafsili2", this.grid1.CurrentCell.RowIndex].Tag), Public.PublicVars.fpCode);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                        
                     }
                     #endregion
@@ -601,7 +603,7 @@ namespace Hesabdari
                         if (this.grid1.Columns[this.grid1.CurrentCell.ColumnIndex].Name == "tafsili3")
                         {
                             // A tafsili2 of "0" means there is no tafsili3 level. A null Tag
-                            // throws here and the block is skipped without a message.
+                            // throws here and the block is skipped with a message.
                             if (this.grid1["tafsili2", this.grid1.CurrentCell.RowIndex].Tag.ToString() == "0")
                             {
                                 this.grid1["tafsili3", this.grid1.CurrentCell.RowIndex].Value = "0";
@@ -710,8 +712,9 @@ namespace Hesabdari
 
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                         
                     }
                     #endregion
@@ -722,7 +725,7 @@ namespace Hesabdari
                         if (this.grid1.Columns[this.grid1.CurrentCell.ColumnIndex].Name == "tafsili4")
                         {
                             // A tafsili3 of "0" means there is no tafsili4 level. A null Tag
-                            // throws here and the block is skipped without a message.
+                            // throws here and the block is skipped with a message.
                             if (this.grid1["tafsili3", this.grid1.CurrentCell.RowIndex].Tag.ToString() == "0")
                             {
                                 this.grid1["tafsili4", this.grid1.CurrentCell.RowIndex].Value = "0";
@@ -811,8 +814,9 @@ namespace Hesabdari
                             this.LTafsili4.Text = Public.Class1.GetTafsili4Description(Convert.ToInt64(this.grid1["tafsili4", this.grid1.CurrentCell.RowIndex].Tag), Public.PublicVars.fpCode);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                         
                     }
                     #endregion 
