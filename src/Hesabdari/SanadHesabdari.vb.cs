@@ -470,6 +470,7 @@ namespace Hesabdari
             {
                 MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
+                return;
             }
 
             // The shenavar column appears only at lock level 2. Otherwise description takes its
