@@ -336,11 +336,10 @@ namespace Hesabdari.TarazNameh
                     #region Additional Filter
                     string Filter = string.Empty;
 
-                    // A code of "0" means that level is not constrained. The clauses after the
-                    // first start with " and", so a row only produces valid SQL when kol is
-                    // non-zero.
+                    // A code of "0" means that level is not constrained. Every clause starts with
+                    // " and", so any combination of levels, including none, produces valid SQL.
                     if (theTable.Rows[i]["kol"].ToString() != "0")
-                        Filter = Filter + " kol = " + Convert.ToInt64(theTable.Rows[i]["kol"]).ToString();
+                        Filter = Filter + " and kol = " + Convert.ToInt64(theTable.Rows[i]["kol"]).ToString();
                     if (theTable.Rows[i]["moeen"].ToString() != "0")
                         Filter = Filter + " and moeen = " + Convert.ToInt64(theTable.Rows[i]["moeen"]).ToString();
                     if (theTable.Rows[i]["tafsili1"].ToString() != "0")
@@ -361,10 +360,10 @@ namespace Hesabdari.TarazNameh
                     var dt = new DataTable();
                     if (SearchFilter == string.Empty)
                         dt = Public.DBManagement.MainAction.PublicSelect("select sum(abs(bedehkar)) as bedehkar,sum(abs(bestankar)) as bestankar from shbody inner join shheader on shbody.headerPk = shheader.pk where shheader.fpCode = "
-                            + Public.PublicVars.fpCode.ToString() + " and shheader.date <= '" + SqlText(calendar2.GetDate()) + "' and " + Filter);
+                            + Public.PublicVars.fpCode.ToString() + " and shheader.date <= '" + SqlText(calendar2.GetDate()) + "'" + Filter);
                     else
                         dt = Public.DBManagement.MainAction.PublicSelect("select sum(abs(bedehkar)) as bedehkar,sum(abs(bestankar)) as bestankar from shbody inner join shheader on shbody.headerPk = shheader.pk where shheader.fpCode = "
-                                + Public.PublicVars.fpCode.ToString() + " and " + SearchFilter + "  and shheader.date <= '" + SqlText(calendar2.GetDate()) + "' and " + Filter);
+                                + Public.PublicVars.fpCode.ToString() + " and " + SearchFilter + "  and shheader.date <= '" + SqlText(calendar2.GetDate()) + "'" + Filter);
 
                     if (dt.Rows.Count > 0)
                     {
