@@ -42,11 +42,18 @@ namespace Hesabdari.TarazNameh
         {
             // The dialog passes the chosen codes back through the static PK fields rather than a
             // return value. A non-zero kolPK after it closes is taken to mean a code was picked.
+            kolPK = 0;
+            moeenPK = 0;
+            tafsili1PK = 0;
+            tafsili2PK = 0;
+            tafsili3PK = 0;
+            tafsili4PK = 0;
             CodesSelect a = new Public.CodesSelect("taraznameh");
             a.ShowDialog();
-            // The PK fields are never reset here, so a later dialog closed without a choice still
-            // sees the last values and adds a copy of the previous row.
-            if (kolPK != 0)
+            a.Dispose();
+            // The PK fields are cleared before the dialog opens, so a dialog closed without a
+            // choice leaves kolPK at zero and adds no row.
+            if (kolPK != 0 && radDropDownList1.SelectedItem != null)
             {
                 grid1.Rows.Add();
 
