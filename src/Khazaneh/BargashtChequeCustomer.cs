@@ -208,7 +208,7 @@ namespace Khazaneh
         private void GetCheque(string ChequeNumber)
         {
             DataTable dataTable1 = new DataTable();
-            DataTable dataTable2 = Public.DBManagement.MainAction.PublicSelect("select * from cheque where number = '" + (ChequeNumber ?? string.Empty).Replace("'", "''") + "' and (state = 2 or state = 5) and fpCode = "+Public.PublicVars.fpCode.ToString());
+            DataTable dataTable2 = Public.DBManagement.MainAction.PublicSelect("select * from cheque where number = '" + (ChequeNumber ?? string.Empty).Replace("'", "''") + "' and (state = 2 or state = 5) and fpCode = "+Public.PublicVars.fpCode.ToString() + (this.textBox1.Tag != null ? " and pk = " + Convert.ToInt64(this.textBox1.Tag).ToString() : string.Empty));
             if (dataTable2.Rows.Count < 1)
             {
                 int num = (int) MessageBox.Show("چکی با این شماره یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -282,6 +282,7 @@ namespace Khazaneh
                 this.textBox1.Text = chequesNumber[index].ToString();
                 this.GetCheque(chequesNumber[index].ToString());
             }
+            this.textBox1.Tag = null;
             // The static lists are emptied so the next activation does not add the same cheques
             // again.
             chequesPK.Clear();

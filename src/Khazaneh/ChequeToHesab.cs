@@ -187,14 +187,15 @@ namespace Khazaneh
         }
 
         /// <summary>
-        /// Looks up a cheque in state 1 for the current fpCode by number and adds it to grid1
-        /// unless it is already listed. A single quote in the number is doubled, so the text stays
+        /// Looks up a cheque in state 1 for the current fpCode by number (and by the key in
+        /// textBox1.Tag when it was picked in the list) and adds it to grid1 unless it is already
+        /// listed. A single quote in the number is doubled, so the text stays
         /// one SQL literal.
         /// </summary>
         private void GetCheque(string number)
         {
             DataTable dataTable = new DataTable();
-            dataTable = MainAction.PublicSelect("select * from cheque where number = '" + number?.Replace("'", "''") + "' and state = 1 and fpCode = " + PublicVars.fpCode.ToString());
+            dataTable = MainAction.PublicSelect("select * from cheque where number = '" + number?.Replace("'", "''") + "' and state = 1 and fpCode = " + PublicVars.fpCode.ToString() + (textBox1.Tag != null ? " and pk = " + Convert.ToInt64(textBox1.Tag).ToString() : string.Empty));
             if (dataTable.Rows.Count < 1)
             {
                 MessageBox.Show("چکی با این شماره یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -329,6 +330,7 @@ namespace Khazaneh
                     textBox1.Text = chequesNumber[i].ToString();
                     GetCheque(chequesNumber[i].ToString());
                 }
+                textBox1.Tag = null;
                 chequesPK.Clear();
                 chequesNumber.Clear();
             }
