@@ -130,6 +130,8 @@ namespace Khazaneh
             if (dataTable2.Rows.Count < 1)
             {
                 grid2.Rows.Clear();
+                label5.Text = Class1.money(label5.Tag.ToString());
+                label4.Text = grid2.Rows.Count.ToString();
             }
             else
             {
@@ -163,8 +165,8 @@ namespace Khazaneh
                         }
                     }
                 }
-                // The totals labels are only updated when at least one row exists. On an empty
-                // result they keep their old text, while label5.Tag is still reset to 0.
+                // The totals labels are updated here and, for an empty result, in the branch
+                // above.
                 label5.Text = Class1.money(label5.Tag.ToString());
                 label4.Text = grid2.Rows.Count.ToString();
             }
@@ -359,8 +361,12 @@ namespace Khazaneh
             {
                 ArrayList arrayList = new ArrayList();
                 arrayList = Class1.UserHasBankAccess_BankList(Convert.ToInt64(PublicVars.userPK));
-                // An empty list also reaches the else branch and builds " and ()".
-                if (arrayList.Count == 1)
+                // An empty list gives a condition that matches no bank.
+                if (arrayList.Count == 0)
+                {
+                    text = " and 1 = 0";
+                }
+                else if (arrayList.Count == 1)
                 {
                     text = " and pk = " + arrayList[0]?.ToString();
                 }
@@ -465,6 +471,7 @@ namespace Khazaneh
                 }
                 if (Class1.IsDateInFPRange(calendar1.GetDate(), PublicVars.fpCode))
                 {
+                    int a = 0;
                     try
                     {
                         if (comboBox2.SelectedIndex == -1)
@@ -485,7 +492,7 @@ namespace Khazaneh
                             calendar1.Focus();
                             return;
                         }
-                        for (int a = 0; a < grid1.Rows.Count; a++)
+                        for (a = 0; a < grid1.Rows.Count; a++)
                         {
                             MainDB.chequeToHesab.Reset();
                             // Bank, date and shenavar come from the form and are the same for
@@ -524,8 +531,14 @@ namespace Khazaneh
                         grid1.Rows.Clear();
                         Class1.SuccessMessage();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        for (int i = Math.Min(a, grid1.Rows.Count) - 1; i >= 0; i--)
+                        {
+                            grid1.Rows.RemoveAt(i);
+                        }
+                        grid2_Refresh();
+                        MessageBox.Show(ex.Message);
                     }
                 }
             }
