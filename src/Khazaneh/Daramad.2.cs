@@ -169,8 +169,13 @@ namespace Khazaneh
                                 dtCustomer = Public.DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4 from contacts where pk =  " + customerPK.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
 
                                 // If no contact matches customerPK in this period, no income row
-                                // or history row is written. The voucher rebuild, success message
-                                // and print prompt below still run.
+                                // or history row is written and the save stops with a message.
+                                if (dtCustomer.Rows.Count < 1)
+                                {
+                                    MessageBox.Show("طرف حساب مورد نظر در این دوره مالی یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    return;
+                                }
+
                                 if (dtCustomer.Rows.Count >= 1)
                                 {
                                     Public.DBManagement.MainDB.Daramad.Reset();
@@ -263,6 +268,11 @@ namespace Khazaneh
                         // the two blocks runs per click.
                         if (status == "edit")
                         {
+                            if (radioButton1.Checked == true && Public.ParamSql.Select("select pk from contacts where pk = @p0 and fpCode = @p1", customerPK, Public.PublicVars.fpCode).Rows.Count < 1)
+                            {
+                                MessageBox.Show("طرف حساب مورد نظر در این دوره مالی یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                return;
+                            }
                             // In edit mode the selected row and its vouchers are deleted before
                             // anything else. That frees its own code, so the lookup below does not
                             // treat the record's unchanged code as taken. The delete has already

@@ -152,9 +152,13 @@ namespace Khazaneh
                                 // In the contact path the credit side uses the kol, moeen and
                                 // tafsili codes of contact customerPK, not the row selected in
                                 // grid3. If that contact is not found in this fiscal period,
-                                // nothing is inserted and no history is written. The code further
-                                // on still shows the success message.
+                                // nothing is inserted and the save stops with a message.
                                 dataTable3 = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4 from contacts where pk =  " + customerPK.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                if (dataTable3.Rows.Count < 1)
+                                {
+                                    MessageBox.Show("طرف حساب مورد نظر در این دوره مالی یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    return;
+                                }
                                 if (dataTable3.Rows.Count >= 1)
                                 {
                                     MainDB.Hazineh.Reset();
@@ -232,6 +236,11 @@ namespace Khazaneh
                         }
                         if (status == "edit")
                         {
+                            if (radioButton1.Checked && Public.ParamSql.Select("select pk from contacts where pk = @p0 and fpCode = @p1", customerPK, PublicVars.fpCode).Rows.Count < 1)
+                            {
+                                MessageBox.Show("طرف حساب مورد نظر در این دوره مالی یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                return;
+                            }
                             // The old record and its postings are removed before the
                             // duplicate-code check below. Because of this, an edit that keeps its
                             // own code finds no clash and keeps that number.
