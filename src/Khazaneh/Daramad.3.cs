@@ -294,7 +294,7 @@ namespace Khazaneh
                 currentLevel = 3;
                 DataTable dttafsili1 = new DataTable();
                 // Only tafsili1 accounts related to the default moeen are listed.
-                dttafsili1 = MainAction.PublicSelect("select * from tafsili1related inne join tafsili1 on tafsili1Related.tafsili1PK = tafsili1.pk where tafsili1Related.moeenpk = " + dtDaramad.Rows[0]["moeen"] + " and fpCode = " + PublicVars.fpCode + " order by name");
+                dttafsili1 = MainAction.PublicSelect("select tafsili1.* from tafsili1related inner join tafsili1 on tafsili1Related.tafsili1PK = tafsili1.pk where tafsili1Related.moeenpk = " + dtDaramad.Rows[0]["moeen"] + " and tafsili1.fpCode = " + PublicVars.fpCode + " order by name");
                 if (dttafsili1.Rows.Count > 0)
                 {
                     grid2.Rows.Add(dttafsili1.Rows.Count);
@@ -320,7 +320,7 @@ namespace Khazaneh
                 currentLevel = 4;
                 DataTable dttafsili2 = new DataTable();
                 // Only tafsili2 accounts related to the default tafsili1 are listed.
-                dttafsili2 = MainAction.PublicSelect("select * from tafsili2related inne join tafsili2 on tafsili2Related.tafsili2PK = tafsili2.pk where tafsili2Related.tafsili1PK = " + dtDaramad.Rows[0]["tafsili1"] + " and fpCode = " + PublicVars.fpCode + " order by name");
+                dttafsili2 = MainAction.PublicSelect("select tafsili2.* from tafsili2related inner join tafsili2 on tafsili2Related.tafsili2PK = tafsili2.pk where tafsili2Related.tafsili1PK = " + dtDaramad.Rows[0]["tafsili1"] + " and tafsili2.fpCode = " + PublicVars.fpCode + " order by name");
                 if (dttafsili2.Rows.Count > 0)
                 {
                     grid2.Rows.Add(dttafsili2.Rows.Count);
@@ -346,7 +346,7 @@ namespace Khazaneh
                 currentLevel = 5;
                 DataTable dt = new DataTable();
                 // Only tafsili3 accounts related to the default tafsili2 are listed.
-                dt = MainAction.PublicSelect("select * from tafsili3related inne join tafsili3 on tafsili3Related.tafsili3PK = tafsili3.pk where tafsili3Related.tafsili2PK = " + dtDaramad.Rows[0]["tafsili2"] + " and fpCode = " + PublicVars.fpCode + " order by name");
+                dt = MainAction.PublicSelect("select tafsili3.* from tafsili3related inner join tafsili3 on tafsili3Related.tafsili3PK = tafsili3.pk where tafsili3Related.tafsili2PK = " + dtDaramad.Rows[0]["tafsili2"] + " and tafsili3.fpCode = " + PublicVars.fpCode + " order by name");
                 if (dt.Rows.Count > 0)
                 {
                     grid2.Rows.Add(dt.Rows.Count);
@@ -372,7 +372,7 @@ namespace Khazaneh
                 currentLevel = 6;
                 DataTable dtTafsili4 = new DataTable();
                 // Only tafsili4 accounts related to the default tafsili3 are listed.
-                dtTafsili4 = MainAction.PublicSelect("select * from tafsili4related inne join tafsili4 on tafsili4Related.tafsili4PK = tafsili4.pk where tafsili4Related.tafsili3PK = " + dtDaramad.Rows[0]["tafsili3"] + " and fpCode = " + PublicVars.fpCode + " order by name");
+                dtTafsili4 = MainAction.PublicSelect("select tafsili4.* from tafsili4related inner join tafsili4 on tafsili4Related.tafsili4PK = tafsili4.pk where tafsili4Related.tafsili3PK = " + dtDaramad.Rows[0]["tafsili3"] + " and tafsili4.fpCode = " + PublicVars.fpCode + " order by name");
                 if (dtTafsili4.Rows.Count > 0)
                 {
                     grid2.Rows.Add(dtTafsili4.Rows.Count);

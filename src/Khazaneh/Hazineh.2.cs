@@ -376,7 +376,7 @@ namespace Khazaneh
             {
                 currentLevel = 3;
                 DataTable dt2 = new DataTable();
-                dt2 = Public.DBManagement.MainAction.PublicSelect("select * from tafsili1related inner join tafsili1 on tafsili1Related.tafsili1PK = tafsili1.pk where tafsili1Related.moeenpk = " + dt.Rows[0]["moeen"] + " and fpCode = " + Public.PublicVars.fpCode + " order by name");
+                dt2 = Public.DBManagement.MainAction.PublicSelect("select tafsili1.* from tafsili1related inner join tafsili1 on tafsili1Related.tafsili1PK = tafsili1.pk where tafsili1Related.moeenpk = " + dt.Rows[0]["moeen"] + " and tafsili1.fpCode = " + Public.PublicVars.fpCode + " order by name");
                 if (dt2.Rows.Count > 0)
                 {
                     grid2.Rows.Add(dt2.Rows.Count);
@@ -400,7 +400,7 @@ namespace Khazaneh
             {
                 currentLevel = 4;
                 DataTable dt2 = new DataTable();
-                dt2 = Public.DBManagement.MainAction.PublicSelect("select * from tafsili2related inner join tafsili2 on tafsili2Related.tafsili2PK = tafsili2.pk where tafsili2Related.tafsili1PK = " + dt.Rows[0]["tafsili1"] + " and fpCode = " + Public.PublicVars.fpCode + " order by name");
+                dt2 = Public.DBManagement.MainAction.PublicSelect("select tafsili2.* from tafsili2related inner join tafsili2 on tafsili2Related.tafsili2PK = tafsili2.pk where tafsili2Related.tafsili1PK = " + dt.Rows[0]["tafsili1"] + " and tafsili2.fpCode = " + Public.PublicVars.fpCode + " order by name");
                 if (dt2.Rows.Count > 0)
                 {
                     grid2.Rows.Add(dt2.Rows.Count);
@@ -424,7 +424,7 @@ namespace Khazaneh
             {
                 currentLevel = 5;
                 DataTable dt2 = new DataTable();
-                dt2 = Public.DBManagement.MainAction.PublicSelect("select * from tafsili3related inner join tafsili3 on tafsili3Related.tafsili3PK = tafsili3.pk where tafsili3Related.tafsili2PK = " + dt.Rows[0]["tafsili2"] + " and fpCode = " + Public.PublicVars.fpCode + " order by name");
+                dt2 = Public.DBManagement.MainAction.PublicSelect("select tafsili3.* from tafsili3related inner join tafsili3 on tafsili3Related.tafsili3PK = tafsili3.pk where tafsili3Related.tafsili2PK = " + dt.Rows[0]["tafsili2"] + " and tafsili3.fpCode = " + Public.PublicVars.fpCode + " order by name");
                 if (dt2.Rows.Count > 0)
                 {
                     grid2.Rows.Add(dt2.Rows.Count);
@@ -447,7 +447,7 @@ namespace Khazaneh
             {
                 currentLevel = 6;
                 DataTable dt2 = new DataTable();
-                dt2 = Public.DBManagement.MainAction.PublicSelect("select * from tafsili4related inner join tafsili4 on tafsili4Related.tafsili4PK = tafsili4.pk where tafsili4Related.tafsili3PK = " + dt.Rows[0]["tafsili3"] + " and fpCode = " + Public.PublicVars.fpCode + " order by name");
+                dt2 = Public.DBManagement.MainAction.PublicSelect("select tafsili4.* from tafsili4related inner join tafsili4 on tafsili4Related.tafsili4PK = tafsili4.pk where tafsili4Related.tafsili3PK = " + dt.Rows[0]["tafsili3"] + " and tafsili4.fpCode = " + Public.PublicVars.fpCode + " order by name");
                 if (dt2.Rows.Count > 0)
                 {
                     grid2.Rows.Add(dt2.Rows.Count);
