@@ -136,10 +136,9 @@ namespace Khazaneh
                         grid2.Rows.Add(dt3.Rows.Count);
                         for (int i = 0; i < dt3.Rows.Count; i++)
                         {
-                            // At this level pk2 is filled from the plain "pk" column, while the
-                            // other levels use tpk. With the join, which table's pk that is
-                            // depends on how the data provider names duplicate columns.
-                            grid2["pk2", i].Value = dt3.Rows[i]["pk"].ToString();
+                            // pk2 is filled from tpk, the tafsili2 pk, so the next level
+                            // filters on it.
+                            grid2["pk2", i].Value = dt3.Rows[i]["tpk"].ToString();
                             grid2["code2", i].Value = dt3.Rows[i]["code"].ToString();
                             grid2["name2", i].Value = dt3.Rows[i]["name"].ToString();
                             grid2["kol2", i].Value = kol;
@@ -201,7 +200,7 @@ namespace Khazaneh
                         grid2.Rows.Add(dt5.Rows.Count);
                         for (int i = 0; i < dt5.Rows.Count; i++)
                         {
-                            grid2["pk2", i].Value = dt5.Rows[i]["pk"].ToString();
+                            grid2["pk2", i].Value = dt5.Rows[i]["tpk"].ToString();
                             grid2["code2", i].Value = dt5.Rows[i]["code"].ToString();
                             grid2["name2", i].Value = dt5.Rows[i]["name"].ToString();
                             // Unlike levels 3 to 5, the kol column here is taken from the
@@ -218,6 +217,7 @@ namespace Khazaneh
                 }
                 catch { currentLevel = currentLevel - 1; }
             }
+            if (currentLevel > 6) { currentLevel = 6; }
         }
         /// <summary>
         /// Reloads every daramad row for the current fpCode, ordered by code then date, and
@@ -228,7 +228,9 @@ namespace Khazaneh
             grid1.Rows.Clear();
             DataTable dt = new DataTable();
             dt = Public.DBManagement.MainAction.PublicSelect("select * from daramad where fpCode = " + Public.PublicVars.fpCode + " order by code,date");
-            // With no rows the grid stays empty, but label6 keeps the previous total.
+            // With no rows the grid stays empty and label6 shows a zero total.
+            label6.Tag = 0d;
+            label6.Text = Public.Class1.money("0");
             if (dt.Rows.Count > 0)
             {
                 grid1.Rows.Add(dt.Rows.Count);
