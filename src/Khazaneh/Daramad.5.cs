@@ -22,11 +22,11 @@ namespace Khazaneh
                         if (Convert.ToBoolean(grid1["tik", i].Value))
                         {
                             anyTik = true;
+                            arzi = 0;
                             break;
                         }
                     }
-                    // Counts ticked rows on top of a start value of 1, so the number shown in the
-                    // confirmation is one more than the ticked rows: with 3 ticked it asks about 4
+                    // Counts the ticked rows, so with 3 ticked the confirmation asks about 3
                     // documents, and with none ticked it asks about 1, the current row.
                     for (int i = 0; i < grid1.Rows.Count; i++)
                     {

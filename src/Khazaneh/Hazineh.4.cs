@@ -41,9 +41,9 @@ namespace Khazaneh
                     if (System.Convert.ToBoolean(Public.Class1.HasAccessIUD("hazinehDel")))
                     {
 
-                        // The count starts at 1, not 0. So with two ticked rows the prompt asks
-                        // about 3 vouchers, and with none ticked it asks about 1, which matches
-                        // the single current row deleted in that case.
+                        // The count starts at 1, the current row deleted when none is ticked; a
+                        // ticked row sets it back to 0, so with two ticked rows the prompt asks
+                        // about 2 vouchers.
                         int i = 1;
                         bool f1 = false;
                         // f1 records whether any row has its "tik" check box set. If none is set,
@@ -53,6 +53,7 @@ namespace Khazaneh
                             if (System.Convert.ToBoolean(grid1["tik", r].Value))
                             {
                                 f1 = true;
+                                i = 0;
                                 break;
                             }
                         }
