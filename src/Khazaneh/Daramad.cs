@@ -191,9 +191,14 @@ namespace Khazaneh
             {
                 System.Collections.ArrayList bankLIst = new System.Collections.ArrayList();
                 bankLIst = Public.Class1.UserHasBankAccess_BankList(Convert.ToInt64(PublicVars.userPK));
-                // One permitted bank gives a single equality. Several give an OR group; for
-                // example, a list of 3 and 7 yields " and ( bank1.pk = 3 or bank1.pk = 7)".
-                if (bankLIst.Count == 1)
+                // No permitted bank lists none. One permitted bank gives a single equality.
+                // Several give an OR group; for example, a list of 3 and 7 yields " and (
+                // bank1.pk = 3 or bank1.pk = 7)".
+                if (bankLIst.Count == 0)
+                {
+                    radif = " and 1 = 0";
+                }
+                else if (bankLIst.Count == 1)
                 {
                     radif = " and bank1.pk = " + bankLIst[0]?.ToString();
                 }

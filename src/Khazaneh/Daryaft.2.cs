@@ -238,6 +238,10 @@ namespace Khazaneh
                 {
                     priority = " and pk = " + banks[0];
                 }
+                else if (banks.Count == 0)
+                {
+                    priority = " and 1 = 0";
+                }
                 else
                 {
                     priority = " and (";
@@ -665,7 +669,7 @@ namespace Khazaneh
                     row["tafsili2PK"] = Convert.ToInt64(dt.Rows[k]["tafsili2"]);
                     row["tafsili3PK"] = Convert.ToInt64(dt.Rows[k]["tafsili3"]);
                     row["tafsili4PK"] = Convert.ToInt64(dt.Rows[k]["tafsili4"]);
-                    row["price"] = Convert.ToInt64(dt.Rows[k]["bestankar"]);
+                    row["price"] = Convert.ToDouble(dt.Rows[k]["bestankar"]);
                     hesabListTbl.Rows.Add(row);
                 }
             }

@@ -275,7 +275,11 @@ namespace Khazaneh
             {
                 ArrayList userBankList = new ArrayList();
                 userBankList = Public.Class1.UserHasBankAccess_BankList(Convert.ToInt64(Public.PublicVars.userPK));
-                if (userBankList.Count == 1)
+                if (userBankList.Count == 0)
+                {
+                    wher = " and 1 = 0";
+                }
+                else if (userBankList.Count == 1)
                 {
                     wher = " and pk = " + userBankList[0].ToString();
                 }
@@ -429,7 +433,11 @@ namespace Khazaneh
             {
                 ArrayList userBankList = new ArrayList();
                 userBankList = Public.Class1.UserHasBankAccess_BankList(Convert.ToInt64(Public.PublicVars.userPK));
-                if (userBankList.Count == 1)
+                if (userBankList.Count == 0)
+                {
+                    wher = " and 1 = 0";
+                }
+                else if (userBankList.Count == 1)
                 {
                     wher = " and pk = " + userBankList[0].ToString();
                 }

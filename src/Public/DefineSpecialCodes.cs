@@ -252,7 +252,9 @@ namespace Public
                         System.Collections.ArrayList dt = new System.Collections.ArrayList();
                         dt = Class1.UserHasBankAccess_BankList(Convert.ToInt64(PublicVars.userPK));
 
-                        if (dt.Count == 1)
+                        if (dt.Count == 0)
+                        { whereRestrictedUserBank = " and 1 = 0"; }
+                        else if (dt.Count == 1)
                         { whereRestrictedUserBank = " and pk = " + dt[0]; }
                         else
                         {

@@ -135,9 +135,10 @@ namespace WindowsFormsControlLibrary1
                     var BankPks = new ArrayList();
                     BankPks = Class1.UserHasBankAccess_BankList(Convert.ToInt64(PublicVars.userPK));
                     // With one allowed bank this adds "and pk = N". With several, for example pks
-                    // 3 and 7, it builds " and ( pk = 3 or pk = 7)". With none it builds " and
-                    // ()".
-                    if (BankPks.Count == 1) //اگر فقط یک بانک داشت یعنی فقط دسترسی به یک عدد بانک دارد
+                    // 3 and 7, it builds " and ( pk = 3 or pk = 7)". With none it matches no bank.
+                    if (BankPks.Count == 0)
+                        q = " and 1 = 0";
+                    else if (BankPks.Count == 1) //اگر فقط یک بانک داشت یعنی فقط دسترسی به یک عدد بانک دارد
                         q = " and pk = " + BankPks[0];
                     else //اگر بسش از یک بانک داشت
                     {

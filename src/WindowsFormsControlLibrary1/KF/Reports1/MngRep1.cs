@@ -243,8 +243,12 @@ namespace WindowsFormsControlLibrary1.KF.Reports1
             banks = Public.Class1.UserHasBankAccess_BankList(Convert.ToInt64(Public.PublicVars.userPK));
 
             // One bank yields " and pk = 5"; several yield " and ( pk = 5 or pk = 7)". An empty
-            // list yields " and ()", which is not valid SQL.
-            if (banks.Count == 1)
+            // list matches no bank.
+            if (banks.Count == 0)
+            {
+              accessPart1 = " and 1 = 0";
+            }
+            else if (banks.Count == 1)
             {
               accessPart1 = " and pk = " + banks[0]?.ToString();
             }
