@@ -150,7 +150,7 @@ namespace Khazaneh
                     grid1["sarresidDate", i].Value = dataTable5.Rows[i]["sarresidDate"].ToString();
                     DataTable dataTable6 = new DataTable();
                     dataTable6 = MainAction.PublicSelect("select name from bank2 where pk = " + dataTable5.Rows[i]["bank"]?.ToString() + " and fpcode = " + PublicVars.fpCode);
-                    grid1["bank1", i].Value = dataTable6.Rows[0]["name"];
+                    grid1["bank1", i].Value = dataTable6.Rows.Count > 0 ? dataTable6.Rows[0]["name"] : string.Empty;
                     grid1["shobe", i].Value = dataTable5.Rows[i]["shobe"].ToString();
                     grid1["poshtNo", i].Value = dataTable5.Rows[i]["poshtNo"].ToString();
                     grid1["chequeDescription", i].Value = dataTable5.Rows[i]["description"].ToString();
