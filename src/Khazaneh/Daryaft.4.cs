@@ -493,7 +493,6 @@ namespace Khazaneh
                         {
                             hasPermitToDeleteFactor = false;
 
-                            Class1.SendSMSDeleteDaryaft(this.daryaftPK);
                             if (grid1.Rows.Count > 0)
                             {
                                 if (
@@ -505,6 +504,7 @@ namespace Khazaneh
                                     // nothing further is removed.
                                     if (DoChequesHasRole())
                                     {
+                                        Class1.SendSMSDeleteDaryaft(this.daryaftPK);
                                         UsersHistory.Reset();
                                         UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
                                         UsersHistory.UsersHistory_description = "حذف سند دریافت به شماره  " +
@@ -586,9 +586,14 @@ namespace Khazaneh
                                         return;
                                     }
                                 }
+                                else
+                                {
+                                    return;
+                                }
                             }
                             else
                             {
+                                Class1.SendSMSDeleteDaryaft(this.daryaftPK);
                                 UsersHistory.Reset();
                                 UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
                                 UsersHistory.UsersHistory_description = "حذف سند دریافت به شماره  " +

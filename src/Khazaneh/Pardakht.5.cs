@@ -34,9 +34,6 @@ namespace Khazaneh
                             // one deletion only; the next deletion has to pass the password dialog
                             // again.
                             hasPermitToDeleteFactor = false;
-                            // This runs before the cheque prompt below, so it happens even if that
-                            // prompt is answered No.
-                            Class1.SendSMSDeletePardakht(pardakhtPK);
                             // If the voucher has any customer or own cheques, a second
                             // confirmation is required and each cheque is handled one by one.
                             // Without cheques, the shorter branch below runs with no further
@@ -45,6 +42,7 @@ namespace Khazaneh
                             {
                                 if (MessageBox.Show("در این سند چکهای مشتری یا خودمان خرج شده اند ، آیا هنوز مطمئن به حذف هستید ؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
+                                    Class1.SendSMSDeletePardakht(pardakhtPK);
 
                                     // The audit row is written before anything is deleted or
                                     // cleared, so it records the amounts and the customer name
@@ -147,9 +145,14 @@ namespace Khazaneh
                                     calendar3.ClearDate();
                                     nTextBox7.Text = "0";
                                 }
+                                else
+                                {
+                                    return;
+                                }
                             }
                             else
                             {
+                                Class1.SendSMSDeletePardakht(pardakhtPK);
                                 // Same audit row as the cheque branch, minus the " مربوط به "
                                 // customer part. The cheque grids are only cleared here, because
                                 // no cheque rows exist.
