@@ -33,6 +33,7 @@ namespace Khazaneh
                         deletedCheques.Add(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                         grid1.Rows.RemoveAt(grid1.CurrentCell.RowIndex);
                         textBox4.Tag = "-1";
+                        TotalPriceCheck();
                     }
                     else
                     {
@@ -561,9 +562,9 @@ namespace Khazaneh
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
-            catch
+            catch (Exception e1)
             {
-
+                MessageBox.Show(e1.Message);
             }
         }
         void viewCheque1()
