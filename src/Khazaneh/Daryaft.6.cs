@@ -236,7 +236,7 @@ namespace Khazaneh
                 {
                     // Thousands separators are stripped before parsing, e.g. "1,250,000" becomes
                     // 1250000.
-                    nTextBox8.Tag = Math.Abs(Convert.ToDouble(label34.Text.Trim().Replace(",", "")));
+                    nTextBox8.Tag = Math.Abs(Convert.ToDouble(label34.Text.Trim().Split(' ')[0].Replace(",", "")));
                     nTextBox8.Text = nTextBox8.Tag.ToString();
                     nTextBox8.Focus();
                 }
@@ -427,8 +427,8 @@ namespace Khazaneh
                 {
                     Public.VamList vl = new Public.VamList("daryaft");
                     vl.ShowDialog();
-                    factorCodeTxt.Text = vamPK.ToString();
                     factorCodeTxt.Tag = vamPK.ToString();
+                    factorCodeTxt.Text = vamPK.ToString();
                     buttonX16.Tag = "vam";
                 }
                 else
@@ -608,7 +608,7 @@ namespace Khazaneh
         /// </summary>
         private void label34_TextChanged(object sender, EventArgs e)
         {
-            if (label34.Text.Trim() == string.Empty || label34.Text.Trim() == "0")
+            if (label34.Text.Trim() == string.Empty || label34.Text.Trim().Split(' ')[0] == "0")
             {
                 label36.Visible = false;
             }
