@@ -71,7 +71,12 @@ namespace Khazaneh
             {
                 ArrayList arrayList = new ArrayList();
                 arrayList = Class1.UserHasBankAccess_BankList(Convert.ToInt64(PublicVars.userPK));
-                if (arrayList.Count == 1)
+                if (arrayList.Count == 0)
+                {
+                    // With no granted account, no bank row is read.
+                    text = " and 1 = 0";
+                }
+                else if (arrayList.Count == 1)
                 {
                     // A single account becomes a plain condition, for example " and pk = 5".
                     text = " and pk = " + arrayList[0];
