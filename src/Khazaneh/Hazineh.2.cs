@@ -58,14 +58,15 @@ namespace Khazaneh
                     if (dt.Rows[0]["bedmoeen"].ToString() != "0")
                     {
                         i = 0;
-                        // The loop does not stop at a match, so every matching row triggers the
-                        // handler. With duplicates, the last one is left current.
+                        // The loop stops at the first match, so the handler runs once and the
+                        // refilled rows are not scanned.
                         for (; i < grid2.Rows.Count; i++)
                         {
                             if (grid2["pk2", i].Value.ToString().Trim() == dt.Rows[0]["bedmoeen"].ToString().Trim())
                             {
                                 grid2.CurrentCell = grid2.Rows[i].Cells[1];
                                 grid2_MouseDoubleClick(null, null);
+                                break;
                             }
                         }
                     }
@@ -79,6 +80,7 @@ namespace Khazaneh
                             {
                                 grid2.CurrentCell = grid2.Rows[i].Cells[1];
                                 grid2_MouseDoubleClick(null, null);
+                                break;
                             }
                         }
                     }
@@ -92,6 +94,7 @@ namespace Khazaneh
                             {
                                 grid2.CurrentCell = grid2.Rows[i].Cells[1];
                                 grid2_MouseDoubleClick(null, null);
+                                break;
                             }
                         }
                     }
@@ -105,6 +108,7 @@ namespace Khazaneh
                             {
                                 grid2.CurrentCell = grid2.Rows[i].Cells[1];
                                 grid2_MouseDoubleClick(null, null);
+                                break;
                             }
                         }
                     }
@@ -118,6 +122,7 @@ namespace Khazaneh
                             {
                                 grid2.CurrentCell = grid2.Rows[i].Cells[1];
                                 grid2_MouseDoubleClick(null, null);
+                                break;
                             }
                         }
                     }
