@@ -175,11 +175,9 @@ namespace Khazaneh
                         grid2.Rows.Add(dt2.Rows.Count);
                         for (int i = 0; i < dt2.Rows.Count; i++)
                         {
-                            // At this level pk2 gets the joined "pk" column, while the other
-                            // detail levels use "tpk". When the join brings in more than one "pk",
-                            // the DataTable renames the later ones, so the value here may come
-                            // from the link table.
-                            grid2["pk2", i].Value = dt2.Rows[i]["pk"].ToString();
+                            // pk2 gets "tpk", the detail row's own pk, since the joined "pk"
+                            // column may come from the link table.
+                            grid2["pk2", i].Value = dt2.Rows[i]["tpk"].ToString();
                             grid2["code2", i].Value = dt2.Rows[i]["code"].ToString();
                             grid2["name2", i].Value = dt2.Rows[i]["name"].ToString();
                             grid2["kol2", i].Value = kol;
@@ -241,7 +239,7 @@ namespace Khazaneh
 
                     DataTable dt4 = new DataTable();
                     // Detail level 4 is the deepest. A further "up" raises currentLevel to 7,
-                    // which no block handles, so the level stays one past the grid contents.
+                    // which no block handles, and the level is then set back to 6.
                     dt4 = Public.DBManagement.MainAction.PublicSelect("select tafsili4.pk as tpk,* from tafsili4Related inner join tafsili4 on tafsili4Related.tafsili4pk = tafsili4.pk where tafsili4Related.tafsili3pk = " + history[5] + " and tafsili4.fpCode = " + Public.PublicVars.fpCode + "  order by name");
                     if (dt4.Rows.Count < 1)
                     {
@@ -253,7 +251,7 @@ namespace Khazaneh
                         grid2.Rows.Add(dt4.Rows.Count);
                         for (int i = 0; i < dt4.Rows.Count; i++)
                         {
-                            grid2["pk2", i].Value = dt4.Rows[i]["pk"].ToString();
+                            grid2["pk2", i].Value = dt4.Rows[i]["tpk"].ToString();
                             grid2["code2", i].Value = dt4.Rows[i]["code"].ToString();
                             grid2["name2", i].Value = dt4.Rows[i]["name"].ToString();
                             // Unlike levels 3 to 5, the general id here comes from hazinehDefCodes
@@ -272,6 +270,7 @@ namespace Khazaneh
                 }
                 catch { currentLevel--; }
             }
+            if (currentLevel > 6) currentLevel = 6;
 
         }
 
