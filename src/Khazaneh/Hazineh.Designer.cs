@@ -182,7 +182,9 @@ namespace Khazaneh
                 // دسترسی بانکی های کاربر جاری 
                 myBank = Public.Class1.UserHasBankAccess_BankList(Convert.ToInt64(Public.PublicVars.userPK));
                 // ------------
-                if (myBank.Count == 1)
+                if (myBank.Count == 0)
+                    strWhereBank = " and 1 = 0";
+                else if (myBank.Count == 1)
                     strWhereBank = " and bank1.pk = " + myBank[0]?.ToString();
                 else
                 {
