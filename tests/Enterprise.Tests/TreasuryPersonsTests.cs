@@ -355,6 +355,71 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_product_found_from_the_tills_search_box_and_picked_with_Enter_is_sold_at_its_price()
+        {
+            var till = Till();
+            // The products' tab: the name typed in its search box, the product found picked with Enter.
+            var tabs = Hand.Find<DevComponents.DotNetBar.TabControl>(till, "tabControl1");
+            tabs.SelectedTab = Hand.Find<DevComponents.DotNetBar.TabItem>(till, "tabItem2");
+            var search = Hand.Find<TextBox>(till, "textBox2");
+            search.Focus();
+            Hand.Write(search, "مهره");
+            var found = Hand.Find<DataGridView>(till, "grid1");
+            found.Focus();
+            found.CurrentCell = found.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["name"].Value) == "مهره").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Hand.Key(found, Keys.Return);
+            string code = Sell(till, "4000");
+            DataTable line = Select("select productPK, totalPrice3 from factorBody where headerCode = (select pk from factorHeader where factorType = 'evbera' and code = " + code + ")");
+            Assert.Equal("953 4000", string.Join(" ", line.Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble)));
+            Assert.Empty(shown.Except(TillMessages));
+        }
+
+        [Fact]
+        public void A_till_sale_paid_by_card_under_each_card_terminal_setting_is_sent_to_the_terminal_and_kept_at_its_bank_and_cash_box()
+        {
+            Till().Close();
+            string bank = Select("select min(pk) from bank1 where name = N'ملی'").Rows[0][0].ToString();
+            string desk = Select("select min(pk) from evbera where name = N'صندوق فروشگاه'").Rows[0][0].ToString();
+            object method = Select("select posMethod from settingPublic1 where fpCode = 1").Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault();
+            if (method == null)
+                Sql("insert into settingPublic1 (fpCode) values (1)");
+            try
+            {
+                // PosBan: the shop's bank has its card reader, under a key of the reader's own.
+                Sql("insert into PosBanBank (pk, bankpk, fpCode, device) values (" + bank + " + 700, " + bank + ", 1, N'POS1')");
+                Sql("update settingPublic1 set posMethod = N'PosBan' where fpCode = 1");
+                var till = Till();
+                // The card box takes the sale's total, 30,000: sent to the reader (there is none here), then saved.
+                Hand.Press(till, "buttonX1");
+                Assert.Equal("30,000", Hand.Find<TextBox>(till, "bankPriceTXT").Text);
+                Hand.Press(till, "buttonX46");
+                Assert.Contains("دستگاه کارتخوان پیدا نشد", shown);
+                Hand.Press(till, "buttonX72");
+                string code = Select("select max(code) from factorHeader where factorType = 'evbera'").Rows[0][0].ToString();
+                DataTable card = Select("select bankPK, price from DaryaftBank where daryaftPK = (select pk from daryaft where relatedFactorSource = 'evbera' and relatedFactorPK = (select pk from factorHeader where factorType = 'evbera' and code = " + code + "))");
+                Assert.Equal(bank + " 30000", string.Join(" ", card.Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble)));
+                till.Close();
+
+                // PosInterface: the cash boxes with a terminal are listed, the first chosen, and the sale is saved there.
+                Sql("insert into SettingPosInterface (bankPK, evberaPK, fpCode, connectionType) values (" + bank + ", " + desk + ", 1, N'LAN')");
+                Sql("update settingPublic1 set posMethod = N'PosInterface' where fpCode = 1");
+                till = Till();
+                Assert.Equal("صندوق فروشگاه", Hand.Find<Telerik.WinControls.UI.RadDropDownList>(till, "radDropDownList5").Text);
+                Hand.Press(till, "buttonX1");
+                Hand.Press(till, "buttonX72");
+                Assert.NotEqual(code, Select("select max(code) from factorHeader where factorType = 'evbera'").Rows[0][0].ToString());
+                till.Close();
+                Assert.Empty(shown.Except(TillMessages).Except(new[] { "دستگاه کارتخوان پیدا نشد" }));
+            }
+            finally
+            {
+                Sql("update settingPublic1 set posMethod = " + (method == null || method == DBNull.Value ? "null" : "N'" + method + "'") + " where fpCode = 1");
+                Sql("delete from PosBanBank");
+                Sql("delete from SettingPosInterface");
+            }
+        }
+
+        [Fact]
         public void A_two_line_till_sale_found_from_the_tills_search_and_deleted_leaves_none_of_its_lines_receipt_or_voucher_lines()
         {
             var till = Till();
