@@ -150,7 +150,7 @@ namespace Enterprise.Tests
             Public.PublicVars.databaseType = "Microsoft SQL Server 2005";
             Public.PublicVars.publicConString = FreshDatabase.Server + db.Name;
             Public.PublicVars.publicDBName = db.Name;
-            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "daryaftBank", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "varizNaqdi", "settingKhazaneh", "asnadDaryaftaniDefCodes", "asnadPardakhtaniDefCodes", "shHeader", "shBody", "hazineh", "daramad", "hazinehDefCodes", "sayerDaramadhaDefCodes", "moeen" })
+            foreach (string table in new[] { "contacts", "evbera", "bank1", "bank2", "daryaft", "daryaftCheque", "daryaftBank", "pardakht", "pardakhtChequeUS", "pardakhtChequeCustomer", "cheque", "chequeToHesab", "vosooleChequeCustomer", "bargashtChequeCustomer", "varizNaqdi", "settingKhazaneh", "asnadDaryaftaniDefCodes", "asnadPardakhtaniDefCodes", "shHeader", "shBody", "hazineh", "daramad", "hazinehDefCodes", "sayerDaramadhaDefCodes", "moeen", "SettingPublic1", "factorHeader", "factorBody" })
                 Sql("delete from " + table);
             // The expense and income screens load their cash-box and bank pictures from beside the running program (here the test runner).
             foreach (string picture in new[] { "evbera.png", "bank.png" })
@@ -262,6 +262,60 @@ namespace Enterprise.Tests
             DataTable link = Public.ParamSql.Select("select daryaftPK, chequePK from daryaftCheque");
             Assert.Equal(cheque.Rows[0]["pk"].ToString(), link.Rows[0]["chequePK"].ToString());
             Assert.Equal(250000.0, System.Convert.ToDouble(Public.ParamSql.Select("select asnad from daryaft where pk = " + link.Rows[0]["daryaftPK"]).Rows[0][0]));
+        }
+
+        // Of two cheques entered in a receipt, the one removed again with «حذف» leaves the receipt's cheques' total at the one kept.
+        [Fact]
+        public void A_receipt_with_a_cheque_removed_stores_the_cheque_kept_and_its_total()
+        {
+            var messages = new List<string>();
+            var form = OpenForCustomer<Khazaneh.Daryaft>("buttonItem31", messages);
+            foreach (string[] cheque in new[] { new[] { "777", "250000" }, new[] { "778", "100000" } })
+            {
+                Retype(Field<TextBox>(form, "textBox2"), cheque[0]);
+                Retype(Field<TextBox>(form, "textBox3"), "1234");
+                Hand.Date(Field<Control>(form, "calendar2"), "1405/11/01");
+                Hand.Choose(Field<ComboBox>(form, "comboBox1"), "تجارت");
+                messages.AddRange(ClosingMessages(() => Retype(Field<Control>(form, "nTextBox4"), cheque[1] + "\r")));
+            }
+            var grid1 = Field<DataGridView>(form, "grid1");
+            Hand.Click(grid1, grid1.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["checkNo"].Value.ToString() == "777").Index, "checkNo");
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "toolStripMenuItem1")));
+            Retype(Field<Control>(form, "nTextBox1"), "300000");
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+
+            DataTable daryaft = Public.ParamSql.Select("select naqd, asnad from daryaft");
+            Assert.True(daryaft.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(300000.0, System.Convert.ToDouble(daryaft.Rows[0]["naqd"]));
+            Assert.Equal(100000.0, System.Convert.ToDouble(daryaft.Rows[0]["asnad"]));
+            Assert.Equal(new[] { "778" }, Public.ParamSql.Select("select number from cheque").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.All(messages, m => Assert.True(m.StartsWith("عملیات با موفقیت انجام شد") || m == "آیا می خواهید رسید چاپ شود", m));
+        }
+
+        // A receipt for a sales invoice: its code typed in the invoice box and Enter shows its price with the currency's unit,
+        // and F3 in the card amount takes that price.
+        [Fact]
+        public void A_receipt_for_an_invoice_takes_its_price_into_the_card_amount_with_F3()
+        {
+            Sql("insert into SettingPublic1 (fpCode, vahedPooli) values (1, N'ریال')");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, code) values (31, 'foroosh', 1, 21, 5)");
+            Sql("insert into factorBody (headerCode, totalPrice3, fpCode) values (31, 1000000, 1), (31, 250000, 1)");
+            var messages = new List<string>();
+            var form = OpenForCustomer<Khazaneh.Daryaft>("buttonItem31", messages);
+            Hand.Choose(Field<ComboBox>(form, "comboBox4"), "فروش");
+            Hand.Write(Field<TextBox>(form, "factorCodeTxt"), "5");
+            messages.AddRange(ClosingMessages(() => Hand.Key(Field<TextBox>(form, "factorCodeTxt"), Keys.Return)));
+            Assert.Equal("1,250,000 ریال", Field<Label>(form, "label34").Text);
+            Hand.Choose(Field<ComboBox>(form, "comboBox2"), "ملت مرکزی");
+            var amount = Field<Control>(form, "nTextBox8");
+            messages.AddRange(ClosingMessages(() => Hand.Key(amount, Keys.F3)));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX14")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+
+            DataTable daryaft = Public.ParamSql.Select("select bankPrice from daryaft");
+            Assert.True(daryaft.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(1250000.0, System.Convert.ToDouble(daryaft.Rows[0]["bankPrice"]));
+            Assert.All(messages, m => Assert.True(m.StartsWith("عملیات با موفقیت انجام شد") || m == "آیا می خواهید رسید چاپ شود", m));
         }
 
         [Fact]
@@ -382,6 +436,35 @@ namespace Enterprise.Tests
             return Hand.Shown.ToList();
         }
 
+        // As DeleteLast, but the question of that text is answered No; the questions and messages are returned.
+        private static List<string> DeleteLast(Form form, string answeredNo)
+        {
+            Hand.Press(form, "buttonX11");
+            var shown = new List<string>();
+            var answered = new HashSet<Form>();
+            var hand = new Timer { Interval = 100 };
+            hand.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
+                    if (box is Public.GetPassword && box.Visible && answered.Add(box))
+                        box.BeginInvoke(new System.Action(() =>
+                        {
+                            Hand.Write(Field<TextBox>(box, "textBox1"), "admin");
+                            Hand.Press(box, "buttonOK");
+                        }));
+                    else if (box.Modal && !(box is Public.GetPassword) && answered.Add(box))
+                    {
+                        string text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box) as string ?? string.Join(" ", Texts(box));
+                        shown.Add(text);
+                        box.DialogResult = text == answeredNo ? DialogResult.No : DialogResult.Yes;
+                    }
+            };
+            hand.Start();
+            try { Hand.Press(form, "toolStripButton3"); }
+            finally { hand.Dispose(); }
+            return shown;
+        }
+
         // A payment spending a customer's cheque and one of ours, loaded with «آخرین» and saved over unchanged, keeps one set of
         // its voucher lines and leaves another payment's lines posted under its cheques' keys; deleted, it leaves none of its
         // own (their lines are posted under the payment's key); a receipt of a cheque, deleted, leaves another receipt's lines
@@ -429,6 +512,28 @@ namespace Enterprise.Tests
             Assert.Equal((before + " " + other).Trim(), VoucherLines());
             // The saves tell of their success and offer to print, nothing else.
             Assert.All(messages, m => Assert.True(m.StartsWith("عملیات با موفقیت انجام شد") || m == "آیا می خواهید رسید چاپ شود", m));
+        }
+
+        // A receipt of a cheque loaded with «آخرین» and «حذف» pressed, answered No at the question about its cheques: the
+        // receipt and its cheque stay, and no success is told.
+        [Fact]
+        public void A_receipt_kept_at_the_question_about_its_cheques_stays_with_its_cheque_and_no_success_is_told()
+        {
+            var messages = new List<string>();
+            var form = OpenForCustomer<Khazaneh.Daryaft>("buttonItem31", messages);
+            Hand.Write(Field<TextBox>(form, "textBox2"), "777");
+            Hand.Write(Field<TextBox>(form, "textBox3"), "1234");
+            Hand.Date(Field<Control>(form, "calendar2"), "1405/11/01");
+            Hand.Choose(Field<ComboBox>(form, "comboBox1"), "تجارت");
+            messages.AddRange(ClosingMessages(() => Retype(Field<Control>(form, "nTextBox4"), "250000\r")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+            Assert.True(Public.ParamSql.Select("select * from daryaft").Rows.Count == 1, string.Join(" | ", messages));
+
+            string question = "در این سند چکهایی ثبت شده اند ، آیا هنوز مایل به حذف هستید؟";
+            Assert.Equal(new[] { "آیا مطمئن هستید که می خواهید این سند را حذف کنید", question }, DeleteLast(form, question));
+            Assert.Equal(1, Public.ParamSql.Select("select * from daryaft").Rows.Count);
+            Assert.Equal(1, Public.ParamSql.Select("select * from daryaftCheque").Rows.Count);
+            Assert.Equal(new[] { "777" }, Public.ParamSql.Select("select number from cheque").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         // A payment spending two customer's cheques and two of ours, saved once, has one set of each kind of cheque line; loaded
@@ -544,6 +649,31 @@ namespace Enterprise.Tests
             Assert.True(Public.ParamSql.Select("select state from cheque where number = '502'").Rows[0][0].ToString() == "7", string.Join(" | ", messages));
             Assert.Equal("1", Public.ParamSql.Select("select state from cheque where number = '503'").Rows[0][0].ToString());
             Assert.Equal(2, Public.ParamSql.Select("select * from bargashtChequeCustomer").Rows.Count);
+        }
+
+        // A customer's cheque passed to our bank account, its deposit cancelled: the cheque is back in the cash box (1) and
+        // the deposits' count and total show none left.
+        [Fact]
+        public void A_cheques_deposit_cancelled_gives_the_cheque_back_and_leaves_no_deposit_counted()
+        {
+            Basics();
+            string bank = Public.ParamSql.Select("select pk from bank2").Rows[0][0].ToString();
+            Sql("insert into cheque (price, state, dahandeh, girandeh, number, hesab, sarresidDate, fpCode, source, bank, date) values" +
+                " (400000, 1, 21, 0, '501', '11', '1405/10/01', 1, 'daryaft', " + bank + ", '1405/01/10')");
+            var messages = new List<string>();
+            var toBank = Open<Khazaneh.ChequeToHesab>("buttonItem39", messages);
+            TypeCheque(toBank, "501");
+            Hand.Date(Field<Control>(toBank, "calendar1"), "1405/09/20");
+            Hand.Choose(Field<ComboBox>(toBank, "comboBox2"), "ملت مرکزی");
+            messages.AddRange(ClosingMessages(() => Hand.Press(toBank, "buttonX1")));
+            Assert.True(Public.ParamSql.Select("select state from cheque").Rows[0][0].ToString() == "2", string.Join(" | ", messages));
+            Assert.Equal(new[] { "1", "400,000" }, new[] { Field<Label>(toBank, "label4").Text, Field<Label>(toBank, "label5").Text });
+
+            messages.AddRange(Hand.Answering(() => Hand.Press(toBank, "toolStripButton3"), DialogResult.Yes).Skip(1));
+            Assert.Equal("1", Public.ParamSql.Select("select state from cheque").Rows[0][0].ToString());
+            Assert.Equal(0, Public.ParamSql.Select("select * from chequeToHesab").Rows.Count);
+            Assert.Equal(new[] { "0", "0" }, new[] { Field<Label>(toBank, "label4").Text, Field<Label>(toBank, "label5").Text });
+            Assert.All(messages, m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
         }
 
         [Fact]
