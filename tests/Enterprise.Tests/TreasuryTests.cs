@@ -760,6 +760,83 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { 8L, 81L, 0L, 0.0, 800000.0 }, Line(lines.Rows[1]));
         }
 
+        // Headings defined down to a moeen list its detail accounts, found through their link rows (whose own keys
+        // differ): the detail account picked is the one stored and posted.
+        [Fact]
+        public void An_expense_and_an_income_under_a_moeen_heading_are_posted_to_the_detail_account_picked()
+        {
+            Headings("hazinehDefCodes");
+            Sql("update hazinehDefCodes set moeen = 81");
+            Sql("insert into sayerDaramadhaDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 8, 81, 0, 0, 0, 0)");
+            Sql("insert into tafsili1 (pk, code, fpCode, name) values (9301, 1, 1, N'اجاره انبار')");
+            Sql("insert into tafsili1Related (pk, moeenPK, tafsili1PK, fpCode) values (9007, 81, 9301, 1)");
+            var messages = new List<string>();
+            var form = Open<Khazaneh.Hazineh>("buttonItem33", messages);
+            messages.AddRange(ClosingMessages(() => Spend(form)));
+            Hand.Driving<Khazaneh.Daramad>(income => { Spend(income); income.Close(); }, () => Hand.Press(main, "buttonItem56"));
+
+            DataTable hazineh = Public.ParamSql.Select("select bedTafsili1, hazinehPK from hazineh");
+            Assert.True(hazineh.Rows.Count == 1, string.Join(" | ", messages));
+            Assert.Equal(new long[] { 9301, 9301 }, hazineh.Rows[0].ItemArray.Select(v => System.Convert.ToInt64(v)));
+            Assert.Equal(new long[] { 9301, 9301 }, Public.ParamSql.Select("select besTafsili1, daramadPK from daramad").Rows.Cast<DataRow>().Single().ItemArray.Select(v => System.Convert.ToInt64(v)));
+            Assert.Equal(new long[] { 9301, 9301 }, Public.ParamSql.Select("select tafsili1 from shBody where moeen = 81").Rows.Cast<DataRow>().Select(r => System.Convert.ToInt64(r[0])));
+        }
+
+        // The cheque option chosen and its cheque window closed unsaved: no person is behind the cheque, so nothing is
+        // saved, and the screen says so instead of giving a document number.
+        [Fact]
+        public void An_income_and_an_expense_by_cheque_whose_cheque_was_not_saved_are_not_reported_saved()
+        {
+            Headings("hazinehDefCodes");
+            Sql("insert into sayerDaramadhaDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 8, 0, 0, 0, 0, 0)");
+            var messages = new List<string>();
+            var form = Open<Khazaneh.Hazineh>("buttonItem33", messages);
+            Hand.Shown.Clear();
+            Hand.Driving<Khazaneh.Daramad>(income => { ByCheque(income, messages); income.Close(); }, () => Hand.Press(main, "buttonItem56"));
+            ByCheque(form, messages);
+            messages.AddRange(Hand.Shown);
+
+            Assert.Equal(2, messages.Count(m => m == "طرف حساب مورد نظر در این دوره مالی یافت نشد"));
+            Assert.DoesNotContain(messages, m => m.StartsWith("شماره سند عبارت است از"));
+            Assert.Equal(0, Public.ParamSql.Select("select pk from hazineh union all select pk from daramad").Rows.Count);
+        }
+
+        // On the expense (or income) screen: the date, description and amount typed, the heading clicked, the cheque
+        // window opened and closed, and saved.
+        private static void ByCheque(Form form, List<string> messages)
+        {
+            Hand.Date(Field<Control>(form, "calendar1"), "1405/03/10");
+            Hand.Write(Field<Control>(form, "nTextBox4"), "اجاره خرداد");
+            Retype(Field<Control>(form, "nTextBox1"), "800000");
+            Hand.Click(Field<DataGridView>(form, "grid2"), 0, "name2");
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX5")));
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+        }
+
+        [Fact]
+        public void An_income_ticked_and_deleted_is_asked_about_as_one_document_and_leaves_a_zero_total()
+        {
+            Headings("sayerDaramadhaDefCodes");
+            Hand.Driving<Khazaneh.Daramad>(form => { Spend(form); form.Close(); }, () => Hand.Press(main, "buttonItem56"));
+            Hand.Shown.Clear();
+            object total = null;
+            bool ticked = false;
+            Hand.Driving<Khazaneh.Daramad>(form =>
+            {
+                var list = Field<DataGridView>(form, "grid1");
+                Hand.Tick(list, "tik", r => r.Index == 0);
+                ticked = System.Convert.ToBoolean(list["tik", 0].Value);
+                Hand.Press(form, "toolStripButton2");
+                total = Field<Control>(form, "label6").Tag;
+                form.Close();
+            }, () => Hand.Press(main, "buttonItem56"), DialogResult.Yes);
+
+            Assert.True(ticked);
+            Assert.Equal(0, Public.ParamSql.Select("select pk from daramad").Rows.Count);
+            Assert.Contains("کاربر گرامی ، آیا مطمئن هستید که می خواهید تعداد  1 سند را حذف کنید", Hand.Shown);
+            Assert.Equal(0.0, System.Convert.ToDouble(total));
+        }
+
         // The login opens the main window that the settings name («mainWindow» in the program's config file, which Mono
         // reads once per run): the button main window is opened as the login opens it.
         [Fact]
