@@ -824,6 +824,7 @@ namespace Enterprise.Tests
             Hand.Driving<Khazaneh.Daramad>(form =>
             {
                 var list = Field<DataGridView>(form, "grid1");
+                Hand.Click(list, 0, "code1");
                 Hand.Tick(list, "tik", r => r.Index == 0);
                 ticked = System.Convert.ToBoolean(list["tik", 0].Value);
                 Hand.Press(form, "toolStripButton2");
