@@ -184,5 +184,192 @@ namespace Enterprise.Tests
             Assert.DoesNotContain("3-سرمایه/kol", accounts);
             Assert.Equal("عنوان (" + accounts.Count + ")", grid.Columns["name3"].HeaderText);
         }
+
+        // The codes of the moeens that the browser's moeen report (its first switch on, opened with its run button) lists.
+        private static string[] MoeensReported(Form browser)
+        {
+            string[] codes = null;
+            Hand.Driving<Hesabdari.CytaRo.Moeen>(moeen =>
+            {
+                var grid = Field<DataGridView>(moeen, "grid1");
+                codes = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["code"].Value)).ToArray();
+                moeen.Close();
+            }, () => Hand.Press(browser, "buttonX2"));
+            return codes;
+        }
+
+        [Fact]
+        public void The_account_browser_reports_every_account_again_once_the_accounts_picked_into_its_list_are_removed()
+        {
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (1, 1, N'صندوق')");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (2, 1, N'بانک')");
+            long kol1 = Scalar("select pk from kol where code = 1"), kol2 = Scalar("select pk from kol where code = 2");
+            MainAction.PublicIUD("insert into moeen (code, kolPK, fpCode, name) values (11, " + kol1 + ", 1, N'صندوق مرکزی')");
+            MainAction.PublicIUD("insert into moeen (code, kolPK, fpCode, name) values (21, " + kol2 + ", 1, N'بانک ملت')");
+            long moeen1 = Scalar("select pk from moeen where code = 11"), moeen2 = Scalar("select pk from moeen where code = 21");
+            NewSanad(1, 1, 2, new object[] { kol1, moeen1, 700, 0 }, new object[] { kol2, moeen2, 0, 700 });
+
+            Hand.Press(main, "buttonItem22");
+            var browser = Application.OpenForms.OfType<Hesabdari.CytaRo.TarazMain>().Single();
+            Field<Telerik.WinControls.UI.RadToggleSwitch>(browser, "radToggleSwitch1").Value = true;
+            // Kol 1's moeen 11 picked into the list of accounts with the code picker: the report covers it alone.
+            Hand.Driving<Public.CodesSelect>(codes =>
+            {
+                Hand.Pick<Public.KolSelect>(codes, "code", "1", () => Hand.Press(codes, "buttonX1"));
+                Hand.Pick<Public.MoeenSelect>(codes, "code", "11", () => Hand.Press(codes, "buttonX2"));
+                Hand.Press(codes, "buttonX7");
+            }, () => Hand.Press(browser, "toolStripButton4"));
+            var picked = Field<DataGridView>(browser, "grid2");
+            Assert.Equal(1, picked.Rows.Count);
+            Assert.Equal(new[] { "11" }, MoeensReported(browser));
+
+            // The account removed from the list: the report covers every account again.
+            picked.CurrentCell = picked.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Hand.Answering(() => Hand.Press(browser, "toolStripButton3"), DialogResult.Yes);
+            Assert.Equal(0, picked.Rows.Count);
+            Assert.Equal(new[] { "11", "21" }, MoeensReported(browser).OrderBy(c => c).ToArray());
+        }
+
+        // An article whose detail account is gone is listed as such at the browser's detail level (kol, moeen, then
+        // detail account, each opened with Enter), where Delete removes such articles: once the user confirms, and
+        // only those of the kol and moeen browsed.
+        [Fact]
+        public void Deleting_the_articles_of_a_missing_detail_account_in_the_browser_keeps_those_of_other_kols()
+        {
+            MainAction.PublicIUD("delete from tafsili1");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (1, 1, N'صندوق')");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (2, 1, N'بانک')");
+            long kol1 = Scalar("select pk from kol where code = 1"), kol2 = Scalar("select pk from kol where code = 2");
+            MainAction.PublicIUD("insert into moeen (code, kolPK, fpCode, name) values (11, " + kol1 + ", 1, N'صندوق مرکزی')");
+            MainAction.PublicIUD("insert into moeen (code, kolPK, fpCode, name) values (21, " + kol2 + ", 1, N'بانک ملت')");
+            long moeen1 = Scalar("select pk from moeen where code = 11"), moeen2 = Scalar("select pk from moeen where code = 21");
+            MainAction.PublicIUD("insert into tafsili1 (code, fpCode, name) values (101, 1, N'صندوقدار')");
+            long kept = Scalar("select pk from tafsili1 where code = 101"), gone = kept + 1000;
+            long sanad = NewSanad(1, 1, 2, new object[] { kol1, moeen1, 500, 0 }, new object[] { kol2, moeen2, 0, 500 }, new object[] { kol1, moeen1, 70, 0 }, new object[] { kol2, moeen2, 0, 70 });
+            MainAction.PublicIUD("update shbody set tafsili1 = " + gone + " where headerPK = " + sanad + " and bedehkar + bestankar = 500");
+            MainAction.PublicIUD("update shbody set tafsili1 = " + kept + " where headerPK = " + sanad + " and bedehkar + bestankar = 70");
+
+            Hand.Press(main, "buttonItem22");
+            var browser = Application.OpenForms.OfType<Hesabdari.CytaRo.TarazMain>().Single();
+            Hand.Driving<Hesabdari.CytaRo.Kol>(kol =>
+            {
+                var kols = Field<DataGridView>(kol, "grid1");
+                kols.CurrentCell = kols.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["code"].Value) == "1").Cells["code"];
+                Hand.Driving<Hesabdari.CytaRo.Moeen>(moeen =>
+                {
+                    var moeens = Field<DataGridView>(moeen, "grid1");
+                    moeens.CurrentCell = moeens.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["code"].Value) == "11").Cells["code"];
+                    Hand.Driving<Hesabdari.CytaRo.Tafsili1>(detail =>
+                    {
+                        var details = Field<DataGridView>(detail, "grid1");
+                        details.CurrentCell = details.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["deletePK"].Value) == gone.ToString()).Cells["code"];
+                        Hand.Key(details, Keys.Delete);
+                        detail.Close();
+                    }, () => Hand.Key(moeens, Keys.Return), DialogResult.Yes);
+                    moeen.Close();
+                }, () => Hand.Key(kols, Keys.Return), DialogResult.Yes);
+                kol.Close();
+            }, () => Hand.Press(browser, "buttonX2"), DialogResult.Yes);
+
+            Assert.Equal(0, Scalar("select count(*) from shbody where tafsili1 = " + gone + " and kol = " + kol1));
+            Assert.Equal(1, Scalar("select count(*) from shbody where tafsili1 = " + gone + " and kol = " + kol2));
+            Assert.Equal(2, Scalar("select count(*) from shbody where tafsili1 = " + kept));
+        }
+
+        // The balance sheet's line of cash defined by a moeen alone, its kol left open (0): the line shows that moeen's turnover.
+        [Fact]
+        public void The_balance_sheet_sums_a_line_defined_by_a_moeen_alone()
+        {
+            MainAction.PublicIUD("delete from TarazNamehCodesDefine");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (1, 1, N'صندوق')");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (2, 1, N'سرمایه')");
+            long kol1 = Scalar("select pk from kol where code = 1"), kol2 = Scalar("select pk from kol where code = 2");
+            MainAction.PublicIUD("insert into moeen (code, kolPK, fpCode, name) values (11, " + kol1 + ", 1, N'صندوق مرکزی')");
+            long moeen1 = Scalar("select pk from moeen where code = 11");
+            MainAction.PublicIUD("insert into TarazNamehCodesDefine (subjectCode, fpCode, kol, moeen, subjectName) values ('5', 1, 0, " + moeen1 + ", N'موجودی نقد')");
+            NewSanad(1, 1, 2, new object[] { kol1, moeen1, 800, 0 }, new object[] { kol2, 0, 0, 800 });
+            NewSanad(2, 1, 2, new object[] { kol1, moeen1, 0, 250 }, new object[] { kol2, 0, 250, 0 });
+
+            object[] cash = null;
+            Hand.Shown.Clear();
+            Hand.Driving<Hesabdari.TarazNameh.TarazNameh>(sheet =>
+            {
+                Hand.Date(Field<Control>(sheet, "calendar2"), "1405/12/29");
+                Hand.Press(sheet, "buttonX2");
+                var grid = Field<DataGridView>(sheet, "grid1");
+                cash = new[] { grid["bedehkar1", 1].Tag, grid["bestankar1", 1].Tag };
+                sheet.Close();
+            }, () => Hand.Press(main, "buttonItem150"));
+            Assert.Empty(Hand.Shown);
+            Assert.Equal(800.0, Convert.ToDouble(cash[0]));
+            Assert.Equal(250.0, Convert.ToDouble(cash[1]));
+        }
+
+        // On the balance sheet's account list, the code picker closed without a choice after an earlier pick adds no row.
+        [Fact]
+        public void The_balance_sheet_s_account_list_keeps_one_row_when_the_code_picker_is_next_closed_without_a_choice()
+        {
+            MainAction.PublicIUD("delete from TarazNamehCodesDefine");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (1, 1, N'صندوق')");
+            long kol1 = Scalar("select pk from kol where code = 1");
+
+            Hand.Driving<Hesabdari.TarazNameh.TarazNamehCodeDefine>(define =>
+            {
+                Hand.Choose(Field<ComboBox>(define, "radDropDownList1"), "موجودی نقد");
+                Hand.Driving<Public.CodesSelect>(codes => Hand.Pick<Public.KolSelect>(codes, "code", "1", () =>
+                {
+                    Hand.Press(codes, "buttonX1");
+                    Hand.Press(codes, "buttonX7");
+                }), () => Hand.Press(define, "buttonX1"));
+                Hand.Driving<Public.CodesSelect>(codes => codes.Close(), () => Hand.Press(define, "buttonX1"));
+                Hand.Press(define, "buttonX2");
+                define.Close();
+            }, () => Hand.Press(main, "buttonItem149"));
+            Assert.Equal(new[] { kol1 }, MainAction.PublicSelect("select kol from TarazNamehCodesDefine where subjectCode = '5' and fpCode = 1").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt64(r["kol"])).ToArray());
+        }
+
+        // On the voucher screen's article copy, articles moved from one voucher to another: the articles of both
+        // vouchers are shown anew; with no destination voucher found, a move is refused.
+        [Fact]
+        public void Moving_articles_between_vouchers_shows_both_anew_and_is_refused_where_no_destination_is_found()
+        {
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (1, 1, N'صندوق')");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (2, 1, N'بانک')");
+            long kol1 = Scalar("select pk from kol where code = 1"), kol2 = Scalar("select pk from kol where code = 2");
+            long source = NewSanad(1, 1, 2, new object[] { kol1, 0, 500, 0 }, new object[] { kol2, 0, 0, 500 });
+            long target = NewSanad(2, 1, 2, new object[] { kol1, 0, 90, 0 });
+            var sanad = Hand.Open<Hesabdari.SanadHesabdari>(main, "buttonItem20");
+
+            int[] after = null;
+            System.Collections.Generic.List<string> refused = null;
+            Hand.Driving<Hesabdari.CopyArticle>(copy =>
+            {
+                var sources = Field<DataGridView>(copy, "grid2");
+                var targets = Field<DataGridView>(copy, "grid3");
+                var articles = Field<DataGridView>(copy, "grid1");
+                var targetArticles = Field<DataGridView>(copy, "grid4");
+                Hand.Click(sources, sources.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["code2"].Value) == "1").Index, "code2");
+                Hand.Click(targets, targets.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["code3"].Value) == "2").Index, "code3");
+                Field<RadioButton>(copy, "radioButton2").PerformClick();
+                Hand.Tick(articles, "tik1", r => r.Index == 0);
+                Hand.Press(copy, "buttonX1");
+                after = new[] { articles.Rows.Count, targetArticles.Rows.Count };
+
+                // The destination searched by a voucher number that no voucher has.
+                Field<RadioButton>(copy, "radioButton6").PerformClick();
+                Hand.Write(Field<TextBox>(copy, "textBox1"), "99");
+                Hand.Press(copy, "buttonX2");
+                Hand.Tick(articles, "tik1", r => r.Index == 0);
+                Hand.Shown.Clear();
+                Hand.Press(copy, "buttonX1");
+                refused = Hand.Shown.ToList();
+                copy.Close();
+            }, () => Hand.Press(sanad, "toolStripButton21"), DialogResult.Yes);
+
+            Assert.Equal(new[] { 1, 2 }, after);
+            Assert.Equal(new[] { "سندی یافت نشد" }, refused);
+            Assert.Equal(1, Scalar("select count(*) from shbody where headerPK = " + source));
+            Assert.Equal(2, Scalar("select count(*) from shbody where headerPK = " + target));
+        }
     }
 }
