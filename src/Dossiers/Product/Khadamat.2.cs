@@ -80,6 +80,7 @@ namespace Dossiers.Product
                 DialogResult r = MessageBox.Show("آیا مطمئن هستید که می خواهید این خدمات را حذف کنید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (r == DialogResult.No)
                     return;
+                bool deleted = false;
                 for (int i = 0; i < grid1.Rows.Count; i++)
                 {
                     if (!Convert.ToBoolean(grid1.Rows[i].Cells["tik1"].Value))
@@ -206,6 +207,7 @@ namespace Dossiers.Product
                         }
                         Public.DBManagement.MainAction.PublicIUD("delete from tafsili3 where source = 'khadamat' and sourcepk = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value + " and fpCode = " + Public.PublicVars.fpCode);
                         Public.DBManagement.MainAction.PublicIUD("delete from tafsili4 where source = 'khadamat' and sourcepk = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value + " and fpCode = " + Public.PublicVars.fpCode);
+                        deleted = true;
 
                         // This picks a neighbouring row's pk as selectedPK, presumably to
                         // reposition after the refresh. It takes the next row when the current row
@@ -224,13 +226,15 @@ namespace Dossiers.Product
                     else
                         MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                // The refresh and the success message run once, after the whole loop. They also
-                // appear when every ticked row was refused.
+                // The refresh runs once, after the whole loop, also when every ticked row was
+                // refused. The success message appears only when at least one row was deleted.
                 grid1_Refresh("");
-                Public.Class1.SuccessMessage();
+                if (deleted)
+                    Public.Class1.SuccessMessage();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
