@@ -321,6 +321,8 @@ namespace Dossiers.Product
 
             CultureInfo ci = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
             // The import reads the workbook read-only, with the thread culture switched to en-US
             // first. This is a common step with Excel interop, where calls can fail under a
             // non-English culture. The previous culture is saved in ci.
@@ -350,7 +352,7 @@ namespace Dossiers.Product
                     {
                         // Unmatched names are collected and the row is skipped, so one bad row
                         // does not stop the rest of the import.
-                        alErrorNames.Add(((Microsoft.Office.Interop.Excel.Range)oRng.Cells[rCnt, 2]).Value2.ToString());
+                        alErrorNames.Add(Convert.ToString((object)((Microsoft.Office.Interop.Excel.Range)oRng.Cells[rCnt, 2]).Value2));
                         continue;
                     }
 
@@ -382,7 +384,7 @@ namespace Dossiers.Product
                         DBManagement.MainDB.ProductsAvvaleDore.Reset();
                         DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_arzPrice = 0;
                         DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_depoPK = 83;
-                        DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_fpCode = 13;
+                        DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_fpCode = Public.PublicVars.fpCode;
                         DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_price = price;
                         DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_productPK = System.Convert.ToInt64(dtName.Rows[0]["pk"]);
                         DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_quantity = Convert.ToDouble(((Microsoft.Office.Interop.Excel.Range)oRng.Cells[rCnt, 5]).Value2);
@@ -404,7 +406,7 @@ namespace Dossiers.Product
                         DBManagement.MainDB.ProductsAvvaleDore.Reset();
                         DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_arzPrice = 0;
                         DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_depoPK = 84;
-                        DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_fpCode = 13;
+                        DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_fpCode = Public.PublicVars.fpCode;
                         DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_price = price;
                         DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_productPK = System.Convert.ToInt64(dtName.Rows[0]["pk"]);
                         DBManagement.MainDB.ProductsAvvaleDore.ProductsAvvaleDore_quantity = Convert.ToDouble(((Microsoft.Office.Interop.Excel.Range)oRng.Cells[rCnt, 4]).Value2);
@@ -415,9 +417,6 @@ namespace Dossiers.Product
                 }
 
             }
-            oWB.Close(false, Type.Missing, Type.Missing);
-            oXL.Quit();
-            System.Threading.Thread.CurrentThread.CurrentCulture = ci;
 
             // At most the first two unmatched names are shown, each in its own message box.
             if (alErrorNames.Count > 0)
@@ -427,6 +426,16 @@ namespace Dossiers.Product
             if (alErrorNames.Count > 1)
             {
                 MessageBox.Show(alErrorNames[1].ToString());
+            }
+            }
+            finally
+            {
+                if (oWB != null)
+                {
+                    oWB.Close(false, Type.Missing, Type.Missing);
+                }
+                oXL.Quit();
+                System.Threading.Thread.CurrentThread.CurrentCulture = ci;
             }
         }
 
@@ -723,6 +732,8 @@ namespace Dossiers.Product
         {
             if (Public.Class1.HasAccess("oneview"))
             {
+                if (((System.Windows.Forms.DataGridView)grid1).CurrentCell == null)
+                    return;
                 Reports.OneView ov = new Reports.OneView(System.Convert.ToInt64(((System.Windows.Forms.DataGridView)grid1).Rows[((System.Windows.Forms.DataGridView)grid1).CurrentCell.RowIndex].Cells["pk"].Value));
                 ov.Show();
             }
@@ -756,9 +767,10 @@ namespace Dossiers.Product
         /// </summary>
         private void toolStripButton12_Click(object sender, EventArgs e)
         {
+            Microsoft.Office.Interop.Excel.Application xlApp = null;
+            CultureInfo ci = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
-                Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
 
                 Microsoft.Office.Interop.Excel.Workbook xlWorkbook;
 
@@ -766,7 +778,6 @@ namespace Dossiers.Product
 
                 object misValue = System.Reflection.Missing.Value;
 
-                CultureInfo ci = System.Threading.Thread.CurrentThread.CurrentCulture;
                 System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
                 xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
@@ -793,6 +804,7 @@ namespace Dossiers.Product
 
                 xlWorkbook.Close(true, misValue, misValue);
                 xlApp.Quit();
+                xlApp = null;
                 System.Threading.Thread.CurrentThread.CurrentCulture = ci;
 
                 MessageBox.Show("عملیات با موفقیت به پایان رسید و فایل اکسل ساخته شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -800,6 +812,14 @@ namespace Dossiers.Product
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (xlApp != null)
+                {
+                    xlApp.Quit();
+                }
+                System.Threading.Thread.CurrentThread.CurrentCulture = ci;
             }
 
         }
