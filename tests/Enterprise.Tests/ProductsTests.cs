@@ -345,6 +345,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_feature_moved_to_another_heading_is_saved_under_it()
+        {
+            Basics();
+            Sql("delete from featuresHeader"); Sql("delete from features"); Sql("delete from productFeatures");
+            Sql("insert into featuresHeader (pk, name, fpCode) values (1, N'رنگ', 1), (2, N'جنس', 1)");
+            Sql("insert into features (name, headerPK, fpCode) values (N'قرمز', 1, 1)");
+            var form = Card();
+            InScreen<Dossiers.Products.Features>(() => Hand.Press(form, "toolStripDropDownButton2"), features =>
+            {
+                Hand.Click(Field<DataGridView>(features, "grid1"), 0, "feature");
+                var headings = Field<Telerik.WinControls.UI.RadDropDownList>(features, "radDropDownList1");
+                headings.SelectedIndex = headings.Items.Cast<Telerik.WinControls.UI.RadListDataItem>().ToList().FindIndex(i => i.Text == "جنس");
+                Hand.Press(features, "buttonX1");
+            });
+            Assert.Equal(2L, Convert.ToInt64(Select("select headerPK from features where name = N'قرمز'").Rows[0][0]));
+        }
+
+        [Fact]
         public void A_place_defined_in_a_depot_holds_the_products_ticked_for_it()
         {
             Basics();
@@ -402,6 +420,37 @@ namespace Enterprise.Tests
             Assert.Equal(50.0, Convert.ToDouble(prices.Rows[1]["minForooshPriceArz"]));
             Assert.Single(Select("select * from usersHistory where source = 'products'").Rows);
         }
+
+        [Fact]
+        public void A_previewed_foreign_price_replaced_with_zero_and_a_product_with_no_currency_are_neither_stored_nor_logged()
+        {
+            Sql("insert into arz (name, fpCode) values (N'دلار', 1)");
+            long dollar = Convert.ToInt64(Select("select max(pk) from arz").Rows[0][0]);
+            Sql("insert into products (pk, code, name, type, fpCode, arzPK, minForooshPriceArz) values (501, 1, N'پیچ', 1, 1, " + dollar + ", 200), (502, 2, N'مهره', 1, 1, null, 50), (503, 3, N'واشر', 1, 1, " + dollar + ", 100)");
+            Basics();
+            var card = Card();
+            InScreen<Public.ProductsSelect>(() => Hand.Press(card, "buttonX1"), select =>
+            {
+                Hand.Tick(Field<DataGridView>(select, "grid1"), "tik", r => true);
+                InScreen<Dossiers.Products.ChangePriceCPArzi>(() => Hand.Press(select, "buttonOK"), form =>
+                {
+                    var grid = Field<Telerik.WinControls.UI.RadGridView>(form, "grid1");
+                    foreach (var row in grid.Rows)
+                        row.Cells["tik"].Value = true;
+                    Field<TextBox>(form, "textBox1").Text = "10";
+                    Hand.Press(form, "buttonX1");
+                    // The screw's previewed 220 is replaced with 0: it is to keep its price.
+                    Hand.Type(grid, grid.Rows.First(r => r.Cells["name"].Value.ToString() == "پیچ").Index, "minPrice2", "0");
+                    Hand.Press(form, "buttonX2");
+                }, DialogResult.Yes);
+            }, DialogResult.Yes);
+
+            DataTable prices = Select("select minForooshPriceArz from products order by pk");
+            Assert.Equal(new[] { 200.0, 50.0, 110.0 }, prices.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0])));
+            DataTable logged = Select("select description from usersHistory where source = 'products'");
+            Assert.Single(logged.Rows);
+            Assert.Contains("واشر", logged.Rows[0][0].ToString());
+        }
             [Fact]
         public void Minimum_sale_prices_of_the_products_handed_over_fall_by_the_percent_given()
         {
@@ -430,6 +479,34 @@ namespace Enterprise.Tests
             Assert.Equal(2, listed);
             DataTable prices = Select("select minForooshPrice from products order by pk");
             Assert.Equal(new[] { 900.0, 450.0, 300.0 }, prices.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["minForooshPrice"])));
+        }
+
+        [Fact]
+        public void A_previewed_minimum_price_replaced_with_zero_is_not_stored()
+        {
+            Sql("insert into products (pk, code, name, type, fpCode, minForooshPrice) values (601, 11, N'لوله', 1, 1, 1000), (602, 12, N'زانو', 1, 1, 500)");
+            Basics();
+            var form = Card();
+            InScreen<Public.ProductsSelect>(() => Hand.Press(form, "buttonX17"), select =>
+            {
+                Hand.Tick(Field<DataGridView>(select, "grid1"), "tik", r => true);
+                InScreen<Dossiers.Products.MinPriceCP>(() => Hand.Press(select, "buttonOK"), change =>
+                {
+                    var grid = Field<Telerik.WinControls.UI.RadGridView>(change, "Grid1");
+                    foreach (var row in grid.Rows)
+                        row.Cells["tik"].Value = true;
+                    Field<RadioButton>(change, "radioButton2").Checked = true;
+                    Field<TextBox>(change, "textBox1").Text = "10";
+                    Hand.Press(change, "buttonX1");
+                    // The elbow's previewed 450 is replaced with 0: it is to keep its price.
+                    Hand.Type(grid, grid.Rows.First(r => r.Cells["name"].Value.ToString() == "زانو").Index, "minPrice2", "0");
+                    Hand.Press(change, "buttonX2");
+                }, DialogResult.Yes);
+            }, DialogResult.Yes);
+            form.Close();
+
+            DataTable prices = Select("select minForooshPrice from products order by pk");
+            Assert.Equal(new[] { 900.0, 500.0 }, prices.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["minForooshPrice"])));
         }
 
         // A unit, a scale, both brands and a depot: what the product card asks to be chosen.
@@ -554,6 +631,42 @@ namespace Enterprise.Tests
             Assert.Equal("نصب", stored.Rows[0]["name"].ToString());
             Assert.Equal(4L, Convert.ToInt64(stored.Rows[0]["type"]));
             Assert.Equal(1L, Convert.ToInt64(stored.Rows[0]["scale"]));
+        }
+
+        [Fact]
+        public void A_new_service_is_stored_with_the_similar_service_picked_for_it_and_no_description()
+        {
+            Basics();
+            Sql("delete from productsMoshabeh");
+            Sql("insert into products (pk, code, name, type, fpCode, scale) values (701, 1, N'نصب', 4, 1, 1)");
+            Hand.Shown.Clear();
+            InScreen<Dossiers.Product.Khadamat>(() => Hand.Press(main, "buttonItem14"), form =>
+            {
+                Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
+                Field<Control>(form, "textBox1").Text = "تعمیر";
+                Field<ComboBox>(form, "comboBox2").SelectedIndex = 0;
+                Hand.Pick<Public.ProductSearch1>(form, "name", "نصب", () => Hand.Press(form, "buttonX18"));
+                Assert.Equal(1, Field<DataGridView>(form, "grid6").Rows.Count);
+                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
+            });
+            Assert.All(Hand.Shown, m => Assert.Contains("ثبت شد", m));
+            long repair = Convert.ToInt64(Select("select pk from products where name = N'تعمیر'").Rows[0][0]);
+            DataTable links = Select("select productPK, productMoshabehPK from productsMoshabeh order by productPK");
+            Assert.Equal(new[] { "701 " + repair, repair + " 701" }, links.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+        }
+
+        [Fact]
+        public void On_an_empty_service_list_the_at_a_glance_item_and_Delete_in_the_barcodes_do_nothing()
+        {
+            Basics();
+            InScreen<Dossiers.Product.Khadamat>(() => Hand.Press(main, "buttonItem14"), form =>
+            {
+                Hand.Press(form, "دریکنگاهToolStripMenuItem");
+                var barcodes = Field<DataGridView>(form, "grid5");
+                barcodes.Focus();
+                Hand.Key(barcodes, Keys.Delete);
+            });
+            Assert.False(Application.OpenForms.OfType<Reports.OneView>().Any());
         }
     }
 }
