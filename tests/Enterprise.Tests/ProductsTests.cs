@@ -668,5 +668,24 @@ namespace Enterprise.Tests
             });
             Assert.False(Application.OpenForms.OfType<Reports.OneView>().Any());
         }
+
+        [Fact]
+        public void A_service_on_an_invoice_is_refused_deletion_with_no_success_message()
+        {
+            Basics();
+            Sql("delete from factorHeader"); Sql("delete from factorBody");
+            Sql("insert into products (pk, code, name, type, fpCode, scale) values (721, 1, N'نصب', 4, 1, 1)");
+            Sql("insert into factorHeader (pk, factorType, fpCode, code, date, time) values (722, 'forosh', 1, 1, '1405/02/01', '10:00:00')");
+            Sql("insert into factorBody (headerCode, productPK, quantity, fpCode) values (722, 721, 1, 1)");
+            Hand.Shown.Clear();
+            InScreen<Dossiers.Product.Khadamat>(() => Hand.Press(main, "buttonItem14"), form =>
+            {
+                Hand.Click(Field<DataGridView>(form, "grid1"), 0, "name");
+                Hand.Press(form, "toolStripButton3");
+            }, DialogResult.Yes);
+            Assert.Contains(Hand.Shown, m => m.Contains("دارای گردش است"));
+            Assert.DoesNotContain(Hand.Shown, m => m.Contains("عملیات با موفقیت انجام شد"));
+            Assert.Single(Select("select pk from products where pk = 721").Rows);
+        }
     }
 }
