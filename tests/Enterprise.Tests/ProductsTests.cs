@@ -577,6 +577,28 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_new_product_is_stored_with_the_similar_product_picked_for_it_and_no_description()
+        {
+            Basics();
+            Sql("delete from productsMoshabeh");
+            Sql("insert into products (pk, code, name, type, fpCode, scale) values (731, 1, N'پیچ', 1, 1, 1)");
+            var form = Card();
+            var messages = Hand.Answering(() =>
+            {
+                Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
+                Field<Control>(form, "textBox1").Text = "مهره";
+                Hand.Pick<Public.ProductSearch1>(form, "name", "پیچ", () => Hand.Press(form, "buttonX18"));
+                Assert.Equal(1, Field<DataGridView>(form, "grid6").Rows.Count);
+                Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
+                form.Close();
+            });
+            Assert.All(messages, m => Assert.Contains("ثبت شد", m));
+            long nut = Convert.ToInt64(Select("select pk from products where name = N'مهره'").Rows[0][0]);
+            DataTable links = Select("select productPK, productMoshabehPK from productsMoshabeh order by productPK");
+            Assert.Equal(new[] { "731 " + nut, nut + " 731" }, links.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+        }
+
+        [Fact]
         public void A_product_with_no_name_is_refused()
         {
             Basics();
