@@ -137,6 +137,40 @@ namespace Enterprise.Tests
             Assert.Contains(Enumerable.Range(0, grid.Rows.Count), i => Equals(grid["name", i].Value, "بانک ملت") && Equals(grid["code", i].Value, code));
         }
 
+        // The code typed in the kol screen's code box names the account: leaving the box shows its name and group, and
+        // delete removes that account, whatever row of the list was clicked before.
+        [Fact]
+        public void The_kol_screen_shows_and_deletes_the_account_whose_code_is_typed_not_the_row_clicked_before()
+        {
+            MainAction.PublicIUD("insert into groups (code, fpCode, name) values (6, 1, N'حقوق صاحبان سهام')");
+            long group = Scalar("select max(pk) from groups where code = 6");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (9811, 1, N'سرمایه', " + group + "), (9812, 1, N'اندوخته قانونی', " + group + ")");
+            try
+            {
+                var kol = new Dossiers.Mali.Kol();
+                kol.Show();
+                var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(kol, "grid1");
+                int clicked = Enumerable.Range(0, grid.Rows.Count).Single(i => Equals(grid["code", i].Value, "9811"));
+                grid.FirstDisplayedScrollingRowIndex = clicked;
+                Hand.Click(grid, clicked, "code");
+                var code = Field<NumericTextBox.NTextBox>(kol, "textBox1");
+                Assert.Equal("9811", code.Text);
+                code.Focus();
+                code.SelectAll();
+                Hand.Write(code, "9812\r");
+                Assert.Equal("اندوخته قانونی", Field<TextBox>(kol, "textBox2").Text);
+                Assert.Equal("6 حقوق صاحبان سهام", Convert.ToString(Field<ComboBox>(kol, "comboBox1").SelectedItem));
+
+                Hand.Answering(() => Hand.Press(kol, "toolStripButton1"), DialogResult.Yes);
+                Assert.Equal(new[] { "سرمایه" }, MainAction.PublicSelect("select name from kol where groupPK = " + group).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r[0])).ToArray());
+            }
+            finally
+            {
+                MainAction.PublicIUD("delete from kol where groupPK = " + group);
+                MainAction.PublicIUD("delete from groups where pk = " + group);
+            }
+        }
+
         [Fact]
         public void The_six_column_trial_balance_gives_each_kol_its_opening_balance_turnover_and_closing_balance()
         {
@@ -404,6 +438,148 @@ namespace Enterprise.Tests
                 // The other tests pick the first group.
                 MainAction.PublicIUD("delete from groups where pk = " + group);
             }
+        }
+
+        // A moeen's code need only be free under its own kol, as when a moeen is made; a code with a letter is refused
+        // with a message.
+        [Fact]
+        public void Editing_a_moeen_on_the_chart_of_accounts_refuses_a_code_with_a_letter_and_takes_one_used_only_under_another_kol()
+        {
+            MainAction.PublicIUD("insert into groups (code, fpCode, name) values (8, 1, N'دارایی های ثابت')");
+            long group = Scalar("select max(pk) from groups where code = 8");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (9821, 1, N'ساختمان ها', " + group + "), (9822, 1, N'ماشین آلات', " + group + ")");
+            long buildings = Scalar("select pk from kol where code = 9821"), machines = Scalar("select pk from kol where code = 9822");
+            MainAction.PublicIUD("insert into moeen (code, fpCode, name, kolPK) values (11, 1, N'ساختمان اداری', " + buildings + "), (12, 1, N'جرثقیل', " + machines + ")");
+            long crane = Scalar("select pk from moeen where kolPK = " + machines);
+
+            try
+            {
+                Hand.Shown.Clear();
+                string shownAs = null;
+                Open<Dossiers.Mali.Derakhtvareh2>("buttonItem178", chart =>
+                {
+                    var tree = Field<Telerik.WinControls.UI.RadTreeView>(chart, "treeView1");
+                    var groupNode = tree.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "8 - دارایی های ثابت");
+                    var kolNode = groupNode.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "9822 - ماشین آلات");
+                    tree.SelectedNode = kolNode.Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>().Single(n => n.Text == "12 - جرثقیل");
+                    Hand.Driving<Dossiers.Mali.HesabMng>(edit =>
+                    {
+                        var code = Field<NumericTextBox.NTextBox>(edit, "textBox1");
+                        Assert.Equal("12", code.Text);
+                        foreach (string typed in new[] { "1l", "11" })
+                        {
+                            code.SelectAll();
+                            Hand.Write(code, typed);
+                            Hand.Press(edit, "buttonX1");
+                        }
+                    }, () => Hand.Press(chart, "toolStripButton2"));
+                    shownAs = tree.SelectedNode.Text;
+                });
+
+                Assert.Equal(new[] { "کاربر گرامی ، لطفا کد را وارد نمائید" }, Hand.Shown);
+                Assert.Equal("11 - جرثقیل", shownAs);
+                Assert.Equal(11, Scalar("select code from moeen where pk = " + crane));
+            }
+            finally
+            {
+                MainAction.PublicIUD("delete from moeen where kolPK in (" + buildings + ", " + machines + ")");
+                MainAction.PublicIUD("delete from kol where groupPK = " + group);
+                MainAction.PublicIUD("delete from groups where pk = " + group);
+            }
+        }
+
+        // The level-4 detail accounts (from the main window's item): the account shown on opening is edited as it stands,
+        // and a new account refused for a code in use is added under the next code typed, the others left as they were.
+        [Fact]
+        public void The_level_4_accounts_screen_renames_the_account_shown_first_and_adds_a_new_one_after_refusing_a_used_code()
+        {
+            MainAction.PublicIUD("insert into tafsili4 (code, fpCode, name) values (501, 1, N'پروژه الف'), (502, 1, N'پروژه ب')");
+            var screen = Hand.Open<Dossiers.Mali.Tafsili4Define>(main, "buttonItem9");
+            var code = Field<NumericTextBox.NTextBox>(screen, "textBox1");
+            var name = Field<TextBox>(screen, "textBox2");
+            // The first by name is shown.
+            Assert.Equal("501", code.SimpleText);
+
+            name.SelectAll();
+            Hand.Write(name, "حساب اول");
+            Assert.Equal(new[] { "عملیات با موفقیت انجام شد" }, Hand.Answering(() => Hand.Press(screen, "buttonX1")));
+            Assert.Equal("حساب اول", Convert.ToString(MainAction.PublicSelect("select name from tafsili4 where fpCode = 1 and code = 501").Rows[0][0]));
+
+            Hand.Press(screen, "buttonX2");
+            code.SelectAll();
+            Hand.Write(code, "502");
+            name.SelectAll();
+            Hand.Write(name, "پروژه ج");
+            Assert.Equal(new[] { "این کد قبل استفاده شده ، لطفا کد دیگری وارد نمائید" }, Hand.Answering(() => Hand.Press(screen, "buttonX1")));
+            code.SelectAll();
+            Hand.Write(code, "503");
+            name.SelectAll();
+            Hand.Write(name, "پروژه ج");
+            Assert.Equal(new[] { "عملیات با موفقیت انجام شد" }, Hand.Answering(() => Hand.Press(screen, "buttonX1")));
+
+            var stored = MainAction.PublicSelect("select code, name from tafsili4 where fpCode = 1 and code in (501, 502, 503) order by code").Rows.Cast<System.Data.DataRow>()
+                .Select(r => r["code"] + " " + r["name"]).ToArray();
+            Assert.Equal(new[] { "501 حساب اول", "502 پروژه ب", "503 پروژه ج" }, stored);
+        }
+
+        // One level-3 account to many level-4 ones (the level-4 screen's menu): the links it has are ticked on opening, so
+        // ticking one more and saving keeps them.
+        [Fact]
+        public void Linking_a_level_3_account_to_one_more_level_4_account_keeps_the_links_it_had()
+        {
+            MainAction.PublicIUD("insert into tafsili3 (code, fpCode, name) values (601, 1, N'انبار مرکزی')");
+            long store = Scalar("select pk from tafsili3 where code = 601");
+            MainAction.PublicIUD("insert into tafsili4 (code, fpCode, name) values (611, 1, N'کالای الف'), (612, 1, N'کالای ب')");
+            long linked = Scalar("select pk from tafsili4 where code = 611"), added = Scalar("select pk from tafsili4 where code = 612");
+            MainAction.PublicIUD("insert into tafsili4Related (tafsili3PK, tafsili4PK, fpCode) values (" + store + ", " + linked + ", 1)");
+            var screen = Hand.Open<Dossiers.Mali.Tafsili4Define>(main, "buttonItem9");
+
+            Hand.Shown.Clear();
+            Hand.Driving<Dossiers.Mali.Tafsili4>(links =>
+            {
+                var grid = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(links, "grid1");
+                // The user ticks the one account to add, the others left as shown.
+                Hand.Tick(grid, "tik1", r => Convert.ToString(r.Cells["name1"].Value) == "کالای ب" || Convert.ToBoolean(r.Cells["tik1"].Value));
+                Hand.Press(links, "buttonX1");
+            }, () => Hand.Press(screen, "اختصاصیکمعینبهچندتفصیلیToolStripMenuItem"));
+
+            Assert.Equal(new[] { "عملیات با موفقیت انجام شد" }, Hand.Shown);
+            Assert.Equal(new[] { linked, added }, MainAction.PublicSelect("select tafsili4PK from tafsili4Related where fpCode = 1 and tafsili3PK = " + store + " order by tafsili4PK")
+                .Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt64(r[0])).ToArray());
+        }
+
+        // The floating detail accounts (from the main window's item): an account with no lines, picked after another, keeps
+        // its own title when lines are added to it, and a line edited and saved while still in its cell is stored as typed.
+        [Fact]
+        public void A_floating_account_with_no_lines_keeps_its_title_and_a_line_saved_while_still_in_its_cell_is_stored_as_typed()
+        {
+            MainAction.PublicIUD("insert into tafsiliShenavarHeader (fpCode, name) values (1, N'شناور الف'), (1, N'شناور ب')");
+            long full = Scalar("select pk from tafsiliShenavarHeader where name = N'شناور الف'"), empty = Scalar("select pk from tafsiliShenavarHeader where name = N'شناور ب'");
+            MainAction.PublicIUD("insert into tafsiliShenavarBody (fpCode, headerPK, name) values (1, " + full + ", N'خط قدیم')");
+
+            Hand.Shown.Clear();
+            Open<Dossiers.Mali.TafsiliShenavar>("buttonItem120", screen =>
+            {
+                var headers = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(screen, "grid1");
+                var lines = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(screen, "grid2");
+                Action<string> pick = title => Hand.Click(headers, Enumerable.Range(0, headers.Rows.Count).Single(i => Equals(Convert.ToString(headers["name", i].Value), title)), "name");
+                pick("شناور الف");
+                pick("شناور ب");
+                Hand.Type(lines, 0, "name2", "خط یک");
+                Hand.Press(screen, "toolStripButton2");
+
+                pick("شناور الف");
+                lines.CurrentCell = lines["name2", 0];
+                lines.BeginEdit(true);
+                lines.EditingControl.Text = "خط نو";
+                Hand.Press(screen, "toolStripButton2");
+            });
+
+            Assert.Equal(new[] { "عملیات با موفقیت انجام شد", "عملیات با موفقیت انجام شد" }, Hand.Shown);
+            Func<long, string[]> stored = header => MainAction.PublicSelect("select h.name, b.name from tafsiliShenavarHeader h inner join tafsiliShenavarBody b on b.headerPK = h.pk where h.pk = " + header)
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ": " + r[1]).ToArray();
+            Assert.Equal(new[] { "شناور ب: خط یک" }, stored(empty));
+            Assert.Equal(new[] { "شناور الف: خط نو" }, stored(full));
         }
 
         [Fact]
