@@ -238,6 +238,10 @@ namespace Dossiers.Product
             }
             catch (Exception ex)
             {
+                // The bar is hidden and the list reloaded, so the products already deleted
+                // leave the list.
+                progressBar1.Visible = false;
+                grid1_Refresh(string.Empty);
                 MessageBox.Show(ex.Message);
             }
         }
