@@ -237,6 +237,11 @@ namespace Dossiers.Product
             // message is shown.
             if (Public.Class1.HasAccess("oneview"))
             {
+                // With no current row there is no product to show.
+                if (grid1.CurrentCell == null)
+                {
+                    return;
+                }
                 Reports.OneView report1 = new Reports.OneView(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value));
                 report1.Show();
             }
