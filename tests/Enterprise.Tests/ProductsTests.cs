@@ -608,6 +608,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void On_a_product_card_with_empty_lists_their_keys_and_items_show_no_error()
+        {
+            Basics();
+            var card = Card();
+            var messages = Hand.Answering(() =>
+            {
+                // No product listed: Up in the list, and the list's overview item.
+                var list = Field<DataGridView>(card, "grid1");
+                list.Focus();
+                Hand.Key(list, Keys.Up);
+                Hand.Press(card, "دریکنگاهToolStripMenuItem");
+                // A new product with no barcode and no variant: Delete in the barcodes, and the variants' delete button.
+                var barcodes = Field<DataGridView>(card, "grid5");
+                barcodes.Focus();
+                Hand.Key(barcodes, Keys.Delete);
+                Hand.Press(card, "toolStripButton21");
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "آیا مطمئن هستید؟" }, messages);
+        }
+
+        [Fact]
         public void A_unit_scale_with_its_big_unit_left_empty_is_refused_and_the_product_card_still_opens()
         {
             Basics();
@@ -625,6 +646,48 @@ namespace Enterprise.Tests
             Assert.Single(Select("select pk from ProductsScale").Rows);
             scale.Close();
             Assert.Empty(Hand.Answering(() => Hand.Press(main, "buttonItem15")));
+        }
+
+        [Fact]
+        public void A_unit_deleted_while_a_scale_names_it_leaves_the_product_card_listing_its_products_each_on_its_own_scale()
+        {
+            Basics();
+            Sql("insert into productsUnits (pk, name, fpCode, code) values (2, N'کارتن', 1, 2)");
+            Sql("insert into productsScale (pk, bigUnit, littleUnit, thirdUnit, bigScale, littleScale, thirdScale, fpCode) values (2, 2, 1, 1, 12, 1, 1, 1)");
+            var card = Card();
+            Answering(DialogResult.OK, () =>
+            {
+                foreach (var product in new[] { new { name = "پیچ", scale = "عدد(1) - عدد(1) - عدد(1)" }, new { name = "مهره", scale = "کارتن(12) - عدد(1) - عدد(1)" } })
+                {
+                    Hand.Press(card, "toolStripButton1");
+                    Field<Control>(card, "textBox1").Text = product.name;
+                    Hand.Choose(Field<ComboBox>(card, "comboBox2"), product.scale);
+                    Hand.Press(card, "toolStripButton2");
+                }
+                card.Close();
+            });
+            Assert.Equal("مهره 2;پیچ 1", string.Join(";", Select("select name, scale from products order by scale desc").Rows.Cast<DataRow>().Select(r => r["name"] + " " + r["scale"])));
+
+            // The unit is deleted from the units while scale 2 still names it as its big unit.
+            Sql("delete from productsUnits where pk = 2");
+            Assert.Empty(Hand.Answering(() => Hand.Press(main, "buttonItem15")));
+            card = Application.OpenForms.OfType<Dossiers.Product.Products>().Last();
+            var list = Field<DataGridView>(card, "grid1");
+            Assert.Equal(2, list.Rows.Count);
+            Func<string, int> row = name => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == name).Index;
+            var unit = Field<ComboBox>(card, "comboBox2");
+            string shown = null;
+            Answering(DialogResult.OK, () =>
+            {
+                // The product on scale 1 is looked at, then the one on scale 2, which is saved as it is.
+                Hand.Click(list, row("پیچ"), "name");
+                Hand.Click(list, row("مهره"), "name");
+                shown = unit.Text;
+                Hand.Press(card, "toolStripButton2");
+                card.Close();
+            });
+            Assert.NotEqual("عدد(1) - عدد(1) - عدد(1)", shown);
+            Assert.Equal(2L, Convert.ToInt64(Select("select scale from products where name = N'مهره'").Rows[0][0]));
         }
 
         [Fact]
