@@ -203,6 +203,7 @@ namespace Enterprise.Tests
         {
             foreach (string statement in new[]
             {
+                "insert into depo (pk, code, name, fpCode) values (1, 10, N'انبار مرکزی', 1)",
                 "insert into productsScale (pk, thirdScale, fpCode) values (901, 1, 1)",
                 "insert into products (pk, scale, fpCode, code, name, type) values (901, 901, 1, 901, N'مهره کارت', 1)",
                 "insert into contacts (pk, fpCode, haname, haFamily, type, code) values (901, 1, N'حسن', N'کریمی', 'customer', 901)",
