@@ -119,6 +119,88 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_voucher_dated_outside_the_fiscal_period_is_refused_with_a_message_keeping_what_was_typed()
+        {
+            var sanad = Open<Hesabdari.SanadHesabdari>("buttonItem20");
+            Hand.Write(Hand.Find<TextBox>(sanad, "textBox1"), "سند سال گذشته");
+            Hand.Date(Hand.Find<Control>(sanad, "calendar2"), "1404/12/20");
+            var grid = Hand.Find<DataGridView>(sanad, "grid1");
+            foreach (string[] line in new[] { new[] { "11", "3", "bedehkar" }, new[] { "51", "1", "bestankar" } })
+            {
+                int row = grid.Rows.Count - 1;
+                Hand.Type(grid, row, "kol", line[0]);
+                Hand.Type(grid, row, "moeen", line[1]);
+                Hand.Type(grid, row, "description", "شرح سال گذشته");
+                Hand.Type(grid, row, line[2], "70000");
+            }
+            // The save's message boxes are read as they are answered.
+            answer.Stop();
+            var shown = Hand.Answering(() => Hand.Press(sanad, "buttonX1"));
+
+            Assert.Contains(shown, text => text.Contains("محدوده سال مالی"));
+            Assert.Equal("سند سال گذشته", Hand.Find<TextBox>(sanad, "textBox1").Text);
+            Assert.Equal("70,000", Hand.Find<Label>(sanad, "TotalBedLbl").Text);
+            Assert.Equal(0L, Convert.ToInt64(Select("select count(*) from shheader where date = '1404/12/20'").Rows[0][0]));
+        }
+
+        [Fact]
+        public void An_edited_voucher_given_a_taken_code_keeps_its_removed_line_and_saved_as_a_draft_stores_status_1_on_every_line()
+        {
+            // Two vouchers of the period: 801 of three lines (petty cash 11-3 debited, capital 51-1 credited twice), and 802.
+            long[] header = new long[2];
+            for (int v = 0; v < 2; v++)
+            {
+                Public.DBManagement.MainAction.PublicIUD("insert into shheader (type, fpcode, date, code, description, status, hesabdariCode, mabna) values (1, 1, '1405/03/0" + (v + 1) + "', " + (801 + v) + ", N'سند " + (801 + v) + "', 2, " + (801 + v) + ", " + (801 + v) + ")");
+                header[v] = Convert.ToInt64(Select("select max(pk) from shheader").Rows[0][0]);
+            }
+            int radif = 0;
+            foreach (string[] line in new[] { new[] { "11", "3", "500", "0" }, new[] { "51", "1", "0", "300" }, new[] { "51", "1", "0", "200" } })
+                Public.DBManagement.MainAction.PublicIUD("insert into shbody (headerPK, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, description, bedehkar, bestankar, status, type, fpCode, radif) select " + header[0] +
+                    ", k.pk, m.pk, 0, 0, 0, 0, N'ردیف', " + line[2] + ", " + line[3] + ", 2, 1, 1, " + radif++ + " from kol k inner join moeen m on m.kolPK = k.pk where k.code = " + line[0] + " and m.code = " + line[1]);
+            try
+            {
+                var sanad = Open<Hesabdari.SanadHesabdari>("buttonItem20");
+                var list = Hand.Find<DataGridView>(sanad, "grid2");
+                Hand.Click(list, Enumerable.Range(0, list.Rows.Count).Single(i => Convert.ToString(list["pk1", i].Value) == header[0].ToString()), "hesabdaricode");
+                var grid = Hand.Find<DataGridView>(sanad, "grid1");
+                Assert.Equal(4, grid.Rows.Count);
+                // The third line removed from the lines' menu, a credit of 200 typed in its place.
+                grid.CurrentCell = grid["description", 2];
+                Hand.Press(sanad, "حذفیکسطرسطرانتخابشدهToolStripMenuItem");
+                int row = grid.Rows.Count - 1;
+                Hand.Type(grid, row, "kol", "51");
+                Hand.Type(grid, row, "moeen", "1");
+                Hand.Type(grid, row, "description", "ردیف تازه");
+                Hand.Type(grid, row, "bestankar", "200");
+                Hand.Choose(Hand.Find<ComboBox>(sanad, "comboBox1"), "پیش نویس");
+                var code = Hand.Find<NumericTextBox.NTextBox>(sanad, "nTextBox1");
+                code.SelectAll();
+                Hand.Write(code, "802");
+                answer.Stop();
+                var shown = Hand.Answering(() => Hand.Press(sanad, "buttonX1"));
+
+                // 802 is taken: the save is refused before anything is written.
+                Assert.Contains(shown, text => text.Contains("قبلا ثبت شده"));
+                Assert.Equal(3L, Convert.ToInt64(Select("select count(*) from shbody where headerPK = " + header[0]).Rows[0][0]));
+
+                code.SelectAll();
+                Hand.Write(code, "801");
+                Hand.Answering(() => Hand.Press(sanad, "buttonX1"));
+
+                Assert.Equal(1L, Convert.ToInt64(Select("select status from shheader where pk = " + header[0]).Rows[0][0]));
+                var lines = Select("select bestankar, status from shbody where headerPK = " + header[0] + " order by radif").Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { 0.0, 300.0, 200.0 }, lines.Select(r => Convert.ToDouble(r["bestankar"])).ToArray());
+                Assert.All(lines, r => Assert.Equal(1L, Convert.ToInt64(r["status"])));
+            }
+            finally
+            {
+                // The other tests read every line stored.
+                Public.DBManagement.MainAction.PublicIUD("delete from shbody where headerPK in (" + header[0] + ", " + header[1] + ")");
+                Public.DBManagement.MainAction.PublicIUD("delete from shheader where pk in (" + header[0] + ", " + header[1] + ")");
+            }
+        }
+
+        [Fact]
         public void The_voucher_screens_toolbar_shows_every_item_side_by_side()
         {
             var sanad = Open<Hesabdari.SanadHesabdari>("buttonItem20");
