@@ -319,7 +319,9 @@ namespace Enterprise.Tests
             for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; System.Threading.Thread.Sleep(100))
                 if (LastPrinted() > time)
                 {
+                    // CUPS stamps the file as it starts writing it: the job is read once its end is there.
                     string job = File.ReadAllText(Printer, System.Text.Encoding.GetEncoding("iso-8859-1"));
+                    if (!job.Contains("%%EOF") && DateTime.Now < end.AddSeconds(-1)) continue;
                     Xunit.Assert.StartsWith("%!PS", job);
                     return string.Join("\n", Regex.Matches(job, @"\[((?:[^\]\\]|\\.)*)\]\s*TJ").Cast<Match>()
                         .Select(shown => string.Concat(Regex.Matches(shown.Groups[1].Value, @"\(((?:\\.|[^\\)])*)\)").Cast<Match>()
