@@ -29,6 +29,17 @@ namespace DevComponents.DotNetBar.Controls
                     Rows[r].Height = height;
         }
 
+        // Mono's grid finds a column by its name exactly, where .NET's ignores case: the screens name a column
+        // "bigUnitQuantity" in one place and "bigunitquantity" in another.
+        public new DataGridViewCell this[string columnName, int rowIndex]
+        {
+            get { return base[ColumnIndex(columnName), rowIndex]; }
+            set { base[ColumnIndex(columnName), rowIndex] = value; }
+        }
+
+        int ColumnIndex(string name) =>
+            (Columns[name] ?? Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase)))?.Index ?? -1;
+
         // Mono raises CellValidated for an edited cell before it stores the typed value (a new row's only once its
         // edit is over), where .NET raises it with the value in the cell: it is held until the value is there.
         DataGridViewCellEventArgs validated;
