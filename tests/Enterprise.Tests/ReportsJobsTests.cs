@@ -441,9 +441,13 @@ namespace Enterprise.Tests
                 DataGridView grid = Find<DataGridView>(customers, "grid1");
                 trade.Add(Convert.ToDouble(grid["salePrice", RowOf(grid, "pk", 21, false)].Tag));
                 trade.Add(Convert.ToDouble(grid["buyPrice", RowOf(grid, "pk", 22, false)].Tag));
+                // A name typed in the search box leaves only its customer shown.
+                Hand.Write(Find<Control>(customers, "textBox4"), "حسن");
+                trade.Add(grid.Rows.Cast<DataGridViewRow>().Count(r => r.Visible));
+                trade.Add(grid.Rows[RowOf(grid, "pk", 22, false)].Visible ? 1 : 0);
                 customers.Close();
             }, () => Hand.Press(form, "buttonX3")));
-            Assert.Equal(new List<double> { 4500, 10000 }, trade);
+            Assert.Equal(new List<double> { 4500, 10000, 1, 1 }, trade);
         }
             [Fact]
         public void The_purchase_and_sale_difference_lists_each_product_bought_and_sold_in_the_dates_typed()
