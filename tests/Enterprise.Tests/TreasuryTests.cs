@@ -676,6 +676,36 @@ namespace Enterprise.Tests
             Assert.All(messages, m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
         }
 
+        // A customer's cheque ticked in the list of received cheques that «لیست چک ها» opens, chosen, and passed to our bank account.
+        [Fact]
+        public void A_customers_cheque_chosen_from_the_list_goes_to_the_bank()
+        {
+            Basics();
+            string bank = Public.ParamSql.Select("select pk from bank2").Rows[0][0].ToString();
+            Sql("insert into cheque (price, state, dahandeh, girandeh, number, hesab, sarresidDate, fpCode, source, bank, date) values" +
+                " (400000, 1, 21, 0, '501', '11', '1405/10/01', 1, 'daryaft', " + bank + ", '1405/01/10'), (90000, 1, 21, 0, '502', '11', '1405/10/05', 1, 'daryaft', " + bank + ", '1405/01/10')");
+            var messages = new List<string>();
+            var toBank = Open<Khazaneh.ChequeToHesab>("buttonItem39", messages);
+            var listed = new List<string>();
+            Hand.Shown.Clear();
+            Hand.Driving<Public.ChequeSelect>(picker =>
+            {
+                var cheques = Field<DataGridView>(picker, "grid1");
+                listed.AddRange(cheques.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["checkNo"].Value.ToString()));
+                Hand.Tick(cheques, "tik", r => r.Cells["checkNo"].Value.ToString() == "502");
+                Hand.Press(picker, "buttonX1");
+                Hand.Activate(toBank);
+            }, () => Hand.Press(toBank, "buttonX4"));
+            Assert.Empty(Hand.Shown);
+            Assert.Equal(new[] { "501", "502" }, listed);
+            Hand.Date(Field<Control>(toBank, "calendar1"), "1405/09/20");
+            Hand.Choose(Field<ComboBox>(toBank, "comboBox2"), "ملت مرکزی");
+            messages.AddRange(ClosingMessages(() => Hand.Press(toBank, "buttonX1")));
+            Assert.All(messages, m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
+            Assert.Equal(new[] { "501 1", "502 2" }, Public.ParamSql.Select("select number, state from cheque order by number").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Equal(1, Public.ParamSql.Select("select * from chequeToHesab").Rows.Count);
+        }
+
         [Fact]
         public void Cash_moved_from_the_cash_box_to_the_bank_is_posted_debit_bank_credit_cash_box()
         {
