@@ -158,6 +158,7 @@ namespace Khazaneh
                 MessageBox.Show("کاربر گرامی ، شما اجازه ورود به صفحه پرداخت وجه و چک را ندارید","توجه",MessageBoxButtons.OK,MessageBoxIcon.Information);
                 this.Close();
                 this.Dispose();
+                return;
             }
             // With decimal prices enabled, the amount boxes switch to PriceA mode before any value
             // is loaded into them.
@@ -333,6 +334,7 @@ namespace Khazaneh
                         DataTable d = new DataTable();
                         d = SelectWithParameters("select HAName,HAFamily,HOName,PK,code from contacts where code = @code and fpCode = " + Public.PublicVars.fpCode.ToString(),
                             new SqlParameter("@code", textBox5.Text.Trim()));
+                        if (d.Rows.Count < 1) return;
                         textBox5.Text = d.Rows[0]["HAFamily"].ToString() + " " + d.Rows[0]["HAName"].ToString() + " " + d.Rows[0]["HOName"].ToString();
                         textBox5.Tag = d.Rows[0]["pk"].ToString();
                         nTextBox1.Focus();
@@ -342,7 +344,7 @@ namespace Khazaneh
                         if (textBox5.Tag.ToString() == string.Empty)
                         {
                             String[] ss = { "customer" };
-                            Public.CustomerSelect s = new Public.CustomerSelect("Daryaft", ss);
+                            Public.CustomerSelect s = new Public.CustomerSelect("Pardakht", ss);
                             s.ShowDialog();
 
                         }
@@ -666,7 +668,7 @@ namespace Khazaneh
             {
                 nTextBox2.Focus();
             }
-            if (e.KeyCode == Keys.F4)
+            if (e.KeyCode == Keys.F4 && Convert.ToString(label23.Tag) != string.Empty)
             {
                 // Math.Abs turns the balance in label23.Tag into a positive amount, so -150000
                 // fills in 150000.
