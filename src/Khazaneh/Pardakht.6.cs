@@ -171,7 +171,6 @@ namespace Khazaneh
           row["shobe"] = (object) "";
           row["price"] = (object) 0;
           dataTable.Rows.Add(row);
-          num1 = 0;
         }
         else
         {
@@ -541,7 +540,7 @@ namespace Khazaneh
     {
       if (e.KeyCode == Keys.Return)
         this.buttonX14.Focus();
-      if (e.KeyCode == Keys.F4)
+      if (e.KeyCode == Keys.F4 && Convert.ToString(this.label23.Tag) != string.Empty)
       {
         // F4 fills the amount with the payee's running balance without its sign. F3 takes the
         // figure in label36 after removing its thousands separators.
