@@ -413,9 +413,9 @@ namespace Khazaneh
         }
         private void TotalPriceCheck1()
         {
-            for (int i = 0; i < grid1.Rows.Count; i++)
+            for (int i = 0; i < grid2.Rows.Count; i++)
             {
-                nTextBox6.Text = Convert.ToString(Convert.ToDouble(nTextBox6.SimpleText) + Convert.ToDouble(grid2["price", i].Tag));
+                nTextBox6.Text = Convert.ToString(Convert.ToDouble(nTextBox6.SimpleText) + Convert.ToDouble(grid2["price2", i].Tag));
             }
         }
         private System.ComponentModel.IContainer components = null;
