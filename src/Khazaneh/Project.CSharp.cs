@@ -174,6 +174,7 @@ namespace Khazaneh
                             }
 
                             long sanadCodeNum = 0;
+                            bool denied = false;
 
                             // "new" and "edit" are tested separately. Any other status skips both
                             // save paths but still reaches the print prompt.
@@ -427,6 +428,7 @@ namespace Khazaneh
                                 }
                                 else
                                 {
+                                    denied = true;
                                     MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                                 }
                             }
@@ -751,9 +753,8 @@ namespace Khazaneh
                                         Public.SodooreAsnad.Delete(daryaftPK , 43 , Public.PublicVars.fpCode);
                                     }
 
-                                    // Code 69 postings are cleared only when nTextBox6 is
-                                    // positive; at zero, earlier postings under 69 stay as they
-                                    // were. With a positive total but no account rows they are
+                                    // Code 69 postings are cleared in both branches; at zero
+                                    // they are not posted again. With a positive total but no account rows they are
                                     // cleared and not posted again.
                                     if (Convert.ToDouble(nTextBox6.SimpleText) > 0)
                                     {
@@ -763,6 +764,11 @@ namespace Khazaneh
                                         {
                                             Public.SodooreAsnad.DaryaftHesab(daryaftPK , tShenavar1.GetData() , Public.PublicVars.fpCode);
                                         }
+                                    }
+                                    else
+                                    {
+                                        Public.SodooreAsnad.DeleteShenavar(daryaftPK , 69 , Public.PublicVars.fpCode);
+                                        Public.SodooreAsnad.Delete(daryaftPK , 69 , Public.PublicVars.fpCode);
                                     }
 
                                     if (source != "daramad")
@@ -781,12 +787,13 @@ namespace Khazaneh
                                 }
                                 else
                                 {
+                                    denied = true;
                                     MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                                 }
                             }
 
                             // The print question defaults to No.
-                            if (MessageBox.Show("آیا می خواهید رسید چاپ شود" , "توجه" , MessageBoxButtons.YesNo , MessageBoxIcon.Question , MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                            if (!denied && MessageBox.Show("آیا می خواهید رسید چاپ شود" , "توجه" , MessageBoxButtons.YesNo , MessageBoxIcon.Question , MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                             {
                                 DataTable dt2 = new DataTable();
 
@@ -935,7 +942,7 @@ namespace Khazaneh
                                 dt22.Dispose();
                             }
 
-                            if ((status == "new") || (status == "edit"))
+                            if (!denied && ((status == "new") || (status == "edit")))
                             {
                                 // Shown for both statuses, even when printing failed inside its
                                 // own catch. A new receipt then triggers buttonX2.
