@@ -349,7 +349,16 @@ public class RasCheque : Form
 		if (grid1.Rows.Count > 0)
 		{
 			// Removes the row holding the current cell, not necessarily every selected row.
-			grid1.Rows.RemoveAt(grid1.CurrentCell.RowIndex);
+			int removedIndex = grid1.CurrentCell.RowIndex;
+			grid1.Rows.RemoveAt(removedIndex);
+			if (removedIndex == editRowIndex)
+			{
+				editRowIndex = -1;
+			}
+			else if (removedIndex < editRowIndex)
+			{
+				editRowIndex--;
+			}
 			CalcTotalPrice();
 		}
 	}
