@@ -29,7 +29,7 @@ namespace MainForm.ButtonForm
             }
         }
         /// <summary>
-        /// This handler reopens the menu at CyleNiaHistoryBtn, not at its own item.
+        /// This handler reopens the menu at its own item.
         /// </summary>
         private void UsersReportBtn_Click(object sender, EventArgs e)
         {
@@ -39,8 +39,8 @@ namespace MainForm.ButtonForm
                 frm.ShowDialog();
                 this.toolStripButton1.ShowDropDown();
                 this.toolStripMenuItem1.ShowDropDown();
-                this.CyleNiaHistoryBtn.ShowDropDown();
-                this.CyleNiaHistoryBtn.Select();
+                this.UsersReportBtn.ShowDropDown();
+                this.UsersReportBtn.Select();
             }
             else
             {
@@ -55,8 +55,8 @@ namespace MainForm.ButtonForm
                 frm.ShowDialog();
                 this.toolStripButton1.ShowDropDown();
                 this.toolStripMenuItem1.ShowDropDown();
-                this.CyleNiaHistoryBtn.ShowDropDown();
-                this.CyleNiaHistoryBtn.Select();
+                this.LavazemReportBtn.ShowDropDown();
+                this.LavazemReportBtn.Select();
             }
             else
             {
@@ -239,16 +239,6 @@ namespace MainForm.ButtonForm
                     dt_ = ma.PublicSelectThread("select users,session from chatLan where fpCode = " + Public.PublicVars.fpCode + " and userHasRead = 0 and sessionEnd = 0 and reciver = " + Public.PublicVars.userPK, Public.PublicVars.publicConString);
                     if (dt_.Rows.Count >= 1)
                     {
-                        // The session is marked ended before the window opens. This is what stops
-                        // the next tick from finding it again. If a later step throws, the catch
-                        // hides the error and the session stays ended with no window.
-                        using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(Public.PublicVars.publicConString))
-                        using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("update chatlan set sessionend = 1 where fpCode = " + Public.PublicVars.fpCode + " and session = @session", con))
-                        {
-                            cmd.Parameters.AddWithValue("@session", dt_.Rows[0]["session"].ToString());
-                            con.Open();
-                            cmd.ExecuteNonQuery();
-                        }
                         System.Collections.ArrayList ar = Public.Class1.GetChatUsers(dt_.Rows[0]["users"].ToString());
                         System.Collections.ArrayList ar1 = new System.Collections.ArrayList();
                         System.Data.DataTable dt1 = new System.Data.DataTable();
@@ -264,6 +254,15 @@ namespace MainForm.ButtonForm
                         }
                         CRM.Chat3 frmChat = new CRM.Chat3(ar, ar1, dt_.Rows[0]["session"].ToString()); OpenForm(frmChat);
                         frmChat.Show();
+                        // The session is marked ended once the window is open. This is what stops
+                        // the next tick from finding it again.
+                        using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(Public.PublicVars.publicConString))
+                        using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("update chatlan set sessionend = 1 where fpCode = " + Public.PublicVars.fpCode + " and session = @session", con))
+                        {
+                            cmd.Parameters.AddWithValue("@session", dt_.Rows[0]["session"].ToString());
+                            con.Open();
+                            cmd.ExecuteNonQuery();
+                        }
                         dt1.Dispose();
                     }
                     dt_.Dispose();
@@ -715,17 +714,17 @@ namespace MainForm.ButtonForm
                                         // The message row is read before it is marked. Both
                                         // queries use the same minPK, so they touch the same row.
                                         tbOnePK = OnePK.PublicSelectThread("select pk,text,mobile from smsBuffer where pk = " + BestCPK.Rows[0]["minPK"].ToString() + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
-                                        // Setting reserve = 1 takes the row out of the min(pk)
-                                        // search on later ticks, so the same message is not picked
-                                        // twice.
-                                        OnePK.PublicIUDThread("update smsBuffer set reserve = 1 where pk = " + BestCPK.Rows[0]["minPK"].ToString() + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
                                         // The provider name is compared in lower case, so stored
                                         // names match whatever their casing. Any other provider
-                                        // leaves the row reserved without starting a send.
+                                        // leaves the row in the queue and re-arms the gate.
                                         if (dtSMSInformation.Rows[0]["modemCompany"].ToString().ToLower() == "manshooresimin"
                                             || dtSMSInformation.Rows[0]["modemCompany"].ToString().ToLower() == "sms.ir"
                                             || dtSMSInformation.Rows[0]["modemCompany"].ToString().ToLower() == "farazsms.com")
                                         {
+                                            // Setting reserve = 1 takes the row out of the min(pk)
+                                            // search on later ticks, so the same message is not picked
+                                            // twice.
+                                            OnePK.PublicIUDThread("update smsBuffer set reserve = 1 where pk = " + BestCPK.Rows[0]["minPK"].ToString() + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
                                             Public.Class1 frmClass = new Public.Class1();
                                             // The send runs on its own thread so the UI timer is
                                             // not blocked while the provider is called. The row
@@ -737,6 +736,10 @@ namespace MainForm.ButtonForm
                                             // not started yet.
                                             t.SetApartmentState(System.Threading.ApartmentState.STA);
                                             t.Start();
+                                        }
+                                        else
+                                        {
+                                            Public.PublicVars.startSMSAgain = true;
                                         }
                                         // This dispose can run while the started thread is still
                                         // reading tbOnePK inside its lambda.
@@ -753,7 +756,7 @@ namespace MainForm.ButtonForm
                             }
                             BestCPK.Dispose();
                         }
-                        catch { }
+                        catch { Public.PublicVars.startSMSAgain = true; }
                     }
                 }
             }
