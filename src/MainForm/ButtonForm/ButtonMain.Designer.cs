@@ -32,7 +32,10 @@ namespace MainForm.ButtonForm
                         GC.KeepAlive(callback_pin);
                         CIDR.CIDR_RegisterEvent(callback_pin, 5);
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
             }
             #endregion
@@ -232,7 +235,10 @@ namespace MainForm.ButtonForm
         {
             try
             {
-                openFileDialog1.ShowDialog();
+                if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
 
                 string filePath = openFileDialog1.FileName;
                 long pk = 0;
@@ -262,8 +268,9 @@ namespace MainForm.ButtonForm
                 System.IO.MemoryStream stream = new System.IO.MemoryStream(imgBytes);
                 this.BackgroundImage = System.Drawing.Image.FromStream(stream);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -332,7 +339,7 @@ namespace MainForm.ButtonForm
                             }
 
                             string fileName = Public.PublicVars.publicDBName + "-" + pc.GetYear(DateTime.Now).ToString()
-                                              + "" + month + "" + day + "-" + DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second;
+                                              + "" + month + "" + day + "-" + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
                             System.Data.DataTable dtBackup = new System.Data.DataTable();
                             dtBackup = Public.DBManagement.MainAction.PublicSelect("select * from backupPath where fpCode = " +
                                                                            Public.PublicVars.fpCode.ToString());
@@ -365,7 +372,7 @@ namespace MainForm.ButtonForm
                                 }
 
                                 string fileName = Public.PublicVars.publicDBName + "-" + pc.GetYear(DateTime.Now).ToString()
-                                                  + "" + month + "" + day + "-" + DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second;
+                                                  + "" + month + "" + day + "-" + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
 
                                 Public.GetBackupDialog gbd = new Public.GetBackupDialog(fileName);
                                 OpenForm(gbd);
