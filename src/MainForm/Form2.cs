@@ -202,6 +202,7 @@ namespace MainForm
                             dtScaleQarinegi.DefaultView.Sort = "quantity,uniqPrice";
                             dtScaleQarinegi = dtScaleQarinegi.DefaultView.ToTable();
 
+                            bool moved = false;
                             for (int j = 0; j < dtScaleBasic.Rows.Count; j++)
                             {
                                 // Pairing stops once dtScaleQarinegi runs out of rows. For
@@ -219,14 +220,16 @@ namespace MainForm
                                         // matches the shortened table, and the moved row lands
                                         // directly after its paired row.
                                         ret.Rows.InsertAt(r, Convert.ToInt16(FindRadifIndex(ret, Convert.ToInt16(dtScaleBasic.Rows[j]["radif"]))) + 1);
+                                        moved = true;
                                     }
                                 }
                             }
                             dtScaleQarinegi.Rows.Clear();
                             dtScaleBasic.Rows.Clear();
-                            // The buffers are emptied and the scan restarts at row 0, because
-                            // moved rows shift every later index.
-                            i = -1;
+                            // The buffers are emptied and the scan restarts at row 0 when rows
+                            // moved, because moved rows shift every later index; otherwise the
+                            // current row is scanned again with empty buffers.
+                            i = moved ? -1 : i - 1;
                             #endregion
                         }
                         else
@@ -420,7 +423,7 @@ namespace MainForm
                     {
                         grid1.Rows[i].Visible = true;
                     }
-                    grid1.Columns["product"].HeaderText = "نام کالا  (" + (grid1.Rows.Count).ToString() + " خط)";
+                    grid1.Columns["product"].HeaderText = "نام کالا  (" + (grid1.Rows.Count - 1).ToString() + " خط)";
                 }
                 else
                 {
