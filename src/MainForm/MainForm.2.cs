@@ -226,6 +226,7 @@ namespace MainForm
                 // Unlike the other screens, user management opens modally with ShowDialog, which
                 // blocks the main window until it is closed.
                 us.ShowDialog();
+                us.Dispose();
             }
             else
             {
