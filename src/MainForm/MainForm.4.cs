@@ -199,9 +199,9 @@ namespace MainForm
                             GC.KeepAlive(callback_pin);
                             CIDR.CIDR_RegisterEvent(callback_pin, 5);
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            
+                            MessageBox.Show(ex.Message);
                         }
                     }
                 }
@@ -431,7 +431,10 @@ namespace MainForm
         {
             try
             {
-                openFileDialog1.ShowDialog();
+                if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 string fileName = openFileDialog1.FileName;
                 long pk = 0;
                 DataTable tb = new DataTable();
@@ -458,8 +461,9 @@ namespace MainForm
                 MemoryStream stream = new MemoryStream(MyData);
                 panelEx9.Style.BackgroundImage = Image.FromStream(stream);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -593,7 +597,7 @@ namespace MainForm
                                 {
                                     month = "0" + month;
                                 }
-                                string fileName = Public.PublicVars.publicDBName + "-" + shamsiDate.GetYear(DateTime.Now).ToString() + month + day + "-" + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+                                string fileName = Public.PublicVars.publicDBName + "-" + shamsiDate.GetYear(DateTime.Now).ToString() + month + day + "-" + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
                                 DataTable tbBack = new DataTable();
                                 tbBack = Public.DBManagement.MainAction.PublicSelect("select * from backupPath where fpCode = " + Public.PublicVars.fpCode);
                                 if (tbBack.Rows.Count < 0)
@@ -627,7 +631,7 @@ namespace MainForm
                                     {
                                         month = "0" + month;
                                     }
-                                    string fileName = Public.PublicVars.publicDBName + "-" + shamsiDate.GetYear(DateTime.Now).ToString() + month + day + "-" + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+                                    string fileName = Public.PublicVars.publicDBName + "-" + shamsiDate.GetYear(DateTime.Now).ToString() + month + day + "-" + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
                                     Public.GetBackupDialog myForm = new Public.GetBackupDialog(fileName);
                                     OpenForm(myForm);
                                     myForm.ShowDialog();
