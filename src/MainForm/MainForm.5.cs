@@ -365,6 +365,7 @@ namespace MainForm
                 OpenForm(frm);
 
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {
@@ -625,11 +626,16 @@ namespace MainForm
         #region ایمیل
         private void bubbleButton10_Click(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {
-
-
-            Email.EmailGroup frm = new Email.EmailGroup();
-            OpenForm(frm);
-            frm.ShowDialog();
+            if (Class1.HasAccess(/*انتخابMenuApplication*/"sendmail"))
+            {
+                Email.EmailGroup frm = new Email.EmailGroup();
+                OpenForm(frm);
+                frm.ShowDialog();
+            }
+            else
+            {
+                MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         private void timer4_Tick(object sender, EventArgs e)
