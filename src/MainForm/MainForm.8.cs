@@ -581,7 +581,7 @@ namespace MainForm
         /// </summary>
         private void MainForm_SizeChanged_1(object sender, EventArgs e)
         {
-            if (doChangeColWidth)
+            if (doChangeColWidth && this.WindowState != FormWindowState.Minimized)
             {
                 if (this.Height < 720)
                     this.Height = 720;
