@@ -516,6 +516,7 @@ namespace MainForm
 
                 OpenForm(f2);
                 f2.ShowDialog();
+                f2.Dispose();
             }
             else
             {
@@ -548,6 +549,7 @@ namespace MainForm
                 CyleNia.Reports1.CustomersList1Date f10 = new CyleNia.Reports1.CustomersList1Date();
                 OpenForm(f10);
                 f10.ShowDialog();
+                f10.Dispose();
                 this.toolStripButton1.ShowDropDown();
                 this.toolStripMenuItem1.ShowDropDown();
             }
@@ -564,6 +566,7 @@ namespace MainForm
 
             OpenForm(f11);
             f11.ShowDialog();
+            f11.Dispose();
             this.toolStripButton1.ShowDropDown();
             this.toolStripMenuItem1.ShowDropDown();
         }
@@ -574,6 +577,7 @@ namespace MainForm
             {
                 Public.ProductsSelect f2 = new Public.ProductsSelect("khabekala");
                 f2.ShowDialog();
+                f2.Dispose();
             }
             else
             {
