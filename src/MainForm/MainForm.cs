@@ -910,6 +910,7 @@ namespace MainForm
                 BackUPDBManual backUPDBManual1 = new BackUPDBManual();
                 OpenForm(backUPDBManual1);
                 backUPDBManual1.ShowDialog();
+                backUPDBManual1.Dispose();
             }
             else
                 MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK,
