@@ -95,6 +95,7 @@ namespace MainForm
                                 short iCallTimeSec = -1;
                                 Public.CallerIDManshooreSimin.GetHockOn(ref dev_index, ref line_index, ref iCallTimeSec);
                                 CIDNumber[line_index] = null;
+                                CIDPhoneNumber[line_index] = string.Empty;
 
 
                                 DataTable dt = new DataTable();
@@ -690,7 +691,12 @@ namespace MainForm
                         }
                         else
                         {
-                            if (MessageBox.Show("فاکتور ارسالی از سوی دیگر کاربران نرم افزار دارید ، آیا می خواهید مشاهده کنید؟" + "", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == System.Windows.Forms.DialogResult.Yes)
+                            // Checking is also switched off while the prompt is open, so ticks
+                            // during it do not stack further prompts.
+                            Public.PublicVars.checkFactorServer = 0;
+                            bool showFactors = MessageBox.Show("فاکتور ارسالی از سوی دیگر کاربران نرم افزار دارید ، آیا می خواهید مشاهده کنید؟" + "", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == System.Windows.Forms.DialogResult.Yes;
+                            Public.PublicVars.checkFactorServer = 1;
+                            if (showFactors)
                             {
                                 Selletra.FactorsListServer fl = new Selletra.FactorsListServer(Public.PublicVars.lockID);
                                 OpenForm(fl);
@@ -730,11 +736,6 @@ namespace MainForm
                     }
                     else
                     {
-                        // The session is marked ended before the window opens, so the next tick
-                        // does not open it again. If building the window fails after this point,
-                        // the invitation is lost.
-                        ma.PublicIUDThread("update chatlan set sessionend = 1 where fpCode = " + Public.PublicVars.fpCode.ToString() + " and session = '" + dt.Rows[0]["session"].ToString().Replace("'", "''") + "'", Public.PublicVars.publicConString);
-
                         ArrayList arrayListUserPks = new ArrayList();
                         arrayListUserPks = Public.Class1.GetChatUsers(dt.Rows[0]["users"].ToString());
 
@@ -744,8 +745,8 @@ namespace MainForm
                         for (int i = 0; i < arrayListUserPks.Count; i++)
                         {
                             userDt = ma.PublicSelectThread("select name,family from users where pk = " + arrayListUserPks[i] + " and fpCode = " + Public.PublicVars.fpCode.ToString() + "", Public.PublicVars.publicConString);
-                            // A user pk with no row throws here. The catch below then drops the
-                            // whole invitation, which has already been marked ended.
+                            // A user pk with no row throws here. The catch below then ends the
+                            // tick; the session stays open for a later one.
                             arrayListNames.Add(userDt.Rows[0]["name"].ToString() + " " + userDt.Rows[0]["family"].ToString());
                         }
                         // If the session lists no users, this disposes the empty table created at
@@ -756,6 +757,9 @@ namespace MainForm
                         CRM.Chat3 c = new CRM.Chat3(arrayListUserPks, arrayListNames, dt.Rows[0]["session"].ToString());
                         OpenForm(c);
                         c.Show();
+                        // The session is marked ended once the window is open, so the next tick
+                        // does not open it again.
+                        ma.PublicIUDThread("update chatlan set sessionend = 1 where fpCode = " + Public.PublicVars.fpCode.ToString() + " and session = '" + dt.Rows[0]["session"].ToString().Replace("'", "''") + "'", Public.PublicVars.publicConString);
                     }
                     dt.Dispose();
                 }
