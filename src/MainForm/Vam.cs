@@ -200,6 +200,7 @@ namespace MainForm
             {
                 Public.BackUPDBManual backUPDBManual = new Public.BackUPDBManual();
                 backUPDBManual.ShowDialog();
+                backUPDBManual.Dispose();
             }
             else
             {
@@ -317,27 +318,28 @@ namespace MainForm
                                 ;
                             // Day and month are padded to two digits, so the date part is always
                             // yyyyMMdd in the Persian calendar.
-                            string value = persianCalendar.GetDayOfMonth(System.DateTime.Now).ToString();
+                            System.DateTime backupTime = System.DateTime.Now;
+                            string value = persianCalendar.GetDayOfMonth(backupTime).ToString();
                             if (value.Length == 1)
                             {
                                 value = "0" + value;
                             }
 
-                            string value2 = persianCalendar.GetMonth(System.DateTime.Now).ToString();
+                            string value2 = persianCalendar.GetMonth(backupTime).ToString();
                             if (value2.Length == 1)
                             {
                                 value2 = "0" + value2;
                             }
 
-                            // Hour, minute and second are not padded. With database "Acc",
-                            // 1398/4/9 at 14:05:07, the name is "Acc-13980409-1457". Each
-                            // DateTime.Now call reads the clock again.
+                            // Hour, minute and second are padded to two digits. With database "Acc",
+                            // 1398/4/9 at 14:05:07, the name is "Acc-13980409-140507". All
+                            // parts come from a single clock read.
                             string note = Public.PublicVars.publicDBName + "-"
-                                                            + persianCalendar.GetYear(System.DateTime.Now).ToString() +
+                                                            + persianCalendar.GetYear(backupTime).ToString() +
                                                             value2 + value + "-"
-                                                            + System.DateTime.Now.Hour.ToString() +
-                                                            System.DateTime.Now.Minute.ToString() +
-                                                            System.DateTime.Now.Second.ToString();
+                                                            + backupTime.Hour.ToString("00") +
+                                                            backupTime.Minute.ToString("00") +
+                                                            backupTime.Second.ToString("00");
                             System.Data.DataTable dataTable2 = new System.Data.DataTable();
                             dataTable2 = Public.DBManagement.MainAction.PublicSelect(
                                 "select * from backupPath where fpCode = " + Public.PublicVars.fpCode.ToString());
@@ -382,9 +384,9 @@ namespace MainForm
                             string noteName = Public.PublicVars.publicDBName + "-"
                                                                + persianCalendar2.GetYear(System.DateTime.Now)
                                                                    .ToString() + value4 + value3 + "-"
-                                                               + System.DateTime.Now.Hour.ToString() +
-                                                               System.DateTime.Now.Minute.ToString() +
-                                                               System.DateTime.Now.Second.ToString();
+                                                               + System.DateTime.Now.Hour.ToString("00") +
+                                                               System.DateTime.Now.Minute.ToString("00") +
+                                                               System.DateTime.Now.Second.ToString("00");
                             // The prompt dialog is given only a name and no path.
                             Public.GetBackupDialog getBackupDialog = new Public.GetBackupDialog(noteName);
                             getBackupDialog.ShowDialog();
