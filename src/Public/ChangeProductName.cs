@@ -50,7 +50,7 @@ namespace Public
             // first.
             if (MessageBox.Show("آیا مطمئن هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
             {
-                if (textBox1.Text == string.Empty)
+                if (textBox1.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show("لطفا نام را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     textBox1.Focus();
