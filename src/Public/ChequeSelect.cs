@@ -325,7 +325,7 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
                                                              SqlText(this.firstDate) + "' and sarresidDate <= '" +
                                                              SqlText(this.secondDate) + "' and fpCode = " +
                                                              PublicVars.fpCode + " " + str2 + " and " +
-                                                             str1 + " order by number"
+                                                             (this.list.Count >= 1 ? str1 : "1 = 0") + " order by number"
 
                         );
             else if (this.mode == 3)
@@ -551,6 +551,8 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            if (!this.multiSelect)
+                return;
             for (var index = 0; index < this.grid1.Rows.Count; ++index)
             {
                 if (Convert.ToBoolean(this.grid1.Rows[index].Selected))
@@ -716,6 +718,7 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
             Reports.khazaneh.ChequeHistory.chequesPK = chequesPK;
             Reports.khazaneh.ChequeHistory.chequesNumber = chequesNumber;
             chequeHistory.ShowDialog();
+            chequeHistory.Dispose();
         }
 
         private void textBox2_Enter(object sender, EventArgs e)
@@ -734,6 +737,8 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
         /// </summary>
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
+            if (!this.multiSelect)
+                return;
             for (var index = 0; index < this.grid1.Rows.Count; ++index)
             {
                 if (!this.grid1.Rows[index].Visible)
