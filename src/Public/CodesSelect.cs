@@ -110,6 +110,7 @@ namespace Public
                         Tafsili3Select form = new Tafsili3Select("CodesSelect", Convert.ToInt64(nTextBox4.Tag));
 
                         form.ShowDialog();
+                        form.Dispose();
                     }
                 }
             }
@@ -176,6 +177,7 @@ namespace Public
                             Tafsili2Select form = new Tafsili2Select("CodesSelect", Convert.ToInt64(nTextBox3.Tag));                        
 
                             form.ShowDialog();
+                            form.Dispose();
 
                         }
                     }
@@ -236,6 +238,7 @@ namespace Public
                             Tafsili1Select form = new Tafsili1Select("CodesSelect", Convert.ToInt64(nTextBox2.Tag));
 
                             form.ShowDialog();
+                            form.Dispose();
 
                         }
 
@@ -282,6 +285,7 @@ namespace Public
                         MoeenSelect form = new MoeenSelect("CodesSelect", Convert.ToInt64(nTextBox1.Tag));
 
                         form.ShowDialog();
+                        form.Dispose();
                     }
                     else
                     {
@@ -300,6 +304,7 @@ namespace Public
                             MoeenSelect form = new MoeenSelect("CodesSelect", Convert.ToInt64(nTextBox1.Tag));
 
                             form.ShowDialog();
+                            form.Dispose();
                         }
                         else
                         {
@@ -344,6 +349,7 @@ namespace Public
                         KolSelect form = new KolSelect("CodesSelect");
 
                         form.ShowDialog();
+                        form.Dispose();
                     }
                 }
             }
@@ -361,20 +367,21 @@ namespace Public
                             DataTable dtKol = new DataTable();
 
                             // The code must be numeric because of the mask, and it is converted to
-                            // long before being concatenated. Any conversion or query failure is
-                            // swallowed by the empty catch and leaves the label unchanged.
+                            // long before being concatenated. Any conversion or query failure clears
+                            // the label and the key and is shown to the user.
                             dtKol = MainAction.PublicSelect("select pk,code,name from kol where code = " + Convert.ToInt64(nTextBox1.Text.Trim())+ " and fpcode = "+ PublicVars.fpCode);
 
                             if (dtKol.Rows.Count < 1)
                             {
                                 LKol.Text = string.Empty;
+                                nTextBox1.Tag = null;
 
                             }
                             else
                             {
                                 // Tag keeps the primary key. Later levels filter by this key, not
-                                // by the typed code. When no row matches, Tag is left as it was,
-                                // so an earlier key can still be used.
+                                // by the typed code. When no row matches, Tag is cleared, so an
+                                // earlier key is not used.
                                 nTextBox1.Tag = dtKol.Rows[0]["pk"].ToString();
                                 LKol.Text = dtKol.Rows[0]["name"].ToString();
                             }
@@ -384,8 +391,11 @@ namespace Public
                             LKol.Text = string.Empty;                           
                         }
                     }
-            catch
+            catch (Exception ex)
             {
+                LKol.Text = string.Empty;
+                nTextBox1.Tag = null;
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -459,6 +469,7 @@ namespace Public
             {
                 if (nTextBox2.Text == "0")
                 {
+                    nTextBox2.Tag = "0";
                     nTextBox3.Text = "0"; nTextBox3.Tag = "0";
                     nTextBox4.Text = "0"; nTextBox4.Tag = "0";
                     nTextBox5.Text = "0"; nTextBox5.Tag = "0";
@@ -480,6 +491,7 @@ namespace Public
                         if (dtMoeen.Rows.Count < 1)
                         {
                             LMoeen.Text = string.Empty;
+                            nTextBox2.Tag = null;
                         }
                         else
                         {
@@ -524,6 +536,7 @@ namespace Public
                         Tafsili4Select form = new Tafsili4Select("CodesSelect", Convert.ToInt64(nTextBox5.Tag));
 
                         form.ShowDialog();
+                        form.Dispose();
                     }
             }
             }
@@ -541,6 +554,7 @@ namespace Public
             {
                 if (nTextBox3.Text == "0")
                 {
+                    nTextBox3.Tag = "0";
                     nTextBox4.Text = "0"; nTextBox4.Tag = "0";
                     nTextBox5.Text = "0"; nTextBox5.Tag = "0";
                     nTextBox6.Text = "0"; nTextBox6.Tag = "0";
@@ -562,6 +576,7 @@ namespace Public
                         if (dtTafsili1.Rows.Count < 1)
                         {
                             LTafsili1.Text = string.Empty;
+                            nTextBox3.Tag = null;
                         }
                         else
                         {
@@ -589,6 +604,7 @@ namespace Public
             {
                 if(nTextBox4.Text == "0")
                 {
+                    nTextBox4.Tag = "0";
                     nTextBox5.Text = "0"; nTextBox5.Tag = "0";
                     nTextBox6.Text = "0"; nTextBox6.Tag = "0";
 
@@ -610,6 +626,7 @@ namespace Public
                         if (dtTafsili2.Rows.Count < 1)
                         {
                             LTafsili2.Text = string.Empty;
+                            nTextBox4.Tag = null;
                         }
                         else
                         {
@@ -637,6 +654,7 @@ namespace Public
             {
                 if (nTextBox5.Text == "0")
                 {
+                    nTextBox5.Tag = "0";
                     nTextBox6.Text = "0"; nTextBox6.Tag = "0";
 
                 }
@@ -652,6 +670,7 @@ namespace Public
                         if (dtTafsili3.Rows.Count < 1)
                         {
                             LTafsili3.Text = string.Empty;
+                            nTextBox5.Tag = null;
                         }
                         else
                         {
@@ -695,6 +714,7 @@ namespace Public
                     if (dtTafsili4.Rows.Count < 1)
                     {
                         LTafsili4.Text = string.Empty;
+                        nTextBox6.Tag = null;
 
                     }
                     else
@@ -727,6 +747,7 @@ namespace Public
                 KolSelect form = new KolSelect("CodesSelect");
 
                 form.ShowDialog();
+                form.Dispose();
     
                 nTextBox1_TextChanged(null,null);
 
@@ -749,6 +770,7 @@ namespace Public
                 MoeenSelect form = new MoeenSelect("CodesSelect", Convert.ToInt64(nTextBox1.Tag));
 
                 form.ShowDialog();
+                form.Dispose();
 
                 nTextBox2_TextChanged(null, null);
             }
@@ -767,6 +789,7 @@ namespace Public
                 Tafsili1Select form = new Tafsili1Select("CodesSelect", Convert.ToInt64(nTextBox2.Tag));
 
                 form.ShowDialog();
+                form.Dispose();
 
                 nTextBox3_TextChanged(null, null);
             }
@@ -785,6 +808,7 @@ namespace Public
                             Tafsili2Select form = new Tafsili2Select("CodesSelect", Convert.ToInt64(nTextBox3.Tag));
 
                             form.ShowDialog();
+                            form.Dispose();
 
                             nTextBox4_TextChanged(null, null);
                         }
@@ -803,6 +827,7 @@ namespace Public
                 Tafsili3Select form = new Tafsili3Select("CodesSelect", Convert.ToInt64(nTextBox4.Tag));
 
                 form.ShowDialog();
+                form.Dispose();
 
                 nTextBox5_TextChanged(null, null);
             }
@@ -821,6 +846,7 @@ namespace Public
                 Tafsili4Select form = new Tafsili4Select("CodesSelect", Convert.ToInt64(nTextBox5.Tag));
 
                 form.ShowDialog();
+                form.Dispose();
 
                 nTextBox6_TextChanged(null, null);
             }
@@ -1133,9 +1159,8 @@ namespace Public
         /// Receives a picker's choice. Each picker dialog opened from this form is given
         /// "CodesSelect" and writes its chosen code and primary key into the static fields above;
         /// when the picker closes, this form is activated again and copies the pair for the level
-        /// named by wichCode into its text box and Tag. The handler runs on every activation, so
-        /// wichCode is not cleared and the last picked level is written again whenever the window
-        /// regains focus.
+        /// named by wichCode into its text box and Tag. wichCode is then cleared, so a later
+        /// activation writes nothing until another picker is opened.
         /// </summary>
         private void CodesSelect_Activated(object sender, EventArgs e)
         {
@@ -1174,6 +1199,8 @@ namespace Public
                 nTextBox6.Text = tafsili4Code.ToString();
                 nTextBox6.Tag = tafsili4PK;
             }
+
+            wichCode = null;
             
         }
 
