@@ -27,6 +27,7 @@ namespace Public
         private DataGridViewTextBoxColumn pk;
         private string lastName = string.Empty;
         private string oldCity = string.Empty;
+        private string editPk = string.Empty;
         private IContainer components = null;
 
         // Methods
@@ -128,6 +129,7 @@ namespace Public
                 this.textBox1.Text = this.grid1["name", this.grid1.CurrentCell.RowIndex].Value.ToString();
                 this.status = "edit";
                 this.lastName = this.grid1["name", this.grid1.CurrentCell.RowIndex].Value.ToString();
+                this.editPk = this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value?.ToString();
             }
             catch
             {
@@ -221,10 +223,9 @@ namespace Public
                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "Country";
                         Public.DBManagement.MainDB.UsersHistory.Insert(PublicVars.publicConString);
 
-                        // The row updated is the one under the grid's current cell at save time,
-                        // not necessarily the row that was selected when editing began, so moving
-                        // the cursor between selecting and saving changes which pk gets renamed.
-                        Public.DBManagement.MainAction.PublicIUD("update country set name = '" + this.textBox1.Text.Trim().Replace("'", "''") + "' where pk = " + this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value?.ToString());
+                        // The row updated is the one that was selected when editing began, so
+                        // moving the cursor between selecting and saving does not change the pk.
+                        Public.DBManagement.MainAction.PublicIUD("update country set name = '" + this.textBox1.Text.Trim().Replace("'", "''") + "' where pk = " + this.editPk);
                     }
                     this.status = string.Empty;
                     this.grid1_Refresh();
@@ -257,9 +258,8 @@ namespace Public
                     {
                         Public.DBManagement.MainDB.UsersHistory.Reset();
                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
-                        // The log text comes from the textbox, not the grid, so it names whatever
-                        // was last selected or typed, which may differ from the row being deleted.
-                        Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف کشور | " + this.textBox1.Text.Trim();
+                        // The log text comes from the grid row being deleted.
+                        Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف کشور | " + this.grid1["name", this.grid1.CurrentCell.RowIndex].Value?.ToString();
                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Class1.GetCurrentTime();
                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = PublicVars.userName;
                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(PublicVars.userPK);
@@ -268,6 +268,7 @@ namespace Public
                         Public.DBManagement.MainDB.UsersHistory.Insert(PublicVars.publicConString);
 
                         Public.DBManagement.MainAction.PublicIUD("delete from Country where pk = " + this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value?.ToString());
+                        this.status = string.Empty;
                         this.grid1_Refresh();
                         Class1.SuccessMessage();
                     }
