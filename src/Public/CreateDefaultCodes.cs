@@ -451,8 +451,8 @@ namespace Public
             afbForooshCodingKol = kolPK;
 
 
-            // This moeen and the value-added sales return further down are both given code 3 under
-            // this kol. Each role row still gets its own pk, because the key is read right after
+            // This moeen is given code 3 under this kol, ahead of codes 1 and 2. Each role row
+            // still gets its own pk, because the key is read right after
             // its own insert.
             CreateMoeen(3, "تخفیف دریافت", kolPK, fpc);
             moeenPK = CreateDefaultCodes.GetLastPK("moeen");
@@ -475,7 +475,7 @@ namespace Public
             bForooshCodingMoeen = moeenPK;
 
 
-            CreateMoeen(3, "ارزش افزوده برگشت از فروش", kolPK, fpc);
+            CreateMoeen(7, "ارزش افزوده برگشت از فروش", kolPK, fpc);
             moeenPK = CreateDefaultCodes.GetLastPK("moeen");
             AFBForooshDefCodes.Reset();
             AFBForooshDefCodes.AFBForooshDefCodes_fpCode = fpc;
