@@ -22,15 +22,19 @@ namespace Public.DBManagement
         // insert update delete and execute
         public void PublicIUDThread(string query, string conString)
         {
-            SqlConnection cnn = new SqlConnection(conString);
+            using (SqlConnection cnn = new SqlConnection(conString))
+            {
             cnn.Open();
-                SqlCommand cmd = new SqlCommand();
+                using (SqlCommand cmd = new SqlCommand())
+                {
                 cmd.CommandTimeout = 0;
                 cmd.CommandText = query;
                 cmd.Connection = cnn;
                 cmd.ExecuteNonQuery();
                 cnn.Close();
                 cnn.Dispose(); cmd.Dispose();
+                }
+            }
            
         }
         /// <summary>
@@ -41,15 +45,19 @@ namespace Public.DBManagement
         {
             if (PublicVars.databaseType == "Microsoft SQL Server 2000" || PublicVars.databaseType == "Microsoft SQL Server 2005" || PublicVars.databaseType == "Microsoft SQL Server 2008" || PublicVars.databaseType == "Microsoft SQL Express 2005")
             {
-                SqlConnection cnn = new SqlConnection(PublicVars.publicConString);
+                using (SqlConnection cnn = new SqlConnection(PublicVars.publicConString))
+                {
                 cnn.Open();
-                SqlCommand cmd = new SqlCommand();
+                using (SqlCommand cmd = new SqlCommand())
+                {
                 cmd.CommandText = query;
                 cmd.CommandTimeout = 0;
                 cmd.Connection = cnn;
                 cmd.ExecuteNonQuery();
                 cnn.Close();
                 cnn.Dispose(); cmd.Dispose();
+                }
+                }
             }
         }
         /// <summary>
@@ -60,15 +68,19 @@ namespace Public.DBManagement
         {
             if (PublicVars.databaseType == "Microsoft SQL Server 2000" || PublicVars.databaseType == "Microsoft SQL Server 2005" || PublicVars.databaseType == "Microsoft SQL Server 2008" || PublicVars.databaseType == "Microsoft SQL Express 2005")
             {
-                SqlConnection cnn = new SqlConnection(conString);
+                using (SqlConnection cnn = new SqlConnection(conString))
+                {
                 cnn.Open();
-                SqlCommand cmd = new SqlCommand();
+                using (SqlCommand cmd = new SqlCommand())
+                {
                 cmd.CommandText = query;
                 cmd.CommandTimeout = 0;
                 cmd.Connection = cnn;
                 cmd.ExecuteNonQuery();
                 cnn.Close();
                 cnn.Dispose(); cmd.Dispose();
+                }
+                }
             }
         }
 
@@ -77,7 +89,8 @@ namespace Public.DBManagement
         {
             if (PublicVars.databaseType == "Microsoft SQL Server 2000" || PublicVars.databaseType == "Microsoft SQL Server 2005" || PublicVars.databaseType == "Microsoft SQL Server 2008" || PublicVars.databaseType == "Microsoft SQL Express 2005")
             {
-                SqlConnection cnn = new SqlConnection(PublicVars.publicConString);
+                using (SqlConnection cnn = new SqlConnection(PublicVars.publicConString))
+                {
                 cnn.Open();
                 string qry = "update " + tableName + " set [" + fieldName + "] = @pic where pk = " + pk.ToString();
                 SqlParameter parPic = new SqlParameter();
@@ -85,12 +98,15 @@ namespace Public.DBManagement
                 parPic.SqlDbType = SqlDbType.Image;
                 parPic.ParameterName = "pic";
                 parPic.Value = picByte;
-                SqlCommand cmd = new SqlCommand(qry, cnn);
+                using (SqlCommand cmd = new SqlCommand(qry, cnn))
+                {
                 cmd.Parameters.Add(parPic);
                 cmd.ExecuteNonQuery();
                     cmd.Dispose();
+                }
                 cnn.Close();
                 cnn.Dispose(); 
+                }
             }
         }
         /// <summary>
@@ -101,19 +117,23 @@ namespace Public.DBManagement
         {
             if (PublicVars.databaseType == "Microsoft SQL Server 2000" || PublicVars.databaseType == "Microsoft SQL Server 2005" || PublicVars.databaseType == "Microsoft SQL Server 2008" || PublicVars.databaseType == "Microsoft SQL Express 2005")
             {
-                SqlConnection cnn = new SqlConnection(PublicVars.publicConString);
+                using (SqlConnection cnn = new SqlConnection(PublicVars.publicConString))
+                {
                 cnn.Open();
                 string qry = "insert into " + tableName + " ([" + fieldName + "]) values(@pic)";
                 SqlParameter parPic = new SqlParameter();
                 parPic.SqlDbType = SqlDbType.Image;
                 parPic.ParameterName = "pic";
                 parPic.Value = picByte;
-                SqlCommand cmd = new SqlCommand(qry, cnn);
+                using (SqlCommand cmd = new SqlCommand(qry, cnn))
+                {
                 cmd.Parameters.Add(parPic);
                 cmd.ExecuteNonQuery();
                     cmd.Dispose();
+                }
                 cnn.Close();
                 cnn.Dispose(); 
+                }
             }
         }
 
