@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
@@ -58,11 +59,11 @@ namespace Public.DBManagement.MainDB
         /// <summary>
         /// The column order differs from the field order: headerPK comes after shomaresh, and
         /// aMoghayeratAverage precedes aMoghayeratLastKharid. moghayerat is stored as given and not
-        /// derived from counts here. Doubles use current culture formatting.
+        /// derived from counts here. Doubles use invariant culture formatting.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into AGBody(fpCode,productPK,mojoodiTotal,mojoodiDepo,shomaresh,headerPK,moghayerat,aMoghayeratAverage,aMoghayeratLastKharid,shomaresh2,shomareshM) values(" + fpCode + "," + productPK + "," + mojoodiTotal + "," + mojoodiDepo + "," + shomaresh + "," + headerPK + "," + moghayerat + "," + aMoghayeratAverage + "," + aMoghayeratLastKharid + "," + shomaresh2 + "," + shomareshM + ")");
+            MainAction.PublicIUD("insert into AGBody(fpCode,productPK,mojoodiTotal,mojoodiDepo,shomaresh,headerPK,moghayerat,aMoghayeratAverage,aMoghayeratLastKharid,shomaresh2,shomareshM) values(" + fpCode + "," + productPK + "," + mojoodiTotal.ToString(CultureInfo.InvariantCulture) + "," + mojoodiDepo.ToString(CultureInfo.InvariantCulture) + "," + shomaresh.ToString(CultureInfo.InvariantCulture) + "," + headerPK + "," + moghayerat.ToString(CultureInfo.InvariantCulture) + "," + aMoghayeratAverage.ToString(CultureInfo.InvariantCulture) + "," + aMoghayeratLastKharid.ToString(CultureInfo.InvariantCulture) + "," + shomaresh2.ToString(CultureInfo.InvariantCulture) + "," + shomareshM.ToString(CultureInfo.InvariantCulture) + ")");
         }
     }
 }
