@@ -16,7 +16,7 @@ namespace Public.DBManagement.MainDB
         public void Insert(string ConnectionStringSGBack)
         {
             MainAction ac = new MainAction();
-            ac.PublicIUDThread("insert into APISetting(port,apikey,[database]) values(" + this.port + ",'" + this.apikey + "','" + this.database + "')", ConnectionStringSGBack);
+            ac.PublicIUDThread("insert into APISetting(port,apikey,[database]) values(" + this.port + ",'" + (this.apikey ?? "").Replace("'", "''") + "','" + (this.database ?? "").Replace("'", "''") + "')", ConnectionStringSGBack);
         }
 
 
