@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 namespace Public.DBManagement.MainDB
 {
     /// <summary>
@@ -135,7 +136,7 @@ namespace Public.DBManagement.MainDB
             // Every text value (date, time, shenavar and both descriptions) turns null into empty
             // and doubles single quotes. Prices and quantity are written from their ToString
             // output with no quoting.
-            MainAction.PublicIUD("insert into AnbarToAnbar(date,sanadNo,time,depoSource,productPK,quantity,depoDestination,fpCode,shenavar,uniqPrice,totalPrice,totalDescription,rowDescription,radif) values('" + (date ?? "").Replace("'", "''") + "'," + sanadNo.ToString() + ",'" + (time ?? "").Replace("'", "''") + "'," + depoSource.ToString() + "," + productPK.ToString() + "," + quantity.ToString() + "," + depoDestination.ToString() + "," + fpCode.ToString() + ",'" + (shenavar ?? "").Replace("'", "''") + "'," + uniqPrice.ToString() + "," + totalPrice.ToString() + ",'" + (totalDescription ?? "").Replace("'", "''") + "','" + (rowDescription ?? "").Replace("'", "''") + "'," + radif.ToString() + ")");
+            MainAction.PublicIUD("insert into AnbarToAnbar(date,sanadNo,time,depoSource,productPK,quantity,depoDestination,fpCode,shenavar,uniqPrice,totalPrice,totalDescription,rowDescription,radif) values('" + (date ?? "").Replace("'", "''") + "'," + sanadNo.ToString() + ",'" + (time ?? "").Replace("'", "''") + "'," + depoSource.ToString() + "," + productPK.ToString() + "," + quantity.ToString(CultureInfo.InvariantCulture) + "," + depoDestination.ToString() + "," + fpCode.ToString() + ",'" + (shenavar ?? "").Replace("'", "''") + "'," + uniqPrice.ToString(CultureInfo.InvariantCulture) + "," + totalPrice.ToString(CultureInfo.InvariantCulture) + ",'" + (totalDescription ?? "").Replace("'", "''") + "','" + (rowDescription ?? "").Replace("'", "''") + "'," + radif.ToString() + ")");
         }
 
         #endregion Methods
