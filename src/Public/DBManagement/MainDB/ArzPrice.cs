@@ -30,12 +30,12 @@ namespace Public.DBManagement.MainDB
             fpCode = 0;
         }
         /// <summary>
-        /// price is a double concatenated with the current culture's formatting, so a culture using
-        /// a comma decimal separator would split the value into two SQL values.
+        /// price is a double concatenated with invariant culture formatting, so the decimal
+        /// separator is always a point.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicSelect("insert into ArzPrice(arzpk,date,price,fpCode) values(" + arzPK + ",'" + date?.Replace("'", "''") + "'," + price + "," + fpCode + ")");
+            MainAction.PublicSelect("insert into ArzPrice(arzpk,date,price,fpCode) values(" + arzPK + ",'" + date?.Replace("'", "''") + "'," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + fpCode + ")");
         }
     }
 }
