@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 namespace Public.DBManagement.MainDB
 {
     /// <summary>
@@ -104,7 +105,7 @@ namespace Public.DBManagement.MainDB
         {
             // The column list and the value list must stay in the same order. Adding a field means
             // adding it at the same position in both lists.
-            MainAction.PublicIUD("insert into " + "AvaleDoreQuantityHistory(fpCode,productPK,depoPK,quantity,description,userPK,price,date,uniqPriceArzi,arzPrice,arzPK) values(" + fpCode.ToString() + "," + productPK.ToString() + "," + depoPK.ToString() + ",'" + (quantity ?? "").Replace("'", "''") + "','" + (description ?? "").Replace("'", "''") + "'," + userPK.ToString() + "," + price.ToString() + ",'" + (date ?? "").Replace("'", "''") + "'," + uniqPriceArzi.ToString() + "," + arzPrice.ToString() + "," + arzPK.ToString() + ")");
+            MainAction.PublicIUD("insert into " + "AvaleDoreQuantityHistory(fpCode,productPK,depoPK,quantity,description,userPK,price,date,uniqPriceArzi,arzPrice,arzPK) values(" + fpCode.ToString() + "," + productPK.ToString() + "," + depoPK.ToString() + ",'" + (quantity ?? "").Replace("'", "''") + "','" + (description ?? "").Replace("'", "''") + "'," + userPK.ToString() + "," + price.ToString() + ",'" + (date ?? "").Replace("'", "''") + "'," + uniqPriceArzi.ToString(CultureInfo.InvariantCulture) + "," + arzPrice.ToString(CultureInfo.InvariantCulture) + "," + arzPK.ToString() + ")");
         }
     }
 }
