@@ -175,10 +175,10 @@ namespace Public.DBManagement.MainDB
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            // avaleDorePrice.ToString() follows the current culture, so where the decimal
-            // separator is a comma, 1.5 is written as 1,5 and the extra comma shifts the values by
-            // one column.
-            MainAction.PublicSelect("insert into Bank1(name,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,fpCode,relatedPK,avaleDorePrice,code,relatedSoodeBankiPK,relatedSoodeBankiLevel,hesabNo,cardno,name2,benam,priority,avaleDoreStatus) values('" + SqlText(name) + "'," + kol.ToString() + "," + moeen.ToString() + "," + tafsili1.ToString() + "," + tafsili2.ToString() + "," + tafsili3.ToString() + "," + tafsili4.ToString() + "," + fpCode.ToString() + "," + relatedPK.ToString() + "," + avaleDorePrice.ToString() + "," + code.ToString() + "," + relatedSoodeBankiPK.ToString() + ",'" + SqlText(relatedSoodeBankiLevel) + "','" + SqlText(hesabNo) + "','" + SqlText(cardNo) + "','" + SqlText(name2) + "','" + SqlText(beNam) + "'," + priority.ToString() + ",'" + SqlText(avaleDoreStatus) + "')");
+            // avaleDorePrice is written with the invariant culture, so 1.5 is always written as
+            // 1.5 and never as 1,5, which would add an extra comma and shift the values by one
+            // column.
+            MainAction.PublicSelect("insert into Bank1(name,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,fpCode,relatedPK,avaleDorePrice,code,relatedSoodeBankiPK,relatedSoodeBankiLevel,hesabNo,cardno,name2,benam,priority,avaleDoreStatus) values('" + SqlText(name) + "'," + kol.ToString() + "," + moeen.ToString() + "," + tafsili1.ToString() + "," + tafsili2.ToString() + "," + tafsili3.ToString() + "," + tafsili4.ToString() + "," + fpCode.ToString() + "," + relatedPK.ToString() + "," + avaleDorePrice.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + code.ToString() + "," + relatedSoodeBankiPK.ToString() + ",'" + SqlText(relatedSoodeBankiLevel) + "','" + SqlText(hesabNo) + "','" + SqlText(cardNo) + "','" + SqlText(name2) + "','" + SqlText(beNam) + "'," + priority.ToString() + ",'" + SqlText(avaleDoreStatus) + "')");
         }
         #endregion
     }
