@@ -150,11 +150,12 @@ namespace Public.DBManagement.MainDB {
 
         /// <summary>
         /// Values match columns only by position. The first three are numbers written without
-        /// quotes, and quantity is a double written in its default string form. The rest are quoted
+        /// quotes, and quantity is a double written in its default string form under the invariant
+        /// culture. The rest are quoted
         /// strings passed through Sql.
         /// </summary>
         public static void Insert(string ConnectionString) {
-            MainAction.PublicIUD("insert into Bijak(fpCode,customerPK,quantity,description,barbari,barnameh,date,customerName,customerAddress,customerTel,ferestandeh) values(" + fpCode + "," + customerPK + "," + quantity + ",'" + Sql(description) + "','" + Sql(barbari) + "','" + Sql(barnameh) + "','" + Sql(date) + "','" + Sql(customerName) + "','" + Sql(customerAddress) + "','" + Sql(customerTel) + "','" + Sql(ferestandeh) + "')");
+            MainAction.PublicIUD("insert into Bijak(fpCode,customerPK,quantity,description,barbari,barnameh,date,customerName,customerAddress,customerTel,ferestandeh) values(" + fpCode + "," + customerPK + "," + quantity.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + Sql(description) + "','" + Sql(barbari) + "','" + Sql(barnameh) + "','" + Sql(date) + "','" + Sql(customerName) + "','" + Sql(customerAddress) + "','" + Sql(customerTel) + "','" + Sql(ferestandeh) + "')");
         }
         #endregion methods
 
