@@ -31,7 +31,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into CRMErja(name,fpCode) values('" + this.name + "'," + this.fpCode + ")");
+            MainAction.PublicIUD("insert into CRMErja(name,fpCode) values('" + (this.name ?? "").Replace("'", "''") + "'," + this.fpCode + ")");
         }
 
 
