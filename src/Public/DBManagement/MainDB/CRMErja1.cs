@@ -20,7 +20,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into CRMErja1(name,fpCode,erjaPK) values('" + this.name + "'," + this.fpCode + "," + this.erjaPK + ")");
+            MainAction.PublicIUD("insert into CRMErja1(name,fpCode,erjaPK) values('" + (this.name ?? "").Replace("'", "''") + "'," + this.fpCode + "," + this.erjaPK + ")");
         }
 
 
