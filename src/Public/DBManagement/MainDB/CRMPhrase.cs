@@ -20,7 +20,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into CRMPhrase(name,fpCode,source) values('" + this.name + "'," + this.fpCode + ",'" + this.source + "')");
+            MainAction.PublicIUD("insert into CRMPhrase(name,fpCode,source) values('" + (this.name ?? "").Replace("'", "''") + "'," + this.fpCode + ",'" + (this.source ?? "").Replace("'", "''") + "')");
         }
 
 
