@@ -23,7 +23,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into CRMShenavarRequest(name,startDateTime,userPK,fpCode,publicCode) values('" + this.name + "','" + this.startDateTime + "'," + this.userPK + "," + this.fpCode + "," + this.publicCode + ")");
+            MainAction.PublicIUD("insert into CRMShenavarRequest(name,startDateTime,userPK,fpCode,publicCode) values('" + (this.name ?? "").Replace("'", "''") + "','" + (this.startDateTime ?? "").Replace("'", "''") + "'," + this.userPK + "," + this.fpCode + "," + this.publicCode + ")");
         }
 
 
