@@ -19,7 +19,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into CRMTamasResult(name,fpCode) values('" + this.name + "'," + this.fpCode + ")");
+            MainAction.PublicIUD("insert into CRMTamasResult(name,fpCode) values('" + (this.name ?? "").Replace("'", "''") + "'," + this.fpCode + ")");
         }
 
 
