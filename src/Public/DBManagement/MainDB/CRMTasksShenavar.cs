@@ -40,7 +40,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into CRMTasksShenavar(active,fori,session,contactPK,result,createDateTime,startDateTime,userPK,fpCode,requestPK,etmamPK,etmamText,priority) values(" + this.active + "," + this.fori + "," + this.session + "," + this.contactPK + ",'" + this.result + "','" + this.createDateTime + "','" + this.startDateTime + "'," + this.userPK + "," + this.fpCode + "," + this.requestPK + "," + this.etmamPK + ",'" + this.etmamText + "'," + this.priority + " )");
+            MainAction.PublicIUD("insert into CRMTasksShenavar(active,fori,session,contactPK,result,createDateTime,startDateTime,userPK,fpCode,requestPK,etmamPK,etmamText,priority) values(" + this.active + "," + this.fori + "," + this.session + "," + this.contactPK + ",'" + (this.result ?? "").Replace("'", "''") + "','" + (this.createDateTime ?? "").Replace("'", "''") + "','" + (this.startDateTime ?? "").Replace("'", "''") + "'," + this.userPK + "," + this.fpCode + "," + this.requestPK + "," + this.etmamPK + ",'" + (this.etmamText ?? "").Replace("'", "''") + "'," + this.priority + " )");
         }
 
 
