@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace Public.DBManagement.MainDB
 {
@@ -96,7 +97,7 @@ namespace Public.DBManagement.MainDB
         {
             // The five doubles are written from their ToString output with no quoting. They are
             // followed by factorPK, khedmatPK and fpCode, in the same order as the column list.
-            MainAction.PublicIUD("insert into CarFactorKhadamatInfo(sahmSherkatPercent,sahmSherkatPrice,sahmPeymankarPercent,sahmPeymankarPrice,totalPrice,factorPK,khedmatPK,fpCode) values(" + sahmSherkatPercent.ToString() + "," + sahmSherkatPrice.ToString() + "," + sahmPeymankarPercent.ToString() + "," + sahmPeymankarPrice.ToString() + "," + totalPrice.ToString() + "," + factorPK.ToString() + "," + khedmatPK.ToString() + "," + fpCode.ToString() + ")");
+            MainAction.PublicIUD("insert into CarFactorKhadamatInfo(sahmSherkatPercent,sahmSherkatPrice,sahmPeymankarPercent,sahmPeymankarPrice,totalPrice,factorPK,khedmatPK,fpCode) values(" + sahmSherkatPercent.ToString(CultureInfo.InvariantCulture) + "," + sahmSherkatPrice.ToString(CultureInfo.InvariantCulture) + "," + sahmPeymankarPercent.ToString(CultureInfo.InvariantCulture) + "," + sahmPeymankarPrice.ToString(CultureInfo.InvariantCulture) + "," + totalPrice.ToString(CultureInfo.InvariantCulture) + "," + factorPK.ToString(CultureInfo.InvariantCulture) + "," + khedmatPK.ToString(CultureInfo.InvariantCulture) + "," + fpCode.ToString(CultureInfo.InvariantCulture) + ")");
         }
 
         #endregion Methods
