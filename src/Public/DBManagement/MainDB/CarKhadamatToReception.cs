@@ -100,6 +100,7 @@ namespace Public.DBManagement.MainDB
             time = Class1.GetCurrentDate() + " " + Class1.GetCurrentTime();
             description = "";
             vahedPK = 0;
+            price = 0;
         }
 
         /// <summary>
@@ -110,7 +111,7 @@ namespace Public.DBManagement.MainDB
         {
             // A null time or description is stored as an empty string. Each single quote is
             // doubled so that text like O'Neil stays inside its SQL literal.
-            MainAction.PublicIUD("insert into CarKhadamatToReception(fpCode,receptionPK,khadamatPK,userPK,vahedUserPK,quantity,time,description,vahedPK,price) values(" + fpCode.ToString() + "," + receptionPK.ToString() + "," + khadamatPK.ToString() + "," + userPK.ToString() + "," + vahedUserPK.ToString() + "," + quantity.ToString() + ",'" + (time ?? "").Replace("'", "''") + "','" + (description ?? "").Replace("'", "''") + "'," + vahedPK.ToString() + "," + price.ToString() + ")");
+            MainAction.PublicIUD("insert into CarKhadamatToReception(fpCode,receptionPK,khadamatPK,userPK,vahedUserPK,quantity,time,description,vahedPK,price) values(" + fpCode.ToString() + "," + receptionPK.ToString() + "," + khadamatPK.ToString() + "," + userPK.ToString() + "," + vahedUserPK.ToString() + "," + quantity.ToString() + ",'" + (time ?? "").Replace("'", "''") + "','" + (description ?? "").Replace("'", "''") + "'," + vahedPK.ToString() + "," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
         }
 
         #endregion Methods
