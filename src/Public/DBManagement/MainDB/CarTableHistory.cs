@@ -74,6 +74,7 @@ namespace Public.DBManagement.MainDB
             CarTableHistory.status = "";
             CarTableHistory.time = Public.Class1.GetCurrentDate() + " " + Public.Class1.GetCurrentTime();
             CarTableHistory.userPK = 0;
+            CarTableHistory.vahedPK = 0;
             CarTableHistory.waiting = "";
             CarTableHistory.waitingParts = "";
         }
