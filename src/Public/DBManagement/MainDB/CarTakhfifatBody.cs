@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace Public.DBManagement.MainDB
 {
@@ -82,7 +83,7 @@ namespace Public.DBManagement.MainDB
             "'" + SqlText(CarTakhfifatBody.serialNo) + "'" + ", " +
             CarTakhfifatBody.headerPK.ToString() + ", " +
             CarTakhfifatBody.type.ToString() + "," +
-            CarTakhfifatBody.takhfifPercent.ToString() +
+            CarTakhfifatBody.takhfifPercent.ToString(CultureInfo.InvariantCulture) +
             ")");
         }
 
