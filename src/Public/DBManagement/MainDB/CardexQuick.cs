@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 namespace Public.DBManagement.MainDB
 {
     /// <summary>
@@ -69,7 +70,7 @@ namespace Public.DBManagement.MainDB
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into CardexQuick(productPK,remainQuantity,remainPrice,fpCode,depoPK) values(" + productPK.ToString() + "," + remainQuantity.ToString() + "," + remainPrice.ToString() + "," + fpCode.ToString() + "," + depoPK.ToString() + ")");
+            MainAction.PublicIUD("insert into CardexQuick(productPK,remainQuantity,remainPrice,fpCode,depoPK) values(" + productPK.ToString() + "," + remainQuantity.ToString(CultureInfo.InvariantCulture) + "," + remainPrice.ToString(CultureInfo.InvariantCulture) + "," + fpCode.ToString() + "," + depoPK.ToString() + ")");
         }
 
         #endregion Methods
