@@ -137,9 +137,9 @@ namespace Public.DBManagement.MainDB
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            // price.ToString() depends on the culture; under a comma decimal separator the extra
-            // comma breaks the value list.
-            MainAction.PublicIUD("insert into Cheque(number,hesab,sarresidDate,bank,shobe,price,state,dahandeh,girandeh,source,fpCode,sourcePK,poshtNo,description) values('" + SqlText(number) + "','" + SqlText(hesab) + "','" + SqlText(sarresidDate) + "'," + bank.ToString() + ",'" + SqlText(shobe) + "'," + price.ToString() + ",'" + SqlText(state) + "'," + dahandeh.ToString() + "," + girandeh.ToString() + ",'" + SqlText(source) + "'," + fpCode.ToString() + "," + sourcePK.ToString() + ",'" + SqlText(poshtNo) + "','" + SqlText(description) + "')");
+            // price is written with the invariant culture, so a comma decimal separator in the
+            // current culture cannot break the value list.
+            MainAction.PublicIUD("insert into Cheque(number,hesab,sarresidDate,bank,shobe,price,state,dahandeh,girandeh,source,fpCode,sourcePK,poshtNo,description) values('" + SqlText(number) + "','" + SqlText(hesab) + "','" + SqlText(sarresidDate) + "'," + bank.ToString() + ",'" + SqlText(shobe) + "'," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + SqlText(state) + "'," + dahandeh.ToString() + "," + girandeh.ToString() + ",'" + SqlText(source) + "'," + fpCode.ToString() + "," + sourcePK.ToString() + ",'" + SqlText(poshtNo) + "','" + SqlText(description) + "')");
         }
         #endregion
     }
