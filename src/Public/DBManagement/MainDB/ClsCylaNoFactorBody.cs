@@ -84,7 +84,7 @@ namespace  Public.DBManagement.MainDB
         public static void Insert(string ConnectionString)
         {
             // All four values are numbers written unquoted, in the same order as the columns.
-            MainAction.PublicIUD("insert into CylaNoFactorBody(fpCode,bodyPK,a,b) values(" + fpCode + "," + bodyPK + "," + a + "," + b + ")");
+            MainAction.PublicIUD("insert into CylaNoFactorBody(fpCode,bodyPK,a,b) values(" + fpCode + "," + bodyPK + "," + a.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + b.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
 
         }
         #endregion
