@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace  Public.DBManagement.MainDB
 {  public class CylaNoProducts
@@ -180,7 +181,7 @@ namespace  Public.DBManagement.MainDB
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into CylaNoProducts(productPK,width,length,fpCode,surfaceFactor,fabricPriceEuroPK,fabrication_m2,iron1,priceAccessories,price2,formTypePK) values(" + productPK + "," + width + "," + length + "," + fpCode + "," + surfaceFactor + "," + fabricPriceEuroPK + "," + fabrication_m2 + "," + iron1 + "," + priceAccessories + "," + price2 + "," + formTypePK + ")");
+            MainAction.PublicIUD("insert into CylaNoProducts(productPK,width,length,fpCode,surfaceFactor,fabricPriceEuroPK,fabrication_m2,iron1,priceAccessories,price2,formTypePK) values(" + productPK + "," + width.ToString(CultureInfo.InvariantCulture) + "," + length.ToString(CultureInfo.InvariantCulture) + "," + fpCode + "," + surfaceFactor.ToString(CultureInfo.InvariantCulture) + "," + fabricPriceEuroPK + "," + fabrication_m2.ToString(CultureInfo.InvariantCulture) + "," + iron1.ToString(CultureInfo.InvariantCulture) + "," + priceAccessories.ToString(CultureInfo.InvariantCulture) + "," + price2.ToString(CultureInfo.InvariantCulture) + "," + formTypePK + ")");
 
         }
         #endregion
