@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace  Public.DBManagement.MainDB
 {  public class CylaNoProductsOrders
@@ -518,12 +519,16 @@ namespace  Public.DBManagement.MainDB
         {
             MainAction.PublicIUD("insert into CylaNoProductsOrders(fpCode,productPK,length,width,surfaceFactor,wastageFactor,fabricPriceEuro,euro,fabricationM2,ironWeightKilooSQ,"+
                 "ironRaw,manufacturingWages,supervision,paint,acfdae,additionalCosts,AccessoriesWeightKilooSQ,EngineeringEuro,Surveying,EngineeringInsurance,else1,"+
-                "PerliminaryDesign,people,day,PersonalCommuting,HotelAndFood,transportation,Crane,wage,zaribBenefit,zaribTotalTDiscount,area,circumambient,revisionCode,revisionDate) values(" + fpCode + "," + productPK + "," + length + "," +
-                width + "," + surfaceFactor + "," + wastageFactor + "," + fabricPriceEuro + "," + euro + "," + fabricationM2 + "," + ironWeightKilooSQ + "," + ironRaw + "," +
-                manufacturingWages + "," + supervision + "," + paint + "," + acfdae + "," + additionalCosts + "," + AccessoriesWeightKilooSQ + "," + EngineeringEuro + "," +
-                Surveying + "," + EngineeringInsurance + "," + else1 + "," + PerliminaryDesign + "," + people + "," + day + "," + PersonalCommuting + "," + HotelAndFood + "," +transportation + 
-                "," + Crane + "," + wage + ", " + zaribBenefit + "," + zaribTotalTDiscount + "," + area + "," + circumambient + "," + revisionCode + ",'" + (revisionDate ?? "").Replace("'", "''") + "')");
+                "PerliminaryDesign,people,day,PersonalCommuting,HotelAndFood,transportation,Crane,wage,zaribBenefit,zaribTotalTDiscount,area,circumambient,revisionCode,revisionDate) values(" + fpCode + "," + productPK + "," + Inv(length) + "," +
+                Inv(width) + "," + Inv(surfaceFactor) + "," + Inv(wastageFactor) + "," + Inv(fabricPriceEuro) + "," + Inv(euro) + "," + Inv(fabricationM2) + "," + Inv(ironWeightKilooSQ) + "," + Inv(ironRaw) + "," +
+                Inv(manufacturingWages) + "," + Inv(supervision) + "," + Inv(paint) + "," + Inv(acfdae) + "," + Inv(additionalCosts) + "," + Inv(AccessoriesWeightKilooSQ) + "," + Inv(EngineeringEuro) + "," +
+                Inv(Surveying) + "," + Inv(EngineeringInsurance) + "," + Inv(else1) + "," + Inv(PerliminaryDesign) + "," + Inv(people) + "," + Inv(day) + "," + Inv(PersonalCommuting) + "," + Inv(HotelAndFood) + "," + Inv(transportation) + 
+                "," + Inv(Crane) + "," + Inv(wage) + ", " + Inv(zaribBenefit) + "," + Inv(zaribTotalTDiscount) + "," + Inv(area) + "," + Inv(circumambient) + "," + revisionCode + ",'" + (revisionDate ?? "").Replace("'", "''") + "')");
 
+        }
+        private static string Inv(double value)
+        {
+            return value.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
     }
