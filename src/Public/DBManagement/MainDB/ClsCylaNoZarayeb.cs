@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace  Public.DBManagement.MainDB
 {  public class CylaNoZarayeb
@@ -260,9 +261,9 @@ sefTotalDiscountZarib=0;
             // position. None of them is quoted.
             MainAction.PublicIUD("insert into CylaNoZarayeb(fpCode,euro,ironConstruction,zaribPerimeter,zarib1CoveredFloor,zarib2CoveredFloor,zaribFabricPrice," +
                                  "zaribBenefit,sefWastageFactor,sefAcfdaeZarib,sefAdditionalCostsZarib,sefFabricationM2,sefIronRaw,sefManufacturingWages,sefSupervision," +
-                                 "sefPaint,sefTotalDiscountZarib) values(" + fpCode + "," + euro + "," + ironConstruction + "," + zaribPerimeter + "," + zarib1CoveredFloor + "," +
-                zarib2CoveredFloor + "," + zaribFabricPrice + "," + zaribBenefit + "," + sefWastageFactor + "," + sefAcfdaeZarib + "," + sefAdditionalCostsZarib + "," +
-               sefFabricationM2 + "," + sefIronRaw + "," + sefManufacturingWages + "," + sefSupervision + "," + sefPaint + "," + sefTotalDiscountZarib+ " )");
+                                 "sefPaint,sefTotalDiscountZarib) values(" + fpCode + "," + euro.ToString(CultureInfo.InvariantCulture) + "," + ironConstruction.ToString(CultureInfo.InvariantCulture) + "," + zaribPerimeter.ToString(CultureInfo.InvariantCulture) + "," + zarib1CoveredFloor.ToString(CultureInfo.InvariantCulture) + "," +
+                zarib2CoveredFloor.ToString(CultureInfo.InvariantCulture) + "," + zaribFabricPrice.ToString(CultureInfo.InvariantCulture) + "," + zaribBenefit.ToString(CultureInfo.InvariantCulture) + "," + sefWastageFactor.ToString(CultureInfo.InvariantCulture) + "," + sefAcfdaeZarib.ToString(CultureInfo.InvariantCulture) + "," + sefAdditionalCostsZarib.ToString(CultureInfo.InvariantCulture) + "," +
+               sefFabricationM2.ToString(CultureInfo.InvariantCulture) + "," + sefIronRaw.ToString(CultureInfo.InvariantCulture) + "," + sefManufacturingWages.ToString(CultureInfo.InvariantCulture) + "," + sefSupervision.ToString(CultureInfo.InvariantCulture) + "," + sefPaint.ToString(CultureInfo.InvariantCulture) + "," + sefTotalDiscountZarib.ToString(CultureInfo.InvariantCulture) + " )");
 
     }
     #endregion
