@@ -69,7 +69,7 @@ namespace  Public.DBManagement.MainDB
     {
             // The name comes first and is quoted, with any single quote doubled and null written
             // as empty text. Price and code follow as unquoted numbers.
-            MainAction.PublicIUD("insert into Mehler(name,price,fpCode) values('" + (name ?? "").Replace("'", "''") + "'," + price + "," + fpCode + ")");
+            MainAction.PublicIUD("insert into Mehler(name,price,fpCode) values('" + (name ?? "").Replace("'", "''") + "'," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + fpCode + ")");
 
     }
     #endregion
