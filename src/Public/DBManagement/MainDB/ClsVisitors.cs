@@ -116,7 +116,7 @@ namespace  Public.DBManagement.MainDB
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into Visitors(fpCode,productPK,visitorPrice,visitorCalcType,visitorPriceType,userPK) values(" + fpCode + "," + productPK + "," + visitorPrice + ",'" + (visitorCalcType ?? "").Replace("'", "''") + "', '" + (visitorPriceType ?? "").Replace("'", "''") + "'," + userPK + ")");
+            MainAction.PublicIUD("insert into Visitors(fpCode,productPK,visitorPrice,visitorCalcType,visitorPriceType,userPK) values(" + fpCode + "," + productPK + "," + visitorPrice.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + (visitorCalcType ?? "").Replace("'", "''") + "', '" + (visitorPriceType ?? "").Replace("'", "''") + "'," + userPK + ")");
 
         }
         #endregion
