@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace Public.DBManagement.MainDB
 {
@@ -50,7 +51,7 @@ namespace Public.DBManagement.MainDB
         }
 
         /// <summary>
-        /// Only name is quoted. price is a double written through ToString.
+        /// Only name is quoted. price is a double written through ToString in the invariant culture.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
@@ -60,7 +61,7 @@ namespace Public.DBManagement.MainDB
             "factorPK," +
             "fpCode) values(" +
             "'" + SqlText(CylaNoFactorExtraItems.name) + "'" + ", " +
-            CylaNoFactorExtraItems.price.ToString() + ", " +
+            CylaNoFactorExtraItems.price.ToString(CultureInfo.InvariantCulture) + ", " +
             CylaNoFactorExtraItems.factorPK.ToString() + ", " +
             CylaNoFactorExtraItems.fpCode.ToString() +
             ")");
