@@ -75,7 +75,7 @@ namespace Public.DBManagement.MainDB
         public static void Insert(string ConnectionString)
         {
 
-            MainAction.PublicIUD("insert into CylaNoLength(fpCode,productPK,length,[order],lengthNum) values(" + fpCode.ToString() + "," + productPK.ToString() + ",'" + Escape(length) + "'," + order.ToString() + "," + lengthNum.ToString() + ")");
+            MainAction.PublicIUD("insert into CylaNoLength(fpCode,productPK,length,[order],lengthNum) values(" + fpCode.ToString() + "," + productPK.ToString() + ",'" + Escape(length) + "'," + order.ToString() + "," + lengthNum.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
 
         }
     }
