@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace Public.DBManagement.MainDB
 {
@@ -130,7 +131,7 @@ namespace Public.DBManagement.MainDB
 
         /// <summary>
         /// All fifteen values are unquoted and joined by commas. Each double is written through
-        /// ToString, so the statement depends on that text being a valid SQL number. The values
+        /// ToString in the invariant culture, so the text is a valid SQL number. The values
         /// must keep exactly the column order above, because no names tie a value to its column.
         /// </summary>
         public static void Insert(string ConnectionString)
@@ -152,19 +153,19 @@ namespace Public.DBManagement.MainDB
             "sood," +
             "productPK) values(" +
             CylaNoProductsTab.fpCode.ToString() + "," +
-            CylaNoProductsTab.height.ToString() + "," +
-            CylaNoProductsTab.width.ToString() + "," +
-            CylaNoProductsTab.kablQuantity.ToString() + "," +
-            CylaNoProductsTab.separi.ToString() + "," +
-            CylaNoProductsTab.soorakhkari.ToString() + "," +
-            CylaNoProductsTab.jooshkari.ToString() + "," +
-            CylaNoProductsTab.etesalat.ToString() + "," +
-            CylaNoProductsTab.peres.ToString() + "," +
-            CylaNoProductsTab.kabl.ToString() + "," +
-            CylaNoProductsTab.anker.ToString() + "," +
-            CylaNoProductsTab.haml.ToString() + "," +
-            CylaNoProductsTab.engineer.ToString() + "," +
-            CylaNoProductsTab.sood.ToString() + "," +
+            CylaNoProductsTab.height.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.width.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.kablQuantity.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.separi.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.soorakhkari.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.jooshkari.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.etesalat.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.peres.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.kabl.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.anker.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.haml.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.engineer.ToString(CultureInfo.InvariantCulture) + "," +
+            CylaNoProductsTab.sood.ToString(CultureInfo.InvariantCulture) + "," +
             CylaNoProductsTab.productPK.ToString() +
             ")");
         }
