@@ -62,12 +62,12 @@ namespace Public.DBManagement.MainDB
 
         /// <summary>
         /// All five values are numeric and unquoted. val is a float and goes into the SQL through
-        /// its ToString.
+        /// its ToString in the invariant culture.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
 
-            MainAction.PublicIUD("insert into CylaNoSize(fpCode,widthPK,lengthPK,val,productPK) values(" + fpCode.ToString() + "," + widthPK.ToString() + "," + lengthPK.ToString() + "," + val.ToString() + "," + productPK.ToString() + ")");
+            MainAction.PublicIUD("insert into CylaNoSize(fpCode,widthPK,lengthPK,val,productPK) values(" + fpCode.ToString() + "," + widthPK.ToString() + "," + lengthPK.ToString() + "," + val.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + productPK.ToString() + ")");
 
         }
     }
