@@ -73,7 +73,7 @@ namespace Public.DBManagement.MainDB
         public static void Insert(string ConnectionString)
         {
 
-            MainAction.PublicIUD("insert into CylaNoWidth(fpCode,productPK,width,[order],widthNum) values(" + fpCode.ToString() + "," + productPK.ToString() + ",'" + Escape(width) + "'," + order.ToString() + "," + widthNum.ToString() + ")");
+            MainAction.PublicIUD("insert into CylaNoWidth(fpCode,productPK,width,[order],widthNum) values(" + fpCode.ToString() + "," + productPK.ToString() + ",'" + Escape(width) + "'," + order.ToString() + "," + widthNum.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
 
         }
     }
