@@ -60,8 +60,8 @@ namespace Public.DBManagement.MainDB
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            // The price is written with double.ToString() straight into the value list.
-            MainAction.PublicIUD("insert into " + "CyleNiaReceptionKarshenasKhadamat" + "(fpCode,receptionPK,khedmatPK,vahedPK,userPK,price) values(" + fpCode.ToString() + "," + receptionPK.ToString() + "," + khedmatPK.ToString() + "," + vahedPK.ToString() + "," + userPK.ToString() + "," + price.ToString() + ")");
+            // The price is written with double.ToString(InvariantCulture) straight into the value list.
+            MainAction.PublicIUD("insert into " + "CyleNiaReceptionKarshenasKhadamat" + "(fpCode,receptionPK,khedmatPK,vahedPK,userPK,price) values(" + fpCode.ToString() + "," + receptionPK.ToString() + "," + khedmatPK.ToString() + "," + vahedPK.ToString() + "," + userPK.ToString() + "," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
         }
     }
 }
