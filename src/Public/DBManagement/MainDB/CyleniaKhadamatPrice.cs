@@ -42,12 +42,12 @@ namespace Public.DBManagement.MainDB
             modelPK = 0;
         }
         /// <summary>
-        /// The price is written with double.ToString(), and that text goes straight into the SQL
+        /// The price is written with double.ToString() in the invariant culture, and that text goes straight into the SQL
         /// value list.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into " + "CyleniaKhadamatPrice" + "(fpCode,khedmatPK,price,modelPK) values(" + fpCode.ToString() + "," + khedmatPK.ToString() + "," + price.ToString() + "," + modelPK.ToString() + ")");
+            MainAction.PublicIUD("insert into " + "CyleniaKhadamatPrice" + "(fpCode,khedmatPK,price,modelPK) values(" + fpCode.ToString() + "," + khedmatPK.ToString() + "," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + modelPK.ToString() + ")");
         }
     }
 }
