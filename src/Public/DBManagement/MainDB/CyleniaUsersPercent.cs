@@ -59,14 +59,14 @@ namespace Public.DBManagement.MainDB
 
         /// <summary>
         /// percent is bracketed in the column list because PERCENT is a reserved word in T-SQL. The
-        /// percent value is a double appended in its default string form.
+        /// percent value is a double appended in its invariant-culture string form.
         /// </summary>
         public void Insert(string ConnectionString)
         {
             MainAction.PublicIUD("insert into CyleniaUsersPercent" +
             "(brandPK,modelPK,FpCode,[percent],userPK) " +
             "values" +
-            "(" + brandPK + "," + modelPK + "," + FpCode + "," + percent + "," + userPK + ")");
+            "(" + brandPK + "," + modelPK + "," + FpCode + "," + percent.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + userPK + ")");
         }
     }
 }
