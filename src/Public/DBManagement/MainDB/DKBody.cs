@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Data.SqlClient;
@@ -142,7 +143,7 @@ namespace Public.DBManagement.MainDB
         public static void Insert(string ConnectionString)
         {
 
-            MainAction.PublicIUD("insert into DKBody(headerPK,productPK,fpCode,unitPK,bigUnitQuantity,littleunitQuantity,quantity,description,userPK,estelam,managerCol,managerQuantity,minSalePrice,mojoodiInSanadTime) values(" + headerPK.ToString() + "," + productPK.ToString() + "," + fpCode.ToString() + "," + unitPK.ToString() + "," + bigUnitQuantity.ToString() + "," + littleunitQuantity.ToString() + "," + quantity.ToString() + ",'" + Escape(description) + "'," + userPK.ToString() + ",'" + Escape(estelam) + "','" + Escape(managerCol) + "'," + managerQuantity.ToString() + "," + minSalePrice.ToString() + "," + mojoodiInSanadTime.ToString() + ")");
+            MainAction.PublicIUD("insert into DKBody(headerPK,productPK,fpCode,unitPK,bigUnitQuantity,littleunitQuantity,quantity,description,userPK,estelam,managerCol,managerQuantity,minSalePrice,mojoodiInSanadTime) values(" + headerPK.ToString() + "," + productPK.ToString() + "," + fpCode.ToString() + "," + unitPK.ToString() + "," + bigUnitQuantity.ToString(CultureInfo.InvariantCulture) + "," + littleunitQuantity.ToString(CultureInfo.InvariantCulture) + "," + quantity.ToString(CultureInfo.InvariantCulture) + ",'" + Escape(description) + "'," + userPK.ToString() + ",'" + Escape(estelam) + "','" + Escape(managerCol) + "'," + managerQuantity.ToString(CultureInfo.InvariantCulture) + "," + minSalePrice.ToString(CultureInfo.InvariantCulture) + "," + mojoodiInSanadTime.ToString(CultureInfo.InvariantCulture) + ")");
 
         }
     }
