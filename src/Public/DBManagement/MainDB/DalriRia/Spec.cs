@@ -762,7 +762,7 @@ namespace Public.DBManagement.MainDB.DalriRia
                                                           "'," + owner.ToString() +
                                                           "," + pkHesabdari.ToString() +
                                                           "," + price.ToString() +
-                                                          "," + percent.ToString() +
+                                                          "," + percent.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                                                           "," + active.ToString() +
                                                           "," + fpCode.ToString() +
                                                           "," + brand1Code.ToString() +
