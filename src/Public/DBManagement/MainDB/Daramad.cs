@@ -34,9 +34,8 @@ namespace Public.DBManagement.MainDB
         private static long besTafsili3 = 0;
         private static long besTafsili4 = 0;
         /// <summary>
-        /// Written with double.ToString(), which follows the current culture; under a culture whose
-        /// decimal separator is a comma, 12.5 becomes "12,5" and the SQL splits it into two values,
-        /// so the column count no longer matches.
+        /// Written with the invariant culture, so 12.5 is always written as "12.5" whatever the
+        /// current culture's decimal separator is.
         /// </summary>
         private static double price = 0;
         private static string time;
@@ -280,7 +279,7 @@ namespace Public.DBManagement.MainDB
                 besTafsili2.ToString() + "," +
                 besTafsili3.ToString() + "," +
                 besTafsili4.ToString() + "," +
-                price.ToString() + ",'" +
+                price.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" +
                 Escape(time) + "'," +
                 daramadPK.ToString() + "," +
                 varizPK.ToString() + ",'" +
