@@ -64,7 +64,7 @@ namespace Public.DBManagement.MainDB
         }
 
         /// <summary>
-        /// colName is the only quoted value. price is a double written through ToString, in the
+        /// colName is the only quoted value. price is a double written through ToString (invariant culture), in the
         /// position of the price column.
         /// </summary>
         public static void Insert(string ConnectionString)
@@ -81,7 +81,7 @@ namespace Public.DBManagement.MainDB
             DarkhastKharidCols.productPK.ToString() + "," +
             DarkhastKharidCols.colPK.ToString() + "," +
             "'" + SqlText(DarkhastKharidCols.colName) + "'" + ", " +
-            DarkhastKharidCols.price.ToString() +
+            DarkhastKharidCols.price.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             ")");
         }
 
