@@ -31,12 +31,12 @@ namespace Public.DBManagement.MainDB
             price = 0;
         }
         /// <summary>
-        /// price is written with current culture formatting, so a comma decimal separator breaks
-        /// the value list.
+        /// price is written with invariant culture formatting, so the decimal separator is always
+        /// a period in the value list.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into DaryaftBank(fpCode,daryaftPK,bankPK,price) values(" + fpCode + "," + daryaftPK + "," + bankPK + "," + price + ")");
+            MainAction.PublicIUD("insert into DaryaftBank(fpCode,daryaftPK,bankPK,price) values(" + fpCode + "," + daryaftPK + "," + bankPK + "," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
         }
     }
 }
