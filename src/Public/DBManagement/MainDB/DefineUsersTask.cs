@@ -17,7 +17,7 @@ namespace Public.DBManagement.MainDB
         public void Insert(string ConnectionString)
         {
             MainAction ac = new MainAction();
-            ac.PublicIUDThread("insert into DefineUsersTask(name,fpCode) values('" + this.name + "'," + this.fpCode + ")", PublicVars.publicConString);
+            ac.PublicIUDThread("insert into DefineUsersTask(name,fpCode) values('" + (this.name ?? "").Replace("'", "''") + "'," + this.fpCode + ")", PublicVars.publicConString);
         }
 
 
