@@ -18,7 +18,11 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into DescriptionMng(source,fpCode,description,title) values('" + source + "'," + this.fpCode.ToString() + ",'" + this.description + "','" + this.title + "')");
+            MainAction.PublicIUD("insert into DescriptionMng(source,fpCode,description,title) values('" + Quote(source) + "'," + this.fpCode.ToString() + ",'" + Quote(this.description) + "','" + Quote(this.title) + "')");
+        }
+        private static string Quote(string value)
+        {
+            return (value ?? "").Replace("'", "''");
         }
 
 
