@@ -1,6 +1,7 @@
 using Public.DBManagement;
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace Public.DBManagement.MainDB
 {
@@ -19,8 +20,8 @@ namespace Public.DBManagement.MainDB
         private static long tafsili4 = 0;
         private static string description;
         /// <summary>
-        /// Both amounts are doubles written with the current culture's ToString; a comma decimal
-        /// separator, as in 12,5, splits the value inside the SQL values list.
+        /// Both amounts are doubles written with the invariant culture's ToString, so the decimal
+        /// separator inside the SQL values list is always a point.
         /// </summary>
         private static double bed = 0;
         private static double bes = 0;
@@ -136,8 +137,8 @@ namespace Public.DBManagement.MainDB
                 tafsili3.ToString() + "," +
                 tafsili4.ToString() + ",'" +
                 Escape(description) + "'," +
-                bed.ToString() + "," +
-                bes.ToString() + "" +
+                bed.ToString(CultureInfo.InvariantCulture) + "," +
+                bes.ToString(CultureInfo.InvariantCulture) + "" +
                 ")"
                 );
         }
