@@ -30,14 +30,14 @@ namespace Public.DBManagement.MainDB
             price = 0;
         }
         /// <summary>
-        /// Dates are kept as text and price goes in through double.ToString(). The statement goes
+        /// Dates are kept as text and price goes in through double.ToString(InvariantCulture). The statement goes
         /// to PublicVars.publicConString.
         /// </summary>
         public void Insert(string ConnectionString)
         {
             MainAction.PublicIUD("insert into EstelamPriceHistory(fpCode,dateMain,productPK,productName,customerPK,customerName,date,price) values(" +
                fpCode.ToString() + ",'" + MainAction.EscapeText(dateMain) + "'," + productPK.ToString() + ",'" + MainAction.EscapeText(productName) + "'," + customerPK.ToString() + ",'" +
-                MainAction.EscapeText(customerName) + "','" + MainAction.EscapeText(date) + "'," + price .ToString()+ ")");
+                MainAction.EscapeText(customerName) + "','" + MainAction.EscapeText(date) + "'," + price .ToString(System.Globalization.CultureInfo.InvariantCulture)+ ")");
         }
     }
 }
