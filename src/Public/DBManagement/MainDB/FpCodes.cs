@@ -15,7 +15,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into FpCodes(value) values('" + Value + "')");
+            MainAction.PublicIUD("insert into FpCodes(value) values('" + (Value ?? "").Replace("'", "''") + "')");
         }
 
 
