@@ -38,14 +38,14 @@ namespace Public.DBManagement.MainDB
             sanadPK = 0;
         }
         /// <summary>
-        /// price goes into the statement through double.ToString(). The connection string argument
+        /// price goes into the statement through double.ToString(InvariantCulture). The connection string argument
         /// is not used; PublicVars.publicConString is.
         /// </summary>
         public void Insert(string ConnectionString)
         {
             MainAction.PublicIUD("insert into HesabList(fpCode,source,kolPK,moeenPK,tafsili1PK,tafsili2PK,tafsili3PK,tafsili4PK,price,sanadPK) values(" +
                 fpCode.ToString() + ",'" + MainAction.EscapeText(source) + "'," + kolPK.ToString() + "," + moeenPK.ToString() + "," + tafsili1PK.ToString() + "," +
-                tafsili2PK.ToString() + "," + tafsili3PK.ToString() + "," + tafsili4PK.ToString() + "," + price.ToString() +
+                tafsili2PK.ToString() + "," + tafsili3PK.ToString() + "," + tafsili4PK.ToString() + "," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "," + sanadPK.ToString() + ")");
         }
     }
