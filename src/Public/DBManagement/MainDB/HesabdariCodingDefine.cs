@@ -36,7 +36,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into HesabdariCodingDefine(fpCode,sourceForm,sourceItem,kolPK,moeenPK,tafsili1PK,tafsili2PK,tafsili3PK,tafsili4PK) values(" + this.fpCode + ",'" + this.sourceForm + "','" + this.sourceItem + "'," + this.kolPK + "," + this.moeenPK + "," + this.tafsili1PK + "," + this.tafsili2PK + "," + this.tafsili3PK + "," + this.tafsili4PK + ")");
+            MainAction.PublicIUD("insert into HesabdariCodingDefine(fpCode,sourceForm,sourceItem,kolPK,moeenPK,tafsili1PK,tafsili2PK,tafsili3PK,tafsili4PK) values(" + this.fpCode + ",'" + (this.sourceForm ?? "").Replace("'", "''") + "','" + (this.sourceItem ?? "").Replace("'", "''") + "'," + this.kolPK + "," + this.moeenPK + "," + this.tafsili1PK + "," + this.tafsili2PK + "," + this.tafsili3PK + "," + this.tafsili4PK + ")");
         }
 
 
