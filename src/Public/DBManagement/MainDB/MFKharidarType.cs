@@ -20,7 +20,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into MFKharidarType(name,FpCode,code) values('" + this.name + "'," + this.fpCode + "," + this.Code + ")");
+            MainAction.PublicIUD("insert into MFKharidarType(name,FpCode,code) values('" + (this.name ?? "").Replace("'", "''") + "'," + this.fpCode + "," + this.Code + ")");
         }
 
 
