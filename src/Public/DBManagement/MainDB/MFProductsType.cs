@@ -20,7 +20,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into MFProductsType(name,FpCode,code) values('" + this.name + "'," + this.fpCode + "," + this.code + ")");
+            MainAction.PublicIUD("insert into MFProductsType(name,FpCode,code) values('" + (this.name ?? "").Replace("'", "''") + "'," + this.fpCode + "," + this.code + ")");
         }
 
 
