@@ -27,9 +27,9 @@ namespace Public.DBManagement.MainDB
     
         public static void Insert(string  ConnectionString) {
                
-            // quantity is a double written with ToString, so fractional amounts reach the SQL as
-            // text. The other three values are long.
-            MainAction.PublicIUD("insert into NS(productPK,depoPK,quantity,fpCode) values(" + productPK.ToString() + "," + depoPK.ToString() + "," + quantity.ToString() + "," + fpCode.ToString() + ")");
+            // quantity is a double written with ToString in the invariant culture, so fractional
+            // amounts reach the SQL with a point. The other three values are long.
+            MainAction.PublicIUD("insert into NS(productPK,depoPK,quantity,fpCode) values(" + productPK.ToString() + "," + depoPK.ToString() + "," + quantity.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + fpCode.ToString() + ")");
              
         }
 
