@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
@@ -73,14 +74,14 @@ namespace Public.DBManagement.MainDB
             fpCode = 0;
         }
         /// <summary>
-        /// Fifteen values in fixed column order; doubles are concatenated with current culture
-        /// formatting, so with a comma decimal separator a price such as 12.5 becomes "12,5" and
-        /// shifts every following column. totalPrice is stored as given and is not computed from
+        /// Fifteen values in fixed column order; doubles are formatted with the invariant culture,
+        /// so a price such as 12.5 is written as "12.5" whatever the current decimal separator.
+        /// totalPrice is stored as given and is not computed from
         /// the parts here.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into NorvofenBazoo(productPK,sazahScalePrice,sazehPrice,sazehTotalPrice,parcheScalePrice,parchePrice,parcheTotalPrice,totalPrice,motorPrice,motorProductPK,hamlPrice,hamlProductPK,boxPrice,boxProductPK,fpCode) values(" + productPK + "," + sazahScalePrice + "," + sazehPrice + "," + sazehTotalPrice + "," + parcheScalePrice + "," + parchePrice + "," + parcheTotalPrice + "," + totalPrice + "," + motorPrice + "," + motorProductPK + "," + hamlPrice + "," + hamlProductPK + "," + boxPrice + "," + boxProductPK + "," + fpCode + ")");
+            MainAction.PublicIUD("insert into NorvofenBazoo(productPK,sazahScalePrice,sazehPrice,sazehTotalPrice,parcheScalePrice,parchePrice,parcheTotalPrice,totalPrice,motorPrice,motorProductPK,hamlPrice,hamlProductPK,boxPrice,boxProductPK,fpCode) values(" + productPK + "," + sazahScalePrice.ToString(CultureInfo.InvariantCulture) + "," + sazehPrice.ToString(CultureInfo.InvariantCulture) + "," + sazehTotalPrice.ToString(CultureInfo.InvariantCulture) + "," + parcheScalePrice.ToString(CultureInfo.InvariantCulture) + "," + parchePrice.ToString(CultureInfo.InvariantCulture) + "," + parcheTotalPrice.ToString(CultureInfo.InvariantCulture) + "," + totalPrice.ToString(CultureInfo.InvariantCulture) + "," + motorPrice.ToString(CultureInfo.InvariantCulture) + "," + motorProductPK + "," + hamlPrice.ToString(CultureInfo.InvariantCulture) + "," + hamlProductPK + "," + boxPrice.ToString(CultureInfo.InvariantCulture) + "," + boxProductPK + "," + fpCode + ")");
         }
   
     }
