@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Public.DBManagement.MainDB
 {
@@ -11,9 +12,8 @@ namespace Public.DBManagement.MainDB
 
         static long code, customerPK,   fpCode,  bankBank,evberaPK, userPKCreate;
         /// <summary>
-        /// Amounts are double and are concatenated with the current culture's formatting, so a
-        /// culture that uses a comma as its decimal separator turns 12.5 into "12,5" and breaks the
-        /// column count of the values list.
+        /// Amounts are double and are concatenated with invariant culture formatting, so the
+        /// decimal separator is always a dot whatever the current culture.
         /// </summary>
         static double naqd,   asnad1, asnad2 ,  bankPrice, takhfifPrice;
         static string date, time, naqdDescription,shenavar, createDate, relatedFactorSource;
@@ -75,7 +75,7 @@ namespace Public.DBManagement.MainDB
         public static void Insert(string ConnectionString)
         {
             MainAction.PublicIUD
-                (" insert into  Pardakht(code,date,customerPK,naqd,naqdDescription,asnad1,asnad2,bankPrice,fpCode,bankBank,evberaPK,time,takhfifPrice,userPKCreate,shenavar,createDate,relatedFactorSource,relatedFactorPK) values(" + code + ",'" + EscapeSql(date) + "'," + customerPK + "," + naqd + ",'" + EscapeSql(naqdDescription) + "'," + asnad1 + "," + asnad2 + "," + bankPrice + "," + fpCode + "," + bankBank + "," + evberaPK + ",'" + EscapeSql(time) + "'," + takhfifPrice + "," + userPKCreate + ",'" + EscapeSql(shenavar) + "','" + EscapeSql(createDate) + "','" + EscapeSql(relatedFactorSource) + "'," + relatedFactorPK + ")");
+                (" insert into  Pardakht(code,date,customerPK,naqd,naqdDescription,asnad1,asnad2,bankPrice,fpCode,bankBank,evberaPK,time,takhfifPrice,userPKCreate,shenavar,createDate,relatedFactorSource,relatedFactorPK) values(" + code + ",'" + EscapeSql(date) + "'," + customerPK + "," + naqd.ToString(CultureInfo.InvariantCulture) + ",'" + EscapeSql(naqdDescription) + "'," + asnad1.ToString(CultureInfo.InvariantCulture) + "," + asnad2.ToString(CultureInfo.InvariantCulture) + "," + bankPrice.ToString(CultureInfo.InvariantCulture) + "," + fpCode + "," + bankBank + "," + evberaPK + ",'" + EscapeSql(time) + "'," + takhfifPrice.ToString(CultureInfo.InvariantCulture) + "," + userPKCreate + ",'" + EscapeSql(shenavar) + "','" + EscapeSql(createDate) + "','" + EscapeSql(relatedFactorSource) + "'," + relatedFactorPK + ")");
         }
 
         static string EscapeSql(string value)
