@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
@@ -34,12 +35,12 @@ namespace Public.DBManagement.MainDB
             karmozd = 0;
         }
         /// <summary>
-        /// price and karmozd are doubles written with current culture formatting; ConnectionString
+        /// price and karmozd are doubles written with invariant culture formatting; ConnectionString
         /// is unused.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into PardakhtBank(fpCode,pardakhtPK,bankPK,price,karmozd) values(" + fpCode + "," + pardakhtPK + "," + bankPK + "," + price + "," + karmozd + ")");
+            MainAction.PublicIUD("insert into PardakhtBank(fpCode,pardakhtPK,bankPK,price,karmozd) values(" + fpCode + "," + pardakhtPK + "," + bankPK + "," + price.ToString(CultureInfo.InvariantCulture) + "," + karmozd.ToString(CultureInfo.InvariantCulture) + ")");
         }
     }
 }
