@@ -18,7 +18,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into phoneBookGroups(fpCode,name) values(" + this.fpCode + ",'" + name + "')");
+            MainAction.PublicIUD("insert into phoneBookGroups(fpCode,name) values(" + this.fpCode + ",'" + (name ?? "").Replace("'", "''") + "')");
         }
 
 
