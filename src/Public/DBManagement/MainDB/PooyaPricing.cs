@@ -32,7 +32,11 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicSelect("insert into PooyaPricing(spPrice,kaPercentStatic,kaPrice,kaMethod,kaQuantity,type,dastehPK,brand2PK,brand1PK,fpCode) values(" + this.spPrice + ",'" + this.kaPercentStatic + "'," + this.kaPrice + ",'" + this.kaMethod + "'," + this.kaQuantity + ",'" + this.type + "'," + this.dastehPK + "," + this.brand2PK + "," + this.brand1PK + "," + this.fpCode + ")");
+            MainAction.PublicSelect("insert into PooyaPricing(spPrice,kaPercentStatic,kaPrice,kaMethod,kaQuantity,type,dastehPK,brand2PK,brand1PK,fpCode) values(" + this.spPrice + ",'" + SqlText(this.kaPercentStatic) + "'," + this.kaPrice + ",'" + SqlText(this.kaMethod) + "'," + this.kaQuantity + ",'" + SqlText(this.type) + "'," + this.dastehPK + "," + this.brand2PK + "," + this.brand1PK + "," + this.fpCode + ")");
+        }
+        private static string SqlText(string value)
+        {
+            return (value ?? "").Replace("'", "''");
         }
 
 
