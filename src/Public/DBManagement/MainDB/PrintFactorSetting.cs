@@ -27,7 +27,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into PrintFactorSetting(fpCode,factorType,printerName,customerPK,quantity,isFishPrint,printType) values(" + this.fpCode + ",'" + this.factorType + "','" + this.printerName + "'," + this.customerPK + "," + this.quantity + "," + this.isFishPrint + ",'" + this.printType + "')");
+            MainAction.PublicIUD("insert into PrintFactorSetting(fpCode,factorType,printerName,customerPK,quantity,isFishPrint,printType) values(" + this.fpCode + ",'" + (this.factorType ?? "").Replace("'", "''") + "','" + (this.printerName ?? "").Replace("'", "''") + "'," + this.customerPK + "," + this.quantity + "," + this.isFishPrint + ",'" + (this.printType ?? "").Replace("'", "''") + "')");
         }
 
 
