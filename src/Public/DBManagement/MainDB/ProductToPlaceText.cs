@@ -25,7 +25,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into ProductToPlaceText(fpCode,depoPK,place,productPK) values(" + this.fpCode.ToString() + "," + this.depoPK.ToString() + ",'" + this.place + "'," + this.productPK.ToString() + ")");
+            MainAction.PublicIUD("insert into ProductToPlaceText(fpCode,depoPK,place,productPK) values(" + this.fpCode.ToString() + "," + this.depoPK.ToString() + ",'" + (this.place ?? "").Replace("'", "''") + "'," + this.productPK.ToString() + ")");
         }
 
 
