@@ -93,9 +93,9 @@ namespace Public.DBManagement.MainDB {
 
         public static void Insert(string ConnectionString) {
             // Columns and values are matched by position, so both lists change together. The three
-            // doubles are written with double.ToString. No value is quoted, because every field is
+            // doubles are written with the invariant culture. No value is quoted, because every field is
             // numeric.
-            MainAction.PublicIUD("insert into ProductToPriceType(code,priceTypeCode,productCode,fpCode,price,takhfifPrice,takhfifPercent) values(" + code.ToString() + "," + priceTypeCode.ToString() + "," + productCode.ToString() + "," + fpCode.ToString() + "," + price.ToString() + "," + takhfifPrice.ToString() + "," + takhfifPercent.ToString() + ")");
+            MainAction.PublicIUD("insert into ProductToPriceType(code,priceTypeCode,productCode,fpCode,price,takhfifPrice,takhfifPercent) values(" + code.ToString() + "," + priceTypeCode.ToString() + "," + productCode.ToString() + "," + fpCode.ToString() + "," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + takhfifPrice.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + takhfifPercent.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
         }
     }
 }
