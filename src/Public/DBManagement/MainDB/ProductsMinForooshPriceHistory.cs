@@ -24,13 +24,13 @@ namespace Public.DBManagement.MainDB
             ProductsMinForooshPriceHistory_price = 0;
         }
         /// <summary>
-        /// The price is a double formatted with the current culture's ToString, so a culture that
-        /// uses a comma as its decimal sign would write 12,5 and add an extra value to the list.
+        /// The price is a double formatted with the invariant culture, so the decimal sign is
+        /// always a dot and never adds an extra value to the list.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
             MainAction.PublicIUD(
-                                "insert into ProductsMinForooshPriceHistory(fpCode,productPK,date,time,price) values(" + ProductsMinForooshPriceHistory_fpCode.ToString() + "," + ProductsMinForooshPriceHistory_productPK.ToString() + ",'" + (ProductsMinForooshPriceHistory_date ?? "").Replace("'", "''") + "', '" + (ProductsMinForooshPriceHistory_time ?? "").Replace("'", "''") + "'," + ProductsMinForooshPriceHistory_price.ToString() + ")");
+                                "insert into ProductsMinForooshPriceHistory(fpCode,productPK,date,time,price) values(" + ProductsMinForooshPriceHistory_fpCode.ToString() + "," + ProductsMinForooshPriceHistory_productPK.ToString() + ",'" + (ProductsMinForooshPriceHistory_date ?? "").Replace("'", "''") + "', '" + (ProductsMinForooshPriceHistory_time ?? "").Replace("'", "''") + "'," + ProductsMinForooshPriceHistory_price.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
         }
     }
 }
