@@ -24,13 +24,13 @@ namespace Public.DBManagement.MainDB
             ProductsSalePriceHistory_price = 0;
         }
         /// <summary>
-        /// The price uses double.ToString with no culture given, so the decimal sign follows the
-        /// current culture when it lands in the SQL text.
+        /// The price uses double.ToString with the invariant culture, so the decimal sign is a dot
+        /// when it lands in the SQL text.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
             MainAction.PublicIUD(
-                                "insert into ProductsSalePriceHistory(fpCode,productPK,date,time,price) values(" + ProductsSalePriceHistory_fpCode.ToString() + "," + ProductsSalePriceHistory_productPK.ToString() + ",'" + (ProductsSalePriceHistory_date ?? "").Replace("'", "''") + "', '" + (ProductsSalePriceHistory_time ?? "").Replace("'", "''") + "'," + ProductsSalePriceHistory_price.ToString() + ")");
+                                "insert into ProductsSalePriceHistory(fpCode,productPK,date,time,price) values(" + ProductsSalePriceHistory_fpCode.ToString() + "," + ProductsSalePriceHistory_productPK.ToString() + ",'" + (ProductsSalePriceHistory_date ?? "").Replace("'", "''") + "', '" + (ProductsSalePriceHistory_time ?? "").Replace("'", "''") + "'," + ProductsSalePriceHistory_price.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
         }
     }
 }
