@@ -38,7 +38,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into ReceptionBasic(typePK,brandPK,modelPK,colorPK,customerPK,karkard,date,shasiNo,fpCode,active,sdPK) values(" + this.typePK + "," + this.brandPK + "," + this.modelPK + "," + this.colorPK + "," + this.customerPK + "," + this.karkard + ",'" + this.date + "','" + this.shasiNo + "'," + this.fpCode + "," + this.active + ",'" + this.sdPK + "')");
+            MainAction.PublicIUD("insert into ReceptionBasic(typePK,brandPK,modelPK,colorPK,customerPK,karkard,date,shasiNo,fpCode,active,sdPK) values(" + this.typePK + "," + this.brandPK + "," + this.modelPK + "," + this.colorPK + "," + this.customerPK + "," + this.karkard + ",'" + (this.date ?? "").Replace("'", "''") + "','" + (this.shasiNo ?? "").Replace("'", "''") + "'," + this.fpCode + "," + this.active + ",'" + (this.sdPK ?? "").Replace("'", "''") + "')");
         }
 
 
