@@ -235,8 +235,8 @@ namespace Public.DBManagement.MainDB
                     SHBodyRecycle.tafsili4 + ",\'" + 
                     SHBodyRecycle.description?.Replace("\'", "\'\'") + "\',\'" + 
                     SHBodyRecycle.atf?.Replace("\'", "\'\'") + "\'," + 
-                    SHBodyRecycle.bedehkar + "," + 
-                    SHBodyRecycle.bestankar + "," + 
+                    SHBodyRecycle.bedehkar.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + 
+                    SHBodyRecycle.bestankar.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + 
                     SHBodyRecycle.status + "," + 
                     SHBodyRecycle.type + "," + 
                     SHBodyRecycle.fpCode + "," + 
