@@ -25,8 +25,7 @@ namespace Public.DBManagement.MainDB
         static long noOfPrintReception;
         static long showDateTimeFactor;
         /// <summary>
-        /// This is null until assigned. Reset never assigns it, so it keeps any earlier value
-        /// across a Reset.
+        /// This is null until assigned. Reset sets it to an empty string.
         /// </summary>
         static string factorFooter;
         static long fpCode = 0;
@@ -243,7 +242,7 @@ namespace Public.DBManagement.MainDB
         #region ###REsetDefaults and Insert and  HelperFunctions
         /// <summary>
         /// Defaults here are 1 for both print counts and the date-time flag, and 0 for everything
-        /// else. factorFooter is left untouched.
+        /// else. factorFooter is set to an empty string.
         /// </summary>
         public static void Reset()
         {
@@ -251,6 +250,7 @@ namespace Public.DBManagement.MainDB
             noOfPrintFactor = 1;
             noOfPrintReception = 1;
             showDateTimeFactor = 1;
+            factorFooter = "";
             fpCode = 0;
             motorChar =0;
             shasiChar =0;
