@@ -125,10 +125,10 @@ namespace Public.DBManagement.MainDB
                     SettingEvberaMale.priceTypePK + "," + 
                     SettingEvberaMale.editService + "," + 
                     SettingEvberaMale.doStaticService + "," + 
-                    SettingEvberaMale.staticServicePrice + "," +
+                    SettingEvberaMale.staticServicePrice.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                     SettingEvberaMale.editHaml + "," +
                     SettingEvberaMale.doStaticHaml + "," +
-                    SettingEvberaMale.staticHamlPrice + "," +
+                    SettingEvberaMale.staticHamlPrice.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                     SettingEvberaMale.doAF + "," +
                     SettingEvberaMale.defualtCustomer + ")");
         }
