@@ -153,7 +153,7 @@ namespace Public.DBManagement.MainDB
 
 		
         /// <summary>
-        /// A double, written without quotes through the default ToString in Insert.
+        /// A double, written without quotes through the invariant-culture ToString in Insert.
         /// </summary>
         private static double height;
 		public static double SettingPrintFont_height
@@ -269,7 +269,7 @@ namespace Public.DBManagement.MainDB
 						","+ 
 						colorB.ToString()+ 
 						","+    
-						height.ToString()+ 
+						height.ToString(System.Globalization.CultureInfo.InvariantCulture)+ 
 						","+ 
 						canGrow.ToString()+ 
 						","+ 
