@@ -1,6 +1,7 @@
 namespace Public.DBManagement.MainDB
 {
     using System;
+    using System.Globalization;
     
     
     /// <summary>
@@ -21,7 +22,7 @@ namespace Public.DBManagement.MainDB
         
         /// <summary>
         /// The two doubles, multipleFactor and transparency, go into the statement unquoted, using
-        /// the default ToString of double.
+        /// the invariant-culture ToString of double.
         /// </summary>
         private static double multipleFactor;
         
@@ -129,8 +130,8 @@ namespace Public.DBManagement.MainDB
                     SettingPrintWaterMarkPic.fpCode + ",\'" + 
                     SettingPrintWaterMarkPic.source?.Replace("\'", "\'\'") + "\',\'" + 
                     SettingPrintWaterMarkPic.printCode?.Replace("\'", "\'\'") + "\'," +
-                    SettingPrintWaterMarkPic.multipleFactor + "," +
-                    SettingPrintWaterMarkPic.transparency + "," +
+                    SettingPrintWaterMarkPic.multipleFactor.ToString(CultureInfo.InvariantCulture) + "," +
+                    SettingPrintWaterMarkPic.transparency.ToString(CultureInfo.InvariantCulture) + "," +
                     SettingPrintWaterMarkPic.behind + "," +
                     SettingPrintWaterMarkPic.stretch + "," +
                     SettingPrintWaterMarkPic.tile + ",\'" +
