@@ -190,20 +190,20 @@ namespace Public.DBManagement.MainDB
 
         /// <summary>
         /// Fields are read here without the class prefix, which is the same static storage.
-        /// printLogo is written quoted through ToString, and nothing in this method escapes it. The
+        /// printLogo goes as a parameter, its bytes, or NULL (no logo) when null. The
         /// other strings have their quotes doubled.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into SettingPublic1(printLogo,fpCode,serverIP,serverDB,customization,customizationN" +
+            ParamSql.Execute("insert into SettingPublic1(printLogo,fpCode,serverIP,serverDB,customization,customizationN" +
                     "ame,brandShowType,brandCharacter,barcodeType,asnadPicPath,picSaveType,averageCal" +
                     "cType,showStatusInSoorathesab,posMethod,vahedPooli,decimalPrice,tolidSanadHesabd" +
-                    "aryType,createBarcodeAutoforProducts) values(\'" + printLogo?.ToString() + "\',"
+                    "aryType,createBarcodeAutoforProducts) values(@p0,"
                     + fpCode + ",\'" + SettingPublic1.serverIP?.Replace("\'", "\'\'") + "\',\'" + SettingPublic1.serverDB?.Replace("\'", "\'\'") + "\',"
                     + customization + ",\'" + customizationName?.Replace("\'", "\'\'") + "\',"
                     + brandShowType + ",\'" + brandCharacter?.Replace("\'", "\'\'") + "\',\'" + barcodeType?.Replace("\'", "\'\'") + "\',\'" + asnadPicPath?.Replace("\'", "\'\'") + "\',\'" + picSaveType?.Replace("\'", "\'\'") + "\',\'" + averageCalcType?.Replace("\'", "\'\'") + "\',"
                     + showStatusInSoorathesab + ",\'" + posMethod?.Replace("\'", "\'\'") + "\',\'" + vahedPooli?.Replace("\'", "\'\'") + "\',"
-                    + decimalPrice + "," + tolidSanadHesabdariType + "," + createBarcodeAutoforProducts + ")");
+                    + decimalPrice + "," + tolidSanadHesabdariType + "," + createBarcodeAutoforProducts + ")", (object)printLogo ?? DBNull.Value);
         }
     }
 }
