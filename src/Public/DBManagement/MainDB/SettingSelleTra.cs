@@ -615,8 +615,8 @@ namespace Public.DBManagement.MainDB
         }
 
         /// <summary>
-        /// This is the only double in the class. Insert writes it with the default ToString, so a
-        /// fractional part appears in the statement exactly as that call formats it.
+        /// This is the only double in the class. Insert writes it with the invariant culture, so a
+        /// fractional part always appears in the statement with a dot as the separator.
         /// </summary>
         private static double mfMinPrice;
         public static double SettingSelleTra_mfMinPrice
@@ -775,6 +775,7 @@ namespace Public.DBManagement.MainDB
             factorKharidTasviyehDays = 0;
             factorKharidTasviyehShow = 0;
             showTasviyehDate = 0;
+            userCanChangeForooshPrice = 0;
             mfMinPrice = 0;
             changeForooshPriceArziAuto = 0;
             changeForooshPriceArziAutoRound = 0;
@@ -991,7 +992,7 @@ namespace Public.DBManagement.MainDB
             ","+ 
             showTasviyehDate.ToString()+
             ","+ 
-            mfMinPrice.ToString()+
+            mfMinPrice.ToString(System.Globalization.CultureInfo.InvariantCulture)+
             ","+
             changeForooshPriceArziAuto.ToString()+
             "," +
