@@ -29,7 +29,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into SpecialCodes(source,fpCode,kolPK,moeenPK,tafsili1PK,tafsili2PK,tafsili3PK,tafsili4PK) values('" + this.source + "'," + this.fpCode + "," + this.kolPK + "," + this.moeenPK + "," + this.tafsili1PK + "," + this.tafsili2PK + "," + this.tafsili3PK + "," + this.tafsili4PK + ")");
+            MainAction.PublicIUD("insert into SpecialCodes(source,fpCode,kolPK,moeenPK,tafsili1PK,tafsili2PK,tafsili3PK,tafsili4PK) values('" + (this.source ?? "").Replace("'", "''") + "'," + this.fpCode + "," + this.kolPK + "," + this.moeenPK + "," + this.tafsili1PK + "," + this.tafsili2PK + "," + this.tafsili3PK + "," + this.tafsili4PK + ")");
         }
 
 
