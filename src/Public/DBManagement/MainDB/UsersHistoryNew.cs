@@ -44,7 +44,12 @@ namespace Public.DBManagement.MainDB
             catch { ip = ""; computerName = ""; }
 
             MainAction ac = new MainAction();
-            ac.PublicIUDThread("insert into UsersHistory(date,time,userPK,userName,description,fpCode,source,ip,computerName,macAddress) values('" + this.date + "','" + this.time + "'," + this.userPK + ",'" + this.userName + "','" + this.description + "'," + this.fpCode + ",'" + this.source + "','" + this.ip + "','" + this.computerName + "','" + PublicVars.macAddress + "')", ConnectionString);
+            ac.PublicIUDThread("insert into UsersHistory(date,time,userPK,userName,description,fpCode,source,ip,computerName,macAddress) values('" + Esc(this.date) + "','" + Esc(this.time) + "'," + this.userPK + ",'" + Esc(this.userName) + "','" + Esc(this.description) + "'," + this.fpCode + ",'" + Esc(this.source) + "','" + Esc(this.ip) + "','" + Esc(this.computerName) + "','" + Esc(PublicVars.macAddress) + "')", ConnectionString);
+        }
+
+        private static string Esc(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
         }
     }
 }
