@@ -44,7 +44,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into Vam(fpCode,contactPK,date,startDate,vamEvery,vamDateType,vamPrice,vamKarmozd,vamSood,vamTotalPrice,vamAqsatNo,factorPK,zamenPK,description) values(" + this.fpCode + "," + this.contactPK + ",'" + this.date + "','" + this.startDate + "'," + this.vamEvery + ",'" + this.vamDateType + "'," + this.vamPrice + "," + this.vamKarmozd + "," + this.vamSood + "," + this.vamTotalPrice + ",'" + this.vamAqsatNo + "'," + this.factorPK + "," + this.zamenPK + ",'" + this.description + "')");
+            MainAction.PublicIUD("insert into Vam(fpCode,contactPK,date,startDate,vamEvery,vamDateType,vamPrice,vamKarmozd,vamSood,vamTotalPrice,vamAqsatNo,factorPK,zamenPK,description) values(" + this.fpCode + "," + this.contactPK + ",'" + this.date + "','" + this.startDate + "'," + this.vamEvery + ",'" + this.vamDateType + "'," + this.vamPrice + "," + this.vamKarmozd + "," + this.vamSood + "," + this.vamTotalPrice + ",'" + this.vamAqsatNo + "'," + this.factorPK + "," + this.zamenPK + ",'" + this.description?.Replace("'", "''") + "')");
         }
 
 
