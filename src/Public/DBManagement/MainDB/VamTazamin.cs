@@ -23,7 +23,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into Vam(fpCode,vamPK,description,contactType) values(" + this.fpCode + "," + this.vamPK + ",'" + this.description + "','" + this.contactType + "')");
+            MainAction.PublicIUD("insert into Vam(fpCode,vamPK,description,contactType) values(" + this.fpCode + "," + this.vamPK + ",'" + (this.description ?? "").Replace("'", "''") + "','" + (this.contactType ?? "").Replace("'", "''") + "')");
         }
 
 
