@@ -44,6 +44,7 @@ namespace Public.DBManagement.MainDB.Web
             ProductToProperty.name = "";
             ProductToProperty.propertyPK = 0;
             ProductToProperty.productPK = 0;
+            ProductToProperty.mainProperty = 0;
         }
 
         /// <summary>
