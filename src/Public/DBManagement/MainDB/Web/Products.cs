@@ -274,7 +274,7 @@ namespace Public.DBManagement.MainDB.Web
                                  code.ToString() + "," +
                                  pkHesabdari.ToString() + "," +
                                  "'" + (serial ?? "").Replace("'", "''") + "'," +
-                                 minForooshPrice.ToString() + "," +
+                                 minForooshPrice.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                                  active.ToString() + "," +
                                  brand1PK.ToString() + "," +
                                  brand2PK.ToString() + "," +
