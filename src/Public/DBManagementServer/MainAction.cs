@@ -16,12 +16,18 @@ namespace Public.DBManagementServer
             {
                 SqlConnection cnnSQL = new SqlConnection(PublicVars.publicConStringServer);
                 cnnSQL.Open();
-                SqlCommand cmd = new SqlCommand();
-                cmd.CommandText = query;
-                cmd.Connection = cnnSQL;
-                cmd.ExecuteNonQuery();
-                // If ExecuteNonQuery throws, this line is skipped and the connection is left open.
-                cnnSQL.Close();
+                try
+                {
+                    SqlCommand cmd = new SqlCommand();
+                    cmd.CommandText = query;
+                    cmd.Connection = cnnSQL;
+                    cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    // The connection is closed even if ExecuteNonQuery throws.
+                    cnnSQL.Close();
+                }
             }
 
         }
@@ -46,10 +52,16 @@ namespace Public.DBManagementServer
                 cmd.Parameters.Add(paramData);
 
 
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
-                myConnection.Close();
-                myConnection.Dispose();
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    cmd.Dispose();
+                    myConnection.Close();
+                    myConnection.Dispose();
+                }
             }
         }
 
@@ -73,10 +85,16 @@ namespace Public.DBManagementServer
                 cmd.Parameters.Add(paramData);
 
 
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
-                myConnection.Close();
-                myConnection.Dispose();
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    cmd.Dispose();
+                    myConnection.Close();
+                    myConnection.Dispose();
+                }
             }
         }
 
