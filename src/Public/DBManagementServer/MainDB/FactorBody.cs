@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace Public.DBManagementServer.MainDB
 {
@@ -209,15 +210,15 @@ namespace Public.DBManagementServer.MainDB
         }
 
         /// <summary>
-        /// Numbers are written with ToString() under the current culture. A double like 2.5 under a
-        /// culture that uses comma decimals becomes "2,5", which adds an extra value to the VALUES
-        /// list. The column order must match the value order exactly: afPercent and afPrice come
+        /// Numbers are written with ToString(); doubles use the invariant culture, so a double like
+        /// 2.5 is written as "2.5" whatever the current culture.
+        /// The column order must match the value order exactly: afPercent and afPrice come
         /// after fpCode, not next to af. ConnectionString is not used.
         /// </summary>
         public static void Insert(string ConnectionString)
         {
             MainAction.PublicIUD("insert into FactorBody(headerCode,productName,depoPK,unitPK,bigUnitquantity,littleUnitQuantity,uniqPrice,totalPrice1,takhfifType,takhfifPrice,totalPrice2,af,totalPrice3,description,fpCode,afPercent,afPrice,quantity,recordType,CyleNiaUserPK,CyleNiaSherkatPercent,CyleNiaTamirkarPercent)" + 
-                " values(" + headerCode.ToString() + ",'" + Quote(productName) + "'," + depoPK.ToString() + "," + unitPK.ToString() + "," + bigUnitquantity.ToString() + "," + littleUnitQuantity.ToString() + "," + uniqPrice.ToString() + "," + totalPrice1.ToString() + "," + takhfifType.ToString() + "," + takhfifPrice.ToString() + "," + totalPrice2.ToString() + "," + af.ToString() + "," + totalPrice3.ToString() + ",'" + Quote(description) + "'," + fpCode.ToString() + "," + afPercent.ToString() + "," + afPrice.ToString() + "," + quantity.ToString() + ",'" + Quote(recordType) + "'," + cyleNiaUserPK.ToString() + "," + cyleNiaSherkatPercent.ToString() + "," + cyleNiaTamirkarPercent.ToString() + ")");
+                " values(" + headerCode.ToString() + ",'" + Quote(productName) + "'," + depoPK.ToString() + "," + unitPK.ToString() + "," + bigUnitquantity.ToString(CultureInfo.InvariantCulture) + "," + littleUnitQuantity.ToString(CultureInfo.InvariantCulture) + "," + uniqPrice.ToString() + "," + totalPrice1.ToString() + "," + takhfifType.ToString() + "," + takhfifPrice.ToString() + "," + totalPrice2.ToString() + "," + af.ToString() + "," + totalPrice3.ToString() + ",'" + Quote(description) + "'," + fpCode.ToString() + "," + afPercent.ToString(CultureInfo.InvariantCulture) + "," + afPrice.ToString(CultureInfo.InvariantCulture) + "," + quantity.ToString(CultureInfo.InvariantCulture) + ",'" + Quote(recordType) + "'," + cyleNiaUserPK.ToString() + "," + cyleNiaSherkatPercent.ToString(CultureInfo.InvariantCulture) + "," + cyleNiaTamirkarPercent.ToString(CultureInfo.InvariantCulture) + ")");
 
         }
         #endregion
