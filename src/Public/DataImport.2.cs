@@ -163,7 +163,7 @@ namespace Public
                                 dataValidateOK = false;
                                 return;
                             }
-                            else if (!Class1.IsNumber(grid1["code", row].Value.ToString()))
+                            else if (!double.TryParse(grid1[co, row].Value.ToString(), out _))
                             {
                                 MessageBox.Show("مقدار شمارش شده در خط " + (row + 1).ToString() + "عدد نیست",
                                     "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning,
@@ -171,7 +171,7 @@ namespace Public
                                 dataValidateOK = false;
                                 return;
                             }
-                            else if (Convert.ToInt64(grid1["code", row].Value) < 0)
+                            else if (Convert.ToDouble(grid1[co, row].Value) < 0)
                             {
                                 MessageBox.Show("مقدار شمارش شده در خط " + (row + 1).ToString() + "کوچکتر از صفر است",
                                     "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning,
