@@ -25,7 +25,7 @@ namespace Public
 
                 // Adding Count empty rows at once lets row i of grid2 be filled from row i of t by
                 // index.
-                grid2.Rows.Add(t.Rows.Count);
+                if (t.Rows.Count > 0) grid2.Rows.Add(t.Rows.Count);
 
                 for (int i = 0; i < t.Rows.Count; i++)
                 {
