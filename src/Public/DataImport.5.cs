@@ -342,7 +342,6 @@ namespace Public
                                                         // second one. The delete only runs when the quantity
                                                         // is above zero, so a zero cell leaves existing
                                                         // stock untouched.
-                                                        DBManagement.MainAction.PublicIUD("delete from ProductsAvvaleDore where productPK = " + productPK.ToString() + " and depoPK = " + DataTable1.Rows[j]["pk"].ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                                         long ArzPk = 0;
                                                         try
                                                         {
@@ -402,8 +401,9 @@ namespace Public
                                                             ProductsAvvaleDore.ProductsAvvaleDore_uniqPriceArzi = Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-uniqPriceArzi", i].Value);
                                                         }
                                                         ProductsAvvaleDore.ProductsAvvaleDore_arzPK = ArzPk;
+                                                        DBManagement.MainAction.PublicIUD("delete from ProductsAvvaleDore where productPK = " + productPK.ToString() + " and depoPK = " + DataTable1.Rows[j]["pk"].ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                                         ProductsAvvaleDore.Insert(PublicVars.publicConString);
-                                                        if (changeForooshPriceArziAuto)
+                                                        if (changeForooshPriceArziAuto && grid1.Columns.Contains(DataTable1.Rows[j]["pk"].ToString() + "-uniqPriceArzi"))
                                                         {
                                                             Functions1.ChangeArziForooshPrice(productPK, ArzPk, Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-uniqPriceArzi", i].Value), true, false);
                                                         }
@@ -494,8 +494,12 @@ namespace Public
                         progressBar1.Maximum = grid1.Rows.Count;
                         for (int i = 0; i < grid1.Rows.Count; i = i + 1)
                         {
-                            // This branch imports every grid row, since it has no tik check. The
+                            // Only ticked rows are imported, as in the other branches. The
                             // history row is written before the contact itself.
+                            if (!Convert.ToBoolean(grid1["tik", i].Value))
+                            {
+                                continue;
+                            }
                             UsersHistory.Reset();
                             UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
                             UsersHistory.UsersHistory_description = " ورود سرنخ از اکسل | " + (GetColValue("haname", i) + " " + GetColValue("haFamily", i) + " " + GetColValue("honame", i) + " " + GetColValue("hamobile", i) + " " + GetColValue("haworktel", i)).Trim();
@@ -974,9 +978,6 @@ namespace Public
                                             if (Convert.ToDouble(grid1[depoes.Rows[i]["pk"].ToString() +
                                                 "-quantity", j].Value) > 0)
                                             {
-                                                DBManagement.MainAction.PublicIUD("delete from ProductsAvvaleDore where productPK = " +
-                                                    productPK.ToString() + " and depoPK = " + depoes.Rows[i]["pk"].ToString() +
-                                                    " and fpCode = " + PublicVars.fpCode.ToString());
                                                 long ArzPk = 0;
                                                 if (grid1.Columns.Contains(depoes.Rows[i]["pk"].ToString() +
                                                     "-arz"))
@@ -1030,9 +1031,12 @@ namespace Public
                                                         "-uniqPriceArzi", j].Value);
                                                 }
                                                 ProductsAvvaleDore.ProductsAvvaleDore_arzPK = ArzPk;
+                                                DBManagement.MainAction.PublicIUD("delete from ProductsAvvaleDore where productPK = " +
+                                                    productPK.ToString() + " and depoPK = " + depoes.Rows[i]["pk"].ToString() +
+                                                    " and fpCode = " + PublicVars.fpCode.ToString());
                                                 ProductsAvvaleDore.Insert(PublicVars.publicConString);
 
-                                                if (changeForooshPriceArziAuto)
+                                                if (changeForooshPriceArziAuto && grid1.Columns.Contains(depoes.Rows[i]["pk"].ToString() + "-uniqPriceArzi"))
                                                 {
                                                     Functions1.ChangeArziForooshPrice(productPK, ArzPk, Convert.ToDouble(grid1[depoes.Rows[i]["pk"]
                                                         .ToString() + "-uniqPriceArzi", j].Value), true, changeForooshPriceArziAutoRound);
