@@ -496,7 +496,7 @@ namespace Public
                                 // The pk used for posting is read with maxNumber straight after
                                 // Insert. This call must stay directly after the insert it refers
                                 // to.
-                                long pk = cls.maxNumber("pk", "anbarToAnbar", PublicVars.fpCode, PublicVars.publicConString);
+                                long pk = cls.maxNumber("pk", "anbarToAnbar", PublicVars.fpCode, PublicVars.publicConString) - 1;
                                 DataTable dtSodoor = new System.Data.DataTable();
                                 // An empty table is passed in and the accounting entries are
                                 // posted per transfer row, right after that row is saved.
