@@ -173,6 +173,7 @@ namespace Public
                 }
                 DepoSearch1 depoSearch1 = new DepoSearch1("dataimport", proFirm);
                 depoSearch1.ShowDialog();
+                depoSearch1.Dispose();
                 // depoName and depoPk are read once the dialog closes. Value gets the display text
                 // and Tag gets the key.
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "deposource")
@@ -195,6 +196,7 @@ namespace Public
                 // This static date is set before the dialog is shown.
                 ProductSearch1.factorDate = Class1.GetCurrentDate();
                 productSearch1.ShowDialog();
+                productSearch1.Dispose();
                 // Only the cell in the current column is filled, and productPk always goes to its
                 // Tag.
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "code")
