@@ -24,6 +24,8 @@ namespace Public
     {
 
         string source;
+        // The thread's culture before the first file was read, given back when the screen closes.
+        CultureInfo culture;
         /// <summary>
         /// Static, so these values are shared by every open DataImport window.
         /// </summary>
@@ -42,10 +44,10 @@ namespace Public
 
         private void toolStripButton11_Click(object sender, EventArgs e)
         {
+            Microsoft.Office.Interop.Excel.Application app = null;
+            Microsoft.Office.Interop.Excel.Workbook wb = null;
             try
             {
-                Microsoft.Office.Interop.Excel.Application app = null;
-                Microsoft.Office.Interop.Excel.Workbook wb = null;
                 Microsoft.Office.Interop.Excel.Worksheet ws;
                 Microsoft.Office.Interop.Excel.Range range;
 
@@ -55,10 +57,11 @@ namespace Public
                 var filePath = ofd.FileName;
 
                 app = new Microsoft.Office.Interop.Excel.Application();
-                var culture = Thread.CurrentThread.CurrentCulture;
                 // The thread culture is switched to en-US before the workbook is opened, since
                 // Excel interop calls can fail when the thread culture differs from Excel's own.
-                // It also makes the Value2.ToString() calls below format numbers as en-US.
+                // It also makes the Value2.ToString() calls below format numbers as en-US; the save
+                // reads them back, so the user's culture comes back when the screen closes.
+                if (culture == null) culture = Thread.CurrentThread.CurrentCulture;
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 wb = app.Workbooks.Open(filePath, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
                 ws = (Microsoft.Office.Interop.Excel.Worksheet)wb.Worksheets[1];
@@ -75,8 +78,8 @@ namespace Public
                 for (int x = 0; x < range.Columns.Count; x++)
                 {
                     grid1.Columns.Add(x.ToString(), "");
-                    grid1.Columns[x].DefaultCellStyle.Font = font1;
-                    grid1.Columns[x].ReadOnly = true;
+                    grid1.Columns[x + 1].DefaultCellStyle.Font = font1;
+                    grid1.Columns[x + 1].ReadOnly = true;
                 }
                 // UsedRange row count includes the header, so a sheet of 11 rows gives 10 grid
                 // rows. A sheet with only a header asks for 0 rows, which Rows.Add rejects, and
@@ -110,6 +113,17 @@ namespace Public
             {
                 MessageBox.Show(r.Message);
             }
+            finally
+            {
+                if (wb != null) wb.Close(false, Type.Missing, Type.Missing);
+                if (app != null) app.Quit();
+            }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (culture != null) Thread.CurrentThread.CurrentCulture = culture;
+            base.OnFormClosed(e);
         }
         /// <summary>
         /// Labels the current grid1 column with the field in grid2's current row. Both grids need a
