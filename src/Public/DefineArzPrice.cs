@@ -17,6 +17,8 @@ public class DefineArzPrice : Form
 
 	private string oldArz = string.Empty;
 
+	private string editPk = string.Empty;
+
 	private Telerik.WinControls.UI.RadDropDownList radDropDownList1;
 
 	private System.Windows.Forms.Label label49;
@@ -126,9 +128,10 @@ public class DefineArzPrice : Form
 				break;
 			}
 		}
-		// SelectedItem is null if no list item's Tag matched the row's arzPK, and this line would
-		// then throw.
-		oldArz = radDropDownList1.SelectedItem.Text;
+		// SelectedItem is null if no list item's Tag matched the row's arzPK, and the old currency
+		// name is then left empty.
+		oldArz = radDropDownList1.SelectedItem?.Text ?? string.Empty;
+		editPk = grid1["pk", grid1.CurrentCell.RowIndex].Value?.ToString();
 		oldPrice = grid1["price", grid1.CurrentCell.RowIndex].Value.ToString();
 		oldDate = grid1["date", grid1.CurrentCell.RowIndex].Value.ToString();
 		// Assumes the grid's date text has a 10-character date, one separator, then HH:mm at index
@@ -259,10 +262,9 @@ public class DefineArzPrice : Form
 					DBManagement.MainDB.UsersHistory.UsersHistory_source = "defimearzpriceedit";
 					DBManagement.MainDB.UsersHistory.Insert(PublicVars.publicConString);
 					// The update runs only after the history row is inserted, so if the update
-					// fails, the history still records an edit. The row's pk comes from the grid's
-					// current cell, so moving the selection after Grid1_Select changes which row
-					// gets updated.
-					DBManagement.MainAction.PublicIUD("update arzPrice set arzPK = " + radDropDownList1.SelectedItem.Tag?.ToString() + ",date = '" + calendar2.GetDate() + " " + time21.GetTime() + "',price = " + nTextBox1.SimpleText + " where pk = " + grid1["PK", grid1.CurrentCell.RowIndex].Value?.ToString() + " and fpcode = " + PublicVars.fpCode);
+					// fails, the history still records an edit. The row's pk is the one taken when
+					// Grid1_Select loaded the row into the form.
+					DBManagement.MainAction.PublicIUD("update arzPrice set arzPK = " + radDropDownList1.SelectedItem.Tag?.ToString() + ",date = '" + calendar2.GetDate() + " " + time21.GetTime() + "',price = " + nTextBox1.SimpleText + " where pk = " + editPk + " and fpcode = " + PublicVars.fpCode);
 					Grid1_Refresh();
 					Class1.SuccessMessage();
 				}
