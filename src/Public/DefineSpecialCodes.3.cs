@@ -12,10 +12,13 @@ namespace Public
     {
         private void listBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Any failure here, such as a null relatedpk or a missing code column, is swallowed,
+            // Any failure here, such as a missing code column, is swallowed,
             // and whatever was loaded before that point stays on screen.
             try
             {
+                if (listBox2.SelectedIndex < 0)
+                    return;
+
                 wichSelect = "button";
 
                 DataTable dt = new DataTable();
@@ -59,7 +62,7 @@ namespace Public
                 oldName = dt.Rows[0]["name"].ToString();
                 textBox1.Tag = dt.Rows[0]["pk"].ToString();
                 nTextBox1.Text = dt.Rows[0]["avaleDorePrice"].ToString();
-                relatedCode = Convert.ToInt64(dt.Rows[0]["relatedpk"]);
+                relatedCode = Convert.IsDBNull(dt.Rows[0]["relatedpk"]) ? 0 : Convert.ToInt64(dt.Rows[0]["relatedpk"]);
 
                 if (listBox1.SelectedIndex == 1)
                 {
