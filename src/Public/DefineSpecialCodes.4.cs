@@ -173,8 +173,8 @@ namespace Public
         /// Deletes the selected item from listBox2. listBox1 index 0 means a cash box (evbera) and
         /// index 1 means one of our banks (bank1). textBox1.Tag holds the selected record's pk, and
         /// every query below is built from it. The two permission blocks run one after the other on
-        /// every click. A missing evberaDel right therefore shows the "not allowed" message even
-        /// when a bank is selected, and the same holds for bank1Del when a cash box is selected.
+        /// every click. Each block shows the "not allowed" message only when its own kind of item
+        /// is selected in listBox1.
         /// </summary>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
@@ -366,7 +366,7 @@ namespace Public
                     }
                 }
             }
-            else
+            else if (listBox1.SelectedIndex == 0)
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -542,10 +542,9 @@ namespace Public
                     }
                 }
             }
-            else
+            else if (listBox1.SelectedIndex == 1)
             {
-                // Shown whenever bank1Del access is missing, even if a cash box was just handled
-                // above.
+                // Shown when bank1Del access is missing and a bank is selected.
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
