@@ -624,9 +624,10 @@ public partial class DefineSpecialCodes : Form
 		}
 		if (listBox1.SelectedIndex == 42)
 		{
-			// This table also holds the bkhadamat columns written by index 44. Because this branch
-			// deletes the period's whole row before inserting, a save here removes the values
-			// stored by index 44 for the same period.
+			// This table also holds the bkhadamat columns written by index 44. This branch deletes
+			// the period's whole row before inserting, so the values stored by index 44 for the
+			// same period are read first and carried into the new row.
+			DataTable dataTable7 = MainAction.PublicSelect("select * from CyleniaTamirkarDefCodes where fpCode = " + PublicVars.fpCode.ToString());
 			MainAction.PublicIUD("delete from CyleniaTamirkarDefCodes where fpCode = " + PublicVars.fpCode.ToString());
 			MainDB.CyleniaTamirkarDefCodes.Reset();
 			MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_fpCode = PublicVars.fpCode;
@@ -636,6 +637,16 @@ public partial class DefineSpecialCodes : Form
 			MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_tafsili2 = Convert.ToInt64(LTafsili2_1.Tag);
 			MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_tafsili3 = Convert.ToInt64(LTafsili3_1.Tag);
 			MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_tafsili4 = Convert.ToInt64(LTafsili4_1.Tag);
+			if (dataTable7.Rows.Count > 0)
+			{
+				DataRow oldRow = dataTable7.Rows[0];
+				if (oldRow["bkhadamatKol"] != DBNull.Value) MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_bkhadamatKol = Convert.ToInt64(oldRow["bkhadamatKol"]);
+				if (oldRow["bkhadamatMoeen"] != DBNull.Value) MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_bkhadamatMoeen = Convert.ToInt64(oldRow["bkhadamatMoeen"]);
+				if (oldRow["bkhadamatTafsili1"] != DBNull.Value) MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_bkhadamatTafsili1 = Convert.ToInt64(oldRow["bkhadamatTafsili1"]);
+				if (oldRow["bkhadamatTafsili2"] != DBNull.Value) MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_bkhadamatTafsili2 = Convert.ToInt64(oldRow["bkhadamatTafsili2"]);
+				if (oldRow["bkhadamatTafsili3"] != DBNull.Value) MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_bkhadamatTafsili3 = Convert.ToInt64(oldRow["bkhadamatTafsili3"]);
+				if (oldRow["bkhadamatTafsili4"] != DBNull.Value) MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_bkhadamatTafsili4 = Convert.ToInt64(oldRow["bkhadamatTafsili4"]);
+			}
 			MainDB.CyleniaTamirkarDefCodes.Insert(PublicVars.publicConString);
 		}
 		if (listBox1.SelectedIndex == 43)
