@@ -42,11 +42,11 @@ namespace Public
                     this.LMoeen.Text = Class1.GetMoeenCode(Convert.ToInt64(table.Rows[0]["moeen"]), PublicVars.fpCode) + "-" + Class1.GetMoeenDescription(Convert.ToInt64(table.Rows[0]["moeen"]), Convert.ToInt64(table.Rows[0]["kol"]), PublicVars.fpCode);
                     this.LTafsili1.Tag = table.Rows[0]["tafsili1"].ToString();
                     this.LTafsili1.Text = Class1.GetTafsili1Code(Convert.ToInt64(table.Rows[0]["tafsili1"]), PublicVars.fpCode) + "-" + Class1.GetTafsili1Description(Convert.ToInt64(table.Rows[0]["tafsili1"]), PublicVars.fpCode);
-                    this.LTafsili2.Tag = table.Rows[table.Rows.Count - 1]["tafsili2"].ToString();
+                    this.LTafsili2.Tag = table.Rows[0]["tafsili2"].ToString();
                     this.LTafsili2.Text = Class1.GetTafsili2Code(Convert.ToInt64(table.Rows[0]["tafsili2"]), PublicVars.fpCode) + "-" + Class1.GetTafsili2Description(Convert.ToInt64(table.Rows[0]["tafsili2"]), PublicVars.fpCode);
-                    this.LTafsili3.Tag = table.Rows[table.Rows.Count - 1]["tafsili3"].ToString();
+                    this.LTafsili3.Tag = table.Rows[0]["tafsili3"].ToString();
                     this.LTafsili3.Text = Class1.GetTafsili3Code(Convert.ToInt64(table.Rows[0]["tafsili3"]), PublicVars.fpCode) + "-" + Class1.GetTafsili3Description(Convert.ToInt64(table.Rows[0]["tafsili3"]), PublicVars.fpCode);
-                    this.LTafsili4.Tag = table.Rows[table.Rows.Count - 1]["tafsili4"].ToString();
+                    this.LTafsili4.Tag = table.Rows[0]["tafsili4"].ToString();
                     this.LTafsili4.Text = Class1.GetTafsili4Code(Convert.ToInt64(table.Rows[0]["tafsili4"]), PublicVars.fpCode) + "-" + Class1.GetTafsili4Description(Convert.ToInt64(table.Rows[0]["tafsili4"]), PublicVars.fpCode);
                 }
                 // The hidden listBox1 still chooses the target: index 1 makes the move buttons
@@ -79,11 +79,11 @@ namespace Public
                     this.LMoeen.Text = Class1.GetMoeenCode(Convert.ToInt64(table.Rows[0]["moeen"]), PublicVars.fpCode) + "-" + Class1.GetMoeenDescription(Convert.ToInt64(table.Rows[0]["moeen"]), Convert.ToInt64(table.Rows[0]["kol"]), PublicVars.fpCode);
                     this.LTafsili1.Tag = table.Rows[0]["tafsili1"].ToString();
                     this.LTafsili1.Text = Class1.GetTafsili1Code(Convert.ToInt64(table.Rows[0]["tafsili1"]), PublicVars.fpCode) + "-" + Class1.GetTafsili1Description(Convert.ToInt64(table.Rows[0]["tafsili1"]), PublicVars.fpCode);
-                    this.LTafsili2.Tag = table.Rows[table.Rows.Count - 1]["tafsili2"].ToString();
+                    this.LTafsili2.Tag = table.Rows[0]["tafsili2"].ToString();
                     this.LTafsili2.Text = Class1.GetTafsili2Code(Convert.ToInt64(table.Rows[0]["tafsili2"]), PublicVars.fpCode) + "-" + Class1.GetTafsili2Description(Convert.ToInt64(table.Rows[0]["tafsili2"]), PublicVars.fpCode);
-                    this.LTafsili3.Tag = table.Rows[table.Rows.Count - 1]["tafsili3"].ToString();
+                    this.LTafsili3.Tag = table.Rows[0]["tafsili3"].ToString();
                     this.LTafsili3.Text = Class1.GetTafsili3Code(Convert.ToInt64(table.Rows[0]["tafsili3"]), PublicVars.fpCode) + "-" + Class1.GetTafsili3Description(Convert.ToInt64(table.Rows[0]["tafsili3"]), PublicVars.fpCode);
-                    this.LTafsili4.Tag = table.Rows[table.Rows.Count - 1]["tafsili4"].ToString();
+                    this.LTafsili4.Tag = table.Rows[0]["tafsili4"].ToString();
                     this.LTafsili4.Text = Class1.GetTafsili4Code(Convert.ToInt64(table.Rows[0]["tafsili4"]), PublicVars.fpCode) + "-" + Class1.GetTafsili4Description(Convert.ToInt64(table.Rows[0]["tafsili4"]), PublicVars.fpCode);
                 }
                 // Index 0 routes the move buttons' priority updates to the evbera table.
@@ -226,7 +226,7 @@ namespace Public
                         }
                         else
                         {
-                            this.dep.RemoveAt(this.listBox2.SelectedIndex - 1);
+                            this.dep.RemoveAt(this.listBox2.SelectedIndex);
                         }
                         // The selection follows the item to its new, lower position.
                         num = this.listBox2.SelectedIndex + 1;
