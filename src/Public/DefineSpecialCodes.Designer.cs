@@ -147,6 +147,12 @@ namespace Public
                         sourcePK = Class.maxNumber("pk", "bank1", PublicVars.fpCode, PublicVars.publicConString);
                     }
 
+                    if ((listBox1.SelectedIndex == 0 && !Convert.ToBoolean(Class1.HasAccessIUD("sandoqnew"))) || (listBox1.SelectedIndex == 1 && !Convert.ToBoolean(Class1.HasAccessIUD("bank1new"))))
+                    {
+                        MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
+
                     Class1.CreateMaliCodes2(Convert.ToInt64(LKol.Tag), Convert.ToInt64(LMoeen.Tag), Convert.ToInt64(LTafsili1.Tag), Convert.ToInt64(LTafsili2.Tag), Convert.ToInt64(LTafsili3.Tag), Convert.ToInt64(LTafsili4.Tag), newCode, textBox1.Text.Trim(), text2, sourcePK, PublicVars.fpCode);
                     kol = Convert.ToInt64(LKol.Tag);
                     moeen = Convert.ToInt64(LMoeen.Tag);
@@ -378,11 +384,11 @@ namespace Public
                     LMoeen.Text = Class1.GetMoeenCode(Convert.ToInt64(dataTable.Rows[0]["moeen"]), PublicVars.fpCode) + "-" + Class1.GetMoeenDescription(Convert.ToInt64(dataTable.Rows[0]["moeen"]), Convert.ToInt64(dataTable.Rows[0]["kol"]), PublicVars.fpCode);
                     LTafsili1.Tag = dataTable.Rows[0]["tafsili1"].ToString();
                     LTafsili1.Text = Class1.GetTafsili1Code(Convert.ToInt64(dataTable.Rows[0]["tafsili1"]), PublicVars.fpCode) + "-" + Class1.GetTafsili1Description(Convert.ToInt64(dataTable.Rows[0]["tafsili1"]), PublicVars.fpCode);
-                    LTafsili2.Tag = dataTable.Rows[dataTable.Rows.Count - 1]["tafsili2"].ToString();
+                    LTafsili2.Tag = dataTable.Rows[0]["tafsili2"].ToString();
                     LTafsili2.Text = Class1.GetTafsili2Code(Convert.ToInt64(dataTable.Rows[0]["tafsili2"]), PublicVars.fpCode) + "-" + Class1.GetTafsili2Description(Convert.ToInt64(dataTable.Rows[0]["tafsili2"]), PublicVars.fpCode);
-                    LTafsili3.Tag = dataTable.Rows[dataTable.Rows.Count - 1]["tafsili3"].ToString();
+                    LTafsili3.Tag = dataTable.Rows[0]["tafsili3"].ToString();
                     LTafsili3.Text = Class1.GetTafsili3Code(Convert.ToInt64(dataTable.Rows[0]["tafsili3"]), PublicVars.fpCode) + "-" + Class1.GetTafsili3Description(Convert.ToInt64(dataTable.Rows[0]["tafsili3"]), PublicVars.fpCode);
-                    LTafsili4.Tag = dataTable.Rows[dataTable.Rows.Count - 1]["tafsili4"].ToString();
+                    LTafsili4.Tag = dataTable.Rows[0]["tafsili4"].ToString();
                     LTafsili4.Text = Class1.GetTafsili4Code(Convert.ToInt64(dataTable.Rows[0]["tafsili4"]), PublicVars.fpCode) + "-" + Class1.GetTafsili4Description(Convert.ToInt64(dataTable.Rows[0]["tafsili4"]), PublicVars.fpCode);
                 }
             }
@@ -398,11 +404,11 @@ namespace Public
                     LMoeen.Text = Class1.GetMoeenCode(Convert.ToInt64(dataTable.Rows[0]["moeen"]), PublicVars.fpCode) + "-" + Class1.GetMoeenDescription(Convert.ToInt64(dataTable.Rows[0]["moeen"]), Convert.ToInt64(dataTable.Rows[0]["kol"]), PublicVars.fpCode);
                     LTafsili1.Tag = dataTable.Rows[0]["tafsili1"].ToString();
                     LTafsili1.Text = Class1.GetTafsili1Code(Convert.ToInt64(dataTable.Rows[0]["tafsili1"]), PublicVars.fpCode) + "-" + Class1.GetTafsili1Description(Convert.ToInt64(dataTable.Rows[0]["tafsili1"]), PublicVars.fpCode);
-                    LTafsili2.Tag = dataTable.Rows[dataTable.Rows.Count - 1]["tafsili2"].ToString();
+                    LTafsili2.Tag = dataTable.Rows[0]["tafsili2"].ToString();
                     LTafsili2.Text = Class1.GetTafsili2Code(Convert.ToInt64(dataTable.Rows[0]["tafsili2"]), PublicVars.fpCode) + "-" + Class1.GetTafsili2Description(Convert.ToInt64(dataTable.Rows[0]["tafsili2"]), PublicVars.fpCode);
-                    LTafsili3.Tag = dataTable.Rows[dataTable.Rows.Count - 1]["tafsili3"].ToString();
+                    LTafsili3.Tag = dataTable.Rows[0]["tafsili3"].ToString();
                     LTafsili3.Text = Class1.GetTafsili3Code(Convert.ToInt64(dataTable.Rows[0]["tafsili3"]), PublicVars.fpCode) + "-" + Class1.GetTafsili3Description(Convert.ToInt64(dataTable.Rows[0]["tafsili3"]), PublicVars.fpCode);
-                    LTafsili4.Tag = dataTable.Rows[dataTable.Rows.Count - 1]["tafsili4"].ToString();
+                    LTafsili4.Tag = dataTable.Rows[0]["tafsili4"].ToString();
                     LTafsili4.Text = Class1.GetTafsili4Code(Convert.ToInt64(dataTable.Rows[0]["tafsili4"]), PublicVars.fpCode) + "-" + Class1.GetTafsili4Description(Convert.ToInt64(dataTable.Rows[0]["tafsili4"]), PublicVars.fpCode);
                 }
             }
