@@ -234,7 +234,7 @@ namespace Public
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
 
 
             }
@@ -316,7 +316,7 @@ namespace Public
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
         long[] list2PK;
