@@ -50,7 +50,7 @@ namespace Public
             }
             // Without access rows, grid row i maps one-to-one to depot row i, so all rows are
             // created up front and filled by index below.
-            if (table3.Rows.Count == 0)
+            if (table3.Rows.Count == 0 && table.Rows.Count > 0)
             {
                 this.grid1.Rows.Add(table.Rows.Count);
             }
