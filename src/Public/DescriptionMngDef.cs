@@ -22,6 +22,8 @@ namespace Public
 
 		private string oldCity = string.Empty;
 
+		private object loadedPk;
+
 		private System.ComponentModel.IContainer components = null;
 
 		private DevComponents.DotNetBar.Controls.DataGridViewX grid1;
@@ -132,10 +134,12 @@ namespace Public
 				MainAction mainAction = new MainAction();
 				// The key comes from the hidden pk cell of the current row. Any failure is
 				// swallowed, which leaves the text boxes and status unchanged.
-				dataTable = mainAction.PublicSelectThread("select * from descriptionMNG where pk = " + grid1["pk", grid1.CurrentCell.RowIndex].Value, PublicVars.publicConString);
+				object selectedPk = grid1["pk", grid1.CurrentCell.RowIndex].Value;
+				dataTable = mainAction.PublicSelectThread("select * from descriptionMNG where pk = " + selectedPk, PublicVars.publicConString);
 				if (dataTable.Rows.Count > 0)
 				{
 					textBox2.Text = grid1["name", grid1.CurrentCell.RowIndex].Value.ToString();
+					loadedPk = selectedPk;
 					// Edit mode is entered only when the row still exists in the table.
 					status = "edit";
 					textBox1.Text = dataTable.Rows[0]["description"].ToString();
@@ -213,9 +217,8 @@ namespace Public
 				MainDB.UsersHistory.UsersHistory_fpCode = PublicVars.fpCode;
 				MainDB.UsersHistory.UsersHistory_source = "descriptionMNG";
 				MainDB.UsersHistory.Insert(PublicVars.publicConString);
-				// The update targets the grid's current row. The selection must still be the row
-				// loaded by Grid1_Select, or another record is overwritten.
-				MainAction.PublicIUD("update DescriptionMng set description = '" + textBox1.Text.Trim().Replace("'", "''") + "',title = '" + textBox2.Text.Trim().Replace("'", "''") + "' where pk = " + grid1["pk", grid1.CurrentCell.RowIndex].Value);
+				// The update targets the row last loaded by Grid1_Select.
+				MainAction.PublicIUD("update DescriptionMng set description = '" + textBox1.Text.Trim().Replace("'", "''") + "',title = '" + textBox2.Text.Trim().Replace("'", "''") + "' where pk = " + loadedPk);
 			}
 			// Status is cleared before the refresh, because the refresh rebuilds the rows and the
 			// current row may no longer match.
@@ -244,9 +247,8 @@ namespace Public
 				{
 					MainDB.UsersHistory.Reset();
 					MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
-					// The history text uses the title box, which holds the row last selected or
-					// typed, not necessarily the grid row.
-					MainDB.UsersHistory.UsersHistory_description = "حذف متن پیش فرض | " + textBox2.Text.Trim();
+					// The history text comes from the grid row being deleted.
+					MainDB.UsersHistory.UsersHistory_description = "حذف متن پیش فرض | " + grid1["name", grid1.CurrentCell.RowIndex].Value;
 					MainDB.UsersHistory.UsersHistory_time = Class1.GetCurrentTime();
 					MainDB.UsersHistory.UsersHistory_userName = PublicVars.userName;
 					MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(PublicVars.userPK);
@@ -255,6 +257,7 @@ namespace Public
 					MainDB.UsersHistory.Insert(PublicVars.publicConString);
 					MainAction.PublicIUD("delete from DescriptionMng where pk = " + grid1["pk", grid1.CurrentCell.RowIndex].Value);
 					grid1_Refresh();
+					status = "new";
 					textBox1.Text = string.Empty;
 					textBox2.Text = string.Empty;
 					Class1.SuccessMessage();
