@@ -31,6 +31,9 @@ namespace Public
                 }
                 catch
                 {
+                    var cols = MainAction.PublicSelect("SELECT column_name FROM information_schema.columns WHERE table_name = '" + dt.Rows[i]["table_name"].ToString().Replace("'", "''") + "' AND column_name = 'fpCode'");
+                    if (cols.Rows.Count > 0)
+                        throw;
                 }
                 i++;
             }
