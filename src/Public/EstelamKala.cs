@@ -258,7 +258,7 @@ namespace Public
             return returnColIndex;
         }
         /// <summary>
-        /// Intercepts keys once grid1 has had focus. msg 256 and 260 are the Windows key-down
+        /// Intercepts keys while grid1 holds the focus. msg 256 and 260 are the Windows key-down
         /// messages (plain and system). Enter, the arrows and numpad plus are handled here and
         /// never reach the grid, so the grid's own navigation does not run.
         /// </summary>
@@ -266,7 +266,7 @@ namespace Public
         {
             try
             {
-                if (focusToGrid)
+                if (focusToGrid && grid1.ContainsFocus)
                 {
                     if (msg.Msg == 256 || msg.Msg == 260)
                     {
@@ -465,7 +465,10 @@ namespace Public
             combo11_Refresh($"select HAWorkTel,HAHomeTel,HAMobile,publicCode,pk,code,HAName,haFamily,HOName,hanationalCode,hoeqtesadiCode from contacts where (HAName like '%{comboBox11.Text.Replace("'", "''")}%' or HAFamily like '%{comboBox11.Text.Replace("'", "''")}%' or HOName like '%{comboBox11.Text.Replace("'", "''")}%' or HanationalCode like '%{comboBox11.Text.Replace("'", "''")}%' or HoEqtesadiCode like '%{comboBox11.Text.Replace("'", "''")}%') and type = 'customer' and fpCode = " + PublicVars.fpCode.ToString() + " order by  HAFamily,HAName,HOName ");
 
             estelamKala1.StartGetInfo();
-            comboBox11.SelectedIndex = 0;
+            if (comboBox11.Items.Count > 0)
+            {
+                comboBox11.SelectedIndex = 0;
+            }
             calendar1.SetDate(Class1.GetCurrentDate());
             calendar2.SetDate(Class1.GetCurrentDate());
             Class1 cls = new Class1();
@@ -517,7 +520,7 @@ namespace Public
             {
                 grid2.Rows.Clear();
                 System.Data.DataTable table = new DataTable();
-                if (comboBox11.SelectedIndex == 0)
+                if (comboBox11.SelectedIndex <= 0)
                 {
                     table = MainAction.PublicSelect(@"SELECT products.name as productName,products.serialNo,users.name as userName,users.family as userFamily,FactorHeader.userPK,FactorHeader.expk,FactorHeader.code ,FactorHeader.pk as factorPK, FactorHeader.customerPK, FactorHeader.date, Contacts.HAName, Contacts.HAFamily, Contacts.HOName FROM FactorHeader INNER JOIN Contacts ON FactorHeader.customerPK = Contacts.pk left join users on factorHeader.userPK = users.pk left join factorBody on factorBody.headerCode = factorHeader.pk left join products on products.pk = factorBody.productPK WHERE (FactorHeader.fpCode = " + PublicVars.fpCode.ToString() + ") AND (FactorHeader.factorType = 'soorat') ORDER BY FactorHeader.code desc, FactorHeader.date, Contacts.HAFamily, Contacts.HAName, Contacts.HOName");
                 }
@@ -873,7 +876,7 @@ namespace Public
         /// <summary>
         /// Writes one quote record per supplier cell. Only supplier columns tagged "real" or "old"
         /// are visited, and only rows with a positive kalaPK. A cell is saved only if its Tag holds
-        /// a price above zero and its ToolTipText is empty. createCols sets the tooltip on cells it
+        /// a price above zero and its ToolTipText is empty or differs from its Value. createCols sets the tooltip on cells it
         /// filled from earlier records, so those already-stored quotes are not saved a second time.
         /// </summary>
         private void SaveDK()
@@ -898,11 +901,11 @@ namespace Public
                                             {
                                                 if (grid1[col, row].Tag.ToString() != string.Empty)
                                                 {
-                                                    // An empty tooltip marks a price typed in this
-                                                    // session; a non-empty one marks a price loaded from
-                                                    // history. This check is what stops loaded prices
-                                                    // from being saved again.
-                                                    if (grid1[col, row].ToolTipText.ToString() == string.Empty)
+                                                    // A tooltip equal to the shown price marks a price
+                                                    // loaded from history; an empty or different one marks
+                                                    // a price typed in this session. This check is what
+                                                    // stops loaded prices from being saved again.
+                                                    if (grid1[col, row].ToolTipText.ToString() == string.Empty || grid1[col, row].ToolTipText != Convert.ToString(grid1[col, row].Value))
                                                     {
                                                         // Zero or negative prices are skipped, so clearing a
                                                         // cell to 0 stores nothing rather than a zero quote.
@@ -1394,9 +1397,9 @@ namespace Public
 
                             SaveDK();
 
-                            // The change record takes its pk from grid2's current row, so that row
-                            // must still be the quotation opened for editing.
-                            TablesRec.factorHeaderRec(Convert.ToInt64(grid2["customer", grid2.CurrentCell.RowIndex].Tag), "update", PublicVars.fpCode);
+                            // The change record takes its pk from headerPK, the quotation opened
+                            // for editing.
+                            TablesRec.factorHeaderRec(headerPK, "update", PublicVars.fpCode);
                             comboBox11.SelectedIndex = 0;
                             status = string.Empty;
                             Grid2_Refresh();
@@ -1426,6 +1429,10 @@ namespace Public
                     // currenRow is the zero-based body line being written when the error happened,
                     // so the message shows it one-based.
                     MessageBox.Show(es.Message + Environment.NewLine + "line : " + (currenRow + 1));
+                }
+                finally
+                {
+                    dontDoActionWhenSaving = false;
                 }
                 prevTable.Dispose();
                 dontDoActionWhenSaving = false;
@@ -1664,7 +1671,7 @@ namespace Public
                             DataRow dr = table.NewRow();
                             dr["pk"] = Convert.ToInt64(grid1["kalaPK", i].Value);
                             dr["name"] = grid1["product", i].Value.ToString();
-                            dr["serialNo"] = grid1["serial", i].Value.ToString();
+                            dr["serialNo"] = Convert.ToString(grid1["serial", i].Value);
                             dr["quantity"] = Convert.ToDouble(grid1["quantity", i].Value);
                             // This reads the displayed price Value, not the raw Tag, so the parse
                             // depends on the current culture handling the formatting that
@@ -1679,7 +1686,7 @@ namespace Public
             Selletra.MainFormFactor mn = new Selletra.MainFormFactor(0, "foroosh");
             Selletra.MainFormFactor.selectGroupProducts = table;
             Selletra.MainFormFactor.customerPK = combo11PK[comboBox11.SelectedIndex];
-            Selletra.MainFormFactor.exPK = Convert.ToInt64(grid2["customer", grid2.CurrentCell.RowIndex].Tag);
+            Selletra.MainFormFactor.exPK = headerPK;
             Selletra.MainFormFactor.exType = "soorat";
             mn.ShowDialog();
             Grid2_Refresh();
@@ -1762,8 +1769,27 @@ namespace Public
             cls.SaveCustomeVariable(PublicVars.fpCode, Convert.ToInt64(PublicVars.userPK), "estelamkalasplitter1", panelEx4.Width.ToString());
         }
 
+        bool formResizing = false;
+
+        protected override void OnResizeBegin(EventArgs e)
+        {
+            base.OnResizeBegin(e);
+            formResizing = true;
+        }
+
+        protected override void OnResizeEnd(EventArgs e)
+        {
+            base.OnResizeEnd(e);
+            formResizing = false;
+            EstelamKala_SizeChanged(this, e);
+        }
+
         private void EstelamKala_SizeChanged(object sender, EventArgs e)
         {
+            if (formResizing || this.WindowState == FormWindowState.Minimized)
+            {
+                return;
+            }
             Class1 cls = new Class1();
             cls.SaveCustomeVariable(PublicVars.fpCode, Convert.ToInt64(PublicVars.userPK), "estelamkalaformsize", this.Width.ToString() + "-" + this.Height.ToString());
         }
@@ -1830,7 +1856,7 @@ namespace Public
                 for (int i = 0; i < grid1.Rows.Count - 1; i++)
                 {
                     DataRow dr = table.NewRow();
-                    dr["serial"] = grid1["serial", i].Value.ToString();
+                    dr["serial"] = Convert.ToString(grid1["serial", i].Value);
                     dr["name"] = grid1["product", i].Value.ToString();
                     dr["price"] = Convert.ToDouble(grid1["uniqprice", i].Tag);
                     // Quantity is read from the Tag, which only Grid2_Select sets. Rows added in
@@ -2113,6 +2139,7 @@ namespace Public
                                         minName = darkhastTable.Rows[j]["colName"].ToString();
                                     }
                                     grid1[col, rowIndex].Value = Class1.money(darkhastTable.Rows[j]["price"].ToString());
+                                    grid1[col, rowIndex].ToolTipText = grid1[col, rowIndex].Value.ToString();
                                     exist = true;
                                 }
                                 catch (Exception es)
