@@ -378,17 +378,20 @@ namespace Enterprise.Tests
             Sql("insert into carreception (pk, pcode, fpCode, name, pdate, brandPK) values (801, 21, 1, N'الف', '1405/03/01', 12), (802, 22, 1, N'ب', '1405/03/05', 0)," +
                 " (803, 23, 1, N'ج', '1405/04/01', 0), (804, 24, 2, N'د', '1405/03/02', 0)");
 
-            DataGridView grid = null;
+            long[] codes = null;
+            object brand = null;
             Hand.Driving<Public.Modules.CyleNia.Reports1.ReceptionsReport>(form =>
             {
                 Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/03/01");
                 Field<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/31");
                 Hand.Press(form, "showBtn");
-                grid = Field<DataGridView>(form, "grid1");
+                DataGridView grid = Field<DataGridView>(form, "grid1");
+                codes = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["شماره پذیرش"].Value)).ToArray();
+                brand = grid.Rows[0].Cells["برند"].Value;
                 form.Close();
             }, () => Press("لیستپذیرشهاToolStripMenuItem"));
-            Assert.Equal(new[] { 21L, 22L }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt64(r.Cells["شماره پذیرش"].Value)).ToArray());
-            Assert.Equal("رنو", grid.Rows[0].Cells["برند"].Value);
+            Assert.Equal(new[] { 21L, 22L }, codes);
+            Assert.Equal("رنو", brand);
         }
     
 
