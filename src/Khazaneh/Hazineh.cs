@@ -106,6 +106,7 @@ namespace Khazaneh
                                 MainDB.Hazineh.Hazineh_code = num;
                                 MainDB.Hazineh.Hazineh_date = calendar1.GetDate() + " " + Class1.GetCurrentTime();
                                 MainDB.Hazineh.Hazineh_time = Class1.GetCurrentTime();
+                                time = Class1.GetCurrentTime();
                                 MainDB.Hazineh.Hazineh_fishCode = Convert.ToInt64(nTextBox5.SimpleText);
                                 MainDB.Hazineh.Hazineh_fpCode = PublicVars.fpCode;
                                 MainDB.Hazineh.Hazineh_price = Convert.ToDouble(nTextBox1.SimpleText);
@@ -165,9 +166,8 @@ namespace Khazaneh
                                     MainDB.Hazineh.Hazineh_code = num;
                                     MainDB.Hazineh.Hazineh_date = calendar1.GetDate() + " " + Class1.GetCurrentTime();
                                     MainDB.Hazineh.Hazineh_time = Class1.GetCurrentTime();
-                                    // Only the contact path sets time here in new mode. In the
-                                    // grid3 path, PrintA5 receives whatever value time already
-                                    // held.
+                                    // Both payment paths set time in new mode, and PrintA5
+                                    // receives that value.
                                     time = Class1.GetCurrentTime();
                                     MainDB.Hazineh.Hazineh_fishCode = Convert.ToInt64(nTextBox5.SimpleText);
                                     MainDB.Hazineh.Hazineh_fpCode = PublicVars.fpCode;
