@@ -180,6 +180,7 @@ namespace Khazaneh
                                 grid2.Rows.Clear();
                                 nTextBox6.Text = "0";
                                 Class1.DeleteImage(pardakhtPK, "pardakht", PublicVars.fpCode);
+                                ParamSql.Execute("delete from pardakhtBank where pardakhtpk = @p0", pardakhtPK);
                                 MainAction.PublicIUD("delete from pardakht where pk = " + pardakhtPK.ToString());
                                 textBox2.Text = string.Empty;
                                 grid3.Rows.Clear();
@@ -581,7 +582,7 @@ namespace Khazaneh
             {
                 textBox1.Focus();
             }
-            if (e.KeyCode == Keys.F4)
+            if (e.KeyCode == Keys.F4 && Convert.ToString(label23.Tag) != string.Empty)
             {
                 // F4 takes the absolute value of label23.Tag. For example, -35000 becomes 35000. A
                 // null Tag converts to 0. The number is kept in Tag and its text in Text.
