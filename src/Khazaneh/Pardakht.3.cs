@@ -146,6 +146,7 @@ namespace Khazaneh
                                 }
                             }
                             long bank23232 = 0;
+                            bool denied = false;
                             if (status == "new")
                             {
                                 if (Convert.ToBoolean(Class1.HasAccessIUD("pardakhtnew")))
@@ -361,6 +362,7 @@ namespace Khazaneh
                                 }
                                 else
                                 {
+                                    denied = true;
                                     MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
                             }
@@ -601,11 +603,12 @@ namespace Khazaneh
                                 }
                                 else
                                 {
+                                    denied = true;
                                     MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
                             }
 
-                            if (MessageBox.Show("آیا می خواهید رسید چاپ شود", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                            if (!denied && MessageBox.Show("آیا می خواهید رسید چاپ شود", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                             {
                                 long quantity = 0;
                                 System.Data.DataTable dt = new System.Data.DataTable();
@@ -688,7 +691,6 @@ namespace Khazaneh
                                                 ro["shobe"] = "";
                                                 ro["price"] = 0;
                                                 danhTbl.Rows.Add(ro);
-                                                quan = 0;
                                             }
                                             else
                                             {
@@ -760,13 +762,16 @@ namespace Khazaneh
                                 }
                                 dt.Dispose();
                             }
-                            MessageBox.Show("عملیات با موفقیت انجام شد \n شماره سند عبارت است از \n " + sanadCode, "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            if (!denied)
+                            {
+                                MessageBox.Show("عملیات با موفقیت انجام شد \n شماره سند عبارت است از \n " + sanadCode, "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+                            }
                             if (source == "hazineh")
                             {
                                 this.Close();
                                 this.Dispose();
                             }
-                            else
+                            else if (!denied)
                             {
                                 buttonX2.PerformClick();
                             }
