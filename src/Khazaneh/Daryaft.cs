@@ -440,7 +440,7 @@ namespace Khazaneh
                     nTextBox2.Focus();
                 return;
             }
-            if (e.KeyCode == Keys.F4)
+            if (e.KeyCode == Keys.F4 && Convert.ToString(label18.Tag) != string.Empty)
             {
                 // The amount is taken as an absolute value, so a negative figure in label18.Tag
                 // still gives a positive cash amount. Tag keeps the number and Text shows it.
