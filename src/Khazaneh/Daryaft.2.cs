@@ -460,7 +460,7 @@ namespace Khazaneh
                 // with no current cell, returns to it.
                 wichCom = "price";
             }
-            if (e.KeyCode == Keys.F4)
+            if (e.KeyCode == Keys.F4 && Convert.ToString(label18.Tag) != string.Empty)
             {
                 // F4 fills the amount with the absolute value of label18.Tag. A null Tag gives 0.
                 nTextBox4.Tag = Math.Abs(Convert.ToDouble(label18.Tag));
