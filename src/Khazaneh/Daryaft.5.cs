@@ -282,7 +282,7 @@ namespace Khazaneh
             {
                 nTextBox3.Focus();
             }
-            if (e.KeyCode == Keys.F4)
+            if (e.KeyCode == Keys.F4 && Convert.ToString(label18.Tag) != string.Empty)
             {
                 // F4 fills the discount with the absolute remaining balance, so a creditor balance
                 // also enters as a positive amount. Setting Text fires TextChanged, which
