@@ -224,7 +224,7 @@ namespace Khazaneh
             }
             // F4 fills the amount from label18.Tag, and F3 fills it from the linked invoice price.
             // Math.Abs makes a negative figure enter as a positive amount.
-            if (e.KeyCode == Keys.F4)
+            if (e.KeyCode == Keys.F4 && Convert.ToString(label18.Tag) != string.Empty)
             {
                 nTextBox8.Tag = Math.Abs(Convert.ToDouble(label18.Tag));
                 nTextBox8.Text = nTextBox8.Tag.ToString();
