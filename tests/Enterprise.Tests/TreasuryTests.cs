@@ -418,6 +418,21 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { 1L, 1L, 1L, 0.0, 300000.0 }, Line(lines.Rows[1]));
         }
 
+        // F4 in the cash box fills in the supplier's balance; before a supplier is picked there is none.
+        [Fact]
+        public void F4_in_the_payments_cash_box_before_a_supplier_is_picked_leaves_the_amount_as_it_is()
+        {
+            var messages = new List<string>();
+            Basics();
+            var form = Open<Khazaneh.Pardakht>("buttonItem32", messages);
+            var cash = Field<Control>(form, "nTextBox1");
+            messages.AddRange(ClosingMessages(() => Hand.Key(cash, Keys.F4)));
+
+            Assert.False(form.IsDisposed, string.Join(" | ", messages));
+            Assert.Empty(messages);
+            Assert.Equal("0", cash.Text);
+        }
+
         private static string VoucherLines()
         {
             return string.Join(" ", Public.ParamSql.Select("select pk from shBody order by pk").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
