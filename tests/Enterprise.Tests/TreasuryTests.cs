@@ -433,6 +433,21 @@ namespace Enterprise.Tests
             Assert.Equal("0", cash.Text);
         }
 
+        [Fact]
+        public void A_supplier_code_that_no_contact_has_typed_in_the_payment_picks_no_one()
+        {
+            var messages = new List<string>();
+            Basics();
+            var form = Open<Khazaneh.Pardakht>("buttonItem32", messages);
+            var supplier = Field<TextBox>(form, "textBox5");
+            Hand.Write(supplier, "999");
+            messages.AddRange(ClosingMessages(() => Hand.Key(supplier, Keys.Return)));
+
+            Assert.False(form.IsDisposed, string.Join(" | ", messages));
+            Assert.Empty(messages);
+            Assert.Equal(string.Empty, System.Convert.ToString(supplier.Tag));
+        }
+
         private static string VoucherLines()
         {
             return string.Join(" ", Public.ParamSql.Select("select pk from shBody order by pk").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
