@@ -11,6 +11,7 @@ namespace CRM.Lead
     public class EtmamDefine : Form
     {
         private string status;
+        private string editPk = string.Empty;
         public static bool doSave = false;
         private IContainer components = null;
         private DevComponents.DotNetBar.Controls.DataGridViewX grid1;
@@ -95,6 +96,7 @@ namespace CRM.Lead
                 // and leaves status unchanged.
                 this.textBox1.Text = this.grid1["description", this.grid1.CurrentCell.RowIndex].Value.ToString();
                 this.status = "edit";
+                this.editPk = this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value?.ToString();
             }
             catch
             {
@@ -168,7 +170,7 @@ namespace CRM.Lead
                 MainDB.UsersHistory.Insert(PublicVars.publicConString);
                 // Single quotes are doubled so a name containing an apostrophe stays inside the
                 // SQL string literal.
-                MainAction.PublicIUD("update crmetmam set name = '" + this.textBox1.Text.Trim().Replace("'", "''") + "' where pk = " + this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value?.ToString());
+                MainAction.PublicIUD("update crmetmam set name = '" + this.textBox1.Text.Trim().Replace("'", "''") + "' where pk = " + this.editPk);
             }
             // Cleared before the refresh so the grid rows rebuilt below cannot be saved again
             // without choosing a mode.
