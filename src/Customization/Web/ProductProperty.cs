@@ -39,6 +39,7 @@ namespace Customization.Web
         private string conStringWeb = string.Empty;
 
         private string status = string.Empty;
+        private object editPk;
 
         public ProductProperty(string conStringWeb)
         {
@@ -69,10 +70,9 @@ namespace Customization.Web
                 if (status == "edit")
                 {
                     var m = new MainAction();
-                    // The row is read from the grid's current cell at save time, so it is
-                    // whichever row is current now, not necessarily the row that started the edit.
-                    // Single quotes are doubled so the name stays inside the SQL literal.
-                    m.PublicIUDThread("update ProductProperty set name = '" + textBox1.Text.Trim().Replace("'", "''") + "' where pk = " + grid1["pk", grid1.CurrentCell.RowIndex].Value, conStringWeb);
+                    // The row is the one that started the edit. Single quotes are doubled so the
+                    // name stays inside the SQL literal.
+                    m.PublicIUDThread("update ProductProperty set name = '" + textBox1.Text.Trim().Replace("'", "''") + "' where pk = " + editPk, conStringWeb);
                 }
 
                 // Clearing status means a second save without choosing a row or pressing New
@@ -179,6 +179,7 @@ namespace Customization.Web
 
             textBox1.Text = grid1["name", grid1.CurrentCell.RowIndex].Value.ToString();
             status = "edit";
+            editPk = grid1["pk", grid1.CurrentCell.RowIndex].Value;
         }
 
         private void InitializeComponent()
@@ -370,6 +371,7 @@ namespace Customization.Web
             {
                 textBox1.Text = grid1["name", grid1.CurrentCell.RowIndex].Value.ToString();
                 status = "edit";
+                editPk = grid1["pk", grid1.CurrentCell.RowIndex].Value;
             }
             catch
             {
