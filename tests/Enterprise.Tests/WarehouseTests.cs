@@ -214,6 +214,46 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_waste_depot_list_opens_empty_while_no_depot_is_marked_for_waste()
+        {
+            // On the waste screen, the waste depot's button pressed before any depot is marked for waste.
+            int listed = -1;
+            Exception failure = null;
+            Driving(DialogResult.OK, form =>
+            {
+                var list = form as Public.DepoSearchZayeat;
+                if (list != null && listed < 0)
+                {
+                    listed = Field<DataGridView>(list, "grid1").Rows.Count;
+                    list.BeginInvoke((Action)(() => list.Close()));
+                }
+                var waste = form as Selletra.Zayeat;
+                if (waste != null && waste.Tag == null)
+                {
+                    waste.Tag = true;
+                    waste.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            Field<Button>(waste, "depo2Button").PerformClick();
+                        }
+                        catch (Exception e)
+                        {
+                            failure = e;
+                        }
+                        waste.Close();
+                    }));
+                }
+                return list != null || waste != null;
+            }, () => Press("buttonItem72"));
+            if (failure != null)
+                throw failure;
+
+            Assert.Equal(0, listed);
+            Assert.Empty(messages);
+        }
+
+        [Fact]
         public void The_stock_taking_counts_a_typed_receipt_and_keeps_the_count_with_its_difference()
         {
             Press("buttonItem79");
