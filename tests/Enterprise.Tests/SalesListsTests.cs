@@ -226,6 +226,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_product_enquiry_opens_in_a_period_with_no_customers_yet()
+        {
+            // «استعلام کالا» opened before any person is defined, then «صورت جدید».
+            Hand.Press(main, "buttonItem179");
+            Application.DoEvents();
+            var form = Application.OpenForms.OfType<Public.EstelamKala>().Last();
+            Hand.Press(form, "toolStripButton2");
+            Application.DoEvents();
+
+            Assert.True(form.Visible);
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void A_warehouse_typed_into_a_line_is_stored_over_the_product_s_default_warehouse()
         {
             long customer = Start(7801);
