@@ -226,6 +226,39 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_new_enquiry_stores_the_price_typed_anew_and_not_the_suppliers_earlier_prices_again()
+        {
+            long customer = Start(7701);
+            MainAction.PublicIUD("insert into contacts (fpCode, haname, haFamily, code, type) values (1, N'پخش', N'البرز', 9302, 'customer'), (1, N'پخش', N'دنا', 9303, 'customer')");
+            long alborz = Count("select pk from contacts where code = 9302"), dena = Count("select pk from contacts where code = 9303");
+            // Both suppliers' prices for the product, enquired today.
+            MainAction.PublicIUD("delete from DarkhastKharidCols; delete from dkHeader");
+            MainAction.PublicIUD("insert into dkHeader (fpCode, date, code, customerPK, active) values (1, '" + Public.Class1.GetCurrentDate() + "', 1, " + alborz + ", 1)");
+            long sanad = Count("select max(pk) from dkHeader");
+            MainAction.PublicIUD("insert into DarkhastKharidCols (sanadPK, fpCode, productPK, colPK, colName, price) select " + sanad + ", 1, pk, " + alborz + ", N'پخش البرز', 12000 from products where code = 7701");
+            MainAction.PublicIUD("insert into DarkhastKharidCols (sanadPK, fpCode, productPK, colPK, colName, price) select " + sanad + ", 1, pk, " + dena + ", N'پخش دنا', 11500 from products where code = 7701");
+
+            // «استعلام کالا», «صورت جدید», the customer chosen, the product chosen with «انتخاب کالا» (its suppliers' prices
+            // are shown), its quantity and a new price of the first supplier typed, then «ثبت».
+            Hand.Press(main, "buttonItem179");
+            Application.DoEvents();
+            var form = Application.OpenForms.OfType<Public.EstelamKala>().Last();
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            Hand.Press(form, "toolStripButton2");
+            var customers = Hand.Find<ComboBox>(form, "comboBox11");
+            customers.SelectedIndex = customers.Items.Cast<object>().ToList().FindIndex(item => item.ToString().StartsWith("9301 "));
+            Hand.Click(grid, 0, "product");
+            Hand.Pick<Public.ProductSearch1>(form, "code", "7701", () => Hand.Press(form, "toolStripButton5"));
+            Hand.Type(grid, 0, "quantity", "2");
+            Hand.Type(grid, 0, alborz.ToString(), "11000");
+            Hand.Press(form, "buttonX1");
+
+            Assert.Equal(new[] { "صورت با شماره 1 ثبت شد" }, shown.ToArray());
+            Assert.Equal(new[] { "11000 " + alborz, "11500 " + dena, "12000 " + alborz }, Select("select price, colPK from DarkhastKharidCols order by price")
+                .Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + " " + r[1]).ToArray());
+        }
+
+        [Fact]
         public void The_product_enquiry_opens_in_a_period_with_no_customers_yet()
         {
             // «استعلام کالا» opened before any person is defined, then «صورت جدید».
