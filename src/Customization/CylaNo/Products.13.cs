@@ -514,6 +514,8 @@ namespace Customization.CylaNo
                     MessageBox.Show(ex.Message + " - " + i.ToString());
                 }
             }
+            workbook.Close(false, Type.Missing, Type.Missing);
+            app.Quit();
             System.Threading.Thread.CurrentThread.CurrentCulture = CurrentCI;
         }
         private void عرضToolStripMenuItem_Click(object sender, EventArgs e)
