@@ -415,6 +415,8 @@ namespace CyleNia.CarDossiers
                 }
                 catch { MessageBox.Show(row.ToString()); }
             }
+            m_objBook.Close(false, Type.Missing, Type.Missing);
+            m_objExcel.Quit();
             System.Threading.Thread.CurrentThread.CurrentCulture = ci;
         }
 
