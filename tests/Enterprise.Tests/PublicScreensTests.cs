@@ -274,6 +274,48 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Transfers_read_from_a_workbook_on_the_transfer_screen_are_posted_to_the_accounts_under_the_transfer_saved()
+        {
+            MainAction.PublicIUD("delete from anbarToAnbar");
+            MainAction.PublicIUD("delete from shBody");
+            MainAction.PublicIUD("delete from settingForoosh");
+            MainAction.PublicIUD("delete from settingSabtMojoodi");
+            MainAction.PublicIUD("insert into settingForoosh (fpCode, sanadHesabdariType) values (1, 1)");
+            MainAction.PublicIUD("insert into settingSabtMojoodi (fpCode, type) values (1, N'advari')");
+            MainAction.PublicIUD("insert into depo (code, name, fpCode) values (31, N'انبار مبدا', 1), (32, N'انبار مقصد', 1)");
+            MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, 7701, N'کابل')");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Sheet1");
+                string[][] cells = { new[] { "تاریخ", "کد", "مبدا", "مقصد", "تعداد" }, new[] { "1405/03/01", "7701", "انبار مبدا", "انبار مقصد", "4" } };
+                for (int row = 0; row < 2; row++)
+                    for (int column = 0; column < 5; column++)
+                        sheet.Cell(row + 1, column + 1).Value = cells[row][column];
+                book.SaveAs(file);
+            }
+
+            // The transfer screen's import of several documents: the file read, its columns marked, checked, then saved.
+            var transfer = Hand.Open<Selletra.AnbarToAnbar>(LogIn(), "buttonItem105");
+            var messages = Driving<Public.DataImport>(import =>
+            {
+                Hand.Press(import, "toolStripButton11");
+                foreach (var field in new[] { "date", "code", "depoSource", "depoDestination", "quantity" }.Select((name, i) => new { name, column = i + 1 }))
+                    Mark(import, field.column, field.name);
+                Hand.Press(import, "buttonX1");
+                Hand.Press(import, "buttonX1");
+            }, () => Hand.Press(transfer, "ورودیچندسندToolStripMenuItem"), file, DialogResult.Yes);
+            System.IO.File.Delete(file);
+            foreach (string statement in new[] { "delete from depo where code in (31, 32)", "delete from settingForoosh", "delete from settingSabtMojoodi" })
+                MainAction.PublicIUD(statement);
+
+            DataTable lines = MainAction.PublicSelect("select shBody.bedBes from shBody inner join anbarToAnbar on anbarToAnbar.pk = shBody.sourcePK where shBody.type = 42 and anbarToAnbar.quantity = 4 order by shBody.bedBes");
+            Assert.True(lines.Rows.Count == 2, string.Join(" | ", messages));
+            Assert.Equal(new[] { 1L, 2L }, lines.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["bedBes"])).ToArray());
+            Assert.All(messages, m => Assert.True(m.StartsWith("آیا مطمئن هستید") || m.StartsWith("عملیات با موفقیت انجام شد"), m));
+        }
+
+        [Fact]
         public void Settings_saved_on_the_settings_screen_come_back_when_it_is_opened_again()
         {
             MainAction.PublicIUD("delete from settingSelleTra");
