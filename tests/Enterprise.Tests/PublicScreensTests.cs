@@ -174,7 +174,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>The products' import, opened from the product card's menu item (the card from the main window), reads the workbook that its button picks; then the work is done in it.</summary>
-        private static List<string> ImportProducts(string file, Action<Public.DataImport> work)
+        private static List<string> ImportProducts(string file, Action<Public.DataImport> work, string item = "ورودیToolStripMenuItem")
         {
             // The unit, brands and depot that the product card asks to be defined first.
             if (Convert.ToInt64(MainAction.PublicSelect("select count(*) from depo where fpCode = 1").Rows[0][0]) == 0)
@@ -187,7 +187,7 @@ namespace Enterprise.Tests
             {
                 Hand.Press(import, "toolStripButton11");
                 work(import);
-            }, () => Hand.Press(card, "ورودیToolStripMenuItem"), file, DialogResult.Yes);
+            }, () => Hand.Press(card, item), file, DialogResult.Yes);
         }
 
         [Fact]
@@ -220,6 +220,48 @@ namespace Enterprise.Tests
 
             Assert.Contains(messages, m => m.Contains("ستون نام کالا به عنوان مهمترین ستون مشخص نشده است"));
             Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from products").Rows[0][0]));
+        }
+
+        [Fact]
+        public void Opening_stock_read_from_a_workbook_with_no_currency_columns_is_stored_for_every_product_when_currency_prices_follow_automatically()
+        {
+            MainAction.PublicIUD("delete from products");
+            MainAction.PublicIUD("delete from productsAvvaleDore");
+            MainAction.PublicIUD("delete from AvaleDoreQuantityHistory");
+            MainAction.PublicIUD("delete from settingSelleTra");
+            MainAction.PublicIUD("insert into settingSelleTra (fpCode, changeForooshPriceArziAuto) values (1, 1)");
+            MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, 1, N'پیچ'), (1, 2, N'مهره')");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Sheet1");
+                int[][] cells = { new[] { 1, 5, 1000 }, new[] { 2, 3, 2000 } };
+                sheet.Cell(1, 1).Value = "کد";
+                sheet.Cell(1, 2).Value = "تعداد";
+                sheet.Cell(1, 3).Value = "مبلغ";
+                for (int row = 0; row < 2; row++)
+                    for (int column = 0; column < 3; column++)
+                        sheet.Cell(row + 2, column + 1).Value = cells[row][column];
+                book.SaveAs(file);
+            }
+
+            string depo = null;
+            var messages = ImportProducts(file, import =>
+            {
+                depo = MainAction.PublicSelect("select max(pk) from depo where fpCode = 1").Rows[0][0].ToString();
+                Mark(import, 1, "code");
+                Mark(import, 2, depo + "-quantity");
+                Mark(import, 3, depo + "-Price");
+                Hand.Press(import, "buttonX1");
+            }, "ورودیاولدورهکالاهاToolStripMenuItem");
+            System.IO.File.Delete(file);
+            MainAction.PublicIUD("delete from settingSelleTra");
+
+            DataTable stock = MainAction.PublicSelect("select products.code, productsAvvaleDore.quantity, productsAvvaleDore.price, productsAvvaleDore.depoPK from productsAvvaleDore inner join products on products.pk = productsAvvaleDore.productPK order by products.code");
+            Assert.True(stock.Rows.Count == 2, string.Join(" | ", messages));
+            Assert.Equal(new[] { "1|5|1000|" + depo, "2|3|2000|" + depo }, stock.Rows.Cast<DataRow>().Select(r => string.Join("|", r["code"], Convert.ToDouble(r["quantity"]), Convert.ToDouble(r["price"]), r["depoPK"])).ToArray());
+            Assert.Equal(2L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from AvaleDoreQuantityHistory").Rows[0][0]));
+            Assert.All(messages, m => Assert.True(m.StartsWith("آیا مطمئن هستید") || m.StartsWith("عملیات با موفقیت انجام شد"), m));
         }
 
         /// <summary>Marks the grid's column at the given index as the import field of that name.</summary>
