@@ -280,5 +280,23 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { box["kol"] + "/" + box["moeen"] + "/60000/0", cheques["kol"] + "/" + cheques["moeen"] + "/0/60000" },
                 Select("select kol, moeen, bedehkar, bestankar from shbody order by pk").Rows.Cast<DataRow>().Select(r => r["kol"] + "/" + r["moeen"] + "/" + Convert.ToDouble(r["bedehkar"]) + "/" + Convert.ToDouble(r["bestankar"])).ToArray());
         }
+
+        [Fact]
+        public void A_cash_box_moved_down_the_list_changes_places_with_the_one_below_it_only()
+        {
+            foreach (string name in new[] { "صندوق 1", "صندوق 2", "صندوق 3", "صندوق 4", "صندوق 5" })
+                Public.DBManagement.MainAction.PublicIUD("insert into evbera (fpCode, name, priority) values (1, N'" + name + "', 0)");
+            var screen = Open<Public.DefineSpecialCodes>("buttonItem19");
+            var list = Field<ListBox>(screen, "listBox2");
+            // The screen opens on a new cash box; cancelling it gives the list back.
+            Hand.Press(screen, "buttonX3");
+            Hand.Click(list, "صندوق 4");
+            Hand.Press(screen, "toolStripButton5");
+
+            Assert.Equal(new[] { "صندوق 1", "صندوق 2", "صندوق 3", "صندوق 5", "صندوق 4" }, list.Items.Cast<string>().ToArray());
+            Assert.Equal(new[] { "صندوق 1", "صندوق 2", "صندوق 3", "صندوق 5", "صندوق 4" },
+                Select("select name from evbera order by priority, name").Rows.Cast<DataRow>().Select(r => r["name"].ToString()).ToArray());
+            Assert.Empty(shown);
+        }
     }
 }
