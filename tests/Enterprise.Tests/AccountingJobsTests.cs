@@ -298,5 +298,40 @@ namespace Enterprise.Tests
                 Select("select name from evbera order by priority, name").Rows.Cast<DataRow>().Select(r => r["name"].ToString()).ToArray());
             Assert.Empty(shown);
         }
+
+        [Fact]
+        public void The_repairmens_accounts_saved_after_their_returned_services_accounts_keep_those_accounts()
+        {
+            Public.DBManagement.MainAction.PublicIUD("delete from CyleniaTamirkarDefCodes");
+            var codes = Open<Public.DefineSpecialCodes>("buttonItem62");
+            // The returned services first (kol 61), then the repairmen themselves (kol 71), each account typed in the picker.
+            foreach (string[] use in new[] { new[] { "تعمیرکاران - برگشت خدمات", "61" }, new[] { "تعمیرکاران", "71" } })
+            {
+                Hand.Click(Field<ListBox>(codes, "listBox1"), use[0]);
+                hand = form =>
+                {
+                    if (form is Public.CodesSelect && form.Tag == null)
+                    {
+                        form.Tag = true;
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            Type(form.Controls.Find("nTextBox1", true)[0], use[1]);
+                            Type(form.Controls.Find("nTextBox2", true)[0], "1");
+                            Hand.Press(form, "buttonX7");
+                            if (form.Visible)
+                                form.Close();
+                        }));
+                    }
+                    return form is Public.CodesSelect;
+                };
+                Hand.Press(codes, "buttonX5");
+                Hand.Activate(codes);
+                Hand.Press(codes, "buttonX4");
+            }
+
+            DataRow row = Select("select k.code as kol, b.code as bkhadamatKol from CyleniaTamirkarDefCodes d left join kol k on k.pk = d.kol left join kol b on b.pk = d.bkhadamatKol").Rows.Cast<DataRow>().Single();
+            Assert.Equal("71/61", row["kol"] + "/" + row["bkhadamatKol"]);
+            Assert.All(shown, text => Assert.Equal("عملیات با موفقیت به پایان رسید", text));
+        }
     }
 }
