@@ -333,5 +333,25 @@ namespace Enterprise.Tests
             Assert.Equal("71/61", row["kol"] + "/" + row["bkhadamatKol"]);
             Assert.All(shown, text => Assert.Equal("عملیات با موفقیت به پایان رسید", text));
         }
+
+        [Fact]
+        public void A_user_who_may_see_the_cash_boxes_but_not_add_one_is_refused_and_no_account_is_made_for_it()
+        {
+            Public.ParamSql.Execute("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'کسری', N'نادری', 'kasra', @p0, '1', 0, 1, 3)", new Security.HashPassword().GetHash("1"));
+            Public.DBManagement.MainAction.PublicIUD("insert into userGroups (fpCode, name) values (1, N'صندوقداران')");
+            Public.DBManagement.MainAction.PublicIUD("insert into UsersToGroups (fpCode, groupPK, userPK) select 1, (select max(pk) from userGroups), pk from users where UserName = 'kasra'");
+            Public.DBManagement.MainAction.PublicIUD("insert into AccessForms (fpCode, groupPK, form) select 1, max(pk), 'sandoqdefine' from userGroups");
+            var cashier = Hand.LogIn<MainForm.MainForm>("kasra", "1");
+            Hand.Press(cashier, "buttonItem19");
+            Application.DoEvents();
+            var screen = Application.OpenForms.OfType<Public.DefineSpecialCodes>().Last();
+            shown.Clear();
+            Type(Field<TextBox>(screen, "textBox1"), "صندوق فرعی");
+            Type(Field<Control>(screen, "nTextBox1"), "0");
+            Hand.Press(screen, "buttonX1");
+
+            Assert.Equal(new[] { "کاربر گرامی ، شما مجاز به انجام این عمل نیستید" }, shown);
+            Assert.Equal(0L, Convert.ToInt64(Select("select (select count(*) from moeen where name = N'صندوق فرعی') + (select count(*) from tafsili1 where name = N'صندوق فرعی') + (select count(*) from evbera)").Rows[0][0]));
+        }
     }
 }
