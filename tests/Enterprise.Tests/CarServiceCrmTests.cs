@@ -1263,6 +1263,25 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_work_plan_named_with_an_apostrophe_is_kept_as_a_request_of_that_name()
+        {
+            Sql("delete from CRMTarhKar");
+            Sql("delete from CRMShenavarRequest");
+
+            Hand.Driving<CRM.Lead.TarhKar>(plan =>
+            {
+                Hand.Press(plan, "toolStripButton1");
+                Hand.Write(Field<TextBox>(plan, "textBox1"), "فروش 'ویژه'");
+                Hand.Press(plan, "buttonX1");
+                plan.Close();
+            }, () => Press("buttonItem174"));
+
+            DataTable requests = Select("select name from CRMShenavarRequest");
+            Assert.Single(requests.Rows);
+            Assert.Equal("فروش 'ویژه'", requests.Rows[0]["name"]);
+        }
+
+        [Fact]
         public void A_work_plan_kept_without_an_expiry_opens_again_without_one()
         {
             Sql("delete from CRMTarhKarContacts");
