@@ -919,5 +919,49 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "7701 2 30000 " + scale, "7702 3 12000 " + scale }, body.Rows.Cast<DataRow>().Select(r => r["code"] + " " + Convert.ToDouble(r["quantity"]) + " " + Convert.ToDouble(r["totalPrice3"]) + " " + r["unitPK"]).ToArray());
             Assert.Equal("7702 5 20000", string.Join(" ", MainAction.PublicSelect("select p.code, b.quantity, b.totalPrice3 from factorBody b join products p on p.pk = b.productPK where b.headerCode = " + header.Rows[1]["pk"]).Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble)));
         }
+
+        [Fact]
+        public void A_quick_pro_forma_sent_for_follow_up_with_an_apostrophe_in_its_text_opens_a_request_with_that_text()
+        {
+            long customer = Start(7711);
+            MainAction.PublicIUD("delete from CRMTasksShenavar");
+            MainAction.PublicIUD("delete from CRMShenavarRequest");
+            MainAction.PublicIUD("insert into CRMShenavarRequest (name, fpCode) values (N'پیگیری', 1)");
+            Driving<CRM.PishFactorForoosh>(form =>
+            {
+                var quick = Hand.Find<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
+                var grid = Hand.Find<DataGridView>(quick, "grid1");
+                Answering(DialogResult.OK, () =>
+                {
+                    Hand.Write(Hand.Find<TextBox>(quick, "nameTxt"), "مینا");
+                    var customers = Hand.Find<DataGridView>(quick, "grid4");
+                    customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk4"].Value) == customer).Cells["name4"];
+                    Hand.Key(customers, Keys.Return);
+                    grid.Focus();
+                    grid.CurrentCell = grid["product", 0];
+                    grid.BeginEdit(true);
+                    Hand.Write(grid.EditingControl, "7711");
+                    KeyUp(grid.EditingControl, Keys.D1);
+                    Hand.Key(grid.EditingControl, Keys.Down);
+                    var products = Hand.Find<DataGridView>(quick, "grid3");
+                    products.CurrentCell = products["name3", 0];
+                    Hand.Key(products, Keys.Return);
+                    Hand.Type(grid, 0, "littleUnitQuantity", "2");
+                    Hand.Type(grid, 0, "uniqPrice", "15000");
+                    // "ارسال برای پیگیری" ticked, and the follow-up's text typed over the one it offers.
+                    Hand.Find<CheckBox>(quick, "label31").Checked = true;
+                    var text = Hand.Find<TextBox>(quick, "textBox2");
+                    text.SelectAll();
+                    Hand.Write(text, "مشتری 'فوری' است");
+                    Hand.Press(quick, "toolStripButton2");
+                });
+                Answering(DialogResult.Yes, form.Close);
+            }, () => Hand.Press(main, "buttonItem125"));
+
+            DataTable tasks = MainAction.PublicSelect("select contactPK, result from CRMTasksShenavar");
+            Assert.Single(tasks.Rows);
+            Assert.Equal(customer, Convert.ToInt64(tasks.Rows[0]["contactPK"]));
+            Assert.Equal("مشتری 'فوری' است", tasks.Rows[0]["result"]);
+        }
     }
 }
