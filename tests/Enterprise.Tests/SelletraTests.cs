@@ -963,5 +963,33 @@ namespace Enterprise.Tests
             Assert.Equal(customer, Convert.ToInt64(tasks.Rows[0]["contactPK"]));
             Assert.Equal("مشتری 'فوری' است", tasks.Rows[0]["result"]);
         }
+
+        [Fact]
+        public void A_preset_text_with_an_apostrophe_defined_from_the_quick_pro_forma_is_stored_and_listed_there()
+        {
+            Start();
+            MainAction.PublicIUD("delete from DescriptionMng");
+            List<string> shown = null, titles = null;
+            Driving<CRM.PishFactorForoosh>(form =>
+            {
+                var quick = Hand.Find<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
+                // "معرفی متنها": "جدید", the title and the text typed, "ثبت", and the window closed.
+                shown = Answering(DialogResult.OK, () => Driving<Public.DescriptionMngDef>(texts =>
+                {
+                    Hand.Press(texts, "toolStripButton1");
+                    Hand.Write(Hand.Find<TextBox>(texts, "textBox2"), "اعتبار");
+                    Hand.Write(Hand.Find<TextBox>(texts, "textBox1"), "Prices hold for a week's time");
+                    Hand.Press(texts, "buttonX1");
+                    texts.Close();
+                }, () => Hand.Press(quick, "toolStripButton12")));
+                var list = Hand.Find<DataGridView>(quick, "grid5");
+                titles = list.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["title5"].Value)).ToList();
+                Answering(DialogResult.Yes, form.Close);
+            }, () => Hand.Press(main, "buttonItem125"));
+
+            Assert.Equal(new[] { "MessageBoxForm: عملیات با موفقیت انجام شد" }, shown);
+            Assert.Equal("اعتبار|Prices hold for a week's time", string.Join("|", MainAction.PublicSelect("select title, description from DescriptionMng where source = 'pishfactorforoosh'").Rows.Cast<DataRow>().Single().ItemArray));
+            Assert.Equal(new[] { "بدون متن", "اعتبار" }, titles);
+        }
     }
 }
