@@ -685,8 +685,8 @@ namespace Selletra
                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_fpCode = Public.PublicVars.fpCode;
                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "darkhastKharid";
                         Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
-                        Public.DBManagement.MainAction.PublicIUD("update products set minForooshPrice = " + grid1["forooshPrice", i].Tag + " where pk = " + grid1["kalaPK", i].Value + " and fpCode = " + Public.PublicVars.fpCode);
-                        Public.DBManagement.MainAction.PublicIUD("update dkbody set minsalePrice = " + grid1["forooshPrice", i].Tag + " where productPK = " + grid1["kalaPK", i].Value + " and fpCode = " + Public.PublicVars.fpCode);
+                        Public.DBManagement.MainAction.PublicIUD("update products set minForooshPrice = " + Convert.ToString(grid1["forooshPrice", i].Tag, System.Globalization.CultureInfo.InvariantCulture) + " where pk = " + grid1["kalaPK", i].Value + " and fpCode = " + Public.PublicVars.fpCode);
+                        Public.DBManagement.MainAction.PublicIUD("update dkbody set minsalePrice = " + Convert.ToString(grid1["forooshPrice", i].Tag, System.Globalization.CultureInfo.InvariantCulture) + " where productPK = " + grid1["kalaPK", i].Value + " and fpCode = " + Public.PublicVars.fpCode);
                         grid1["product", i].Style.BackColor = Color.Yellow;
                     }
                 }
