@@ -722,7 +722,7 @@ namespace Public
                             cp = 0;
                             if (Convert.ToDouble(hashtable[Convert.ToInt64(tHesabs.Rows[i]["pk"])]) > 0) { cp = 1; }
                             if (Convert.ToDouble(hashtable[Convert.ToInt64(tHesabs.Rows[i]["pk"])]) < 0) { cp = 2; }
-                            DBManagement.MainAction.PublicIUD("update contacts set avaleDorePrice = " + Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(tHesabs.Rows[i]["pk"])])) + " ,avaleDoreMahiat = " + cp + " where pk = " + temp.Rows[0]["pk"].ToString());
+                            DBManagement.MainAction.PublicIUD("update contacts set avaleDorePrice = " + Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(tHesabs.Rows[i]["pk"])])).ToString(System.Globalization.CultureInfo.InvariantCulture) + " ,avaleDoreMahiat = " + cp + " where pk = " + temp.Rows[0]["pk"].ToString());
                         }
                     }
                     checkBox7.Checked = true;
