@@ -221,8 +221,8 @@ namespace MainForm
                                     dtsetSMS = tempAction6.PublicSelectThread("select modemCompany from settingSMS where fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
                                     // An empty modemCompany leaves startSMSAgain false, so queue
                                     // processing stays paused until something else sets the flag.
-                                    // The same holds for a company name not in the list below: the
-                                    // row is reserved but no thread clears the flag.
+                                    // A company name not in the list below leaves the row
+                                    // in the queue, and the flag is set back to true.
                                     if (dtsetSMS.Rows[0]["modemCompany"].ToString() == string.Empty)
                                     {
                                     }
@@ -233,15 +233,15 @@ namespace MainForm
                                         DataTable dslastrec = new DataTable();
                                         dslastrec = tempAction7.PublicSelectThread("select pk,text,mobile from smsBuffer where pk = " + dt.Rows[0]["minPK"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
 
-                                        // reserve = 1 is set before the worker thread starts, so a
-                                        // later tick's min(pk) query skips this row while it is
-                                        // being sent.
-                                        tempAction7.PublicIUDThread("update smsBuffer set reserve = 1 where pk = " + dt.Rows[0]["minPK"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
                                         // Only these three lower-cased company names hand the
                                         // message to Class1.SendSMSDirectly1. Any other value
-                                        // leaves the row reserved with nothing sending it.
+                                        // leaves the row unreserved, in the queue.
                                         if (dtsetSMS.Rows[0]["modemCompany"].ToString().ToLower() == "manshooresimin"  || dtsetSMS.Rows[0]["modemCompany"].ToString().ToLower() == "sms.ir" || dtsetSMS.Rows[0]["modemCompany"].ToString().ToLower() == "farazsms.com")
                                         {
+                                            // reserve = 1 is set before the worker thread starts, so a
+                                            // later tick's min(pk) query skips this row while it is
+                                            // being sent.
+                                            tempAction7.PublicIUDThread("update smsBuffer set reserve = 1 where pk = " + dt.Rows[0]["minPK"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
                                             Public.Class1 tempClass = new Public.Class1();
                                             // The lambda reads dslastrec before Dispose is called
                                             // below. Rows stay readable after a DataTable is
@@ -252,6 +252,10 @@ namespace MainForm
                                             System.Threading.Thread t = new System.Threading.Thread(() => tempClass.SendSMSDirectly1(Convert.ToInt64(dslastrec.Rows[0]["pk"]), dslastrec.Rows[0]["text"].ToString(), dslastrec.Rows[0]["mobile"].ToString()));
                                             t.SetApartmentState(System.Threading.ApartmentState.STA);
                                             t.Start();
+                                        }
+                                        else
+                                        {
+                                            Public.PublicVars.startSMSAgain = true;
                                         }
                                         dslastrec.Dispose();
                                         dtsetSMS.Dispose();
@@ -266,7 +270,7 @@ namespace MainForm
                         }
                         catch
                         {
-
+                            Public.PublicVars.startSMSAgain = true;
                         }
                     }
                 }
