@@ -47,12 +47,12 @@ namespace Public
             this.Controls.AddRange(new Control[] { label1, textBox1, browseBtn, backupBtn });
         }
 
-        /// <summary>The name the main window gives its backups: database-yyyymmdd-hms (Shamsi date).</summary>
+        /// <summary>The name the main window gives its backups: database-yyyymmdd-hhmmss (Shamsi date).</summary>
         public static string DefaultName()
         {
             System.Globalization.PersianCalendar pc = new System.Globalization.PersianCalendar();
             DateTime now = DateTime.Now;
-            return PublicVars.publicDBName + "-" + pc.GetYear(now) + pc.GetMonth(now).ToString("00") + pc.GetDayOfMonth(now).ToString("00") + "-" + now.Hour + now.Minute + now.Second;
+            return PublicVars.publicDBName + "-" + pc.GetYear(now) + pc.GetMonth(now).ToString("00") + pc.GetDayOfMonth(now).ToString("00") + "-" + now.Hour.ToString("00") + now.Minute.ToString("00") + now.Second.ToString("00");
         }
 
         /// <summary>Writes every table of the database of conString, with its schema, to the file.</summary>
