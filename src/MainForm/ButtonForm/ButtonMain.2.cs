@@ -192,8 +192,8 @@ namespace MainForm.ButtonForm
 		private void MainForm_SizeChanged(object sender, System.EventArgs e)
 		{
 			// The size is saved only while doChangeColWidth is true, so resizes made while it is
-			// false are not stored.
-			if (doChangeColWidth)
+			// false, or while the window is minimized, are not stored.
+			if (doChangeColWidth && this.WindowState != System.Windows.Forms.FormWindowState.Minimized)
 				Public.Class1.SaveFormSize(this, this.Width, this.Height);
 		}
 
@@ -206,9 +206,16 @@ namespace MainForm.ButtonForm
 
 		private void bubbleButton10_Click(object sender, DevComponents.DotNetBar.ClickEventArgs e)
 		{
-			Email.EmailGroup gp = new Email.EmailGroup();
-			OpenForm(gp);
-			gp.ShowDialog();
+			if (Public.Class1.HasAccess("sendmail"))
+			{
+				Email.EmailGroup gp = new Email.EmailGroup();
+				OpenForm(gp);
+				gp.ShowDialog();
+			}
+			else
+			{
+				System.Windows.Forms.MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+			}
 		}
 
 		private void timer4_Tick(object sender, System.EventArgs e)
