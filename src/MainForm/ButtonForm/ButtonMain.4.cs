@@ -1117,15 +1117,17 @@ namespace MainForm.ButtonForm
 
         /// <summary>
         /// Double-clicking the panel lets the user pick an image. The image is stored per user and
-        /// fp code, then loaded back from the database and used as the panel background. Any
-        /// failure, including a cancelled dialog with an empty file name, is swallowed and leaves
-        /// the panel unchanged.
+        /// fp code, then loaded back from the database and used as the panel background. A
+        /// cancelled dialog changes nothing; any failure is shown and leaves the panel unchanged.
         /// </summary>
         private void panelEx6_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             try
             {
-                openFileDialog1.ShowDialog();
+                if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 string FilePath = openFileDialog1.FileName;
                 Int64 pk = 0;
                 DataTable dt = new DataTable();
@@ -1163,8 +1165,9 @@ namespace MainForm.ButtonForm
                     var ms = new MemoryStream(data);
                     panelEx6.Style.BackgroundImage = Image.FromStream(ms);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -1202,8 +1205,9 @@ namespace MainForm.ButtonForm
         private void ButtonMain_SizeChanged(object sender, EventArgs e)
         {
             // Enforces a minimum size of 720 in height and about 1024 in width, then saves the
-            // size. The flag stops this from running while the form is still being laid out.
-            if (doChangeColWidth)
+            // size. The flag stops this from running while the form is still being laid out; a
+            // minimized window keeps the size it is restored to.
+            if (doChangeColWidth && this.WindowState != FormWindowState.Minimized)
             {
                 if (this.Height < 720)
                 {
