@@ -179,8 +179,8 @@ namespace MainForm
 
                     this.toolStripButton1.ShowDropDown();
                     this.toolStripMenuItem1.ShowDropDown();
-                    this.CyleNiaHistoryBtn.ShowDropDown();
-                    this.CyleNiaHistoryBtn.Select();
+                    this.CustomersLavazemBtn.ShowDropDown();
+                    this.CustomersLavazemBtn.Select();
                 }
                 else
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -197,9 +197,9 @@ namespace MainForm
 
                     this.toolStripButton1.ShowDropDown();
                     this.toolStripMenuItem1.ShowDropDown();
-                    this.CyleNiaHistoryBtn.ShowDropDown();
+                    this.UsersReportBtn.ShowDropDown();
 
-                    this.CyleNiaHistoryBtn.Select();
+                    this.UsersReportBtn.Select();
                 }
                 else
                     MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -289,7 +289,12 @@ namespace MainForm
                             }
                             else
                             {
-                                if (MessageBox.Show("فاکتور ارسالی از سوی دیگر کاربران نرم افزار دارید ، آیا می خواهید مشاهده کنید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                                // Checking is also switched off while the prompt is open, so ticks
+                                // during it do not stack further prompts.
+                                PublicVars.checkFactorServer = 0;
+                                bool showFactors = MessageBox.Show("فاکتور ارسالی از سوی دیگر کاربران نرم افزار دارید ، آیا می خواهید مشاهده کنید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes;
+                                PublicVars.checkFactorServer = 1;
+                                if (showFactors)
                                 {
                                     FactorsListServer F = new FactorsListServer(PublicVars.lockID);
                                     OpenForm(F);
@@ -356,7 +361,7 @@ namespace MainForm
 
             /// <summary>
             /// Looks for a chat session addressed to the current user that is unread and still
-            /// open, claims it, and opens a chat window for it. Every failure is swallowed, and the
+            /// open, opens a chat window for it, and claims it. Every failure is swallowed, and the
             /// next tick retries.
             /// </summary>
             private void timer6_Tick(object sender, EventArgs e)
@@ -373,16 +378,11 @@ namespace MainForm
                         }
                         else
                         {
-                            // The session is marked ended before the window opens, so later ticks
-                            // do not open a second window for it. Single quotes in the session id
-                            // are doubled to keep the SQL literal intact. Only the first returned
-                            // row is handled per tick; other pending sessions wait for later
-                            // ticks.
-                            MA.PublicIUDThread("update chatlan set sessionend = 1 where fpCode = " + PublicVars.fpCode.ToString() + " and session = '" + dt.Rows[0]["session"]?.ToString()?.Replace("'", "''") + "'", PublicVars.publicConString);
-
+                            // Only the first returned row is handled per tick; other pending
+                            // sessions wait for later ticks.
                             // The users column is parsed into user keys. Each key must convert to
-                            // Int64, or the loop throws and no window opens, even though the
-                            // session is already marked ended.
+                            // Int64, or the loop throws, no window opens and the session stays
+                            // open for a later tick.
                             ArrayList arrLst = Public.Class1.GetChatUsers(dt.Rows[0]["users"].ToString());
                             ArrayList arrLstName = new ArrayList();
 
@@ -403,6 +403,10 @@ namespace MainForm
                             // same user.
                             CRM.Chat3 C3 = new CRM.Chat3(arrLst, arrLstName, dt.Rows[0]["session"].ToString());
                             C3.Show();
+                            // The session is marked ended once the window is open, so later ticks
+                            // do not open a second window for it. Single quotes in the session id
+                            // are doubled to keep the SQL literal intact.
+                            MA.PublicIUDThread("update chatlan set sessionend = 1 where fpCode = " + PublicVars.fpCode.ToString() + " and session = '" + dt.Rows[0]["session"]?.ToString()?.Replace("'", "''") + "'", PublicVars.publicConString);
 
                             usersname.Dispose();
                         }
