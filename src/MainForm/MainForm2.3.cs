@@ -52,6 +52,7 @@ namespace MainForm
                 UserManagement.Users a = new UserManagement.Users();
                 OpenForm(a);
                 a.ShowDialog();
+                a.Dispose();
             }
             else
             {
