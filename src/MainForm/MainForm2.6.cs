@@ -244,6 +244,7 @@ namespace MainForm
                 CyleNia.Qolnameh Q = new CyleNia.Qolnameh();
                 OpenForm(Q);
                 Q.ShowDialog();
+                Q.Dispose();
             }
             else
             {
@@ -343,6 +344,7 @@ namespace MainForm
                 CyleNia.Reports1.CustomersList1Date R = new CyleNia.Reports1.CustomersList1Date();
                 OpenForm(R);
                 R.ShowDialog();
+                R.Dispose();
             }
             else
             {
@@ -358,6 +360,7 @@ namespace MainForm
             Public.Modules.CyleNia.Reports1.ReceptionsReport r = new Public.Modules.CyleNia.Reports1.ReceptionsReport();
             OpenForm(r);
             r.ShowDialog();
+            r.Dispose();
         }
 
         private void خوابکالاToolStripMenuItem_Click(object sender, EventArgs e)
@@ -367,6 +370,7 @@ namespace MainForm
             {
                 Public.ProductsSelect d = new Public.ProductsSelect("khabekala");
                 d.ShowDialog();
+                d.Dispose();
             }
             else
             {
