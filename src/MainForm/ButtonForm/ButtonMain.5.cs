@@ -186,6 +186,7 @@ namespace MainForm.ButtonForm
                 CyleNia.Qolnameh x = new CyleNia.Qolnameh();
                 OpenForm(x);
                 x.ShowDialog();
+                x.Dispose();
                 // Reopens the toolbar drop-down after the modal form closes, so the user returns
                 // to the same menu.
                 toolStripButton1.ShowDropDown();
@@ -230,6 +231,7 @@ namespace MainForm.ButtonForm
                 CyleNia.Reports1.CustomersList1Date x = new CyleNia.Reports1.CustomersList1Date();
                 OpenForm(x);
                 x.ShowDialog();
+                x.Dispose();
                 // Both drop-downs are reopened in order, parent first, so the nested submenu is
                 // shown again after the report closes.
                 toolStripButton1.ShowDropDown();
@@ -247,6 +249,7 @@ namespace MainForm.ButtonForm
             Public.Modules.CyleNia.Reports1.ReceptionsReport x = new Public.Modules.CyleNia.Reports1.ReceptionsReport();
             OpenForm(x);
             x.ShowDialog();
+            x.Dispose();
         }
     }
 }
