@@ -1022,6 +1022,7 @@ namespace MainForm.ButtonForm
             {
                 ProductsSelect khabe = new ProductsSelect("khabekala");
                 khabe.ShowDialog();
+                khabe.Dispose();
             }
             else
                 MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
