@@ -29,6 +29,7 @@ namespace MainForm.ButtonForm
             {
                 UserManagement.Users FrmUsers = new UserManagement.Users();
                 FrmUsers.ShowDialog();
+                FrmUsers.Dispose();
             }
             else
                 MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
