@@ -90,6 +90,42 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Messages_written_on_the_SMS_screen_stay_in_the_queue_while_the_GSM_modem_is_the_chosen_company()
+        {
+            string con = FreshDatabase.Server + db.Name;
+            string mobile = "0913" + new Random().Next(1000000, 9999999);
+            FreshDatabase.Execute(con, "delete from settingSMS");
+            FreshDatabase.Execute(con, "insert into settingSMS (fpCode, modemCompany) values (1, 'GSMModem')");
+            Public.PublicVars.setSMSServer(1);
+            var shown = new System.Collections.Generic.List<string>();
+            DataTable queue;
+            try
+            {
+                MainForm.MainForm main = Hand.LogIn();
+                WriteSMS(main, mobile, "پیام اول");
+                WriteSMS(main, mobile, "پیام دوم");
+                // Three ticks of the main window's SMS timer (8 s each).
+                shown = Hand.Answering(() =>
+                {
+                    for (DateTime end = DateTime.Now.AddSeconds(26); DateTime.Now < end; System.Threading.Thread.Sleep(100))
+                        Application.DoEvents();
+                });
+                queue = new Public.DBManagement.MainAction().PublicSelectThread("select reserve from smsBuffer where mobile = '" + mobile + "'", con);
+            }
+            finally
+            {
+                Public.PublicVars.setSMSServer(0);
+                // The queued messages and the setting would be sent by the next test's SMS server.
+                FreshDatabase.Execute(con, "delete from smsBuffer where mobile = '" + mobile + "'");
+                FreshDatabase.Execute(con, "delete from settingSMS");
+            }
+
+            Assert.Empty(shown);
+            Assert.Equal(new[] { "0", "0" }, queue.Rows.Cast<DataRow>().Select(r => r["reserve"].ToString()).ToArray());
+            Assert.True(Public.PublicVars.startSMSAgain);
+        }
+
+        [Fact]
         public void The_modem_chosen_on_the_settings_screen_sends_a_message_written_on_the_SMS_screen_after_a_restart()
         {
             string mobile = "0935" + new Random().Next(1000000, 9999999);
