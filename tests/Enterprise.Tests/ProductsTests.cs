@@ -608,6 +608,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Automatic_barcodes_ticked_on_the_card_of_a_new_period_leave_the_settings_screen_opening_with_no_letterhead()
+        {
+            Sql("delete from SettingPublic1");
+            var form = Card();
+            Field<CheckBox>(form, "checkBox4").Checked = true;
+            Assert.Equal("1", Select("select createBarcodeAutoforProducts from SettingPublic1").Rows[0][0].ToString());
+
+            Assert.Empty(Hand.Answering(() => Hand.Press(main, "تنظیماتنرمافزارToolStripMenuItem")));
+            Assert.Null(Field<PictureBox>(Application.OpenForms.OfType<Public.Setting>().Single(), "pictureBox1").Image);
+        }
+
+        [Fact]
         public void On_a_product_card_with_empty_lists_their_keys_and_items_show_no_error()
         {
             Basics();
