@@ -627,7 +627,7 @@ public partial class DefineSpecialCodes : Form
 			// This table also holds the bkhadamat columns written by index 44. This branch deletes
 			// the period's whole row before inserting, so the values stored by index 44 for the
 			// same period are read first and carried into the new row.
-			DataTable dataTable7 = MainAction.PublicSelect("select * from CyleniaTamirkarDefCodes where fpCode = " + PublicVars.fpCode.ToString());
+			DataTable dataTable7 = ParamSql.Select("select * from CyleniaTamirkarDefCodes where fpCode = @p0", PublicVars.fpCode);
 			MainAction.PublicIUD("delete from CyleniaTamirkarDefCodes where fpCode = " + PublicVars.fpCode.ToString());
 			MainDB.CyleniaTamirkarDefCodes.Reset();
 			MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_fpCode = PublicVars.fpCode;

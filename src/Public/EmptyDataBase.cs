@@ -31,7 +31,7 @@ namespace Public
                 }
                 catch
                 {
-                    var cols = MainAction.PublicSelect("SELECT column_name FROM information_schema.columns WHERE table_name = '" + dt.Rows[i]["table_name"].ToString().Replace("'", "''") + "' AND column_name = 'fpCode'");
+                    var cols = ParamSql.Select("SELECT column_name FROM information_schema.columns WHERE table_name = @p0 AND column_name = 'fpCode'", dt.Rows[i]["table_name"].ToString());
                     if (cols.Rows.Count > 0)
                         throw;
                 }
