@@ -107,7 +107,7 @@ public class EstelamPriceHistory : Form
             return;
         }
 
-        EstelamPriceHistoryNewEdit estelamPriceHistoryNewEdit = new EstelamPriceHistoryNewEdit("new", 0L, calendar2.GetDate(), 0L);
+        using EstelamPriceHistoryNewEdit estelamPriceHistoryNewEdit = new EstelamPriceHistoryNewEdit("new", 0L, calendar2.GetDate(), 0L);
         estelamPriceHistoryNewEdit.ShowDialog();
         GetInfo();
     }
@@ -121,7 +121,7 @@ public class EstelamPriceHistory : Form
             DataTable productsTable = new DataTable();
             MainAction mainAction = new MainAction();
             pricesTable = mainAction.PublicSelectThread("select *,estelamPriceHistory.pk as esPK,(hoName + ' ' + haFamily + ' ' + haName) as contactName from estelamPriceHistory left join contacts on contacts.pk = estelamPriceHistory.customerPK where dateMain ='" + calendar2.GetDate() + "' and EstelamPriceHistory.fpCode = " + PublicVars.fpCode + " order by productPK", PublicVars.publicConString);
-            productsTable = mainAction.PublicSelectThread("select distinct productPK,products.name  from estelamPriceHistory left join products on products.pk = estelamPriceHistory.productPK where dateMain ='" + calendar2.GetDate() + "' and EstelamPriceHistory.fpCode = " + PublicVars.fpCode, PublicVars.publicConString);
+            productsTable = mainAction.PublicSelectThread("select distinct productPK,products.name  from estelamPriceHistory left join products on products.pk = estelamPriceHistory.productPK where dateMain ='" + calendar2.GetDate() + "' and EstelamPriceHistory.fpCode = " + PublicVars.fpCode + " order by productPK", PublicVars.publicConString);
             if (pricesTable.Rows.Count <= 0)
                 return;
 
@@ -154,17 +154,15 @@ public class EstelamPriceHistory : Form
                 }
                 else
                 {
-                    count++;
                     if (count > maxCount)
                     {
                         maxCount = count;
-                        count = 0;
                     }
+                    count = 1;
                 }
 
                 if (j == pricesTable.Rows.Count - 1)
                 {
-                    count++;
                     if (count > maxCount)
                     {
                         maxCount = count;
@@ -267,15 +265,15 @@ public class EstelamPriceHistory : Form
             if (grid1.Rows.Count <= 0)
                 return;
 
-            if (grid1[grid1.CurrentCell.ColumnIndex, grid1.CurrentCell.RowIndex].Tag == null)
+            if (grid1[grid1.CurrentCell.ColumnIndex, grid1.CurrentCell.RowIndex].Tag == null || grid1[grid1.CurrentCell.ColumnIndex, grid1.CurrentCell.RowIndex].Tag.ToString() == "0")
             {
-                EstelamPriceHistoryNewEdit estelamPriceHistoryNewEdit = new EstelamPriceHistoryNewEdit("new", Convert.ToInt64(grid1["productPK", grid1.CurrentCell.RowIndex].Value), calendar2.GetDate(), 0L);
+                using EstelamPriceHistoryNewEdit estelamPriceHistoryNewEdit = new EstelamPriceHistoryNewEdit("new", Convert.ToInt64(grid1["productPK", grid1.CurrentCell.RowIndex].Value), calendar2.GetDate(), 0L);
                 estelamPriceHistoryNewEdit.ShowDialog();
                 GetInfo();
                 return;
             }
 
-            EstelamPriceHistoryNewEdit editDialog = new EstelamPriceHistoryNewEdit("edit", Convert.ToInt64(grid1["productPK", grid1.CurrentCell.RowIndex].Value), calendar2.GetDate(), Convert.ToInt64(grid1[grid1.CurrentCell.ColumnIndex, grid1.CurrentCell.RowIndex].Tag));
+            using EstelamPriceHistoryNewEdit editDialog = new EstelamPriceHistoryNewEdit("edit", Convert.ToInt64(grid1["productPK", grid1.CurrentCell.RowIndex].Value), calendar2.GetDate(), Convert.ToInt64(grid1[grid1.CurrentCell.ColumnIndex, grid1.CurrentCell.RowIndex].Tag));
             editDialog.ShowDialog();
             DataTable dataTable = new DataTable();
             MainAction mainAction = new MainAction();
