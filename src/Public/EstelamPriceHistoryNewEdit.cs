@@ -184,6 +184,7 @@ namespace Public
                     catch (Exception r)
                     {
                         MessageBox.Show(r.Message);
+                        return;
                     }
                 }
                 
@@ -253,6 +254,7 @@ namespace Public
 
         private void Grid4_Select()
         {
+            if (grid4.CurrentCell == null) return;
             DataTable dataTable = new DataTable();
             dataTable = MainAction.PublicSelect("select * from contacts where pk = " + 
                 grid4["pk4", grid4.CurrentCell.RowIndex].Value?.ToString());
