@@ -123,14 +123,16 @@ namespace Public.FactorHistory {
             try {
                 bool isNotExist = true;
                 // Nested scan over both grids, so the cost grows with rows(grid2) × rows(grid4).
-                // If the same product appears on several lines, each line is compared with every
-                // line that shows that name.
+                // If the same product appears on several lines, the n-th such line is compared
+                // with the n-th line of that name on the other side.
                 for(int a = 0 ; a < grid2.Rows.Count ; a ++) {
                     isNotExist = true;
+                    int occ = 0;
+                    for(int p = 0 ; p < a ; p ++) { if(grid2["productPK" , p].Value.ToString() == grid2["productPK" , a].Value.ToString()) { occ ++; } }
                     for(int b = 0 ; b < grid4.Rows.Count ; b ++) {
                         // Values are compared as display strings, so a price of 100 and 100.00
                         // count as different.
-                        if(grid2["productPK" , a].Value.ToString() == grid4["productPK" , b].Value.ToString()) {
+                        if(grid2["productPK" , a].Value.ToString() == grid4["productPK" , b].Value.ToString() && occ -- == 0) {
                             isNotExist = false;
                             for(int c = 1 ; c < grid2.Columns.Count ; c ++) {
                                 if(grid2[c , a].Value.ToString() != grid4[c , b].Value.ToString()) {
@@ -174,8 +176,10 @@ namespace Public.FactorHistory {
                 bool isNotExist = true;
                 for(int a = 0 ; a < grid4.Rows.Count ; a ++) {
                     isNotExist = true;
+                    int occ = 0;
+                    for(int p = 0 ; p < a ; p ++) { if(grid4["productPK" , p].Value.ToString() == grid4["productPK" , a].Value.ToString()) { occ ++; } }
                     for(int b = 0 ; b < grid2.Rows.Count ; b ++) {
-                        if(grid4["productPK" , a].Value.ToString() == grid2["productPK" , b].Value.ToString()) {
+                        if(grid4["productPK" , a].Value.ToString() == grid2["productPK" , b].Value.ToString() && occ -- == 0) {
                             isNotExist = false;
                             for(int c = 1 ; c < grid4.Columns.Count ; c ++) {
                                 if(grid4[c , a].Value.ToString() != grid2[c , b].Value.ToString()) {
@@ -280,12 +284,9 @@ namespace Public.FactorHistory {
                     // linked to the key this insert produces.
                     factorHeaderSave.Insert(PublicVars.publicConString);
 
-                    Class1 classes = new Class1();
-                    // The new header's pk is derived as the next free pk minus one. For example,
-                    // if maxNumber returns 58 after the insert, the lines are attached to header
-                    // 57. This holds only while no other header is inserted between the Insert
-                    // above and this query.
-                    long maxPK = classes.maxNumber("pk" , "factorHeader" , PublicVars.fpCode , PublicVars.publicConString) - 1;
+                    // The new header's pk is looked up by the period, code and type it was just
+                    // inserted with.
+                    long maxPK = Convert.ToInt64(ParamSql.Scalar("select max(pk) from factorHeader where fpCode = @p0 and code = @p1 and factorType = @p2" , factorHeaderSave.fpCode , newCode , factorHeaderSave.factorType));
 
                     DataTable dtFB = new DataTable();
                     // Lines are read by headerRecPK, meaning the revision's pk, not the original
@@ -366,7 +367,7 @@ namespace Public.FactorHistory {
         private void headerCompare() {
             if(grid1.Rows.Count > 0 && grid3.Rows.Count > 0) {
                 for(int a = 1 ; a < grid1.Columns.Count ; a ++) {
-                    if(grid1[a , 0].Value.ToString() != grid3[a , 0].Value.ToString()) {
+                    if(grid1.Columns[a].Name != "pk" && grid1[a , 0].Value.ToString() != grid3[a , 0].Value.ToString()) {
                         grid1["status" , 0].Style.BackColor = Color.Red;
                         grid3["status" , 0].Style.BackColor = Color.Red;
                         grid1[a , 0].Style.BackColor = Color.Red;
@@ -1416,7 +1417,9 @@ namespace Public.FactorHistory {
         /// </summary>
         private void toolStripButton3_Click(object sender, System.EventArgs e) {
             if(MessageBox.Show("آیا مطمئن هستید؟" , "توجه" , MessageBoxButtons.YesNo , MessageBoxIcon.Question , MessageBoxDefaultButton.Button2 , MessageBoxOptions.RightAlign) == DialogResult.Yes) {
-                ConvertToFactor(Convert.ToInt64(grid3["pk" , 0].Value));
+                if(grid3.Rows.Count > 0) {
+                    ConvertToFactor(Convert.ToInt64(grid3["pk" , 0].Value));
+                }
             }
         }
 
