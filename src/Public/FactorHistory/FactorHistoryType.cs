@@ -34,8 +34,8 @@ namespace Public.FactorHistory
             listSource.Add("havalehcarfix");
             // The date bounds and mode string are passed as they stand. The deleted-invoice list
             // gets the same strings but no trailing numeric argument.
-            FactorsList frm = new FactorsList(listSource, "1300/01/01", "1450/01/01", "factorhistorymojood", 0);
-            frm.ShowDialog();
+            using (FactorsList frm = new FactorsList(listSource, "1300/01/01", "1450/01/01", "factorhistorymojood", 0))
+                frm.ShowDialog();
         }
 
         private void buttonX1_Click(object sender, EventArgs e)
@@ -55,8 +55,8 @@ namespace Public.FactorHistory
             listSource.Add("resid");
             listSource.Add("havaleh");
             listSource.Add("havalehcarfix");
-            FactorsListDeleted frm = new FactorsListDeleted(listSource, "1300/01/01", "1450/01/01", "factorhistorymojood");
-            frm.ShowDialog();
+            using (FactorsListDeleted frm = new FactorsListDeleted(listSource, "1300/01/01", "1450/01/01", "factorhistorymojood"))
+                frm.ShowDialog();
         }
 
         /// <summary>
