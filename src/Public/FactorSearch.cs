@@ -321,6 +321,11 @@ namespace Public
                             grid1["factorType", j].Value = "دریافت امانی";
                             grid1["factorType", j].Tag = "damani";
                         }
+                        if (dtbl.Rows[j]["factorType"].ToString() == "pishfactorforoosh")
+                        {
+                            grid1["factorType", j].Value = "پیش فاکتور فروش";
+                            grid1["factorType", j].Tag = "pishfactorforoosh";
+                        }
                     }
                 }
                 resCount.Text = "تعداد یافت شده : " + grid1.Rows.Count;
