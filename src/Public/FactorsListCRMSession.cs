@@ -102,11 +102,13 @@ namespace Public
         /// Rebuilds the grid from the database: one query for the header rows in the date range
         /// that belong to exPK/exType, then one sum query per header and, when the user has depot
         /// rows, up to two more queries per header. Returns silently when no header matches,
-        /// leaving the grid empty and the totals as they were.
+        /// leaving the grid empty and the totals at zero.
         /// </summary>
         void GetInfo()
         {
             grid1.Rows.Clear();
+            label2.Text = "0";
+            label3.Text = "0";
             Int64 i = 0;
             Int64 t = 0;
             try
@@ -288,9 +290,8 @@ namespace Public
                             continue;
                         else
                         {
-                            // label2 and label3 start from whatever text they hold, so the totals
-                            // keep growing each time GetInfo runs unless they are reset to "0"
-                            // first. Example: quantity tags "3" and "5" give label2 "8" before it
+                            // label2 and label3 start from "0", set at the top of GetInfo.
+                            // Example: quantity tags "3" and "5" give label2 "8" before it
                             // is formatted.
                             label2.Text = Convert.ToString(Convert.ToDouble(label2.Text) + Convert.ToDouble(grid1["quantity", j].Tag));
                             label3.Text = Convert.ToString(Convert.ToDouble(label3.Text) + Convert.ToDouble(grid1["price", j].Tag));
