@@ -113,8 +113,10 @@ namespace Public
                 toDateTime = Class1.GetCurrentDate() + " 23:59:59";
             }
                 // Shown modally, so this dialog closes only after the invoice list is dismissed.
-                FactorsList FL = new FactorsList(factorType, fromDateTime, toDateTime, "hesabtohesab", 0);
-                FL.ShowDialog();
+                using (FactorsList FL = new FactorsList(factorType, fromDateTime, toDateTime, source, 0))
+                {
+                    FL.ShowDialog();
+                }
                 Close();
         }
 
