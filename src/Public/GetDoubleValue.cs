@@ -110,15 +110,15 @@ namespace Public
                 CyleNia.KhadamatFactor.takhfifValue = nTextBox1.SimpleText;
                 this.Close();
             }
-            // Convert.ToInt32 throws on a fractional value, so the "0.0" default here throws as
-            // well.
+            // The value is read as a double and converted to a whole width, so the "0.0" default
+            // delivers 0.
             if (sourceForm == "websetting")
             {
                 if (nTextBox1.Text == string.Empty)
                 {
                     nTextBox1.Text = "0.0";
                 }
-                Customization.Web.AddImages.newImageWidth = Convert.ToInt32(nTextBox1.SimpleText);
+                Customization.Web.AddImages.newImageWidth = Convert.ToInt32(Convert.ToDouble(nTextBox1.SimpleText));
                 this.Close();
             }
         }
