@@ -167,6 +167,7 @@ namespace Public.MoamelatFasli
                     dr["customerCode"] = 0;
                     dt.Rows.Add(dr);
                 }
+                db_totalPrice = 0.0;
                 progressBar1.Maximum = dt3.Rows.Count;
                 for (int i = 0; i < dt3.Rows.Count; i++)
                 {
@@ -300,6 +301,7 @@ namespace Public.MoamelatFasli
                             dr["address"] = dt4.Rows[0]["custInfoAddress"];
                             dr["customerName"] = dt4.Rows[0]["custInfoName"];
                             dr["customerCode"] = dt4.Rows[0]["custInfoCode"];
+                            CustInfoType = 0;
                             if (dt4.Rows[0]["custInfoType"].ToString() == string.Empty)
                             {
                                 CustInfoType = 0;
@@ -403,6 +405,7 @@ namespace Public.MoamelatFasli
                             dr["address"] = dt4.Rows[0]["custInfoAddress"];
                             dr["customerName"] = dt4.Rows[0]["custInfoName"];
                             dr["customerCode"] = dt4.Rows[0]["custInfoCode"];
+                            CustInfoType = 0;
                             if (dt4.Rows[0]["custInfoType"].ToString() == string.Empty)
                             {
                                 CustInfoType = 0;
@@ -444,6 +447,7 @@ namespace Public.MoamelatFasli
                     }
                 }
             }
+            this.label1.Tag = "0";
             if (dt.Rows.Count > 0)
             {
                 this.grid5.Rows.Clear();
