@@ -15,6 +15,7 @@ namespace Public.MoamelatFasli
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             string postalCode = string.Empty;
+            label1.Tag = null;
 
             grid1.Rows.Clear();
 
@@ -100,7 +101,7 @@ namespace Public.MoamelatFasli
                     "contacts on contacts.pk = factorHeader.customerPK " +
                     " inner join factorBody on factorHeader.pk = factorBody.headerCode " +
                     " where (contacts.hahoType = 'haqiqi' or contacts.hahoType = 'tajmiee') " +
-                    " and factorHeader.Date >= '" + date1 + " 00:00:00' and FactorHeader.Date <= '" + date2 + " 23:59:59' and factorHeader.customerPK = " + dt9.Rows[ii]["custCode"] + " " +
+                    " and factorHeader.Date >= '" + date1 + " 00:00:00' and FactorHeader.Date <= '" + date2 + " 23:59:59' and factorHeader.factorType = 'foroosh' and factorHeader.customerPK = " + dt9.Rows[ii]["custCode"] + " " +
                     " GROUP BY  factorBody.totalPrice3, contacts.haName, contacts.hoName, contacts.haFamily, contacts.hahoType, contacts.HANationalCode, " +
                     " contacts.shenasehMelli, contacts.HOEqtesadiCode,factorHeader.date ");
                     if (dt13.Rows.Count > 0)
@@ -159,7 +160,7 @@ namespace Public.MoamelatFasli
             //------------------------------------------------------------------------------------------
             progressBar1.Visible = true;
             DataTable dt1 = new DataTable();
-            dt1 = MainAction.PublicSelect("select factorHeader.pk from factorHeader where factorHeader.Date > = '" + date1 + " 00:00:00' and factorHeader.date <= '" + date2 + " 23:59:59'");
+            dt1 = MainAction.PublicSelect("select factorHeader.pk from factorHeader where factorHeader.Date > = '" + date1 + " 00:00:00' and factorHeader.date <= '" + date2 + " 23:59:59' and factorHeader.factorType = 'foroosh' and factorHeader.fpCode = " + PublicVars.fpCode);
             if (dt1.Rows.Count > 0)
             {
                 progressBar1.Maximum = dt1.Rows.Count;
@@ -174,7 +175,7 @@ namespace Public.MoamelatFasli
                     " inner join City on City.pk = contacts.CityPK " +
                     " inner join factorBody on factorHeader.pk = factorBody.headerCode " +
                     " inner join Products on Products.pk = factorBody.ProductPK " +
-                    " where factorHeader.Date >= '" + date1 + "' and factorHeader.Date <= '" + date2 + "' and factorHeader.pk = " + dt1.Rows[i]["pk"] + " " +
+                    " where factorHeader.Date >= '" + date1 + " 00:00:00' and factorHeader.Date <= '" + date2 + " 23:59:59' and factorHeader.pk = " + dt1.Rows[i]["pk"] + " " +
                     " GROUP BY  factorBody.totalPrice3, contacts.HAName,contacts.haFamily,contacts.honame, contacts.hahoType, contacts.HANationalCode,  " +
                     " contacts.shenasehMelli, contacts.HOEqtesadiCode, contacts.HAHomePostalCode, contacts.PishNoHome,PishNoWork, contacts.HAHomeTel,HOMainOfficeeTel,  " +
                     " Ostan.code, City.code,HOMainOfficeAddress,date,mfKharidarTypeCode,contacts.Code ");
@@ -256,6 +257,7 @@ namespace Public.MoamelatFasli
                             dr["address"] = dt3.Rows[0]["HOMainOfficeAddress"];
                             dr["customerName"] = dt3.Rows[0]["haname"];
                             dr["customerCode"] = dt3.Rows[0]["contactCode"];
+                            customerType = 0;
                             if (dt3.Rows[0]["hahoType"].ToString() == string.Empty)
                             {
                                 customerType = 0;
