@@ -160,7 +160,7 @@ namespace Public.MoamelatFasli
                     dta = MainAction.PublicSelect("select sum(factorBody.totalPrice2) as totalPrice,factorHeader.Date as factorDate, contacts.haName,contacts.Code as contactCode,contacts.honame,contacts.haFamily,factorHeader.code as factorCode ,contacts.hahoType,contacts.HANationalCode, contacts.shenasehMelli,contacts.HOEqtesadiCode,contacts.mfKharidarTypeCode, contacts.HAHomePostalCode,contacts.PishNoHome,contacts.PishNoWork,contacts.HAHomeTel,HOMainOfficeeTel, contacts.HOMainOfficeAddress  ,Ostan.code as ostanCode ,city.code as citycode from  factorHeader inner join contacts on contacts.pk = factorHeader.CustomerPK "
                         + " inner join Ostan on Ostan.pk = contacts.OstanPK  inner join City on City.pk = contacts.CityPK  inner join factorBody on factorHeader.pk = factorBody.headerCode "
                         + " inner join Products on Products.pk = factorBody.ProductPK  where (contacts.hahoType = 'haqiqi' or contacts.hahoType = 'tajmiee') and factorBody.afPercent > 0 and factorHeader.Date >= '" + date1 + "' and factorHeader.Date <= '" + date2 + "'" 
-                        + " and factorHeader.pk = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice3, contacts.HAName,contacts.haFamily,contacts.honame, contacts.hahoType, contacts.HANationalCode,"
+                        + " and factorHeader.customerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice3, contacts.HAName,contacts.haFamily,contacts.honame, contacts.hahoType, contacts.HANationalCode,"
                         + "  contacts.shenasehMelli, contacts.HOEqtesadiCode, contacts.HAHomePostalCode, contacts.PishNoHome,PishNoWork, contacts.HAHomeTel,HOMainOfficeeTel,  Ostan.code, City.code,HOMainOfficeAddress,date,mfKharidarTypeCode,contacts.Code ");
                     if (dta.Rows.Count > 0)
                     {
@@ -213,7 +213,7 @@ namespace Public.MoamelatFasli
          
             progressBar1.Visible = true;
 
-            dtCustomers = MainAction.PublicSelect("select distinct(customerPK) as custCode from factorHeader where factorHeader.Date > = '" + date1 + "' and factorHeader.Date <= '" + date2 + "'");
+            dtCustomers = MainAction.PublicSelect("select distinct(customerPK) as custCode from factorHeader where factorHeader.Date > = '" + date1 + "' and factorHeader.Date <= '" + date2 + "' and factorType = 'foroosh' and fpCode = " + PublicVars.fpCode);
             if (dtCustomers.Rows.Count > 0)
             {
                 progressBar1.Maximum = dtCustomers.Rows.Count;
@@ -327,15 +327,15 @@ namespace Public.MoamelatFasli
                 {
                     progressBar1.Value = i;
                     DataTable dta = new DataTable();
-                    dta = MainAction.PublicSelect("select sum(factorBody.totalPrice2) as totalPrice,factorHeader.ftrDate,afPart1Percent,afPart2Percent,saleFactorOrders.takhfifPrice, contacts.haName,contacts.Code as customerCode,contacts.hoName,contacts.haFamily "
+                    dta = MainAction.PublicSelect("select sum(factorBody.totalPrice2) as totalPrice,factorHeader.Date,afPart1Percent,afPart2Percent,factorBody.takhfifPrice, contacts.haName,contacts.Code as customerCode,contacts.hoName,contacts.haFamily "
                         + " ,contacts.hahoType,contacts.HANationalCode, contacts.shenasehMelli,contacts.HOEqtesadiCode,mfKharidarTypeCode, contacts.HAHomePostalCode"
                         + ",contacts.PishNoHome,contacts.PishNoWork,contacts.HAHomeTel,HOMainOfficeeTel,contacts.HOMainOfficeAddress  ,Ostan.code as ostanCode ,City.code as citycode "
                         + "from  factorHeader inner join contacts on contacts.pk = factorHeader.CustomerPK  inner join Ostan on Ostan.pk = contacts.OstanPK  "
 
-                        + "inner join City on City.Code = contacts.CityPK  inner join factorBody on factorHeader.pk = factorBody.headerCode "
+                        + "inner join City on City.pk = contacts.CityPK  inner join factorBody on factorHeader.pk = factorBody.headerCode "
                         + "inner join Products on Products.pk = factorBody.ProductPK "
                         + " where factorBody.afpercent > 0 and factorHeader.Date >= '" + date1 + "' and factorHeader.Date <= '" + date2 + "'"
-                        + " and factorHeader.CustomerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  SaleFactorOrders.totalPrice3"
+                        + " and factorHeader.CustomerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice3"
                         + ", contacts.haName, contacts.hoName, contacts.haFamily, contacts.hahoType, contacts.HANationalCode, "
                         + " contacts.shenasehMelli, contacts.HOEqtesadiCode, contacts.HAHomePostalCode, "
                         + " contacts.PishNoWork,contacts.PishNoHome,  contacts.HAHomeTel,HOMainOfficeeTel, "
@@ -452,6 +452,7 @@ namespace Public.MoamelatFasli
             #endregion
             #region [ ===== MF2 AFTER ===== ]
             #region [ 1 ]
+            label1.Tag = "0";
             if (dt.Rows.Count > 0)
             {
                 grid1.Rows.Clear();
