@@ -92,8 +92,7 @@ namespace Public.MoamelatFasli
             }
             #endregion
 
-            // Declared outside the supplier loops, so it keeps its last value between suppliers
-            // unless reassigned.
+            // Declared outside the supplier loops; each supplier row sets it from 0 again.
             int CustInfoTypeCode = 0;
             //خرید تحویل
             progressBar1.Visible = true;
@@ -336,7 +335,8 @@ namespace Public.MoamelatFasli
                             dt["customerName"] = dt2.Rows[0]["custInfoName"];
                             dt["customerCode"] = dt2.Rows[0]["custInfoCode"];
                             // Empty maps to 0, haqiqi to 1 and hoquqi to 2. Any other value, such
-                            // as tajmiee, leaves the code set for the previous supplier.
+                            // as tajmiee, also maps to 0.
+                            CustInfoTypeCode = 0;
                             if (dt2.Rows[0]["custInfoType"].ToString() == string.Empty)
                             {
                                 CustInfoTypeCode = 0;
@@ -446,6 +446,7 @@ namespace Public.MoamelatFasli
                             dt["address"] = dt2.Rows[0]["custInfoAddress"];
                             dt["customerName"] = dt2.Rows[0]["custInfoName"];
                             dt["customerCode"] = dt2.Rows[0]["custInfoCode"];
+                            CustInfoTypeCode = 0;
                             if (dt2.Rows[0]["custInfoType"].ToString() == string.Empty)
                             {
                                 CustInfoTypeCode = 0;
