@@ -98,7 +98,7 @@ namespace Public.MoamelatFasli
                             afAval += Convert.ToInt64(afMaliat * Convert.ToDouble(dt7.Rows[i]["totalPrice"]) / 100);
                         }
 
-                        if (totalPrice <= mfMinPrice)
+                        if (totalPrice <= mfMinPrice || dt7.Rows[0]["custInfoType"].ToString() == "tajmiee")
                         {
                             jamiat += totalPrice;
 
@@ -157,7 +157,7 @@ namespace Public.MoamelatFasli
                             afAvar += Convert.ToInt64(afAvarez * Convert.ToDouble(dt7.Rows[i]["totalPrice"]) / 100);
                             afAval += Convert.ToInt64(afMaliat * Convert.ToDouble(dt7.Rows[i]["totalPrice"]) / 100);
                         }
-                        if (totalPrice > mfMinPrice)
+                        if (totalPrice > mfMinPrice || dt7.Rows[0]["custInfoType"].ToString() != "haqiqi")
                         {
                             DataRow dataRow = b4.NewRow();
                             dataRow["sarjam"] = "0";
@@ -219,6 +219,7 @@ namespace Public.MoamelatFasli
                 }
 
             }
+            label1.Tag = "0";
             if (b4.Rows.Count > 0)
             {
                 grid4.Rows.Clear();
