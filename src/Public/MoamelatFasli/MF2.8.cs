@@ -266,6 +266,7 @@ namespace Public.MoamelatFasli
                             dr["customerCode"] = dt2.Rows[0]["custInfoCode"];
                             // custInfoType maps as follows: empty gives 0, 'haqiqi' gives 1,
                             // 'hoquqi' gives 2.
+                            custNameType = 0;
                             if (dt2.Rows[0]["custInfoType"].ToString() == string.Empty)
                             {
                                 custNameType = 0;
@@ -370,6 +371,7 @@ namespace Public.MoamelatFasli
                             dr["address"] = dt2.Rows[0]["custInfoAddress"];
                             dr["customerName"] = dt2.Rows[0]["custInfoName"];
                             dr["customerCode"] = dt2.Rows[0]["custInfoCode"];
+                            custNameType = 0;
                             if (dt2.Rows[0]["custInfoType"].ToString() == string.Empty)
                             {
                                 custNameType = 0;
@@ -418,6 +420,7 @@ namespace Public.MoamelatFasli
 
                 }
             }
+            label1.Tag = "0";
             if (dt4.Rows.Count > 0)
             {
                 grid4.Rows.Clear();
