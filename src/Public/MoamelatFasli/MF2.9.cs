@@ -306,6 +306,7 @@ namespace Public.MoamelatFasli
                 }
             }
             #endregion
+            label1.Tag = null;
             if (dt1.Rows.Count > 0)
             {
                 grid5.Rows.Clear();
