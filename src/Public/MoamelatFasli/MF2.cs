@@ -406,7 +406,8 @@ namespace Public.MoamelatFasli
             // Blank rows are added in one call and then filled by index. This relies on grid2
             // having been cleared above, so that indexes 0 to n-1 are exactly the new rows, in the
             // same order as dt2.
-            grid2.Rows.Add(dt2.Rows.Count);
+            if (dt2.Rows.Count > 0)
+                grid2.Rows.Add(dt2.Rows.Count);
             for (int i = 0; i < dt2.Rows.Count; i++)
             {
                 grid2["customerCode2", i].Value = dt2.Rows[i]["customerCode"];
