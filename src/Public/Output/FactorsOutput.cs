@@ -356,7 +356,10 @@ namespace Public.Output
                     //کوئری مورد نظر برای لیست فاکتورها
                     string str1 = GetInfoQry();
                     string selectedPath = string.Empty ;
-                    folderBrowserDialog1.ShowDialog();
+                    if (folderBrowserDialog1.ShowDialog() != DialogResult.OK && radDropDownList1.SelectedItem?.Tag?.ToString() == "file")
+                    {
+                        return;
+                    }
                     // The file outputs use this folder as the base of each file name. The print
                     // branch replaces selectedPath on every invoice with the result of
                     // Class1.SaveFileDialog.
