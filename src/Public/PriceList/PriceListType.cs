@@ -128,9 +128,8 @@ namespace Public.PriceList
                 {
                     if (Convert.ToBoolean(Class1.HasAccessIUD("pricelisttypeedit")))
                     {
-                        // Single quotes are doubled so a name such as O'Neil stays inside the SQL
-                        // string literal.
-                        MainAction.PublicIUD("update priceListType set name = '" + textBox1.Text.Trim().Replace("'", "''") + "' where pk = " + list1PK[listBox1.SelectedIndex].ToString());
+                        // The name goes as a parameter, so a name such as O'Neil is kept as typed.
+                        ParamSql.Execute("update priceListType set name = @p0 where fpCode = @p1 and pk = @p2", textBox1.Text.Trim(), PublicVars.fpCode, list1PK[listBox1.SelectedIndex]);
                         list1_Refresh();
                         Class1.SuccessMessage();
                     }
