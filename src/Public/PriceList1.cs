@@ -171,20 +171,21 @@ namespace Public
             else
             {
                 double maxPrice = 0;
+                string date = string.Empty;
                 foreach (DataRow d in dt.Rows)
                 {
                     if (Convert.ToDouble(d["uniqPrice"]) >= maxPrice)
                     {
                         maxPrice = Convert.ToDouble(d["uniqPrice"]);
+                        date = Convert.ToString(d["date"]);
                     }
                 }
 
                 grid1.Rows.Add();
                 grid1["description", grid1.Rows.Count - 1].Value = "بالاترین فروش به این شخص";
                 grid1["price", grid1.Rows.Count - 1].Tag = maxPrice;
-                // The date shown comes from the first result row, not from the row holding the
-                // maximum price, so it can belong to another sale.
-                grid1["price", grid1.Rows.Count - 1].Value = Class1.money(maxPrice.ToString()) + " | " + dt.Rows [0]["date"];
+                // The date shown comes from the row holding the maximum price.
+                grid1["price", grid1.Rows.Count - 1].Value = Class1.money(maxPrice.ToString()) + " | " + date;
 
             }
 
@@ -194,20 +195,21 @@ namespace Public
             else
             {
                 double minPrice = 999999999999;
+                string date = string.Empty;
                 foreach (DataRow d in dt.Rows)
                 {
                     if (Convert.ToDouble(d["uniqPrice"]) <= minPrice)
                     {
                         minPrice = Convert.ToDouble(d["uniqPrice"]);
+                        date = Convert.ToString(d["date"]);
                     }
                 }
 
                 grid1.Rows.Add();
                 grid1["description", grid1.Rows.Count - 1].Value = "پائین ترین فروش به این شخص";
                 grid1["price", grid1.Rows.Count - 1].Tag = minPrice;
-                // As with the maximum, the date comes from row 0 and not from the minimum-price
-                // row.
-                grid1["price", grid1.Rows.Count - 1].Value = Class1.money(minPrice.ToString()) + " | " + dt.Rows[0]["date"];
+                // As with the maximum, the date comes from the minimum-price row.
+                grid1["price", grid1.Rows.Count - 1].Value = Class1.money(minPrice.ToString()) + " | " + date;
 
             }
 
