@@ -85,7 +85,10 @@ namespace Public
                 item.Text = mo["Name"].ToString();
                 item.Value = mo["Name"].ToString();
                 radDropDownList1.Items.Add(item);
+                mo.Dispose();
             }
+            objMOC.Dispose();
+            objMOS.Dispose();
         }
 
         public void SetLabels(string formCaption, string headLabel)

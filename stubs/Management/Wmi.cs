@@ -27,6 +27,7 @@ namespace System.Management
     {
         readonly Dictionary<string, object> properties = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         public object this[string propertyName] { get => properties[propertyName]; internal set => properties[propertyName] = value; }
+        public void Dispose() { }
     }
 
     public class ManagementObjectCollection : IEnumerable
@@ -35,6 +36,7 @@ namespace System.Management
         internal ManagementObjectCollection(List<ManagementObject> objects) { this.objects = objects; }
         public int Count => objects.Count;
         public IEnumerator GetEnumerator() => objects.GetEnumerator();
+        public void Dispose() { }
     }
 
     public class ManagementObjectSearcher
@@ -55,5 +57,6 @@ namespace System.Management
             }
             return new ManagementObjectCollection(printers);
         }
+        public void Dispose() { }
     }
 }
