@@ -71,7 +71,6 @@ namespace Public.PublicSMS
                 AxSms.Message objSms2 = objGsm.GetFirstSms();
                 while (objGsm.LastError == 0)
                 {
-                    objSms2 = objGsm.GetNextSms();
                     // Reset clears the previous message's fields so none carry over into this
                     // insert.
                     MainDB.SMSRcv.Reset();
@@ -103,6 +102,7 @@ namespace Public.PublicSMS
                         }
                     }
                     objGsm.DeleteSms(objSms2);
+                    objSms2 = objGsm.GetNextSms();
                 }
             }
             catch
@@ -169,7 +169,7 @@ namespace Public.PublicSMS
             }
             if (dt2.Rows[0]["textType"].ToString() == "Flash Unicode")
             {
-                objSms.DataCoding = Convert.ToInt16(objSmsConstants.DATACODING_FLASH.ToString() + objSmsConstants.DATACODING_UNICODE.ToString());
+                objSms.DataCoding = Convert.ToInt16(objSmsConstants.DATACODING_FLASH | objSmsConstants.DATACODING_UNICODE);
             }
             objSms.Body = message;
             // MULTIPART_ACCEPT lets a body longer than one message be sent in several parts.
