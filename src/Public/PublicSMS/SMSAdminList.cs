@@ -32,15 +32,14 @@ namespace Public.PublicSMS
             dt = MainAction.PublicSelect("select * from SMSModir inner join users on users.pk = smsmodir.userPK where fpCode = " + PublicVars.fpCode.ToString());
             if (dt.Rows.Count > 0)
             {
-                // Adds one grid row per returned row before filtering, so rows for managers with
-                // another description stay in the grid with empty cells.
-                grid1.Rows.Add(dt.Rows.Count);
+                // Adds one grid row per returned row whose description matches.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     if (dt.Rows[i]["description"].ToString() == "appointmentModir")
                     {
-                        grid1["pk", i].Value = dt.Rows[i]["pk"].ToString();
-                        grid1["name", i].Value = dt.Rows[i]["name"].ToString() + " " + dt.Rows[i]["family"].ToString();
+                        int r = grid1.Rows.Add();
+                        grid1["pk", r].Value = dt.Rows[i]["pk"].ToString();
+                        grid1["name", r].Value = dt.Rows[i]["name"].ToString() + " " + dt.Rows[i]["family"].ToString();
                     }
                 }
             }
@@ -55,8 +54,7 @@ namespace Public.PublicSMS
         {
             if (grid1.CurrentCell == null)
                 return;
-            // An empty row from the filtering above has a null pk, which Convert.ToInt64 turns
-            // into 0.
+            // A null pk would be turned into 0 by Convert.ToInt64.
             string modirMobile = Class1.GetUserMobile(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
             if (modirMobile != string.Empty)
             {
