@@ -80,9 +80,8 @@ namespace Public.PublicSMS
         #region buttonX42_Click
         private void buttonX42_Click(object sender, EventArgs e)
         {
-            // Only a fully empty box is rejected here. Text made only of spaces passes this check
-            // and is saved as an empty string after Trim.
-            if (richTextBox1.Text == string.Empty)
+            // An empty box, or one holding only spaces or line breaks, is rejected here.
+            if (richTextBox1.Text.Trim() == string.Empty)
             {
                 MessageBox.Show("لطفا متن ارسالی را وارد نمائید", "توجه", MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
@@ -189,15 +188,20 @@ namespace Public.PublicSMS
         #region radDropDownList1_SelectedIndexChanged
         private void radDropDownList1_SelectedIndexChanged(object sender, PositionChangedEventArgs e)
         {
+            if (radDropDownList1.SelectedItem == null)
+                return;
             var dt = new DataTable();
             dt =
                 MainAction.PublicSelect("select * from smssetting1 where groupPK = " + radDropDownList1.SelectedItem.Tag +
                                         " and fpCode = " + PublicVars.fpCode);
-            // Only the first row is read. If the group has no saved row, the box keeps whatever
-            // text it already held.
+            // Only the first row is read. If the group has no saved row, the box is cleared.
             if (dt.Rows.Count > 0)
             {
                 richTextBox1.Text = dt.Rows[0]["description"].ToString();
+            }
+            else
+            {
+                ClearItems();
             }
         }
         #endregion
