@@ -291,7 +291,7 @@ namespace Public
             // from GetSMSBuffer are kept and the new row goes after them.
             if (smsBuffer.Columns.Count == 0)
             {
-                smsBuffer = new DataTable();
+                smsBuffer = new DataTable("smsBuffer");
                 smsBuffer.Columns.Add("text", typeof(string));
                 smsBuffer.Columns.Add("mobile", typeof(string));
             }
