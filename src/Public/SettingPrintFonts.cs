@@ -440,7 +440,10 @@ namespace Public
 
         private void buttonX6_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             label28.BackColor = colorDialog1.Color;
             label28.Tag = colorDialog1.Color;
             // fColor holds Color.ToString(), e.g. "Color [A=255, R=10, G=20, B=30]". Save only
@@ -554,10 +557,14 @@ namespace Public
                 for (int i = 0; i < fName.Length; i++)
                 {
                     // Only active columns must be complete. Inactive columns skip every check
-                    // below but are still saved with whatever values they hold.
+                    // below and are still saved with the values they hold, except that an empty
+                    // height gets the default height.
                     if (active[i] == "0")
                     {
-
+                        if (height[i] == string.Empty)
+                        {
+                            height[i] = "0.8";
+                        }
                     }
                     else
                     {
