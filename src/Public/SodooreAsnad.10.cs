@@ -41,7 +41,7 @@ namespace Public
                 // Looks for a payment of this cheque dated on or before the bounce date. The date
                 // comparison is done on the stored string, so it only orders correctly if every
                 // date is stored in the same fixed-width form.
-                dt2 = MainAction.PublicSelect("select pardakht.date from PardakhtChequeCustomer inner join pardakht on pardakht.pk = PardakhtChequeCustomer.pardakhtPK where PardakhtChequeCustomer.chequePk = " + dtbargashtCheque.Rows[0]["chequePK"].ToString() + " and pardakht.date <= '" + dtbargashtCheque.Rows[0]["date"].ToString() + "' and pardakht.fpCode = " + fpCode);
+                dt2 = MainAction.PublicSelect("select pardakht.date from PardakhtChequeCustomer inner join pardakht on pardakht.pk = PardakhtChequeCustomer.pardakhtPK where PardakhtChequeCustomer.chequePk = " + dtbargashtCheque.Rows[0]["chequePK"].ToString() + " and pardakht.date <= '" + dtbargashtCheque.Rows[0]["date"].ToString() + "' and pardakht.fpCode = " + fpCode + " order by pardakht.date desc");
                 // With no earlier payment of the cheque, the bounce is posted without any date
                 // comparison.
                 if (dt2.Rows.Count == 0)
