@@ -144,6 +144,7 @@ namespace Public
                                         }
                                     }
                                 }
+                                break;
                             }
 
                         }
