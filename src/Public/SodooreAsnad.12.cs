@@ -39,10 +39,6 @@ namespace Public
                 {
                     for (int r = 0; r < bargashtCheque.Rows.Count; r++)
                     {
-                        if (bargashtCheque.Rows[r]["chequePK"].ToString() == "229")
-                        {
-                            MessageBox.Show("ss");
-                        }
                         DataTable chequeCustomer = new DataTable();
                         // Each payer is taken once because of distinct. The fpCode filter keeps
                         // payments from other fiscal periods out of the posting.
