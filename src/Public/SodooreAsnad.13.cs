@@ -76,13 +76,17 @@ namespace Public
                     {
                         // Under mode "1" a fresh header is created on every loop pass, so several
                         // customers give several separate vouchers.
-                        headerPK = CreateTitr(dt_bargashtCheque.Rows[0]["date"].ToString(), "برگشت چک مشتری", "2", "34", dt_bargashtCheque.Rows[0]["time"].ToString(), fpCode);
-
                         DataTable dt_def = new DataTable();
-                        // Rows[0] of the default codes is read without a count check, so a missing
-                        // asnaddaryaftaniDefCodes row for this fpCode throws after the customer's
-                        // credit line has already been inserted, leaving an unbalanced voucher.
+                        // The default codes are read before the header and lines are created; a
+                        // missing asnaddaryaftaniDefCodes row for this fpCode ends the method
+                        // silently with nothing posted.
                         dt_def = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4 from asnaddaryaftaniDefCodes where fpCode = " + fpCode);
+                        if (dt_def.Rows.Count < 1)
+                        {
+                            return;
+                        }
+
+                        headerPK = CreateTitr(dt_bargashtCheque.Rows[0]["date"].ToString(), "برگشت چک مشتری", "2", "34", dt_bargashtCheque.Rows[0]["time"].ToString(), fpCode);
 
                         // SHBody is shared state; Reset clears every field from the previous line
                         // so that nothing set for the previous line leaks into this one.
@@ -160,10 +164,14 @@ namespace Public
                             // No header yet for this date, so one is created and the lines below
                             // are identical to mode "1"; later customers in the same loop find
                             // this header and take the else branch.
-                            headerPK = CreateTitr(dt_bargashtCheque.Rows[0]["date"].ToString(), "برگشت چک مشتری", "2", "34", dt_bargashtCheque.Rows[0]["time"].ToString(), fpCode);
-
                             DataTable dt_def = new DataTable();
                             dt_def = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4 from asnaddaryaftaniDefCodes where fpCode = " + fpCode);
+                            if (dt_def.Rows.Count < 1)
+                            {
+                                return;
+                            }
+
+                            headerPK = CreateTitr(dt_bargashtCheque.Rows[0]["date"].ToString(), "برگشت چک مشتری", "2", "34", dt_bargashtCheque.Rows[0]["time"].ToString(), fpCode);
 
                             MainDB.SHBody.Reset();
                             MainDB.SHBody.SHBody_atf = dt_cheque.Rows[0]["number"].ToString();
@@ -219,6 +227,10 @@ namespace Public
 
                             DataTable dt_def = new DataTable();
                             dt_def = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4 from asnadDaryaftaniDefCodes where fpCode = " + fpCode);
+                            if (dt_def.Rows.Count < 1)
+                            {
+                                return;
+                            }
 
                             MainDB.SHBody.Reset();
                             MainDB.SHBody.SHBody_atf = dt_cheque.Rows[0]["number"].ToString();
