@@ -136,9 +136,8 @@ namespace Public
                 // hangs off its key.
                 if (sanadHesabdariType == 1)
                 {
-                    // This takes the first 11 characters of the invoice date. Mode 2 takes only
-                    // 10.
-                    tafsiliArzeshAfzoodeh = CreateTitr(last.Rows[0]["date"].ToString().Substring(0, 11), "فاکتور فروش",
+                    // This takes the first 10 characters of the invoice date, as mode 2 does.
+                    tafsiliArzeshAfzoodeh = CreateTitr(last.Rows[0]["date"].ToString().Substring(0, 10), "فاکتور فروش",
                         "2", "4", last.Rows[0]["time"].ToString(), fpCode);
                     DataTable moshtary = new DataTable();
                     moshtary = MainAction.PublicSelect(
@@ -641,7 +640,7 @@ namespace Public
                             // Cost rows point at the invoice line (bodyPK) rather than the header,
                             // and use type 44.
                             SHBody.SHBody_sourcePK = Convert.ToInt64(last.Rows[i]["bodyPK"]);
-                            SHBody.SHBody_sourceState = 1;
+                            SHBody.SHBody_sourceState = 0;
                             SHBody.SHBody_bedBes = 1;
                             SHBody.SHBody_relatedSanadType = "foroosh";
                             SHBody.SHBody_relatedSanadVal = Convert.ToDouble(last.Rows[0]["factorCode"]);
@@ -782,7 +781,7 @@ namespace Public
                             SHBody.SHBody_tafsili4 = mojoodiyeKala_tafsili4;
                             SHBody.SHBody_type = 44;
                             SHBody.SHBody_sourcePK = Convert.ToInt64(last.Rows[i]["bodyPK"]);
-                            SHBody.SHBody_sourceState = 0;
+                            SHBody.SHBody_sourceState = 1;
                             SHBody.SHBody_bedBes = 2;
                             SHBody.SHBody_relatedSanadType = "foroosh";
                             SHBody.SHBody_relatedSanadVal = Convert.ToDouble(last.Rows[0]["factorCode"]);
@@ -1907,8 +1906,8 @@ namespace Public
                                 DataTable dtBTS = b.BTSCalc(bts, "1300/01/01", "1450/01/01", fpCode, "",
                                     PublicVars.publicConString);
                                 double quantity = 0;
-                                // This loop stops at the first matching cost row, unlike the loops
-                                // in the other branches.
+                                // As in the other branches, a later matching cost row overwrites
+                                // an earlier one.
                                 for (int j = 0; j < dtBTS.Rows.Count; j++)
                                 {
                                     if (dtBTS.Rows[j]["code"].ToString() == last.Rows[i]["code"].ToString() &&
@@ -1918,7 +1917,6 @@ namespace Public
                                         dtBTS.Rows[j]["depo"].ToString() == last.Rows[i]["depoPK"].ToString())
                                     {
                                         quantity = Convert.ToDouble(dtBTS.Rows[j]["outRemain"]);
-                                        break;
                                     }
                                 }
 
