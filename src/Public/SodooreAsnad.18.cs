@@ -44,6 +44,7 @@ namespace Public
                     return retVal;
                 }
 
+                factorCode = dtupdatePrices.Rows[0]["factorCode"].ToString();
                 long titrPK = 0;
 
                 DataTable dtSetting = new DataTable();
@@ -155,13 +156,13 @@ namespace Public
                                 // A stock-card row belongs to this line only if the order code,
                                 // the issued quantity and the depot all match. The match is made
                                 // as text, so the quantities must format identically, e.g. "2"
-                                // does not match "2.5". Every match adds to moneysum and remain,
-                                // but innerremain keeps only the last one.
+                                // does not match "2.5". Every match adds to moneysum, remain and
+                                // innerremain.
                                 if (dtFinalBTS.Rows[j]["code"].ToString() == dtupdatePrices.Rows[0]["code"].ToString() && dtFinalBTS.Rows[j]["outQuantity"].ToString() == dtUpdate.Rows[i]["Quantity"].ToString() && dtFinalBTS.Rows[j]["depo"].ToString() == dtUpdate.Rows[i]["depoPK"].ToString())
                                 {
-                                    innerremain = Convert.ToDouble(dtFinalBTS.Rows[j]["outRemain"]);
+                                    innerremain += Convert.ToDouble(dtFinalBTS.Rows[j]["outRemain"]);
                                     moneysum += Convert.ToDouble(dtFinalBTS.Rows[j]["outPrice"]);
-                                    remain += innerremain;
+                                    remain += Convert.ToDouble(dtFinalBTS.Rows[j]["outRemain"]);
                                 }
 
                             }
@@ -450,6 +451,7 @@ namespace Public
 
                         DBManagement.MainDB.SHBody.Reset();
                         DBManagement.MainDB.SHBody.SHBody_atf = dtupdatePrices.Rows[0]["code"].ToString();
+                        DBManagement.MainDB.SHBody.SHBody_baseSanadDate = dtupdatePrices.Rows[0]["date"].ToString();
                         // The debit is the unrounded total, rounded once, while each credit was
                         // rounded on its own. With credits of 0.4 and 0.4, both credit lines are 0
                         // and the debit is 1.
@@ -592,9 +594,9 @@ namespace Public
 
                                     if (dtFinalBTS.Rows[j]["code"].ToString() == dtupdatePrices.Rows[0]["code"].ToString() && dtFinalBTS.Rows[j]["outQuantity"].ToString() == dtUpdate.Rows[i]["Quantity"].ToString() && dtFinalBTS.Rows[j]["depo"].ToString() == dtUpdate.Rows[i]["depoPK"].ToString())
                                     {
-                                        innerremain = Convert.ToDouble(dtFinalBTS.Rows[j]["outRemain"]);
+                                        innerremain += Convert.ToDouble(dtFinalBTS.Rows[j]["outRemain"]);
                                         moneysum += Convert.ToDouble(dtFinalBTS.Rows[j]["outPrice"]);
-                                        remain += innerremain;
+                                        remain += Convert.ToDouble(dtFinalBTS.Rows[j]["outRemain"]);
                                     }
 
                                 }
@@ -898,6 +900,7 @@ namespace Public
 
                         // A header already exists for the day, so no header is created and the
                         // lines go under dtSanad.Rows[0].
+                        titrPK = Convert.ToInt64(dtSanad.Rows[0]["pk"]);
                         DataTable dt = new DataTable();
 
                         DataTable dtDRP = new DataTable();
@@ -977,9 +980,9 @@ namespace Public
 
                                     if (dtFinalBTS.Rows[j]["code"].ToString() == dtupdatePrices.Rows[0]["code"].ToString() && dtFinalBTS.Rows[j]["outQuantity"].ToString() == dtUpdate.Rows[i]["Quantity"].ToString() && dtFinalBTS.Rows[j]["depo"].ToString() == dtUpdate.Rows[i]["depoPK"].ToString())
                                     {
-                                        innerremain = Convert.ToDouble(dtFinalBTS.Rows[j]["outRemain"]);
+                                        innerremain += Convert.ToDouble(dtFinalBTS.Rows[j]["outRemain"]);
                                         moneysum += Convert.ToDouble(dtFinalBTS.Rows[j]["outPrice"]);
-                                        remain += innerremain;
+                                        remain += Convert.ToDouble(dtFinalBTS.Rows[j]["outRemain"]);
                                     }
 
                                 }
