@@ -197,21 +197,21 @@ namespace Public
                         anbartoanbarDefCodes = MainAction.PublicSelect("select * from anbarToAnbarDefCodes where fpCode = " + fpCode.ToString());
                         if (anbartoanbarDefCodes.Rows.Count < 1)
                         {
-                            bedKol = 0;
-                            bedMoeen = 0;
-                            bedTafsili1 = 0;
-                            bedTafsili2 = 0;
-                            bedTafsili3 = 0;
-                            bedTafsili4 = 0;
+                            besKol = 0;
+                            besMoeen = 0;
+                            besTafsili1 = 0;
+                            besTafsili2 = 0;
+                            besTafsili3 = 0;
+                            besTafsili4 = 0;
                         }
                         else
                         {
-                            bedKol = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidkol"]);
-                            bedMoeen = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidMoeen"]);
-                            bedTafsili1 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili1"]);
-                            bedTafsili2 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili2"]);
-                            bedTafsili3 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili3"]);
-                            bedTafsili4 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili4"]);
+                            besKol = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidkol"]);
+                            besMoeen = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidMoeen"]);
+                            besTafsili1 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili1"]);
+                            besTafsili2 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili2"]);
+                            besTafsili3 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili3"]);
+                            besTafsili4 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili4"]);
                         }
                     }
                     else if (dtSettingSabtMojoodi.Rows[0]["type"].ToString() == "daemi")
@@ -384,21 +384,21 @@ namespace Public
                             anbartoanbarDefCodes = MainAction.PublicSelect("select * from anbarToAnbarDefCodes where fpCode = " + fpCode.ToString());
                             if (anbartoanbarDefCodes.Rows.Count < 1)
                             {
-                                bedKol = 0;
-                                bedMoeen = 0;
-                                bedTafsili1 = 0;
-                                bedTafsili2 = 0;
-                                bedTafsili3 = 0;
-                                bedTafsili4 = 0;
+                                besKol = 0;
+                                besMoeen = 0;
+                                besTafsili1 = 0;
+                                besTafsili2 = 0;
+                                besTafsili3 = 0;
+                                besTafsili4 = 0;
                             }
                             else
                             {
-                                bedKol = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidkol"]);
-                                bedMoeen = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidMoeen"]);
-                                bedTafsili1 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili1"]);
-                                bedTafsili2 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili2"]);
-                                bedTafsili3 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili3"]);
-                                bedTafsili4 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili4"]);
+                                besKol = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidkol"]);
+                                besMoeen = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidMoeen"]);
+                                besTafsili1 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili1"]);
+                                besTafsili2 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili2"]);
+                                besTafsili3 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili3"]);
+                                besTafsili4 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili4"]);
                             }
                         }
                         else if (dtSettingSabtMojoodi.Rows[0]["type"].ToString() == "daemi")
@@ -549,21 +549,21 @@ namespace Public
                             anbartoanbarDefCodes = MainAction.PublicSelect("select * from anbarToAnbarDefCodes where fpCode = " + fpCode.ToString());
                             if (anbartoanbarDefCodes.Rows.Count < 1)
                             {
-                                bedKol = 0;
-                                bedMoeen = 0;
-                                bedTafsili1 = 0;
-                                bedTafsili2 = 0;
-                                bedTafsili3 = 0;
-                                bedTafsili4 = 0;
+                                besKol = 0;
+                                besMoeen = 0;
+                                besTafsili1 = 0;
+                                besTafsili2 = 0;
+                                besTafsili3 = 0;
+                                besTafsili4 = 0;
                             }
                             else
                             {
-                                bedKol = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidkol"]);
-                                bedMoeen = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidMoeen"]);
-                                bedTafsili1 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili1"]);
-                                bedTafsili2 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili2"]);
-                                bedTafsili3 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili3"]);
-                                bedTafsili4 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili4"]);
+                                besKol = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidkol"]);
+                                besMoeen = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidMoeen"]);
+                                besTafsili1 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili1"]);
+                                besTafsili2 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili2"]);
+                                besTafsili3 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili3"]);
+                                besTafsili4 = Convert.ToInt64(anbartoanbarDefCodes.Rows[0]["kharidTafsili4"]);
                             }
                         }
                         else if (dtSettingSabtMojoodi.Rows[0]["type"].ToString() == "daemi")
