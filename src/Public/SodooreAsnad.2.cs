@@ -140,7 +140,7 @@ namespace Public
                         MainDB.SHBody.SHBody_headerPK = headerPK;
                         MainDB.SHBody.SHBody_kol = kol;
                         MainDB.SHBody.SHBody_moeen = moeen;
-                        MainDB.SHBody.SHBody_sourcePK = Convert.ToInt64(dtProducts2.Rows[0]["headerpk"]);
+                        MainDB.SHBody.SHBody_sourcePK = Convert.ToInt64(dtProducts2.Rows[i]["headerpk"]);
                         MainDB.SHBody.SHBody_status = 2;
                         MainDB.SHBody.SHBody_tafsili1 = tafsili1;
                         MainDB.SHBody.SHBody_tafsili2 = tafsili2;
