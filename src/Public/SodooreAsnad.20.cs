@@ -35,17 +35,21 @@ namespace Public
             }
             DataTable dts = new DataTable();
             // Only Rows[0] of this table is read, in the loops. Its "type" decides how the debit
-            // accounts are found. If the table has no row, the first loop iteration throws after
-            // the voucher header has already been created.
+            // accounts are found. If the table has no row, nothing is posted and no voucher
+            // header is created.
             dts = Public.DBManagement.MainAction.PublicSelect("select * from settingSabtMojoodi where fpCode =" + fpCode);
+            if (dts.Rows.Count < 1)
+            {
+                return;
+            }
 
             ArrayList settingAnbar = new ArrayList();
             ArrayList temp = new ArrayList();
             DataTable dt1 = new DataTable();
             // The credit-side accounts are read once and then shared by every line of the receipt.
-            // This query filters on PublicVars.fpCode, not on the fpCode parameter. When no row
+            // This query filters on the fpCode parameter. When no row
             // exists, every credit account is posted as 0.
-            dt1 = Public.DBManagement.MainAction.PublicSelect("select * from HesabdariDefCodes where source = 'rhnofactors' and fpCode = " + PublicVars.fpCode);
+            dt1 = Public.DBManagement.MainAction.PublicSelect("select * from HesabdariDefCodes where source = 'rhnofactors' and fpCode = " + fpCode);
             if (dt1.Rows.Count < 1)
             {
                 besKol = 0;
@@ -97,7 +101,7 @@ namespace Public
                     // The cost history runs from the fixed start date "1300/01/01" up to the
                     // line's own date. Average cost therefore reflects every earlier movement of
                     // this product in this depot.
-                    DataTable ebtsDt = ebts.BTSCalc(btsdt, "1300/01/01", dt.Rows[z]["date"].ToString(), PublicVars.fpCode, "", PublicVars.publicConString);
+                    DataTable ebtsDt = ebts.BTSCalc(btsdt, "1300/01/01", dt.Rows[z]["date"].ToString(), fpCode, "", PublicVars.publicConString);
                     double averagePrice = 0;
                     for(int ab=0;ab<ebtsDt.Rows.Count;ab++)
                     {
@@ -259,7 +263,7 @@ namespace Public
                         drProd1["btsType"] = string.Empty;
                         btsdt.Rows.Add(drProd1);
                         BTS ebts = new BTS();
-                        DataTable ebtsDt = ebts.BTSCalc(btsdt, "1300/01/01", dt.Rows[z]["date"].ToString(), PublicVars.fpCode, "", PublicVars.publicConString);
+                        DataTable ebtsDt = ebts.BTSCalc(btsdt, "1300/01/01", dt.Rows[z]["date"].ToString(), fpCode, "", PublicVars.publicConString);
                         double averagePrice = 0;
                         for (int ab = 0; ab < ebtsDt.Rows.Count; ab++)
                         {
@@ -371,7 +375,7 @@ namespace Public
                         BTS ebts = new BTS();
                         // The same cost lookup as in mode "1". The matching rules and the fallback
                         // to 0 apply here too.
-                        DataTable ebtsDt = ebts.BTSCalc(btsdt, "1300/01/01", dt.Rows[z]["date"].ToString(), PublicVars.fpCode, "", PublicVars.publicConString);
+                        DataTable ebtsDt = ebts.BTSCalc(btsdt, "1300/01/01", dt.Rows[z]["date"].ToString(), fpCode, "", PublicVars.publicConString);
                         double averagePrice = 0;
                         for (int ab = 0; ab < ebtsDt.Rows.Count; ab++)
                         {
