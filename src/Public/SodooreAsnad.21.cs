@@ -49,7 +49,7 @@ namespace Public
             DataTable SRH = new DataTable();
             // These are the accounts for the second line of each pair. If no definition row
             // exists, all six levels are posted as 0.
-            SRH = MainAction.PublicSelect("select * from HesabdariDefCodes where source = 'rhnofactors' and fpCode = " + PublicVars.fpCode.ToString());
+            SRH = MainAction.PublicSelect("select * from HesabdariDefCodes where source = 'rhnofactors' and fpCode = " + fpCode.ToString());
             if (SRH.Rows.Count < 1)
             {
                 besKol = 0;
@@ -78,7 +78,7 @@ namespace Public
             SF = MainAction.PublicSelect("select * from settingforoosh where fpCode = " + fpCode.ToString());
             // Without a sales settings row the voucher type cannot be decided, so the method stops
             // before creating any header or line.
-            if (SF.Rows.Count < 1)
+            if (SF.Rows.Count < 1 || Sanad.Rows.Count < 1)
             {
                 SRH.Dispose();
                 Sanad.Dispose();
@@ -111,7 +111,7 @@ namespace Public
                     // The running balance is computed for this one product and depot over the
                     // whole history, from the earliest date up to the slip date. This way the
                     // average price reflects every movement before and on the slip.
-                    DataTable WHk = BTS.BTSCalc(WH, "1300/01/01", HA.Rows[i]["date"].ToString(), PublicVars.fpCode, string.Empty, PublicVars.publicConString);
+                    DataTable WHk = BTS.BTSCalc(WH, "1300/01/01", HA.Rows[i]["date"].ToString(), fpCode, string.Empty, PublicVars.publicConString);
                     double BTSPRTMP = 0;
                     for (int j = 0; j < WHk.Rows.Count;j++)
                     {
@@ -275,7 +275,7 @@ namespace Public
                         row["btsType"] = string.Empty;
                         WH.Rows.Add(row);
                         Reports.BTS.BTS BTS = new Reports.BTS.BTS();
-                        DataTable WHk = BTS.BTSCalc(WH, "1300/01/01", HA.Rows[i]["date"].ToString(), PublicVars.fpCode, string.Empty, PublicVars.publicConString);
+                        DataTable WHk = BTS.BTSCalc(WH, "1300/01/01", HA.Rows[i]["date"].ToString(), fpCode, string.Empty, PublicVars.publicConString);
                         double BTSPRTMP = 0;
                         for (int j = 0; j < WHk.Rows.Count; j++)
                         {
@@ -392,7 +392,7 @@ namespace Public
                         row["btsType"] = string.Empty;
                         WH.Rows.Add(row);
                         Reports.BTS.BTS BTS = new Reports.BTS.BTS();
-                        DataTable WHk = BTS.BTSCalc(WH, "1300/01/01", HA.Rows[i]["date"].ToString(), PublicVars.fpCode, string.Empty, PublicVars.publicConString);
+                        DataTable WHk = BTS.BTSCalc(WH, "1300/01/01", HA.Rows[i]["date"].ToString(), fpCode, string.Empty, PublicVars.publicConString);
                         double BTSPRTMP = 0;
                         for (int j = 0; j < WHk.Rows.Count; j++)
                         {
