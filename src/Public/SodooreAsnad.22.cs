@@ -24,7 +24,7 @@ namespace Public
                 // The join returns one row per invoice item. Every row carries the same header
                 // columns, so the header fields below are read from Rows[0]. A null pAmaniPK is
                 // sent as DBNull, which matches no row, so nothing is posted.
-                amanaiHD = PAmaniSelect("select *,factorHeader.code as headerCode,products.pk as productPK,products.Code as productCode ,factorHeader.pk as headerpk ,factorbody.pk as bodyPK from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode inner join products on factorBody.productPK = products.pk where factorHeader.pk = @pAmaniPK", new SqlParameter("@pAmaniPK", (object)pAmaniPK ?? DBNull.Value));
+                amanaiHD = PAmaniSelect("select factorHeader.code as headerCode,factorHeader.*,factorBody.*,products.*,products.pk as productPK,products.Code as productCode ,factorHeader.pk as headerpk ,factorbody.pk as bodyPK from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode inner join products on factorBody.productPK = products.pk where factorHeader.pk = @pAmaniPK", new SqlParameter("@pAmaniPK", (object)pAmaniPK ?? DBNull.Value));
                 // An empty invoice, or a key that matches nothing, posts nothing and raises no
                 // error.
                 if (amanaiHD.Rows.Count < 1)
