@@ -167,7 +167,7 @@ namespace Public
                     double takhfifat = 0;
                     for (int i1 = 0; i1 < dtFinal.Rows.Count; i1++)
                     {
-                        takhfifat += Convert.ToDouble(dtFinal.Rows[i1]["takhfifPrice"]);
+                        takhfifat += Convert.ToDouble(dtFinal.Rows[i1]["takhfifatPrice"]);
                     }
                     if (takhfifat > 0)
                     {
@@ -215,7 +215,7 @@ namespace Public
                                 MainDB.SHBody.SHBody_tafsili2 = codeHaTaf2;
                                 MainDB.SHBody.SHBody_tafsili3 = codeHaTaf3;
                                 MainDB.SHBody.SHBody_tafsili4 = codeHaTaf4;
-                                MainDB.SHBody.SHBody_type = 8;
+                                MainDB.SHBody.SHBody_type = 62;
                                 MainDB.SHBody.SHBody_sourcePK = Convert.ToInt64(dtFinal.Rows[g]["bodypk"]);
                                 MainDB.SHBody.SHBody_sourceState = 1;
                                 MainDB.SHBody.SHBody_bedBes = 1;
@@ -244,7 +244,7 @@ namespace Public
                         MainDB.SHBody.SHBody_tafsili3 = Convert.ToInt64(dtTafsiliCustomer.Rows[0]["tafsili3"]);
                         MainDB.SHBody.SHBody_tafsili4 = Convert.ToInt64(dtTafsiliCustomer.Rows[0]["tafsili4"]);
                         MainDB.SHBody.SHBody_type = 62;
-                        MainDB.SHBody.SHBody_sourcePK = Convert.ToInt64(dtFinal.Rows[0]["bodyPK"]);
+                        MainDB.SHBody.SHBody_sourcePK = Convert.ToInt64(dtFinal.Rows[0]["headerPK"]);
                         MainDB.SHBody.SHBody_sourceState = 0;
                         MainDB.SHBody.SHBody_bedBes = 2;
                         MainDB.SHBody.SHBody_relatedSanadType = "carfixforoosh";
