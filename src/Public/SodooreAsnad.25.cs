@@ -298,8 +298,10 @@ namespace Public
                             }
 
                         }
-                        // In this branch the credit row is written whenever the header was
-                        // created, without a tasfiPrice > 0 check, so it can carry a 0 amount.
+                        // As in mode 1, the credit row is written only when the computed discounts
+                        // add up to more than 0.
+                        if (tasfiPrice > 0)
+                        {
                         Public.DBManagement.MainDB.SHBody.Reset();
                         Public.DBManagement.MainDB.SHBody.SHBody_atf = dtFactorInfo.Rows[0]["code"].ToString();
                         Public.DBManagement.MainDB.SHBody.SHBody_baseSanadDate = dtFactorInfo.Rows[0]["date"].ToString();
@@ -316,9 +318,8 @@ namespace Public
                         Public.DBManagement.MainDB.SHBody.SHBody_tafsili3 = Convert.ToInt64(dtCustomerInfo.Rows[0]["tafsili3"]);
                         Public.DBManagement.MainDB.SHBody.SHBody_tafsili4 = Convert.ToInt64(dtCustomerInfo.Rows[0]["tafsili4"]);
                         Public.DBManagement.MainDB.SHBody.SHBody_type = 8;
-                        // The credit row's source key in this branch is taken from bodyPK of the
-                        // first row.
-                        Public.DBManagement.MainDB.SHBody.SHBody_sourcePK = Convert.ToInt64(dtFactorInfo.Rows[0]["bodyPK"]);
+                        // The credit row refers back to the invoice header pk, with sourceState 0.
+                        Public.DBManagement.MainDB.SHBody.SHBody_sourcePK = Convert.ToInt64(dtFactorInfo.Rows[0]["headerPK"]);
                         Public.DBManagement.MainDB.SHBody.SHBody_sourceState = 0;
                         Public.DBManagement.MainDB.SHBody.SHBody_bedBes = 2;
                         Public.DBManagement.MainDB.SHBody.SHBody_relatedSanadType = "foroosh";
@@ -326,6 +327,7 @@ namespace Public
                         Public.DBManagement.MainDB.SHBody.SHBody_relatedSanadDes = "فاکتور فروش " + dtFactorInfo.Rows[0]["headercode1"].ToString();
                         Public.DBManagement.MainDB.SHBody.Insert(Public.PublicVars.publicConString);
                         Public.Class1.ShenavarToSH(shenavar, headerPK, c.maxNumber("pk", "shbody", fpCode, Public.PublicVars.publicConString) - 1, 8, "takhfifatforoosh", "تخفیفات فاکتور فروش");
+                        }
                     }
                 }
                 else
