@@ -47,10 +47,6 @@ namespace Public
                 {
                     #region create titr
 
-                    // The type "46" given to the header is the same type stamped on each line and
-                    // searched for in mode "2". Keep the three in step.
-                    startPK = CreateTitr(dtMain.Rows[0]["date"].ToString().Substring(0, 11), "هزینه حمل روی کل فاکتور", "2", "46", dtMain.Rows[0]["time"].ToString(), fpCode);
-
                     #endregion
 
                     #region hazine hml
@@ -71,6 +67,10 @@ namespace Public
                         MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
+
+                    // The type "46" given to the header is the same type stamped on each line and
+                    // searched for in mode "2". Keep the three in step.
+                    startPK = CreateTitr(dtMain.Rows[0]["date"].ToString().Substring(0, 11), "هزینه حمل روی کل فاکتور", "2", "46", dtMain.Rows[0]["time"].ToString(), fpCode);
 
                     // SHBody holds static shared state. It is reset before each line so fields
                     // from the earlier insert are not carried into this one.
@@ -242,9 +242,9 @@ namespace Public
                         DataTable dt7 = new DataTable();
                         dt7.Rows.Clear();
                         // When appending to an existing daily header, the freight coding is read
-                        // from HamlPriceDefCodes.
+                        // from HazinehHamlDefCodes.
                         dt7 = MainAction.PublicSelect(
-                            "select * from HamlPriceDefCodes where fpCode = " + fpCode);
+                            "select * from HazinehHamlDefCodes where fpCode = " + fpCode);
 
                         if (dt7.Rows.Count == 0)
                         {
