@@ -42,9 +42,6 @@ namespace Public
                 if (Convert.ToDouble(dt.Rows[0]["hazinehPrice"]) > 0)
                 {//'******** هزینه فاکتور *************
 
-                    // The voucher header uses the first 11 characters of the invoice date. The
-                    // body lines keep the full date in baseSanadDate.
-                    sh_pk = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "49", dt.Rows[0]["time"].ToString(), fpCode);
                     DataTable dtCon = new DataTable();
                     // The customer coding is looked up by customerPK within the same fiscal period
                     // code as the voucher.
@@ -52,14 +49,21 @@ namespace Public
                     DataTable dtCodingFactorFroosh = new DataTable();
                     dtCodingFactorFroosh.Rows.Clear();
                     dtCodingFactorFroosh = MainAction.PublicSelect("select * from HazinehFactorDefCodes where fpCode = " + fpCode);
-                    // This check runs after CreateTitr has already run. When there is no coding,
-                    // the voucher header created above stays in place with no lines, and the
-                    // method returns without posting either line.
+                    // This check runs before CreateTitr. When there is no coding, no voucher
+                    // header is created, and the method returns without posting either line.
                     if (dtCodingFactorFroosh.Rows.Count == 0)
                     {//'اگر کدینگ  حسابداری موجودی نداشته باشد
                         MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         return;
                     }
+                    if (dtCon.Rows.Count == 0)
+                    {
+                        MessageBox.Show("طرف حساب فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                        return;
+                    }
+                    // The voucher header uses the first 11 characters of the invoice date. The
+                    // body lines keep the full date in baseSanadDate.
+                    sh_pk = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "49", dt.Rows[0]["time"].ToString(), fpCode);
                     // SHBody is one shared static record. Reset clears what the previous line left
                     // behind, so every field below has to be set again before each Insert.
                     MainDB.SHBody.Reset();
@@ -113,9 +117,8 @@ namespace Public
                     MainDB.SHBody.SHBody_description = ("هزینه فاکتور شماره  " + dt.Rows[0]["headerCode"] + " " + dt.Rows[0]["hazinehDescription"].ToString()).Trim();
                     MainDB.SHBody.SHBody_FPCode = Convert.ToInt32(fpCode);
                     MainDB.SHBody.SHBody_headerPK = sh_pk;
-                    // dtCon is assumed to have a row. If the customer has no contact in this
-                    // fpCode, Rows[0] throws, and this happens after the credit line has already
-                    // been inserted.
+                    // dtCon was checked above to have a row, before any voucher header or line
+                    // was written.
                     MainDB.SHBody.SHBody_kol = Convert.ToInt64(dtCon.Rows[0]["kol"]);
                     MainDB.SHBody.SHBody_moeen = Convert.ToInt64(dtCon.Rows[0]["moeen"]);
                     MainDB.SHBody.SHBody_status = 2;
@@ -153,7 +156,6 @@ namespace Public
                     //'******** هزینه فاکتور *************
                     if (Convert.ToDouble(dt.Rows[0]["hazinehPrice"]) > 0)
                     {
-                        sh_pk = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "49", dt.Rows[0]["time"].ToString(), fpCode);
                         DataTable dtCon = new DataTable();
                         dtCon = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
                         DataTable dtCodingFactorFroosh = new DataTable();
@@ -164,6 +166,12 @@ namespace Public
                             MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
+                        if (dtCon.Rows.Count == 0)
+                        {
+                            MessageBox.Show("طرف حساب فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            return;
+                        }
+                        sh_pk = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "49", dt.Rows[0]["time"].ToString(), fpCode);
                         MainDB.SHBody.Reset();
                         MainDB.SHBody.SHBody_atf = dt.Rows[0]["code"].ToString();
                         MainDB.SHBody.SHBody_baseSanadDate = dt.Rows[0]["date"].ToString();
@@ -236,6 +244,11 @@ namespace Public
                         if (dtCodingFactorFroosh.Rows.Count == 0)
                         {//'اگر کدینگ  حسابداری موجودی نداشته باشد
                             MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
+                            return;
+                        }
+                        if (dtCon.Rows.Count == 0)
+                        {
+                            MessageBox.Show("طرف حساب فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
                         MainDB.SHBody.Reset();
