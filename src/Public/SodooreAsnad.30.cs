@@ -45,8 +45,6 @@ namespace Public
                 if (Convert.ToDouble(_ft.Rows[0]["hazinehPrice"]) > 0)
                 {
 
-                    //Titr 
-                    SHHpk = CreateTitr(_ft.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "52", _ft.Rows[0]["time"].ToString(), fpCode);
                     //نقد یا مشتری
                     DataTable _contacts = new DataTable();
                     // The supplier's account codes come from the invoice's customerPK. Only the
@@ -58,8 +56,8 @@ namespace Public
                     _hazinehFactorCodes.Rows.Clear();
                     _hazinehFactorCodes = MainAction.PublicSelect("select * from HazinehFactorDefCodes where fpCode = " + fpCode);
                     // Without configured cost account codes, the user is warned and the call
-                    // returns before any line is inserted. In this mode the header from CreateTitr
-                    // already exists by this point.
+                    // returns before any line is inserted. In this mode no header has been
+                    // created yet at this point.
                     if (_hazinehFactorCodes.Rows.Count == 0)
                     {
                         MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -67,6 +65,10 @@ namespace Public
                     }
                     else
                     {
+                        if (_contacts.Rows.Count == 0)
+                            return;
+                        //Titr 
+                        SHHpk = CreateTitr(_ft.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "52", _ft.Rows[0]["time"].ToString(), fpCode);
                         // SHBody is a shared object, so Reset clears the previous line's values
                         // before the credit line is filled in.
                         MainDB.SHBody.Reset();
