@@ -41,15 +41,9 @@ namespace Public
                 {
                     if (Convert.ToDouble(headerDataTable.Rows[0]["hazinehPrice"]) > 0)
                     {
-                        // The voucher date is the first 11 characters of the invoice date, so a
-                        // date string shorter than 11 characters throws here. The lines below
-                        // store the full date string in baseSanadDate.
-                        titrPkForHazinehFactor = CreateTitr(headerDataTable.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "53", headerDataTable.Rows[0]["time"].ToString(), fpCode);
-
                         DataTable tempDT = new DataTable();
-                        // The debit line later reads Rows[0] of this result without checking it.
-                        // An invoice whose customerPK has no contact in this fpCode throws at that
-                        // point, after the credit line has already been inserted.
+                        // An invoice whose customerPK has no contact in this fpCode posts nothing;
+                        // the result is checked before the voucher is created.
                         tempDT = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + headerDataTable.Rows[0]["customerPK"]?.ToString() + " and fpCode = " + fpCode);
 
 
@@ -63,7 +57,13 @@ namespace Public
                             MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
+                        if (tempDT.Rows.Count < 1)
+                            return;
 
+                        // The voucher date is the first 11 characters of the invoice date, so a
+                        // date string shorter than 11 characters throws here. The lines below
+                        // store the full date string in baseSanadDate.
+                        titrPkForHazinehFactor = CreateTitr(headerDataTable.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "53", headerDataTable.Rows[0]["time"].ToString(), fpCode);
 
                         // Credit line (bedBes 2, sourceState 1) for the full expense amount, coded
                         // to the expense accounts. Reset clears values left by any earlier line on
@@ -150,8 +150,6 @@ namespace Public
                         // creates the voucher and then posts the two lines to it.
                         if (Convert.ToDouble(headerDataTable.Rows[0]["hazinehPrice"]) > 0)
                         {
-                            titrPkForHazinehFactor = CreateTitr(headerDataTable.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "53", headerDataTable.Rows[0]["time"].ToString(), fpCode);
-
                             DataTable tempDT = new DataTable();
                             tempDT = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + headerDataTable.Rows[0]["customerPK"]?.ToString() + " and fpCode = " + fpCode);
 
@@ -164,6 +162,9 @@ namespace Public
                                 MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                                 return;
                             }
+                            if (tempDT.Rows.Count < 1)
+                                return;
+                            titrPkForHazinehFactor = CreateTitr(headerDataTable.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "53", headerDataTable.Rows[0]["time"].ToString(), fpCode);
 
 
                             MainDB.SHBody.Reset();
@@ -228,9 +229,11 @@ namespace Public
 
                         DataTable contactDT = new DataTable();
                         // The contact is looked up before the amount check but is read only inside
-                        // it. A missing contact throws at the debit line, as in the other
+                        // it. A missing contact posts nothing, as in the other
                         // branches.
                         contactDT = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + headerDataTable.Rows[0]["customerPK"]?.ToString() + " and fpCode = " + fpCode);
+                        if (contactDT.Rows.Count < 1)
+                            return;
                         DataTable tempCustomerDT = new DataTable();
 
 
