@@ -45,15 +45,9 @@ namespace Public
                 // created either.
                 if (Convert.ToDouble(dt.Rows[0]["servicePrice"]) > 0)
                 {
-                    // The first 11 characters of the date are passed, so a date string shorter
-                    // than 11 characters throws here before anything is written.
-                    titrPK = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "هزینه سرویس روی کل فاکتور",
-                                "2", "47", dt.Rows[0]["time"].ToString(), fpCode);
-
                     DataTable dt5 = new DataTable();
                     // Only the first contact row is used for the credit side; if the customer has
-                    // no row for this fpCode, reading Rows[0] below throws after the debit row has
-                    // already been inserted.
+                    // no row for this fpCode, nothing is posted and no header is created.
                     dt5 = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts " +
                                                                  "where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode + "");
 
@@ -63,11 +57,17 @@ namespace Public
 
                     if (dt3.Rows.Count == 0)
                     {
-                        // The header from CreateTitr already exists when this warning returns, so
-                        // that header is left without rows.
+                        // No header has been created yet when this warning returns.
                         System.Windows.Forms.MessageBox.Show("هزینه سرویس کدینگ حسابداری ندارد و بنابراین سند حسابداری صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
+
+                    if (dt5.Rows.Count == 0) return;
+
+                    // The first 11 characters of the date are passed, so a date string shorter
+                    // than 11 characters throws here before anything is written.
+                    titrPK = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "هزینه سرویس روی کل فاکتور",
+                                "2", "47", dt.Rows[0]["time"].ToString(), fpCode);
 
                     /// بدهکار
                     MainDB.SHBody.Reset();
