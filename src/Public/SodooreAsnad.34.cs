@@ -59,24 +59,24 @@ namespace Public
             {
                 #region "dar 1 titr"
 
-                // A voucher header is opened only when there is a discount. Otherwise headerPK
-                // stays 0, but no lines are written in that case either, so no line ever points at
-                // header 0.
-                if (Convert.ToDouble(dtHeader.Rows[0]["takhfifPriceAll"]) > 0)
+                //vorodi tafsili
+                DataTable dtCustomer = new DataTable();
+
+                // The supplier's accounts come from contacts filtered by both pk and fpCode. The
+                // debit side below reads Rows[0], so neither line is written when the supplier is
+                // missing in this fpCode.
+                dtCustomer = DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + dtHeader.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
+
+                // A voucher header is opened only when there is a discount and a supplier.
+                // Otherwise headerPK stays 0, but no lines are written in that case either, so no
+                // line ever points at header 0.
+                if (Convert.ToDouble(dtHeader.Rows[0]["takhfifPriceAll"]) > 0 && dtCustomer.Rows.Count > 0)
                 {
                     // Only the first 11 characters of the invoice date go on the voucher header. A
                     // stored date shorter than that makes Substring throw before anything is
                     // written.
                     headerPK = CreateTitr(dtHeader.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات خرید کلی", "2", "14", dtHeader.Rows[0]["time"].ToString(), fpCode);
                 }
-
-                //vorodi tafsili
-                DataTable dtCustomer = new DataTable();
-
-                // The supplier's accounts come from contacts filtered by both pk and fpCode. The
-                // debit side below reads Rows[0], so a supplier missing in this fpCode throws
-                // after the credit line has already been inserted.
-                dtCustomer = DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + dtHeader.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
 
                 DataTable dtSodor = new DataTable();
                 double sanadPrice = 0;
@@ -133,7 +133,7 @@ namespace Public
                 // This guard tests takhfifPriceAll, not sanadPrice. With takhfifTypeAll 0 and a
                 // positive takhfifPriceAll, both lines are still written, each with an amount of
                 // 0.
-                if (Convert.ToDouble(dtHeader.Rows[0]["takhfifPriceAll"]) > 0)
+                if (Convert.ToDouble(dtHeader.Rows[0]["takhfifPriceAll"]) > 0 && dtCustomer.Rows.Count > 0)
                 {
                     #region "bestankar"
 
