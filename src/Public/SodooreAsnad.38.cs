@@ -183,7 +183,7 @@ namespace Public
                 {
                     double tt = 0; for (int k = 0; k < dt.Rows.Count; k++) { tt = tt + Convert.ToDouble(dt.Rows[k]["takhfifPrice"]); }
                     if (tt > 0)
-                    { tpk = CreateTitr(dt.Rows[0]["date"].ToString(), "تخفیفات خرید", "2", "10", dt.Rows[0]["time"].ToString(), fpCode); }
+                    { tpk = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات خرید", "2", "10", dt.Rows[0]["time"].ToString(), fpCode); }
                     DataTable custDt = new DataTable();
                     custDt = Public.DBManagement.MainAction.PublicSelect(@"select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode.ToString());
                     DataTable sd= new DataTable();
@@ -329,7 +329,7 @@ namespace Public
                             Public.DBManagement.MainDB.SHBody.SHBody_tafsili3 = tkharidTafsili3;
                             Public.DBManagement.MainDB.SHBody.SHBody_tafsili4 = tkharidTafsili4;
                             Public.DBManagement.MainDB.SHBody.SHBody_type = 10;
-                            Public.DBManagement.MainDB.SHBody.SHBody_sourcePK = Convert.ToInt64(dt.Rows[i]["headerpk"]);
+                            Public.DBManagement.MainDB.SHBody.SHBody_sourcePK = Convert.ToInt64(dt.Rows[i]["bodypk"]);
                             Public.DBManagement.MainDB.SHBody.SHBody_sourceState = 1;
                             Public.DBManagement.MainDB.SHBody.SHBody_bedBes = 2;
                             Public.DBManagement.MainDB.SHBody.SHBody_relatedSanadType = "kharid";
