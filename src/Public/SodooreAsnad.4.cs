@@ -180,11 +180,11 @@ public partial class SodooreAsnad
                 DBManagement.MainDB.SHBody.SHBody_relatedSanadDes =
                     "سند پرداخت " + dt.Rows[0]["code"];
                 DBManagement.MainDB.SHBody.Insert(PublicVars.publicConString);
-                // The credit line in this branch is tagged "pardakhtnaqd", while every other
-                // branch tags its credit line "pardakhthesab".
+                // The credit line in this branch is tagged "pardakhthesab", as every other
+                // branch tags its credit line.
                 Class1.ShenavarToSH(shenavar, titrCode,
                     class1.maxNumber("pk", "shbody", fpCode, PublicVars.publicConString) - 1, 68,
-                    "pardakhtnaqd", "پرداخت حساب");
+                    "pardakhthesab", "پرداخت حساب");
             }
 
             if (dt9.Rows[0]["sanadHesabdariType"].ToString() == "2")
