@@ -50,7 +50,7 @@ namespace Public
             if (dtt.Rows[0]["sanadHesabdariType"].ToString() == "1")
             {
                 bool fff = false;
-                if (Convert.ToDouble(dtForoosh.Rows[0]["headerafPrice"]) > 0)
+                if (Convert.ToDouble(dtForoosh.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dtForoosh.Rows[0]["af"]) == 1)
                     fff = true;
 
 
@@ -73,8 +73,8 @@ namespace Public
                 {
                     if (Convert.ToDouble(dtForoosh.Rows[0]["headerAFPrice"]) > 0)
                     {
-                        // A flag value other than 0 or 1 leaves bsn at 0, yet the credit row below
-                        // is still inserted, with a zero amount.
+                        // Only a flag value of 1 reaches this point, so the credit row below
+                        // always carries the rounded VAT amount.
                         if (Convert.ToInt16(dtForoosh.Rows[0]["af"]) == 0)
                             bsn = 0;
                         if (Convert.ToInt16(dtForoosh.Rows[0]["af"]) == 1)
