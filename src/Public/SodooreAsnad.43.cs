@@ -272,7 +272,7 @@ namespace Public
                     // The creation and posting here repeat the mode-1 branch line for line. A
                     // change to one branch has to be made in all three copies to keep the postings
                     // consistent.
-                    if (Convert.ToDouble(dr.Rows[i]["bodyafpercent"]) > 0)
+                    if (isCreateTitr && Convert.ToDouble(dr.Rows[i]["bodyafpercent"]) > 0)
                     {
                         double afval = 0;
                         if (Convert.ToInt16(dr.Rows[i]["af"]) == 0)
@@ -395,10 +395,10 @@ namespace Public
 
                         if (Convert.ToInt16(dr.Rows[i]["af"]) == 1)
                         {
-                            // This branch computes tax on totalPrice3, while the two branches
-                            // above use totalPrice2. The amount posted can therefore differ
-                            // depending on whether that day's voucher already existed.
-                            afval = Math.Round(Convert.ToDouble(dr.Rows[i]["bodyafPercent"]) * Convert.ToDouble(dr.Rows[i]["totalPrice3"]) /
+                            // This branch computes tax on totalPrice2, like the two branches
+                            // above, so the amount posted does not depend on whether that day's
+                            // voucher already existed.
+                            afval = Math.Round(Convert.ToDouble(dr.Rows[i]["bodyafPercent"]) * Convert.ToDouble(dr.Rows[i]["totalPrice2"]) /
                                                100);
                         }
 
