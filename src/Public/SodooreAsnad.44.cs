@@ -270,7 +270,7 @@ namespace Public
                             mTafsili3 = Convert.ToInt64(defTev1.Rows[0]["tafsili3"]);
                             mTafsili4 = Convert.ToInt64(defTev1.Rows[0]["tafsili4"]);
                         }
-                        if (Convert.ToDouble(dt.Rows[i]["bodyafpercent"]) > 0)
+                        if (IsFirstAF && Convert.ToDouble(dt.Rows[i]["bodyafpercent"]) > 0)
                         {
 
                             double bedAF = 0;
