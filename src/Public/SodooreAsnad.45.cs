@@ -223,9 +223,9 @@ namespace Public
                                 itafsili3 = Convert.ToInt64(dt1.Rows[0]["tafsili3"]);
                                 itafsili4 = Convert.ToInt64(dt1.Rows[0]["tafsili4"]);
                             }
-                            // Unlike the per-invoice branch, this loop does not check have. Lines
-                            // are posted even when no header was created, and hpk then stays 0.
-                            if (Convert.ToDouble(dta01.Rows[i]["bodyafpercent"]) > 0)
+                            // As in the per-invoice branch, lines are posted only when have is
+                            // true, so a header has been created for them.
+                            if (have && Convert.ToDouble(dta01.Rows[i]["bodyafpercent"]) > 0)
                             {
                                 double valueA = 0;
                                 if (Convert.ToInt16(dta01.Rows[i]["af"]) == 0)
@@ -328,8 +328,8 @@ namespace Public
                                 if (Convert.ToInt16(dta01.Rows[i]["af"]) == 1)
                                 {
                                     // When an existing daily voucher is reused, the tax base is
-                                    // totalPrice3. The other two paths use totalPrice2.
-                                    valueA = Math.Round((Convert.ToDouble(dta01.Rows[i]["bodyafPercent"]) * Convert.ToDouble(dta01.Rows[i]["totalPrice3"])) / 100);
+                                    // totalPrice2, as in the other two paths.
+                                    valueA = Math.Round((Convert.ToDouble(dta01.Rows[i]["bodyafPercent"]) * Convert.ToDouble(dta01.Rows[i]["totalPrice2"])) / 100);
                                 }
                                 Public.DBManagement.MainDB.SHBody.Reset();
                                 Public.DBManagement.MainDB.SHBody.SHBody_atf = dta01.Rows[0]["code"].ToString();
