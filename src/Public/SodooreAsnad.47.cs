@@ -192,7 +192,8 @@ namespace Public
                         }
                         if (type == "kol")
                         {
-                            defMoeen = Convert.ToInt64(tmpdt.Rows[0]["pk"]);
+                            tmpdt = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepoDetail.Rows[0]["code"], dtDepoDetail.Rows[0]["name"].ToString(), fpCode);
+                            defKol = Convert.ToInt64(tmpdt.Rows[0]["pk"]);
                         }
                         if (type == "moeen")
                         {
@@ -388,7 +389,8 @@ namespace Public
                             }
                             if (type == "kol")
                             {
-                                defMoeen = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
+                                dtMoeenTmp = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepoDetail.Rows[0]["code"], dtDepoDetail.Rows[0]["name"].ToString(), fpCode);
+                                defKol = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
                             }
                             if (type == "moeen")
                             {
@@ -536,7 +538,8 @@ namespace Public
                             }
                             if (type == "kol")
                             {
-                                mojoodiMoeen = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
+                                dtMoeenTmp = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepoDetail.Rows[0]["code"], dtDepoDetail.Rows[0]["name"].ToString(), fpCode);
+                                mojoodiKol = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
                             }
                             if (type == "moeen")
                             {
@@ -787,7 +790,8 @@ namespace Public
                             }
                             if (type == "kol")
                             {
-                                defMoeen = Convert.ToInt64(tmpdt.Rows[0]["pk"]);
+                                tmpdt = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepoDetail.Rows[0]["code"], dtDepoDetail.Rows[0]["name"].ToString(), fpCode);
+                                defKol = Convert.ToInt64(tmpdt.Rows[0]["pk"]);
                             }
                             if (type == "moeen")
                             {
@@ -957,7 +961,8 @@ namespace Public
                                 }
                                 if (type == "kol")
                                 {
-                                    defMoeen = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
+                                    dtMoeenTmp = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepoDetail.Rows[0]["code"], dtDepoDetail.Rows[0]["name"].ToString(), fpCode);
+                                    defKol = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
                                 }
                                 if (type == "moeen")
                                 {
@@ -1088,7 +1093,8 @@ namespace Public
                                 }
                                 if (type == "kol")
                                 {
-                                    mojoodiMoeen = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
+                                    dtMoeenTmp = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepoDetail.Rows[0]["code"], dtDepoDetail.Rows[0]["name"].ToString(), fpCode);
+                                    mojoodiKol = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
                                 }
                                 if (type == "moeen")
                                 {
@@ -1314,7 +1320,8 @@ namespace Public
                             }
                             if (type == "kol")
                             {
-                                defMoeen = Convert.ToInt64(tmpdt.Rows[0]["pk"]);
+                                tmpdt = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepoDetail.Rows[0]["code"], dtDepoDetail.Rows[0]["name"].ToString(), fpCode);
+                                defKol = Convert.ToInt64(tmpdt.Rows[0]["pk"]);
                             }
                             if (type == "moeen")
                             {
@@ -1487,7 +1494,8 @@ namespace Public
                                 }
                                 if (type == "kol")
                                 {
-                                    defMoeen = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
+                                    dtMoeenTmp = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepoDetail.Rows[0]["code"], dtDepoDetail.Rows[0]["name"].ToString(), fpCode);
+                                    defKol = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
                                 }
                                 if (type == "moeen")
                                 {
@@ -1619,7 +1627,8 @@ namespace Public
                                 }
                                 if (type == "kol")
                                 {
-                                    mojoodiMoeen = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
+                                    dtMoeenTmp = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepoDetail.Rows[0]["code"], dtDepoDetail.Rows[0]["name"].ToString(), fpCode);
+                                    mojoodiKol = Convert.ToInt64(dtMoeenTmp.Rows[0]["pk"]);
                                 }
                                 if (type == "moeen")
                                 {
