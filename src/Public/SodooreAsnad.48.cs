@@ -261,6 +261,7 @@ namespace Public
                 // With defaults kol=3, moeen=8 and tafsili1=0, the warehouse takes tafsili1 and
                 // the product takes tafsili2. If the warehouse already used tafsili4, nothing is
                 // zero, and the product lookup is skipped.
+                tafsiliToInsert = string.Empty;
                 if (tafsili4Mojoodiyeh == 0)
                 {
                     tafsiliToInsert = "tafsili4";
