@@ -207,7 +207,8 @@ namespace Public
                         }
                         if (firsTafsili == "kol")
                         {
-                            firsmoeenMK = Convert.ToInt64(dtbtafsili.Rows[0]["pk"]);
+                            dtbtafsili = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", tblDepo.Rows[0]["code"], tblDepo.Rows[0]["name"].ToString(), fpCode);
+                            firskolMK = Convert.ToInt64(dtbtafsili.Rows[0]["pk"]);
                         }
                         if (firsTafsili == "moeen")
                         {
@@ -503,7 +504,8 @@ namespace Public
                                 }
                                 if (firsTafsili == "kol")
                                 {
-                                    firsmoeenMK = Convert.ToInt64(dtbtafsili.Rows[0]["pk"]);
+                                    dtbtafsili = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", tblDepo.Rows[0]["code"], tblDepo.Rows[0]["name"].ToString(), fpCode);
+                                    firskolMK = Convert.ToInt64(dtbtafsili.Rows[0]["pk"]);
                                 }
                                 if (firsTafsili == "moeen")
                                 {
@@ -745,7 +747,8 @@ namespace Public
                                 }
                                 if (firsTafsili == "kol")
                                 {
-                                    firsmoeenMK = Convert.ToInt64(dtbtafsili.Rows[0]["pk"]);
+                                    dtbtafsili = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", tblDepo.Rows[0]["code"], tblDepo.Rows[0]["name"].ToString(), fpCode);
+                                    firskolMK = Convert.ToInt64(dtbtafsili.Rows[0]["pk"]);
                                 }
                                 if (firsTafsili == "moeen")
                                 {
