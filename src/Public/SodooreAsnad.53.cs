@@ -46,9 +46,9 @@ namespace Public
             if (dtSetting.Rows.Count>0)
             {
 
-                // A zero in the kol column of the setting row stops the whole posting. The
-                // bkhadamat* columns read above are not part of this test.
-                if (Convert.ToInt64(dtSetting.Rows[0]["kol"])== 0)
+                // A zero in the kol column of the setting row, or in the bkhadamatkol column read
+                // above, stops the whole posting.
+                if (Convert.ToInt64(dtSetting.Rows[0]["kol"])== 0 || besKol == 0)
                 {
                     return;
                 }
