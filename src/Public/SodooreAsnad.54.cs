@@ -430,8 +430,8 @@ namespace Public
                             Class1.CreateMaliCodes2(kol2, moeen2, tafsili12, tafsili22, tafsili32, tafsili42, Convert.ToInt64(dtdepo.Rows[0]["code"]), dtdepo.Rows[0]["name"].ToString(), "depo", Convert.ToInt64(dtdepo.Rows[0]["pk"]), fpCode);
 
                             // The same deepest-first cascade as above, applied to the inventory
-                            // codes. cr is not reset in between, but every branch below either
-                            // sets it again or leaves the previous value in place.
+                            // codes. cr is cleared first, so only the inventory levels decide it.
+                            cr = string.Empty;
                             if (tafsili42 == 0)
                             {
                                 cr = "tafsili4";
@@ -462,11 +462,13 @@ namespace Public
                                 cr = "kol";
                             }
 
-                            // This branch reuses dtStr from the COGS lookup earlier in this
-                            // iteration and runs no query of its own.
+                            // The warehouse's entry at the kol level is looked up for the
+                            // inventory codes.
                             if (cr == "kol")
                             {
-                                moeen2 = Convert.ToInt64(dtStr.Rows[0]["pk"]);
+                                dtStr = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtdepo.Rows[0]["code"], dtdepo.Rows[0]["name"].ToString(), fpCode);
+
+                                kol2 = Convert.ToInt64(dtStr.Rows[0]["pk"]);
                             }
                             if (cr == "moeen")
                             {
@@ -848,6 +850,8 @@ namespace Public
 
                             Class1.CreateMaliCodes2(kol2, moeen2, tafsili12, tafsili22, tafsili32, tafsili42, Convert.ToInt64(dtdepo.Rows[0]["code"]), dtdepo.Rows[0]["name"].ToString(), "depo", Convert.ToInt64(dtdepo.Rows[0]["pk"]), fpCode);
 
+                                cr = string.Empty;
+
                                 if (tafsili42 == 0)
                                 {
                                     cr = "tafsili4";
@@ -878,11 +882,13 @@ namespace Public
                                     cr = "kol";
                                 }
 
-                                // Same as the other branch: reuses dtStr from the COGS lookup
-                                // above, with no new query.
+                                // Same as the other branch: the warehouse's kol entry is looked
+                                // up for the inventory codes.
                                 if (cr == "kol")
                                 {
-                                    moeen2 = Convert.ToInt64(dtStr.Rows[0]["pk"]);
+                                    dtStr = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtdepo.Rows[0]["code"], dtdepo.Rows[0]["name"].ToString(), fpCode);
+
+                                    kol2 = Convert.ToInt64(dtStr.Rows[0]["pk"]);
                                 }
                                 if (cr == "moeen")
                                 {
@@ -1031,9 +1037,9 @@ namespace Public
                             MainDB.SHBody.SHBody_baseSanadDate = dt.Rows[0]["date"].ToString();
                             MainDB.SHBody.SHBody_bedehkar = Convert.ToDouble(dt.Rows[i]["totalprice1"]);
                             MainDB.SHBody.SHBody_bestankar = 0;
-                            // Unlike the other branches, this description uses "به" rather than
-                            // "از" before the customer's name.
-                            MainDB.SHBody.SHBody_description = "برگشت " + count.ToString() + " " + dtscale.Rows[0]["unitName"] + " " + dt.Rows[i]["name"].ToString() + " به " + dtC.Rows[0]["haFamily"] + " " + dtC.Rows[0]["haName"] + " " + dtC.Rows[0]["hoName"] + " طی فاکتور شماره " + dt.Rows[i]["factorCode"];
+                            // As in the other branches, this description uses "از" before the
+                            // customer's name.
+                            MainDB.SHBody.SHBody_description = "برگشت " + count.ToString() + " " + dtscale.Rows[0]["unitName"] + " " + dt.Rows[i]["name"].ToString() + " از " + dtC.Rows[0]["haFamily"] + " " + dtC.Rows[0]["haName"] + " " + dtC.Rows[0]["hoName"] + " طی فاکتور شماره " + dt.Rows[i]["factorCode"];
                             MainDB.SHBody.SHBody_FPCode = fpCode;
                             // The header key comes from the existing day header, not from
                             // headerPk, which stays 0 in this branch.
@@ -1251,6 +1257,8 @@ namespace Public
 
                             Class1.CreateMaliCodes2(kol2, moeen2, tafsili12, tafsili22, tafsili32, tafsili42, Convert.ToInt64(dtdepo.Rows[0]["code"]), dtdepo.Rows[0]["name"].ToString(), "depo", Convert.ToInt64(dtdepo.Rows[0]["pk"]), fpCode);
 
+                                cr = string.Empty;
+
                                 if (tafsili42 == 0)
                                 {
                                     cr = "tafsili4";
@@ -1281,11 +1289,13 @@ namespace Public
                                     cr = "kol";
                                 }
 
-                                // Reuses dtStr from the COGS lookup earlier in this iteration, as
+                                // Looks up the warehouse's kol entry for the inventory codes, as
                                 // in the other branches.
                                 if (cr == "kol")
                                 {
-                                    moeen2 = Convert.ToInt64(dtStr.Rows[0]["pk"]);
+                                    dtStr = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtdepo.Rows[0]["code"], dtdepo.Rows[0]["name"].ToString(), fpCode);
+
+                                    kol2 = Convert.ToInt64(dtStr.Rows[0]["pk"]);
                                 }
                                 if (cr == "moeen")
                                 {
