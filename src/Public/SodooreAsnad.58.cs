@@ -37,16 +37,16 @@ namespace Public
                 // further down shares one header per date. Any other value posts nothing.
                 if (dtTanzimat.Rows[0]["sanadHesabdariType"].ToString() == "1")
                 {
+                    DataTable dtBody = new DataTable();
+                    // The header row is created only after this check, so an invoice with no body
+                    // rows in this period leaves no voucher header behind.
+                    dtBody = MainAction.PublicSelect("select products.name as productName,products.code as productCode,factorHeader.code,factorHeader.date,factorBody.bigUnitQuantity,factorBody.littleUnitQuantity,factorBody.productPK,factorBody.depoPK,factorBody.totalPrice1,factorBody.quantity,products.name as productName,products.serialNo from factorBody inner join products on products.pk = factorBody.productPK inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorBody.headerCode = " + dtZayeatHeader.Rows[0]["pk"] + " and factorBody.fpCode = " + fpCode);
+                    if (dtBody.Rows.Count < 1)
+                        return;
                     // Only the first 10 characters of the date go to the header, so the stored
                     // time part is dropped. Substring throws if the stored date is shorter than 10
                     // characters.
                     headerPK = CreateTitr(dtZayeatHeader.Rows[0]["date"].ToString().Substring(0, 10), "سند هزینه ضایعات ", "2", "55", dtZayeatHeader.Rows[0]["time"].ToString(), fpCode);
-                    DataTable dtBody = new DataTable();
-                    // The header row is created before this check, so an invoice with no body rows
-                    // in this period still leaves an empty voucher header behind.
-                    dtBody = MainAction.PublicSelect("select products.name as productName,products.code as productCode,factorHeader.code,factorHeader.date,factorBody.bigUnitQuantity,factorBody.littleUnitQuantity,factorBody.productPK,factorBody.depoPK,factorBody.totalPrice1,factorBody.quantity,products.name as productName,products.serialNo from factorBody inner join products on products.pk = factorBody.productPK inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorBody.headerCode = " + dtZayeatHeader.Rows[0]["pk"] + " and factorBody.fpCode = " + fpCode);
-                    if (dtBody.Rows.Count < 1)
-                        return;
                     DataTable mClsCodes = new DataTable();
                     DataTable dtDepo = new DataTable();
                     DataTable dtDT = new DataTable();
@@ -289,11 +289,11 @@ namespace Public
                         // This is the first waste invoice of the day, so the daily header is
                         // created here. Later invoices on the same date will find it through the
                         // query above.
-                        headerPK = CreateTitr(compareDate, "سند هزینه ضایعات", "2", "55", dtZayeatHeader.Rows[0]["time"].ToString(), fpCode);
                         DataTable dtBody = new DataTable();
                         dtBody = MainAction.PublicSelect("select products.name as productName,products.code as productCode,factorHeader.code,factorHeader.date,factorBody.bigUnitQuantity,factorBody.littleUnitQuantity,factorBody.productPK,factorBody.depoPK,factorBody.totalPrice1,factorBody.quantity,products.name as productName,products.serialNo from factorBody inner join products on products.pk = factorBody.productPK inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorBody.headerCode = " + dtZayeatHeader.Rows[0]["pk"] + " and factorBody.fpCode = " + fpCode);
                         if (dtBody.Rows.Count < 1)
                             return;
+                        headerPK = CreateTitr(compareDate, "سند هزینه ضایعات", "2", "55", dtZayeatHeader.Rows[0]["time"].ToString(), fpCode);
                         DataTable mClsCodes = new DataTable();
                         DataTable dtDepo = new DataTable();
                         DataTable dtDT = new DataTable();
@@ -469,6 +469,7 @@ namespace Public
                     {
                         // The day's header already exists. The lines below take its pk from
                         // dtZayeatHesabType rather than creating a new header.
+                        headerPK = Convert.ToInt64(dtZayeatHesabType.Rows[0]["pk"]);
                         DataTable dtBody = new DataTable();
                         dtBody = MainAction.PublicSelect("select products.name as productName,products.code as productCode,factorHeader.code,factorHeader.date,factorBody.bigUnitQuantity,factorBody.littleUnitQuantity,factorBody.productPK,factorBody.depoPK,factorBody.totalPrice1,factorBody.quantity,products.name as productName,products.serialNo from factorBody inner join products on products.pk = factorBody.productPK inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorBody.headerCode = " + dtZayeatHeader.Rows[0]["pk"] + " and factorBody.fpCode = " + fpCode);
                         if (dtBody.Rows.Count < 1)
