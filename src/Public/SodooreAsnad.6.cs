@@ -407,10 +407,9 @@ namespace Public
                             MainDB.SHBody.SHBody_baseSanadDate = dtbldaryaft.Rows[0]["date"].ToString();
                             MainDB.SHBody.SHBody_bedehkar = 0;
                             MainDB.SHBody.SHBody_bestankar = Convert.ToDouble(dtbldaryaft.Rows[dt]["daryaftbankPrice"]);
-                            // In the reuse branch the credit line's description has neither
-                            // naqdDescription nor the invoice or loan text. Only the customer name
-                            // and receipt number appear, unlike the debit line just above.
-                            MainDB.SHBody.SHBody_description = "دریافت از طریق بانک از " + ((dtblcust.Rows[0]["haname"] == DBNull.Value ? "" : dtblcust.Rows[0]["haname"].ToString()) + " " + (dtblcust.Rows[0]["hafamily"] == DBNull.Value ? "" : dtblcust.Rows[0]["hafamily"].ToString()) + " " + (dtblcust.Rows[0]["honame"] == DBNull.Value ? "" : dtblcust.Rows[0]["honame"].ToString())).Trim() + " | دریافت شماره " + dtbldaryaft.Rows[0]["code"].ToString();
+                            // In the reuse branch the credit line's description carries the same
+                            // naqdDescription and invoice or loan text as the debit line just above.
+                            MainDB.SHBody.SHBody_description = "دریافت از طریق بانک از " + ((dtblcust.Rows[0]["haname"] == DBNull.Value ? "" : dtblcust.Rows[0]["haname"].ToString()) + " " + (dtblcust.Rows[0]["hafamily"] == DBNull.Value ? "" : dtblcust.Rows[0]["hafamily"].ToString()) + " " + (dtblcust.Rows[0]["honame"] == DBNull.Value ? "" : dtblcust.Rows[0]["honame"].ToString())).Trim() + (dtbldaryaft.Rows[0]["naqdDescription"].ToString() == string.Empty ? "" : "-" + dtbldaryaft.Rows[0]["naqdDescription"].ToString()) + rName + " | دریافت شماره " + dtbldaryaft.Rows[0]["code"].ToString();
                             MainDB.SHBody.SHBody_FPCode = fpCode;
                             MainDB.SHBody.SHBody_headerPK = Convert.ToInt64(dtblsh.Rows[0]["pk"]);
                             MainDB.SHBody.SHBody_kol = Convert.ToInt64(dtblcust.Rows[0]["kol"]);
