@@ -39,6 +39,14 @@ namespace Public
                         return ;
                     }
 
+                    // A received cheque needs the notes-receivable codes; without them nothing is posted,
+                    // in either mode, rather than leaving a header and a lone credit line.
+                    if (chequeTable.Rows[0]["state"].ToString() != "6" && chequeTable.Rows[0]["state"].ToString() != "8" && chequeTable.Rows[0]["state"].ToString() != "9" && chequeTable.Rows[0]["state"].ToString() != "10"
+                        && ParamSql.Select("select pk from asnadDaryaftaniDefCodes where fpCode = @p0", fpCode).Rows.Count < 1)
+                    {
+                        return ;
+                    }
+
                     long headerPk = 0;
                     // Mode "1" always creates a new opening header for this cheque, even when one
                     // already exists for the year. Mode "2" reuses the single type-41 header if
@@ -103,8 +111,8 @@ namespace Public
 
                             DataTable asnadDaryaftaniDefCodesTable = new DataTable();
                             // These are the notes-receivable account codes. The first row for
-                            // fpCode is used, and an empty result throws only after the credit
-                            // line above has already been inserted.
+                            // fpCode is used. An empty result is detected before the header is
+                            // created, so nothing is posted in that case.
                             asnadDaryaftaniDefCodesTable = MainAction.PublicSelect("select * from asnadDaryaftaniDefCodes where fpCode = " + fpCode);
 
 
