@@ -263,6 +263,7 @@ namespace Public
                     MainDB.SHBody.SHBody_sourcePK = Convert.ToInt64(dt.Rows[0]["pk"]);
                     MainDB.SHBody.SHBody_sourceState = 1;
                     MainDB.SHBody.SHBody_bedBes = 2;
+                    MainDB.SHBody.SHBody_chequeNumber = dt2.Rows[0]["Number"].ToString();
 
                     MainDB.SHBody.Insert(PublicVars.publicConString);
 
