@@ -13,8 +13,8 @@ namespace Public
         /// Posts one payment's bank lines as voucher entries. For each row of the
         /// pardakht/pardakhtBank join it writes a bank credit and a customer debit, and, when that
         /// row has a nonzero karmozd, a fee credit to the bank and a fee debit to the configured
-        /// fee account. fpCode selects the settings row, the voucher and the entries, while the fee
-        /// coding is looked up by PublicVars.fpCode.
+        /// fee account. fpCode selects the settings row, the voucher, the entries and the fee
+        /// coding.
         /// </summary>
         public static void PardakhtBank(long pardakhtPK, DataTable shenavar , long fpCode)
         {
@@ -40,7 +40,7 @@ namespace Public
             // fee still gets its bank credit but no matching debit, and a warning is shown for
             // every such line, so the voucher stays unbalanced by the fee amount.
             DataTable tafsiliesKarmozd = new DataTable();
-            tafsiliesKarmozd = MainAction.PublicSelect("select * from PardakhtKarmozdBankiDefCodes where fpCode = " + PublicVars.fpCode.ToString());
+            tafsiliesKarmozd = ParamSql.Select("select * from PardakhtKarmozdBankiDefCodes where fpCode = @p0", fpCode);
 
             // bankPrice is the payment's bank total. Zero or negative means there is nothing to
             // post, and the method returns without writing. Convert.ToInt64 throws on a DBNull
