@@ -37,14 +37,14 @@ namespace Public
                     if (dtSQ.Rows.Count < 1) { return; }
                     System.Data.DataTable dtC = new System.Data.DataTable();
                     // The customer's contact row supplies the debit line's account codes. Only the
-                    // first row is read; if the customer is missing, the debit insert fails in the
-                    // catch after the credit line is already stored.
+                    // first row is read; if the customer is missing, nothing is inserted.
                     dtC = Public.DBManagement.MainAction.PublicSelect("select * from contacts where pk = " + dt.Rows[0]["customerPK"]?.ToString());
                     System.Data.DataTable dt1 = new System.Data.DataTable();
                     // Holds the credit-side account codes set for receivable cheques in this
-                    // fiscal period. The first row is used; an empty table fails at the first
-                    // credit line, after the header may already exist.
+                    // fiscal period. The first row is used; an empty table stops the method
+                    // before any header or line is inserted.
                     dt1 = Public.DBManagement.MainAction.PublicSelect("select * from asnadDaryaftaniDefCodes where fpcode = " + fpCode.ToString());
+                    if (dtC.Rows.Count < 1 || dt1.Rows.Count < 1) { throw new InvalidOperationException("Customer account codes or receivable cheque codes are not defined."); }
                     // "1" means each payment gets its own new header. "2" means all payments of a
                     // day share one header. Both checks read the same field, so at most one branch
                     // runs; any other value books nothing and gives no message.
