@@ -281,7 +281,7 @@ besTafsili3;
         }
         /// <summary>
         /// Deletes the voucher body rows of one source record for the given types. Then it deletes
-        /// any header that has no body rows of those types left.
+        /// any header that has no body rows left.
         /// </summary>
         public static void DeleteWithSomeType(long pk, ArrayList type, long fpCode, string kind = null)
         {
@@ -329,9 +329,9 @@ besTafsili3;
                 for (int i = 0; i < Tbl.Rows.Count; i++)
                 {
                     DataTable Tbl2 = new DataTable();
-                    // A header is removed only when no body rows of the same types remain under
+                    // A header is removed only when no body rows of any type remain under
                     // it. Body rows of other types keep the header alive.
-                    Tbl2 = Public.DBManagement.MainAction.PublicSelect("select pk from shbody where headerpk = " + Tbl.Rows[i]["headerpk"] + queryText + " and fpCode = " + fpCode);
+                    Tbl2 = Public.DBManagement.MainAction.PublicSelect("select pk from shbody where headerpk = " + Tbl.Rows[i]["headerpk"] + " and fpCode = " + fpCode);
 
                     if (Tbl2.Rows.Count < 1)
                     {
@@ -579,9 +579,9 @@ besTafsili3;
                 for (int i = 0; i < Tbl.Rows.Count; i++)
                 {
                     DataTable Tbl2 = new DataTable();
-                    // Unlike the fpCode-filtered lookups above, this check only filters on
-                    // headerpk and type.
-                    Tbl2 = Public.DBManagement.MainAction.PublicSelect("select pk from shbody where headerpk = " + Tbl.Rows[i]["headerpk"] + " and type = " + type);
+                    // As in DeleteWithSomeType, the header is removed only when no body rows of
+                    // any type remain under it.
+                    Tbl2 = Public.DBManagement.MainAction.PublicSelect("select pk from shbody where headerpk = " + Tbl.Rows[i]["headerpk"]);
 
                     if (Tbl2.Rows.Count < 1)
                     {
