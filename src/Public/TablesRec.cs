@@ -150,7 +150,7 @@ namespace Public
             // The history header's pk is taken as the next free number minus one, so it only
             // points at the header just inserted if no other row reaches factorHeaderRec between
             // the Insert above and this line. Every history line below is tied to this value.
-            long factorHeaderRecMaxPK = pp.maxNumber("pk", "factorHeaderRec", PublicVars.fpCode, PublicVars.publicConString) - 1;
+            long factorHeaderRecMaxPK = pp.maxNumber("pk", "factorHeaderRec", fpCode, PublicVars.publicConString) - 1;
             //---End FactorHeader
 
             //---Start FctorBody
