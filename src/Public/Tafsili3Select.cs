@@ -197,6 +197,7 @@ namespace Public
             // Refreshing on Activated shows accounts added in the editor after it closes. The
             // first activation repeats the load done in the Load handler.
             grid1_Refresh();
+            textBox1_TextChanged(textBox1, EventArgs.Empty);
         }
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
