@@ -84,12 +84,12 @@ namespace Public.Tax
                     // stays null and is passed through as it is.
                     DataTable tCode = new DataTable();
                     tCode = ma.PublicSelectThread(@"select max(code) as maxCode from taxFactors where factorPK = " + header.Rows[0]["pk"].ToString() + " and state = '" + header.Rows[0]["taxAction"].ToString() + "'" + " and fpCode = " + PublicVars.fpCode.ToString(), PublicVars.publicConString);
-                    if (tCode.Rows.Count > 0)
+                    if (tCode.Rows.Count > 0 && tCode.Rows[0]["maxCode"] != DBNull.Value)
                     {
                         DataTable tCode1 = new DataTable();
-                        // The max(code) value is looked up as a taxFactors pk, so this step
-                        // depends on code and pk lining up for these rows.
-                        tCode1 = ma.PublicSelectThread(@"select taxRefNo from taxFactors where pk = " + tCode.Rows[0]["maxCode"].ToString(), PublicVars.publicConString);
+                        // The row holding the max(code) value for this invoice, action and fpCode
+                        // is looked up to read its reference number.
+                        tCode1 = ParamSql.Select("select taxRefNo from taxFactors where code = @p0 and factorPK = @p1 and state = @p2 and fpCode = @p3", tCode.Rows[0]["maxCode"], header.Rows[0]["pk"], header.Rows[0]["taxAction"].ToString(), PublicVars.fpCode);
                         s = new string[1];
                         s[0] = tCode1.Rows[0]["taxRefno"].ToString();
                     }
@@ -537,7 +537,7 @@ namespace Public.Tax
                             // With a fixed discount (type 1), the discount is scaled in proportion
                             // to quantity. With a percentage discount (type 2), it is a percentage
                             // of prdis. Long division truncates, so 7% of 1050 gives 73.
-                            body.dis = Convert.ToInt64(Math.Round(totalMQuantity * Convert.ToDouble(row["takhfifPrice"])) / Convert.ToDouble(row["am"]));
+                            body.dis = Convert.ToInt64(Math.Round(totalQuantity * Convert.ToDouble(row["takhfifPrice"])) / Convert.ToDouble(row["am"]));
                         }
                         if (row["takhfifType"].ToString() == "2")
                         {
