@@ -678,7 +678,7 @@ namespace Public.Tax
                         obj.Add("uid", null);
                         obj.Add("packetType", "INQUIRY_BY_TIME");
                         obj.Add("retry", false);
-                        JObject time = new JObject(obj);
+                        JObject time = new JObject();
                         time.Add("time", inTime);
                         obj.Add("data", time);
                         obj.Add("encryptionKeyId", null);
@@ -758,7 +758,7 @@ namespace Public.Tax
                         obj.Add("uid", null);
                         obj.Add("packetType", "INQUIRY_BY_TIME_RANGE");
                         obj.Add("retry", false);
-                        JObject time = new JObject(obj);
+                        JObject time = new JObject();
                         time.Add("startDate", startDate);
                         time.Add("endDate", endDate);
                         obj.Add("data", time);
