@@ -52,7 +52,7 @@ namespace Public
             {
                 // The unit cell's Tag holds the unit key; Convert.ToInt64 gives 0 when the Tag is
                 // null, for example when the scale row had no matching unit.
-                TolidFormule.unitName1 = grid1["unit", grid1.CurrentCell.RowIndex].Value.ToString();
+                TolidFormule.unitName1 = Convert.ToString(grid1["unit", grid1.CurrentCell.RowIndex].Value);
                 TolidFormule.unitPK1 = Convert.ToInt64(grid1["unit", grid1.CurrentCell.RowIndex].Tag);
                 TolidFormule.unitScale1 = Convert.ToDouble(grid1["scale", grid1.CurrentCell.RowIndex].Value);
                 TolidFormule.unitType1 = Convert.ToString(grid1["name", grid1.CurrentCell.RowIndex].Value);
@@ -61,7 +61,7 @@ namespace Public
                 // the main unit's name, key and ratio.
                 TolidFormule.unitNameBig1 = label1.Text.Trim();
                 TolidFormule.unitPKBig1 = Convert.ToInt64(label1.Tag);
-                TolidFormule.unitScaleBig1 = Convert.ToDouble(label2.Text.Trim());
+                TolidFormule.unitScaleBig1 = label2.Text.Trim().Length == 0 ? 0 : Convert.ToDouble(label2.Text.Trim());
                 TolidFormule.unitTypeBig1 = label4.Text.Trim();
 
                 Close();
@@ -70,14 +70,14 @@ namespace Public
             // sides are lowered.
             if (source.ToLower() == "tolidformule2")
             {
-                TolidFormule.unitName2 = grid1["unit", grid1.CurrentCell.RowIndex].Value.ToString();
+                TolidFormule.unitName2 = Convert.ToString(grid1["unit", grid1.CurrentCell.RowIndex].Value);
                 TolidFormule.unitPK2_2 = Convert.ToInt64(grid1["unit", grid1.CurrentCell.RowIndex].Tag);
                 TolidFormule.unitScale2_2 = Convert.ToDouble(grid1["scale", grid1.CurrentCell.RowIndex].Value);
                 TolidFormule.unitType2_2 = Convert.ToString(grid1["name", grid1.CurrentCell.RowIndex].Value);
 
                 TolidFormule.unitNameBig2 = label1.Text.Trim();
                 TolidFormule.unitPKBig2 = Convert.ToInt64(label1.Tag);
-                TolidFormule.unitScaleBig2 = Convert.ToDouble(label2.Text.Trim());
+                TolidFormule.unitScaleBig2 = label2.Text.Trim().Length == 0 ? 0 : Convert.ToDouble(label2.Text.Trim());
                 TolidFormule.unitTypeBig2 = label4.Text.Trim();
 
                 Close();
@@ -109,7 +109,7 @@ from Products inner join ProductsScale on products.scale = ProductsScale.pk left
                 {
                     grid1["name", 0].Value = "واحد2";
                     grid1["unit", 0].Value = dt.Rows[0]["unitName"];
-                    grid1["unit", 0].Tag = dt.Rows[0]["unitPK"];
+                    grid1["unit", 0].Tag = dt.Rows[0].IsNull("unitPK") ? null : dt.Rows[0]["unitPK"];
                     grid1["scale", 0].Value = dt.Rows[0]["littleScale"];
                 }
 
@@ -120,7 +120,7 @@ from Products inner join ProductsScale on products.scale = ProductsScale.pk left
                 {
                     grid1["name", 1].Value = "واحد3";
                     grid1["unit", 1].Value = dt.Rows[0]["unitName"];
-                    grid1["unit", 1].Tag = dt.Rows[0]["unitPK"];
+                    grid1["unit", 1].Tag = dt.Rows[0].IsNull("unitPK") ? null : dt.Rows[0]["unitPK"];
                     grid1["scale", 1].Value = dt.Rows[0]["thirdScale"];
                 }
 
