@@ -21,7 +21,7 @@ namespace Public
         public static string ftpHost;
         /// <summary>
         /// Each CreateTable method catches its own errors and shows them, so one failed table does
-        /// not stop the rest. The outer empty catch then hides any failure from the column steps.
+        /// not stop the rest. The outer catch then shows any failure from the column steps.
         /// </summary>
         public static void DoUpdate()
         {
@@ -60,7 +60,10 @@ namespace Public
                 AddAField("Products", "brandCode", "bigint", "0");
                 mainAction.PublicIUDThread("update Products set brandCode = 0 where brandCode is null", conString);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
