@@ -1077,8 +1077,9 @@ namespace Public
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("RepairFirstTime failed for fpCode " + PublicVars.fpCode.ToString() + ": " + ex.ToString());
             }
 
         }
