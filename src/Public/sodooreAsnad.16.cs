@@ -302,10 +302,10 @@ namespace Public
                 whatIsNull = "kol";
             }
             DataTable dt= new DataTable();
-            // At the kol level, kolPK is 0 here, so the query filters on kolPK = 0.
+            // At the kol level, kolPK is 0 here, so the query does not filter on a parent key.
             if (whatIsNull== "kol")
             {
-                dt = MainAction.PublicSelect("select pk from kol where code = " + productCode + " and name = '" + productName + "' and kolPK = " + kolPK + " and fpCode = " + fpCode);
+                dt = MainAction.PublicSelect("select pk from kol where code = " + productCode + " and name = '" + productName + "' and fpCode = " + fpCode);
                 kolPK = Convert.ToInt64(dt.Rows[0]["pk"]);
             }
             if (whatIsNull == "moeen")
