@@ -287,6 +287,7 @@ namespace Reports
         private void ثبتتاریخچهجدیدToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The history is recorded for the row under the cursor, not for the ticked rows.
+            if (grid1.CurrentCell == null) return;
             Public.CustomersHistory.HistorySubmit lktf = new Public.CustomersHistory.HistorySubmit(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
             lktf.ShowDialog();
             lktf.Dispose();
@@ -294,6 +295,7 @@ namespace Reports
 
         private void مشاهدهتاریخچهToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (grid1.CurrentCell == null) return;
             Hashtable ht = new Hashtable();
             // The customer's public code is used to gather the customer's pks across fpCodes, so
             // the history can span more than this one. The Hashtable passed in starts empty.
