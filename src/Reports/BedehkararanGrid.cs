@@ -38,7 +38,7 @@ namespace Reports
             // 0x0005 is the Win32 WM_SIZE message. A wParam of 2 means the window was maximized
             // and 0 means it was restored. The size is saved only for these two; minimizing is
             // ignored.
-            if (m.Msg == 0x00000005)//برای تغییر حجم فرم
+            if (m.Msg == 0x00000005 && doChangeColWidth)//برای تغییر حجم فرم
             {
                 if ((int)m.WParam == 0x00000002)//max
                     Public.Class1.SaveFormSize(this, Width, Height);
@@ -116,7 +116,8 @@ namespace Reports
                     t1 = t1.DefaultView.ToTable(true);
                 }
             }
-            grid1.Rows.Add(t1.Rows.Count);
+            if (t1.Rows.Count > 0)
+                grid1.Rows.Add(t1.Rows.Count);
             for (int i = 0; i < t1.Rows.Count; i++)
             {
                 grid1["pk", i].Value = t1.Rows[i]["pk"];
@@ -200,8 +201,8 @@ namespace Reports
                 // before Compile. The font is set after Compile, so keep this order when adding
                 // steps.
                 rep.Load(Application.StartupPath + @"\print\reports\" + "bedehkaran.mrt");
-                Public.Class1.SetWMPic("BedehkaranGrid", "a4portrate", rep);
-                Public.Class1.SetWMText("BedehkaranGrid", "a4portrate", rep);
+                Public.Class1.SetWMPic("BedehkararanGrid", "a4portrate", rep);
+                Public.Class1.SetWMText("BedehkararanGrid", "a4portrate", rep);
                 rep.Compile();
                 Public.Class1.SetPrintFont("BedehkaranGrid", "a4portrate", rep, true);
                 DataTable q = new DataTable();
@@ -327,16 +328,16 @@ namespace Reports
                 // Space toggles the mark on the current row. The mark is kept in three places that
                 // must stay in step: the tik cell, the row colour, and an ItemsTiks record keyed
                 // by fpCode, user, source and pk. The in-memory selected list is updated too.
-                if (e.KeyCode == Keys.Space)
+                if (e.KeyCode == Keys.Space && grid1.CurrentCell != null)
                 {
                     if (Convert.ToBoolean(grid1["tik", grid1.CurrentCell.RowIndex].Value))
                     {
-                        grid1["tik", grid1.CurrentCell.RowIndex].Value = false;
-                        grid1.Rows[grid1.CurrentCell.RowIndex].DefaultCellStyle.BackColor = Color.White;
                         if (grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                             Public.DBManagement.MainAction.PublicIUD("delete from ItemsTiks where fpCode = " + Public.PublicVars.fpCode + " and source = 'bedehkaranlist' and sanadPK1 = " + grid1["pk", grid1.CurrentCell.RowIndex].Value + " and userPK = " + Public.PublicVars.userPK);
                         else
                             Public.DBManagement.MainAction.PublicIUD("delete from ItemsTiks where fpCode = " + Public.PublicVars.fpCode + " and source = 'bedehkaranlist' and sanadPK1 = " + grid1["pk", grid1.CurrentCell.RowIndex].Value + " and userPK = " + Public.PublicVars.userPK);
+                        grid1["tik", grid1.CurrentCell.RowIndex].Value = false;
+                        grid1.Rows[grid1.CurrentCell.RowIndex].DefaultCellStyle.BackColor = Color.White;
                         for (int i = 0; i < selected.Count; i++)
                         {
                             if (grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
@@ -353,14 +354,14 @@ namespace Reports
                     }
                     else
                     {
-                        grid1["tik", grid1.CurrentCell.RowIndex].Value = true;
-                        grid1.Rows[grid1.CurrentCell.RowIndex].DefaultCellStyle.BackColor = Color.Yellow;
                         Public.DBManagement.MainDB.ItemsTiks itk = new Public.DBManagement.MainDB.ItemsTiks();
                         itk.fpCode = Public.PublicVars.fpCode;
                         itk.sanadPK1 = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                         itk.source = "bedehkaranlist";
                         itk.userPK = Convert.ToInt64(Public.PublicVars.userPK);
                         itk.Insert(Public.PublicVars.publicConString);
+                        grid1["tik", grid1.CurrentCell.RowIndex].Value = true;
+                        grid1.Rows[grid1.CurrentCell.RowIndex].DefaultCellStyle.BackColor = Color.Yellow;
                         selected.Add(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                     }
                     // After toggling, the cursor moves down one row. On the last row it stays on
@@ -375,7 +376,7 @@ namespace Reports
                     catch { }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         /// <summary>
         /// Column widths are reapplied on every activation. The reload happens only when another
@@ -449,7 +450,7 @@ namespace Reports
                 }
                 g.Dispose();
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         private void BedehkararanGrid_KeyDown(object sender, KeyEventArgs e)
         {
@@ -779,6 +780,7 @@ namespace Reports
                         grid1["motalebat", i].Value = t.Rows[0]["name"] + " " + t.Rows[0]["family"];
                     else
                     {
+                        grid1["motalebat", i].Value = "";
                         for (int j = 0; j < t.Rows.Count; j++)
                         {
                             grid1["motalebat", i].Value += "-" + t.Rows[j]["name"] + " " + t.Rows[j]["family"];
