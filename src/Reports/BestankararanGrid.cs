@@ -129,8 +129,8 @@ namespace Reports
             // Narrows the chosen contacts to this fiscal code and to the four contact types; only
             // these pks are checked for a credit balance.
             allcontacts = Public.DBManagement.MainAction.PublicSelect("select pk from contacts where fpCode = " + Public.PublicVars.fpCode.ToString() + " and " + contactsFilterString + " and (type = 'customer' or type = 'hazineh' or type = 'daramad' or type = 'shoraka')");
-            // Columns are added only on the first load. t1 is a field and keeps its rows across
-            // refreshes.
+            // Columns are added only on the first load. t1 is a field, so its old rows are
+            // cleared on each refresh.
             if (t1.Columns.Count == 0)
             {
                 t1.Columns.Add("pk", typeof(long));
@@ -139,6 +139,7 @@ namespace Reports
                 t1.Columns.Add("name", typeof(string));
                 t1.Columns.Add("price", typeof(double));
             }
+            t1.Rows.Clear();
 
             DataTable allCustomerInfo = new DataTable();
             for (int counter = 0; counter < allcontacts.Rows.Count; counter++)
@@ -167,7 +168,8 @@ namespace Reports
 
             // Adds all rows at once and then fills them by index, so grid row i always matches t1
             // row i.
-            grid1.Rows.Add(t1.Rows.Count);
+            if (t1.Rows.Count > 0)
+                grid1.Rows.Add(t1.Rows.Count);
             for (int i = 0; i < t1.Rows.Count; i++)
             {
                 grid1["pk", i].Value = t1.Rows[i]["pk"];
@@ -455,7 +457,7 @@ namespace Reports
             if (e.KeyCode == Keys.Escape)
                 Close();
             if (e.KeyCode == Keys.P && e.Control == true)
-                this.toolStripButton3.PerformClick();
+                this.toolStripButton3.PerformButtonClick();
             if (e.KeyCode == Keys.E && e.Control == true)
                 this.toolStripButton2.PerformClick();
 
@@ -520,6 +522,14 @@ namespace Reports
                         // Here Value holds the money-formatted string, while grid1_Refresh stores
                         // a number; the Tag stays numeric in both cases.
                         grid1["price", i].Value = Public.Class1.money(grid1["price", i].Tag.ToString());
+                        for (int ii = 0; ii < selected.Count; ii++)
+                        {
+                            if (selected[ii].ToString() == grid1["pk", i].Value.ToString())
+                            {
+                                grid1["tik", i].Value = true;
+                                grid1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
+                            }
+                        }
                     }
                     totalPrice();
                 }
@@ -825,12 +835,16 @@ namespace Reports
 
         private void ثبتتاریخچهجدیدToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (grid1.CurrentCell == null)
+                return;
             Public.CustomersHistory.HistorySubmit hs = new Public.CustomersHistory.HistorySubmit(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
             hs.ShowDialog();
         }
 
         private void مشاهدهتToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (grid1.CurrentCell == null)
+                return;
             System.Collections.Hashtable ht1 = new System.Collections.Hashtable();
             Public.CustomersHistory.CustomerHistory frm = new Public.CustomersHistory.CustomerHistory(Public.Class1.GetCustomerPKsInSomeFpCodes(Public.Class1.GetPublicCode(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value)), Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), ht1), Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
             frm.ShowDialog();
@@ -897,7 +911,8 @@ namespace Reports
                 Selletra.MainFormFactor frm = new Selletra.MainFormFactor("foroosh", "advance");
                 // The current row's pk is passed to the invoice form through a static field before
                 // it is shown.
-                Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
+                if (grid1.CurrentCell != null)
+                    Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                 frm.ShowDialog();
             }
             else
@@ -909,7 +924,8 @@ namespace Reports
             if (Public.Class1.HasAccess("MainFormkharid"))
             {
                 Selletra.MainFormFactor frm = new Selletra.MainFormFactor("kharid", "advance");
-                Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
+                if (grid1.CurrentCell != null)
+                    Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                 frm.ShowDialog();
             }
             else
@@ -921,7 +937,8 @@ namespace Reports
             if (Public.Class1.HasAccess("MainFormbkharid"))
             {
                 Selletra.MainFormFactor frm = new Selletra.MainFormFactor("bkharid", "advance");
-                Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
+                if (grid1.CurrentCell != null)
+                    Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                 frm.ShowDialog();
             }
             else
@@ -933,7 +950,8 @@ namespace Reports
             if (Public.Class1.HasAccess("MainFormbforoosh"))
             {
                 Selletra.MainFormFactor frm = new Selletra.MainFormFactor("bforoosh", "advance");
-                Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
+                if (grid1.CurrentCell != null)
+                    Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                 frm.ShowDialog();
             }
             else
