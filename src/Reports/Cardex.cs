@@ -567,9 +567,8 @@ namespace Reports
 
                 //کل تولید یی که به انبار ریخته برای این کالا
                 System.Data.DataTable dtTolids = new System.Data.DataTable();
-                // This call uses PublicSelect without conString, so it goes through MainAction's
-                // own connection rather than the one passed in.
-                dtTolids = MainAction.PublicSelect("select sum(quantity) as totalSum from TolidDastoorHeader where TolidDastoorHeader.productPK = " + productPK + " and depoPK = " + depoPK + " and TolidDastoorHeader.fpCode = " + fpCode);
+                // This call goes through the connection string passed in.
+                dtTolids = MainAction.PublicSelectWithConString("select sum(quantity) as totalSum from TolidDastoorHeader where TolidDastoorHeader.productPK = " + productPK + " and depoPK = " + depoPK + " and TolidDastoorHeader.fpCode = " + fpCode, conString);
 
 
                 // کل حسابک ها برای این کالا
@@ -594,11 +593,12 @@ namespace Reports
 
                 //محاسبه کل مصرف
                 System.Data.DataTable dtMasrafs = new System.Data.DataTable();
-                // This also uses PublicSelect, not the passed connection string. There is no
+                // This also uses the passed connection string. There is no
                 // accepted filter here.
-                dtMasrafs = MainAction.PublicSelect("select sum(TolidDastoorBody.Quantity) as totalSum from TolidDastoorBody " +
+                dtMasrafs = MainAction.PublicSelectWithConString("select sum(TolidDastoorBody.Quantity) as totalSum from TolidDastoorBody " +
                                                 $"inner join TolidDastoorHeader on TolidDastoorBody.headerPK = TolidDastoorHeader.pk " +
-                                                $"where TolidDastoorBody.productPK = {productPK} and TolidDastoorBody.depopk = {depoPK} and TolidDastoorHeader.fpCode = {fpCode} ");
+                                                $"where TolidDastoorBody.productPK = {productPK} and TolidDastoorBody.depopk = {depoPK} and TolidDastoorHeader.fpCode = {fpCode} "
+                                                , conString);
 
                 double totalresid, totalToAnbarsPakhsh, totalHesabak, totalToAnbarsHesabak, totaltolids, totalMasraf;
                 // A NULL sum or any exception gives 0.
@@ -701,13 +701,13 @@ namespace Reports
 
                 // کل حسابک ها برای این کالا
                 System.Data.DataTable dtHesabaks = new System.Data.DataTable();
-                // The outflow list has no cylenia here, unlike CardexQuickWithFPCode. zayeat needs
+                // The outflow list includes cylenia, as in CardexQuickWithFPCode. zayeat needs
                 // iszayeatHazineh = 1.
                 dtHesabaks = MainAction.PublicSelect("select sum(quantity * thirdscale) as totalSum from factorBody " +
                                                 "inner join factorHeader on factorBody.headerCode = factorHeader.pk " +
                                                 "inner join products on factorBody.productPK = products.pk " +
                                                 "inner join ProductsScale on ProductsScale.pk = products.scale " +
-                                                "where factorBody.productPK = " + productPK + " and factorBody.fpCode = " + fpCode + " and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'evbera' or (factorHeader.factorType = 'zayeat' and factorHeader.iszayeatHazineh = 1) or factorHeader.factorType = 'bkharid' or " +
+                                                "where factorBody.productPK = " + productPK + " and factorBody.fpCode = " + fpCode + " and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'evbera' or factorHeader.factorType = 'cylenia' or (factorHeader.factorType = 'zayeat' and factorHeader.iszayeatHazineh = 1) or factorHeader.factorType = 'bkharid' or " +
                                                 "((factorHeader.factorType = 'havaleh' or factorHeader.factorType = 'havalehcarfix') and active = 1) )");
 
                 //محاسبه کل مصرف
