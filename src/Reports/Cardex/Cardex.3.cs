@@ -22,7 +22,7 @@ namespace Reports.Cardex
             // day is appended so the bounds cover the whole first and last days.
             if (firstDate.Length < 12)
             {
-                firstDate = firstDate + " 00:00:01";
+                firstDate = firstDate + " 00:00:00";
             }
             if (secondDate.Length < 12)
             {
