@@ -10,12 +10,12 @@ namespace Reports.Cardex
         public static DataView proccessWithContactNoDepo(ArrayList contacts, long product, string firstDate, string secondDate, long fpCode, long tolidRowsCount)
         {
             // Dates shorter than 12 characters are treated as date-only. The start is widened to
-            // the first second of the day and the end to its last second, so the string
-            // comparisons in SQL include the whole end day. Because the value at midnight itself
-            // falls before 00:00:01, it is left out.
+            // midnight at the start of the day and the end to its last second, so the string
+            // comparisons in SQL include the whole end day. The value at midnight itself
+            // is included in the start day.
             if (firstDate.Length < 12)
             {
-                firstDate += " 00:00:01";
+                firstDate += " 00:00:00";
             }
             if (secondDate.Length < 12)
             {
@@ -159,10 +159,9 @@ namespace Reports.Cardex
                             newrow["product"] = Convert.ToInt64(mainRow["productPK"]);
                             newrow["quantity"] = Convert.ToDouble(mainRow["quantity"]);
                             newrow["uniqPrice"] = Convert.ToDouble(mainRow["uniqPrice"]);
-                            // totalPrice2 is converted through Int64 here, unlike the other types.
-                            // The fractional part of the opening total is therefore rounded before
-                            // it is stored in the double column.
-                            newrow["totalPrice2"] = Convert.ToInt64(mainRow["totalPrice2"]);
+                            // totalPrice2 is converted to double here, as for the other types.
+                            // The fractional part of the opening total is kept in the double column.
+                            newrow["totalPrice2"] = Convert.ToDouble(mainRow["totalPrice2"]);
                             newrow["date"] = mainRow["factorDate"].ToString();
                             newrow["time"] = mainRow["factortime"].ToString();
                             newrow["code"] = Convert.ToInt64(mainRow["factorCode"]);
