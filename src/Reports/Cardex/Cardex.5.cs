@@ -163,7 +163,7 @@ namespace Reports.Cardex
             }
             else
             {
-                temp = act.PublicSelectThread("select products.pk as productPK,factorHeader.factortype,factorBody.quantity,factorBody.totalPrice2,products.name as productName,products.code as productCode,products.serialNo as productSerialNo from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode inner join products on products.pk = factorBody.productPK where " + products_ + " and (factorHeader.factortype  = 'foroosh' or factorHeader.factortype = 'kharid' or factorHeader.factortype = 'bforoosh' or factorHeader.factortype = 'bkharid' or factorHeader.factortype = 'cylenia' or factorHeader.factortype = 'avaledore' or factorHeader.factortype = 'evbera') and products.type = 1 and factorHeader.date >= '" + ToSqlText(date1) + "' and factorHeader.date <= '" + ToSqlText(date2) + "' and factorBody.fpCode = " + PublicVars.fpCode.ToString() + " order by products.pk,factorHeader.factortype", PublicVars.publicConString);
+                temp = act.PublicSelectThread("select products.pk as productPK,factorHeader.factortype,factorBody.quantity,factorBody.totalPrice2,products.name as productName,products.code as productCode,products.serialNo as productSerialNo from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode inner join products on products.pk = factorBody.productPK where " + (products_ == string.Empty ? "" : products_ + " and") + " (factorHeader.factortype  = 'foroosh' or factorHeader.factortype = 'kharid' or factorHeader.factortype = 'bforoosh' or factorHeader.factortype = 'bkharid' or factorHeader.factortype = 'cylenia' or factorHeader.factortype = 'avaledore' or factorHeader.factortype = 'evbera') and products.type = 1 and factorHeader.date >= '" + ToSqlText(date1) + "' and factorHeader.date <= '" + ToSqlText(date2) + "' and factorBody.fpCode = " + PublicVars.fpCode.ToString() + " order by products.pk,factorHeader.factortype", PublicVars.publicConString);
             }
             #endregion
 
@@ -209,9 +209,9 @@ namespace Reports.Cardex
                     if (temp.Rows.Count - 1 == i)
                     {
                         // The last product has no following row to mark its end, so it is written
-                        // out here. This final write happens only when both sums are above zero.
-                        // The write at a product change checks only recordBegin.
-                        if (quantity > 0 && price > 0)
+                        // out here. This final write checks only recordBegin, like the write at
+                        // a product change.
+                        if (recordBegin != -1)
                         {
                             ret = SubmitAProductGardeshKala(ret, Convert.ToInt64(temp.Rows[recordBegin]["productPK"]), temp.Rows[recordBegin]["productName"].ToString(),
                                             Convert.ToInt64(temp.Rows[recordBegin]["productCode"]), temp.Rows[recordBegin]["productSerialNo"].ToString(), quantity, price, temp.Rows[recordBegin]["factortype"].ToString());
@@ -250,7 +250,7 @@ namespace Reports.Cardex
                     // در مورد لاست رکرد باید اینجا ثبت انجام گردد!
                     if (temp.Rows.Count - 1 == i)
                     {
-                        if (quantity > 0 && price > 0)
+                        if (recordBegin != -1)
                         {
                             ret = SubmitAProductGardeshKala(ret, Convert.ToInt64(temp.Rows[recordBegin]["productPK"]), temp.Rows[recordBegin]["productName"].ToString(),
                                             Convert.ToInt64(temp.Rows[recordBegin]["productCode"]), temp.Rows[recordBegin]["productSerialNo"].ToString(), quantity, price, temp.Rows[recordBegin]["factortype"].ToString());
@@ -290,7 +290,7 @@ namespace Reports.Cardex
                     // در مورد لاست رکرد باید اینجا ثبت انجام گردد!
                     if (temp.Rows.Count - 1 == i)
                     {
-                        if (quantity > 0 && price > 0)
+                        if (recordBegin != -1)
                         {
                             ret = SubmitAProductGardeshKala(ret, Convert.ToInt64(temp.Rows[recordBegin]["productPK"]), temp.Rows[recordBegin]["productName"].ToString(),
                                             Convert.ToInt64(temp.Rows[recordBegin]["productCode"]), temp.Rows[recordBegin]["productSerialNo"].ToString(), quantity, price, temp.Rows[recordBegin]["factortype"].ToString());
@@ -330,7 +330,7 @@ namespace Reports.Cardex
                     // در مورد لاست رکرد باید اینجا ثبت انجام گردد!
                     if (temp.Rows.Count - 1 == i)
                     {
-                        if (quantity > 0 && price > 0)
+                        if (recordBegin != -1)
                         {
                             ret = SubmitAProductGardeshKala(ret, Convert.ToInt64(temp.Rows[recordBegin]["productPK"]), temp.Rows[recordBegin]["productName"].ToString(),
                                             Convert.ToInt64(temp.Rows[recordBegin]["productCode"]), temp.Rows[recordBegin]["productSerialNo"].ToString(), quantity, price, temp.Rows[recordBegin]["factortype"].ToString());
@@ -372,7 +372,7 @@ namespace Reports.Cardex
                     // در مورد لاست رکرد باید اینجا ثبت انجام گردد!
                     if (temp.Rows.Count - 1 == i)
                     {
-                        if (quantity > 0 && price > 0)
+                        if (recordBegin != -1)
                         {
                             ret = SubmitAProductGardeshKala(ret, Convert.ToInt64(temp.Rows[recordBegin]["productPK"]), temp.Rows[recordBegin]["productName"].ToString(),
                                             Convert.ToInt64(temp.Rows[recordBegin]["productCode"]), temp.Rows[recordBegin]["productSerialNo"].ToString(), quantity, price, temp.Rows[recordBegin]["factortype"].ToString());
