@@ -32,11 +32,11 @@ namespace Reports.Cardex
             #region format date
             // A date shorter than 12 characters is treated as date-only and gets a time appended,
             // so the string comparisons in the queries cover the whole day. The start gets
-            // 00:00:01, so a movement stamped exactly at midnight on firstDate falls outside the
+            // 00:00:00, so a movement stamped exactly at midnight on firstDate falls inside the
             // range.
             if (firstDate.Length < 12)
             {
-                firstDate += " 00:00:01";
+                firstDate += " 00:00:00";
             }
             if (secondDate.Length < 12)
             {
@@ -306,6 +306,7 @@ namespace Reports.Cardex
                                 sourceRow["customerPK"] = Convert.ToInt64(row["customerPK"]);
                                 sourceRow["customerName"] = contactName[row["customerPK"]];
                                 sourceRow["description"] = "فروش (تعمیرگاه) به " + contactName[row["customerPK"]] + mostarName;
+                                sourceRow["product"] = Convert.ToInt64(row["productPK"]);
                                 sourceRow["quantity"] = Convert.ToDouble(row["quantity"]) * Convert.ToDouble(row["thirdscale"]);
                                 sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]) / Convert.ToDouble(row["thirdscale"]);
                                 sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]);
