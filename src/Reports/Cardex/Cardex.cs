@@ -113,7 +113,7 @@ namespace Reports.Cardex
                         dRowInsert["depo"] = Convert.ToInt64(dRow["depoPK"]);
                         dRowInsert["product"] = Convert.ToInt64(dRow["productPK"]);
                         dRowInsert["quantity"] = Convert.ToDouble(dRow["quantity"]);
-                        dRowInsert["uniqPrice"] = Convert.ToInt64(dRow["uniqPrice"]);
+                        dRowInsert["uniqPrice"] = Convert.ToDouble(dRow["uniqPrice"]);
                         dRowInsert["date"] = dRow["factorDate"].ToString();
                         dRowInsert["time"] = dRow["factortime"].ToString();
                         dRowInsert["code"] = Convert.ToInt64(dRow["factorCode"]);
@@ -574,6 +574,7 @@ namespace Reports.Cardex
             double remainMandeh = 0;
             for (int i = 0; i < dv.Count; i++)
             {
+                double prevMandeh = mandeh;
 
                 if (dv[i]["type"].ToString() == "input")
                 {
@@ -603,14 +604,14 @@ namespace Reports.Cardex
                 }
                 if (dv[i]["type"].ToString() == "output")
                 {
-                    // An output is valued at the average cost held just before it: the previous
-                    // row's mandehRemain divided by its mandehQuantity, times this quantity. For
-                    // example, 10 units worth 500 give 50 each, so an output of 4 gets outRemain
-                    // 200 and leaves mandehRemain at 300.
-                    if (i != 0)
-                        dv[i]["outRemain"] = ((Convert.ToDouble(dv[i - 1]["mandehRemain"])) / Convert.ToDouble(dv[i - 1]["mandehQuantity"])) * Convert.ToDouble(dv[i]["outQuantity"]);
+                    // An output is valued at the average cost held just before it: the running
+                    // value divided by the running quantity before this row, times this quantity.
+                    // With no quantity held the value is 0. For example, 10 units worth 500 give
+                    // 50 each, so an output of 4 gets outRemain 200 and leaves mandehRemain at 300.
+                    if (prevMandeh != 0)
+                        dv[i]["outRemain"] = (remainMandeh / prevMandeh) * Convert.ToDouble(dv[i]["outQuantity"]);
                     else
-                        dv[i]["outRemain"] = (0) / Convert.ToDouble(dv[i]["outQuantity"]);
+                        dv[i]["outRemain"] = 0;
                     // An output adds no value on the input side, and its average-cost value is
                     // subtracted from the running value.
                     dv[i]["inRemain"] = "0";
