@@ -449,7 +449,14 @@ namespace Reports.Cardex
             try
             {
                 // These columns are added on every call. The Activated handler can call this
-                // method again when refresh is set.
+                // method again when refresh is set, so earlier results are cleared first.
+                tbl = new DataTable();
+                list.Rows.Clear();
+                this.grid1.Rows.Clear();
+                amaniInPrice = 0;
+                amaniInQuantity = 0;
+                amaniOutPrice = 0;
+                amaniOutQuantity = 0;
                 tbl.Columns.Add("productPK", typeof(long));
                 tbl.Columns.Add("productCode", typeof(long));
                 tbl.Columns.Add("productName", typeof(string));
@@ -673,8 +680,8 @@ namespace Reports.Cardex
                     btsClass.calcTolid = calcWarehouseProduction;
                     tblReport = btsClass.BTSCalc(productFactor, this.firstDate, this.secondDate, PublicVars.fpCode, "", PublicVars.publicConString);
 
-                    // Consignment totals are accumulated with +=, so a second run of this method
-                    // adds to the earlier figures instead of replacing them.
+                    // Consignment totals are accumulated with += from the zero set at the start
+                    // of this method, so a second run replaces the earlier figures.
                     amaniInPrice += btsClass.amaniInPrice;
                     amaniInQuantity += btsClass.amaniInQuantity;
                     amaniOutPrice += btsClass.amaniOutPrice;
@@ -737,17 +744,14 @@ namespace Reports.Cardex
                             inTotalPrice += Convert.ToDouble(tblReport.Rows[i]["inRemain"]);
 
                             outQuantity += Convert.ToDouble(tblReport.Rows[i]["outQuantity"]);
-                            // A null out price or outRemain resets that accumulator to zero rather
-                            // than being skipped. This drops any sum built up earlier for the same
-                            // product.
-                            if (tblReport.Rows[i]["outPrice"] == DBNull.Value) outUniqPrice = 0;
-                            else
+                            // A null out price or outRemain is skipped, so any sum built up
+                            // earlier for the same product is kept.
+                            if (tblReport.Rows[i]["outPrice"] != DBNull.Value)
                             {
                                 outUniqPrice += Convert.ToDouble(tblReport.Rows[i]["outPrice"]);
                             }
 
-                            if (tblReport.Rows[i]["outRemain"] == DBNull.Value) outTotalPrice = 0;
-                            else
+                            if (tblReport.Rows[i]["outRemain"] != DBNull.Value)
                             {
                                 // Out values are summed as absolute amounts, so sign conventions
                                 // in outRemain do not reduce the total.
@@ -1105,6 +1109,7 @@ namespace Reports.Cardex
             if (refresh)
             {
                 this.getInfo();
+                this.CalcTotal();
                 refresh = false;
             }
         }
