@@ -26,7 +26,7 @@ namespace Reports
             // 1) is not saved, which keeps the stored size from becoming the minimized one. The
             // message is always passed on to base.WndProc afterwards so normal resizing still
             // happens.
-            if (m.Msg == 0x0005)
+            if (m.Msg == 0x0005 && doChangeColWidth)
             {
                 if ((int)m.WParam == 2)
                     Public.Class1.SaveFormSize(this, this.Width, this.Height);
@@ -78,7 +78,7 @@ namespace Reports
                                 // This runs one extra query per factor. The price is the sum of
                                 // totalPrice3 over the factor's body lines.
                                 dt2 = Public.DBManagement.MainAction.PublicSelect("select sum(totalPrice3) as price from factorBody where factorBody.fpCode = " + Public.PublicVars.fpCode + " and headerCode = " + dt.Rows[i]["pk"]);
-                                dr["price"] = Convert.ToDouble(dt2.Rows[0]["price"]);
+                                dr["price"] = dt2.Rows[0]["price"] == DBNull.Value ? 0 : Convert.ToDouble(dt2.Rows[0]["price"]);
                                 dr["type"] = "kharid";
                                 res.Rows.Add(dr);
                             }
@@ -260,17 +260,23 @@ namespace Reports
                             dr["time"] = dt.Rows[i]["time"].ToString();
                             dr["sanadNo"] = dt.Rows[i]["code"].ToString();
                             dt2 = Public.DBManagement.MainAction.PublicSelect("select price,number,chequePK,daryaftPK from daryaftCheque inner join cheque on cheque.pk = daryaftCheque.chequePK where cheque.fpcode = " + Public.PublicVars.fpCode + " and daryaftPK = " + dt.Rows[i]["pk"]);
-                            // Every cheque linked to the receipt writes into the same DataRow, so
-                            // the one row that gets added carries the number and price of the last
-                            // cheque returned. If no cheque is linked, the row is still added, but
-                            // with no description, price or type.
+                            // Every cheque linked to the receipt gets its own row carrying that
+                            // cheque's number and price. If no cheque is linked, no row is added.
                             for (int j = 0; j < dt2.Rows.Count; j++)
                             {
+                                if (j > 0)
+                                {
+                                    res.Rows.Add(dr);
+                                    DataRow drNext = res.NewRow();
+                                    drNext.ItemArray = dr.ItemArray;
+                                    dr = drNext;
+                                }
                                 dr["description"] = (" دریافت چک از(" + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim() + " به شماره " + dt2.Rows[j]["number"]);
                                 dr["price"] = Convert.ToDouble(dt2.Rows[j]["Price"]);
                                 dr["type"] = "daryaftcheque";
                             }
-                            res.Rows.Add(dr);
+                            if (dt2.Rows.Count > 0)
+                                res.Rows.Add(dr);
                         }
                         if (Convert.ToDouble(dt.Rows[i]["takhfifPrice"]) > 0)
                         {
@@ -334,10 +340,18 @@ namespace Reports
                             dt2 = Public.DBManagement.MainAction.PublicSelect("select contacts.HAName,contacts.HAFamily,contacts.HOName, chequePK,pardakhtPK,number,cheque.price as chequePrice from pardakhtChequeCustomer inner join cheque on cheque.pk = pardakhtChequeCustomer.chequePK  inner join pardakht on pardakht.pk = pardakhtchequeCustomer.pardakhtpk inner join contacts on contacts.pk = pardakht.customerPK where pardakhtChequeCustomer.fpcode = " + Public.PublicVars.fpCode + " and pardakhtPK = " + dt.Rows[i]["pk"]);
                             for (int j = 0; j < dt2.Rows.Count; j++)
                             {
+                                if (j > 0)
+                                {
+                                    dr["type"] = "pardakhtchequecustomer";
+                                    res.Rows.Add(dr);
+                                    DataRow drNext = res.NewRow();
+                                    drNext.ItemArray = dr.ItemArray;
+                                    dr = drNext;
+                                }
                                 // The name after the first prefix is always taken from the first
                                 // row of dt2. The cheque number and price come from the current
-                                // row j, so the last cheque overwrites the earlier ones, as in the
-                                // receipt section.
+                                // row j, and each cheque gets its own row, as in the receipt
+                                // section.
                                 dr["description"] = (" پرداخت چک مشتری به("+ (dt2.Rows[0]["HAFamily"].ToString() + " " + dt2.Rows[0]["HAName"].ToString() + " " + dt2.Rows[0]["HOName"].ToString()).Trim() + ") از  " + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim() + " به شماره " + dt2.Rows[j]["number"]);
                                 dr["price"] = Convert.ToDouble(dt2.Rows[j]["chequePrice"]);
                             }
