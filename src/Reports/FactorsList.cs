@@ -46,7 +46,7 @@ namespace Reports
         /// </summary>
         private void GotoSource()
         {
-            if (grid1.CurrentCell == null)
+            if (grid1.CurrentCell == null || grid1["factorType", grid1.CurrentCell.RowIndex].Value == null)
             {
                 return;
             }
@@ -107,17 +107,15 @@ namespace Reports
                 try
                 {
                     // The aggregate runs over the whole set, so it always returns one row; when no
-                    // invoice matches, totalPrice is DBNull, the Rows.Count check still passes,
-                    // and the empty value spliced into the next query makes it fail, which the
-                    // catch swallows, leaving the grid empty.
+                    // invoice matches, totalPrice is DBNull and the grid is left empty.
                     dtMax = Public.DBManagement.MainAction.PublicSelect("select max(uniqPrice) as totalPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'cylenia') and productPK = " + productPK.ToString() + " and factorHeader.fpCode = "+Public.PublicVars.fpCode.ToString());
-                    if (dtMax.Rows.Count >= 1)
+                    if (dtMax.Rows.Count >= 1 && dtMax.Rows[0]["totalPrice"] != DBNull.Value)
                     {
                         DataTable dtRecords = new DataTable();
                         // This second query filters fpCode on factorBody, while the aggregate
                         // above filters it on factorHeader; both columns must hold the same fiscal
                         // period for the matched rows to line up with the computed extreme.
-                        dtRecords = Public.DBManagement.MainAction.PublicSelect("select factorHeader.pk,factorHeader.date,factorHeader.customerPK,factorbody.uniqPrice,factorHeader.factorType from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode  where factorBody.productPK = " + productPK.ToString() + " and factorBody.fpCode = " + Public.PublicVars.fpCode.ToString() + " and factorBody.uniqPrice = " + dtMax.Rows[0]["totalPrice"]?.ToString() + " and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'bkharid' or factorHeader.factorType = 'cylenia') order by date");
+                        dtRecords = Public.DBManagement.MainAction.PublicSelect("select factorHeader.pk,factorHeader.date,factorHeader.customerPK,factorbody.uniqPrice,factorHeader.factorType from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode  where factorBody.productPK = " + productPK.ToString() + " and factorBody.fpCode = " + Public.PublicVars.fpCode.ToString() + " and factorBody.uniqPrice = " + dtMax.Rows[0]["totalPrice"]?.ToString() + " and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'cylenia') order by date");
                         if (dtRecords.Rows.Count >= 1)
                         {
                             // Rows are added in one call and then filled by index, so the grid is
@@ -129,10 +127,9 @@ namespace Reports
                                 grid1["pk", i].Value = dtRecords.Rows[i]["pk"];
                                 grid1["factorType", i].Value = dtRecords.Rows[i]["factorType"];
                                 grid1["date", i].Value = dtRecords.Rows[i]["date"];
-                                // One customer lookup per row; a DBNull customerPK makes
-                                // Convert.ToInt64 throw, the catch ends the loop, and the rows
-                                // added above stay partly blank.
-                                grid1["customer", i].Value = runSQL.GetCustomerName(Convert.ToInt64(dtRecords.Rows[i]["customerPK"]), Public.PublicVars.publicConString);
+                                // One customer lookup per row; a DBNull customerPK leaves the
+                                // customer cell blank.
+                                grid1["customer", i].Value = dtRecords.Rows[i]["customerPK"] == DBNull.Value ? (object)null : runSQL.GetCustomerName(Convert.ToInt64(dtRecords.Rows[i]["customerPK"]), Public.PublicVars.publicConString);
                                 grid1["price", i].Value = dtRecords.Rows[i]["uniqPrice"];
                             }
                         }
@@ -155,7 +152,7 @@ namespace Reports
                     if (dtMax.Rows.Count >= 1)
                     {
                         DataTable dtRecords = new DataTable();
-                        dtRecords = Public.DBManagement.MainAction.PublicSelect("select factorHeader.pk,factorHeader.date,factorHeader.customerPK,factorbody.uniqPrice,factorHeader.factorType from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode  where factorBody.productPK = " + productPK.ToString() + " and factorBody.fpCode = " + Public.PublicVars.fpCode.ToString() + " and factorBody.uniqPrice = " + dtMax.Rows[0]["totalPrice"]?.ToString() + " and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'bkharid' or factorHeader.factorType = 'cylenia')  order by date");
+                        dtRecords = Public.DBManagement.MainAction.PublicSelect("select factorHeader.pk,factorHeader.date,factorHeader.customerPK,factorbody.uniqPrice,factorHeader.factorType from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode  where factorBody.productPK = " + productPK.ToString() + " and factorBody.fpCode = " + Public.PublicVars.fpCode.ToString() + " and factorBody.uniqPrice = " + dtMax.Rows[0]["totalPrice"]?.ToString() + " and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'cylenia')  order by date");
                         if (dtRecords.Rows.Count >= 1)
                         {
                             grid1.Rows.Add(dtRecords.Rows.Count);
@@ -186,7 +183,7 @@ namespace Reports
                 try
                 {
                     dtMax = Public.DBManagement.MainAction.PublicSelect("select max(uniqPrice) as totalPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where (factorHeader.factorType = 'kharid' or factorHeader.factorType = 'bforoosh') and productPK = " + productPK.ToString() + " and factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString());
-                    if (dtMax.Rows.Count >= 1)
+                    if (dtMax.Rows.Count >= 1 && dtMax.Rows[0]["totalPrice"] != DBNull.Value)
                     {
                         DataTable dtRecords = new DataTable();
                         dtRecords = Public.DBManagement.MainAction.PublicSelect("select factorHeader.pk,factorHeader.date,factorHeader.customerPK,factorbody.uniqPrice,factorHeader.factorType from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode  where factorBody.productPK = " + productPK.ToString() + " and factorBody.fpCode = " + Public.PublicVars.fpCode.ToString() + " and factorBody.uniqPrice = " + dtMax.Rows[0]["totalPrice"]?.ToString() + " and (factorHeader.factorType = 'kharid' or factorHeader.factorType = 'bforoosh')  order by date");
@@ -198,7 +195,7 @@ namespace Reports
                                 grid1["pk", i].Value = dtRecords.Rows[i]["pk"];
                                 grid1["date", i].Value = dtRecords.Rows[i]["date"];
                                 grid1["factorType", i].Value = dtRecords.Rows[i]["factorType"];
-                                grid1["customer", i].Value = runSQL.GetCustomerName(Convert.ToInt64(dtRecords.Rows[i]["customerPK"]), Public.PublicVars.publicConString);
+                                grid1["customer", i].Value = dtRecords.Rows[i]["customerPK"] == DBNull.Value ? (object)null : runSQL.GetCustomerName(Convert.ToInt64(dtRecords.Rows[i]["customerPK"]), Public.PublicVars.publicConString);
                                 grid1["price", i].Value = dtRecords.Rows[i]["uniqPrice"];
                             }
                         }
