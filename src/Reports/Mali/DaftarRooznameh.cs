@@ -33,8 +33,10 @@ namespace Reports.Mali
             {
                 calendar2.SetDate("1450/01/01");
             }
-            var xx = new DaftarRooznamehGrid(calendar1.GetDate(), calendar2.GetDate());
-            xx.ShowDialog();
+            using (var xx = new DaftarRooznamehGrid(calendar1.GetDate(), calendar2.GetDate()))
+            {
+                xx.ShowDialog();
+            }
         }
 
         private void DaftarKolRooznameh_Load(object sender, EventArgs e)
