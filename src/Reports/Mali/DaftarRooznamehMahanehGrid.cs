@@ -95,6 +95,7 @@ namespace Reports.Mali
                 progressBar1.Visible = true;
                 double bedehkarColumn = 0;
                 double bestankarColumn = 0;
+                int prevMonth = -1;
                 for (int i = 0; i < months.Count; i++)
                 {
                     DataTable dtt = new DataTable();
@@ -114,14 +115,14 @@ namespace Reports.Mali
                         // When the month changes, a "به شرح سند" marker row is added for the
                         // previous month. It has dateInt but no date, so it can be told apart from
                         // the account rows.
-                        if (i > 0)
+                        if (prevMonth >= 0)
                         {
                             // Months are compared by numeric value, so "3" and "03" count as the
                             // same month.
-                            if (Convert.ToInt64(months[i]) != Convert.ToInt64(months[i - 1]))
+                            if (Convert.ToInt64(months[i]) != Convert.ToInt64(months[prevMonth]))
                             {
                                 DataRow drs = dt.NewRow();
-                                drs["dateInt"] = Convert.ToInt16(months[i - 1]);
+                                drs["dateInt"] = Convert.ToInt16(months[prevMonth]);
                                 drs["kolDescription"] = "به شرح سند";
                                 drs["bedehkar"] = 0;
                                 drs["bestankar"] = 0;
@@ -136,6 +137,7 @@ namespace Reports.Mali
 
 
 
+                        prevMonth = i;
                         progressBar1.Maximum = dtt.Rows.Count;
                         for (int j = 0; j < dtt.Rows.Count; j++)
                         {
