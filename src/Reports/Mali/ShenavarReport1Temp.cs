@@ -178,11 +178,11 @@ namespace Reports.Mali
         /// </summary>
         private void Grid1Select()
         {
-            var f = new ShenavarReport2Temp(calendar1.GetDate(), calendar2.GetDate(),
+            using (var f = new ShenavarReport2Temp(calendar1.GetDate(), calendar2.GetDate(),
                 grid1.Rows[grid1.CurrentCell.RowIndex].Cells["shenavarQuery1"].Value.ToString(),
                 grid1.Rows[grid1.CurrentCell.RowIndex].Cells["titleEnglish"].Value.ToString(),
-                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["titleFarsi"].Value.ToString());
-            f.ShowDialog();
+                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["titleFarsi"].Value.ToString()))
+                f.ShowDialog();
         }
 
         private void ShenavarReport1_Load(object sender, EventArgs e)
