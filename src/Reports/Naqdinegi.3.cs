@@ -253,7 +253,8 @@ namespace Reports
         {
             for (int i = 0; i < grid5.Rows.Count; i++)
             {
-                grid5["tik5", i].Value = false;
+                if (Convert.ToBoolean(grid5["tik5", i].Value))
+                    grid5["tik5", i].Value = false;
             }
         }
 
@@ -270,7 +271,8 @@ namespace Reports
         {
             for (int i = 0; i < grid6.Rows.Count; i++)
             {
-                grid6["tik6", i].Value = false;
+                if (Convert.ToBoolean(grid6["tik6", i].Value))
+                    grid6["tik6", i].Value = false;
             }
         }
 
