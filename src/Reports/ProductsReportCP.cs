@@ -54,6 +54,7 @@ namespace Reports
 			// profit column is never requested.
 			ProductsReport.sz1 = this.checkBox5.Checked;
 			productsReport.ShowDialog();
+			productsReport.Dispose();
 		}
 
 		private void ProductsReportCP_KeyDown(object sender, KeyEventArgs e)
@@ -318,6 +319,7 @@ namespace Reports
 			base.Controls.Add(this.checkBox1);
 			base.Controls.Add(this.groupPanel1);
 			base.FormBorderStyle = FormBorderStyle.FixedSingle;
+			base.KeyPreview = true;
 			base.MaximizeBox = false;
 			base.MinimizeBox = false;
 			base.Name = "ProductsReportCP";
