@@ -475,13 +475,15 @@ namespace Reports
                 // The grid is cleared so that recalculating does not append a second copy of every
                 // row.
                 grid1.Rows.Clear();
+                totalChequeCustomer = 0;
+                totalChequeUS = 0;
                 if (period == "avaledore")
                 {
-                    Text = "سرمایه در ابتدای دوره";
+                    Text = "سرمایه در ابتدای دوره" + "-" + PublicVars.fpName + "-" + PublicVars.userName;
                 }
                 else
                 {
-                    Text = "سرمایه";
+                    Text = "سرمایه" + "-" + PublicVars.fpName + "-" + PublicVars.userName;
                 }
                 // Any exception stops the remaining steps and skips the totals, leaving a partly
                 // filled grid on screen.
