@@ -190,6 +190,7 @@ namespace Reports.SelleTra
                             // Later rows add received quantities and subtract paid ones. For
                             // example, balances 10, then a pamani of 4 gives 6, then a damani of 3
                             // gives 9.
+                            this.grid3["status3", i].Tag = Convert.ToDouble(this.grid3["status3", i - 1].Tag);
                             if (Convert.ToDouble(this.grid3["damani3", i].Value) > 0.0)
                             {
                                 this.grid3["status3", i].Tag = Convert.ToDouble(this.grid3["status3", i - 1].Tag) + Convert.ToDouble(this.grid3["damani3", i].Value);
@@ -404,6 +405,7 @@ namespace Reports.SelleTra
                         }
                         else
                         {
+                            this.grid4["status4", i].Tag = Convert.ToDouble(this.grid4["status4", i - 1].Tag);
                             if (Convert.ToDouble(this.grid4["damani4", i].Value) > 0.0)
                             {
                                 this.grid4["status4", i].Tag = Convert.ToDouble(this.grid4["status4", i - 1].Tag) + Convert.ToDouble(this.grid4["damani4", i].Value);
