@@ -66,6 +66,7 @@ namespace Reports.SelleTra
             this.BackColor = Color.WhiteSmoke;
             this.ClientSize = new Size(1008, 661);
             this.Controls.Add(this.factorsSentBySM1);
+            this.KeyPreview = true;
             this.Name = "FactorsSentByTelegram";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "فاکتورهای ارسال شده در تلگرام";
