@@ -193,6 +193,10 @@ namespace Reports.SelleTra
 
         private void hvnToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (this.grid1.CurrentCell == null)
+            {
+                return;
+            }
             DataTable grdInfo = new DataTable();
             // Every contact of the current fpCode is passed, so the stock card is not narrowed to
             // any party.
@@ -204,13 +208,17 @@ namespace Reports.SelleTra
             }
             DataTable dtContactsKalaCart = new DataTable();
             // The wide date bounds cover all stored dates so the card shows the product's full
-            // history; this throws if no cell is current.
+            // history; nothing opens if no cell is current.
             CardexOneProductGrid frm = new CardexOneProductGrid(Convert.ToInt64(this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["pk"].Value), "1300/01/01", "1450/01/01", tafsilisPK, true, dtContactsKalaCart, true);
             frm.ShowDialog();
         }
 
         private void sToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (grid1.CurrentCell == null)
+            {
+                return;
+            }
             // The invoice opens only for users allowed into the sales invoice form.
             if (Public.Class1.HasAccess("MainFormforoosh"))
             {
