@@ -372,7 +372,7 @@ namespace Reports.SelleTra
                                 }
                                 // Rows whose weighted price total is zero or negative get an
                                 // average of 0 rather than being divided.
-                                if (priceHa > 0)
+                                if (priceHa > 0 && quantityHa != 0)
                                 {
                                     grid1["kharidAverage", i].Tag = (priceHa / quantityHa);
                                     grid1["kharidAverage", i].Value = Public.Class1.money(Math.Round((priceHa / quantityHa)).ToString());
@@ -1269,6 +1269,10 @@ namespace Reports.SelleTra
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (comboBox1.SelectedIndex >= 0 && !grid1.Columns.Contains(combo1PK[comboBox1.SelectedIndex].ToString()))
+            {
+                return;
+            }
             lbl1.Tag = 0;
             lbl1.Text = "0";
             lbl2.Tag = 0;
