@@ -150,7 +150,8 @@ namespace Reports.SelleTra
             progressBar1.Visible = true;
             // All rows are added in one call and then filled by index, so grid row i always
             // matches temp2 row i.
-            grid1.Rows.Add(temp2.Rows.Count);
+            if (temp2.Rows.Count > 0)
+                grid1.Rows.Add(temp2.Rows.Count);
             for (int i = 0; i < temp2.Rows.Count; i++)
             {
                 progressBar1.Value = i;
