@@ -108,6 +108,8 @@ namespace Reports.SelleTra
             try
             {
                 ((DataGridView)grid1).Rows.Clear();
+                label8.Text = string.Empty;
+                label10.Text = string.Empty;
                 if (calendar1.GetDate() == string.Empty)
                 {
                     calendar1.SetDate("1300/01/01");
