@@ -118,8 +118,9 @@ namespace Reports.SoodoZian
                 // uniqPrice, totalPrice2, haFamily and factorType.
                 _WaitinigForDelivery_Items = ma.PublicSelectThread(@"select products.name as productName,factorHeader.code as factorCode,factorHeader.date as factorDate,contacts.pk as contactPK, factorHeader.pk as factorPK,depo.name as depoName,* from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode left join depo on factorBody.depoPK = depo.pk left join contacts on factorHeader.customerPK = contacts.pk left join products on products.pk = factorBody.productPK where factorHeader.date >= '" + QuoteLiteral(calendar1.GetDate()) + @" 00:00:00' and factorHeader.date <= '" + QuoteLiteral(calendar2.GetDate()) + @" 23:59:59' and factorHeader.factorType = 'foroosh' and factorHeader.fpCode = " + Public.PublicVars.fpCode + @" order by factorHeader.date", Public.PublicVars.publicConString);
                 grid1.Rows.Clear();
-                // When there are no rows, the grid is left empty and label2 keeps its text from
-                // the previous run.
+                label2.Tag = "0";
+                label2.Text = "0";
+                // When there are no rows, the grid is left empty and label2 shows 0.
                 if (_WaitinigForDelivery_Items.Rows.Count > 0)
                 {
                     progressBar1.Visible = true;
@@ -203,10 +204,9 @@ namespace Reports.SoodoZian
 
                         if (total == 0)
                         {
-                            // A zero profit is shown as its string with "0" appended, so 0
-                            // displays as "00". This text is not passed through Class1.money and
+                            // A zero profit is passed through Class1.money with its label and
                             // gets no colour.
-                            grid1["sz", i].Value = total.ToString() + "0";
+                            grid1["sz", i].Value = Class1.money(total.ToString()) + " بدون سود و زیان";
                         }
 
                         if (total < 0)
