@@ -637,5 +637,13 @@ namespace Enterprise.Tests
             Assert.Equal(new List<string> { "هزینه|1|1406/01/10|اجاره|3,000|فروردین", "درآمد|1|1406/01/20|کارمزد|5,000|" }, rows);
             Assert.Equal(new List<string> { "3,000", "5,000", "2,000" }, totals);
         }
+
+        [Fact]
+        public void The_goods_without_turnover_list_is_empty_where_every_good_ticked_has_a_document()
+        {
+            List<string> still = null;
+            FromGoods<Reports.SelleTra.ProductsNoGardesh>("buttonItem121", new long[] { 7 }, report => still = Lines(Find<DataGridView>(report, "grid1")));
+            Assert.Empty(still);
+        }
     }
 }
