@@ -236,5 +236,23 @@ namespace Enterprise.Tests
             Assert.StartsWith("حواله|", rows[1]);
             Assert.EndsWith("|3|انبار", rows[1]);
         }
+
+        [Fact]
+        public void The_stock_card_and_invoice_items_of_an_empty_sales_comparison_open_nothing()
+        {
+            bool asked = false;
+            FromMenu<Reports.SelleTra.ForooshCompare1Date>("buttonItem71", form =>
+            {
+                Dates(form, "1403/08/01", "1403/08/30");
+                Hand.Driving<Reports.SelleTra.ForooshCompare1>(compare =>
+                {
+                    Hand.Press(compare, "hvnToolStripMenuItem");
+                    Hand.Press(compare, "sToolStripMenuItem");
+                    asked = true;
+                    compare.Close();
+                }, () => Hand.Press(form, "buttonX1"));
+            });
+            Assert.True(asked);
+        }
     }
 }
