@@ -51,11 +51,11 @@ namespace Public
                 }
                 // When no line has a positive takhfifPrice, no header is created and headerPK
                 // stays 0. In that case no debit lines and no credit line are written either,
-                // because each of them needs a positive value. The first 11 characters of the
+                // because each of them needs a positive value. The first 10 characters of the
                 // invoice date become the header date, and type "8" marks the header as a sales
                 // discount document.
                 if(sum > 0 )
-                    headerPK = CreateTitr(dtFactorInfo.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات فروش سطری", "2", "8", dtFactorInfo.Rows[0]["time"].ToString(), fpCode);
+                    headerPK = CreateTitr(dtFactorInfo.Rows[0]["date"].ToString().Substring(0, 10), "تخفیفات فروش سطری", "2", "8", dtFactorInfo.Rows[0]["time"].ToString(), fpCode);
                 System.Data.DataTable dtCustomerInfo = new System.Data.DataTable();
                 // The customer's account codes come from the contact row for this customer and
                 // fpCode. The credit line later reads Rows[0] of this result, so the contact must
@@ -221,7 +221,7 @@ namespace Public
                     {
                         // The title of the shared header is general rather than row-level, because
                         // it will hold the discounts of several invoices.
-                        headerPK = CreateTitr(dtFactorInfo.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات فروش", "2", "8", dtFactorInfo.Rows[0]["time"].ToString(), fpCode);
+                        headerPK = CreateTitr(dtFactorInfo.Rows[0]["date"].ToString().Substring(0, 10), "تخفیفات فروش", "2", "8", dtFactorInfo.Rows[0]["time"].ToString(), fpCode);
 
 
 
