@@ -53,7 +53,7 @@ namespace Public
                 DataTable dtChequePardakhtCustomer = new DataTable();
                 // This looks for a payment on the same cheque dated on or before the bounce date
                 // in the same fiscal period.
-                dtChequePardakhtCustomer = DBManagement.MainAction.PublicSelect("select pardakht.date from PardakhtChequeCustomer inner join pardakht on pardakht.pk = PardakhtChequeCustomer.pardakhtPK where PardakhtChequeCustomer.chequePk = " + dtChequeBargash.Rows[0]["chequePK"].ToString() + " and pardakht.date <= '" + dtChequeBargash.Rows[0]["date"].ToString() + "' and pardakht.fpCode = " + fpCode.ToString());
+                dtChequePardakhtCustomer = DBManagement.MainAction.PublicSelect("select pardakht.date from PardakhtChequeCustomer inner join pardakht on pardakht.pk = PardakhtChequeCustomer.pardakhtPK where PardakhtChequeCustomer.chequePk = " + dtChequeBargash.Rows[0]["chequePK"].ToString() + " and pardakht.date <= '" + dtChequeBargash.Rows[0]["date"].ToString() + "' and pardakht.fpCode = " + fpCode.ToString() + " order by pardakht.date desc");
                 if (dtChequePardakhtCustomer.Rows.Count == 0)
                 {
                     // The cheque was deposited and nothing was paid on it, so the bounce is
