@@ -126,5 +126,27 @@ namespace Enterprise.Tests
         {
             return value is double || value is float ? Convert.ToDouble(value) : (object)Convert.ToInt64(value);
         }
+
+        [Fact]
+        public void A_transfer_between_stores_credits_the_sending_store_and_debits_the_receiving_one()
+        {
+            foreach (string table in new[] { "depo", "products", "settingForoosh", "settingSabtMojoodi", "anbarToAnbarDefCodes", "anbartoanbar" })
+                MainAction.PublicIUD("delete from " + table);
+            // One voucher a transfer; stock kept periodically, the sending store on account 105/1, the receiving one on 105/2.
+            MainAction.PublicIUD("insert into settingForoosh (fpCode, sanadHesabdariType) values (1, 1)");
+            MainAction.PublicIUD("insert into settingSabtMojoodi (fpCode, type) values (1, N'advari')");
+            MainAction.PublicIUD("insert into anbarToAnbarDefCodes (fpCode, kol, moeen, kharidkol, kharidMoeen) values (1, 105, 1, 105, 2)");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار'), (1, 2, N'فروشگاه')");
+            MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, 1, N'کالا')");
+            MainAction.PublicIUD("insert into anbartoanbar (fpCode, productPK, depoSource, depoDestination, date, time, quantity, sanadNo, totalPrice) select 1, (select max(pk) from products), min(pk), max(pk), N'1403/02/10', N'10:00', 2, 5, 400000 from depo");
+            long pk = Convert.ToInt64(MainAction.PublicSelect("select max(pk) from anbartoanbar").Rows[0][0]);
+
+            Public.SodooreAsnad.AnbarToAnbar(pk.ToString(), new DataTable(), 1);
+
+            var lines = MainAction.PublicSelect("select kol, moeen, bedehkar, bestankar from shBody where fpCode = 1 order by bedehkar desc").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(2, lines.Count);
+            Assert.Equal(new object[] { 105L, 2L, 400000.0, 0.0 }, lines[0].ItemArray.Select(Normal).ToArray());
+            Assert.Equal(new object[] { 105L, 1L, 0.0, 400000.0 }, lines[1].ItemArray.Select(Normal).ToArray());
+        }
     }
 }
