@@ -458,7 +458,10 @@ namespace Public
 
         private void buttonX10_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             label3.BackColor = colorDialog1.Color;
             label3.Tag = colorDialog1.Color;
             bColor[grid1.CurrentCell.RowIndex] = colorDialog1.Color.ToString();
