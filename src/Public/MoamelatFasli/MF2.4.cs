@@ -100,7 +100,7 @@ namespace Public.MoamelatFasli
                     progressBar1.Value = i;
                     DataTable dtz = new DataTable();
                     dtz = MainAction.PublicSelect("select sum(factorBody.totalPrice2) as totalPrice,factorHeader.Date, contacts.HAName,contacts.honame,contacts.haFamily ,contacts.hahoType,contacts.HANationalCode, contacts.shenasehMelli,contacts.HOEqtesadiCode from factorHeader inner join contacts on contacts.pk = factorHeader.customerPK  inner join factorBody on factorHeader.pk = factorBody.headerCode  where (contacts.hahoType = 'haqiqi' or contacts.hahoType = 'tajmiee') and factorBody.afpercent = 0 and factorHeader.Date >= '" + date1 + " 00:00:00" + "' and FactorHeader.Date <= '" + date2 + " 23:59:59" + "'"
-                        + " and factorHeader.customerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice3, contacts.haName, contacts.hoName, contacts.haFamily, contacts.hahoType, contacts.HANationalCode,"
+                        + " and factorHeader.factorType = 'foroosh' and factorHeader.customerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice3, contacts.haName, contacts.hoName, contacts.haFamily, contacts.hahoType, contacts.HANationalCode,"
                         + " contacts.shenasehMelli, contacts.HOEqtesadiCode,factorHeader.date ");
                     if (dtz.Rows.Count > 0)
                     {
@@ -159,8 +159,8 @@ namespace Public.MoamelatFasli
                     DataTable dta = new DataTable();
                     dta = MainAction.PublicSelect("select sum(factorBody.totalPrice2) as totalPrice,factorHeader.Date as factorDate, contacts.haName,contacts.Code as contactCode,contacts.honame,contacts.haFamily,factorHeader.code as factorCode ,contacts.hahoType,contacts.HANationalCode, contacts.shenasehMelli,contacts.HOEqtesadiCode,contacts.mfKharidarTypeCode, contacts.HAHomePostalCode,contacts.PishNoHome,contacts.PishNoWork,contacts.HAHomeTel,HOMainOfficeeTel, contacts.HOMainOfficeAddress  ,Ostan.code as ostanCode ,city.code as citycode from  factorHeader inner join contacts on contacts.pk = factorHeader.CustomerPK "
                         + " inner join Ostan on Ostan.pk = contacts.OstanPK  inner join City on City.pk = contacts.CityPK  inner join factorBody on factorHeader.pk = factorBody.headerCode "
-                        + " inner join Products on Products.pk = factorBody.ProductPK  where (contacts.hahoType = 'haqiqi' or contacts.hahoType = 'tajmiee') and factorBody.afPercent > 0 and factorHeader.Date >= '" + date1 + "' and factorHeader.Date <= '" + date2 + "'" 
-                        + " and factorHeader.customerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice3, contacts.HAName,contacts.haFamily,contacts.honame, contacts.hahoType, contacts.HANationalCode,"
+                        + " inner join Products on Products.pk = factorBody.ProductPK  where (contacts.hahoType = 'haqiqi' or contacts.hahoType = 'tajmiee') and factorBody.afPercent > 0 and factorHeader.Date >= '" + date1 + " 00:00:00' and factorHeader.Date <= '" + date2 + " 23:59:59'" 
+                        + " and factorHeader.factorType = 'foroosh' and factorHeader.customerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice3, contacts.HAName,contacts.haFamily,contacts.honame, contacts.hahoType, contacts.HANationalCode,"
                         + "  contacts.shenasehMelli, contacts.HOEqtesadiCode, contacts.HAHomePostalCode, contacts.PishNoHome,PishNoWork, contacts.HAHomeTel,HOMainOfficeeTel,  Ostan.code, City.code,HOMainOfficeAddress,date,mfKharidarTypeCode,contacts.Code ");
                     if (dta.Rows.Count > 0)
                     {
@@ -224,7 +224,7 @@ namespace Public.MoamelatFasli
                     dtz = MainAction.PublicSelect("select sum(factorBody.totalPrice2) as totalPrice,factorheader.date,factorBody.takhfifPrice, contacts.haname,contacts.code,contacts.honame,contacts.hafamily ,contacts.hahoType,contacts.HANationalCode, contacts.shenasehMelli,contacts.HOEqtesadiCode,mfKharidarTypeCode, contacts.HAHomePostalCode,contacts.PishNoHome,contacts.PishNoWork,contacts.HAHomeTel,HOMainOfficeeTel,contacts.HOMainOfficeAddress  ,Ostan.code as ostanCode ,City.code as citycode from  factorheader inner join contacts on contacts.pk = factorheader.customerPK"
                         + "  inner join Ostan on Ostan.pk = contacts.OstanPK  inner join City on City.pk = contacts.CityPK  inner join factorBody on factorheader.pk = factorBody.headerCode  inner join Products on Products.pk = factorBody.ProductPK "
                         + " where factorBody.afpercent = 0 and factorheader.Date >= '" + date1 + "' and factorheader.Date <= '" + date2 + "'"
-                        + " and factorheader.CustomerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice2, contacts.haname, contacts.honame, contacts.hafamily, contacts.hahoType, contacts.HANationalCode,"
+                        + " and factorheader.factorType = 'foroosh' and factorheader.CustomerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice2, contacts.haname, contacts.honame, contacts.hafamily, contacts.hahoType, contacts.HANationalCode,"
                         + "  contacts.shenasehMelli, contacts.HOEqtesadiCode, contacts.HAHomePostalCode, contacts.PishNoWork,contacts.PishNoHome, contacts.HAHomeTel,HOMainOfficeeTel,  Ostan.code, City.code,HOMainOfficeAddress,date,mfKharidarTypeCode,contacts.code,factorBody.takhfifPrice ");
                     if (dtz.Rows.Count > 0)
                     {
@@ -278,6 +278,7 @@ namespace Public.MoamelatFasli
                             dr["address"] = dtz.Rows[0]["HOMainOfficeAddress"];
                             dr["customerName"] = dtz.Rows[0]["haname"];
                             dr["customerCode"] = dtz.Rows[0]["code"];
+                            a = 0;
                             if (dtz.Rows[0]["hahotype"].ToString() == string.Empty)
                             {
                                 a = 0;
@@ -335,7 +336,7 @@ namespace Public.MoamelatFasli
                         + "inner join City on City.pk = contacts.CityPK  inner join factorBody on factorHeader.pk = factorBody.headerCode "
                         + "inner join Products on Products.pk = factorBody.ProductPK "
                         + " where factorBody.afpercent > 0 and factorHeader.Date >= '" + date1 + "' and factorHeader.Date <= '" + date2 + "'"
-                        + " and factorHeader.CustomerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice3"
+                        + " and factorHeader.factorType = 'foroosh' and factorHeader.CustomerPK = " + dtCustomers.Rows[i]["custCode"].ToString() + " GROUP BY  factorBody.totalPrice3"
                         + ", contacts.haName, contacts.hoName, contacts.haFamily, contacts.hahoType, contacts.HANationalCode, "
                         + " contacts.shenasehMelli, contacts.HOEqtesadiCode, contacts.HAHomePostalCode, "
                         + " contacts.PishNoWork,contacts.PishNoHome,  contacts.HAHomeTel,HOMainOfficeeTel, "
@@ -396,6 +397,7 @@ namespace Public.MoamelatFasli
                             dr["address"] = dta.Rows[0]["HOMainOfficeAddress"];
                             dr["customerName"] = dta.Rows[0]["haName"];
                             dr["customerCode"] = dta.Rows[0]["customerCode"];
+                            a = 0;
                             if (dta.Rows[0]["hahoType"].ToString() == string.Empty)
                             {
                                 a = 0;
