@@ -110,10 +110,10 @@ namespace Public.MoamelatFasli
                                 totalCaveatK += Convert.ToInt64(((caveatKol * Convert.ToDouble(dt111.Rows[ii]["totalPrice"])) / 100));
                                 totalVatK += Convert.ToInt64(((vatKol * Convert.ToDouble(dt111.Rows[ii]["totalPrice"])) / 100));
                             }
-                            // A real-person invoice with a total at or below MinPrice is counted
-                            // here. The second region takes it only when its total is above
-                            // MinPrice, so no invoice is counted in both.
-                            if (totalPriceK <= MinPrice)
+                            // A real-person invoice with a total at or below MinPrice, and every
+                            // group (tajmiee) invoice, is counted here. The second region takes
+                            // the rest, so no invoice is counted in both or left out.
+                            if (totalPriceK <= MinPrice || dt111.Rows[0]["custInfoType"].ToString() == "tajmiee")
                             {
                                 Total += totalPriceK;
                             }
@@ -196,7 +196,7 @@ namespace Public.MoamelatFasli
                                 totalVatK += Convert.ToInt64(((vatKol * Convert.ToDouble(dt111.Rows[ii]["totalPrice"])) / 100));
                             }
 
-                            if (totalPriceK > MinPrice)
+                            if (totalPriceK > MinPrice || dt111.Rows[0]["custInfoType"].ToString() != "haqiqi")
                             {
                                 DataRow dr = dt1.NewRow();
                                 dr["sarjam"] = "0";
