@@ -116,9 +116,10 @@ namespace Public.MoamelatFasli
                             totalAfAvarez += Convert.ToInt64(avarez * Convert.ToDouble(dt4.Rows[i]["totalPrice"]) / 100);
                             totalAfMaliat += Convert.ToInt64(maliat * Convert.ToDouble(dt4.Rows[i]["totalPrice"]) / 100);
                         }
-                        // An invoice exactly at the minimum counts as small. The second pass uses
-                        // a strict > on the same value, so the two passes split on one boundary.
-                        if (totalPrice <= mfMinPrice)
+                        // An invoice exactly at the minimum counts as small; a group (tajmiee)
+                        // invoice always does. The second pass takes the rest, so no invoice is
+                        // counted twice or left out.
+                        if (totalPrice <= mfMinPrice || dt4.Rows[0]["custInfoType"].ToString() == "tajmiee")
                         {
                             faktorPrice += totalPrice;
                         }
@@ -183,8 +184,9 @@ namespace Public.MoamelatFasli
                             totalAfAvarez += Convert.ToInt64(avarez * Convert.ToDouble(dt4.Rows[i]["totalPrice"]) / 100);
                             totalAfMaliat += Convert.ToInt64(maliat * Convert.ToDouble(dt4.Rows[i]["totalPrice"]) / 100);
                         }
-                        // Strictly above the minimum, matching the <= used for the summary.
-                        if (totalPrice > mfMinPrice)
+                        // Strictly above the minimum, matching the <= used for the summary, or
+                        // a buyer that is not a real person.
+                        if (totalPrice > mfMinPrice || dt4.Rows[0]["custInfoType"].ToString() != "haqiqi")
                         {
                             DataRow dr = dtExc.NewRow();
                             dr["sarjam"] = "0";
