@@ -288,13 +288,13 @@ namespace Public.MoamelatFasli
                     }
                 }
             }
+            label1.Tag = null;
             if (dtExc.Rows.Count > 0)
             {
                 grid3.Rows.Clear();
                 progressBar1.Maximum = dtExc.Rows.Count;
                 grid3.Rows.Add(dtExc.Rows.Count);
-                // label1.Tag accumulates the grand purchase total as an Int64. It is reset only
-                // when there are rows to show, so with no rows it keeps its previous value.
+                // label1.Tag accumulates the grand purchase total as an Int64.
                 label1.Tag = "0";
                 for (int i = 0; i < dtExc.Rows.Count; i++)
                 {
@@ -331,7 +331,7 @@ namespace Public.MoamelatFasli
 
                 }
             }
-            // Tag is null only if the grid has never been filled with rows.
+            // Tag is null when this run found no rows.
             if (label1.Tag == null)
             {
                 label1.Text = "جمع خرید : " + "0";
