@@ -491,7 +491,8 @@ namespace Public.MoamelatFasli
                 }
             }
             // When nothing was found, the grid stays empty from the clear at the top and
-            // label1.Tag keeps its earlier value.
+            // the total shows 0.
+            label1.Tag = "0";
             if (dtResult.Rows.Count > 0)
             {
                 grid3.Rows.Clear();
