@@ -566,6 +566,58 @@ namespace Enterprise.Tests
             Assert.Equal(0L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from groups where fpCode = 4").Rows[0][0]));
             Assert.Equal(1L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from kol where fpCode = 5").Rows[0][0]));
         }
+
+        [Fact]
+        public void The_seasonal_report_lists_a_large_taxed_sale_on_its_buyers_own_row()
+        {
+            MainAction.PublicIUD("delete from af");
+            MainAction.PublicIUD("delete from settingSelleTra");
+            MainAction.PublicIUD("insert into af (fpCode, part1, part2) values (1, 6, 3)");
+            MainAction.PublicIUD("insert into settingSelleTra (fpCode, mfMinPrice) values (1, 1000000)");
+            MainAction.PublicIUD("insert into Ostan (code, name) values (21, N'تهران')");
+            MainAction.PublicIUD("insert into City (code, name, ostanPK) select 2101, N'تهران', max(pk) from Ostan");
+            MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, 61, N'یخچال')");
+            MainAction.PublicIUD("insert into contacts (fpCode, code, type, haName, haFamily, hahoType, OstanPK, CityPK) select 1, 52, 'customer', N'رضا', N'نادری', 'haqiqi', max(Ostan.pk), max(City.pk) from Ostan, City");
+            MainAction.PublicIUD("insert into factorHeader (fpCode, factorType, code, date, customerPK) select 1, 'foroosh', 81, '1403/08/10', max(pk) from contacts");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, totalPrice2, totalPrice3, afPercent, afPart1Percent, afPart2Percent) select max(factorHeader.pk), max(products.pk), 5000000, 5000000, 9, 6, 3 from factorHeader, products");
+
+            var report = new Public.MoamelatFasli.MF2("1403/07/01", "1403/09/30", "کالای فصل", 0);
+            report.Show();
+            var messages = Answering(DialogResult.OK, () => Hand.Press(report, "toolStripButton11"));
+
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(report, "grid1");
+            var row = Assert.Single(grid1.Rows.Cast<DataGridViewRow>());
+            Assert.Equal("رضا", row.Cells["buyerName"].Value);
+            Assert.Equal(5000000L, Convert.ToInt64(row.Cells["price"].Tag));
+            Assert.Equal(300000.0, Convert.ToDouble(row.Cells["maliat"].Tag));
+            Assert.Equal(150000.0, Convert.ToDouble(row.Cells["avarez"].Tag));
+            Assert.All(messages, m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
+        }
+
+        [Fact]
+        public void The_seasonal_report_lists_a_small_sales_return_of_a_legal_entity_on_its_own_row()
+        {
+            if (MainAction.PublicSelect("select pk from setting").Rows.Count == 0)
+                MainAction.PublicIUD("insert into setting (mfMinPrice) values (0)");
+            MainAction.PublicIUD("update setting set mfMinPrice = 1000000, ArzesheAfzoodehMaliatPercent = 6, ArzesheAfzoodehAvarezPercent = 3");
+            MainAction.PublicIUD("insert into customersOstan (code) values (31)");
+            MainAction.PublicIUD("insert into CustomersCity (code) values (3101)");
+            MainAction.PublicIUD("insert into ProductIdentification (PrdIdfProductCode, productTypeCode) values (71, 1)");
+            MainAction.PublicIUD("insert into customerInformation (custInfoCode, custInfoName, custInfoCompany, custInfoType, custInfoOstanPK, custInfoCityPK) values (91, N'شرکت', N'پارس', 'hoquqi', 31, 3101)");
+            MainAction.PublicIUD("insert into SaleMBBackFactor (ftrcode, ftrDate, ftrcustomerCode) values (92, '1403/11/05', 91)");
+            MainAction.PublicIUD("insert into SaleMBBackFactorOrders (ftrOdrFactorCode, FtrOdrProductCode, totalPrice2, totalPrice3) values (92, 71, 400000, 400000)");
+
+            var report = new Public.MoamelatFasli.MF2("1403/10/01", "1403/12/29", "کالای فصل", 0);
+            report.Show();
+            var messages = Answering(DialogResult.OK, () => Hand.Press(report, "toolStripButton22"));
+
+            var grid4 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(report, "grid4");
+            var row = Assert.Single(grid4.Rows.Cast<DataGridViewRow>());
+            Assert.Equal("پارس", row.Cells["buyerFamily4"].Value);
+            Assert.Equal(2, Convert.ToInt32(row.Cells["customerType4"].Value));
+            Assert.Equal(400000L, Convert.ToInt64(row.Cells["price4"].Tag));
+            Assert.All(messages, m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
+        }
     }
 
     // The invoice lists (Public.FactorsList) opened from the main window after the login, on a database seeded as the
