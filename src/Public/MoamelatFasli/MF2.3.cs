@@ -192,7 +192,7 @@ namespace Public.MoamelatFasli
                             maliat += Convert.ToInt64(part1 * Convert.ToDouble(dt3.Rows[ii]["totalPrice"]) / 100);
                         }
 
-                        if (totalPrice > minPrice)
+                        if (totalPrice > minPrice || (dt3.Rows[0]["hahoType"].ToString() != "haqiqi" && dt3.Rows[0]["hahoType"].ToString() != "tajmiee"))
                         {
                             DataRow dr = dtList.NewRow();
                             dr["sarjam"] = "0";
