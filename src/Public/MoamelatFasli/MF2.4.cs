@@ -235,7 +235,7 @@ namespace Public.MoamelatFasli
                             takhfif = takhfif + Convert.ToInt64(dtz.Rows[j]["takhfifPrice"]);
                             amount = amount + Convert.ToInt64(dtz.Rows[j]["totalPrice"]);
                         }
-                        if (amount > minPrice)
+                        if (amount > minPrice || (dtz.Rows[0]["hahotype"].ToString() != "haqiqi" && dtz.Rows[0]["hahotype"].ToString() != "tajmiee"))
                         {
                             DataRow dr = dt.NewRow();
                             dr["sarjam"] = "0";
@@ -354,7 +354,7 @@ namespace Public.MoamelatFasli
                             af22 = af22 + Convert.ToInt64(((Convert.ToDouble(dta.Rows[j]["afPart2percent"]) * Convert.ToDouble(dta.Rows[j]["totalPrice"]) / 100)));
                             af11 = af11 + Convert.ToInt64(((Convert.ToDouble(dta.Rows[j]["afPart1Percent"]) * Convert.ToDouble(dta.Rows[j]["totalPrice"]) / 100)));
                         }
-                        if (amount > minPrice)
+                        if (amount > minPrice || (dta.Rows[0]["hahoType"].ToString() != "haqiqi" && dta.Rows[0]["hahoType"].ToString() != "tajmiee"))
                         {
                             DataRow dr = dt.NewRow();
                             dr["sarjam"] = "0";
