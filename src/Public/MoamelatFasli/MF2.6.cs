@@ -303,8 +303,9 @@ namespace Public.MoamelatFasli
                             totalprice = totalprice + Convert.ToInt64(dt2.Rows[k]["totalPrice"]);
                         }
                         // The exact complement of the pooling test. A supplier of type haqiqi or
-                        // tajmiee lands either in the pool or here, never in both.
-                        if (totalprice > mfMinPrice)
+                        // tajmiee lands either in the pool or here, never in both; any other
+                        // supplier lands here.
+                        if (totalprice > mfMinPrice || (dt2.Rows[0]["custInfoType"].ToString() != "haqiqi" && dt2.Rows[0]["custInfoType"].ToString() != "tajmiee"))
                         {
                             DataRow dt = dtResult.NewRow();
                             // sarjam "0" marks a row for a single supplier.
@@ -422,7 +423,7 @@ namespace Public.MoamelatFasli
                         }
                         // Taxable suppliers at or below the threshold were already counted in the
                         // pooled taxable row.
-                        if (totalPrice > mfMinPrice)
+                        if (totalPrice > mfMinPrice || (dt2.Rows[0]["custInfoType"].ToString() != "haqiqi" && dt2.Rows[0]["custInfoType"].ToString() != "tajmiee"))
                         {
                             DataRow dt = dtResult.NewRow();
                             dt["sarjam"] = "0";
