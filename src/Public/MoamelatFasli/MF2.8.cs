@@ -11,9 +11,10 @@ namespace Public.MoamelatFasli
     {
         /// <summary>
         /// Builds dt4 in four passes over the same customer list, in this order: pooled tax-free
-        /// row, pooled taxable row, listed tax-free customers, listed taxable customers. Customers
-        /// at or below mfMinPrice go into a pool, and only totals strictly above it get their own
-        /// row. A customer with both kinds of return lines can appear twice among the listed rows.
+        /// row, pooled taxable row, listed tax-free customers, listed taxable customers. 'haqiqi'
+        /// and 'tajmiee' customers at or below mfMinPrice go into a pool; totals strictly above it,
+        /// and every other customer, get their own row. A customer with both kinds of return lines
+        /// can appear twice among the listed rows.
         /// </summary>
         private void toolStripButton23_Click(object sender, EventArgs e)
         {
@@ -234,7 +235,7 @@ namespace Public.MoamelatFasli
 
                             priceSum += Convert.ToInt64(dt2.Rows[i]["totalPrice"]);
                         }
-                        if (priceSum > price10Less)
+                        if (priceSum > price10Less || (dt2.Rows[0]["custInfoType"].ToString() != "haqiqi" && dt2.Rows[0]["custInfoType"].ToString() != "tajmiee"))
                         {
                             DataRow dr = dt4.NewRow();
                             dr["sarjam"] = "0";
@@ -346,7 +347,7 @@ namespace Public.MoamelatFasli
                             avarezDarsad += Convert.ToInt64((AvarezDarsadArzesheAfzoodeh * Convert.ToDouble(dt2.Rows[i]["totalPrice"])) / 100);
                             maliatDarsad += Convert.ToInt64((MaliatDarsadArzesheAfzoodeh * Convert.ToDouble(dt2.Rows[i]["totalPrice"])) / 100);
                         }
-                        if (priceSum > price10Less)
+                        if (priceSum > price10Less || (dt2.Rows[0]["custInfoType"].ToString() != "haqiqi" && dt2.Rows[0]["custInfoType"].ToString() != "tajmiee"))
                         {
                             DataRow dr = dt4.NewRow();
                             dr["sarjam"] = "0";
