@@ -270,7 +270,7 @@ namespace Public.MoamelatFasli
                         {
                             totalPrice += Convert.ToInt64(dt4.Rows[j]["totalPrice"]);
                         }
-                        if (totalPrice > minPrice2)
+                        if (totalPrice > minPrice2 || (dt4.Rows[0]["custInfoType"].ToString() != "haqiqi" && dt4.Rows[0]["custInfoType"].ToString() != "tajmiee"))
                         {
                             DataRow dr = dt.NewRow();
                             dr["sarjam"] = "0";
@@ -377,7 +377,7 @@ namespace Public.MoamelatFasli
                         }
                         // This uses the same strict threshold as the zero-tax pass above. Tax and
                         // levy are stored here, not recomputed from the total.
-                        if (totalPrice > minPrice2)
+                        if (totalPrice > minPrice2 || (dt4.Rows[0]["custInfoType"].ToString() != "haqiqi" && dt4.Rows[0]["custInfoType"].ToString() != "tajmiee"))
                         {
                             DataRow dr = dt.NewRow();
                             dr["sarjam"] = "0";
