@@ -244,15 +244,15 @@ namespace Public
                     #region "jadid"
 
 
-                    if (Convert.ToDouble(dtHeader.Rows[0]["takhfifPriceAll"]) > 0)
-                    {
-                        headerPK = CreateTitr(dtHeader.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات خرید کلی", "2", "14", dtHeader.Rows[0]["time"].ToString(), fpCode);
-                    }
-
                     //vorodi tafsili
                     DataTable dtCustomer = new DataTable();
 
                     dtCustomer = DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + dtHeader.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
+
+                    if (Convert.ToDouble(dtHeader.Rows[0]["takhfifPriceAll"]) > 0 && dtCustomer.Rows.Count > 0)
+                    {
+                        headerPK = CreateTitr(dtHeader.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات خرید کلی", "2", "14", dtHeader.Rows[0]["time"].ToString(), fpCode);
+                    }
 
                     #region "extract default codes"
 
@@ -305,7 +305,7 @@ namespace Public
 
                     // As in mode "1", the lines depend on takhfifPriceAll being positive, not on
                     // the computed sanadPrice.
-                    if (Convert.ToDouble(dtHeader.Rows[0]["takhfifPriceAll"]) > 0)
+                    if (Convert.ToDouble(dtHeader.Rows[0]["takhfifPriceAll"]) > 0 && dtCustomer.Rows.Count > 0)
                     {
                         #region "bestankar"
 
@@ -405,7 +405,7 @@ namespace Public
 
                     // Here the default account codes are read only when a discount is actually
                     // posted. The result is the same as reading them earlier.
-                    if (Convert.ToDouble(dtHeader.Rows[0]["takhfifPriceAll"]) > 0)
+                    if (Convert.ToDouble(dtHeader.Rows[0]["takhfifPriceAll"]) > 0 && dtCustomer.Rows.Count > 0)
                     {
                         #region "extract default codes"
 
