@@ -67,6 +67,8 @@ namespace Public
                         MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                         return;
                     }
+                    if (ddt.Rows.Count == 0)
+                        return;
 
                     // The type "46" given to the header is the same type stamped on each line and
                     // searched for in mode "2". Keep the three in step.
@@ -153,9 +155,6 @@ namespace Public
                     {
                         #region create titr
 
-                        // The header pk returned here is what both lines below attach to.
-                        startPK = CreateTitr(dtMain.Rows[0]["date"].ToString().Substring(0, 11), "هزینه حمل روی کل فاکتور", "2", "46", dtMain.Rows[0]["time"].ToString(), fpCode);
-
                         #endregion
 
                         #region hazine hml
@@ -175,6 +174,11 @@ namespace Public
                             MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
+                        if (ddt.Rows.Count == 0)
+                            return;
+
+                        // The header pk returned here is what both lines below attach to.
+                        startPK = CreateTitr(dtMain.Rows[0]["date"].ToString().Substring(0, 11), "هزینه حمل روی کل فاکتور", "2", "46", dtMain.Rows[0]["time"].ToString(), fpCode);
 
                         DBManagement.MainDB.SHBody.Reset();
                         DBManagement.MainDB.SHBody.SHBody_atf = dtMain.Rows[0]["code"].ToString();
@@ -251,6 +255,8 @@ namespace Public
                             MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
+                        if (ddt.Rows.Count == 0)
+                            return;
 
                         DBManagement.MainDB.SHBody.Reset();
                         DBManagement.MainDB.SHBody.SHBody_atf = dtMain.Rows[0]["code"].ToString();
