@@ -161,8 +161,6 @@ namespace Public
                     if (Convert.ToDouble(_ft.Rows[0]["hazinehPrice"]) > 0)
                     {
 
-                        //Titr 
-                        SHHpk = CreateTitr(_ft.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "52", _ft.Rows[0]["time"].ToString(), fpCode);
                         //نقد یا مشتری
                         DataTable _contacts = new DataTable();
                         _contacts = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + _ft.Rows[0]["customerPK"]?.ToString() + " and fpCode = " + fpCode);
@@ -172,15 +170,16 @@ namespace Public
                         _hazinehFactorCodes = MainAction.PublicSelect("select * from hazinehFactorDefCodes where fpCode = " + fpCode);
                         if (_hazinehFactorCodes.Rows.Count == 0)
                         {
-                            // As above, the header already created for the day is left in place
-                            // when the cost codes are missing. Later invoices on that date will
-                            // find it and reuse it.
                             MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
 
                         }
                         else
                         {
+                            if (_contacts.Rows.Count == 0)
+                                return;
+                            //Titr 
+                            SHHpk = CreateTitr(_ft.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "52", _ft.Rows[0]["time"].ToString(), fpCode);
                             MainDB.SHBody.Reset();
                             MainDB.SHBody.SHBody_atf = _ft.Rows[0]["code"].ToString();
                             MainDB.SHBody.SHBody_baseSanadDate = _ft.Rows[0]["date"].ToString();
@@ -267,6 +266,8 @@ namespace Public
                         }
                         else
                         {
+                            if (_contacts.Rows.Count == 0)
+                                return;
                             MainDB.SHBody.Reset();
                             MainDB.SHBody.SHBody_atf = _ft.Rows[0]["code"].ToString();
                             MainDB.SHBody.SHBody_baseSanadDate = _ft.Rows[0]["date"].ToString();
