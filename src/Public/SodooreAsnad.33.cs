@@ -148,12 +148,6 @@ namespace Public
                 {
                     if (Convert.ToDouble(dt.Rows[0]["servicePrice"]) > 0)
                     {
-                        // This path is the same as setting "1"; it runs only when the day has no
-                        // voucher of type 47 yet, and later invoices that day then find this
-                        // header.
-                        titrPK = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "هزینه سرویس روی کل فاکتور",
-                                "2", "47", dt.Rows[0]["time"].ToString(), fpCode);
-
                         DataTable dt5 = new DataTable();
                         dt5 = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts " +
                                                                      "where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode + "");
@@ -167,6 +161,14 @@ namespace Public
                             System.Windows.Forms.MessageBox.Show("هزینه سرویس کدینگ حسابداری ندارد و بنابراین سند حسابداری صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
+
+                        if (dt5.Rows.Count == 0) return;
+
+                        // This path is the same as setting "1"; it runs only when the day has no
+                        // voucher of type 47 yet, and later invoices that day then find this
+                        // header.
+                        titrPK = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "هزینه سرویس روی کل فاکتور",
+                                "2", "47", dt.Rows[0]["time"].ToString(), fpCode);
 
                         /// بدهکار
                         MainDB.SHBody.Reset();
@@ -228,16 +230,16 @@ namespace Public
                     if (Convert.ToDouble(dt.Rows[0]["servicePrice"]) > 0)
                     {
                         dt3.Rows.Clear();
-                        // In this branch the debit coding is read from servicePriceDefCodes, while
-                        // the new-voucher branches read it from HazinehServiceDefCodes, so each
-                        // table must be filled for the mode that uses it.
-                        dt3 = MainAction.PublicSelect("select * from servicePriceDefCodes where fpCode = " + fpCode + "");
+                        // In this branch too the debit coding is read from HazinehServiceDefCodes.
+                        dt3 = MainAction.PublicSelect("select * from HazinehServiceDefCodes where fpCode = " + fpCode + "");
 
                         if (dt3.Rows.Count == 0)
                         {
                             System.Windows.Forms.MessageBox.Show("هزینه سرویس کدینگ حسابداری ندارد و بنابراین سند حسابداری صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
                         }
+
+                        if (dt5.Rows.Count == 0) return;
 
                         /// بدهکار
                         MainDB.SHBody.Reset();
