@@ -173,7 +173,7 @@ namespace Public
                 if (dtttt.Rows.Count < 1)
                 {
                     bool fff = false;
-                    if (Convert.ToDouble(dtForoosh.Rows[0]["headerafPrice"]) > 0)
+                    if (Convert.ToDouble(dtForoosh.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dtForoosh.Rows[0]["af"]) == 1)
                         fff = true;
 
                     if(fff)
@@ -265,7 +265,7 @@ namespace Public
                     dt = MainAction.PublicSelect("select * from afForooshDefCodes where fpCode = " + fpCode);
 
                     bool xxx = false;
-                    if (Convert.ToDouble(dtForoosh.Rows[0]["headerafPrice"]) > 0)
+                    if (Convert.ToDouble(dtForoosh.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dtForoosh.Rows[0]["af"]) == 1)
                         xxx = true;
                     double bsn = 0;
                     if (xxx)
