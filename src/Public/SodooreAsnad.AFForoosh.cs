@@ -176,7 +176,7 @@ namespace Public
                                 itafsili3 = Convert.ToInt64(dt1.Rows[0]["tafsili3"]);
                                 itafsili4 = Convert.ToInt64(dt1.Rows[0]["tafsili4"]);
                             }
-                            if (Convert.ToDouble(dta01.Rows[i]["bodyafpercent"]) > 0)
+                            if (have && Convert.ToDouble(dta01.Rows[i]["bodyafpercent"]) > 0)
                             {
                                 double valueA = 0;
                                 if (Convert.ToInt16(dta01.Rows[i]["af"]) == 0)
