@@ -58,7 +58,7 @@ namespace Public
                 bool ac1 = false;
                 // The invoice header values are read from the first joined row. Each row carries
                 // the same header columns, so any body row gives the same values.
-                if (Convert.ToDouble(dt_forooshH.Rows[0]["headerafPrice"]) > 0)
+                if (Convert.ToDouble(dt_forooshH.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dt_forooshH.Rows[0]["aftypeall"]) == 1)
                 {
                     ac1 = true;
                 }
@@ -83,10 +83,9 @@ namespace Public
                 {
                     if (Convert.ToDouble(dt_forooshH.Rows[0]["headerAFPrice"]) > 0)
                     {
-                        // aftypeall picks the amount. With 0, the credit line is still inserted,
-                        // but with amount 0 and no customer debit. With 1, the VAT is rounded to a
+                        // Only aftypeall 1 reaches this point. The VAT is rounded to a
                         // whole number, for example 1234.5 becomes 1234 and 1235.5 becomes 1236
-                        // under Math.Round's banker's rounding. Any other value is treated like 0.
+                        // under Math.Round's banker's rounding.
                         if (Convert.ToInt16(dt_forooshH.Rows[0]["aftypeall"]) == 0)
                         {
                             svatPrice = 0;
@@ -183,7 +182,7 @@ namespace Public
                 if (dtSanadCafe.Rows.Count < 1)
                 {
                     bool ac1 = false;
-                    if (Convert.ToDouble(dt_forooshH.Rows[0]["headerafPrice"]) > 0)
+                    if (Convert.ToDouble(dt_forooshH.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dt_forooshH.Rows[0]["aftypeall"]) == 1)
                     {
                         ac1 = true;
                     }
@@ -285,7 +284,7 @@ namespace Public
                     ca1b = MainAction.PublicSelect("select * from afForooshDefCodes where fpCode = " + fpCode);
 
                     bool ac1 = false;
-                    if (Convert.ToDouble(dt_forooshH.Rows[0]["headerafPrice"]) > 0)
+                    if (Convert.ToDouble(dt_forooshH.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dt_forooshH.Rows[0]["aftypeall"]) == 1)
                     {
                         ac1 = true;
                     }
