@@ -65,7 +65,7 @@ namespace Public
                 bool flagAf = false;
                 // A voucher header is created only when the invoice carries a positive tax amount.
                 // Otherwise sanadPK stays 0 and no lines follow.
-                if (Convert.ToDouble(dt_header.Rows[0]["headerafPrice"]) > 0)
+                if (Convert.ToDouble(dt_header.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dt_header.Rows[0]["af"]) == 1)
                 {
                     flagAf = true;
                 }
@@ -195,7 +195,7 @@ namespace Public
                 if (dt_sh.Rows.Count < 1)
                 {
                     bool flagAf = false;
-                    if (Convert.ToDouble(dt_header.Rows[0]["headerafPrice"]) > 0)
+                    if (Convert.ToDouble(dt_header.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dt_header.Rows[0]["af"]) == 1)
                     {
                         flagAf = true;
                     }
@@ -293,7 +293,7 @@ namespace Public
                     bool flagAf = false;
 
 
-                    if (Convert.ToDouble(dt_header.Rows[0]["headerafPrice"]) > 0)
+                    if (Convert.ToDouble(dt_header.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dt_header.Rows[0]["af"]) == 1)
                     {
                         flagAf = true;
                     }
