@@ -43,7 +43,7 @@ namespace Public
             if (dt7.Rows[0]["sanadHesabdariType"].ToString() == "1")
             {
                 bool hasAFPrice = false;
-                if (Convert.ToDouble(dtB.Rows[0]["headerafPrice"]) > 0)
+                if (Convert.ToDouble(dtB.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dtB.Rows[0]["af"]) == 1)
                 {
                     hasAFPrice = true;
                 }
@@ -66,9 +66,8 @@ namespace Public
                 {
                     if (Convert.ToDouble(dtB.Rows[0]["headerAFPrice"]) > 0)
                     {
-                        // Only af == 1 sets a non-zero amount. With af of 0 or any other value,
-                        // the debit line below is still inserted with a zero amount and the credit
-                        // line is skipped. A null af makes Convert.ToInt16 throw.
+                        // Only af == 1 reaches this point and sets the amount. A null af makes
+                        // Convert.ToInt16 throw.
                         if (Convert.ToInt16(dtB.Rows[0]["af"]) == 0)
                         {
                             afAmount = 0;
@@ -167,7 +166,7 @@ namespace Public
                 if (dt6.Rows.Count < 1)
                 {
                     bool hasAFPrice = false;
-                    if (Convert.ToDouble(dtB.Rows[0]["headerafPrice"]) > 0)
+                    if (Convert.ToDouble(dtB.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dtB.Rows[0]["af"]) == 1)
                     {
                         hasAFPrice = true;
                     }
@@ -264,7 +263,7 @@ namespace Public
 
 
                     bool hasAFPrice = false;
-                    if (Convert.ToDouble(dtB.Rows[0]["headerafPrice"]) > 0)
+                    if (Convert.ToDouble(dtB.Rows[0]["headerafPrice"]) > 0 && Convert.ToInt16(dtB.Rows[0]["af"]) == 1)
                     {
                         hasAFPrice = true;
                     }
