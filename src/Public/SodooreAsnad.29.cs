@@ -50,14 +50,8 @@ namespace Public
             {
                 if (Convert.ToDouble(dtMain.Rows[0]["hazinehPrice"]) > 0)
                 {
-                    // The date column must hold at least 11 characters, or Substring throws before
-                    // any header is created. The header is created before the coding table is
-                    // checked, so the early return at 57 leaves this header without lines.
-                    titrnumber = CreateTitr(dtMain.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "50", dtMain.Rows[0]["time"].ToString(), fpCode);
-
                     DataTable dtContats = new DataTable();
-                    // At least one contact row is expected. The credit lines read Rows[0] without
-                    // a count check, and by then the debit line is already stored.
+                    // Without a contact row nothing is posted. The credit lines read its Rows[0].
                     dtContats = DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + dtMain.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
 
 
@@ -66,12 +60,18 @@ namespace Public
                     dtHazinehCodes = DBManagement.MainAction.PublicSelect("select * from HazinehFactorDefCodes where fpCode = " + fpCode);
 
                     // An empty coding table stops posting and shows the message. The return comes
-                    // after CreateTitr but before any SHBody insert.
+                    // before CreateTitr and any SHBody insert.
                     if (dtHazinehCodes.Rows.Count == 0)
                     {
                         MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, false);
                         return;
                     }
+                    if (dtContats.Rows.Count == 0)
+                        return;
+
+                    // The date column must hold at least 11 characters, or Substring throws before
+                    // any header is created.
+                    titrnumber = CreateTitr(dtMain.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "50", dtMain.Rows[0]["time"].ToString(), fpCode);
 
 
 
@@ -173,10 +173,6 @@ namespace Public
                 {
                     if (Convert.ToDouble(dtMain.Rows[0]["hazinehPrice"]) > 0)
                     {
-                        // Same 11 character date slice as at 44. A later invoice on the same day
-                        // finds this header through the lookup at 128.
-                        titrnumber = CreateTitr(dtMain.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "50", dtMain.Rows[0]["time"].ToString(), fpCode);
-
                         DataTable dtContats = new DataTable();
                         dtContats = DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + dtMain.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
 
@@ -185,13 +181,17 @@ namespace Public
                         dtHazinehCodes.Rows.Clear();
                         dtHazinehCodes = DBManagement.MainAction.PublicSelect("select * from hazinehFactorDefCodes where fpCode = " + fpCode);
 
-                        // As at 54, a header created just above is left without lines when the
-                        // coding table is empty.
                         if (dtHazinehCodes.Rows.Count == 0)
                         {
                             MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, false);
                             return;
                         }
+                        if (dtContats.Rows.Count == 0)
+                            return;
+
+                        // Same 11 character date slice as at 44. A later invoice on the same day
+                        // finds this header through the lookup at 128.
+                        titrnumber = CreateTitr(dtMain.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "50", dtMain.Rows[0]["time"].ToString(), fpCode);
 
 
 
@@ -277,6 +277,8 @@ namespace Public
                             MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign, false);
                             return;
                         }
+                        if (dtContats.Rows.Count == 0)
+                            return;
 
 
 
