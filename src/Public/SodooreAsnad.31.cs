@@ -40,14 +40,9 @@ namespace Public
                 // A zero or negative expense posts nothing, so no empty voucher header is created.
                 if (Convert.ToDouble(factorDT.Rows[0]["hazinehPrice"]) > 0)
                 {
-                    // The first 11 characters of the invoice date form the voucher date. A stored
-                    // date shorter than 11 characters makes Substring throw. Setting "2" looks up
-                    // its header with the same 11-character slice, so keep both places in step.
-                    titrpk = CreateTitr(factorDT.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "54", factorDT.Rows[0]["time"].ToString(), fpCode);
                     DataTable defHesabdari = new DataTable();
-                    // The credit row uses the customer's own coding. The customer must exist under
-                    // this fpCode, or Rows[0] throws at the credit row, after the debit row has
-                    // already been inserted.
+                    // The credit row uses the customer's own coding. Without the customer under
+                    // this fpCode nothing is posted.
                     defHesabdari = Public.DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from " +
                         "contacts where pk = " + factorDT.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
 
@@ -57,13 +52,19 @@ namespace Public
                     // period.
                     hazDef = Public.DBManagement.MainAction.PublicSelect("select * from HazinehFactorDefCodes where fpCode = " + fpCode);
 
-                    // With no expense coding, no voucher rows are written. In this branch the
-                    // header from CreateTitr already exists at this point.
+                    // With no expense coding, no voucher rows are written. The header is
+                    // created only after this check.
                     if (hazDef.Rows.Count == 0)
                     {
                         System.Windows.Forms.MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                         return;
                     }
+                    if (defHesabdari.Rows.Count == 0)
+                        return;
+                    // The first 11 characters of the invoice date form the voucher date. A stored
+                    // date shorter than 11 characters makes Substring throw. Setting "2" looks up
+                    // its header with the same 11-character slice, so keep both places in step.
+                    titrpk = CreateTitr(factorDT.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "54", factorDT.Rows[0]["time"].ToString(), fpCode);
 
 
                     // SHBody is one shared static record. Reset clears every field so nothing from
@@ -159,7 +160,6 @@ namespace Public
                 {
                     if (Convert.ToDouble(factorDT.Rows[0]["hazinehPrice"]) > 0)
                     {
-                        titrpk = CreateTitr(factorDT.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "54", factorDT.Rows[0]["time"].ToString(), fpCode);
                         DataTable defHesabdari = new DataTable();
                         defHesabdari = Public.DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from " +
                             "contacts where pk = " + factorDT.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
@@ -176,6 +176,9 @@ namespace Public
                             System.Windows.Forms.MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
+                        if (defHesabdari.Rows.Count == 0)
+                            return;
+                        titrpk = CreateTitr(factorDT.Rows[0]["date"].ToString().Substring(0, 11), "هزینه روی کل فاکتور", "2", "54", factorDT.Rows[0]["time"].ToString(), fpCode);
 
                         // Reset clears the shared SHBody so no earlier field values remain for
                         // this debit row.
@@ -264,6 +267,8 @@ namespace Public
                             System.Windows.Forms.MessageBox.Show("هزینه روی فاکتور، کدینگ حسابداری ندارد و بنابراین سند حسابداری مربوطه، صادر نمی شود", "توجه", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);
                             return;
                         }
+                        if (dt3.Rows.Count == 0)
+                            return;
                         DBManagement.MainDB.SHBody.Reset();
 
                         DBManagement.MainDB.SHBody.SHBody_atf = factorDT.Rows[0]["code"].ToString();
