@@ -49,17 +49,16 @@ namespace Public
                     {
                         //create title
 
-                    if(Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"])>0)
-                        headerPK = CreateTitr(dtbforoosh.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات برگشت از فروش کلی", "2", "13", dtbforoosh.Rows[0]["time"].ToString(), fpCode);
                         
                         
                             //sodoor sanad
                         DataTable dtcustomer=new DataTable();
-                        // The customer row must exist for this fpCode. Its Rows[0] is read later
-                        // without a count check, so a missing contact throws
-                        // IndexOutOfRangeException when the debit line is built.
+                        // Without the customer row for this fpCode neither the header nor a line is
+                        // written; the debit line reads its Rows[0].
                         dtcustomer =
                             MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = "+dtbforoosh.Rows[0]["customerPK"]?.ToString()+" and fpCode = " + fpCode.ToString() + "");
+                    if(Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"])>0 && dtcustomer.Rows.Count > 0)
+                        headerPK = CreateTitr(dtbforoosh.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات برگشت از فروش کلی", "2", "13", dtbforoosh.Rows[0]["time"].ToString(), fpCode);
 
                         DataTable dtcodingCustomer=new DataTable();
                         dtcodingCustomer.Rows.Clear();
@@ -111,7 +110,7 @@ namespace Public
                         // The gate is takhfifPriceAll, not the computed takhfif. A type 0 invoice
                         // with a positive takhfifPriceAll still writes both lines, each with an
                         // amount of zero.
-                        if (Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"]) > 0)
+                        if (Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"]) > 0 && dtcustomer.Rows.Count > 0)
                         {
                             // The single shared SHBody object is reset before each line. The
                             // customer line then sets every field again, so nothing carries over
@@ -205,10 +204,6 @@ namespace Public
                         // "1", and the header pk it creates is used for both lines.
                         if (dtdefaultHeader.Rows.Count < 1)
                         {
-                            // Creation depends on a positive takhfifPriceAll, so a zero-discount
-                            // invoice never leaves an empty header behind.
-                            if (Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"]) > 0)
-                                 headerPK = CreateTitr(dtbforoosh.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات برگشت از فروش کلی", "2", "13", dtbforoosh.Rows[0]["time"].ToString(), fpCode);
                        
                         double takhfif = 0;
                         if (Convert.ToInt16(dtbforoosh.Rows[0]["takhfifTypeAll"]) == 0)
@@ -227,10 +222,13 @@ namespace Public
                             takhfif = Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"]) *
                                       Convert.ToDouble(dtFactorBody.Rows[0]["totalPrice"]) / 100;
                         }
-                        // As in mode "1", this contact row must exist, or reading Rows[0] for the
-                        // debit line throws.
+                        // As in mode "1", nothing is written without this contact row.
                         DataTable dtcustomer=new DataTable();dtcustomer =
                             MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = "+dtbforoosh.Rows[0]["customerPK"]?.ToString()+" and fpCode = " + fpCode.ToString() + "");
+                            // Creation depends on a positive takhfifPriceAll, so a zero-discount
+                            // invoice never leaves an empty header behind.
+                            if (Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"]) > 0 && dtcustomer.Rows.Count > 0)
+                                 headerPK = CreateTitr(dtbforoosh.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات برگشت از فروش کلی", "2", "13", dtbforoosh.Rows[0]["time"].ToString(), fpCode);
 
                         DataTable dtcodingCustomer=new DataTable();
                         dtcodingCustomer.Rows.Clear();
@@ -258,7 +256,7 @@ namespace Public
 
                             // The same positive-discount gate as the header creation above, so
                             // lines and header are always written together.
-                            if (Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"]) > 0)
+                            if (Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"]) > 0 && dtcustomer.Rows.Count > 0)
                             {
                                 MainDB.SHBody.Reset();
                                 MainDB.SHBody.SHBody_atf = dtbforoosh.Rows[0]["code"].ToString();
@@ -343,7 +341,7 @@ namespace Public
                             }
                             // In this branch, the default coding is read only when a line will
                             // actually be written.
-                            if (Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"]) > 0)
+                            if (Convert.ToDouble(dtbforoosh.Rows[0]["takhfifPriceAll"]) > 0 && dtcustomer.Rows.Count > 0)
                             {
                                 DataTable dtcodingCustomer=new DataTable();
                                 dtcodingCustomer.Rows.Clear();
