@@ -45,19 +45,18 @@ namespace Public
                     // discount.
                     if (setting.Rows[0]["sanadHesabdariType"].ToString() == "1")
                     {
+                        // The invoice's customerPK is the supplier, and its account codes in this
+                        // period take the credit side. If the supplier has no row here, neither
+                        // the header nor a row is written.
+                        DataTable contact = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + factor.Rows[0]["customerPK"]?.ToString() + " and fpCode = " + fpCode.ToString());
                         // The header and the entries are guarded by the same test, takhfifPriceAll
                         // > 0. This keeps headerPK at 0 only in runs that then write no rows.
-                        if (Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) > 0.0)
+                        if (Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) > 0.0 && contact.Rows.Count > 0)
                         {
                             // The date is cut to its first 11 characters, so a shorter date string
                             // makes Substring throw.
                             headerPK = CreateTitr(factor.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات برگشت از خرید کلی", "2", "15", factor.Rows[0]["time"].ToString(), fpCode);
                         }
-                        // The invoice's customerPK is the supplier, and its account codes in this
-                        // period take the credit side. If the supplier has no row here, the reads
-                        // of contact.Rows[0] throw after the debit row has already been inserted,
-                        // leaving an unbalanced voucher.
-                        DataTable contact = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + factor.Rows[0]["customerPK"]?.ToString() + " and fpCode = " + fpCode.ToString());
                         DataTable defCodes = new DataTable();
                         defCodes.Rows.Clear();
                         defCodes = MainAction.PublicSelect("select * from takhfifatBKharidTotalDefCodes where fpCode = " + fpCode.ToString());
@@ -102,7 +101,7 @@ namespace Public
                         }
                         // With type 0 and a positive takhfifPriceAll, a balanced pair of
                         // zero-amount rows is still posted.
-                        if (Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) > 0.0)
+                        if (Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) > 0.0 && contact.Rows.Count > 0)
                         {
                             MainDB.SHBody.Reset();
                             MainDB.SHBody.SHBody_atf = factor.Rows[0]["code"].ToString();
@@ -181,11 +180,11 @@ namespace Public
                         {
                             // The rows of this branch are written under the header created here.
                             // With no discount, no header is made and nothing is posted.
-                            if (Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) > 0.0)
+                            DataTable contact = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + factor.Rows[0]["customerPK"]?.ToString() + " and fpCode = " + fpCode.ToString());
+                            if (Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) > 0.0 && contact.Rows.Count > 0)
                             {
                                 headerPK = CreateTitr(factor.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات برگشت از خرید کلی", "2", "15", factor.Rows[0]["time"].ToString(), fpCode);
                             }
-                            DataTable contact = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + factor.Rows[0]["customerPK"]?.ToString() + " and fpCode = " + fpCode.ToString());
                             DataTable defCodes = new DataTable();
                             defCodes.Rows.Clear();
                             defCodes = MainAction.PublicSelect("select * from takhfifatBKharidTotalDefCodes where fpCode = " + fpCode.ToString());
@@ -222,7 +221,7 @@ namespace Public
                                 DataTable bodySum = MainAction.PublicSelect("select sum(totalPrice3) as totalPrice from factorBody where headerCode = " + factor.Rows[0]["pk"]?.ToString());
                                 takhfifAmount = Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) * Convert.ToDouble(bodySum.Rows[0]["totalPrice"]) / 100.0;
                             }
-                            if (Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) > 0.0)
+                            if (Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) > 0.0 && contact.Rows.Count > 0)
                             {
                                 MainDB.SHBody.Reset();
                                 MainDB.SHBody.SHBody_atf = factor.Rows[0]["code"].ToString();
@@ -296,7 +295,7 @@ namespace Public
                                 DataTable bodySum = MainAction.PublicSelect("select sum(totalPrice3) as totalPrice from factorBody where headerCode = " + factor.Rows[0]["pk"]?.ToString());
                                 takhfifAmount = Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) * Convert.ToDouble(bodySum.Rows[0]["totalPrice"]) / 100.0;
                             }
-                            if (Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) > 0.0)
+                            if (Convert.ToDouble(factor.Rows[0]["takhfifPriceAll"]) > 0.0 && contact.Rows.Count > 0)
                             {
                                 defCodes.Rows.Clear();
                                 defCodes = MainAction.PublicSelect("select * from takhfifatBKharidTotalDefCodes where fpCode = " + fpCode.ToString());
