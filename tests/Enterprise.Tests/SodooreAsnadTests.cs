@@ -148,5 +148,55 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { 105L, 2L, 400000.0, 0.0 }, lines[0].ItemArray.Select(Normal).ToArray());
             Assert.Equal(new object[] { 105L, 1L, 0.0, 400000.0 }, lines[1].ItemArray.Select(Normal).ToArray());
         }
+
+        [Fact]
+        public void With_one_freight_voucher_a_day_the_second_invoice_of_the_day_debits_the_freight_account_too()
+        {
+            foreach (string table in new[] { "factorHeader", "SettingHazinehHamlTotal", "HazinehHamlDefCodes" })
+                MainAction.PublicIUD("delete from " + table);
+            MainAction.PublicIUD("insert into SettingHazinehHamlTotal (fpCode, sanadHesabdariType) values (1, 2)");
+            MainAction.PublicIUD("insert into HazinehHamlDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 702, 3, 0, 0, 0, 0)");
+            var shown = new System.Collections.Generic.List<string>();
+            foreach (string invoice in new[] { "31, 150000", "32, 250000" })
+            {
+                MainAction.PublicIUD("insert into factorHeader (fpCode, code, hamlPrice, date, time, customerPK) select 1, " + invoice + ", N'1403/02/10 10:00', N'10:00', max(pk) from contacts");
+                using (var boxes = new MessageBoxAnswer())
+                {
+                    Public.SodooreAsnad.HazinehHamlTotal(MainAction.PublicSelect("select max(pk) from factorHeader").Rows[0][0].ToString(), 1);
+                    shown.AddRange(boxes.Shown);
+                }
+            }
+
+            Assert.Empty(shown);
+            var header = MainAction.PublicSelect("select pk from shHeader where type = 46 and fpCode = 1").Rows.Cast<DataRow>().Single();
+            var freight = MainAction.PublicSelect("select sum(bedehkar), count(*) from shBody where kol = 702 and moeen = 3 and headerPK = " + header["pk"]).Rows[0];
+            Assert.Equal(new object[] { 400000.0, 2L }, new[] { Convert.ToDouble(freight[0]), (object)Convert.ToInt64(freight[1]) });
+            var customer = MainAction.PublicSelect("select sum(bestankar) from shBody where kol = 103 and moeen = 1 and tafsili1 = 7 and headerPK = " + header["pk"]).Rows[0];
+            Assert.Equal(400000.0, Convert.ToDouble(customer[0]));
+        }
+
+        [Fact]
+        public void With_one_vat_voucher_a_day_the_second_sales_return_of_the_day_posts_its_vat_on_the_line_price()
+        {
+            foreach (string table in new[] { "factorHeader", "factorBody", "products", "settingAF", "AFBForooshDefCodes" })
+                MainAction.PublicIUD("delete from " + table);
+            MainAction.PublicIUD("insert into settingAF (fpCode, sanadHesabdariType) values (1, 2)");
+            MainAction.PublicIUD("insert into AFBForooshDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 311, 4, 0, 0, 0, 0)");
+            MainAction.PublicIUD("insert into products (fpCode, code, name, af) values (1, 1, N'کالا', 1)");
+            // Two returns of the day, each one line of 200000 before tax (totalPrice2) with 10 percent VAT (220000 with it).
+            foreach (long code in new long[] { 41, 42 })
+            {
+                MainAction.PublicIUD("insert into factorHeader (fpCode, code, date, time, customerPK) select 1, " + code + ", N'1403/02/10 10:00', N'10:00', max(pk) from contacts");
+                MainAction.PublicIUD("insert into factorBody (fpCode, headerCode, productPK, afpercent, af, afprice, totalPrice2, totalPrice3) select 1, (select max(pk) from factorHeader), (select max(pk) from products), 10, 1, 20000, 200000, 220000");
+                using (new MessageBoxAnswer())
+                    Public.SodooreAsnad.AFBForoosh(MainAction.PublicSelect("select max(pk) from factorHeader").Rows[0][0].ToString(), new DataTable(), 1);
+            }
+
+            var header = MainAction.PublicSelect("select pk from shHeader where type = 17 and fpCode = 1").Rows.Cast<DataRow>().Single();
+            var vat = MainAction.PublicSelect("select sum(bedehkar), count(*) from shBody where kol = 311 and moeen = 4 and headerPK = " + header["pk"]).Rows[0];
+            Assert.Equal(new object[] { 40000.0, 2L }, new[] { Convert.ToDouble(vat[0]), (object)Convert.ToInt64(vat[1]) });
+            var customer = MainAction.PublicSelect("select sum(bestankar) from shBody where kol = 103 and moeen = 1 and tafsili1 = 7 and headerPK = " + header["pk"]).Rows[0];
+            Assert.Equal(40000.0, Convert.ToDouble(customer[0]));
+        }
     }
 }
