@@ -61,19 +61,18 @@ where factorHeader.pk = " + forooshKey);
             {
 
                 // ------------ ادد کردن عنوان تخفیفا    ت --------
-                    if (Convert.ToDouble(dt.Rows[0]["takhfifPriceAll"]) >0)
-                    sanadPK = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات فروش کلی", 2.ToString(), 12.ToString(), dt.Rows[0]["time"].ToString(),fpCode);
 
                 
 
                 //---------------- شماره حساب طرف حساب خریدار -----------------
                 DataTable contactInfo = new DataTable();
-                // The credit side reads contactInfo.Rows[0] directly, so the customer must exist
-                // in contacts under the same fpCode or the credit posting throws after the debit
-                // row has already been inserted.
+                // The credit side reads contactInfo.Rows[0] directly, so without the customer in
+                // contacts under the same fpCode neither the header nor a row is written.
                 contactInfo = MainAction.PublicSelect(
 @"select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts
 where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
+                    if (Convert.ToDouble(dt.Rows[0]["takhfifPriceAll"]) >0 && contactInfo.Rows.Count > 0)
+                    sanadPK = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات فروش کلی", 2.ToString(), 12.ToString(), dt.Rows[0]["time"].ToString(),fpCode);
 
                 //-------------- اعمال تنظيمات گروه تخفيفات فروش  کلی--------------
                 DataTable settings = new DataTable();
@@ -134,7 +133,7 @@ where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
 
                 // The gate tests takhfifPriceAll, not the computed takhfif, so with takhfifTypeAll
                 // 0 and a positive takhfifPriceAll a debit and a credit of 0 are still posted.
-                if (Convert.ToDouble(dt.Rows[0]["takhfifPriceAll"]) > 0)
+                if (Convert.ToDouble(dt.Rows[0]["takhfifPriceAll"]) > 0 && contactInfo.Rows.Count > 0)
                 {
                     //-------------- ثبت بدهکار --------------- خالی کردن SH Body-------
                     MainDB.SHBody.Reset();
@@ -227,10 +226,6 @@ where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
                 sh=MainAction.PublicSelect(@"select code,pk from SHHEADER where date ='" + dt.Rows[0]["date"].ToString().Substring(0, 11) + "' and type = 12" + " and fpCode = " + fpCode);
                 if (sh.Rows.Count < 1)  // سند موجود نبود
                 {
-                    // Same as type 1: a header is created only for a positive discount, and
-                    // posting below is under the same test.
-                    if (Convert.ToDouble(dt.Rows[0]["takhfifPriceAll"]) > 0)
-                        sanadPK = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات فروش کلی", 2.ToString(), 12.ToString(), dt.Rows[0]["time"].ToString(),fpCode);
 
                     
 
@@ -239,6 +234,10 @@ where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
                     contactInfo = MainAction.PublicSelect(
     @"select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts
 where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
+                    // Same as type 1: a header is created only for a positive discount, and
+                    // posting below is under the same test.
+                    if (Convert.ToDouble(dt.Rows[0]["takhfifPriceAll"]) > 0 && contactInfo.Rows.Count > 0)
+                        sanadPK = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "تخفیفات فروش کلی", 2.ToString(), 12.ToString(), dt.Rows[0]["time"].ToString(),fpCode);
 
                     //-------------- اعمال تنظيمات گروه تخفيفات فروش  کلی--------------
                     DataTable settings = new DataTable();
@@ -290,7 +289,7 @@ where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
 
 
                     // Gated on takhfifPriceAll, as in the type 1 block.
-                    if (Convert.ToDouble(dt.Rows[0]["takhfifPriceAll"]) > 0)
+                    if (Convert.ToDouble(dt.Rows[0]["takhfifPriceAll"]) > 0 && contactInfo.Rows.Count > 0)
                     {
                         //-------------- ثبت بدهکار --------------- خالی کردن SH Body-------
                         MainDB.SHBody.Reset();
@@ -391,7 +390,7 @@ where pk = " + dt.Rows[0]["customerPK"] + " and fpCode = " + fpCode);
 
                     // In the reuse branch the default codes are loaded only when something will be
                     // posted; the amount is still computed beforehand.
-                    if (Convert.ToDouble(dt.Rows[0]["takhfifPriceAll"]) > 0)
+                    if (Convert.ToDouble(dt.Rows[0]["takhfifPriceAll"]) > 0 && contactInfo.Rows.Count > 0)
                     {
 
                         settings.Rows.Clear();
