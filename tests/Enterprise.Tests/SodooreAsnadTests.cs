@@ -198,5 +198,46 @@ namespace Enterprise.Tests
             var customer = MainAction.PublicSelect("select sum(bestankar) from shBody where kol = 103 and moeen = 1 and tafsili1 = 7 and headerPK = " + header["pk"]).Rows[0];
             Assert.Equal(40000.0, Convert.ToDouble(customer[0]));
         }
+
+        [Fact]
+        public void A_sales_return_debits_the_stock_account_set_down_to_tafsili4_with_the_cost_it_credits_cost_of_goods()
+        {
+            foreach (string table in new[] { "depo", "settingBForoosh", "settingSabtMojoodi", "BForooshDefCodes", "factorHeader", "factorBody", "products", "productsUnits", "productsScale", "kol", "moeen", "tafsili1", "tafsili2", "tafsili3", "tafsili4", "bahayeTamamShodehDefCodes", "mojoodiyeKalaDefCodes" })
+                MainAction.PublicIUD("delete from " + table);
+            // A voucher for each return; cost of goods set to its kol only, the stock account down to tafsili4.
+            MainAction.PublicIUD("insert into settingBForoosh (fpCode, sanadHesabdariType) values (1, 1)");
+            MainAction.PublicIUD("insert into settingSabtMojoodi (fpCode, type) values (1, N'advari')");
+            MainAction.PublicIUD("insert into BForooshDefCodes (fpCode, kol, moeen, tafsili1) values (1, 602, 1, 0)");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (501, 1, N'بهای تمام شده', 1)");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name, groupPK) values (105, 1, N'موجودی کالا', 1)");
+            MainAction.PublicIUD("insert into moeen (code, kolPK, fpCode, name) select 2, pk, 1, N'کالای تجاری' from kol where code = 105");
+            foreach (string level in new[] { "tafsili1", "tafsili2", "tafsili3", "tafsili4" })
+                MainAction.PublicIUD("insert into " + level + " (code, fpCode, name) values (9, 1, N'مرکزی')");
+            MainAction.PublicIUD("insert into bahayeTamamShodehDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) select 1, pk, 0, 0, 0, 0, 0 from kol where code = 501");
+            MainAction.PublicIUD("insert into mojoodiyeKalaDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) select 1, kolPK, pk, (select max(pk) from tafsili1), (select max(pk) from tafsili2), (select max(pk) from tafsili3), (select max(pk) from tafsili4) from moeen");
+            long[] stock = MainAction.PublicSelect("select kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4 from mojoodiyeKalaDefCodes").Rows[0].ItemArray.Select(Convert.ToInt64).ToArray();
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار')");
+            MainAction.PublicIUD("insert into productsUnits (fpCode, code, name) values (1, 1, N'عدد')");
+            MainAction.PublicIUD("insert into productsScale (fpCode, bigUnit, bigScale, littleUnit, littleScale, thirdUnit, thirdScale) select 1, pk, 1, pk, 1, pk, 1 from productsUnits");
+            MainAction.PublicIUD("insert into products (fpCode, code, name, scale) select 1, 1, N'کالا', max(pk) from productsScale");
+            // Return 31: one line sold at 250,000 that cost 180,000.
+            MainAction.PublicIUD("insert into factorHeader (fpCode, code, date, time, customerPK) select 1, 31, N'1403/02/11 10:00', N'10:00', max(pk) from contacts");
+            MainAction.PublicIUD("insert into factorBody (fpCode, headerCode, productPK, depoPK, recordType, littleUnitQuantity, bigUnitQuantity, quantity, totalPrice1, totalPrice2) select 1, (select max(pk) from factorHeader), (select max(pk) from products), (select max(pk) from depo), N'factor', 0, 1, 1, 250000, 180000");
+            long pk = Convert.ToInt64(MainAction.PublicSelect("select max(pk) from factorHeader").Rows[0][0]);
+
+            using (var boxes = new MessageBoxAnswer())
+            {
+                Public.SodooreAsnad.BForoosh(pk.ToString(), new DataTable(), 1);
+                Assert.Empty(boxes.Shown);
+            }
+
+            var header = MainAction.PublicSelect("select pk, type from shHeader where fpCode = 1").Rows.Cast<DataRow>().Single();
+            Assert.Equal(6L, Convert.ToInt64(header["type"]));
+            var stockLine = MainAction.PublicSelect("select kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4, bedehkar from shBody where type = 44 and bedehkar > 0 and headerPK = " + header["pk"]).Rows.Cast<DataRow>().Single();
+            Assert.Equal(stock.Cast<object>().Concat(new object[] { 180000.0 }).ToArray(), stockLine.ItemArray.Select(Normal).ToArray());
+            var sums = MainAction.PublicSelect("select sum(bedehkar), sum(bestankar) from shBody where headerPK = " + header["pk"]).Rows[0];
+            Assert.Equal(430000.0, Convert.ToDouble(sums[0]));
+            Assert.Equal(430000.0, Convert.ToDouble(sums[1]));
+        }
     }
 }
