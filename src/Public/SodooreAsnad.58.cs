@@ -176,7 +176,8 @@ namespace Public
 
                       if (level == "kol")
                         {
-                            moeen = Convert.ToInt64(mClsCodes.Rows[0]["pk"]);
+                            mClsCodes = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepo.Rows[0]["code"], dtDepo.Rows[0]["name"].ToString(), fpCode);
+                            kol = Convert.ToInt64(mClsCodes.Rows[0]["pk"]);
                         }
 
                       if (level == "moeen")
@@ -387,7 +388,8 @@ namespace Public
 
                           if (level == "kol")
                             {
-                                moeen = Convert.ToInt64(mClsCodes.Rows[0]["pk"]);
+                                mClsCodes = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepo.Rows[0]["code"], dtDepo.Rows[0]["name"].ToString(), fpCode);
+                                kol = Convert.ToInt64(mClsCodes.Rows[0]["pk"]);
                             }
 
                           if (level == "moeen")
@@ -586,7 +588,8 @@ namespace Public
 
                           if (level == "kol")
                             {
-                                moeen = Convert.ToInt64(mClsCodes.Rows[0]["pk"]);
+                                mClsCodes = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2", dtDepo.Rows[0]["code"], dtDepo.Rows[0]["name"].ToString(), fpCode);
+                                kol = Convert.ToInt64(mClsCodes.Rows[0]["pk"]);
                             }
 
                           if (level == "moeen")
