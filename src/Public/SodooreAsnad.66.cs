@@ -25,10 +25,8 @@ namespace Public
             if (dt.Rows.Count < 1) { return; }
 
             DataTable dtHesab = new DataTable();
-            // This filter uses the global PublicVars.fpCode, while the rest of the method uses the
-            // fpCode parameter. The two must refer to the same fiscal period, or the split rows
-            // will not be found.
-            dtHesab = MainAction.PublicSelect("select * from hesabList where fpcode = " + PublicVars.fpCode + " and sanadpk = " + daryaftPK + " and source = 'daryaft'");
+            // The split rows are read in the fpCode passed in, like the rest of the method.
+            dtHesab = ParamSql.Select("select * from hesabList where fpcode = @p0 and sanadpk = @p1 and source = 'daryaft'", fpCode, daryaftPK);
             // With no split rows, the method returns before any header is created. A receipt is
             // never posted as a lone customer debit.
             if (dtHesab.Rows.Count <= 0) { return; }
