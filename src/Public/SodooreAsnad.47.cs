@@ -512,6 +512,7 @@ namespace Public
 
                             // The same highest-empty-level rule as above, applied here to the
                             // inventory account codes.
+                            type = string.Empty;
                             if (mojoodiTafsili4 == 0)
                             {
                                 type = "tafsili4";
@@ -1067,6 +1068,7 @@ namespace Public
                                         "depo", Convert.ToInt64(dtDepoDetail.Rows[0]["pk"]), fpCode);
 
 
+                                type = string.Empty;
                                 if (mojoodiTafsili4 == 0)
                                 {
                                     type = "tafsili4";
@@ -1601,6 +1603,7 @@ namespace Public
                                         "depo", Convert.ToInt64(dtDepoDetail.Rows[0]["pk"]), fpCode);
 
 
+                                type = string.Empty;
                                 if (mojoodiTafsili4 == 0)
                                 {
                                     type = "tafsili4";
