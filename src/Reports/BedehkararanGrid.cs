@@ -461,7 +461,7 @@ namespace Reports
             if (e.KeyCode == Keys.Escape)
                 Close();
             if (e.KeyCode == Keys.P && e.Control)
-                toolStripButton3.PerformClick();
+                toolStripButton3.PerformButtonClick();
             if (e.KeyCode == Keys.E && e.Control)
                 toolStripButton2.PerformClick();
         }
@@ -519,8 +519,8 @@ namespace Reports
         }
         /// <summary>
         /// Rebuilds the grid from t1 sorted by price in ascending order. Unlike grid1_Refresh, this
-        /// writes the money-formatted text into Value. The marks and row colours are not restored
-        /// here.
+        /// writes the money-formatted text into Value. The marks and row colours are restored from
+        /// the selected list.
         /// </summary>
         private void grid1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
@@ -540,6 +540,14 @@ namespace Reports
                         grid1["name", j].Value = t1.Rows[j]["name"];
                         grid1["price", j].Tag = Math.Abs(Convert.ToDouble(t1.Rows[j]["price"]));
                         grid1["price", j].Value = Public.Class1.money(grid1["price", j].Tag.ToString());
+                        for (int i = 0; i < selected.Count; i++)
+                        {
+                            if (selected[i].ToString() == grid1["pk", j].Value.ToString())
+                            {
+                                grid1["tik", j].Value = true;
+                                grid1.Rows[j].DefaultCellStyle.BackColor = Color.Yellow;
+                            }
+                        }
                     }
                     totalPrice();
                 }
@@ -795,12 +803,16 @@ namespace Reports
 
         private void ثبتتاریخچهجدیدToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (grid1.CurrentCell == null)
+                return;
             Public.CustomersHistory.HistorySubmit f = new Public.CustomersHistory.HistorySubmit(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
             f.ShowDialog();
         }
 
         private void مشاهدهتاریخچهToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (grid1.CurrentCell == null)
+                return;
             Hashtable totalList = new Hashtable();
             Public.CustomersHistory.CustomerHistory f = new Public.CustomersHistory.CustomerHistory(Public.Class1.GetCustomerPKsInSomeFpCodes(Public.Class1.GetPublicCode(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value)), Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), totalList), Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
             f.ShowDialog();
