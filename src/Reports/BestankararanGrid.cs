@@ -75,7 +75,7 @@ namespace Reports
         {
             // 5 is the Win32 WM_SIZE message. A wParam of 2 means maximized and 0 means restored,
             // and both save the form size.
-            if (m.Msg == 5)
+            if (m.Msg == 5 && doChangeColWidth)
             {
                 if (((int)m.WParam) == 2)
                     Public.Class1.SaveFormSize(this, this.Width, this.Height);
@@ -271,15 +271,13 @@ namespace Reports
             #region Space
             try
             {
-                if (e.KeyCode == Keys.Space)
+                if (e.KeyCode == Keys.Space && grid1.CurrentCell != null)
                 {
                     // Space toggles the tick. Unticking clears the colour, deletes the stored tick
                     // for this user and pk, and removes the pk from the in-memory list. Ticking
                     // does the reverse.
                     if (Convert.ToBoolean(grid1["tik", grid1.CurrentCell.RowIndex].Value) == true)
                     {
-                        grid1["tik", grid1.CurrentCell.RowIndex].Value = false;
-                        grid1.Rows[grid1.CurrentCell.RowIndex].DefaultCellStyle.BackColor = Color.White;
                         if (grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
                             Public.DBManagement.MainAction.PublicIUD("delete from ItemsTiks where fpCode = " + Public.PublicVars.fpCode + " and source = 'bestankaranlist' and sanadPK1 = " + grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString() + " and userPK = " + Public.PublicVars.userPK);
@@ -288,6 +286,8 @@ namespace Reports
                         {
                             Public.DBManagement.MainAction.PublicIUD("delete from ItemsTiks where fpCode = " + Public.PublicVars.fpCode + " and source = 'bestankaranlist' and sanadPK1 = " + grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString() + " and userPK = " + Public.PublicVars.userPK);
                         }
+                        grid1["tik", grid1.CurrentCell.RowIndex].Value = false;
+                        grid1.Rows[grid1.CurrentCell.RowIndex].DefaultCellStyle.BackColor = Color.White;
                         for (int i = 0; i < selected.Count; i++)
                         {
                             if (grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
@@ -304,14 +304,14 @@ namespace Reports
                     }
                     else
                     {
-                        grid1["tik", grid1.CurrentCell.RowIndex].Value = true;
-                        grid1.Rows[grid1.CurrentCell.RowIndex].DefaultCellStyle.BackColor = Color.Yellow;
                         Public.DBManagement.MainDB.ItemsTiks it = new Public.DBManagement.MainDB.ItemsTiks();
                         it.fpCode = Public.PublicVars.fpCode;
                         it.sanadPK1 = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                         it.source = "bestankaranlist";
                         it.userPK = Convert.ToInt64(Public.PublicVars.userPK);
                         it.Insert(Public.PublicVars.publicConString);
+                        grid1["tik", grid1.CurrentCell.RowIndex].Value = true;
+                        grid1.Rows[grid1.CurrentCell.RowIndex].DefaultCellStyle.BackColor = Color.Yellow;
                         selected.Add(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                     }
                     try
@@ -326,7 +326,7 @@ namespace Reports
                     catch { }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             #endregion
         }
         #endregion
@@ -445,7 +445,7 @@ namespace Reports
                 }
                 dtselect.Dispose();
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         #endregion
         #region BestankararanGrid_KeyDown
