@@ -645,5 +645,29 @@ namespace Enterprise.Tests
             FromGoods<Reports.SelleTra.ProductsNoGardesh>("buttonItem121", new long[] { 7 }, report => still = Lines(Find<DataGridView>(report, "grid1")));
             Assert.Empty(still);
         }
+
+        [Fact]
+        public void Ctrl_P_on_the_creditors_list_prints_it_in_its_default_size()
+        {
+            Sql("insert into defPrint (fpCode, source, defCode) values (1, 'BestankaranGrid', 1)");
+            DateTime before = Hand.LastPrinted();
+            try
+            {
+                FromMenu<Reports.BedBesDate>("buttonItem53", form =>
+                {
+                    Dates(form, "1405/01/01", "1405/12/29");
+                    Hand.Driving<Reports.BestankararanGrid>(list =>
+                    {
+                        Hand.Key(Find<DataGridView>(list, "grid1"), Keys.Control | Keys.P);
+                        list.Close();
+                    }, () => Hand.Press(form, "buttonX1"));
+                });
+            }
+            finally
+            {
+                Sql("delete from defPrint");
+            }
+            Assert.NotNull(Hand.PrintedSince(before));
+        }
     }
 }
