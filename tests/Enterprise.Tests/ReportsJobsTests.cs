@@ -669,5 +669,31 @@ namespace Enterprise.Tests
             }
             Assert.NotNull(Hand.PrintedSince(before));
         }
+
+        [Fact]
+        public void A_creditor_ticked_on_the_creditors_list_stays_ticked_once_the_list_is_sorted()
+        {
+            bool ticked = false;
+            try
+            {
+                FromMenu<Reports.BedBesDate>("buttonItem53", form =>
+                {
+                    Dates(form, "1405/01/01", "1405/12/29");
+                    Hand.Driving<Reports.BestankararanGrid>(list =>
+                    {
+                        DataGridView grid = Find<DataGridView>(list, "grid1");
+                        Hand.Tick(grid, "tik", row => true);
+                        Hand.Click(grid, -1, "name");
+                        ticked = Convert.ToBoolean(grid["tik", 0].Value);
+                        list.Close();
+                    }, () => Hand.Press(form, "buttonX1"));
+                });
+            }
+            finally
+            {
+                Sql("delete from ItemsTiks");
+            }
+            Assert.True(ticked);
+        }
     }
 }
