@@ -887,7 +887,8 @@ namespace Reports
                 Selletra.MainFormFactor f = new Selletra.MainFormFactor("foroosh", "advance");
                 // customerPK is static and is set after the constructor runs. The dialog therefore
                 // reads it only once it is shown.
-                Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
+                if (grid1.CurrentCell != null)
+                    Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                 f.ShowDialog();
             }
             else
@@ -899,7 +900,8 @@ namespace Reports
             if (Public.Class1.HasAccess("MainFormkharid"))
             {
                 Selletra.MainFormFactor f = new Selletra.MainFormFactor("kharid", "advance");
-                Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
+                if (grid1.CurrentCell != null)
+                    Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                 f.ShowDialog();
             }
             else
@@ -911,7 +913,8 @@ namespace Reports
             if (Public.Class1.HasAccess("MainFormbkharid"))
             {
                 Selletra.MainFormFactor f = new Selletra.MainFormFactor("bkharid", "advance");
-                Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
+                if (grid1.CurrentCell != null)
+                    Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                 f.ShowDialog();
             }
             else
@@ -923,7 +926,8 @@ namespace Reports
             if (Public.Class1.HasAccess("MainFormbforoosh"))
             {
                 Selletra.MainFormFactor f = new Selletra.MainFormFactor("bforoosh", "advance");
-                Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
+                if (grid1.CurrentCell != null)
+                    Selletra.MainFormFactor.customerPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                 f.ShowDialog();
             }
             else
