@@ -40,10 +40,10 @@ namespace Reports.Cardex
             cardexDataTable.Columns.Add("mandehRemain", typeof(double));
             cardexDataTable.Columns.Add("description", typeof(string));
             // A date shorter than 12 characters is taken as date-only and gets a time added. The
-            // start of the range begins at 00:00:01 and the end runs to 23:59:59, so the string
-            // comparison in SQL covers the whole end day.
+            // start of the range begins at 00:00:00 and the end runs to 23:59:59, so the string
+            // comparison in SQL covers the whole first and end day.
             if (firstDate.Length < 12)
-                firstDate += " 00:00:01";
+                firstDate += " 00:00:00";
             if (secondDate.Length < 12)
                 secondDate += " 23:59:59";
             // Single quotes are doubled because these strings are pasted inside quoted SQL
@@ -234,7 +234,7 @@ namespace Reports.Cardex
                         dRowInsert["depo"] = Convert.ToInt64(dRow["depoPK"]);
                         dRowInsert["product"] = Convert.ToInt64(dRow["productPK"]);
                         dRowInsert["quantity"] = Convert.ToDouble(dRow["quantity"]);
-                        dRowInsert["uniqPrice"] = Convert.ToInt64(dRow["uniqPrice"]);
+                        dRowInsert["uniqPrice"] = Convert.ToDouble(dRow["uniqPrice"]);
                         dRowInsert["date"] = dRow["factorDate"].ToString();
                         dRowInsert["time"] = dRow["factortime"].ToString();
                         dRowInsert["code"] = Convert.ToInt64(dRow["factorCode"]);
@@ -254,7 +254,7 @@ namespace Reports.Cardex
                             dRowInsert["depo"] = Convert.ToInt64(dRow["depoPK"]);
                             dRowInsert["product"] = Convert.ToInt64(dRow["productPK"]);
                             dRowInsert["quantity"] = Convert.ToDouble(dRow["quantity"]);
-                            dRowInsert["uniqPrice"] = Convert.ToInt64(dRow["uniqPrice"]);
+                            dRowInsert["uniqPrice"] = Convert.ToDouble(dRow["uniqPrice"]);
                             dRowInsert["date"] = dRow["factorDate"].ToString();
                             dRowInsert["time"] = dRow["factortime"].ToString();
                             dRowInsert["code"] = Convert.ToInt64(dRow["factorCode"]);
@@ -275,7 +275,7 @@ namespace Reports.Cardex
                             dRowInsert["depo"] = Convert.ToInt64(dRow["depoPK"]);
                             dRowInsert["product"] = Convert.ToInt64(dRow["productPK"]);
                             dRowInsert["quantity"] = Convert.ToDouble(dRow["quantity"]);
-                            dRowInsert["uniqPrice"] = Convert.ToInt64(dRow["uniqPrice"]);
+                            dRowInsert["uniqPrice"] = Convert.ToDouble(dRow["uniqPrice"]);
                             dRowInsert["date"] = dRow["factorDate"].ToString();
                             dRowInsert["time"] = dRow["factortime"].ToString();
                             dRowInsert["code"] = Convert.ToInt64(dRow["factorCode"]);
@@ -293,7 +293,7 @@ namespace Reports.Cardex
                         dRowInsert["depo"] = Convert.ToInt64(dRow["depoPK"]);
                         dRowInsert["product"] = Convert.ToInt64(dRow["productPK"]);
                         dRowInsert["quantity"] = Convert.ToDouble(dRow["quantity"]);
-                        dRowInsert["uniqPrice"] = Convert.ToInt64(dRow["uniqPrice"]);
+                        dRowInsert["uniqPrice"] = Convert.ToDouble(dRow["uniqPrice"]);
                         dRowInsert["date"] = dRow["factorDate"].ToString();
                         dRowInsert["time"] = dRow["factortime"].ToString();
                         dRowInsert["code"] = Convert.ToInt64(dRow["factorCode"]);
@@ -327,7 +327,7 @@ namespace Reports.Cardex
                         dRowInsert["depo"] = Convert.ToInt64(dRow["depoPK"]);
                         dRowInsert["product"] = Convert.ToInt64(dRow["productPK"]);
                         dRowInsert["quantity"] = Convert.ToDouble(dRow["quantity"]);
-                        dRowInsert["uniqPrice"] = Convert.ToInt64(dRow["uniqPrice"]);
+                        dRowInsert["uniqPrice"] = Convert.ToDouble(dRow["uniqPrice"]);
                         dRowInsert["date"] = dRow["factorDate"].ToString();
                         dRowInsert["time"] = dRow["factortime"].ToString();
                         dRowInsert["code"] = Convert.ToInt64(dRow["factorCode"]);
@@ -378,7 +378,7 @@ namespace Reports.Cardex
                         dRowInsert["depo"] = Convert.ToInt64(dRow["depo2PK"]);
                         dRowInsert["product"] = Convert.ToInt64(dRow["productPK"]);
                         dRowInsert["quantity"] = Convert.ToDouble(dRow["quantity"]);
-                        dRowInsert["uniqPrice"] = Convert.ToInt64(dRow["uniqPrice"]);
+                        dRowInsert["uniqPrice"] = Convert.ToDouble(dRow["uniqPrice"]);
                         dRowInsert["date"] = dRow["factorDate"].ToString();
                         dRowInsert["time"] = dRow["factortime"].ToString();
                         dRowInsert["code"] = Convert.ToInt64(dRow["factorCode"]);
