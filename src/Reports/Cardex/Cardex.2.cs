@@ -75,10 +75,8 @@ namespace Reports.Cardex
                         drc["depo"] = Convert.ToInt64(dr["depoPK"]);
                         drc["product"] = Convert.ToInt64(dr["productPK"]);
                         drc["quantity"] = Convert.ToDouble(dr["quantity"]);
-                        // Input prices pass through Convert.ToInt64, which rounds to the nearest
-                        // whole number (halves to even) before being stored as double. Output
-                        // prices keep their fractions.
-                        drc["uniqPrice"] = Convert.ToInt64(dr["uniqPrice"]);
+                        // Input prices, like output prices, keep their fractions.
+                        drc["uniqPrice"] = Convert.ToDouble(dr["uniqPrice"]);
                         drc["date"] = dr["factorDate"].ToString();
                         drc["time"] = dr["factortime"].ToString();
                         drc["code"] = Convert.ToInt64(dr["factorCode"]);
@@ -198,7 +196,7 @@ namespace Reports.Cardex
                         drc["depo"] = Convert.ToInt64(dr["depoPK"]);
                         drc["product"] = Convert.ToInt64(dr["productPK"]);
                         drc["quantity"] = Convert.ToDouble(dr["quantity"]);
-                        drc["uniqPrice"] = Convert.ToInt64(dr["uniqPrice"]);
+                        drc["uniqPrice"] = Convert.ToDouble(dr["uniqPrice"]);
                         drc["date"] = dr["factorDate"].ToString();
                         drc["time"] = dr["factortime"].ToString();
                         drc["code"] = Convert.ToInt64(dr["factorCode"]);
@@ -216,7 +214,7 @@ namespace Reports.Cardex
                             drc["depo"] = Convert.ToInt64(dr["depoPK"]);
                             drc["product"] = Convert.ToInt64(dr["productPK"]);
                             drc["quantity"] = Convert.ToDouble(dr["quantity"]);
-                            drc["uniqPrice"] = Convert.ToInt64(dr["uniqPrice"]);
+                            drc["uniqPrice"] = Convert.ToDouble(dr["uniqPrice"]);
                             drc["date"] = dr["factorDate"].ToString();
                             drc["time"] = dr["factortime"].ToString();
                             drc["code"] = Convert.ToInt64(dr["factorCode"]);
@@ -235,7 +233,7 @@ namespace Reports.Cardex
                             drc["depo"] = Convert.ToInt64(dr["depoPK"]);
                             drc["product"] = Convert.ToInt64(dr["productPK"]);
                             drc["quantity"] = Convert.ToDouble(dr["quantity"]);
-                            drc["uniqPrice"] = Convert.ToInt64(dr["uniqPrice"]);
+                            drc["uniqPrice"] = Convert.ToDouble(dr["uniqPrice"]);
                             drc["date"] = dr["factorDate"].ToString();
                             drc["time"] = dr["factortime"].ToString();
                             drc["code"] = Convert.ToInt64(dr["factorCode"]);
@@ -253,7 +251,7 @@ namespace Reports.Cardex
                         drc["depo"] = Convert.ToInt64(dr["depoPK"]);
                         drc["product"] = Convert.ToInt64(dr["productPK"]);
                         drc["quantity"] = Convert.ToDouble(dr["quantity"]);
-                        drc["uniqPrice"] = Convert.ToInt64(dr["uniqPrice"]);
+                        drc["uniqPrice"] = Convert.ToDouble(dr["uniqPrice"]);
                         drc["date"] = dr["factorDate"].ToString();
                         drc["time"] = dr["factortime"].ToString();
                         drc["code"] = Convert.ToInt64(dr["factorCode"]);
