@@ -168,11 +168,9 @@ namespace Reports.Cardex
                             // thirdscale conversion used for outputs. Mixing units in one
                             // product's balance depends on how the quantity was stored.
                             sourceRow["quantity"] = Convert.ToDouble(row["quantity"]);
-                            // Convert.ToInt64 rounds the unit price to a whole number before it is
-                            // stored in a double column. For example, 12.5 becomes 12, using
-                            // banker's rounding.
-                            sourceRow["uniqPrice"] = Convert.ToInt64(row["uniqPrice"]);
-                            sourceRow["totalPrice2"] = Convert.ToInt64(row["totalPrice2"]);
+                            // The unit price and total keep their fractions in the double columns.
+                            sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]);
+                            sourceRow["totalPrice2"] = Convert.ToDouble(row["totalPrice2"]);
                             sourceRow["date"] = row["factorDate"].ToString();
                             sourceRow["time"] = row["factortime"].ToString();
                             sourceRow["code"] = Convert.ToInt64(row["factorCode"]);
@@ -334,7 +332,7 @@ namespace Reports.Cardex
                             sourceRow["description"] = "خرید از " + contactName[row["customerPK"]] + mostarName;
                             sourceRow["product"] = Convert.ToInt64(row["productPK"]);
                             sourceRow["quantity"] = Convert.ToDouble(row["quantity"]);
-                            sourceRow["uniqPrice"] = Convert.ToInt64(row["uniqPrice"]);
+                            sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]);
                             sourceRow["totalPrice2"] = Convert.ToInt64(row["totalPrice2"]);
                             sourceRow["date"] = row["factorDate"].ToString();
                             sourceRow["time"] = row["factortime"].ToString();
@@ -360,7 +358,7 @@ namespace Reports.Cardex
                                 sourceRow["description"] = "رسید انبار از " + contactName[row["customerPK"]] + mostarName;
                                 sourceRow["product"] = Convert.ToInt64(row["productPK"]);
                                 sourceRow["quantity"] = Convert.ToDouble(row["quantity"]);
-                                sourceRow["uniqPrice"] = Convert.ToInt64(row["uniqPrice"]);
+                                sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]);
                                 sourceRow["totalPrice2"] = Convert.ToInt64(row["totalPrice2"]);
                                 sourceRow["date"] = row["factorDate"].ToString();
                                 sourceRow["time"] = row["factortime"].ToString();
@@ -387,7 +385,7 @@ namespace Reports.Cardex
                                 sourceRow["description"] = "رسید انبار از " + contactName[row["customerPK"]] + mostarName;
                                 sourceRow["product"] = Convert.ToInt64(row["productPK"]);
                                 sourceRow["quantity"] = Convert.ToDouble(row["quantity"]);
-                                sourceRow["uniqPrice"] = Convert.ToInt64(row["uniqPrice"]);
+                                sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]);
                                 sourceRow["totalPrice2"] = Convert.ToInt64(row["totalPrice2"]);
                                 sourceRow["date"] = row["factorDate"].ToString();
                                 sourceRow["time"] = row["factortime"].ToString();
@@ -412,7 +410,7 @@ namespace Reports.Cardex
                             sourceRow["description"] = "برگشت فروش از " + contactName[row["customerPK"]] + mostarName;
                             sourceRow["product"] = Convert.ToInt64(row["productPK"]);
                             sourceRow["quantity"] = Convert.ToDouble(row["quantity"]);
-                            sourceRow["uniqPrice"] = Convert.ToInt64(row["uniqPrice"]);
+                            sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]);
                             sourceRow["totalPrice2"] = Convert.ToInt64(row["totalPrice2"]);
                             sourceRow["date"] = row["factorDate"].ToString();
                             sourceRow["time"] = row["factortime"].ToString();
@@ -460,7 +458,7 @@ namespace Reports.Cardex
                             sourceRow["description"] = "دریافت کالای امانی از " + contactName[row["customerPK"]] + mostarName;
                             sourceRow["product"] = Convert.ToInt64(row["productPK"]);
                             sourceRow["quantity"] = Convert.ToDouble(row["quantity"]);
-                            sourceRow["uniqPrice"] = Convert.ToInt64(row["uniqPrice"]);
+                            sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]);
                             sourceRow["totalPrice2"] = Convert.ToInt64(row["totalPrice2"]);
                             sourceRow["date"] = row["factorDate"].ToString();
                             sourceRow["time"] = row["factortime"].ToString();
@@ -724,7 +722,7 @@ namespace Reports.Cardex
                     sourceRow["description"] = "انتقال به انبار " + Class1.GetDepoName(depoPK) + " از انبار " + Class1.GetDepoName(Convert.ToInt64(row["depoSource"]));
                     sourceRow["product"] = Convert.ToInt64(row["productPK"]);
                     sourceRow["quantity"] = Convert.ToDouble(row["quantity"]);
-                    sourceRow["uniqPrice"] = Convert.ToInt64(row["uniqPrice"]);
+                    sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]);
                     sourceRow["date"] = row["date"].ToString();
                     sourceRow["time"] = row["time"].ToString();
                     sourceRow["code"] = Convert.ToInt64(row["sanadNo"]);
