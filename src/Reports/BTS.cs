@@ -1031,7 +1031,7 @@ namespace Reports
                     // days. Example: the end date becomes "1450/01/01 23:59:59".
                     if (firstDate.Length < 12)
                     {
-                        firstDate = firstDate + " 00:00:01";
+                        firstDate = firstDate + " 00:00:00";
                     }
 
                     if (secondDate.Length < 12)
