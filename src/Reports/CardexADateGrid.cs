@@ -91,7 +91,7 @@ namespace Reports
                             dr["sanadNo"] = dt.Rows[i]["code"].ToString();
                             dr["description"] = ("فروش به " + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim());
                             dt2 = Public.DBManagement.MainAction.PublicSelect("select sum(totalPrice3) as price from factorBody where factorBody.fpCode = " + Public.PublicVars.fpCode + " and headerCode = " + dt.Rows[i]["pk"]);
-                            dr["price"] = Convert.ToDouble(dt2.Rows[0]["price"]);
+                            dr["price"] = dt2.Rows[0]["price"] == DBNull.Value ? 0 : Convert.ToDouble(dt2.Rows[0]["price"]);
                             dr["type"] = "foroosh";
                             res.Rows.Add(dr);
                         }
@@ -105,7 +105,7 @@ namespace Reports
                                 dr["sanadNo"] = dt.Rows[i]["code"].ToString();
                                 dr["description"] = ("برگشت فروش از " + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim());
                                 dt2 = Public.DBManagement.MainAction.PublicSelect("select sum(totalPrice3) as price from factorBody where factorBody.fpCode = " + Public.PublicVars.fpCode + " and headerCode = " + dt.Rows[i]["pk"]);
-                                dr["price"] = Convert.ToDouble(dt2.Rows[0]["price"]);
+                                dr["price"] = dt2.Rows[0]["price"] == DBNull.Value ? 0 : Convert.ToDouble(dt2.Rows[0]["price"]);
                                 dr["type"] = "bforoosh";
                                 res.Rows.Add(dr);
                             }
@@ -118,7 +118,7 @@ namespace Reports
                             dr["sanadNo"] = dt.Rows[i]["code"].ToString();
                             dr["description"] = ("برگشت خرید به " + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim());
                             dt2 = Public.DBManagement.MainAction.PublicSelect("select sum(totalPrice3) as price from factorBody where factorBody.fpCode = " + Public.PublicVars.fpCode + " and headerCode = " + dt.Rows[i]["pk"]);
-                            dr["price"] = Convert.ToDouble(dt2.Rows[0]["price"]);
+                            dr["price"] = dt2.Rows[0]["price"] == DBNull.Value ? 0 : Convert.ToDouble(dt2.Rows[0]["price"]);
                             dr["type"] = "bkharid";
                             res.Rows.Add(dr);
                         }
@@ -131,7 +131,7 @@ namespace Reports
                             dr["sanadNo"] = dt.Rows[i]["code"].ToString();
                             dr["description"] = ("پیش فاکتور فروش به " + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim());
                             dt2 = Public.DBManagement.MainAction.PublicSelect("select sum(totalPrice3) as price from factorBody where factorBody.fpCode = " + Public.PublicVars.fpCode + " and headerCode = " + dt.Rows[i]["pk"]);
-                            dr["price"] = Convert.ToDouble(dt2.Rows[0]["price"]);
+                            dr["price"] = dt2.Rows[0]["price"] == DBNull.Value ? 0 : Convert.ToDouble(dt2.Rows[0]["price"]);
                             dr["type"] = "pishfactorforoosh";
                             res.Rows.Add(dr);
                         }
@@ -144,7 +144,7 @@ namespace Reports
                             dr["sanadNo"] = dt.Rows[i]["code"].ToString();
                             dr["description"] = ("پرداخت امانی به  " + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim());
                             dt2 = Public.DBManagement.MainAction.PublicSelect("select sum(totalPrice3) as price from factorBody where factorBody.fpCode = " + Public.PublicVars.fpCode + " and headerCode = " + dt.Rows[i]["pk"]);
-                            dr["price"] = Convert.ToDouble(dt2.Rows[0]["price"]);
+                            dr["price"] = dt2.Rows[0]["price"] == DBNull.Value ? 0 : Convert.ToDouble(dt2.Rows[0]["price"]);
                             dr["type"] = "pamani";
                             res.Rows.Add(dr);
                         }
@@ -157,7 +157,7 @@ namespace Reports
                             dr["sanadNo"] = dt.Rows[i]["code"].ToString();
                             dr["description"] = ("دریافت امانی از  " + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim());
                             dt2 = Public.DBManagement.MainAction.PublicSelect("select sum(totalPrice3) as price from factorBody where factorBody.fpCode = " + Public.PublicVars.fpCode + " and headerCode = " + dt.Rows[i]["pk"]);
-                            dr["price"] = Convert.ToDouble(dt2.Rows[0]["price"]);
+                            dr["price"] = dt2.Rows[0]["price"] == DBNull.Value ? 0 : Convert.ToDouble(dt2.Rows[0]["price"]);
                             dr["type"] = "damani";
                             res.Rows.Add(dr);
                         }
@@ -181,7 +181,7 @@ namespace Reports
                         dr["description"] = "ثبت سند ضایعات شماره " + dt.Rows[i]["code"].ToString();
                         DataTable dt2 = new DataTable();
                         dt2 = Public.DBManagement.MainAction.PublicSelect("select sum(totalPrice1) as price from factorBody where factorBody.fpCode = " + Public.PublicVars.fpCode + " and headerCode = " + dt.Rows[i]["pk"]);
-                        dr["price"] = Convert.ToDouble(dt2.Rows[0]["price"]);
+                        dr["price"] = dt2.Rows[0]["price"] == DBNull.Value ? 0 : Convert.ToDouble(dt2.Rows[0]["price"]);
                         dr["type"] = "zayeat";
                         res.Rows.Add(dr);
                     }
@@ -206,7 +206,7 @@ namespace Reports
                         dr["sanadNo"] = dt.Rows[i]["code"].ToString();
                         dr["description"] = ("فروش به " + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim());
                         dt2 = Public.DBManagement.MainAction.PublicSelect("select sum(totalPrice3) as price from factorBody where factorBody.fpCode = " + Public.PublicVars.fpCode + " and headerCode = " + dt.Rows[i]["pk"]);
-                        dr["price"] = Convert.ToDouble(dt2.Rows[0]["price"]);
+                        dr["price"] = dt2.Rows[0]["price"] == DBNull.Value ? 0 : Convert.ToDouble(dt2.Rows[0]["price"]);
                         dr["type"] = "carfixforoosh";
                         res.Rows.Add(dr);
                     }
@@ -355,11 +355,10 @@ namespace Reports
                                 dr["description"] = (" پرداخت چک مشتری به("+ (dt2.Rows[0]["HAFamily"].ToString() + " " + dt2.Rows[0]["HAName"].ToString() + " " + dt2.Rows[0]["HOName"].ToString()).Trim() + ") از  " + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim() + " به شماره " + dt2.Rows[j]["number"]);
                                 dr["price"] = Convert.ToDouble(dt2.Rows[j]["chequePrice"]);
                             }
-                            // type is set outside the loop, so this row keeps its type even when
-                            // no cheque matches. The receipt cheque row, by contrast, sets its
-                            // type inside the loop.
+                            // If no cheque is linked, no row is added, as in the receipt section.
                             dr["type"] = "pardakhtchequecustomer";
-                            res.Rows.Add(dr);
+                            if (dt2.Rows.Count > 0)
+                                res.Rows.Add(dr);
                         }
                         if (Convert.ToDouble(dt.Rows[i]["asnad2"]) > 0)
                         {
@@ -371,11 +370,20 @@ namespace Reports
                             dt2 = Public.DBManagement.MainAction.PublicSelect("select cheque.price,cheque.number,chequePK,pardakhtPK from pardakhtChequeUS inner join cheque on cheque.pk = pardakhtChequeUS.chequePK where pardakhtChequeUS.fpcode = " + Public.PublicVars.fpCode + " and pardakhtPK = " + dt.Rows[i]["pk"]);
                             for (int j = 0; j < dt2.Rows.Count; j++)
                             {
+                                if (j > 0)
+                                {
+                                    dr["type"] = "pardakhtchequeus";
+                                    res.Rows.Add(dr);
+                                    DataRow drNext = res.NewRow();
+                                    drNext.ItemArray = dr.ItemArray;
+                                    dr = drNext;
+                                }
                                 dr["description"] = (" پرداخت چک خودمان به " + (dt.Rows[i]["HAFamily"].ToString() + " " + dt.Rows[i]["HAName"].ToString() + " " + dt.Rows[i]["HOName"].ToString()).Trim() + " به شماره " + dt2.Rows[j]["number"]);
                                 dr["price"] = Convert.ToDouble(dt2.Rows[j]["Price"]);
                             }
                             dr["type"] = "pardakhtchequeus";
-                            res.Rows.Add(dr);
+                            if (dt2.Rows.Count > 0)
+                                res.Rows.Add(dr);
                         }
                         if (Convert.ToDouble(dt.Rows[i]["takhfifPrice"]) > 0)
                         {
