@@ -40,7 +40,7 @@ namespace Reports
         {
             // 0x0005 is WM_SIZE. Maximize and restore do not raise ResizeEnd, so those two cases
             // save the size and refresh the grid here.
-            if (m.Msg == 0x0005)
+            if (m.Msg == 0x0005 && doChangeColWidth)
             {
                 // A WParam of 2 means the window was maximized and 0 means it was restored.
                 // Minimize (1) is ignored so a minimized size is never saved.
