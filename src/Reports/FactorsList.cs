@@ -149,7 +149,7 @@ namespace Reports
                 try
                 {
                     dtMax = Public.DBManagement.MainAction.PublicSelect("select min(uniqPrice) as totalPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'cylenia') and productPK = " + productPK.ToString() + " and factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString());
-                    if (dtMax.Rows.Count >= 1)
+                    if (dtMax.Rows.Count >= 1 && dtMax.Rows[0]["totalPrice"] != DBNull.Value)
                     {
                         DataTable dtRecords = new DataTable();
                         dtRecords = Public.DBManagement.MainAction.PublicSelect("select factorHeader.pk,factorHeader.date,factorHeader.customerPK,factorbody.uniqPrice,factorHeader.factorType from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode  where factorBody.productPK = " + productPK.ToString() + " and factorBody.fpCode = " + Public.PublicVars.fpCode.ToString() + " and factorBody.uniqPrice = " + dtMax.Rows[0]["totalPrice"]?.ToString() + " and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'cylenia')  order by date");
@@ -161,7 +161,7 @@ namespace Reports
                                 grid1["pk", i].Value = dtRecords.Rows[i]["pk"];
                                 grid1["factorType", i].Value = dtRecords.Rows[i]["factorType"];
                                 grid1["date", i].Value = dtRecords.Rows[i]["date"];
-                                grid1["customer", i].Value = runSQL.GetCustomerName(Convert.ToInt64(dtRecords.Rows[i]["customerPK"]), Public.PublicVars.publicConString);
+                                grid1["customer", i].Value = dtRecords.Rows[i]["customerPK"] == DBNull.Value ? (object)null : runSQL.GetCustomerName(Convert.ToInt64(dtRecords.Rows[i]["customerPK"]), Public.PublicVars.publicConString);
                                 grid1["price", i].Value = dtRecords.Rows[i]["uniqPrice"];
                             }
                         }
@@ -214,7 +214,7 @@ namespace Reports
                 try
                 {
                     dtMax = Public.DBManagement.MainAction.PublicSelect("select min(uniqPrice) as totalPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where (factorHeader.factorType = 'kharid' or factorHeader.factorType = 'bforoosh') and productPK = " + productPK.ToString() + " and factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString());
-                    if (dtMax.Rows.Count >= 1)
+                    if (dtMax.Rows.Count >= 1 && dtMax.Rows[0]["totalPrice"] != DBNull.Value)
                     {
                         DataTable dtRecords = new DataTable();
                         dtRecords = Public.DBManagement.MainAction.PublicSelect("select factorHeader.pk,factorHeader.date,factorHeader.customerPK,factorbody.uniqPrice,factorHeader.factorType from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode  where factorBody.productPK = " + productPK.ToString() + " and factorBody.fpCode = " + Public.PublicVars.fpCode.ToString() + " and factorBody.uniqPrice = " + dtMax.Rows[0]["totalPrice"]?.ToString() + " and (factorHeader.factorType = 'kharid' or factorHeader.factorType = 'bforoosh')  order by date");
@@ -226,7 +226,7 @@ namespace Reports
                                 grid1["pk", i].Value = dtRecords.Rows[i]["pk"];
                                 grid1["date", i].Value = dtRecords.Rows[i]["date"];
                                 grid1["factorType", i].Value = dtRecords.Rows[i]["factorType"];
-                                grid1["customer", i].Value = runSQL.GetCustomerName(Convert.ToInt64(dtRecords.Rows[i]["customerPK"]), Public.PublicVars.publicConString);
+                                grid1["customer", i].Value = dtRecords.Rows[i]["customerPK"] == DBNull.Value ? (object)null : runSQL.GetCustomerName(Convert.ToInt64(dtRecords.Rows[i]["customerPK"]), Public.PublicVars.publicConString);
                                 grid1["price", i].Value = dtRecords.Rows[i]["uniqPrice"];
                             }
                         }
