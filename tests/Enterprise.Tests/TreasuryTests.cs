@@ -909,5 +909,37 @@ namespace Enterprise.Tests
             Hand.Find<ToolStripDropDownItem>(buttons, "kfToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "چاپ چک").PerformClick();
             Assert.Single(Application.OpenForms.OfType<Reports.ChequePrint.MainCheques>());
         }
+
+        // A receipt of two cheques: the movements of a range («گردش یک بازه»), opened from the main window, list each cheque with its own amount.
+        [Fact]
+        public void A_receipt_of_two_cheques_lists_each_cheque_with_its_amount_in_the_movements_of_a_range()
+        {
+            var messages = new List<string>();
+            var form = OpenForCustomer<Khazaneh.Daryaft>("buttonItem31", messages);
+            foreach (string[] cheque in new[] { new[] { "777", "250000" }, new[] { "778", "100000" } })
+            {
+                Retype(Field<TextBox>(form, "textBox2"), cheque[0]);
+                Retype(Field<TextBox>(form, "textBox3"), "1234");
+                Hand.Date(Field<Control>(form, "calendar2"), "1405/11/01");
+                Hand.Choose(Field<ComboBox>(form, "comboBox1"), "تجارت");
+                messages.AddRange(ClosingMessages(() => Retype(Field<Control>(form, "nTextBox4"), cheque[1] + "\r")));
+            }
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+            Assert.True(Public.ParamSql.Select("select * from daryaftCheque").Rows.Count == 2, string.Join(" | ", messages));
+            var cheques = new List<double>();
+            Hand.Shown.Clear();
+            Hand.FromMenu<Reports.CardexADate>(main, "buttonItem70", range =>
+            {
+                Hand.Date(Field<Control>(range, "calendar1"), "1300/01/01");
+                Hand.Date(Field<Control>(range, "calendar2"), "1450/01/01");
+                Hand.Driving<Reports.CardexADateGrid>(report =>
+                {
+                    cheques.AddRange(Field<DataGridView>(report, "grid1").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["type"].Value?.ToString() == "daryaftcheque").Select(r => System.Convert.ToDouble(r.Cells["price"].Tag)));
+                    report.Close();
+                }, () => Hand.Press(range, "buttonX1"));
+            });
+            Assert.Equal(new[] { 100000.0, 250000.0 }, cheques.OrderBy(c => c));
+            Assert.Empty(Hand.Shown);
+        }
     }
 }
