@@ -114,12 +114,9 @@ namespace Evbera
                         header.servicePrice = Convert.ToDouble(this.nTextBox3.SimpleText);
                         header.Insert(PublicVars.publicConString);
                         Class1 numberer = new Class1();
-                        // maxNumber is taken as one past the highest pk for this fpCode, so
-                        // subtracting 1 gives the pk of the header inserted just above. If the new
-                        // row got pk 57, the call returns 58 and headerID is 57. It must run
-                        // straight after Insert, before any other factorHeader row is added, or
-                        // the body lines and the receipt will point at that other row.
-                        long headerID = numberer.maxNumber("pk", "factorHeader", PublicVars.fpCode, PublicVars.publicConString) - 1L;
+                        // The header inserted just above is looked up by its period, code and
+                        // type, so a header another user adds meanwhile is not taken for it.
+                        long headerID = Convert.ToInt64(ParamSql.Scalar("select max(pk) from factorHeader where fpCode = @p0 and code = @p1 and factorType = @p2", header.fpCode, header.code, header.factorType));
                         DBManagement.MainDB.UsersHistory.Reset();
                         DBManagement.MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
                         // After the insert, maxNumberFactor returns the number after the one
@@ -375,11 +372,10 @@ namespace Evbera
                         header2.servicePrice = Convert.ToDouble(this.nTextBox3.SimpleText);
                         header2.Insert(PublicVars.publicConString);
                         Class1 numberer2 = new Class1();
-                        // Same rule as in the new-invoice path: newHeaderID is the pk of header2
-                        // only while no other factorHeader row has been inserted since
-                        // header2.Insert. The re-inserted header gets a new pk, so the body lines
-                        // and the receipt below use newHeaderID rather than headerPK.
-                        long newHeaderID = numberer2.maxNumber("pk", "factorHeader", PublicVars.fpCode, PublicVars.publicConString) - 1L;
+                        // As in the new-invoice path, header2 is looked up by its period, code
+                        // and type. The re-inserted header gets a new pk, so the body lines and
+                        // the receipt below use newHeaderID rather than headerPK.
+                        long newHeaderID = Convert.ToInt64(ParamSql.Scalar("select max(pk) from factorHeader where fpCode = @p0 and code = @p1 and factorType = @p2", header2.fpCode, header2.code, header2.factorType));
                         DBManagement.MainDB.UsersHistory.Reset();
                         DBManagement.MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
                         DBManagement.MainDB.UsersHistory.UsersHistory_description = "اصلاح فاکتور فروش صندوق شماره " + factorCode + " مربوط به " + this.comboBox1.SelectedItem;
