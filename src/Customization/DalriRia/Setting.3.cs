@@ -347,7 +347,6 @@ namespace Customization.DalriRia
         {
             try
             {
-                Public.Class1 cls = new Public.Class1();
                 if (MessageBox.Show("آیا مطمئن هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) != DialogResult.Yes)
                 {
                     return;
@@ -458,11 +457,9 @@ namespace Customization.DalriRia
                     h.webSiteFactorPK = Convert.ToInt64(dtOnlineFactor.Rows[0]["pk"]);
                     h.Insert(Public.PublicVars.publicConString);
 
-                    // The new header's key is derived as the table's next number minus one, so
-                    // this reads back the row just inserted. Example: if maxNumber returns 501
-                    // after the insert, the body rows are tied to header 500. It only holds while
-                    // no other header is inserted between the insert and this read.
-                    long factorPK = cls.maxNumber("pk", "factorHeader", Public.PublicVars.fpCode, Public.PublicVars.publicConString) - 1;
+                    // The new header's key is read back by its period, code and type, so a
+                    // header another user inserts meanwhile is not taken for it.
+                    long factorPK = Convert.ToInt64(Public.ParamSql.Scalar("select max(pk) from factorHeader where fpCode = @p0 and code = @p1 and factorType = @p2", h.fpCode, h.code, h.factorType));
                     for (int f = 0; f < dtOnlineBody.Rows.Count; f++)
                     {
                         DBManagement.MainDB.FactorBody b = new DBManagement.MainDB.FactorBody();
