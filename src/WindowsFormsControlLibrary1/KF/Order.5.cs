@@ -97,9 +97,9 @@ namespace WindowsFormsControlLibrary1.KF
 
                         //insert to factorDetail tabe
 
-                        long newPK = pb.maxNumber("pk", "factorHeader", fpCode1, Public.PublicVars.publicConString) - 1;
-                        // Lines are linked to the header through newPK, read from maxNumber after
-                        // h.Insert. The header insert must therefore stay ahead of that read.
+                        long newPK = Convert.ToInt64(Public.ParamSql.Scalar("select max(pk) from factorHeader where fpCode = @p0 and code = @p1 and factorType = @p2", h.fpCode, h.code, h.factorType));
+                        // Lines are linked to the header through newPK, read back by its period,
+                        // code and type after h.Insert, so the insert must stay ahead of that read.
                         for (int i = 0; i < grid1.Rows.Count - 1; i++)
                         {
                             // Value is checked for null before the empty check, because ToString
