@@ -618,6 +618,25 @@ namespace Enterprise.Tests
             Assert.Equal(400000L, Convert.ToInt64(row.Cells["price4"].Tag));
             Assert.All(messages, m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
         }
+
+        [Fact]
+        public void A_pre_invoice_found_in_the_invoice_search_opens_on_its_invoice_screen()
+        {
+            MainAction.PublicIUD("insert into contacts (fpCode, haName, haFamily, code, type) values (1, N'سارا', N'نیکو', 9701, 'customer')");
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time) select 'pishfactorforoosh', 1, max(pk), 9702, '1405/02/01', '10:00:00' from contacts");
+            // The main window's invoice search: the pre-invoice's number searched exactly, its row opened with Enter.
+            var messages = Driving<Public.FactorSearch>(search =>
+            {
+                Field<RadioButton>(search, "radioButton1").PerformClick();
+                Hand.Write(Field<TextBox>(search, "textBox1"), "9702");
+                Hand.Press(search, "buttonX1");
+                var found = Field<DataGridView>(search, "grid1");
+                found.CurrentCell = found.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Hand.Key(found, Keys.Return);
+            }, () => Hand.Press(LogIn(), "buttonItem67"));
+            Assert.Empty(messages);
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is Selletra.MainFormFactor);
+        }
     }
 
     // The invoice lists (Public.FactorsList) opened from the main window after the login, on a database seeded as the
