@@ -637,6 +637,34 @@ namespace Enterprise.Tests
             Assert.Empty(messages);
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is Selletra.MainFormFactor);
         }
+
+        [Fact]
+        public void Prices_asked_for_two_products_on_a_day_stand_on_their_own_products_rows()
+        {
+            MainAction.PublicIUD("delete from estelamPriceHistory");
+            MainAction.PublicIUD("delete from products");
+            MainAction.PublicIUD("insert into products (fpCode, code, name, type) values (1, 1, N'مهره', 1), (1, 2, N'واشر', 1)");
+            // The product made later is asked for first; each picked from the list under the entry's box.
+            DataGridViewRow[] rows = null;
+            Hand.Shown.Clear();
+            var messages = Driving<Public.EstelamPriceHistory>(history =>
+            {
+                Field<WindowsFormsControlLibrary1.Calendar>(history, "calendar2").SetDate("1403/03/01");
+                foreach (var asked in new[] { new[] { "واشر", "300" }, new[] { "مهره", "100" } })
+                    Hand.Driving<Public.EstelamPriceHistoryNewEdit>(entry =>
+                    {
+                        Hand.Write(Field<TextBox>(entry, "textBox1"), asked[0]);
+                        Hand.Key(Field<DataGridView>(entry, "grid3"), Keys.Return);
+                        Hand.Write(Field<TextBox>(entry, "textBox2"), "علی");
+                        Hand.Write(Field<NumericTextBox.NTextBox>(entry, "nTextBox1"), asked[1]);
+                        Hand.Press(entry, "buttonX1");
+                    }, () => Hand.Press(history, "toolStripButton3"));
+                Hand.Press(history, "buttonX1");
+                rows = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(history, "grid1").Rows.Cast<DataGridViewRow>().ToArray();
+            }, () => Hand.Press(LogIn(), "buttonItem173"));
+            Assert.Equal(new[] { "مهره 100", "واشر 300" }, rows.Select(r => r.Cells["product"].Value + " " + ((string)r.Cells[2].Value).Split('\n')[0].Trim()).OrderBy(t => t).ToArray());
+            Assert.All(messages.Concat(Hand.Shown), m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
+        }
     }
 
     // The invoice lists (Public.FactorsList) opened from the main window after the login, on a database seeded as the
