@@ -991,5 +991,29 @@ namespace Enterprise.Tests
             Assert.Equal("اعتبار|Prices hold for a week's time", string.Join("|", MainAction.PublicSelect("select title, description from DescriptionMng where source = 'pishfactorforoosh'").Rows.Cast<DataRow>().Single().ItemArray));
             Assert.Equal(new[] { "بدون متن", "اعتبار" }, titles);
         }
+
+        [Fact]
+        public void The_right_side_restore_of_a_sale_saved_once_in_its_history_does_nothing_and_shows_no_error()
+        {
+            long customer = Start(7601);
+            MainAction.PublicIUD("delete from factorHeaderRec");
+            TypeInvoice("foroosh", customer, new[] { 7601, 1, 1000 });
+            string code = Count("select code from factorHeader where factorType = 'foroosh'").ToString();
+            var form = OpenInvoices("foroosh");
+            // The sale's row in the screen's list, its menu's "سابقه فاکتور"; there, the right side's restore, answered yes.
+            var list = Hand.Find<DataGridView>(form, "grid2");
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["code2"].Value) == code).Cells["code2"];
+            List<string> asked = null;
+            Driving<Public.FactorHistory.FactorHistory>(history =>
+            {
+                asked = Answering(DialogResult.Yes, () => Hand.Press(history, "toolStripButton3"));
+                history.Close();
+            }, () => Hand.Press(form, "سابقهفاکتورToolStripMenuItem"));
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Equal(1, Count("select count(*) from factorHeaderRec"));
+            Assert.Equal(new[] { "MessageBoxForm: آیا مطمئن هستید؟" }, asked);
+            Assert.Equal(1, Count("select count(*) from factorHeader where factorType = 'foroosh'"));
+        }
     }
 }
