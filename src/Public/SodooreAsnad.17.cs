@@ -493,7 +493,9 @@ namespace Public
 
                             if (tafsiliName == "kol")
                             {
-                                bahayeTamamShodeh_moeen = Convert.ToInt64(t.Rows[0]["pk"]);
+                                t = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                    mtr.code, mtr.name, fpCode);
+                                bahayeTamamShodeh_kol = Convert.ToInt64(t.Rows[0]["pk"]);
                             }
 
                             // At moeen level the depot account is matched by code, name and parent
@@ -658,6 +660,7 @@ namespace Public
                             Class1.CreateMaliCodes2(mojoodiyeKala_kol, mojoodiyeKala_moeen, mojoodiyeKala_tafsili1,
                                 mojoodiyeKala_tafsili2, mojoodiyeKala_tafsili3, mojoodiyeKala_tafsili4, mtr.code,
                                 mtr.name, "depo", mtr.pk, fpCode);
+                            tafsiliName = string.Empty;
                             if (mojoodiyeKala_tafsili4 == 0)
                             {
                                 tafsiliName = "tafsili4";
@@ -690,7 +693,9 @@ namespace Public
 
                             if (tafsiliName == "kol")
                             {
-                                mojoodiyeKala_moeen = Convert.ToInt64(t.Rows[0]["pk"]);
+                                t = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                    mtr.code, mtr.name, fpCode);
+                                mojoodiyeKala_kol = Convert.ToInt64(t.Rows[0]["pk"]);
                             }
 
                             if (tafsiliName == "moeen")
@@ -1178,7 +1183,9 @@ namespace Public
 
                                 if (tafsiliName == "kol")
                                 {
-                                    bahayeTamamShodeh_moeen = Convert.ToInt64(t.Rows[0]["pk"]);
+                                    t = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                        mtr.code, mtr.name, fpCode);
+                                    bahayeTamamShodeh_kol = Convert.ToInt64(t.Rows[0]["pk"]);
                                 }
 
                                 if (tafsiliName == "moeen")
@@ -1314,6 +1321,7 @@ namespace Public
                                 Class1.CreateMaliCodes2(mojoodiyeKala_kol, mojoodiyeKala_moeen, mojoodiyeKala_tafsili1,
                                     mojoodiyeKala_tafsili2, mojoodiyeKala_tafsili3, mojoodiyeKala_tafsili4, mtr.code,
                                     mtr.name, "depo", mtr.pk, fpCode);
+                                tafsiliName = string.Empty;
                                 if (mojoodiyeKala_tafsili4 == 0)
                                 {
                                     tafsiliName = "tafsili4";
@@ -1346,7 +1354,9 @@ namespace Public
 
                                 if (tafsiliName == "kol")
                                 {
-                                    mojoodiyeKala_moeen = Convert.ToInt64(t.Rows[0]["pk"]);
+                                    t = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                        mtr.code, mtr.name, fpCode);
+                                    mojoodiyeKala_kol = Convert.ToInt64(t.Rows[0]["pk"]);
                                 }
 
                                 if (tafsiliName == "moeen")
@@ -1820,7 +1830,9 @@ namespace Public
 
                                 if (tafsiliName == "kol")
                                 {
-                                    bahayeTamamShodeh_moeen = Convert.ToInt64(t.Rows[0]["pk"]);
+                                    t = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                        mtr.code, mtr.name, fpCode);
+                                    bahayeTamamShodeh_kol = Convert.ToInt64(t.Rows[0]["pk"]);
                                 }
 
                                 if (tafsiliName == "moeen")
@@ -1957,6 +1969,7 @@ namespace Public
                                 Class1.CreateMaliCodes2(mojoodiyeKala_kol, mojoodiyeKala_moeen, mojoodiyeKala_tafsili1,
                                     mojoodiyeKala_tafsili2, mojoodiyeKala_tafsili3, mojoodiyeKala_tafsili4, mtr.code,
                                     mtr.name, "depo", mtr.pk, fpCode);
+                                tafsiliName = string.Empty;
                                 if (mojoodiyeKala_tafsili4 == 0)
                                 {
                                     tafsiliName = "tafsili4";
@@ -1989,7 +2002,9 @@ namespace Public
 
                                 if (tafsiliName == "kol")
                                 {
-                                    mojoodiyeKala_moeen = Convert.ToInt64(t.Rows[0]["pk"]);
+                                    t = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                        mtr.code, mtr.name, fpCode);
+                                    mojoodiyeKala_kol = Convert.ToInt64(t.Rows[0]["pk"]);
                                 }
 
                                 if (tafsiliName == "moeen")
