@@ -206,7 +206,9 @@ namespace Public
                             }
                             if (control == "kol")
                             {
-                                tempmoeen = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
+                                dtDepo = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                    dtSecondRow.Rows[0]["code"], dtSecondRow.Rows[0]["name"].ToString(), fpCode);
+                                tempkol = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
                             }
                             if (control == "moeen")
                             {
@@ -388,7 +390,9 @@ namespace Public
                         }
                         if (control == "kol")
                         {
-                            tempmoeen = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
+                            dtDepo = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                dtFirstRow.Rows[0]["code"], dtFirstRow.Rows[0]["name"].ToString(), fpCode);
+                            tempkol = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
                         }
                         if (control == "moeen")
                         {
@@ -635,7 +639,9 @@ namespace Public
                                 }
                                 if (control == "kol")
                                 {
-                                    tempmoeen = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
+                                    dtDepo = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                        dtSecondRow.Rows[0]["code"], dtSecondRow.Rows[0]["name"].ToString(), fpCode);
+                                    tempkol = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
                                 }
                                 if (control == "moeen")
                                 {
@@ -794,7 +800,9 @@ namespace Public
                             }
                             if (control == "kol")
                             {
-                                tempmoeen = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
+                                dtDepo = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                    dtFirstRow.Rows[0]["code"], dtFirstRow.Rows[0]["name"].ToString(), fpCode);
+                                tempkol = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
                             }
                             if (control == "moeen")
                             {
@@ -1021,7 +1029,9 @@ namespace Public
                                 }
                                 if (control == "kol")
                                 {
-                                    tempmoeen = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
+                                    dtDepo = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                        dtSecondRow.Rows[0]["code"], dtSecondRow.Rows[0]["name"].ToString(), fpCode);
+                                    tempkol = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
                                 }
                                 if (control == "moeen")
                                 {
@@ -1181,7 +1191,9 @@ namespace Public
                             }
                             if (control == "kol")
                             {
-                                tempmoeen = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
+                                dtDepo = ParamSql.Select("select pk,code,name from kol where code = @p0 and name = @p1 and fpcode = @p2",
+                                    dtFirstRow.Rows[0]["code"], dtFirstRow.Rows[0]["name"].ToString(), fpCode);
+                                tempkol = Convert.ToInt64(dtDepo.Rows[0]["pk"]);
                             }
                             if (control == "moeen")
                             {
