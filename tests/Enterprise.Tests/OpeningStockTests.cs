@@ -320,23 +320,8 @@ namespace Enterprise.Tests
             LogIn(0);
             Close(TypeInvoice("buttonItem25", customer, ProductWithOpeningStock("کابل", "10", "150000"), "2", "200000"));
             // «سود و زیان» for the year, its goods, the good's «کاردکس مقداری ریالی»: the central depot's row opens its goods, the good's row its card.
-            List<string> card = null;
             shown.Clear();
-            Drive<Reports.SoodoZian.SZFrmMsg>(form =>
-            {
-                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
-                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/12/29");
-                Drive<Reports.SoodoZian.SZKalaGrid>(goods =>
-                {
-                    var grid = Hand.Find<DataGridView>(goods, "grid1");
-                    grid.CurrentCell = grid["name", 0];
-                    Drive<Reports.Cardex.CardexMR1>(byDepot => Drive<Reports.Cardex.CardexMR2>(depoGoods => Drive<Reports.Cardex.CardexMR3>(one =>
-                        card = ((DataView)Hand.Find<DataGridView>(one, "grid1").DataSource).Cast<DataRowView>().Select(r => r["factorType"] + "|" + r["mandehQuantity"]).ToList(),
-                        () => Hand.Click(Hand.Find<DataGridView>(depoGoods, "grid1"), 0, "name", 2)),
-                        () => Hand.Click(Hand.Find<DataGridView>(byDepot, "grid1"), 0, "name", 2)),
-                        () => Hand.Press(goods, "کاردکسمقداریریالیToolStripMenuItem"));
-                }, () => Hand.Press(form, "buttonX4"));
-            }, () => Hand.Press(main, "buttonItem160"));
+            List<string> card = StockCard(r => r["factorType"] + "|" + r["mandehQuantity"]);
             Assert.Equal(new List<string> { "avaledore|10", "foroosh|8" }, card);
             Assert.Empty(shown);
         }
@@ -429,17 +414,10 @@ namespace Enterprise.Tests
             Assert.Equal(40000.0, (double)report["total"]);
         }
 
-        [Fact]
-        public void A_sale_past_the_sold_out_stock_keeps_the_stock_card_s_value_a_number()
+        // The first good's «کاردکس مقداری ریالی» for the year, reached from «سود و زیان», its goods, their depot and the depot's goods; one line a row.
+        private List<string> StockCard(Func<DataRowView, string> line)
         {
-            long customer = Basics(1);
-            LogIn(0);
-            long product = ProductWithOpeningStock("کابل", "2", "150000");
-            Close(TypeInvoice("buttonItem25", customer, product, "2", "200000"));
-            Close(TypeInvoice("buttonItem25", customer, product, "1", "200000"));
-            // «سود و زیان» for the year, its goods, the good's «کاردکس مقداری ریالی»: each row's quantity and value held.
             List<string> card = null;
-            shown.Clear();
             Drive<Reports.SoodoZian.SZFrmMsg>(form =>
             {
                 Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar1").SetDate("1405/01/01");
@@ -449,12 +427,26 @@ namespace Enterprise.Tests
                     var grid = Hand.Find<DataGridView>(goods, "grid1");
                     grid.CurrentCell = grid["name", 0];
                     Drive<Reports.Cardex.CardexMR1>(byDepot => Drive<Reports.Cardex.CardexMR2>(depoGoods => Drive<Reports.Cardex.CardexMR3>(one =>
-                        card = ((DataView)Hand.Find<DataGridView>(one, "grid1").DataSource).Cast<DataRowView>().Select(r => r["factorType"] + "|" + r["mandehQuantity"] + "|" + r["mandehRemain"]).ToList(),
+                        card = ((DataView)Hand.Find<DataGridView>(one, "grid1").DataSource).Cast<DataRowView>().Select(line).ToList(),
                         () => Hand.Click(Hand.Find<DataGridView>(depoGoods, "grid1"), 0, "name", 2)),
                         () => Hand.Click(Hand.Find<DataGridView>(byDepot, "grid1"), 0, "name", 2)),
                         () => Hand.Press(goods, "کاردکسمقداریریالیToolStripMenuItem"));
                 }, () => Hand.Press(form, "buttonX4"));
             }, () => Hand.Press(main, "buttonItem160"));
+            return card;
+        }
+
+        [Fact]
+        public void A_sale_past_the_sold_out_stock_keeps_the_stock_card_s_value_a_number()
+        {
+            long customer = Basics(1);
+            LogIn(0);
+            long product = ProductWithOpeningStock("کابل", "2", "150000");
+            Close(TypeInvoice("buttonItem25", customer, product, "2", "200000"));
+            Close(TypeInvoice("buttonItem25", customer, product, "1", "200000"));
+            // «سود و زیان» for the year, its goods, the good's «کاردکس مقداری ریالی»: each row's quantity and value held.
+            shown.Clear();
+            List<string> card = StockCard(r => r["factorType"] + "|" + r["mandehQuantity"] + "|" + r["mandehRemain"]);
             Assert.Equal(new List<string> { "avaledore|2|300000", "foroosh|0|0", "foroosh|-1|0" }, card);
             Assert.Empty(shown);
         }

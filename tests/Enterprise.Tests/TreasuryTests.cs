@@ -230,6 +230,19 @@ namespace Enterprise.Tests
             return Application.OpenForms.OfType<T>().Single();
         }
 
+        // Cheques 777 (250,000) and 778 (100,000) typed into a receipt, each ended with Enter in its amount.
+        private void TypeTwoCheques(Form form, List<string> messages)
+        {
+            foreach (string[] cheque in new[] { new[] { "777", "250000" }, new[] { "778", "100000" } })
+            {
+                Retype(Field<TextBox>(form, "textBox2"), cheque[0]);
+                Retype(Field<TextBox>(form, "textBox3"), "1234");
+                Hand.Date(Field<Control>(form, "calendar2"), "1405/11/01");
+                Hand.Choose(Field<ComboBox>(form, "comboBox1"), "تجارت");
+                messages.AddRange(ClosingMessages(() => Retype(Field<Control>(form, "nTextBox4"), cheque[1] + "\r")));
+            }
+        }
+
         // Opens the receipt or payment screen from the main window's item, with the customer picked in the list that Enter in its empty customer box opens.
         private T OpenForCustomer<T>(string item, List<string> messages) where T : Form
         {
@@ -270,14 +283,7 @@ namespace Enterprise.Tests
         {
             var messages = new List<string>();
             var form = OpenForCustomer<Khazaneh.Daryaft>("buttonItem31", messages);
-            foreach (string[] cheque in new[] { new[] { "777", "250000" }, new[] { "778", "100000" } })
-            {
-                Retype(Field<TextBox>(form, "textBox2"), cheque[0]);
-                Retype(Field<TextBox>(form, "textBox3"), "1234");
-                Hand.Date(Field<Control>(form, "calendar2"), "1405/11/01");
-                Hand.Choose(Field<ComboBox>(form, "comboBox1"), "تجارت");
-                messages.AddRange(ClosingMessages(() => Retype(Field<Control>(form, "nTextBox4"), cheque[1] + "\r")));
-            }
+            TypeTwoCheques(form, messages);
             var grid1 = Field<DataGridView>(form, "grid1");
             Hand.Click(grid1, grid1.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["checkNo"].Value.ToString() == "777").Index, "checkNo");
             messages.AddRange(ClosingMessages(() => Hand.Press(form, "toolStripMenuItem1")));
@@ -916,14 +922,7 @@ namespace Enterprise.Tests
         {
             var messages = new List<string>();
             var form = OpenForCustomer<Khazaneh.Daryaft>("buttonItem31", messages);
-            foreach (string[] cheque in new[] { new[] { "777", "250000" }, new[] { "778", "100000" } })
-            {
-                Retype(Field<TextBox>(form, "textBox2"), cheque[0]);
-                Retype(Field<TextBox>(form, "textBox3"), "1234");
-                Hand.Date(Field<Control>(form, "calendar2"), "1405/11/01");
-                Hand.Choose(Field<ComboBox>(form, "comboBox1"), "تجارت");
-                messages.AddRange(ClosingMessages(() => Retype(Field<Control>(form, "nTextBox4"), cheque[1] + "\r")));
-            }
+            TypeTwoCheques(form, messages);
             messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
             Assert.True(Public.ParamSql.Select("select * from daryaftCheque").Rows.Count == 2, string.Join(" | ", messages));
             var cheques = new List<double>();
