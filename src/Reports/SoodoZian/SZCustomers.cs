@@ -223,8 +223,8 @@ namespace Reports.SoodoZian
         {
             if (Class1.HasAccess("SoorathesabeAshkhas"))
             {
-                // With an empty grid nothing opens and no message is shown.
-                if (this.grid1.Rows.Count > 0)
+                // With an empty grid or no current cell nothing opens and no message is shown.
+                if (this.grid1.Rows.Count > 0 && this.grid1.CurrentCell != null)
                 {
                     new ContactActionHistory(this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value.ToString(), "1300/01/01 00:00:00", "1450/01/01 23:59:59").ShowDialog();
                     return;
@@ -262,10 +262,11 @@ namespace Reports.SoodoZian
 
         /// <summary>
         /// Opens the list of products sold to the current customer. This needs a current cell, so
-        /// an empty grid throws here.
+        /// with no current cell nothing opens.
         /// </summary>
         private void چهتعداداینکالاراامانتدادهایمToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (this.grid1.CurrentCell == null) return;
             new ProductSaleCustomer(Convert.ToInt64(this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01").ShowDialog();
         }
 
@@ -320,6 +321,7 @@ namespace Reports.SoodoZian
         /// </summary>
         private void چقدرتخفیفرویاینکالاگرفتهایمToolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            if (this.grid1.CurrentCell == null) return;
             new ProductBuyCustomer(Convert.ToInt64(this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01").ShowDialog();
         }
 
@@ -329,6 +331,7 @@ namespace Reports.SoodoZian
         /// </summary>
         private void szCust()
         {
+            if (this.grid1.CurrentCell == null) return;
             double num = Class1.SZCustomer(Convert.ToInt64(this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value));
             if (num == 0.0)
             {
