@@ -107,9 +107,6 @@ namespace Reports.SoodoZian
 				// fpCode conditions as one AND term. For ["foroosh","cylenia"] it becomes "(
 				// factorHeader.factorType = 'foroosh'  or factorHeader.factorType = 'cylenia' )".
 				dataTable = Public.DBManagement.MainAction.PublicSelect("select factorHeader.factorType,factorHeader.takhfiftypeAll,factorHeader.takhfifPriceAll,factorHeader.pk as headerPK,products.pk as productPK,products.type as productType,factorBody.depoPK, factorBody.pk as factorBodyPK, * from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode inner join products on products.pk = factorBody.productPK where factorHeader.code = " + factorCodeValue.ToString() + " and factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString() + " and " + text);
-				// Overwrites the constructor's source with the type of the loaded invoice.
-				// toolStripButton3 uses this value to choose which invoice screen to open.
-				source = dataTable.Rows[0]["factorType"].ToString();
 				int num = 0;
 				for (int j = 0; j < dataTable.Rows.Count; j++)
 				{
@@ -124,6 +121,9 @@ namespace Reports.SoodoZian
 				{
 					return;
 				}
+				// Overwrites the constructor's source with the type of the loaded invoice.
+				// toolStripButton3 uses this value to choose which invoice screen to open.
+				source = dataTable.Rows[0]["factorType"].ToString();
 				factorPK = Convert.ToInt64(dataTable.Rows[0]["headerPK"]);
 				label22.Text = "0";
 				((Control)label2).Text = string.Empty;
@@ -246,6 +246,10 @@ namespace Reports.SoodoZian
 
 		private void Grid1_Select()
 		{
+			if (((DataGridView)grid1).CurrentCell == null)
+			{
+				return;
+			}
 			if (Public.Class1.HasAccess("CardexOneProduct"))
 			{
 				DataTable dataTable = new DataTable();
@@ -308,11 +312,17 @@ namespace Reports.SoodoZian
 					if (Public.Class1.HasAccess("MainFormforoosh"))
 					{
 						Selletra.MainFormFactor mainFormFactor = new Selletra.MainFormFactor(factorPK, "foroosh");
-						// Show returns at once, so the reload below runs right after the invoice
-						// window opens. In the cylenia branch, ShowDialog makes the reload wait
+						// Show returns at once, so the reload below is tied to the invoice window
+						// closing. In the cylenia branch, ShowDialog makes the reload wait
 						// until the window is closed.
+						mainFormFactor.FormClosed += (s, args) =>
+						{
+							if (!IsDisposed)
+							{
+								((DevComponents.DotNetBar.PopupItemControl)buttonX1).PerformClick();
+							}
+						};
 						mainFormFactor.Show();
-						((DevComponents.DotNetBar.PopupItemControl)buttonX1).PerformClick();
 					}
 					else
 					{
@@ -336,8 +346,9 @@ namespace Reports.SoodoZian
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 
