@@ -187,7 +187,8 @@ namespace Reports.SoodoZian
 
                     // Adds all rows at once and then fills each one by index, so grid row ik
                     // always matches view row ik.
-                    grid1.Rows.Add(dv2.Count);
+                    if (dv2.Count > 0)
+                        grid1.Rows.Add(dv2.Count);
                     progressBar1.Maximum = dv2.Count;
                     for (int ik = 0; ik < dv2.Count; ik++)
                     {
@@ -330,6 +331,8 @@ namespace Reports.SoodoZian
         /// </summary>
         private void GoToCardexOneProduct()
         {
+            if (grid1.CurrentCell == null)
+                return;
             ArrayList emptyList = new ArrayList();
             if (Public.Class1.HasAccess("CardexOneProduct"))
             {
@@ -1200,6 +1203,8 @@ namespace Reports.SoodoZian
         /// </summary>
         private void ریزسودوزیانToolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            if (this.grid1.CurrentCell == null)
+                return;
             if (this.reportType == "standard")
             {
                 SZOneProduct fa = new SZOneProduct(Convert.ToInt64(this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value), firstDate, secondDate);
@@ -1222,6 +1227,8 @@ namespace Reports.SoodoZian
         /// </summary>
         private void کاردکسمقداریریالیToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (this.grid1.CurrentCell == null)
+                return;
             DataTable productPKs = new DataTable();
             productPKs.Columns.Add("PK", typeof(System.Int64));
             DataRow newRow = productPKs.NewRow();
