@@ -78,7 +78,7 @@ namespace Reports.SoodoZian
                     progressBar1.Value = i;
 
                     DataTable tblKharid = new DataTable();
-                    tblKharid = MainAction.PublicSelect("select sum(uniqPrice) as totalPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where factorBody.productPK = " + tblProducts.Rows[i]["productPK"].ToString() + " and (factorHeader.factorType = 'kharid' or factorHeader.factorType = 'bforoosh') and factorHeader.fpCode = " + PublicVars.fpCode.ToString());
+                    tblKharid = MainAction.PublicSelect("select sum(uniqPrice) as totalPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where factorBody.recordType = 'factor' and factorBody.productPK = " + tblProducts.Rows[i]["productPK"].ToString() + " and (factorHeader.factorType = 'kharid' or factorHeader.factorType = 'bforoosh') and factorHeader.fpCode = " + PublicVars.fpCode.ToString());
                     DataTable tblForooosh = new DataTable();
                     tblForooosh = MainAction.PublicSelect("select sum(uniqPrice) as totalPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where factorBody.recordType = 'factor' and factorBody.productPK = " + tblProducts.Rows[i]["productPK"].ToString() + " and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'cylenia' or factorHeader.factorType = 'bkharid') and factorHeader.fpCode = " + PublicVars.fpCode.ToString());
                     // A product missing either a purchase or a sales total in this period is left
