@@ -550,8 +550,10 @@ public class ChequeHistory : Form
 				nTextBox7.Text = string.Empty;
 				nTextBox9.Text = string.Empty;
 				nTextBox8.Text = string.Empty;
+				nTextBox10.Text = string.Empty;
 				label8.Text = string.Empty;
 				chequeMainPanel1.ClearControls();
+				grid1.Rows.Clear();
 			}
 			checkPK = string.Empty;
 		}
@@ -664,6 +666,8 @@ public class ChequeHistory : Form
 	private void clear()
 	{
 		nTextBox1.Text = string.Empty;
+		nTextBox9.Text = string.Empty;
+		nTextBox10.Text = string.Empty;
 		nTextBox2.Text = string.Empty;
 		nTextBox3.Text = string.Empty;
 		nTextBox4.Text = string.Empty;
