@@ -187,8 +187,9 @@ namespace Reports.khazaneh
                     SetRowNo();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -199,7 +200,7 @@ namespace Reports.khazaneh
 
         private void viewCheque()
         {
-            if (grid1.Rows.Count > 0)
+            if (grid1.Rows.Count > 0 && grid1.CurrentCell != null)
             {
                 var chequePks = new ArrayList();
                 var chequeNumbers = new ArrayList();
@@ -208,10 +209,12 @@ namespace Reports.khazaneh
                 // be set before ShowDialog.
                 chequePks.Add(grid1["chequePk", grid1.CurrentCell.RowIndex].Value);
                 chequeNumbers.Add(grid1["chequeNo", grid1.CurrentCell.RowIndex].Value);
-                var ch = new ChequeHistory();
-                ChequeHistory.chequesPK = chequePks;
-                ChequeHistory.chequesNumber = chequeNumbers;
-                ch.ShowDialog();
+                using (var ch = new ChequeHistory())
+                {
+                    ChequeHistory.chequesPK = chequePks;
+                    ChequeHistory.chequesNumber = chequeNumbers;
+                    ch.ShowDialog();
+                }
             }
         }
 
