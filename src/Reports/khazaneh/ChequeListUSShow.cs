@@ -515,6 +515,10 @@ namespace Reports.khazaneh
 
 		private void viewCheque()
 		{
+			if (this.grid1.CurrentCell == null)
+			{
+				return;
+			}
 			ArrayList arrayLists = new ArrayList();
 			ArrayList arrayLists1 = new ArrayList();
 			// Both lists carry a single entry: the key and number of the current row.
@@ -524,6 +528,7 @@ namespace Reports.khazaneh
 			ChequeHistory.chequesPK = arrayLists;
 			ChequeHistory.chequesNumber = arrayLists1;
 			chequeHistory.ShowDialog();
+			chequeHistory.Dispose();
 		}
 
 		private void ChequeListCustomerShow_KeyDown(object sender, KeyEventArgs e)
@@ -606,8 +611,9 @@ namespace Reports.khazaneh
 					this.SetRowNo();
 				}
 			}
-			catch
+			catch (Exception exception)
 			{
+				MessageBox.Show(exception.Message);
 			}
 		}
 
