@@ -596,7 +596,7 @@ namespace Reports.khazaneh
         /// </summary>
         private void viewCheque()
         {
-            if (this.grid1.Rows.Count > 0)
+            if ((this.grid1.Rows.Count > 0) && (this.grid1.CurrentCell != null))
             {
                 ArrayList list = new ArrayList();
                 ArrayList list2 = new ArrayList();
@@ -608,6 +608,7 @@ namespace Reports.khazaneh
                 ChequeHistory.chequesPK = list;
                 ChequeHistory.chequesNumber = list2;
                 history.ShowDialog();
+                history.Dispose();
             }
         }
     }
