@@ -108,7 +108,7 @@ namespace Selletra
 
         private void grid1Click()
         {
-            if (this.grid1.Rows.Count > 0)
+            if ((this.grid1.Rows.Count > 0) && (this.grid1.CurrentCell != null))
             {
                 // Only the AnbarToAnbar caller gets a result. For any other source the dialog
                 // stays open.
