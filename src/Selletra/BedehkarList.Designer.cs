@@ -86,6 +86,7 @@ namespace Selletra
             Daryaft.autoClose = true;
             Daryaft.customerName = table.Rows[0]["Haname"].ToString() + " " + table.Rows[0]["HaFamily"].ToString() + " " + table.Rows[0]["HOname"].ToString();
             daryaft.ShowDialog();
+            daryaft.Dispose();
             base.Close();
         }
 
