@@ -229,15 +229,17 @@ namespace Selletra
                         else
                         {
                             // With the date-only layout, the time is shown from the time column,
-                            // but the three boxes are still filled from the date column at offsets
-                            // 0, 2 and 5. For "1399/05/12" they receive "13", "99" and "05", not
-                            // the stored time. The Leave handlers only run when a box loses focus,
+                            // and the three boxes are filled from the time column at offsets
+                            // 0, 3 and 6. For "14:30:05" they receive "14", "30" and "05".
+                            // The Leave handlers only run when a box loses focus,
                             // so these values reach the update unchanged unless the user edits
                             // each box.
+                            // A row stored with no time (the opening voucher) leaves the boxes empty.
+                            string time = dataTable.Rows[0]["time"].ToString().PadRight(8);
                             this.label11.Text = dataTable.Rows[0]["time"].ToString();
-                            this.maskedTextBox1.Text = dataTable.Rows[0]["date"].ToString().Substring(0, 2);
-                            this.maskedTextBox2.Text = dataTable.Rows[0]["date"].ToString().Substring(2, 2);
-                            this.maskedTextBox3.Text = dataTable.Rows[0]["date"].ToString().Substring(5, 2);
+                            this.maskedTextBox1.Text = time.Substring(0, 2);
+                            this.maskedTextBox2.Text = time.Substring(3, 2);
+                            this.maskedTextBox3.Text = time.Substring(6, 2);
                         }
                     }
                     // This runs even when no row was found, because label1 then keeps its empty
