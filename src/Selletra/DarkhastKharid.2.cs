@@ -98,7 +98,7 @@ namespace Selletra
                         if (Public.Class1.IsNumber(grid1["product", grid1.CurrentCell.RowIndex].Value.ToString()))
                         {
                             DataTable dt_Code = new DataTable();
-                            dt_Code = MainAction.PublicSelect("select * from products where fpCode = " + PublicVars.fpCode + " and code = " + SqlNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value));
+                            dt_Code = MainAction.PublicSelect("select * from products where fpCode = " + PublicVars.fpCode + " and code = " + SqlNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value) + " and type = 1");
                             if (dt_Code.Rows.Count < 1)
                             {
                                 if (focusToGrid)
@@ -118,7 +118,8 @@ namespace Selletra
                                 // Tag.
                                 grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value = dt_Code.Rows[0]["code"].ToString() + " " + dt_Code.Rows[0]["name"].ToString();
                                 grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag = dt_Code.Rows[0]["code"].ToString();
-                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["serial"].Tag = dt_Code.Rows[0]["serialNo"].ToString();
+                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["code"].Value = dt_Code.Rows[0]["code"].ToString();
+                                grid1.Rows[grid1.CurrentCell.RowIndex].Cells["serial"].Value = dt_Code.Rows[0]["serialNo"].ToString();
                                 grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value = dt_Code.Rows[0]["pk"].ToString();
                                 GetUnit();
                             }
@@ -403,10 +404,8 @@ namespace Selletra
                 else
                 {
                     // The loop below writes rows 0 to Count-1, so all of those indexes must exist.
-                    // With more than one source row, only Count-1 rows are added here, so the last
-                    // index depends on a row already being in the grid. With zero source rows,
-                    // Add(-1) throws and the catch shows the message.
-                    grid1.Rows.Add(ctdt.Rows.Count - 1);
+                    // With zero source rows, Add(0) throws and the catch shows the message.
+                    grid1.Rows.Add(ctdt.Rows.Count);
                 }
                 for (int i = 0; i < ctdt.Rows.Count; i++)
                 {
