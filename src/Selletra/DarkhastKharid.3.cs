@@ -162,10 +162,10 @@ namespace Selletra
                 this.AddColsToGrid(Convert.ToInt64(table.Rows[0]["pk"]));
                 DataTable table3 = new DataTable();
                 table3 = MainAction.PublicSelect("select DKBody.mojoodiInSanadTime,DKBody.minSalePrice,DKBody.managerCol, DKBody.pk as bodyPK,products.pk as productPK,DKBody.quantity,products.code as productCode,products.name as productName,products.serialNo as serial,* from DKBody inner join products on products.pk = DKBody.productPK where DKBody.fpCode = " + PublicVars.fpCode.ToString() + " and DKBody.headerPK = " + this.headerPK.ToString() + " order by DKBody.pk");
+                this.grid1.Rows.Clear();
                 if (table3.Rows.Count >= 1)
                 {
                     DataTable table4 = new DataTable();
-                    this.grid1.Rows.Clear();
                     this.grid1.Rows.Add(table3.Rows.Count);
                     for (int i = 0; i < table3.Rows.Count; i++)
                     {
@@ -286,6 +286,7 @@ namespace Selletra
         {
             DataTable table = new DataTable();
             table = MainAction.PublicSelect("select distinct colPK,colName from darkhastkharidCols where sanadPK = " + sanadPK.ToString() + " and fpCode = " + PublicVars.fpCode.ToString() + " order by colName");
+            this.grid2.Rows.Clear();
             if (table.Rows.Count > 0)
             {
                 // grid2 rows are written from index 0 onward.
