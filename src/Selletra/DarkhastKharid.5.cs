@@ -131,7 +131,7 @@ namespace Selletra
                             }
                             Public.DBManagement.MainDB.DKBody.Reset();
                             Public.DBManagement.MainDB.DKBody.DKBody_bigUnitQuantity = Convert.ToDouble(grid1["bigUnitQuantity", i].Value);
-                            Public.DBManagement.MainDB.DKBody.DKBody_description = grid1["description", i].Value.ToString();
+                            Public.DBManagement.MainDB.DKBody.DKBody_description = Convert.ToString(grid1["description", i].Value);
                             Public.DBManagement.MainDB.DKBody.DKBody_estelam = grid1["estelam", i].Value.ToString();
                             Public.DBManagement.MainDB.DKBody.DKBody_mojoodiInSanadTime = Convert.ToDouble(grid1["mojoodiInSanadTime", i].Tag);
                             Public.DBManagement.MainDB.DKBody.DKBody_userPK = Convert.ToInt64(grid1["tamirkar", i].Tag);
@@ -271,8 +271,11 @@ namespace Selletra
                     {
                         for (int i = 0; i < deletedRows.Rows.Count; i++)
                         {
-                            Public.DBManagement.MainAction.PublicIUD("delete from dkBody where pk = " + deletedRows.Rows[i]["pk"] + " and fpCode = " + Public.PublicVars.fpCode);
-                            Public.DBManagement.MainAction.PublicIUD("delete from darkhastkharidCols where sanadpk = " + deletedRows.Rows[i]["sanadpk"] + " and productPK = " + deletedRows.Rows[i]["productpk"] + " and fpCode = " + Public.PublicVars.fpCode);
+                            if (Convert.ToString(deletedRows.Rows[i]["pk"]) != string.Empty)
+                            {
+                                Public.DBManagement.MainAction.PublicIUD("delete from dkBody where pk = " + deletedRows.Rows[i]["pk"] + " and fpCode = " + Public.PublicVars.fpCode);
+                                Public.DBManagement.MainAction.PublicIUD("delete from darkhastkharidCols where sanadpk = " + deletedRows.Rows[i]["sanadpk"] + " and productPK = " + deletedRows.Rows[i]["productpk"] + " and fpCode = " + Public.PublicVars.fpCode);
+                            }
                         }
                         deletedRows.Rows.Clear();
                     }
@@ -309,7 +312,7 @@ namespace Selletra
                                 Public.DBManagement.MainDB.DKBody.DKBody_littleunitQuantity = Convert.ToDouble(grid1["littleUnitQuantity", i].Tag);
                                 Public.DBManagement.MainDB.DKBody.DKBody_productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
                                 Public.DBManagement.MainDB.DKBody.DKBody_unitPK = Convert.ToInt64(grid1["vahedPK", i].Value);
-                                Public.DBManagement.MainDB.DKBody.DKBody_quantity = Convert.ToInt64(grid1["quan", i].Value);
+                                Public.DBManagement.MainDB.DKBody.DKBody_quantity = Convert.ToDouble(grid1["quan", i].Value);
                                 Public.DBManagement.MainDB.DKBody.DKBody_fpCode = Public.PublicVars.fpCode;
                                 Public.DBManagement.MainDB.DKBody.DKBody_managerCol = grid1["managerCol", i].Value.ToString();
                                 if (grid1["managerQuantity", i].Value == null)
@@ -420,8 +423,8 @@ namespace Selletra
                 if (MessageBox.Show("آیا مطمئن هستید که می خواهید این خط را حذف کنید?", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     DataRow dataRow = deletedRows.NewRow();
-                    dataRow["pk"] = grid1["pk", grid1.CurrentCell.RowIndex].Value;
-                    dataRow["productpk"] = grid1["kalaPK", grid1.CurrentCell.RowIndex].Value;
+                    dataRow["pk"] = grid1["pk", grid1.CurrentCell.RowIndex].Value ?? DBNull.Value;
+                    dataRow["productpk"] = grid1["kalaPK", grid1.CurrentCell.RowIndex].Value ?? DBNull.Value;
                     // headerPK is recorded as sanadpk, the key the edit save uses to delete this
                     // line's cost columns.
                     dataRow["sanadpk"] = headerPK;
