@@ -313,8 +313,9 @@ namespace Selletra
 
                 viewer.Report.Show(this);
             }
-            catch
+            catch (Exception ex1)
             {
+                System.Windows.Forms.MessageBox.Show(ex1.Message);
 
             }
 
@@ -368,8 +369,9 @@ namespace Selletra
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex2)
             {
+                System.Windows.Forms.MessageBox.Show(ex2.Message);
 
 
                
@@ -558,6 +560,12 @@ namespace Selletra
 
         private void buttonX4_Click(object sender, EventArgs e)
         {
+            double percent;
+            if (!double.TryParse(nTextBox2.SimpleText, out percent))
+            {
+                nTextBox2.Focus();
+                return;
+            }
             grid1.CurrentCell = grid1[1, 0];
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {
@@ -568,7 +576,7 @@ namespace Selletra
                     {
                         price = GetMinPrice(i);
                     }
-                    double priceToSet = price + Math.Round((price * Convert.ToDouble(nTextBox2.SimpleText)) / 100);
+                    double priceToSet = price + Math.Round((price * percent) / 100);
                     grid1["forooshPrice", i].Tag = priceToSet;
                     grid1["forooshPrice", i].Value = Public.Class1.money(priceToSet.ToString());
                 }
