@@ -143,6 +143,8 @@ namespace Selletra
             DataTable aaa = new DataTable();
             Public.DBManagement.MainAction m = new Public.DBManagement.MainAction();
             aaa = m.PublicSelectThread("select type from contacts where pk = " + selectedPK.ToString(), Public.PublicVars.publicConString);
+            if (aaa.Rows.Count == 0)
+                return;
 
             // Only the types "customer" and "shenasaee" open a dialog; any other type, or both
             // checks failing, shows nothing.
@@ -174,6 +176,7 @@ namespace Selletra
                 role.ShowDialog();
                 // ShowDialog returns only after the dialog closes.
                 role.Close();
+                role.Dispose();
             }
             catch (Exception ex)
             {
