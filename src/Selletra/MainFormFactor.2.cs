@@ -354,6 +354,7 @@ namespace Selletra
                 {
                     label8.Tag = label6.Tag;
                     label8.Text = label6.Text;
+                    label7.Tag = "0";
                 }
             }
 
@@ -406,6 +407,11 @@ namespace Selletra
                     label25.Tag = "0";
                     label25.Text = "0";
                 }
+            }
+            else if (comboBox5.SelectedIndex == 0)
+            {
+                label25.Tag = "0";
+                label25.Text = "0";
             }
             afterTakhfifOnetail += Convert.ToDouble(label25.Tag);
 
@@ -570,7 +576,7 @@ namespace Selletra
                             productPlaceList4 = productPlaceList4 + "\n" + productPlaceList3[i3];
                         }
 
-                        dtrow["description"] = grid1["description", i].Value.ToString() + productPlaceList4;
+                        dtrow["description"] = Convert.ToString(grid1["description", i].Value) + productPlaceList4;
                         dtrow["depo"] = cls.GetDepoInfo(Convert.ToInt64(grid1["anbarPK", i].Value), 0, Public.PublicVars.fpCode).name;
                         dtrow["depoPK"] = grid1["anbarPK", i].Value;
                         dt.Rows.Add(dtrow);
