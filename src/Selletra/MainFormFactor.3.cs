@@ -559,13 +559,16 @@ namespace Selletra
                 {
                     if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag.ToString() != "")
                     {
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Value = "";
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Tag = null;
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["vahedPK"].Value = null;
                         // Sale, cylenia and evbera lines take the name and code of the scale's
                         // littleUnit. Every other type joins on thirdUnit instead. The littleUnit
                         // column selected here is still the scale's littleUnit either way.
                         if (factorType == "foroosh" || factorType== "cylenia" || factorType=="evbera")
                         {
                             // A Tag that is not numeric makes Convert.ToInt64 throw. The catch
-                            // below swallows it, so the row keeps its old unit.
+                            // below swallows it, so the row is left with empty unit cells.
                             tbl = MainAction.PublicSelect(
                                 "select products.scale,products.fpCode,productsScale.pk,productsScale.littleUnit,productsUnits.name as unitName ,productsUnits.pk as unitCode from products inner join productsScale on products.scale = productsScale.pk inner join productsUnits on productsScale.littleUnit = productsUnits.pk where products.code = " +
                                     Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag) +
@@ -579,7 +582,7 @@ namespace Selletra
                                 " and products.fpCode = " + fpCode1);
                         }
                         // If no product matches the code in this period, Rows[0] throws and the
-                        // catch leaves the unit cells as they were. When several rows match, only
+                        // catch leaves the unit cells empty. When several rows match, only
                         // the first is used.
                         grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Value =
                             tbl.Rows[0]["unitName"].ToString();
@@ -616,13 +619,16 @@ namespace Selletra
                 {
                     if (grid1.Rows[row].Cells["product"].Tag.ToString() != "")
                     {
+                        grid1.Rows[row].Cells["unit"].Value = "";
+                        grid1.Rows[row].Cells["unit"].Tag = null;
+                        grid1.Rows[row].Cells["vahedPK"].Value = null;
                         tbl = MainAction.PublicSelect(
                             "select products.scale,products.fpCode,productsScale.pk,productsScale.littleUnit,productsUnits.name as unitName ,productsUnits.pk as unitCode from products inner join productsScale on products.scale = productsScale.pk inner join productsUnits on productsScale.littleUnit = productsUnits.pk where products.code = " +
                             Convert.ToInt64(grid1.Rows[row].Cells["product"].Tag) +
                             " and products.fpCode = " + fpCode1);
 
                         // The same no-match rule applies here: an empty result throws on Rows[0],
-                        // and the unit cells keep their previous values.
+                        // and the unit cells are left empty.
                         grid1.Rows[row].Cells["unit"].Value =
                               tbl.Rows[0]["unitName"].ToString();
 
