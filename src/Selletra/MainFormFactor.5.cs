@@ -49,17 +49,17 @@ namespace Selletra
             double takhfifPrice = Convert.ToDouble(grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Tag) / Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
             double af = Convert.ToDouble(grid1["afPrice", grid1.CurrentCell.RowIndex].Tag) / Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
             double hazineh = Convert.ToDouble(grid1["hazineh", grid1.CurrentCell.RowIndex].Tag) / Convert.ToDouble(grid1["quan", grid1.CurrentCell.RowIndex].Value);
-            // When quan is 0 and the Tag is 0, the division is 0/0 and gives NaN. NaN is treated
-            // as no discount, addition or cost.
-            if (takhfifPrice.ToString() == "NaN")
+            // When quan is 0, the division gives NaN (Tag 0) or Infinity (Tag non-zero). Either is
+            // treated as no discount, addition or cost.
+            if (double.IsNaN(takhfifPrice) || double.IsInfinity(takhfifPrice))
             {
                 takhfifPrice = 0;
             }
-            if (af.ToString() == "NaN")
+            if (double.IsNaN(af) || double.IsInfinity(af))
             {
                 af = 0;
             }
-            if (hazineh.ToString() == "NaN")
+            if (double.IsNaN(hazineh) || double.IsInfinity(hazineh))
             {
                 hazineh = 0;
             }
