@@ -138,9 +138,10 @@ namespace Selletra
                 if (e.KeyCode == Keys.F5)
                 {
                     // The discount column is also handled further down, where wichFocus is set
-                    // first. For this column combo1ExShow can therefore run twice on a single F5.
+                    // first. This block sets wichFocus too and returns, so combo1ExShow runs once.
                     if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "takhfifprice")
                     {
+                        wichFocus = "takhfifprice";
                         // On "foroosh" invoices the discount picker opens only for users that
                         // Class1.SetTakhfifAccess allows. Every other invoice type opens it
                         // without that check.
@@ -155,6 +156,7 @@ namespace Selletra
                         {
                             combo1ExShow();
                         }
+                        return;
                     }
                     if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "user")
                     {
@@ -188,6 +190,7 @@ namespace Selletra
                             s.ShowDialog();
                             grid1["arz", grid1.CurrentCell.RowIndex].Tag = arzPK;
                             grid1["arz", grid1.CurrentCell.RowIndex].Value = arzName;
+                            s.Dispose();
                         }
                         dt.Dispose();
                     }
@@ -303,6 +306,7 @@ namespace Selletra
                                     }
                                     VisitorsList v = new VisitorsList(dt2, "MainFormFactor");
                                     v.ShowDialog();
+                                    v.Dispose();
                                     dt2.Dispose();
                                 }
                             }
