@@ -729,8 +729,8 @@ namespace Selletra
                                     fh.hazinehPrice = Convert.ToDouble(label25.Tag);
                                     fh.hazinehDescription = hazinehDescription;
 
-                                    fh.TaxFactorType = radDropDownList1.Items[0].Tag.ToString();
-                                    fh.TaxAction = radDropDownList2.Items[0].Tag.ToString();
+                                    fh.TaxFactorType = radDropDownList1.SelectedItem.Tag.ToString();
+                                    fh.TaxAction = radDropDownList2.SelectedItem.Tag.ToString();
 
                                     fh.smTasviyeh = radDropDownList3.SelectedItem.Tag.ToString();
 
@@ -1324,7 +1324,7 @@ namespace Selletra
                                                     if (Convert.ToDouble(dtr2.Rows[0]["saqfForoosh"]) > 0)
                                                     {
                                                         DataTable dtCase = new DataTable();
-                                                        dtCase = MainAction.PublicSelect("select pk from factorHeader where fpCode = " + fpCode1.ToString() + " and code = " + nTextBox1.SimpleText + " and factortype = '" + factorType + "'");
+                                                        dtCase = MainAction.PublicSelect("select pk from factorHeader where fpCode = " + fpCode1.ToString() + " and code = " + firstFactorNo.ToString() + " and factortype = '" + factorType + "'");
 
                                                         DataTable dtCase2 = new DataTable();
                                                         dtCase2 = MainAction.PublicSelect("select sum(totalPrice3) as totalPrice from factorBody where headerCode = " + dtCase.Rows[0]["pk"] + " and fpCode = " + fpCode1.ToString());
@@ -1372,7 +1372,7 @@ namespace Selletra
                                                     if (Convert.ToDouble(dtr2.Rows[0]["saqfForoosh"]) > 0)
                                                     {
                                                         DataTable dtCase = new DataTable();
-                                                        dtCase = MainAction.PublicSelect("select pk from factorHeader where fpCode = " + fpCode1.ToString() + " and code = " + nTextBox1.SimpleText + " and factortype = '" + factorType + "'");
+                                                        dtCase = MainAction.PublicSelect("select pk from factorHeader where fpCode = " + fpCode1.ToString() + " and code = " + firstFactorNo.ToString() + " and factortype = '" + factorType + "'");
 
                                                         DataTable dtCase2 = new DataTable();
                                                         dtCase2 = MainAction.PublicSelect("select sum(totalPrice3) as totalPrice from factorBody where headerCode = " + dtCase.Rows[0]["pk"] + " and fpCode = " + fpCode1.ToString());
@@ -1455,11 +1455,12 @@ namespace Selletra
 
                                 if (factorType != "pishfactorforoosh")
                                 {
-                                    if (residHavalehPK > 0)
+                                    if (residHavalehPK1 > 0)
                                     {
                                         FactorRH.Reset();
+                                        FactorRH.FactorRH_factorPK = headerPK;
                                         FactorRH.FactorRH_fpCode = fpCode1;
-                                        FactorRH.FactorRH_rhPK = Convert.ToInt64(residHavalehPK);
+                                        FactorRH.FactorRH_rhPK = Convert.ToInt64(residHavalehPK1);
                                         FactorRH.Insert(Public.PublicVars.publicConString);
                                     }
                                 }
@@ -1681,13 +1682,17 @@ namespace Selletra
 
                                             string rty = string.Empty;
 
-                                            if (grid1["productType", i1].Value.ToString() == "1")
+                                            if (factorType.ToLower() == "bkhadamatcarfix")
                                             {
-                                                rty = "factor";
+                                                rty = "bkhadamatcarfixfactor";
                                             }
                                             else if (grid1["productType", i1].Value.ToString() == "4")
                                             {
                                                 rty = "khadamat";
+                                            }
+                                            else
+                                            {
+                                                rty = "factor";
                                             }
 
                                             long tahvilBody = 0;
@@ -1764,7 +1769,7 @@ namespace Selletra
 
                                 if (b2 == true)
                                 {
-                                    CreateBforooshFactor(Convert.ToDouble(grid1["afPart1Percent", grid1.Rows.Count - 1].Value), Convert.ToDouble(grid1["afPart2Percent", grid1.Rows.Count - 1].Value));
+                                    CreateBforooshFactor(Convert.ToDouble(grid1["afPart1Percent", grid1.Rows.Count - 2].Value), Convert.ToDouble(grid1["afPart2Percent", grid1.Rows.Count - 2].Value));
                                 }
 
                                 #endregion
