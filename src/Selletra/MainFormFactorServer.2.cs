@@ -430,6 +430,12 @@ namespace Selletra
                                 grid1["totalPrice2", grid1.CurrentCell.RowIndex].Tag = "0";
                                 grid1["totalPrice2", grid1.CurrentCell.RowIndex].Value = "0";
                             }
+                            string typedTakhfif = Convert.ToString(grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Value).Replace(",", "");
+                            string takhfifKind = Convert.ToString(grid1["takhfifType", grid1.CurrentCell.RowIndex].Value);
+                            if ((takhfifKind == "1" || takhfifKind == "2") && typedTakhfif != string.Empty && Public.Class1.IsNumber(typedTakhfif))
+                            {
+                                grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Tag = typedTakhfif;
+                            }
 
 
 
@@ -568,12 +574,17 @@ namespace Selletra
                                     double param = Convert.ToDouble(grid1["totalPrice2", grid1.CurrentCell.RowIndex].Tag) * percent / 100;
                                     grid1["afPrice", grid1.CurrentCell.RowIndex].Tag = param;
                                     grid1["afPrice", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(param.ToString());
-                                    grid1["totalPrice3", grid1.CurrentCell.RowIndex].Tag = Convert.ToDouble(grid1["totalPrice2", grid1.CurrentCell.RowIndex].Tag) - param;
+                                    grid1["totalPrice3", grid1.CurrentCell.RowIndex].Tag = Convert.ToDouble(grid1["totalPrice2", grid1.CurrentCell.RowIndex].Tag) + param;
                                     grid1["totalPrice3", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["totalPrice3", grid1.CurrentCell.RowIndex].Tag.ToString());
                                     grid1["afpercent", grid1.CurrentCell.RowIndex].Value = percent;
                                 }
                                 else
                                 {
+                                    grid1["afpercent", grid1.CurrentCell.RowIndex].Value = "0";
+                                    grid1["afPrice", grid1.CurrentCell.RowIndex].Tag = "0";
+                                    grid1["afPrice", grid1.CurrentCell.RowIndex].Value = "0";
+                                    grid1["totalPrice3", grid1.CurrentCell.RowIndex].Tag = grid1["totalPrice2", grid1.CurrentCell.RowIndex].Tag;
+                                    grid1["totalPrice3", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["totalPrice3", grid1.CurrentCell.RowIndex].Tag.ToString());
                                 }
                             }
                             else
