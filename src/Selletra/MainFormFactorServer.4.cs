@@ -107,7 +107,7 @@ namespace Selletra{
                             return;
                         }
 
-                        if(grid1["uniqPrice", i].Tag == null || Convert.ToDouble(grid1["uniqPrice", i].Tag) == 0){
+                        if(grid1["uniqPrice", i].Tag == null || grid1["uniqPrice", i].Tag.ToString() == string.Empty || Convert.ToDouble(grid1["uniqPrice", i].Tag) == 0){
                             MessageBox.Show(" مبلغ واحد در خط شماره  " + no.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             grid1.Rows[i].Cells["uniqPrice"].Selected = true;
                             checkDataStatus = false;
