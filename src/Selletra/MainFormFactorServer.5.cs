@@ -99,10 +99,10 @@ namespace Selletra
                 for (int i = 0; i < grid1.Rows.Count - 1; i++)
                 {
                     // A row is kept if the text appears in its product, warehouse or unit cell. An
-                    // empty cell in one of these columns throws on ToString().
-                    if (grid1["product", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) ||
-                        grid1["depo", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) ||
-                        grid1["unit", i].Value.ToString().Contains(toolStripButton10.Text.Trim()))
+                    // empty cell in one of these columns is read as empty text.
+                    if (Convert.ToString(grid1["product", i].Value).Contains(toolStripButton10.Text.Trim()) ||
+                        Convert.ToString(grid1["depo", i].Value).Contains(toolStripButton10.Text.Trim()) ||
+                        Convert.ToString(grid1["unit", i].Value).Contains(toolStripButton10.Text.Trim()))
                     {
                         grid1.Rows[i].Visible = true;
                     }
@@ -282,7 +282,16 @@ namespace Selletra
                         // The Tag collects the raw keys typed so far, and the Value shows them
                         // money-formatted. EndEdit commits after every key, so the text box never
                         // holds the number being built.
-                        grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag?.ToString() + e.KeyChar.ToString();
+                        string typed = grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag?.ToString() ?? string.Empty;
+                        if (e.KeyChar == 8)
+                        {
+                            if (typed.Length > 0) typed = typed.Substring(0, typed.Length - 1);
+                        }
+                        else if (char.IsDigit(e.KeyChar))
+                        {
+                            typed += e.KeyChar.ToString();
+                        }
+                        grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = typed;
 
                         grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value = Class1.money(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
 
