@@ -297,6 +297,7 @@ namespace Selletra
 
             price1 = price2;
 
+            label7.Tag = "0";
             if (comboBox3.SelectedIndex == 0)
             {
                 label8.Tag = "0";
@@ -340,8 +341,8 @@ namespace Selletra
                 }
             }
 
-            // label7.Tag is not reset in mode 0, so a discount left over from an earlier mode is
-            // still subtracted here.
+            // label7.Tag is reset before the modes, so only the discount of the current mode is
+            // subtracted here.
             price1 = price1 - Convert.ToDouble(label7.Tag);
 
             if (comboBox4.SelectedIndex == 0)
@@ -387,7 +388,12 @@ namespace Selletra
             // comboBox5 picks the extra charge mode: 1 a fixed amount, 2 a percentage of the
             // running total after discount and VAT.
             price1 = price1 + Convert.ToDouble(label11.Tag);
-            if (comboBox5.SelectedIndex == 1)
+            if (comboBox5.SelectedIndex == 0)
+            {
+                label25.Tag = "0";
+                label25.Text = "0";
+            }
+            else if (comboBox5.SelectedIndex == 1)
             {
                 try
                 {
@@ -420,7 +426,7 @@ namespace Selletra
                 {
                     try
                     {
-                        label25.Tag = Convert.ToDouble(label11.Tag) + (((Convert.ToDouble(nTextBox4.SimpleText) * Convert.ToDouble(price1))) / 100);
+                        label25.Tag = (((Convert.ToDouble(nTextBox4.SimpleText) * Convert.ToDouble(price1))) / 100);
                         label25.Text = Public.Class1.money(label25.Tag.ToString());
 
                         label9.Tag = price1 + Convert.ToDouble(label25.Tag);
@@ -524,6 +530,9 @@ namespace Selletra
                 {
                     if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag.ToString() != string.Empty)
                     {
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Value = "";
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Tag = null;
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["vahedPK"].Value = null;
                         vahedTable = Public.DBManagement.MainAction.PublicSelect("select products.scale,products.fpCode,productsScale.pk,productsScale.littleUnit,productsUnits.name as unitName ,productsUnits.pk as unitCode from products inner join productsScale on products.scale = productsScale.pk inner join productsUnits on productsScale.littleUnit = productsUnits.pk where products.code = " + grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag?.ToString() + " and products.fpCode = " + Public.PublicVars.fpCode.ToString());
 
                         grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Value = vahedTable.Rows[0]["unitName"].ToString();
@@ -548,6 +557,9 @@ namespace Selletra
                 {
                     if (grid1.Rows[row].Cells["product"].Tag.ToString() != string.Empty)
                     {
+                        grid1.Rows[row].Cells["unit"].Value = "";
+                        grid1.Rows[row].Cells["unit"].Tag = null;
+                        grid1.Rows[row].Cells["vahedPK"].Value = null;
                         vahedTable = Public.DBManagement.MainAction.PublicSelect("select products.scale,products.fpCode,productsScale.pk,productsScale.littleUnit,productsUnits.name as unitName ,productsUnits.pk as unitCode from products inner join productsScale on products.scale = productsScale.pk inner join productsUnits on productsScale.littleUnit = productsUnits.pk where products.code = " + grid1.Rows[row].Cells["product"].Tag?.ToString() + " and products.fpCode = " + Public.PublicVars.fpCode.ToString());
 
                         grid1.Rows[row].Cells["unit"].Value = vahedTable.Rows[0]["unitName"].ToString();
