@@ -55,8 +55,8 @@ namespace Selletra
             if (grid1.CurrentCell == null)
                 return;
             // The invoice is opened from the hidden pk of the current row and shown modally.
-            MainFormFactor factorForm = new MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "foroosh");
-            factorForm.ShowDialog();
+            using (MainFormFactor factorForm = new MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "foroosh"))
+                factorForm.ShowDialog();
         }
 
         private void MotoriReport_Load(object sender, EventArgs e)
