@@ -293,7 +293,7 @@ namespace Selletra
             this.Load += new EventHandler(this.PriceTypes_Load);
             this.Shown += new EventHandler(this.PriceTypes_Shown);
             this.KeyDown += new KeyEventHandler(this.PriceTypes_KeyDown);
-            this.MouseDoubleClick += new MouseEventHandler(this.PriceTypes_MouseDoubleClick);
+            this.grid1.MouseDoubleClick += new MouseEventHandler(this.PriceTypes_MouseDoubleClick);
             ((ISupportInitialize)(this.grid1)).EndInit();
             this.ResumeLayout(false);
         }
