@@ -121,7 +121,7 @@ namespace Tolid
                     shenavarTbl1 = cls.AddanItemToShenavar(shenavarTbl1, Public.Class1.ShenavarGroups.anbar, radDropDownList1.SelectedItem.Text.Trim(), Convert.ToInt64(radDropDownList1.SelectedItem.Tag));
                 }
                 
-                if (grid1.Rows.Count>1)
+                if (grid1.Rows.Count>0)
                 {
                     foreach (DataGridViewRow row in grid1.Rows)
                     {
@@ -309,7 +309,7 @@ namespace Tolid
         /// <summary>
         /// Works out an average cost price per row through BTS.BTSCalc, taking the last row of its
         /// result as the current average. btsProduct is the price times the formula amount per
-        /// formula batch (baseQuantity). btsTotal is the price times the scaled required quantity.
+        /// unit of product (baseQuantity). btsTotal is the price times the scaled required quantity.
         /// </summary>
         private void CalcBTS()
         {
@@ -330,6 +330,7 @@ namespace Tolid
                         // after the primary branch, so the substitute query never sends the
                         // primary's product as well.
                         if (grid1["product", i].Tag.ToString() != "0") {
+                            dt.Rows.Clear();
                             DataRow dr = dt.NewRow();
                             dr["productPK"] = grid1["product", i].Tag;
                             dr["depoPK"] = grid1["depo", i].Tag;
@@ -613,7 +614,7 @@ namespace Tolid
                                 {
                                     grid1["littleUnitQuantity", grid1.Rows.Count - 1].Tag = Convert.ToDouble(dt.Rows[i1]["bodyQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity;
                                     grid1["littleUnitQuantity", grid1.Rows.Count - 1].Value = Convert.ToString(Convert.ToDouble(dt.Rows[i1]["bodyQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity) + " " + cls.GetProductUnitName(Convert.ToInt64(dt.Rows[i1]["unitPK"]));
-                                    grid1["baseQuantity", grid1.Rows.Count - 1].Value = dt.Rows[i1]["bodyQuan"].ToString();
+                                    grid1["baseQuantity", grid1.Rows.Count - 1].Value = (Convert.ToDouble(dt.Rows[i1]["bodyQuan"]) / formuleQuantity).ToString();
                                 }
                                 // For unit type "واحد2" the stock amount (the Tag) is also
                                 // multiplied by the product's thirdscale. The text shows both the
@@ -632,7 +633,7 @@ namespace Tolid
                                     {
                                         grid1["littleUnitQuantity", grid1.Rows.Count - 1].Value = Convert.ToString(Convert.ToDouble(dt.Rows[i1]["bodyQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity) + " " + dt1.Rows[0]["name"] + " معادل " + (Convert.ToDouble(dt.Rows[i1]["bodyQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity * Convert.ToDouble(dt1.Rows[0]["thirdscale"])).ToString() + " " + thirdUnitName;
                                     }
-                                    grid1["baseQuantity", grid1.Rows.Count - 1].Value = dt.Rows[i1]["bodyQuan"].ToString();
+                                    grid1["baseQuantity", grid1.Rows.Count - 1].Value = (Convert.ToDouble(dt.Rows[i1]["bodyQuan"]) / formuleQuantity).ToString();
                                 }
                                 grid1["unit", grid1.Rows.Count - 1].Value = Convert.ToString(dt.Rows[i1]["bodyUnitName"]);
                                 grid1["unit", grid1.Rows.Count - 1].Tag = Convert.ToInt64(dt.Rows[i1]["bodyUnitPK"]);
@@ -655,7 +656,7 @@ namespace Tolid
                                         {
                                             grid1["littleUnitQuantity2", grid1.Rows.Count - 1].Tag = Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity;
                                             grid1["littleUnitQuantity2", grid1.Rows.Count - 1].Value = (Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity).ToString() + " " + cls.GetProductUnitName(Convert.ToInt64(dt.Rows[i1]["replaceUnitPK"]));
-                                            grid1["baseQuantity2", grid1.Rows.Count - 1].Value = dt.Rows[i1]["replaceQuan"].ToString();
+                                            grid1["baseQuantity2", grid1.Rows.Count - 1].Value = (Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) / formuleQuantity).ToString();
                                         }
                                         if (dt.Rows[i1]["replaceUnittype"].ToString() == "واحد2")
                                         {
@@ -670,7 +671,7 @@ namespace Tolid
                                             {
                                                 grid1["littleUnitQuantity2", grid1.Rows.Count - 1].Value = Convert.ToString(Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity) + " " + dt1.Rows[0]["name"].ToString() + " معادل " + (Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity * Convert.ToDouble(dt1.Rows[0]["thirdscale"])).ToString() + " " + thirdUnitName;
                                             }
-                                            grid1["baseQuantity2", grid1.Rows.Count - 1].Value = dt.Rows[i1]["replaceQuan"].ToString();
+                                            grid1["baseQuantity2", grid1.Rows.Count - 1].Value = (Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) / formuleQuantity).ToString();
                                         }
                                         grid1["depo2", grid1.Rows.Count - 1].Tag = Convert.ToInt64(dt.Rows[i1]["replacedepoPK"]);
                                         grid1["depo2", grid1.Rows.Count - 1].Value = Public.Class1.GetDepoName(Convert.ToInt64(dt.Rows[i1]["replacedepoPK"]));
@@ -693,13 +694,13 @@ namespace Tolid
                                     grid1["product2", grid1.Rows.Count - 1].Tag = Convert.ToInt64(dt.Rows[i1]["replaceproductPK"]);
                                     grid1["product2", grid1.Rows.Count - 1].Value = Convert.ToString(dt2.Rows[0]["Code"] + "-" + Convert.ToString(dt2.Rows[0]["Name"]));
                                     grid1["serial2", grid1.Rows.Count - 1].Value = dt2.Rows[0]["serialNo"];
-                                    // This branch handles only "واحد3". The first-substitute
-                                    // branch above also accepts "0".
-                                    if (dt.Rows[i1]["replaceUnittype"].ToString() == "واحد3")
+                                    // This branch handles "واحد3" and "0", as the first-substitute
+                                    // branch above does.
+                                    if (dt.Rows[i1]["replaceUnittype"].ToString() == "واحد3" || dt.Rows[i1]["replaceUnittype"].ToString() == "0")
                                     {
                                         grid1["littleUnitQuantity2", grid1.Rows.Count - 1].Tag = Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity;
                                         grid1["littleUnitQuantity2", grid1.Rows.Count - 1].Value = (Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity).ToString() + " " + cls.GetProductUnitName(Convert.ToInt64(dt.Rows[i1]["replaceUnitPK"]));
-                                        grid1["baseQuantity2", grid1.Rows.Count - 1].Value = dt.Rows[i1]["replaceQuan"].ToString();
+                                        grid1["baseQuantity2", grid1.Rows.Count - 1].Value = (Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) / formuleQuantity).ToString();
                                     }
                                     if (dt.Rows[i1]["replaceUnittype"].ToString() == "واحد2")
                                     {
@@ -715,7 +716,7 @@ namespace Tolid
                                         {
                                             grid1["littleUnitQuantity2", grid1.Rows.Count - 1].Value = Convert.ToString(Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity) + " " + dt1.Rows[0]["name"] + " معادل " + (Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity * Convert.ToDouble(dt1.Rows[0]["thirdscale"])).ToString() + " " + thirdUnitName;
                                         }
-                                        grid1["baseQuantity2", grid1.Rows.Count - 1].Value = dt.Rows[i1]["replaceQuan"].ToString();
+                                        grid1["baseQuantity2", grid1.Rows.Count - 1].Value = (Convert.ToDouble(dt.Rows[i1]["replaceQuan"]) / formuleQuantity).ToString();
                                     }
                                     grid1["depo2", grid1.Rows.Count - 1].Tag = Convert.ToInt64(dt.Rows[i1]["replacedepoPK"]);
                                     grid1["depo2", grid1.Rows.Count - 1].Value = Public.Class1.GetDepoName(Convert.ToInt64(dt.Rows[i1]["replacedepoPK"]));
@@ -1166,8 +1167,8 @@ namespace Tolid
                         ",date = '" + calendar1.GetDate() + " " + time21.GetTime() +
                         "',formulePK = " + Convert.ToInt64(grid2["pkf", grid2.CurrentCell.RowIndex].Value) +
                         ",productPK = " + Convert.ToInt64(textBox2.Tag) +
-                        ",quantity = " + Convert.ToDouble(nTextBox1.SimpleText) + 
-                        ",formuleQuantity = " + formuleQuantity +
+                        ",quantity = " + Convert.ToDouble(nTextBox1.SimpleText).ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                        ",formuleQuantity = " + formuleQuantity.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                         ",shenavar = '" + (Public.Class1.MakeShenavarToString(shenavarTbl1) ?? string.Empty).Replace("'", "''") +
                         "',depoPK = " + Convert.ToInt64(radDropDownList1.SelectedItem.Tag) +
                         " where pk = " + sanadPK1, Public.PublicVars.publicConString);
@@ -1375,10 +1376,10 @@ namespace Tolid
                             grid1["depo", index].Value = dtB.Rows[index]["depoName"];
                             grid1["littleUnitQuantity", index].Tag = dtB.Rows[index]["quantity"];
                             grid1["littleUnitQuantity", index].Value = dtB.Rows[index]["littleUnitString"].ToString();
-                            // The per-batch amount is rebuilt as the stored quantity divided by
-                            // the order quantity. This is the per-unit rate, not the formula's
-                            // per-batch amount, so btsProduct after loading can differ from what
-                            // Grid2_Select gives.
+                            // The per-unit amount is rebuilt as the stored quantity divided by
+                            // the order quantity. The stored quantity is rounded, and for unit type
+                            // "واحد2" scaled by thirdscale, so btsProduct after loading can differ
+                            // from what Grid2_Select gives.
                             grid1["baseQuantity", index].Value = Convert.ToDouble(dtB.Rows[index]["quantity"]) / Convert.ToDouble(nTextBox1.SimpleText);
                             grid1["mojood", index].Tag = dtB.Rows[index]["mojoodquantity"];
                             grid1["mojood", index].Value = dtB.Rows[index]["mojoodquantity"];
