@@ -47,6 +47,7 @@ namespace Tolid
                                         {
                                             bigUnitQuantity = Convert.ToDouble(grid2["bigUnitQuantity2", grid2.CurrentCell.RowIndex].Value.ToString().Replace(",", "")),
                                             productPK = Convert.ToInt64(grid2["kalaPK2", grid2.CurrentCell.RowIndex].Value),
+                                            productCode = Convert.ToInt64(grid2["code2", grid2.CurrentCell.RowIndex].Value),
                                             depoPK = Convert.ToInt64(grid2["anbarPK2", grid2.CurrentCell.RowIndex].Value),
                                             depoName = Convert.ToString(grid2["depo2", grid2.CurrentCell.RowIndex].Value),
                                             productName = Convert.ToString(grid2["product2", grid2.CurrentCell.RowIndex].Value),
@@ -104,8 +105,7 @@ namespace Tolid
                                     }
                                 }
                                 // No existing substitute matched this product, so the grid row is
-                                // added as a new entry. This branch sets no priority, so the entry
-                                // keeps the type's default.
+                                // added as a new entry with the next priority.
                                 if (changed)
                                 {
                                     if (grid2["kalaPK2", grid2.CurrentCell.RowIndex].Value != null)
@@ -116,6 +116,7 @@ namespace Tolid
                                             {
                                                 bigUnitQuantity = Convert.ToDouble(grid2["bigUnitQuantity2", grid2.CurrentCell.RowIndex].Value.ToString().Replace(",", "")),
                                                 productPK = Convert.ToInt64(grid2["kalaPK2", grid2.CurrentCell.RowIndex].Value),
+                                                productCode = Convert.ToInt64(grid2["code2", grid2.CurrentCell.RowIndex].Value),
                                                 depoPK = Convert.ToInt64(grid2["anbarPK2", grid2.CurrentCell.RowIndex].Value),
                                                 depoName = Convert.ToString(grid2["depo2", grid2.CurrentCell.RowIndex].Value),
                                                 productName = Convert.ToString(grid2["product2", grid2.CurrentCell.RowIndex].Value),
@@ -126,6 +127,11 @@ namespace Tolid
                                                 unitPK = Convert.ToInt64(grid2["unitPK2", grid2.CurrentCell.RowIndex].Value),
                                                 unitScale = Convert.ToDouble(grid2["unitScale2", grid2.CurrentCell.RowIndex].Value),
                                                 unitType = Convert.ToString(grid2["unitType2", grid2.CurrentCell.RowIndex].Value),
+                                                unitNameBig = Convert.ToString(grid2["unitName2Big", grid2.CurrentCell.RowIndex].Value),
+                                                unitPKBig = Convert.ToInt64(grid2["unitPK2Big", grid2.CurrentCell.RowIndex].Value),
+                                                unitScaleBig = Convert.ToDouble(grid2["unitScale2Big", grid2.CurrentCell.RowIndex].Value),
+                                                unitTypeBig = Convert.ToString(grid2["unitType2Big", grid2.CurrentCell.RowIndex].Value),
+                                                priority = GetMaxPriority(),
                                                 quan = Convert.ToDouble(grid2["quan2", grid2.CurrentCell.RowIndex].Value)
                                             });
                                             changed = false;
@@ -176,6 +182,9 @@ namespace Tolid
                                 grid2["priority2", grid2.CurrentCell.RowIndex].Value = grid2["priority2", grid2.CurrentCell.RowIndex + 1].Value;
                                 tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex + 1].priority = tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex + 1].priority - 1;
                                 grid2["priority2", grid2.CurrentCell.RowIndex + 1].Value = Convert.ToInt64(grid2["priority2", grid2.CurrentCell.RowIndex + 1].Value) - 1;
+                                var movedDown = tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex];
+                                tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex] = tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex + 1];
+                                tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex + 1] = movedDown;
                             }
                         }
                     }
@@ -226,6 +235,9 @@ namespace Tolid
                                 grid2["priority2", grid2.CurrentCell.RowIndex].Value = grid2["priority2", grid2.CurrentCell.RowIndex - 1].Value;
                                 tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex - 1].priority = tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex - 1].priority + 1;
                                 grid2["priority2", grid2.CurrentCell.RowIndex - 1].Value = Convert.ToInt64(grid2["priority2", grid2.CurrentCell.RowIndex - 1].Value) + 1;
+                                var movedUp = tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex];
+                                tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex] = tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex - 1];
+                                tolidFormuleBody[i].tolidFormuleReplace[grid2.CurrentCell.RowIndex - 1] = movedUp;
                             }
                         }
                     }
@@ -328,13 +340,13 @@ namespace Tolid
             // The duplicate-code check runs only in edit mode, and only when the code differs from
             // firstCode, the code the formula was loaded with. Keeping its own code is therefore
             // never reported as a clash.
-            if (status == "edit")
+            long parsedCode;
+            if (status == "edit" && long.TryParse(nTextBox5.SimpleText, out parsedCode))
             {
                 if (Convert.ToInt64(nTextBox5.SimpleText) != firstCode)
                 {
                     DataTable rr = new DataTable();
-                    // Codes need to be unique only within the current fpCode. Convert.ToInt64
-                    // throws on text that is not a number.
+                    // Codes need to be unique only within the current fpCode.
                     rr = MainAction.PublicSelect("select * from tolidFormuleHeader where code = " + Convert.ToInt64(nTextBox5.SimpleText).ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                     if (rr.Rows.Count > 0)
                     {
