@@ -20,7 +20,7 @@ namespace Tolid
     {
         /// <summary>
         /// Runs after any grid1 cell is left. It resolves the edited column (code, product, depo,
-        /// unit), recomputes quan, then fills null cells with defaults. Any exception is swallowed
+        /// unit), recomputes quan, then fills null cells with defaults. Any exception is shown
         /// by the outer catch, so a failure partway leaves the rest of the row untouched.
         /// </summary>
         private void grid1_CellValidated(object sender, DataGridViewCellEventArgs e)
@@ -75,8 +75,8 @@ namespace Tolid
 
                             // ToSqlNumber re-parses the cell before it goes into the SQL, so a
                             // value that is not a decimal throws here and is caught by the outer
-                            // catch. This query also requires type = 1, while the lookup from the
-                            // product column does not.
+                            // catch. This query also requires type = 1, as does the lookup from the
+                            // product column.
                             DTx = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + ToSqlNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["code"].Value) + " and type = 1");
 
                             if (DTx.Rows.Count < 1)
@@ -155,7 +155,7 @@ namespace Tolid
                                 {
                                     System.Data.DataTable DTx = new System.Data.DataTable();
 
-                                    DTx = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + ToSqlNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value));
+                                    DTx = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and code = " + ToSqlNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Value) + " and type = 1");
 
                                     if (DTx.Rows.Count < 1)
                                     {
@@ -270,7 +270,7 @@ namespace Tolid
                                 // A non-numeric depo value, such as the "code name" text written
                                 // above, only reopens the search when no anbarPK was set. This
                                 // lets an already resolved warehouse pass without a new lookup.
-                                if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["ANBARPK"].Value == null)
+                                if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["ANBARPK"].Value == null || grid1.Rows[grid1.CurrentCell.RowIndex].Cells["ANBARPK"].Value.ToString() == "0")
                                 {
                                     long kalaCode = 0;
 
@@ -526,8 +526,9 @@ namespace Tolid
                     this.Grid1RowAction();
                 }
             }
-            catch
+            catch (Exception ee)
             {
+                MessageBox.Show(ee.Message);
             }
         }
 
