@@ -100,8 +100,8 @@ namespace Tolid
                             if (Class1.IsNumber(grid2["product2", grid2.CurrentCell.RowIndex].Value.ToString()) == true)
                             {
                                 DataTable kala = new DataTable();
-                                // Unlike the code2 lookup, this query does not filter on type.
-                                kala = MainAction.PublicSelect("select * from products where fpCode = " + PublicVars.fpCode + " and code = " + Convert.ToInt64(grid2.Rows[grid2.CurrentCell.RowIndex].Cells["product2"].Value).ToString());
+                                // Like the code2 lookup, this query only accepts products with type 1.
+                                kala = MainAction.PublicSelect("select * from products where fpCode = " + PublicVars.fpCode + " and code = " + Convert.ToInt64(grid2.Rows[grid2.CurrentCell.RowIndex].Cells["product2"].Value).ToString() + " and type = 1");
                                 if (kala.Rows.Count < 1)
                                 {
                                     if (focusToGrid2 == true)
@@ -195,7 +195,7 @@ namespace Tolid
                                 grid2.Rows[grid2.CurrentCell.RowIndex].Cells["anbarPK2"].Value = dtblDepo.Rows[0]["pk"].ToString();
                             }
                         }
-                        else if (grid2.Rows[grid2.CurrentCell.RowIndex].Cells["ANBARPK2"].Value == null)
+                        else if (grid2.Rows[grid2.CurrentCell.RowIndex].Cells["ANBARPK2"].Value == null || grid2.Rows[grid2.CurrentCell.RowIndex].Cells["ANBARPK2"].Value.ToString() == "0")
                         {
                             long KalaPk = 0;
                             if (grid2["kalaPK2", grid2.CurrentCell.RowIndex].Value == null)
@@ -408,9 +408,9 @@ namespace Tolid
 
 
             }
-            catch
+            catch (Exception ee)
             {
-
+                MessageBox.Show(ee.Message);
             }
 
         }
