@@ -597,8 +597,8 @@ namespace Tolid
                 // visibility.
                 for (int i = 0; i < grid1.Rows.Count - 1; i++)
                 {
-                    if (grid1["product", i].Value.ToString().Contains(toolStripTextBox1.Text.Trim()) ||
-                        grid1["depo", i].Value.ToString().Contains(toolStripTextBox1.Text.Trim()) || grid1["unit", i].Value.ToString().Contains(toolStripTextBox1.Text.Trim()) || grid1["serial", i].Value.ToString().Contains(toolStripTextBox1.Text.Trim()))
+                    if (Convert.ToString(grid1["product", i].Value).Contains(toolStripTextBox1.Text.Trim()) ||
+                        Convert.ToString(grid1["depo", i].Value).Contains(toolStripTextBox1.Text.Trim()) || Convert.ToString(grid1["unit", i].Value).Contains(toolStripTextBox1.Text.Trim()) || Convert.ToString(grid1["serial", i].Value).Contains(toolStripTextBox1.Text.Trim()))
                     {
                         grid1.Rows[i].Visible = true;
                     }
