@@ -146,13 +146,13 @@ namespace Tolid
                     toolStripTextBox2.Select(toolStripTextBox2.Text.Length, 1);
                 }
 
-                // Count - 1 skips the new-row placeholder at the bottom. The four cells read here
-                // must be non-null, or ToString throws.
+                // Count - 1 skips the new-row placeholder at the bottom. A null cell is read as an
+                // empty string.
                 for (int i = 0; i < grid2.Rows.Count - 1; i++)
                 {
                     // A row stays visible if the trimmed filter text appears in its product,
                     // warehouse, unit or serial cell.
-                    if (grid2["product2", i].Value.ToString().Contains(toolStripTextBox2.Text.Trim()) || grid2["depo2", i].Value.ToString().Contains(toolStripTextBox2.Text.Trim()) || grid2["unit2", i].Value.ToString().Contains(toolStripTextBox2.Text.Trim()) || grid2["serial2", i].Value.ToString().Contains(toolStripTextBox2.Text.Trim()))
+                    if (Convert.ToString(grid2["product2", i].Value).Contains(toolStripTextBox2.Text.Trim()) || Convert.ToString(grid2["depo2", i].Value).Contains(toolStripTextBox2.Text.Trim()) || Convert.ToString(grid2["unit2", i].Value).Contains(toolStripTextBox2.Text.Trim()) || Convert.ToString(grid2["serial2", i].Value).Contains(toolStripTextBox2.Text.Trim()))
                     {
                         grid2.Rows[i].Visible = true;
                     }
@@ -282,10 +282,17 @@ namespace Tolid
             {
                 if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
                 {
-                    if (lastRowIndex != grid1.CurrentCell.RowIndex)
+                    this.BeginInvoke((MethodInvoker)delegate
                     {
-                        this.Grid1RowChanged();
-                    }
+                        try
+                        {
+                            if (lastRowIndex != grid1.CurrentCell.RowIndex)
+                            {
+                                this.Grid1RowChanged();
+                            }
+                        }
+                        catch { }
+                    });
                 }
                 if (e.KeyCode == Keys.F5)
                 {
@@ -509,10 +516,10 @@ namespace Tolid
         {
             bool hasError = true;
             // Grid row i is paired with tolidFormuleBody[i], so both must keep the same order and
-            // count. The unit cell must be non-null.
+            // count. A null unit cell counts as empty.
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {
-                if (grid1["unit", i].Value.ToString().Trim() == string.Empty)
+                if (Convert.ToString(grid1["unit", i].Value).Trim() == string.Empty)
                 {
                     MessageBox.Show("واحد کالا وارد نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning , MessageBoxDefaultButton.Button1 , MessageBoxOptions.RightAlign);
                     hasError = false;
