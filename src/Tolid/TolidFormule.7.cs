@@ -17,6 +17,11 @@ namespace Tolid
             return value?.Replace("'", "''");
         }
 
+        private static string SqlNumber(double value)
+        {
+            return value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
             try
@@ -111,6 +116,11 @@ namespace Tolid
                 flag1 = CheckDepo();
                 if (!flag1)
                 {
+                    return;
+                }
+                if (!checkDataStatus)
+                {
+                    MessageBox.Show("اطلاعات صحیح وارد نشده اند", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
                 if (deletedRowsBodyPK.Count > 0)
@@ -355,12 +365,12 @@ namespace Tolid
                                     tolidFormuleBody[j].productPK + ",depoPK = " + tolidFormuleBody[j].depoPK +
                                     ",unitPK = " + tolidFormuleBody[j].unitPK + ",unitType = '" +
                                     EscapeSqlText(tolidFormuleBody[j].unitType) + "',unitName = '" + EscapeSqlText(tolidFormuleBody[j].unitName) +
-                                    "',unitScale = " + tolidFormuleBody[j].unitScale + ",unitPKBig = " +
+                                    "',unitScale = " + SqlNumber(tolidFormuleBody[j].unitScale) + ",unitPKBig = " +
                                     tolidFormuleBody[j].unitPKBig + ",unitTypeBig = '" + EscapeSqlText(tolidFormuleBody[j].unitTypeBig) +
                                     "',unitNameBig = '" + EscapeSqlText(tolidFormuleBody[j].unitNameBig) + "',unitScaleBig = " +
-                                    tolidFormuleBody[j].unitScaleBig + ",bigUnitQuantity = " +
-                                    tolidFormuleBody[j].bigUnitQuantity + ",littleUnitQuantity = " +
-                                    tolidFormuleBody[j].littleUnitQuantity + ",quan = " + tolidFormuleBody[j].quan +
+                                    SqlNumber(tolidFormuleBody[j].unitScaleBig) + ",bigUnitQuantity = " +
+                                    SqlNumber(tolidFormuleBody[j].bigUnitQuantity) + ",littleUnitQuantity = " +
+                                    SqlNumber(tolidFormuleBody[j].littleUnitQuantity) + ",quan = " + SqlNumber(tolidFormuleBody[j].quan) +
                                     ",description = '" + EscapeSqlText(tolidFormuleBody[j].description) + "' where pk = " +
                                     tolidFormuleBody[j].pk);
                             for (int k = 0; k < tolidFormuleBody[j].tolidFormuleReplace.Count; k++)
@@ -400,16 +410,16 @@ namespace Tolid
                                             tolidFormuleBody[j].tolidFormuleReplace[k].unitPK.ToString() + ",unitType = '" +
                                             EscapeSqlText(tolidFormuleBody[j].tolidFormuleReplace[k].unitType) + "',unitName = '" +
                                             EscapeSqlText(tolidFormuleBody[j].tolidFormuleReplace[k].unitName) + "',unitScale = " +
-                                            tolidFormuleBody[j].tolidFormuleReplace[k].unitScale + ",unitPKBig = " +
+                                            SqlNumber(tolidFormuleBody[j].tolidFormuleReplace[k].unitScale) + ",unitPKBig = " +
                                             tolidFormuleBody[j].tolidFormuleReplace[k].unitPKBig.ToString() +
                                             ",unitTypeBig = '" + EscapeSqlText(tolidFormuleBody[j].tolidFormuleReplace[k].unitTypeBig) +
                                             "',unitNameBig = '" + EscapeSqlText(tolidFormuleBody[j].tolidFormuleReplace[k].unitNameBig) +
-                                            "',unitScaleBig = " + tolidFormuleBody[j].tolidFormuleReplace[k].unitScaleBig +
+                                            "',unitScaleBig = " + SqlNumber(tolidFormuleBody[j].tolidFormuleReplace[k].unitScaleBig) +
                                             ",bigUnitQuantity = " +
-                                            tolidFormuleBody[j].tolidFormuleReplace[k].bigUnitQuantity +
+                                            SqlNumber(tolidFormuleBody[j].tolidFormuleReplace[k].bigUnitQuantity) +
                                             ",littleUnitQuantity = " +
-                                            tolidFormuleBody[j].tolidFormuleReplace[k].littleUnitQuantity + ",quan = " +
-                                            tolidFormuleBody[j].tolidFormuleReplace[k].quan + ",description = '" +
+                                            SqlNumber(tolidFormuleBody[j].tolidFormuleReplace[k].littleUnitQuantity) + ",quan = " +
+                                            SqlNumber(tolidFormuleBody[j].tolidFormuleReplace[k].quan) + ",description = '" +
                                             EscapeSqlText(tolidFormuleBody[j].tolidFormuleReplace[k].description) + "',priority = " + tolidFormuleBody[j].tolidFormuleReplace[k].priority + " where pk = " +
                                             tolidFormuleBody[j].tolidFormuleReplace[k].pk);
                                 }
