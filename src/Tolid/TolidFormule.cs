@@ -353,6 +353,7 @@ namespace Tolid
                             {
                                 //تغییر فوکوس به ردیف قبل از ردیف کنونی در همان ستون پیش میروند
                                 grid1.CurrentCell = grid1[grid1.CurrentCell.ColumnIndex, grid1.CurrentCell.RowIndex - 1];
+                                this.Grid1RowChanged();
                             }
                             catch { }
                             return true;
@@ -362,6 +363,7 @@ namespace Tolid
                             {
                                 //تغییر فوکوس به ردیف بعد از ردیف کنونی در همان ستون پیش میروند
                                 grid1.CurrentCell = grid1[grid1.CurrentCell.ColumnIndex, grid1.CurrentCell.RowIndex + 1];
+                                this.Grid1RowChanged();
                             }
                             catch { }
                             return true;
@@ -515,7 +517,12 @@ namespace Tolid
                         unitPK = Convert.ToInt64(grid1["unitPK", grid1.CurrentCell.RowIndex].Value),
                         unitName = Convert.ToString(grid1["unit", grid1.CurrentCell.RowIndex].Value),
                         unitScale = Convert.ToDouble(grid1["unitScale", grid1.CurrentCell.RowIndex].Value),
-                        unitType = Convert.ToString(grid1["unitType", grid1.CurrentCell.RowIndex].Value)
+                        unitType = Convert.ToString(grid1["unitType", grid1.CurrentCell.RowIndex].Value),
+                        unitPKBig = Convert.ToInt64(grid1["unitPKBig", grid1.CurrentCell.RowIndex].Value),
+                        unitScaleBig = Convert.ToDouble(grid1["unitScaleBig", grid1.CurrentCell.RowIndex].Value),
+                        unitTypeBig = Convert.ToString(grid1["unitTypeBig", grid1.CurrentCell.RowIndex].Value),
+                        unitNameBig = Convert.ToString(grid1["unitNameBig", grid1.CurrentCell.RowIndex].Value),
+                        productCode = Convert.ToInt64(grid1["code", grid1.CurrentCell.RowIndex].Value)
                     });
         }
         /// <summary>
@@ -546,8 +553,9 @@ namespace Tolid
                                 }
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
                         }
                     }
                     else
