@@ -210,7 +210,17 @@ namespace UserManagement
 			else
 			{
 				Public.DBManagement.MainAction.PublicIUD("update users set password = '" + textBox4.Text.Trim().GetHashCode() + "',passwordText = '" + textBox4.Text.Trim().Replace("\\", "\\\\").Replace("'", "''") + "' where pk = " + grid2["pk", grid2.CurrentCell.RowIndex].Value?.ToString() + " and fpCode = " + Public.PublicVars.fpCode);
+				int rowIndex = grid2.CurrentCell.RowIndex;
 				GetInfo();
+				if (rowIndex < grid2.Rows.Count)
+				{
+					grid2.CurrentCell = grid2["name", rowIndex];
+					Grid2_Select();
+				}
+				else
+				{
+					groupPanel1.Enabled = false;
+				}
 				textBox1.Text = string.Empty;
 				textBox4.Text = string.Empty;
 				textBox5.Text = string.Empty;
