@@ -375,7 +375,7 @@ namespace UserManagement
             radTreeNode109.Font = new Font("B Mitra", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(178)));
             radTreeNode109.ForeColor = Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             radTreeNode109.Name = "Node47";
-            radTreeNode109.Tag = " codingKolMoeenEdit";
+            radTreeNode109.Tag = "codingKolMoeenEdit";
             radTreeNode109.Text = "ویرایش";
             radTreeNode110.CheckType = CheckType.CheckBox;
             radTreeNode110.Font = new Font("B Mitra", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(178)));
