@@ -78,6 +78,10 @@ namespace WindowsFormsControlLibrary1.CRM1.Requests.Card
 
                     }
                 }
+                else
+                {
+                    userQuery = "and (1 = 0";
+                }
 
                 userQuery += ")";
             }
@@ -158,7 +162,7 @@ namespace WindowsFormsControlLibrary1.CRM1.Requests.Card
                     PublicVars.publicConString);
 
 
-                factorBody = ma.PublicSelectThread("SELECT DISTINCT FactorHeader.pk as headerPK,FactorBody.totalPrice3, FactorHeader.factorType, FactorHeader.customerPK, FactorHeader.exType, FactorHeader.exPK, CRMTasksShenavar.active " +
+                factorBody = ma.PublicSelectThread("SELECT DISTINCT FactorHeader.pk as headerPK,FactorBody.pk as bodyPK,FactorBody.totalPrice3, FactorHeader.factorType, FactorHeader.customerPK, FactorHeader.exType, FactorHeader.exPK, CRMTasksShenavar.active " +
                      " FROM CRMTasksShenavar INNER JOIN Contacts ON Contacts.PK = CRMTasksShenavar.contactPK " +
                      "INNER JOIN CRMShenavarRequest ON CRMShenavarRequest.pk = CRMTasksShenavar.requestPK " +
                      "INNER JOIN Users ON Users.pk = CRMTasksShenavar.userPK " +
@@ -547,6 +551,29 @@ namespace WindowsFormsControlLibrary1.CRM1.Requests.Card
 
                 ReqCard3 c1 = new ReqCard3();
             }
+            else
+            {
+                if (levelNumber1 == 1)
+                {
+                    SetHeaderName("تماس اولیه", "", 0);
+                }
+                if (levelNumber1 == 2)
+                {
+                    SetHeaderName("پیگیری", "", 0);
+                }
+                if (levelNumber1 == 3)
+                {
+                    SetHeaderName("سفارشات", "0", 0);
+                }
+                if (levelNumber1 == 4)
+                {
+                    SetHeaderName("پیش فاکتور", "0", 0);
+                }
+                if (levelNumber1 == 5)
+                {
+                    SetHeaderName("فاکتور فروش", "0", 0);
+                }
+            }
 
 
 
@@ -637,10 +664,14 @@ namespace WindowsFormsControlLibrary1.CRM1.Requests.Card
                     // Pages are 1-based. For page 2 with a = 3, begin = 3 and end = 6, which shows
                     // leads 3 to 5.
                     begin = a * Convert.ToInt16(pageTxt.Text.Trim()) - a;
-                    end += begin;
+                    end = Math.Min(end + begin, lead1.Count);
 
 
                     // The panel is cleared before the page is drawn, so the cards never pile up.
+                    while (panelEx6.Controls.Count > 0)
+                    {
+                        panelEx6.Controls[0].Dispose();
+                    }
                     panelEx6.Controls.Clear();
 
                     int width = 0;
