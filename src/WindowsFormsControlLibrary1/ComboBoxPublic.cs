@@ -838,6 +838,7 @@ namespace WindowsFormsControlLibrary1
             pp.SetMultiSelectOn();
             pp.ShowDialog();
             DataTable factorsList = pp.ReturnedData;
+            pp.Dispose();
 
             SetFactorsProducts(factorsList);
             // Subscribers get the table even when no products were ticked.
