@@ -24,9 +24,10 @@ namespace WindowsFormsControlLibrary1
                 {
 
                     DataTable table = new DataTable();
-                    table = MainAction.PublicSelect("select pk,code,name from kol where code = " + nTextBox1.Text.Trim() + " and fpcode = " + PublicVars.fpCode);
+                    table = MainAction.PublicSelect("select pk,code,name from kol where code = " + Convert.ToInt64(nTextBox1.Text.Trim()) + " and fpcode = " + PublicVars.fpCode);
                     if (table.Rows.Count < 1)
                     {
+                        nTextBox1.Tag = 0;
                         LKol.Text = string.Empty;
                     }
                     else
@@ -38,7 +39,11 @@ namespace WindowsFormsControlLibrary1
                 else
                     LKol.Text = string.Empty;
             }
-            catch { }
+            catch
+            {
+                nTextBox1.Tag = 0;
+                LKol.Text = string.Empty;
+            }
 
         }
         private void nTextBox2_TextChanged(object sender, EventArgs e)
@@ -62,9 +67,10 @@ namespace WindowsFormsControlLibrary1
                         if (nTextBox2.Text != string.Empty)
                         {
                             DataTable table = new DataTable();
-                            table = MainAction.PublicSelect("select pk,code,name from moeen where code = " + nTextBox2.Text.Trim() + " and kolPK = " + nTextBox1.Tag + " and fpcode = " + PublicVars.fpCode);
+                            table = MainAction.PublicSelect("select pk,code,name from moeen where code = " + Convert.ToInt64(nTextBox2.Text.Trim()) + " and kolPK = " + nTextBox1.Tag + " and fpcode = " + PublicVars.fpCode);
                             if (table.Rows.Count < 1)
                             {
+                                nTextBox2.Tag = 0;
                                 LMoeen.Text = string.Empty;
                             }
                             else
