@@ -264,6 +264,10 @@ namespace WindowsFormsControlLibrary1.KF
         /// </summary>
         private void GotoSource()
         {
+            if (this.grid1.CurrentCell == null)
+            {
+                return;
+            }
             if (((this.grid1["factorType", this.grid1.CurrentCell.RowIndex].Tag.ToString() == "foroosh") || (this.grid1["factorType", this.grid1.CurrentCell.RowIndex].Tag.ToString() == "pishfactorforoosh")) || ((this.grid1["factorType", this.grid1.CurrentCell.RowIndex].Tag.ToString() == "kharid") || (this.grid1["factorType", this.grid1.CurrentCell.RowIndex].Tag.ToString() == "bforoosh")) || (this.grid1["factorType", this.grid1.CurrentCell.RowIndex].Tag.ToString() == "bkharid"))
             {
                 new MainFormFactor(Convert.ToInt64(this.grid1["sanadCode", this.grid1.CurrentCell.RowIndex].Tag), this.grid1["factorType", this.grid1.CurrentCell.RowIndex].Tag.ToString()).ShowDialog();
