@@ -317,7 +317,7 @@ namespace WindowsFormsControlLibrary1.KF
                                 fd.totalPrice1 = Convert.ToInt64(grid1["totalPrice1", i].Tag);
                                 fd.totalPrice2 = Convert.ToInt64(grid1["totalPrice2", i].Tag);
                                 fd.totalPrice3 = Convert.ToInt64(grid1["totalPrice3", i].Tag);
-                                fd.afPercent = Convert.ToInt64(grid1["afpercent", i].Value);
+                                fd.afPercent = Convert.ToDouble(grid1["afpercent", i].Value);
                                 fd.afPrice = Convert.ToDouble(grid1["afPrice", i].Tag);
                                 fd.uniqPrice = Convert.ToInt64(Math.Round(Convert.ToDouble(grid1["uniqPrice", i].Tag)));
                                 fd.unitPK = Convert.ToInt64(grid1["vahedPK", i].Value); ;
@@ -447,10 +447,10 @@ namespace WindowsFormsControlLibrary1.KF
                     searchBox.Select(searchBox.Text.Length, 1);
 
                 }
-                for (int i = 0; i < grid1.Rows.Count; i++)
+                for (int i = 0; i < grid1.Rows.Count - 1; i++)
                 {
-                    if (grid1["kalaCode", i].Value.ToString().Contains(searchBox.Text.Trim()) || grid1["serial", i].Value.ToString().Contains(searchBox.Text.Trim()) ||
-                         grid1["product", i].Value.ToString().Contains(searchBox.Text.Trim()))
+                    if (Convert.ToString(grid1["kalaCode", i].Value).Contains(searchBox.Text.Trim()) || Convert.ToString(grid1["serial", i].Value).Contains(searchBox.Text.Trim()) ||
+                         Convert.ToString(grid1["product", i].Value).Contains(searchBox.Text.Trim()))
                     {
                         grid1.Rows[i].Visible = true;
                     }
