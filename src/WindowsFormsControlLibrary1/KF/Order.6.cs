@@ -62,8 +62,10 @@ namespace WindowsFormsControlLibrary1.KF
             if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null
                 && grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
             {
-                var obj = new Reports.SelleTra.DKProduct(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value));
-                obj.ShowDialog();
+                using (var obj = new Reports.SelleTra.DKProduct(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value)))
+                {
+                    obj.ShowDialog();
+                }
             }
         }
 
@@ -72,8 +74,10 @@ namespace WindowsFormsControlLibrary1.KF
             if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null
                 && grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
             {
-                var obj = new Reports.OneView(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value));
-                obj.ShowDialog();
+                using (var obj = new Reports.OneView(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value)))
+                {
+                    obj.ShowDialog();
+                }
             }
         }
 
