@@ -503,7 +503,7 @@ public partial class Order : UserControl
         int result = 0;
         // The scan begins at the current index and tests the column after each one. The first
         // visible column to the right is returned, or 0 if none is found.
-        for (int i = currentColIndex; i < grid1.Columns.Count; i++)
+        for (int i = currentColIndex; i < grid1.Columns.Count - 1; i++)
         {
             if (grid1.Columns[i + 1].Visible)
             {
