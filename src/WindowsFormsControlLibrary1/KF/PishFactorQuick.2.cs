@@ -256,10 +256,11 @@ namespace WindowsFormsControlLibrary1.KF
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "uniqprice")
                 {
                     // The Tag holds the raw typed digits and the Value holds the formatted text
-                    // from Class1.money, so each key press appends to the Tag and reformats the
+                    // from Class1.money, so each printable key press appends to the Tag and reformats the
                     // whole string. Example: after typing 1, 2, 5 the Tag is "125" and the Value
                     // is whatever Class1.money makes of "125".
-                    grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag += e.KeyChar.ToString();
+                    if (!char.IsControl(e.KeyChar))
+                        grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag += e.KeyChar.ToString();
                     grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value = Class1.money(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
                     grid1.EndEdit();
                 }
