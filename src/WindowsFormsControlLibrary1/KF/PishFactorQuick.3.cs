@@ -24,6 +24,11 @@ namespace WindowsFormsControlLibrary1.KF
         {
             try
             {
+                // With no invoice chosen in the list there is nothing to load.
+                if (grid2.CurrentCell == null)
+                {
+                    return;
+                }
                 bool canModify = true;
                 if (status == "new")
                 {
@@ -117,7 +122,7 @@ namespace WindowsFormsControlLibrary1.KF
                     for (int i = 0; i < dtf.Rows.Count; i++)
                     {
                         DataTable dt99 = new DataTable();
-                        dt99 = Public.DBManagement.MainAction.PublicSelect("select *,productsUnits.PK as unitPK ,productsUnits.name as unitName,productsUnits.pk as unitCode FROM FactorHeader INNER JOIN  FactorBody ON FactorHeader.pk = FactorBody.headerCode INNER JOIN  Products ON FactorBody.productPK = Products.pk INNER JOIN  ProductsScale ON FactorBody.unitPK = ProductsScale.pk INNER JOIN  ProductsUnits ON ProductsScale.littleUnit = ProductsUnits.pk  where factorHeader.fpCode = " + fpCode1.ToString() + " and  factorHeader.factorType = '" + factorType + "' and  factorHeader.pk = " + ((DataGridView)grid2)["pk2", ((DataGridView)grid2).CurrentCell.RowIndex].Value?.ToString() + " and products.pk = " + dtf.Rows[i]["productPK"]?.ToString() + " order by factorBody.radif,factorBody.pk");
+                        dt99 = Public.DBManagement.MainAction.PublicSelect("select *,productsUnits.PK as unitPK ,productsUnits.name as unitName,productsUnits.pk as unitCode FROM FactorHeader INNER JOIN  FactorBody ON FactorHeader.pk = FactorBody.headerCode INNER JOIN  Products ON FactorBody.productPK = Products.pk INNER JOIN  ProductsScale ON FactorBody.unitPK = ProductsScale.pk INNER JOIN  ProductsUnits ON ProductsScale.littleUnit = ProductsUnits.pk  where factorHeader.fpCode = " + fpCode1.ToString() + " and  (factorHeader.factorType = '" + factorType + "' or factorHeader.factorType = 'pishfactorforoosh') and  factorHeader.pk = " + ((DataGridView)grid2)["pk2", ((DataGridView)grid2).CurrentCell.RowIndex].Value?.ToString() + " and products.pk = " + dtf.Rows[i]["productPK"]?.ToString() + " order by factorBody.radif,factorBody.pk");
 
                         grid1["product", i].Tag = dtf.Rows[i]["productCode"].ToString();
                         grid1["product", i].Value = dtf.Rows[i]["productName"].ToString();
@@ -258,9 +263,10 @@ namespace WindowsFormsControlLibrary1.KF
 
                 grid4.Visible = false;
             }
-            catch
+            catch (Exception Exc)
             {
-
+                dontDoActions = false;
+                MessageBox.Show(Exc.Message);
             }
         }
 
@@ -436,7 +442,7 @@ namespace WindowsFormsControlLibrary1.KF
                 }
                 for (int i = 0; i < grid1.Rows.Count - 1; i++)
                 {
-                    if (grid1["product", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) || grid1["serial", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) || grid1["unit", i].Value.ToString().Contains(toolStripButton10.Text.Trim()))
+                    if (Convert.ToString(grid1["product", i].Value).Contains(toolStripButton10.Text.Trim()) || Convert.ToString(grid1["serial", i].Value).Contains(toolStripButton10.Text.Trim()) || Convert.ToString(grid1["unit", i].Value).Contains(toolStripButton10.Text.Trim()))
                     {
                         grid1.Rows[i].Visible = true;
                     }
