@@ -302,7 +302,8 @@ namespace WindowsFormsControlLibrary1.KF
                     if (calendar2.GetDate() == string.Empty)
                     {
                         MessageBox.Show("کاربر گرامی ، لطفا تاریخ را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
+                        calendar2.Focus();
+                        return;
                     }
                     else if (!Class1.IsDateInFPRange(calendar2.GetDate(), fpCode1))
                     {
@@ -679,6 +680,7 @@ namespace WindowsFormsControlLibrary1.KF
                                     // check.
                                     if (grid1["edited", i].Value.ToString() == "1")
                                     {
+                                        d1 = 0;
                                         // d1 feeds the af column of the UPDATE below. Only the
                                         // exact text "محاسبه شود" gives 1; null, empty or any
                                         // other text gives 0.
@@ -820,9 +822,12 @@ namespace WindowsFormsControlLibrary1.KF
                 {
                     // j is the last grid row index the loops reached, shown to help locate the
                     // failing row.
-                    MessageBox.Show(ex.Message + Environment.NewLine + "line : " + j + 1);
+                    MessageBox.Show(ex.Message + Environment.NewLine + "line : " + (j + 1));
                 }
-                dontDoActionWhenSaving = false;
+                finally
+                {
+                    dontDoActionWhenSaving = false;
+                }
             }
             catch (Exception ex)
             {
