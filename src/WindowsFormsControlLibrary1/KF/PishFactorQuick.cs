@@ -340,7 +340,7 @@ namespace WindowsFormsControlLibrary1.KF
         public int getNextVisibleColIndex(int currentColIndex)
         {
             int nextVisibleColIndex = 0;
-            for (int i = currentColIndex; i < grid1.Columns.Count; i++)
+            for (int i = currentColIndex; i < grid1.Columns.Count - 1; i++)
             {
                 // The check is on i + 1, so the column at currentColIndex itself is never the
                 // result.
