@@ -18,6 +18,7 @@ namespace WindowsFormsControlLibrary1.KF
             // whole pass runs again with that price. On the second pass the price equals the
             // minimum rather than being below it, so the continue is not reached again and the
             // loop ends.
+            bool minPriceApplied = false;
             while (true)
             {
                 Public.Class1 class1 = new Public.Class1();
@@ -160,10 +161,9 @@ namespace WindowsFormsControlLibrary1.KF
 
                     }
 
-                    // Value is dereferenced without a null check. A null littleUnitQuantity throws
-                    // here and ends the whole pass in the outer catch. Later steps assume this
-                    // cell is already set.
-                    if (!Class1.IsNumber(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Value.ToString().Replace(",", "")))
+                    // A null littleUnitQuantity is read as empty text here instead of throwing.
+                    // Later steps assume this cell is already set.
+                    if (!Class1.IsNumber(Convert.ToString(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Value).Replace(",", "")))
                     {
                         grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Tag = "0";
                         grid1.Rows[grid1.CurrentCell.RowIndex].Cells["littleUnitQuantity"].Value = "0";
@@ -206,7 +206,7 @@ namespace WindowsFormsControlLibrary1.KF
                     // sood are present and not "0". Example: kharidPrice 1,000 with sood 20 gives
                     // uniqPrice 1,000 × 20 / 100 + 1,000 = 1,200. This overwrites any price the
                     // user typed.
-                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kharidPrice"].Value != null)
+                    if (!minPriceApplied && grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kharidPrice"].Value != null)
                     {
                         if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kharidPrice"].Value.ToString() != string.Empty)
                         {
@@ -424,14 +424,13 @@ namespace WindowsFormsControlLibrary1.KF
                                             long days = Public.Class1.GetLastForooshTime(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value), Public.Class1.GetCurrentDate(), fpCode1);
                                             System.Data.DataTable dtminhistory = new System.Data.DataTable();
                                             long nosepast = 0;
-                                            dtminhistory = SelectWithParameters("select * from ProductsMinForooshPriceHistory where productPK = @kalaPK and fpCode = " + fpCode1.ToString(),
+                                            dtminhistory = SelectWithParameters("select * from ProductsMinForooshPriceHistory where productPK = @kalaPK and fpCode = " + fpCode1.ToString() + " order by [date] desc",
                                                 new SqlParameter("@kalaPK", grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value ?? DBNull.Value));
                                             if(dtminhistory.Rows.Count > 0)
                                             {
-                                                // Only the first history row returned is used, and
-                                                // the query has no ORDER BY. Which date is used
-                                                // therefore depends on the order the server returns
-                                                // rows in.
+                                                // Only the first history row returned is used. The
+                                                // query orders by date, newest first, so this is
+                                                // the latest change.
                                                 nosepast = (Convert.ToDateTime(Public.Class1.GetCurrentDate()) - Convert.ToDateTime(dtminhistory.Rows[0]["date"])).Days;
                                             }
                                             if (nosepast != 0)
@@ -535,6 +534,7 @@ namespace WindowsFormsControlLibrary1.KF
                                         
                                         Selletra.PriceTypes frm = new Selletra.PriceTypes(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag), "MainFormFactor", 1);
                                         frm.ShowDialog();
+                                        frm.Dispose();
                                     }
                                 }
                             }
@@ -589,6 +589,7 @@ namespace WindowsFormsControlLibrary1.KF
                                     Public.PriceList1 frmPrices = new Public.PriceList1(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value), Convert.ToInt64(nameTxt.Tag), "foroosh",
                                         "MainForm", calendar2.GetDate());
                                     frmPrices.ShowDialog();
+                                    frmPrices.Dispose();
 
                                 }
                             }
@@ -793,6 +794,12 @@ namespace WindowsFormsControlLibrary1.KF
                         {
                             grid1.Rows[grid1.CurrentCell.RowIndex].Cells["totalPrice2"].Tag = "0";
                             grid1.Rows[grid1.CurrentCell.RowIndex].Cells["totalPrice2"].Value = "0";
+                        }
+                        string typedTakhfif = Convert.ToString(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["takhfifPrice"].Value).Replace(",", "");
+                        string takhfifKind = Convert.ToString(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["takhfifType"].Value);
+                        if ((takhfifKind == "1" || takhfifKind == "2") && typedTakhfif != string.Empty && Class1.IsNumber(typedTakhfif))
+                        {
+                            grid1.Rows[grid1.CurrentCell.RowIndex].Cells["takhfifPrice"].Tag = typedTakhfif;
                         }
                         if(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["takhfifPrice"].Tag != null)
                         {
@@ -1167,6 +1174,7 @@ namespace WindowsFormsControlLibrary1.KF
                                         grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Tag = grid1.Rows[grid1.CurrentCell.RowIndex].Cells["minForooshPrice"].Value;
 
                                         grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Value = Class1.money(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["uniqPrice"].Tag.ToString());
+                                        minPriceApplied = true;
                                         continue;
                                     }
 
@@ -1186,12 +1194,12 @@ namespace WindowsFormsControlLibrary1.KF
                             
                         }
                     }
-                    // When both cells are filled, this overwrites the totalPrice3 computed above.
-                    // It reads the display Values instead of the Tags and adds them without
-                    // Math.Round.
-                    if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["afPrice"].Value != null && grid1.Rows[grid1.CurrentCell.RowIndex].Cells["totalPrice2"].Value != null)
+                    // When a tax rate is set and totalPrice3 was not edited by hand, totalPrice3 is
+                    // rebuilt from the Tags of totalPrice2 and afPrice and rounded.
+                    if (grid1.Columns[e.ColumnIndex].Name.ToLower() != "totalprice3" && grid1.Rows[grid1.CurrentCell.RowIndex].Cells["afpercent"].Value != null && grid1.Rows[grid1.CurrentCell.RowIndex].Cells["afpercent"].Value.ToString() != "0"
+                        && grid1.Rows[grid1.CurrentCell.RowIndex].Cells["afPrice"].Tag != null && grid1.Rows[grid1.CurrentCell.RowIndex].Cells["totalPrice2"].Tag != null)
                     {
-                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["totalPrice3"].Tag = Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["totalPrice2"].Value) + Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["afPrice"].Value);
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["totalPrice3"].Tag = Math.Round(Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["totalPrice2"].Tag) + Convert.ToDouble(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["afPrice"].Tag));
                         grid1.Rows[grid1.CurrentCell.RowIndex].Cells["totalPrice3"].Value = Class1.money(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["totalPrice3"].Tag.ToString());
                     }
                     // The invoice-level total runs last, so it sees this row's final values. An
