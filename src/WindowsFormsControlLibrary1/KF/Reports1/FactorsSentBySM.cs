@@ -56,8 +56,9 @@ namespace WindowsFormsControlLibrary1.KF.Reports1
                 {
                     progressBar1.Visible = true;
                     progressBar1.Maximum = dt.Rows.Count;
-                    // Adds one empty row per result before filling them by index. The grid is
-                    // never cleared here, so each call appends another full set of rows.
+                    // Clears the grid, then adds one empty row per result before filling them by
+                    // index.
+                    grid1.Rows.Clear();
                     grid1.Rows.Add(dt.Rows.Count);
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
@@ -135,7 +136,7 @@ namespace WindowsFormsControlLibrary1.KF.Reports1
                     // Each row is shown if any of the five visible columns contains the trimmed
                     // text. The match is case-sensitive, and the hidden pk column is never
                     // searched.
-                    if (grid1["sanadCode", i].Value.ToString().Contains(searchBoxTxt.Text.Trim()) || grid1["factorType", i].Value.ToString().Contains(searchBoxTxt.Text.Trim()) || grid1["date", i].Value.ToString().Contains(searchBoxTxt.Text.Trim()) || grid1["ersalDate", i].Value.ToString().Contains(searchBoxTxt.Text.Trim()) || grid1["customer", i].Value.ToString().Contains(searchBoxTxt.Text.Trim()))
+                    if (Convert.ToString(grid1["sanadCode", i].Value).Contains(searchBoxTxt.Text.Trim()) || Convert.ToString(grid1["factorType", i].Value).Contains(searchBoxTxt.Text.Trim()) || Convert.ToString(grid1["date", i].Value).Contains(searchBoxTxt.Text.Trim()) || Convert.ToString(grid1["ersalDate", i].Value).Contains(searchBoxTxt.Text.Trim()) || Convert.ToString(grid1["customer", i].Value).Contains(searchBoxTxt.Text.Trim()))
                     {
                         grid1.Rows[i].Visible = true;
                     }
