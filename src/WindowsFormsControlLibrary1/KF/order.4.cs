@@ -167,6 +167,13 @@ namespace WindowsFormsControlLibrary1.KF
         {
             try
             {
+                // Control keys and letters are not part of a number, so they never reach a price Tag.
+                string colName = grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower();
+                if ((char.IsControl(e.KeyChar) || char.IsLetter(e.KeyChar)) && (colName == "uniqprice" || colName == "hazineh" || colName == "uniqpricearzi" || colName == "arzprice"))
+                {
+                    e.Handled = true;
+                    return;
+                }
 
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "uniqprice")
                 {
@@ -223,6 +230,7 @@ namespace WindowsFormsControlLibrary1.KF
                             // The pressed key is handed to the search as its starting text.
                             Public.ProductSearch1 product = new Public.ProductSearch1(sourceForm, l, e.KeyChar.ToString());
                             product.ShowDialog();
+                            product.Dispose();
                         }
 
 
