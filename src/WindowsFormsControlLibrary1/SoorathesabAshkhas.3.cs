@@ -725,7 +725,7 @@ namespace WindowsFormsControlLibrary1
                     newRow["date"] = secondDate1;
                     newRow["description"] = "مانده از قبل";
                     newRow["uniqPrice"] = 0;
-                    newRow["bedehkar"] = mandeh;
+                    newRow["bedehkar"] = Math.Abs(mandeh);
                     newRow["bestankar"] = 0;
                     newRow["mandeh"] = 0;
                     newRow["source"] = "mandeh";
