@@ -181,9 +181,13 @@ namespace WindowsFormsControlLibrary1
 
         private void toolStripButton9_Click(object sender, EventArgs e)
         {
-            // The statement is first written to report.xls in the startup folder, and then the
-            // email form opens.
-            PrintA4("report", Application.StartupPath + @"\report.xls", "excel");
+            // The statement is first written to report.xls in the startup folder, and the
+            // email form opens only when that file was written.
+            string reportPath = Application.StartupPath + @"\report.xls";
+            try { File.Delete(reportPath); }
+            catch (Exception x) { MessageBox.Show(x.Message); return; }
+            PrintA4("report", reportPath, "excel");
+            if (!File.Exists(reportPath)) return;
             Email.EmailReport r = new Email.EmailReport(true);
             r.Show();
         }
@@ -269,6 +273,7 @@ namespace WindowsFormsControlLibrary1
                 toolStripButton11.Text = "مخفی کردن";
             }
             SetShowMode();
+            TotalBedBes();
         }
 
         private void SetShowMode()
