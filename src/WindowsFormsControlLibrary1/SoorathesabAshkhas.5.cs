@@ -40,6 +40,7 @@ namespace WindowsFormsControlLibrary1
                         CyleNia.KhadamatFactor.factorPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                         CyleNia.KhadamatFactor foroosh = new CyleNia.KhadamatFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
                         foroosh.ShowDialog();
+                        foroosh.Dispose();
                         // Reloads with the same contact, date range and hfName, so the user
                         // returns to the same statement view with any edits made in the dialog.
                         StartGetInfo(contactPK, firstDate, secondDate, hfName);
@@ -60,6 +61,7 @@ namespace WindowsFormsControlLibrary1
                         // This form takes the pk as a string, not an Int64.
                         Hesabdari.SanadHesabdari sanadHesabdari = new Hesabdari.SanadHesabdari(grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString());
                         sanadHesabdari.ShowDialog();
+                        sanadHesabdari.Dispose();
                         StartGetInfo(contactPK, firstDate, secondDate, hfName);
                         gotoCurrentPosition();
                         return;
@@ -81,6 +83,7 @@ namespace WindowsFormsControlLibrary1
                         // line below ShowDialog would open the form without its document.
                         Hesabdari.SHShowHesabToHesab.sanadPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                         showHesabToHesab.ShowDialog();
+                        showHesabToHesab.Dispose();
                         StartGetInfo(contactPK, firstDate, secondDate, hfName);
                         gotoCurrentPosition();
                         return;
@@ -103,11 +106,13 @@ namespace WindowsFormsControlLibrary1
                         {
                             Customization.CylaNo.MainFormFactor foroosh = new Customization.CylaNo.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "foroosh");
                             foroosh.ShowDialog();
+                            foroosh.Dispose();
                         }
                         else
                         {
                             Selletra.MainFormFactor foroosh = new Selletra.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "foroosh");
                             foroosh.ShowDialog();
+                            foroosh.Dispose();
                         }
                         
                         StartGetInfo(contactPK, firstDate, secondDate, hfName);
@@ -129,11 +134,13 @@ namespace WindowsFormsControlLibrary1
                         {
                             Customization.CylaNo.MainFormFactor foroosh = new Customization.CylaNo.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "pishfactorforoosh");
                             foroosh.ShowDialog();
+                            foroosh.Dispose();
                         }
                         else
                         {
                             Selletra.MainFormFactor foroosh = new Selletra.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "pishfactorforoosh");
                             foroosh.ShowDialog();
+                            foroosh.Dispose();
                         }
                         StartGetInfo(contactPK, firstDate, secondDate, hfName);
                         gotoCurrentPosition();
@@ -154,6 +161,7 @@ namespace WindowsFormsControlLibrary1
                         refresh = true;
                         CRM.PishFactorForoosh foroosh = new CRM.PishFactorForoosh(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
                         foroosh.ShowDialog();
+                        foroosh.Dispose();
                         StartGetInfo(contactPK, firstDate, secondDate, hfName);
                         gotoCurrentPosition();
                         return;
@@ -172,6 +180,7 @@ namespace WindowsFormsControlLibrary1
                     refresh = true;
                     Selletra.Orders kharid = new Selletra.Orders(Convert.ToInt64(contactPK), Convert.ToInt64(grid1["exPK", grid1.CurrentCell.RowIndex].Value), Convert.ToString(grid1["exType", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
                     kharid.ShowDialog();
+                    kharid.Dispose();
                     StartGetInfo(contactPK, firstDate, secondDate, hfName);
                     gotoCurrentPosition();
                 }
@@ -188,6 +197,7 @@ namespace WindowsFormsControlLibrary1
                             // construction and ShowDialog.
                             Evbera.EvberaMain.dPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
                             EvberaMain.ShowDialog();
+                            EvberaMain.Dispose();
                             StartGetInfo(contactPK, firstDate, secondDate, hfName);
                             gotoCurrentPosition();
                             return;
@@ -207,11 +217,13 @@ namespace WindowsFormsControlLibrary1
                             {
                                 Customization.CylaNo.MainFormFactor kharid = new Customization.CylaNo.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "kharid");
                                 kharid.ShowDialog();
+                                kharid.Dispose();
                             }
                             else
                             {
                                 Selletra.MainFormFactor kharid = new Selletra.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "kharid");
                                 kharid.ShowDialog();
+                                kharid.Dispose();
                             }
                             StartGetInfo(contactPK, firstDate, secondDate, hfName);
                             gotoCurrentPosition();
@@ -232,11 +244,13 @@ namespace WindowsFormsControlLibrary1
                             {
                                 Customization.CylaNo.MainFormFactor bforoosh = new Customization.CylaNo.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "bforoosh");
                                 bforoosh.ShowDialog();
+                                bforoosh.Dispose();
                             }
                             else
                             {
                                 Selletra.MainFormFactor bforoosh = new Selletra.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "bforoosh");
                                 bforoosh.ShowDialog();
+                                bforoosh.Dispose();
                             }
                             StartGetInfo(contactPK, firstDate, secondDate, hfName);
                             gotoCurrentPosition();
@@ -257,6 +271,7 @@ namespace WindowsFormsControlLibrary1
                             refresh = true;
                             Selletra.MainFormFactor bforoosh = new Selletra.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "bkhadamatcarfix");
                             bforoosh.ShowDialog();
+                            bforoosh.Dispose();
                             StartGetInfo(contactPK, firstDate, secondDate, hfName);
                             gotoCurrentPosition();
                             return;
@@ -276,11 +291,13 @@ namespace WindowsFormsControlLibrary1
                             {
                                 Customization.CylaNo.MainFormFactor bkharid = new Customization.CylaNo.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "bkharid");
                                 bkharid.ShowDialog();
+                                bkharid.Dispose();
                             }
                             else
                             {
                                 Selletra.MainFormFactor bkharid = new Selletra.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "bkharid");
                                 bkharid.ShowDialog();
+                                bkharid.Dispose();
                             }
                             StartGetInfo(contactPK, firstDate, secondDate, hfName);
                             gotoCurrentPosition();
@@ -301,11 +318,13 @@ namespace WindowsFormsControlLibrary1
                             {
                                 Customization.CylaNo.MainFormFactor pamani = new Customization.CylaNo.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "pamani");
                                 pamani.ShowDialog();
+                                pamani.Dispose();
                             }
                             else
                             {
                                 Selletra.MainFormFactor pamani = new Selletra.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "pamani");
                                 pamani.ShowDialog();
+                                pamani.Dispose();
                             }
                             StartGetInfo(contactPK, firstDate, secondDate, hfName);
                             gotoCurrentPosition();
@@ -326,11 +345,13 @@ namespace WindowsFormsControlLibrary1
                             {
                                 Customization.CylaNo.MainFormFactor damani = new Customization.CylaNo.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "damani");
                                 damani.ShowDialog();
+                                damani.Dispose();
                             }
                             else
                             {
                                 Selletra.MainFormFactor damani = new Selletra.MainFormFactor(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value), "damani");
                                 damani.ShowDialog();
+                                damani.Dispose();
                             }
                             StartGetInfo(contactPK, firstDate, secondDate, hfName);
                             gotoCurrentPosition();
@@ -349,6 +370,7 @@ namespace WindowsFormsControlLibrary1
                             refresh = true;
                             Khazaneh.Daryaft daryaft = new Khazaneh.Daryaft(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
                             daryaft.ShowDialog();
+                            daryaft.Dispose();
                             StartGetInfo(contactPK, firstDate, secondDate, hfName);
                             gotoCurrentPosition();
                             return;
@@ -366,6 +388,7 @@ namespace WindowsFormsControlLibrary1
                             refresh = true;
                             Khazaneh.Pardakht pardakht = new Khazaneh.Pardakht(Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value));
                             pardakht.ShowDialog();
+                            pardakht.Dispose();
                             StartGetInfo(contactPK, firstDate, secondDate, hfName);
                             gotoCurrentPosition();
                             return;
@@ -421,6 +444,7 @@ namespace WindowsFormsControlLibrary1
                 Khazaneh.Daryaft.customerPK = Convert.ToInt64(contactPK);
                 Khazaneh.Daryaft.customerName = c.GetCustomerName(Convert.ToInt64(contactPK), Public.PublicVars.publicConString);
                 daryaft1.ShowDialog();
+                daryaft1.Dispose();
                 GetInfo();
             }
             else
@@ -445,6 +469,7 @@ namespace WindowsFormsControlLibrary1
                 Khazaneh.Pardakht.customerPK = Convert.ToInt64(contactPK);
                 Khazaneh.Pardakht.customerName = c.GetCustomerName(Convert.ToInt64(contactPK), Public.PublicVars.publicConString);
                 pardakht1.ShowDialog();
+                pardakht1.Dispose();
                 GetInfo();
             }
             else
@@ -468,6 +493,7 @@ namespace WindowsFormsControlLibrary1
                 Selletra.MainFormFactor kharidfacrot1 = new Selletra.MainFormFactor("kharid", "advance");
                 Selletra.MainFormFactor.customerPK = Convert.ToInt64(contactPK);
                 kharidfacrot1.ShowDialog();
+                kharidfacrot1.Dispose();
                 GetInfo();
             }
             else
@@ -487,6 +513,7 @@ namespace WindowsFormsControlLibrary1
                 Selletra.MainFormFactor kharidfacrot1 = new Selletra.MainFormFactor("foroosh", "advance");
                 Selletra.MainFormFactor.customerPK = Convert.ToInt64(contactPK);
                 kharidfacrot1.ShowDialog();
+                kharidfacrot1.Dispose();
                 GetInfo();
             }
             else
@@ -506,6 +533,7 @@ namespace WindowsFormsControlLibrary1
                 Selletra.MainFormFactor kharidfacrot1 = new Selletra.MainFormFactor("bkharid", "advance");
                 Selletra.MainFormFactor.customerPK = Convert.ToInt64(contactPK);
                 kharidfacrot1.ShowDialog();
+                kharidfacrot1.Dispose();
                 GetInfo();
             }
             else
@@ -525,6 +553,7 @@ namespace WindowsFormsControlLibrary1
                 Selletra.MainFormFactor kharidfacrot1 = new Selletra.MainFormFactor("bforoosh", "advance");
                 Selletra.MainFormFactor.customerPK = Convert.ToInt64(contactPK);
                 kharidfacrot1.ShowDialog();
+                kharidfacrot1.Dispose();
                 GetInfo();
             }
             else
