@@ -35,6 +35,7 @@ namespace WindowsFormsControlLibrary1
                             if (grid1.Rows[i].Cells["pk"].Value.ToString() == selected[j].ToString())
                             {
                                 selected.RemoveAt(j);
+                                selected1.RemoveAt(j);
                             }
                         }
                     }
@@ -181,9 +182,9 @@ namespace WindowsFormsControlLibrary1
                             {
                                 q += 1;
                             }
-                            while (!grid1.Rows[grid1.CurrentCell.RowIndex + q].Visible);
+                            while (grid1.CurrentCell.RowIndex + q < grid1.Rows.Count && !grid1.Rows[grid1.CurrentCell.RowIndex + q].Visible);
 
-                            if (grid1.Rows.Count - 1 == grid1.CurrentCell.RowIndex)
+                            if (grid1.CurrentCell.RowIndex + q >= grid1.Rows.Count)
                             {
                                 grid1.CurrentCell = grid1.Rows[grid1.CurrentCell.RowIndex].Cells[2];
                             }
@@ -404,12 +405,14 @@ namespace WindowsFormsControlLibrary1
         }
 
         /// <summary>
-        /// Ticks every row and stores a record for each. sanadPK1 is not set here.
+        /// Ticks every row and stores a record for each row not already ticked. sanadPK1 is not set here.
         /// </summary>
         private void همهراتیکبزنToolStripMenuItem_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < grid1.Rows.Count; i++)
             {
+                if (Convert.ToBoolean(grid1.Rows[i].Cells["tik"].Value) == true)
+                    continue;
                 grid1.Rows[i].Cells["tik"].Value = true;
                 Public.DBManagement.MainDB.ContactActionHistoryTiks.Reset();
                 Public.DBManagement.MainDB.ContactActionHistoryTiks.ContactActionHistoryTiks_customerPK = Convert.ToInt64(contactPK);
@@ -417,8 +420,11 @@ namespace WindowsFormsControlLibrary1
                 Public.DBManagement.MainDB.ContactActionHistoryTiks.ContactActionHistoryTiks_sanadPK = Convert.ToInt64(grid1.Rows[i].Cells["pk"].Value);
                 Public.DBManagement.MainDB.ContactActionHistoryTiks.ContactActionHistoryTiks_source = grid1.Rows[i].Cells["source"].Value.ToString();
                 Public.DBManagement.MainDB.ContactActionHistoryTiks.Insert(Public.PublicVars.publicConString);
+                selected.Add(grid1.Rows[i].Cells["pk"].Value);
+                selected1.Add(grid1.Rows[i].Cells["pk1"].Value);
                 grid1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
             }
+            CalcSelectedItems();
         }
 
         /// <summary>
