@@ -39,6 +39,7 @@ namespace WindowsFormsControlLibrary1
     private Label label2;
     private RadTreeView treeView1;
     private RadDropDownList radDropDownList2;
+    private Font treeFont;
 
     public UsersHesabdariAccess() => this.InitializeComponent();
 
@@ -361,8 +362,8 @@ namespace WindowsFormsControlLibrary1
       // columns are null, so every level can appear on its own.
       string SelectCommand = "select Tafsili1Related.pk as tr1PK,Tafsili2Related.pk as tr2PK,Tafsili3Related.pk as tr3PK,Tafsili4Related.pk as tr4PK,tafsili4.pk as tafsili4PK,tafsili4.Code as tafsili4Code,tafsili4.Name as tafsili4Name,tafsili3.pk as tafsili3PK,tafsili3.code as tafsili3Code,tafsili3.name as tafsili3Name,tafsili2.pk as tafsili2PK,tafsili2.code as tafsili2Code,tafsili2.name as tafsili2Name,tafsili1.pk as tafsili1PK,tafsili1.Code as tafsili1Code,tafsili1.name as tafsili1Name,moeen.pk as moeenPK,moeen.code as moeenCode,moeen.name as moeenName,kol.pk as kolPK,kol.code as kolCode,kol.name as kolName from kol left join moeen on moeen.kolPK = kol.pk left join Tafsili1Related on Tafsili1Related.moeenPK = moeen.pk left join tafsili1 on tafsili1.pk = Tafsili1Related.tafsili1PK left join Tafsili2Related on Tafsili2Related.tafsili1PK = tafsili1.pk left join tafsili2 on tafsili2.pk = Tafsili2Related.tafsili2PK left join Tafsili3Related on Tafsili3Related.tafsili2PK =tafsili2.pk left join tafsili3 on Tafsili3Related.tafsili3PK = tafsili3.pk left join Tafsili4Related on Tafsili4Related.tafsili3PK = tafsili3.PK left join tafsili4 on tafsili4.pk = Tafsili4Related.tafsili4PK where kol.fpCode = " + PublicVars.fpCode.ToString();
       // The ORDER BY is what makes the tree building below work: rows of the same parent must be
-      // next to each other, because a new node is only added when a pk differs from the one on the
-      // previous row. Both sort orders keep every parent's columns ahead of its children's.
+      // next to each other, because a new node is only added when its pk, or one above it, differs
+      // from the previous row's. Both sort orders keep every parent's columns ahead of its children's.
       if (this.radioButton4.Checked)
         SelectCommand += " order by kol.code,kol.name,moeenCode,moeen.name,tafsili1.code,tafsili1.name,tafsili2.code,tafsili2.name,tafsili3.code,tafsili3.name,tafsili4.code,tafsili4.name";
       if (this.radioButton3.Checked)
@@ -381,8 +382,10 @@ namespace WindowsFormsControlLibrary1
       int num4 = 0;
       int num5 = 0;
       int num6 = 0;
-      // One font instance is shared by every node this refresh creates.
-      Font font = new Font("b traffic", 10f, FontStyle.Bold);
+      // One font instance is shared by every node the tree creates, across refreshes.
+      if (this.treeFont == null)
+        this.treeFont = new Font("b traffic", 10f, FontStyle.Bold);
+      Font font = this.treeFont;
       for (int n = 0; n < dataTable.Rows.Count; ++n)
       {
         if (dataTable.Rows[n]["kolPK"] != DBNull.Value)
@@ -482,7 +485,7 @@ namespace WindowsFormsControlLibrary1
             {
               if (n != 0)
               {
-                if (dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString())
+                if (dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString())
                 {
                   // Same rule one level down: the index restarts when the subsidiary changed, or
                   // when the previous row had no first detail level.
@@ -521,11 +524,11 @@ namespace WindowsFormsControlLibrary1
               {
                 if (n != 0)
                 {
-                  if (dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString())
+                  if (dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString() || dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString())
                   {
-                    // The second detail index restarts when the first detail changed, or when the
-                    // previous row had none at this level.
-                    num4 = !(dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili2PK"] != DBNull.Value ? num4 + 1 : 0) : 0;
+                    // The second detail index restarts when the first detail or the subsidiary
+                    // above it changed, or when the previous row had none at this level.
+                    num4 = !(dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili2PK"] != DBNull.Value ? num4 + 1 : 0) : 0;
                     // Any exception while adding at this depth is swallowed, so a row that cannot
                     // be placed is left out of the tree without stopping the build.
                     try
@@ -574,11 +577,11 @@ namespace WindowsFormsControlLibrary1
                 {
                   if (n != 0)
                   {
-                    if (dataTable.Rows[n]["tafsili3PK"].ToString() != dataTable.Rows[n - 1]["tafsili3PK"].ToString())
+                    if (dataTable.Rows[n]["tafsili3PK"].ToString() != dataTable.Rows[n - 1]["tafsili3PK"].ToString() || dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString() || dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString())
                     {
-                      // The third detail index restarts when the second detail changed, or when
+                      // The third detail index restarts when any level above it changed, or when
                       // the previous row had none at this level.
-                      num5 = !(dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili3PK"] != DBNull.Value ? num5 + 1 : 0) : 0;
+                      num5 = !(dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString() || dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili3PK"] != DBNull.Value ? num5 + 1 : 0) : 0;
                       try
                       {
                         num6 = 0;
@@ -623,11 +626,11 @@ namespace WindowsFormsControlLibrary1
                   {
                     if (n != 0)
                     {
-                      if (dataTable.Rows[n]["tafsili4PK"].ToString() != dataTable.Rows[n - 1]["tafsili4PK"].ToString())
+                      if (dataTable.Rows[n]["tafsili4PK"].ToString() != dataTable.Rows[n - 1]["tafsili4PK"].ToString() || dataTable.Rows[n]["tafsili3PK"].ToString() != dataTable.Rows[n - 1]["tafsili3PK"].ToString() || dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString() || dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString())
                       {
-                        // The fourth detail index follows the same rule against the third detail
-                        // level.
-                        num6 = !(dataTable.Rows[n]["tafsili3PK"].ToString() != dataTable.Rows[n - 1]["tafsili3PK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili4PK"] != DBNull.Value ? num6 + 1 : 0) : 0;
+                        // The fourth detail index follows the same rule against the levels above
+                        // it.
+                        num6 = !(dataTable.Rows[n]["tafsili3PK"].ToString() != dataTable.Rows[n - 1]["tafsili3PK"].ToString() || dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString() || dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili4PK"] != DBNull.Value ? num6 + 1 : 0) : 0;
                         try
                         {
                           // This depth has no existence check. If the index path does not exist,
@@ -1248,6 +1251,8 @@ namespace WindowsFormsControlLibrary1
     {
       if (disposing && this.components != null)
         this.components.Dispose();
+      if (disposing && this.treeFont != null)
+        this.treeFont.Dispose();
       base.Dispose(disposing);
     }
 
