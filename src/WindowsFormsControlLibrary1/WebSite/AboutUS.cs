@@ -41,7 +41,10 @@ namespace WindowsFormsControlLibrary1.WebSite
         private void buttonX13_Click(object sender, EventArgs e)
         {
             ColorDialog dialog = new ColorDialog();
-            dialog.ShowDialog();
+            if (dialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             this.textBox12.BackColor = dialog.Color;
             // Drops the alpha byte and pads to six hex digits, so pure red becomes "FF0000" and
             // dark blue 0x000080 becomes "000080".
@@ -57,7 +60,7 @@ namespace WindowsFormsControlLibrary1.WebSite
                 {
                     // This update has no WHERE clause, so it writes every row of setting. Single
                     // quotes are doubled so the text stays inside the SQL string literals.
-                    MainAction.PublicIUDWithConString("update setting set aboutusShortDescription = '" + this.textBox1.Text.Trim().Replace("'", "''") + "',aboutUSLongDescription = '" + this.textBox2.Text.Trim().Replace("'", "''") + "'", conStringWeb);
+                    MainAction.PublicIUDWithConString("update setting set aboutusShortDescription = '" + this.textBox1.Text.Trim().Replace("'", "''") + "',aboutUSLongDescription = '" + this.textBox2.Text.Trim().Replace("'", "''") + "',aboutUSShortDescriptionTextColor = '" + this.textBox12.Text.Trim().Replace("'", "''") + "'", conStringWeb);
                 }
                 else
                 {
@@ -333,8 +336,14 @@ namespace WindowsFormsControlLibrary1.WebSite
                     // Parses the stored text as base 16, so "FF0000" gives 0x00FF0000. Its alpha
                     // is zero, which is why the next line rebuilds the colour from R, G and B as
                     // opaque.
-                    Color color = Color.FromArgb(Convert.ToInt32(table.Rows[0]["aboutUSShortDescriptionTextColor"].ToString(), 0x10));
-                    this.textBox12.BackColor = Color.FromArgb(color.R, color.G, color.B);
+                    try
+                    {
+                        Color color = Color.FromArgb(Convert.ToInt32(table.Rows[0]["aboutUSShortDescriptionTextColor"].ToString(), 0x10));
+                        this.textBox12.BackColor = Color.FromArgb(color.R, color.G, color.B);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
         }
