@@ -555,6 +555,7 @@ namespace Khazaneh
                         Reports.khazaneh.ChequeHistory.chequesPK = chequesPK;
                         Reports.khazaneh.ChequeHistory.chequesNumber = chequesNumber;
                         f.ShowDialog();
+                        f.Dispose();
                     }
                 }
                 else
@@ -590,6 +591,7 @@ namespace Khazaneh
                         Reports.khazaneh.ChequeHistory.chequesPK = chequesPK;
                         Reports.khazaneh.ChequeHistory.chequesNumber = chequesNumber;
                         f.ShowDialog();
+                        f.Dispose();
                     }
                 }
                 else
