@@ -52,6 +52,7 @@ namespace Khazaneh
                     Reports.khazaneh.ChequeHistory.chequesPK = selectedRow;
                     Reports.khazaneh.ChequeHistory.chequesNumber = nums;
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else
                 {
