@@ -186,6 +186,7 @@ namespace Khazaneh
             Reports.khazaneh.ChequeHistory.chequesPK = arrayList;
             Reports.khazaneh.ChequeHistory.chequesNumber = arrayList2;
             chequeHistory.ShowDialog();
+            chequeHistory.Dispose();
         }
 
         /// <summary>
