@@ -151,6 +151,7 @@ namespace Khazaneh
             Reports.khazaneh.ChequeHistory.chequesPK = arrayList1;
             Reports.khazaneh.ChequeHistory.chequesNumber = arrayList2;
             chequeHistory.ShowDialog();
+            chequeHistory.Dispose();
         }
 
         /// <summary>
