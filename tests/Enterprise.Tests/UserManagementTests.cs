@@ -184,6 +184,28 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_edit_of_the_general_and_subsidiary_accounts_ticked_for_a_group_is_granted_to_its_user()
+        {
+            Public.ParamSql.Execute("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'نادر', N'امینی', 'nader', @p0, '1', 0, 1, 7)", new Security.HashPassword().GetHash("1"));
+            Execute("insert into userGroups (fpCode, name) values (1, N'حسابداری')");
+            long groupPK = Key("select max(pk) from userGroups");
+            Execute("insert into UsersToGroups (fpCode, groupPK, userPK) values (1, " + groupPK + ", " + Key("select pk from users where UserName = 'nader'") + ")");
+            LogIn("admin", Password("admin"));
+            Press("buttonItem106", new Dictionary<Type, Action<Form>>
+            {
+                [typeof(UserManagement.DefineAccesses)] = accesses =>
+                {
+                    GroupList(accesses).SelectedValue = groupPK;
+                    // «ویرایش» under «حساب های کل و معین» of the inserts, edits and deletes.
+                    Node(Find<RadTreeView>(accesses, "radTreeView2").Nodes, "codingKolMoeen").Nodes.Cast<RadTreeNode>().Single(n => n.Text == "ویرایش").Checked = true;
+                    Find<DevComponents.DotNetBar.ButtonX>(accesses, "buttonX2").PerformClick();
+                },
+            });
+            LogIn("nader", "1");
+            Assert.True(Public.Class1.HasAccessIUD("codingKolMoeenEdit"));
+        }
+
+        [Fact]
         public void A_group_made_in_the_users_screen_and_granted_a_screen_lets_its_new_user_open_that_screen_and_no_other()
         {
             LogIn("admin", Password("admin"));
