@@ -271,6 +271,33 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_administrator_saving_a_users_password_twice_changes_that_users_only()
+        {
+            Execute("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'سعید', N'مرادی', 'saeed', '1', 's1', 0, 1, 8)");
+            LogIn("admin", Password("admin"));
+            string admin = Password("admin");
+            var stored = new List<string>();
+            Press("buttonItem55", new Dictionary<Type, Action<Form>>
+            {
+                [typeof(UserManagement.ChangePassword)] = screen =>
+                {
+                    var grid = Find<DataGridView>(screen, "grid2");
+                    Hand.Click(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == "مرادی سعید").Index, "name");
+                    foreach (string password in new[] { "4321", "8765" })
+                    {
+                        Find<TextBox>(screen, "textBox4").Text = password;
+                        Find<TextBox>(screen, "textBox5").Text = password;
+                        Find<DevComponents.DotNetBar.ButtonX>(screen, "buttonX1").PerformClick();
+                        stored.Add(Password("saeed"));
+                    }
+                },
+            });
+            Assert.Equal(new[] { "4321", "8765" }, stored);
+            Assert.Equal(admin, Password("admin"));
+            Assert.Equal(2, messages.Count);
+        }
+
+        [Fact]
         public void A_password_changes_only_when_the_old_one_matches()
         {
             LogIn("admin", Password("admin"));
