@@ -186,14 +186,6 @@ namespace Selletra
                         case Keys.Return:
                             try
                             {
-                                int visibleCols = 0;
-                                for (int i = 0; i < grid1.Columns.Count; i++)
-                                {
-                                    if (grid1.Columns[i].Visible)
-                                    {
-                                        visibleCols++;
-                                    }
-                                }
                                 int nextVisibleCol = getNextVisibleColIndex(grid1.CurrentCell.ColumnIndex);
                                 // getNextVisibleColIndex returns 0 when no visible column follows,
                                 // so 0 means the row is finished and Enter moves to column 0 of
@@ -203,14 +195,6 @@ namespace Selletra
                                     grid1.CurrentCell = grid1[nextVisibleCol, grid1.CurrentCell.RowIndex + 1];
                                 else
                                     grid1.CurrentCell = grid1[nextVisibleCol, grid1.CurrentCell.RowIndex];
-
-                                // A second wrap rule based on the count of visible columns. With 5
-                                // visible columns, landing on column index 6 sends the cursor to
-                                // column 0 of the next row.
-                                if (grid1.CurrentCell.ColumnIndex == visibleCols + 1)
-                                {
-                                    grid1.CurrentCell = grid1[0, grid1.CurrentCell.RowIndex + 1];
-                                }
                             }
                             catch
                             {
@@ -308,7 +292,7 @@ namespace Selletra
 
                 // The last grid row is left out; it is taken to be the grid's empty new-row. A
                 // null Value in any copied cell throws, and the outer catch then ends the print
-                // silently.
+                // with a message.
                 for (int i = 0; i < grid1.Rows.Count - 1; i++)
                 {
                     DataRow row = dt.NewRow();
@@ -352,11 +336,12 @@ namespace Selletra
                 sti["name"] = nTextBox4.Text.Trim();
 
                 // false means print without showing the print dialog. Any failure anywhere in this
-                // method is swallowed: nothing prints and no message appears.
+                // method stops the print and its message is shown.
                 stiV.Report.Print(false);
             }
-            catch
+            catch (Exception es)
             {
+                MessageBox.Show(es.Message);
             }
         }
 
