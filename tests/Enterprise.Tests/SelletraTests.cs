@@ -619,6 +619,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Changing_only_the_date_of_a_voucher_that_keeps_its_time_apart_leaves_its_time()
+        {
+            long customer = Start();
+            MainAction.PublicIUD("insert into shHeader (type, fpCode, code, date, time) values (57, 1, 5, '1405/02/01', '10:20:30')");
+            long voucher = Count("select max(pk) from shHeader");
+            MainAction.PublicIUD("insert into shBody (headerPK, type, fpCode, bedehkar, bestankar) values (" + voucher + ", 1, 1, 700, 0), (" + voucher + ", 2, 1, 0, 700)");
+
+            List<string> shown = null;
+            InStatement(customer, voucher, "hesabtohesab", (statement, rows) => Driving<Selletra.ChangeFactorDateTime>(form => shown = Answering(DialogResult.Yes, () =>
+            {
+                Hand.Find<WindowsFormsControlLibrary1.Calendar>(form, "calendar2").SetDate("1405/03/15");
+                Hand.Press(form, "buttonX1");
+            }), () => Hand.Press(statement, "تغییرتاریخیاساعتسندToolStripMenuItem")));
+
+            DataTable header = MainAction.PublicSelect("select date, time from shHeader where pk = " + voucher);
+            Assert.True(header.Rows[0]["date"].ToString() == "1405/03/15", string.Join(" | ", shown));
+            Assert.Equal("10:20:30", header.Rows[0]["time"].ToString());
+        }
+
+        [Fact]
         public void The_lists_of_invoices_by_customer_and_by_product_show_the_customer_s_and_the_product_s_invoices()
         {
             long customer = Start(7711, 7712);
