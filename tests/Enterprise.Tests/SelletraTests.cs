@@ -881,6 +881,41 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_line_typed_into_a_reopened_purchase_request_and_deleted_before_saving_leaves_the_request_savable()
+        {
+            MainAction.PublicIUD("delete from DKHeader");
+            MainAction.PublicIUD("delete from DKBody");
+            Product(7603, "انبردست");
+            Product(7604, "آچار");
+
+            List<string> shown = null;
+            Driving<Selletra.DarkhastKharid>(form =>
+            {
+                var grid = Hand.Find<DataGridView>(form, "grid1");
+                Answering(DialogResult.OK, () =>
+                {
+                    Hand.Press(form, "toolStripButton1");
+                    Hand.Type(grid, 0, "code", "7603");
+                    Hand.Type(grid, 0, "product", Convert.ToString(grid["product", 0].Value));
+                    Hand.Type(grid, 0, "littleUnitQuantity", "2");
+                    Hand.Type(grid, 0, "estelam", "تلفنی");
+                    Hand.Press(form, "toolStripButton2");
+                });
+                string number = Convert.ToString(MainAction.PublicSelect("select code from DKHeader").Rows[0][0]);
+                Answering(DialogResult.OK, () => Pick<Selletra.DarkhastKharidList>(form, "code", number, () => Hand.Press(form, "buttonX1")));
+                // «حذف سطر» on a line typed after the request was opened, then «ثبت».
+                Hand.Type(grid, 1, "code", "7604");
+                grid.CurrentCell = grid["code", 1];
+                Answering(DialogResult.Yes, () => Hand.Press(form, "toolStripButton5"));
+                shown = Answering(DialogResult.OK, () => Hand.Press(form, "toolStripButton2"));
+                Answering(DialogResult.Yes, form.Close);
+            }, () => Hand.Press(main, "buttonItem111"));
+
+            Assert.Equal(new[] { "MessageBoxForm: آیا فاکتور چاپ شود", "MessageBoxForm: عملیات با موفقیت انجام شد" }, shown);
+            Assert.Equal(1, Count("select count(*) from DKBody"));
+        }
+
+        [Fact]
         public void A_quick_pro_forma_of_two_products_picked_from_the_list_and_a_second_one_after_it_are_stored_with_their_totals()
         {
             long customer = Start(7701, 7702);
