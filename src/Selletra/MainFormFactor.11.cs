@@ -205,7 +205,7 @@ namespace Selletra
                             return;
                         }
 
-                        if(grid1["uniqPrice", i].Tag == null || Convert.ToDouble(grid1["uniqPrice", i].Tag) == 0){
+                        if(grid1["uniqPrice", i].Tag == null || grid1["uniqPrice", i].Tag.ToString() == string.Empty || Convert.ToDouble(grid1["uniqPrice", i].Tag) == 0){
                             MessageBox.Show(" مبلغ واحد در خط شماره  " + no.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             grid1.Rows[i].Cells["uniqPrice"].Selected = true;
                             checkDataStatus = false;
@@ -1533,11 +1533,11 @@ namespace Selletra
                     toolStripButton10.Text = toolStripButton10.Text.Replace('ی', 'ي');
                     toolStripButton10.Select(toolStripButton10.Text.Length, 1);
                 }
-                // The last grid row is never hidden or shown here. Any other row with a null in
-                // one of the four cells throws, since Value.ToString() is called directly.
+                // The last grid row is never hidden or shown here. A null in one of the four
+                // cells of any other row is read as empty text.
                 for (int i = 0; i < grid1.Rows.Count - 1; i++)
                 {
-                    if (grid1["product", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) || grid1["depo", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) || grid1["serial", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) || grid1["unit", i].Value.ToString().Contains(toolStripButton10.Text.Trim()))
+                    if (Convert.ToString(grid1["product", i].Value).Contains(toolStripButton10.Text.Trim()) || Convert.ToString(grid1["depo", i].Value).Contains(toolStripButton10.Text.Trim()) || Convert.ToString(grid1["serial", i].Value).Contains(toolStripButton10.Text.Trim()) || Convert.ToString(grid1["unit", i].Value).Contains(toolStripButton10.Text.Trim()))
                     {
                         grid1.Rows[i].Visible = true;
                     }
@@ -2535,7 +2535,16 @@ namespace Selletra
                         // The Tag collects the raw keys typed so far, and the Value shows them
                         // money-formatted. EndEdit commits after every key, so the text box never
                         // holds the number being built.
-                        grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag?.ToString() + e.KeyChar.ToString();
+                        string typed = grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag?.ToString() ?? string.Empty;
+                        if (e.KeyChar == 8)
+                        {
+                            if (typed.Length > 0) typed = typed.Substring(0, typed.Length - 1);
+                        }
+                        else if (char.IsDigit(e.KeyChar))
+                        {
+                            typed += e.KeyChar.ToString();
+                        }
+                        grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = typed;
 
                         grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value = Class1.money(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
 
