@@ -116,5 +116,29 @@ namespace Enterprise.Tests
             DataRow line = Select("select uniqPrice, totalPrice1, totalPrice3 from factorBody").Rows.Cast<DataRow>().Single();
             Assert.True(new[] { 15000.0, 30000.0, 30000.0 }.SequenceEqual(line.ItemArray.Select(Convert.ToDouble)), string.Join(" | ", shown));
         }
+
+        [Fact]
+        public void A_price_corrected_with_Backspace_in_the_invoice_s_price_cell_is_stored_as_corrected()
+        {
+            var form = NewInvoice(Start(7202));
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            Hand.Type(grid, 0, "product", "7202");
+            Hand.Type(grid, 0, "depo", "1");
+            Hand.Type(grid, 0, "littleUnitQuantity", "2");
+            grid.CurrentCell = grid["uniqPrice", 0];
+            foreach (char digit in "15000")
+            {
+                Hand.Key(grid, (Keys)digit);
+                Hand.Write(grid.EditingControl, digit.ToString());
+            }
+            // The cell opened again with a double click, and its last digit taken back with Backspace.
+            Hand.Click(grid, 0, "uniqPrice", 2);
+            Hand.Key(grid.EditingControl, Keys.Back);
+            Hand.Write(grid.EditingControl, "\b");
+            Hand.Press(form, "toolStripButton2");
+
+            DataRow[] lines = Select("select uniqPrice, totalPrice1, totalPrice3 from factorBody").Rows.Cast<DataRow>().ToArray();
+            Assert.True(lines.Length == 1 && new[] { 1500.0, 3000.0, 3000.0 }.SequenceEqual(lines[0].ItemArray.Select(Convert.ToDouble)), string.Join(" | ", shown));
+        }
     }
 }
