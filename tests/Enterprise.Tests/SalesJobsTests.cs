@@ -140,5 +140,13 @@ namespace Enterprise.Tests
             DataRow[] lines = Select("select uniqPrice, totalPrice1, totalPrice3 from factorBody").Rows.Cast<DataRow>().ToArray();
             Assert.True(lines.Length == 1 && new[] { 1500.0, 3000.0, 3000.0 }.SequenceEqual(lines[0].ItemArray.Select(Convert.ToDouble)), string.Join(" | ", shown));
         }
+
+        [Fact]
+        public void A_letter_typed_into_the_line_filter_of_a_new_invoice_hides_its_empty_line()
+        {
+            var grid = Hand.Find<DataGridView>(NewInvoice(Start(7203)), "grid1");
+            Hand.Write(Hand.Find<ToolStripTextBox>(grid.FindForm(), "toolStripButton10").TextBox, "ک");
+            Assert.False(grid.Rows[0].Visible);
+        }
     }
 }
