@@ -98,11 +98,11 @@ namespace Customization.CylaNo
                     toolStripButton10.Text = toolStripButton10.Text.Replace('ی', 'ي');
                     toolStripButton10.Select(toolStripButton10.Text.Length, 1);
                 }
-                // The last grid row is never hidden or shown here. Any other row with a null in
-                // one of the four cells throws, since Value.ToString() is called directly.
+                // The last grid row is never hidden or shown here. A null in one of the four
+                // cells of any other row is read as empty text.
                 for (int i = 0; i < grid1.Rows.Count - 1; i++)
                 {
-                    if (grid1["product", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) || grid1["depo", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) || grid1["serial", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) || grid1["unit", i].Value.ToString().Contains(toolStripButton10.Text.Trim()))
+                    if (Convert.ToString(grid1["product", i].Value).Contains(toolStripButton10.Text.Trim()) || Convert.ToString(grid1["depo", i].Value).Contains(toolStripButton10.Text.Trim()) || Convert.ToString(grid1["serial", i].Value).Contains(toolStripButton10.Text.Trim()) || Convert.ToString(grid1["unit", i].Value).Contains(toolStripButton10.Text.Trim()))
                     {
                         grid1.Rows[i].Visible = true;
                     }
