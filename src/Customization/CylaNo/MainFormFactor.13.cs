@@ -115,7 +115,16 @@ namespace Customization.CylaNo
             {
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "uniqprice")
                 {
-                    grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag?.ToString() + e.KeyChar.ToString();
+                    string typed = grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag?.ToString() ?? string.Empty;
+                    if (e.KeyChar == 8)
+                    {
+                        if (typed.Length > 0) typed = typed.Substring(0, typed.Length - 1);
+                    }
+                    else if (char.IsDigit(e.KeyChar))
+                    {
+                        typed += e.KeyChar.ToString();
+                    }
+                    grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = typed;
                     grid1["uniqPrice", grid1.CurrentCell.RowIndex].Value = Public.Class1.money(grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString());
                     grid1.EndEdit();
                 }
