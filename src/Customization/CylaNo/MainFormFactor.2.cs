@@ -310,7 +310,7 @@ namespace Customization.CylaNo
                             {
                                 desMablagh += "\n" + places[n];
                             }
-                            rw["description"] = grid1["description", i].Value.ToString() + desMablagh;
+                            rw["description"] = Convert.ToString(grid1["description", i].Value) + desMablagh;
                             System.Data.DataTable dt1 = new System.Data.DataTable();
                             dt1 = Public.DBManagement.MainAction.PublicSelect("select name from depo where pk = " + Convert.ToInt64(grid1["anbarPK", i].Value).ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                             // A depo pk with no matching row throws here, and the whole slip is
@@ -417,7 +417,7 @@ namespace Customization.CylaNo
                                 rw["name"] = (dt.Rows[0]["name"] + "\n" + grid1["serial", i].Value.ToString()).Trim();
                             }
                             rw["quantity"] = Convert.ToDouble(grid1["quan", i].Value);
-                            rw["description"] = grid1["description", i].Value.ToString();
+                            rw["description"] = Convert.ToString(grid1["description", i].Value);
                             System.Data.DataTable dt1 = new System.Data.DataTable();
                             dt1 = Public.DBManagement.MainAction.PublicSelect("select name from depo where pk = " + Convert.ToInt64(grid1["anbarPK", i].Value).ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                             rw["depo"] = dt1.Rows[0]["name"].ToString();
