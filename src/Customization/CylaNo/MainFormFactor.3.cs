@@ -270,13 +270,16 @@ namespace Customization.CylaNo {
         /// that row's product Tag. The unit shown is the littleUnit of the product's scale, looked
         /// up within the current fpCode. An empty Tag leaves the row untouched. A non-numeric Tag,
         /// no current cell or no matching product throws, and the exception is ignored, so the unit
-        /// cells keep their old values.
+        /// cells are left empty.
         /// </summary>
         private void GetUnit() {
             try {
                 DataTable tmpTbl = new DataTable();
                 if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag != null) {
                     if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag.ToString() != string.Empty) {
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Value = "";
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["unit"].Tag = null;
+                        grid1.Rows[grid1.CurrentCell.RowIndex].Cells["vahedPK"].Value = null;
                         long productCode = Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["product"].Tag.ToString());
                         tmpTbl = MainAction.PublicSelect("select products.scale,products.fpCode,productsScale.pk,productsScale.littleUnit,productsUnits.name as unitName ,productsUnits.pk as unitCode from products inner join productsScale on products.scale = productsScale.pk inner join productsUnits on productsScale.littleUnit = productsUnits.pk where products.code = " + productCode.ToString() + " and products.fpCode = " + Public.PublicVars.fpCode.ToString());
                         // Rows[0] assumes the join found the product. When it found none, the
@@ -303,6 +306,9 @@ namespace Customization.CylaNo {
                 DataTable tmpTbl = new DataTable();
                 if (grid1.Rows[row].Cells["product"].Tag != null) {
                     if (grid1.Rows[row].Cells["product"].Tag.ToString() != string.Empty) {
+                        grid1.Rows[row].Cells["unit"].Value = "";
+                        grid1.Rows[row].Cells["unit"].Tag = null;
+                        grid1.Rows[row].Cells["vahedPK"].Value = null;
                         long productCode = Convert.ToInt64(grid1.Rows[row].Cells["product"].Tag.ToString());
                         tmpTbl = MainAction.PublicSelect("select products.scale,products.fpCode,productsScale.pk,productsScale.littleUnit,productsUnits.name as unitName ,productsUnits.pk as unitCode from products inner join productsScale on products.scale = productsScale.pk inner join productsUnits on productsScale.littleUnit = productsUnits.pk where products.code = " + productCode.ToString() + " and products.fpCode = " + Public.PublicVars.fpCode.ToString());
                         grid1.Rows[row].Cells["unit"].Value = tmpTbl.Rows[0]["unitName"].ToString();
