@@ -427,14 +427,9 @@ namespace Selletra
                 }
                 catch { }
 
-            // On the discount column, F5 calls combo1ExShow twice, the second time after setting
-            // wichFocus.
+            // On the discount column, F5 calls combo1ExShow once, after setting wichFocus.
             if (e.KeyCode == Keys.F5)
             {
-                if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "takhfifprice")
-                {
-                    combo1ExShow();
-                }
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "product")
                 {
                     wichFocus = "product";
