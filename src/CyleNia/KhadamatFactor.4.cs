@@ -138,6 +138,7 @@ namespace CyleNia
                                 }
                                 Selletra.VisitorsList frm = new Selletra.VisitorsList(visitorsTbl, "KhadamatFactor");
                                 frm.ShowDialog();
+                                frm.Dispose();
 
                                 // The ids table is passed to the dialog and disposed once the
                                 // modal dialog closes.
