@@ -486,7 +486,7 @@ namespace Selletra
             // The last row is left out of the filter, as it is left out of the save.
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {
-                if (grid1["product", i].Value.ToString().Contains(toolStripButton10.Text.Trim()) || grid1["unit", i].Value.ToString().Contains(toolStripButton10.Text.Trim()))
+                if (Convert.ToString(grid1["product", i].Value).Contains(toolStripButton10.Text.Trim()) || Convert.ToString(grid1["unit", i].Value).Contains(toolStripButton10.Text.Trim()))
                 {
                     grid1.Rows[i].Visible = true;
                 }
