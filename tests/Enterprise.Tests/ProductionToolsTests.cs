@@ -168,7 +168,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>Orders the tables on the formula that five tables take 4 screws and 10 nuts for, from the menu, with 50 screws and 100 nuts in stock.</summary>
-        private void Order(string quantity)
+        private void Order(string quantity, Action<Tolid.TolidDastoor> beforeSaving = null)
         {
             // Five tables take 4 screws and 10 nuts (as the formula screen stores them); 50 screws and 100 nuts were received.
             Sql("insert into tolidFormuleHeader (pk, code, name, productPK, depoPK, quantity, fpCode, active, date) values (31, 1, N'میز ساده', 19, 22, 5, 1, 1, '1405/01/05 10:00:00')");
@@ -186,6 +186,7 @@ namespace Enterprise.Tests
                 formulas.Focus();
                 formulas.CurrentCell = formulas[0, 0];
                 Hand.Key(formulas, Keys.Return);
+                beforeSaving?.Invoke(order);
                 Hand.Press(order, "toolStripButton8");
             });
         }
@@ -211,6 +212,19 @@ namespace Enterprise.Tests
             Assert.Equal("1|19|22|10|5|31", Rows("select code, productPK, depoPK, quantity, formuleQuantity, formulePK from tolidDastoorHeader"));
             Assert.Equal("17|21|8|1;18|21|20|1", Rows("select productPK, depoPK, quantity, accepted from tolidDastoorBody order by productPK"));
             Assert.Equal(new double[] { 42, 80, 10 }, new[] { Reports.Cardex.Cardex.CardexQuick(21, 17, "1300/01/01", "1405/12/29", 1), Reports.Cardex.Cardex.CardexQuick(21, 18, "1300/01/01", "1405/12/29", 1), Reports.Cardex.Cardex.CardexQuick(22, 19, "1300/01/01", "1405/12/29", 1) });
+        }
+
+        [Fact]
+        public void A_production_order_costs_one_table_at_the_materials_of_one_table()
+        {
+            // Ten screws were bought at 100 and ten nuts at 30: one table takes 0.8 screws and 2 nuts, 140; ten tables 1,400.
+            Sql("insert into contacts (pk, fpCode, haname, haFamily, type, code) values (63, 1, N'علی', N'رضایی', 'customer', 603)");
+            Sql("insert into factorHeader (pk, factorType, code, active, date, time, customerPK, fpCode) values (42, 'kharid', 2, 1, '1405/01/09', '10:00:00', 63, 1)");
+            Sql("insert into factorBody (headerCode, productPK, depoPK, depo2PK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3, fpCode, recordType) values (42, 17, 21, 0, 10, 100, 1000, 1000, 1000, 1, 'factor'), (42, 18, 21, 0, 10, 30, 300, 300, 300, 1, 'factor')");
+            string[] cost = null;
+            Order("10", order => cost = new[] { Hand.Find<Label>(order, "label7").Text, Hand.Find<Label>(order, "label8").Text });
+
+            Assert.Equal(new[] { "140", "1,400" }, cost);
         }
 
         [Fact]
