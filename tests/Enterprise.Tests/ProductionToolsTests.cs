@@ -167,6 +167,31 @@ namespace Enterprise.Tests
             Assert.Equal("17|21|915|0|4|4;18|21|915|1|0|10", Rows("select productPK, depoPK, unitPK, bigUnitQuantity, littleUnitQuantity, quan from tolidFormuleBody order by pk"));
         }
 
+        [Fact]
+        public void A_substitute_moved_down_twice_is_saved_as_the_last_choice()
+        {
+            // The screws of the formula may be replaced by nuts, then washers, then nails.
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (20, 200, N'واشر', 1, 916, 1), (24, 240, N'میخ', 1, 916, 1)");
+            Sql("insert into tolidFormuleHeader (pk, code, name, productPK, depoPK, quantity, fpCode, active, date) values (31, 1, N'میز ساده', 19, 22, 5, 1, 1, '1405/01/05 10:00:00')");
+            Sql("insert into tolidFormuleBody (pk, productPK, depoPK, quan, littleUnitQuantity, unitPK, unitType, unitName, headerPK, fpCode) values (32, 17, 21, 4, 4, 915, N'واحد2', N'کارتن-عدد', 31, 1)");
+            Sql("insert into tolidFormuleReplace (bodyPK, productPK, depoPK, quan, littleUnitQuantity, unitPK, unitType, unitName, priority, fpCode) values (32, 18, 21, 4, 4, 915, N'واحد2', N'کارتن-عدد', 1, 1), (32, 20, 21, 4, 4, 915, N'واحد2', N'کارتن-عدد', 2, 1), (32, 24, 21, 4, 4, 915, N'واحد2', N'کارتن-عدد', 3, 1)");
+            hand = Picking<Tolid.FormuleList>("کد", () => "1");
+            InScreen<Tolid.TolidFormule>("buttonItem163", formula =>
+            {
+                Hand.Press(formula, "toolStripButton10");
+                Hand.Activate(formula);
+                Hand.Click(Hand.Find<DataGridView>(formula, "grid1"), 0, "product");
+                var substitutes = Hand.Find<DataGridView>(formula, "grid2");
+                substitutes.CurrentCell = substitutes["product2", 0];
+                Hand.Press(formula, "toolStripButton9");
+                Hand.Press(formula, "toolStripButton9");
+                Hand.Press(formula, "toolStripButton8");
+            });
+
+            Assert.Equal(new[] { "عملیات با موفقیت انجام شد" }, shown);
+            Assert.Equal("20|1;24|2;18|3", Rows("select productPK, priority from tolidFormuleReplace order by priority, productPK"));
+        }
+
         /// <summary>Orders the tables on the formula that five tables take 4 screws and 10 nuts for, from the menu, with 50 screws and 100 nuts in stock.</summary>
         private void Order(string quantity, Action<Tolid.TolidDastoor> beforeSaving = null)
         {
