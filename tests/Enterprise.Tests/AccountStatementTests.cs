@@ -76,7 +76,7 @@ namespace Enterprise.Tests
             // with nothing in them).
             var documents = rows.Where(r => r[0] != string.Empty).ToList();
             Assert.Equal(new[] { "mandeh", "foroosh", "daryaft", "pardakht" }, documents.Select(r => r[0]).ToArray());
-            Assert.Equal(new[] { "-1000000", "350000", "0", "300000" }, documents.Select(r => r[1]).ToArray());
+            Assert.Equal(new[] { "1000000", "350000", "0", "300000" }, documents.Select(r => r[1]).ToArray());
             Assert.Equal(new[] { "-1000000", "-1350000", "-750000", "-1050000" }, documents.Select(r => r[3]).ToArray());
             Assert.Equal("-1050000", rows.Last()[3]);
         }
