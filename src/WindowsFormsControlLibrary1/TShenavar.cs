@@ -451,6 +451,7 @@ namespace WindowsFormsControlLibrary1
             grid1.EndEdit();
             ShenavarElements F = new ShenavarElements(GetData());
             F.ShowDialog();
+            F.Dispose();
         }
     }
 }
