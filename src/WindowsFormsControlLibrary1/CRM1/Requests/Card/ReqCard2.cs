@@ -44,7 +44,8 @@ namespace WindowsFormsControlLibrary1.CRM1.Requests.Card
 
         public void GetInfo()
         {
-            panel1.Controls.Clear();
+            while (panel1.Controls.Count > 0)
+                panel1.Controls[0].Dispose();
             DataTable dt = ParamSql.Select(CRMRequestManagement1.RequestQuery + " and CRMTasksShenavar.userPK = @p1 and CRMTasksShenavar.startDateTime >= @p2 and CRMTasksShenavar.startDateTime <= @p3 order by CRMTasksShenavar.fori desc, CRMTasksShenavar.startDateTime",
                 PublicVars.fpCode, userPK1, date1, date2);
             foreach (DataRow r in dt.Rows)
