@@ -84,37 +84,61 @@ namespace Enterprise.Tests
         [Fact]
         public void Ticking_every_row_where_one_is_ticked_stores_one_tick_a_row_and_totals_them_all()
         {
-            MainAction.PublicIUD("insert into contacts (fpCode, haName, haFamily, code) values (1, N'علی', N'کریمی', 9502)");
+            long contact = TwoSalesTheFirstTicked(9502);
+            int rows = 0;
+            string debit = null;
+            OnStatement(contact, (statement, account) =>
+            {
+                Hand.Press(account, "همهراتیکبزنToolStripMenuItem");
+                rows = Hand.Find<DataGridView>(statement, "grid1").Rows.Count;
+                debit = Hand.Find<Label>(account, "label10").Tag?.ToString();
+            });
+
+            Assert.Equal(rows, Convert.ToInt32(MainAction.PublicSelect("select count(*) from contactActionHistoryTiks where customerPK = " + contact).Rows[0][0]));
+            Assert.Equal("1000000", debit);
+        }
+
+        [Fact]
+        public void Hiding_the_ticked_rows_totals_the_rows_left()
+        {
+            long contact = TwoSalesTheFirstTicked(9503);
+            string debit = null;
+            OnStatement(contact, (statement, account) =>
+            {
+                Hand.Press(account, "toolStripButton11");
+                debit = Hand.Find<Label>(account, "totalBedLBL").Tag?.ToString();
+            });
+
+            Assert.Equal("300000", debit);
+        }
+
+        /// <summary>A person with sales of 700,000 and 300,000 in the range, the first ticked earlier.</summary>
+        private static long TwoSalesTheFirstTicked(int code)
+        {
+            MainAction.PublicIUD("insert into contacts (fpCode, haName, haFamily, code) values (1, N'علی', N'کریمی', " + code + ")");
             long contact = Convert.ToInt64(MainAction.PublicSelect("select max(pk) from contacts").Rows[0][0]);
-            MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, 9602, N'کالا')");
+            MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, " + code + ", N'کالا')");
             long product = Convert.ToInt64(MainAction.PublicSelect("select max(pk) from products").Rows[0][0]);
-            // Two sales in the range, the first of them ticked earlier.
             MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time, takhfifTypeAll, takhfifPriceAll, afPrice) values" +
                 " ('foroosh', 1, " + contact + ", 11, '1403/02/05 09:00:00', '09:00:00', 0, 0, 0), ('foroosh', 1, " + contact + ", 12, '1403/02/12 09:00:00', '09:00:00', 0, 0, 0)");
             DataRowsOf("select pk, code from factorHeader where customerPK = " + contact).ForEach(h =>
                 MainAction.PublicIUD("insert into factorBody (headerCode, fpCode, productPK, quantity, totalPrice3) values (" + h[0] + ", 1, " + product + ", 1, " + (h[1].ToString() == "11" ? 700000 : 300000) + ")"));
             MainAction.PublicIUD("insert into contactActionHistoryTiks (fpCode, customerPK, sanadPK, source, sanadPK1) select 1, customerPK, pk, 'foroosh', 0 from factorHeader where code = 11 and customerPK = " + contact);
+            return contact;
+        }
 
+        /// <summary>Opens the person's statement over 1403/02 and works in it; no message box may show.</summary>
+        private void OnStatement(long contact, Action<Reports.ContactActionHistory, Control> hand)
+        {
             Hand.Press(main, "buttonItem74");
             var screen = Application.OpenForms.OfType<Reports.SoorathesabeAshkhas>().Single();
             var people = Hand.Find<DataGridView>(screen, "grid1");
             Hand.Click(people, people.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["pk"].Value.ToString() == contact.ToString()).Index, "name");
             Hand.Date(Hand.Find<Control>(screen, "calendar1"), "1403/02/01");
             Hand.Date(Hand.Find<Control>(screen, "calendar2"), "1403/02/31");
-            int rows = 0;
-            string debit = null;
             Hand.Shown.Clear();
-            Hand.Driving<Reports.ContactActionHistory>(statement =>
-            {
-                var account = Hand.Find<Control>(statement, "soorathesabAshkhas1");
-                Hand.Press(account, "همهراتیکبزنToolStripMenuItem");
-                rows = Hand.Find<DataGridView>(statement, "grid1").Rows.Count;
-                debit = Hand.Find<Label>(account, "label10").Tag?.ToString();
-            }, () => Hand.Press(screen, "buttonX1"));
-
+            Hand.Driving<Reports.ContactActionHistory>(statement => hand(statement, Hand.Find<Control>(statement, "soorathesabAshkhas1")), () => Hand.Press(screen, "buttonX1"));
             Assert.Empty(Hand.Shown);
-            Assert.Equal(rows, Convert.ToInt32(MainAction.PublicSelect("select count(*) from contactActionHistoryTiks where customerPK = " + contact).Rows[0][0]));
-            Assert.Equal("1000000", debit);
         }
 
         private static List<object[]> DataRowsOf(string query)
