@@ -40,6 +40,7 @@ namespace WindowsFormsControlLibrary1.KF.Reports1
 
     public void StartGetInfo(string calcSource , string startDate, string endDate, string headerText)
     {
+      this.actionEnded = false;
       this.textBox2.Text = string.Empty;
       calcSource1 = calcSource;
       startDate1 = startDate;
@@ -276,11 +277,10 @@ namespace WindowsFormsControlLibrary1.KF.Reports1
 
           dt = ma2.PublicSelectThread("select * from bank1  where fpCode = " + Public.PublicVars.fpCode + " " + accessPart1 + " order by name", Public.PublicVars.publicConString);
 
-          // With no banks, result is left as it was before, and actionEnded is still set below, so
-          // the tile can show a stale or empty figure.
+          // With no banks, result is set to zero before actionEnded is set below.
           if (dt.Rows.Count < 1)
           {
-
+            result = Public.Class1.money("0");
           }
           else
           {
@@ -318,7 +318,7 @@ namespace WindowsFormsControlLibrary1.KF.Reports1
 
           if (dt.Rows.Count < 1)
           {
-
+            result = Public.Class1.money("0");
           }
           else
           {
@@ -484,8 +484,8 @@ namespace WindowsFormsControlLibrary1.KF.Reports1
     /// </summary>
     private void timer1_Tick(object sender, System.EventArgs e)
     {
-      // actionEnded is never reset to false, so after the first finished run a later StartGetInfo
-      // shows the old result on the next tick until the new thread overwrites it.
+      // StartGetInfo resets actionEnded to false, so a later run shows its result only once the
+      // new thread has finished.
       if (this.actionEnded == true)
       {
         this.textBox2.Text = result;
