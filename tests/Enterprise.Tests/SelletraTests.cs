@@ -743,6 +743,7 @@ namespace Enterprise.Tests
             long orderPK = 0;
             int listed = 0;
             string reloaded = null;
+            bool found = false;
             InStatement(contactPK, earlier, "order", (statement, rows) => Driving<Selletra.Orders>(orders =>
             {
                 var order = Hand.Find<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
@@ -768,6 +769,9 @@ namespace Enterprise.Tests
                 Answering(DialogResult.OK, () => Hand.Press(order, "toolStripButton1"));
                 Answering(DialogResult.OK, () => Pick<Selletra.OrdersList>(orders, "pk", orderPK.ToString(), () => Hand.Press(order, "toolStripButton3"), list => listed = list.Rows.Count));
                 reloaded = Convert.ToString(grid["littleUnitQuantity", 0].Value);
+                // The search box keeps the lines that name the text typed.
+                Hand.Write(Hand.Find<ToolStripTextBox>(order, "searchBox").TextBox, "لامپ");
+                found = grid.Rows[0].Visible;
                 Answering(DialogResult.OK, () => Hand.Press(order, "فاکتورفروشToolStripMenuItem"));
                 orders.Close();
             }, () => Hand.Key(rows, Keys.Return)));
@@ -780,6 +784,7 @@ namespace Enterprise.Tests
             Assert.Equal(10000.0, Convert.ToDouble(body.Rows[0]["totalPrice3"]));
             Assert.Equal(2, listed);
             Assert.Equal("4", reloaded);
+            Assert.True(found);
 
             DataTable invoice = MainAction.PublicSelect("select h.customerPK, b.depoPK, b.recordType, b.quantity, b.totalPrice3 from factorHeader h join factorBody b on b.headerCode = h.pk where h.factorType = 'foroosh'");
             Assert.Equal(1, invoice.Rows.Count);
