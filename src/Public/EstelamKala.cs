@@ -205,13 +205,12 @@ namespace Public
 
         /// <summary>
         /// Returns the index of the next visible column after currentColIndex, or 0 if none is
-        /// found. The loop reads i + 1, so when no later column is visible the last pass reads past
-        /// the end and throws; callers here catch that.
+        /// found.
         /// </summary>
         public int getNextVisibleColIndex(int currentColIndex)
         {
             int returnColIndex = 0;
-            for (int i = currentColIndex; i < grid1.Columns.Count; i++)
+            for (int i = currentColIndex; i < grid1.Columns.Count - 1; i++)
             {
                 if (grid1.Columns[i + 1].Visible)
                 {
