@@ -930,7 +930,7 @@ namespace Selletra
                                                         long Zaman = Public.Class1.GetLastForooshTime(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Public.Class1.GetCurrentDate(), fpCode1);
                                                         System.Data.DataTable dtz = new System.Data.DataTable();
                                                         long rooz = 0;
-                                                        dtz = Public.DBManagement.MainAction.PublicSelect(@"select date from ProductsMinForooshPriceHistory where productPK = " + SqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + fpCode1);
+                                                        dtz = Public.DBManagement.MainAction.PublicSelect(@"select date from ProductsMinForooshPriceHistory where productPK = " + SqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + fpCode1 + " order by [date] desc");
                                                         if (dtz.Rows.Count > 0)
                                                         {
                                                             rooz = (Convert.ToDateTime(Public.Class1.GetCurrentDate()) - Convert.ToDateTime(dtz.Rows[0]["date"])).Days;
