@@ -595,7 +595,7 @@ namespace WindowsFormsControlLibrary1.KF
                                                 long lastSaleTime = Public.Class1.GetLastForooshTime(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Public.Class1.GetCurrentDate(), fpCode1);
                                                 DataTable dtChangePriceTime = new DataTable();
                                                 long chTimeDays = 0;
-                                                dtChangePriceTime = MainAction.PublicSelect("select * from ProductsMinForooshPriceHistory where productPK = " + grid1["kalaPK", grid1.CurrentCell.RowIndex].Value + " and fpCode = " + fpCode1);
+                                                dtChangePriceTime = MainAction.PublicSelect("select * from ProductsMinForooshPriceHistory where productPK = " + grid1["kalaPK", grid1.CurrentCell.RowIndex].Value + " and fpCode = " + fpCode1 + " order by [date] desc");
                                                 if (dtChangePriceTime.Rows.Count > 0)
 
                                                 {
