@@ -1212,7 +1212,7 @@ namespace CyleNia
 
                                             DataTable dt12 = new DataTable();
                                             long daysBetwwen = 0;
-                                            dt12 = SelectWithParameters("select * from ProductsMinForooshPriceHistory where productPK = @productPK and fpCode = @fpCode",
+                                            dt12 = SelectWithParameters("select * from ProductsMinForooshPriceHistory where productPK = @productPK and fpCode = @fpCode order by [date] desc",
                                                 QueryParameter("@productPK", grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), QueryParameter("@fpCode", Public.PublicVars.fpCode));
                                             if (dt12.Rows.Count > 0)
                                             {
