@@ -955,6 +955,8 @@ namespace Enterprise.Tests
                 }
                 shown = Answering(DialogResult.OK, () =>
                 {
+                    // Down in the list of pro formas, still empty, loads none.
+                    Hand.Key(Hand.Find<DataGridView>(quick, "grid2"), Keys.Down);
                     Customer();
                     Line("7701", "2", "15000");
                     // "درج سطر": the next product goes into an empty line above.
