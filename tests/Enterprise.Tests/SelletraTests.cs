@@ -983,6 +983,50 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_fixed_discount_changed_on_a_saved_quick_pro_forma_is_stored_with_the_totals_it_gives()
+        {
+            long customer = Start(7701);
+            List<string> shown = null;
+            Driving<CRM.PishFactorForoosh>(form =>
+            {
+                var quick = Hand.Find<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
+                var grid = Hand.Find<DataGridView>(quick, "grid1");
+                Answering(DialogResult.OK, () =>
+                {
+                    Hand.Write(Hand.Find<TextBox>(quick, "nameTxt"), "مینا");
+                    var customers = Hand.Find<DataGridView>(quick, "grid4");
+                    customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk4"].Value) == customer).Cells["name4"];
+                    Hand.Key(customers, Keys.Return);
+                    grid.Focus();
+                    grid.CurrentCell = grid["product", 0];
+                    grid.BeginEdit(true);
+                    Hand.Write(grid.EditingControl, "7701");
+                    KeyUp(grid.EditingControl, Keys.D1);
+                    Hand.Key(grid.EditingControl, Keys.Down);
+                    Hand.Find<DataGridView>(quick, "grid3").CurrentCell = Hand.Find<DataGridView>(quick, "grid3")["name3", 0];
+                    Hand.Key(Hand.Find<DataGridView>(quick, "grid3"), Keys.Return);
+                    Hand.Type(grid, 0, "littleUnitQuantity", "2");
+                    Hand.Type(grid, 0, "uniqPrice", "15000");
+                    Hand.Press(quick, "toolStripButton2");
+                });
+                // Its line with a fixed discount of 1,000 (as the invoice screen gives one), which is then made 2,000.
+                MainAction.PublicIUD("update factorBody set takhfifType = 1, takhfifPrice = 1000, totalPrice2 = 29000, totalPrice3 = 29000");
+                var invoices = Hand.Find<DataGridView>(quick, "grid2");
+                Hand.Click(invoices, 0, "code2");
+                Hand.Type(grid, 0, "takhfifPrice", "2000");
+                shown = Answering(DialogResult.OK, () => Driving<GetPassword>(password =>
+                {
+                    Hand.Write(Hand.Find<TextBox>(password, "textBox1"), "admin");
+                    Hand.Press(password, "buttonOK");
+                }, () => Hand.Press(quick, "toolStripButton2")));
+                Answering(DialogResult.Yes, form.Close);
+            }, () => Hand.Press(main, "buttonItem125"));
+
+            Assert.Equal(new[] { "MessageBoxForm: عملیات با موفقیت انجام شد" }, shown);
+            Assert.Equal("2000 28000 28000", string.Join(" ", MainAction.PublicSelect("select takhfifPrice, totalPrice2, totalPrice3 from factorBody").Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble)));
+        }
+
+        [Fact]
         public void A_quick_pro_forma_sent_for_follow_up_with_an_apostrophe_in_its_text_opens_a_request_with_that_text()
         {
             long customer = Start(7711);
