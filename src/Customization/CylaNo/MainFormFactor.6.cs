@@ -1225,6 +1225,12 @@ namespace Customization.CylaNo
                             grid1["totalPrice2", grid1.CurrentCell.RowIndex].Tag = "0";
                             grid1["totalPrice2", grid1.CurrentCell.RowIndex].Value = "0";
                         }
+                        string typedTakhfif = Convert.ToString(grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Value).Replace(",", "");
+                        string takhfifKind = Convert.ToString(grid1["takhfifType", grid1.CurrentCell.RowIndex].Value);
+                        if ((takhfifKind == "1" || takhfifKind == "2") && typedTakhfif != string.Empty && Public.Class1.IsNumber(typedTakhfif))
+                        {
+                            grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Tag = typedTakhfif;
+                        }
                         // A null discount Tag means no discount was entered. The Tag is set to "0"
                         // and totalPrice2 copies totalPrice1, display included.
                         if (grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Tag != null)
