@@ -973,6 +973,12 @@ namespace CyleNia
                         grid1["totalPrice2", grid1.CurrentCell.RowIndex].Tag = "0";
                         grid1["totalPrice2", grid1.CurrentCell.RowIndex].Value = "0";
                     }
+                    string typedTakhfif = Convert.ToString(grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Value).Replace(",", "");
+                    string takhfifKind = Convert.ToString(grid1["takhfifType", grid1.CurrentCell.RowIndex].Value);
+                    if ((takhfifKind == "1" || takhfifKind == "2") && typedTakhfif != string.Empty && Public.Class1.IsNumber(typedTakhfif))
+                    {
+                        grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Tag = typedTakhfif;
+                    }
 
                     // A discount Tag of null or "0" means no discount, so totalPrice2 mirrors
                     // totalPrice1.
