@@ -246,7 +246,7 @@ namespace Enterprise.Tests
                     }, () => Hand.Press(form, date[0]));
                 Hand.Press(form, "showButton");
                 List<Control> boxes = Hand.Find<FlowLayoutPanel>(form, "panel1").Controls.Cast<Control>().ToList();
-                // Each figure is worked out on a thread of its own; sums over no row (returns, no bank) stay blank.
+                // Each figure is worked out on a thread of its own; sums over no row (returns) stay blank, no bank shows 0.
                 for (int wait = 0; wait < 300 && shown.Count < 9; wait++)
                 {
                     System.Threading.Thread.Sleep(50);
