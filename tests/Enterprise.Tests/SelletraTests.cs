@@ -920,6 +920,35 @@ namespace Enterprise.Tests
             Assert.Equal(1, Count("select count(*) from DKBody"));
         }
 
+        /// <summary>The customer's name typed on the quick pro forma, and Enter on the customer among those it lists.</summary>
+        private static void QuickProFormaCustomer(Control quick, long customer)
+        {
+            Hand.Write(Hand.Find<TextBox>(quick, "nameTxt"), "مینا");
+            var customers = Hand.Find<DataGridView>(quick, "grid4");
+            customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk4"].Value) == customer).Cells["name4"];
+            Hand.Key(customers, Keys.Return);
+        }
+
+        /// <summary>
+        /// Part of the product's name typed in the line's product cell; Down takes the focus to the products it lists, and
+        /// Enter there picks the product; then the quantity and price.
+        /// </summary>
+        private static void QuickProFormaLine(Control quick, string code, string quantity, string price)
+        {
+            var grid = Hand.Find<DataGridView>(quick, "grid1");
+            grid.Focus();
+            grid.CurrentCell = grid["product", 0];
+            grid.BeginEdit(true);
+            Hand.Write(grid.EditingControl, code);
+            KeyUp(grid.EditingControl, Keys.D1);
+            Hand.Key(grid.EditingControl, Keys.Down);
+            var products = Hand.Find<DataGridView>(quick, "grid3");
+            products.CurrentCell = products["name3", 0];
+            Hand.Key(products, Keys.Return);
+            Hand.Type(grid, 0, "littleUnitQuantity", quantity);
+            Hand.Type(grid, 0, "uniqPrice", price);
+        }
+
         [Fact]
         public void A_quick_pro_forma_of_two_products_picked_from_the_list_and_a_second_one_after_it_are_stored_with_their_totals()
         {
@@ -928,44 +957,19 @@ namespace Enterprise.Tests
             Driving<CRM.PishFactorForoosh>(form =>
             {
                 var quick = Hand.Find<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
-                var grid = Hand.Find<DataGridView>(quick, "grid1");
-                // The customer's name typed, and Enter on the customer among those it lists.
-                void Customer()
-                {
-                    Hand.Write(Hand.Find<TextBox>(quick, "nameTxt"), "مینا");
-                    var customers = Hand.Find<DataGridView>(quick, "grid4");
-                    customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk4"].Value) == customer).Cells["name4"];
-                    Hand.Key(customers, Keys.Return);
-                }
-                // Part of the product's name typed in the line's product cell; Down takes the focus to the products it
-                // lists, and Enter there picks the product; then the quantity and price.
-                void Line(string code, string quantity, string price)
-                {
-                    grid.Focus();
-                    grid.CurrentCell = grid["product", 0];
-                    grid.BeginEdit(true);
-                    Hand.Write(grid.EditingControl, code);
-                    KeyUp(grid.EditingControl, Keys.D1);
-                    Hand.Key(grid.EditingControl, Keys.Down);
-                    var products = Hand.Find<DataGridView>(quick, "grid3");
-                    products.CurrentCell = products["name3", 0];
-                    Hand.Key(products, Keys.Return);
-                    Hand.Type(grid, 0, "littleUnitQuantity", quantity);
-                    Hand.Type(grid, 0, "uniqPrice", price);
-                }
                 shown = Answering(DialogResult.OK, () =>
                 {
                     // Down in the list of pro formas, still empty, loads none.
                     Hand.Key(Hand.Find<DataGridView>(quick, "grid2"), Keys.Down);
-                    Customer();
-                    Line("7701", "2", "15000");
+                    QuickProFormaCustomer(quick, customer);
+                    QuickProFormaLine(quick, "7701", "2", "15000");
                     // "درج سطر": the next product goes into an empty line above.
                     Hand.Press(quick, "toolStripButton34");
-                    Line("7702", "3", "4000");
+                    QuickProFormaLine(quick, "7702", "3", "4000");
                     Hand.Press(quick, "toolStripButton2");
                     // The second is typed on the screen that the first one's save left open.
-                    Customer();
-                    Line("7702", "5", "4000");
+                    QuickProFormaCustomer(quick, customer);
+                    QuickProFormaLine(quick, "7702", "5", "4000");
                     Hand.Press(quick, "toolStripButton2");
                 });
                 Answering(DialogResult.Yes, form.Close);
@@ -993,20 +997,8 @@ namespace Enterprise.Tests
                 var grid = Hand.Find<DataGridView>(quick, "grid1");
                 Answering(DialogResult.OK, () =>
                 {
-                    Hand.Write(Hand.Find<TextBox>(quick, "nameTxt"), "مینا");
-                    var customers = Hand.Find<DataGridView>(quick, "grid4");
-                    customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk4"].Value) == customer).Cells["name4"];
-                    Hand.Key(customers, Keys.Return);
-                    grid.Focus();
-                    grid.CurrentCell = grid["product", 0];
-                    grid.BeginEdit(true);
-                    Hand.Write(grid.EditingControl, "7701");
-                    KeyUp(grid.EditingControl, Keys.D1);
-                    Hand.Key(grid.EditingControl, Keys.Down);
-                    Hand.Find<DataGridView>(quick, "grid3").CurrentCell = Hand.Find<DataGridView>(quick, "grid3")["name3", 0];
-                    Hand.Key(Hand.Find<DataGridView>(quick, "grid3"), Keys.Return);
-                    Hand.Type(grid, 0, "littleUnitQuantity", "2");
-                    Hand.Type(grid, 0, "uniqPrice", "15000");
+                    QuickProFormaCustomer(quick, customer);
+                    QuickProFormaLine(quick, "7701", "2", "15000");
                     Hand.Press(quick, "toolStripButton2");
                 });
                 // Its line with a fixed discount of 1,000 (as the invoice screen gives one), which is then made 2,000.
@@ -1036,24 +1028,10 @@ namespace Enterprise.Tests
             Driving<CRM.PishFactorForoosh>(form =>
             {
                 var quick = Hand.Find<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
-                var grid = Hand.Find<DataGridView>(quick, "grid1");
                 Answering(DialogResult.OK, () =>
                 {
-                    Hand.Write(Hand.Find<TextBox>(quick, "nameTxt"), "مینا");
-                    var customers = Hand.Find<DataGridView>(quick, "grid4");
-                    customers.CurrentCell = customers.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["pk4"].Value) == customer).Cells["name4"];
-                    Hand.Key(customers, Keys.Return);
-                    grid.Focus();
-                    grid.CurrentCell = grid["product", 0];
-                    grid.BeginEdit(true);
-                    Hand.Write(grid.EditingControl, "7711");
-                    KeyUp(grid.EditingControl, Keys.D1);
-                    Hand.Key(grid.EditingControl, Keys.Down);
-                    var products = Hand.Find<DataGridView>(quick, "grid3");
-                    products.CurrentCell = products["name3", 0];
-                    Hand.Key(products, Keys.Return);
-                    Hand.Type(grid, 0, "littleUnitQuantity", "2");
-                    Hand.Type(grid, 0, "uniqPrice", "15000");
+                    QuickProFormaCustomer(quick, customer);
+                    QuickProFormaLine(quick, "7711", "2", "15000");
                     // "ارسال برای پیگیری" ticked, and the follow-up's text typed over the one it offers.
                     Hand.Find<CheckBox>(quick, "label31").Checked = true;
                     var text = Hand.Find<TextBox>(quick, "textBox2");
