@@ -45,7 +45,7 @@ namespace MainForm
             {
                 try
                 {
-                    Form1 myForm = new Form1();
+                    SessionInfo myForm = new SessionInfo();
                     myForm.ShowDialog();
                 }
                 catch (Exception es)

@@ -6,9 +6,9 @@ using Public;
 namespace MainForm
 {
     /// <summary>Ctrl+I in the main window: the information of this session (user, fiscal period, database, connection, date).</summary>
-    public class Form1 : Form
+    public class SessionInfo : Form
     {
-        public Form1()
+        public SessionInfo()
         {
             this.Text = "اطلاعات";
             this.RightToLeft = RightToLeft.Yes;
