@@ -111,7 +111,7 @@ namespace Public
                 grid1.CurrentRow.Cells["factorType"].Value.ToString());
         }
 
-        /// <summary>Opens the invoice, or hands it to the screen named by source (FactorsList.2.cs).</summary>
+        /// <summary>Opens the invoice, or hands it to the screen named by source (FactorsList.OpenFactor.cs).</summary>
         partial void OpenFactor(long pk, long code, string type);
 
         private void grid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
