@@ -57,7 +57,7 @@ namespace Public
             GetInfo();
         }
 
-        /// <summary>Opens CodesSelect (SpecialCodes.2.cs).</summary>
+        /// <summary>Opens CodesSelect (SpecialCodes.PickCode.cs).</summary>
         partial void PickCode();
 
         private void buttonAdd_Click(object sender, EventArgs e)
