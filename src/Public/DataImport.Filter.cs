@@ -14,7 +14,7 @@ using _Excel = Microsoft.Office.Interop.Excel;
 
 namespace Public
 {
-    // The members DataImport.InitializeComponent.cs held that no other part holds: a filter tool over a caller's grid
+    // The members split out of DataImport.InitializeComponent.cs that no other part holds: a filter tool over a caller's grid
     // (its constructor takes the grid), reading an Excel sheet into it and ticking its rows by a
     // chosen column. They name colSet, Global, grid and lblSheetName, which exist nowhere.
     public partial class DataImport : Form
