@@ -83,9 +83,9 @@ namespace CyleNia.Reports1
                 for (int index = 0; index < this.usersPK.Count; ++index)
                 {
                     DataRow row = dataTable1.NewRow();
-                    row["pk"] = (object)this.usersPK[index].Users_pk;
-                    row["name"] = (object)this.usersPK[index].name;
-                    row["family"] = (object)this.usersPK[index].family;
+                    row["pk"] = this.usersPK[index].Users_pk;
+                    row["name"] = this.usersPK[index].name;
+                    row["family"] = this.usersPK[index].family;
                     dataTable1.Rows.Add(row);
                 }
                 // Drops duplicate users chosen more than once. The "PK" lookup still finds the
@@ -102,13 +102,13 @@ namespace CyleNia.Reports1
                     {
                         DataRow row1 = dataTable2.NewRow();
                         row1["userName"] = (object)(dataTable3.Rows[index1]["family"].ToString() + " " + dataTable3.Rows[index1]["name"].ToString());
-                        row1["userPK"] = (object)dataTable3.Rows[index1]["PK"].ToString();
+                        row1["userPK"] = dataTable3.Rows[index1]["PK"].ToString();
                         // Sums totalPrice3 over invoice lines credited to this user through
                         // cyleniaUserPK, inside the current fpCode and date range. The dates are
                         // compared as strings, so both bounds need the same fixed format for the
                         // range to work. SqlText doubles single quotes so that a date value stays
                         // inside its literal.
-                        DataTable dataTable4 = MainAction.PublicSelect("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorHeader.fpCode = " + PublicVars.fpCode.ToString() + " and factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.cyleniaUserPK = " + (object)dataTable3.Rows[index1]["PK"]);
+                        DataTable dataTable4 = MainAction.PublicSelect("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorHeader.fpCode = " + PublicVars.fpCode.ToString() + " and factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.cyleniaUserPK = " + dataTable3.Rows[index1]["PK"]);
                         if (dataTable4.Rows.Count >= 1)
                         {
                             if (dataTable4.Rows[0]["totalPrice"] != DBNull.Value)
@@ -120,29 +120,29 @@ namespace CyleNia.Reports1
                                 this.label1.Tag = (object)(Convert.ToDouble(this.label1.Tag) + Convert.ToDouble(dataTable4.Rows[0]["totalPrice"]));
                             }
                             else
-                                row1["khadamatPrice"] = (object)0;
+                                row1["khadamatPrice"] = 0;
                         }
                         this.progressBar1.Value = index1;
                         // The repair-worker share is cyleniaTamirkarPercent percent of totalPrice2
                         // on each line. A 2,000,000 line at 30 gives 600,000. The SQL expression
                         // decides the integer versus decimal division, not C#.
-                        DataTable dataTable6 = MainAction.PublicSelect("select sum((cyleniaTamirkarPercent *  totalPrice2) / 100) as sahmPeymankarPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.cyleniaUserPK = " + (object)dataTable3.Rows[index1]["pk"] + " and factorHeader.fpCode = " + PublicVars.fpCode.ToString());
+                        DataTable dataTable6 = MainAction.PublicSelect("select sum((cyleniaTamirkarPercent *  totalPrice2) / 100) as sahmPeymankarPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.cyleniaUserPK = " + dataTable3.Rows[index1]["pk"] + " and factorHeader.fpCode = " + PublicVars.fpCode.ToString());
                         if (dataTable6.Rows.Count > 0)
                         {
                             if (dataTable6.Rows[0]["sahmPeymankarPrice"] != DBNull.Value)
-                                row1["sahmPeymankarPrice"] = (object)Convert.ToDouble(dataTable6.Rows[0]["sahmPeymankarPrice"]);
+                                row1["sahmPeymankarPrice"] = Convert.ToDouble(dataTable6.Rows[0]["sahmPeymankarPrice"]);
                             else
-                                row1["sahmPeymankarPrice"] = (object)0;
+                                row1["sahmPeymankarPrice"] = 0;
                         }
                         else
                         {
                             // This branch resets pk and name to 0 for the row. An aggregate query
                             // with no GROUP BY returns one row even when nothing matches, so the
                             // branch is reached only if the query gives back no rows.
-                            row1["userPK"] = (object)0;
+                            row1["userPK"] = 0;
                             row1["userName"] = (object)"0";
-                            row1["khadamatPrice"] = (object)0;
-                            row1["sahmPeymankarPrice"] = (object)0;
+                            row1["khadamatPrice"] = 0;
+                            row1["sahmPeymankarPrice"] = 0;
                         }
                         num1 += Convert.ToDouble(row1["khadamatPrice"]);
                         num2 += Convert.ToDouble(row1["sahmPeymankarPrice"]);
@@ -150,7 +150,7 @@ namespace CyleNia.Reports1
                         // Parts used: lines of 'havaleh' invoices that have a FactorRH link,
                         // limited to products of type 1 and attributed to factorBody.userPK, not
                         // cyleniaUserPK.
-                        DataTable dataTable7 = MainAction.PublicSelect("SELECT factorBody.totalPrice3,factorHeader.pk as factorPK,factorBody.productPK,factorHeader.carReceptionPK,factorHeader.date as factorDate,products.Name as productName,factorHeader.code as factorCode FROM FactorHeader INNER JOIN FactorRH ON FactorHeader.pk = FactorRH.factorPK INNER JOIN  FactorBody ON FactorHeader.pk = FactorBody.headerCode  inner join products on products.pk = factorBody.productPK  WHERE products.type = 1 and (FactorHeader.date >= '" + SqlText(this.date1) + "') AND (FactorHeader.date <= '" + SqlText(this.date2) + "') AND (FactorHeader.fpCode = " + PublicVars.fpCode.ToString() + ") AND (factorHeader.factorType = 'havaleh') AND factorBody.userPK = " + (object)dataTable3.Rows[index1]["pk"]);
+                        DataTable dataTable7 = MainAction.PublicSelect("SELECT factorBody.totalPrice3,factorHeader.pk as factorPK,factorBody.productPK,factorHeader.carReceptionPK,factorHeader.date as factorDate,products.Name as productName,factorHeader.code as factorCode FROM FactorHeader INNER JOIN FactorRH ON FactorHeader.pk = FactorRH.factorPK INNER JOIN  FactorBody ON FactorHeader.pk = FactorBody.headerCode  inner join products on products.pk = factorBody.productPK  WHERE products.type = 1 and (FactorHeader.date >= '" + SqlText(this.date1) + "') AND (FactorHeader.date <= '" + SqlText(this.date2) + "') AND (FactorHeader.fpCode = " + PublicVars.fpCode.ToString() + ") AND (factorHeader.factorType = 'havaleh') AND factorBody.userPK = " + dataTable3.Rows[index1]["pk"]);
                         DataView defaultView = new DataView(dataTable7);
                         // The distinct projection counts each identical line (same date, product,
                         // invoice and price) once. This protects against rows repeated by the
@@ -164,40 +164,40 @@ namespace CyleNia.Reports1
                         }
                         else
                             num4 = 0.0;
-                        row1["lavazemPrice"] = (object)num4;
+                        row1["lavazemPrice"] = num4;
                         // Desk-time is read through Class1 for the same range. The grid header
                         // gives it in minutes.
-                        row1["carTableKarkard"] = (object)Class1.GetCyleNiaCarTableUserKarkard(this.date1, this.date2, Convert.ToInt64(dataTable3.Rows[index1]["pk"]));
+                        row1["carTableKarkard"] = Class1.GetCyleNiaCarTableUserKarkard(this.date1, this.date2, Convert.ToInt64(dataTable3.Rows[index1]["pk"]));
                         // Gathers the service lines and each car's model for this user, so that TM
                         // can be worked out per service and model pair.
-                        DataTable dataTable10 = MainAction.PublicSelect("select factorBody.productpk,carreception.modelPK from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode inner join carreception on carreception.pk = factorHeader.carreceptionPK where factorHeader.fpCode = " + PublicVars.fpCode.ToString() + " and factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.recordType = 'khadamat' and factorBody.cyleniaUserPK = " + (object)dataTable3.Rows[index1]["PK"]);
+                        DataTable dataTable10 = MainAction.PublicSelect("select factorBody.productpk,carreception.modelPK from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode inner join carreception on carreception.pk = factorHeader.carreceptionPK where factorHeader.fpCode = " + PublicVars.fpCode.ToString() + " and factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.recordType = 'khadamat' and factorBody.cyleniaUserPK = " + dataTable3.Rows[index1]["PK"]);
                         DataTable table = new DataTable();
                         table.Columns.Add("khedmatpk", typeof(long));
                         table.Columns.Add("modelPK", typeof(long));
                         for (int index2 = 0; index2 < dataTable10.Rows.Count; ++index2)
                         {
                             DataRow row2 = table.NewRow();
-                            row2["khedmatpk"] = (object)Convert.ToInt64(dataTable10.Rows[index2]["productPK"]);
+                            row2["khedmatpk"] = Convert.ToInt64(dataTable10.Rows[index2]["productPK"]);
                             // "modelpk" resolves to the "modelPK" column without regard to case. A
                             // null productPK or modelPK makes Convert.ToInt64 throw, and the catch
                             // below then aborts the whole report.
-                            row2["modelpk"] = (object)Convert.ToInt64(dataTable10.Rows[index2]["modelPK"]);
+                            row2["modelpk"] = Convert.ToInt64(dataTable10.Rows[index2]["modelPK"]);
                             table.Rows.Add(row2);
                         }
-                        row1["tm"] = (object)Class1.GetCyleNiaTMKhadamat(table);
+                        row1["tm"] = Class1.GetCyleNiaTMKhadamat(table);
                         // Receptions are filtered on pdate, using only the first 10 characters of
                         // each bound. A date string shorter than 10 characters makes Substring
                         // throw.
-                        DataTable dataTable12 = MainAction.PublicSelect("select count(pk) as co from carreception where pdate >= '" + SqlText(this.date1.Substring(0, 10)) + "' and pdate <= '" + SqlText(this.date2.Substring(0, 10)) + "' and userPK = " + (object)dataTable3.Rows[index1]["PK"] + " and fpCode = " + PublicVars.fpCode.ToString());
+                        DataTable dataTable12 = MainAction.PublicSelect("select count(pk) as co from carreception where pdate >= '" + SqlText(this.date1.Substring(0, 10)) + "' and pdate <= '" + SqlText(this.date2.Substring(0, 10)) + "' and userPK = " + dataTable3.Rows[index1]["PK"] + " and fpCode = " + PublicVars.fpCode.ToString());
                         // If the count is missing, reception stays DBNull and the grid cell shows
                         // empty, not 0.
                         if (dataTable12.Rows.Count > 0 && dataTable12.Rows[0]["co"] != DBNull.Value)
-                            row1["reception"] = (object)Convert.ToInt64(dataTable12.Rows[0]["co"]);
+                            row1["reception"] = Convert.ToInt64(dataTable12.Rows[0]["co"]);
                         // Counts invoices of type 'cylenia' registered by this user, based on
                         // userPK of the header, within the range.
-                        DataTable dataTable13 = MainAction.PublicSelect("select count(pk) as co from factorHeader where factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and userPK = " + (object)dataTable3.Rows[index1]["PK"] + " and factorType = 'cylenia' and fpCode = " + PublicVars.fpCode.ToString());
+                        DataTable dataTable13 = MainAction.PublicSelect("select count(pk) as co from factorHeader where factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and userPK = " + dataTable3.Rows[index1]["PK"] + " and factorType = 'cylenia' and fpCode = " + PublicVars.fpCode.ToString());
                         if (dataTable13.Rows.Count > 0 && dataTable13.Rows[0]["co"] != DBNull.Value)
-                            row1["factor"] = (object)Convert.ToInt64(dataTable13.Rows[0]["co"]);
+                            row1["factor"] = Convert.ToInt64(dataTable13.Rows[0]["co"]);
                         dataTable2.Rows.Add(row1);
                         num3 += Convert.ToDouble(row1["lavazemPrice"]);
                     }
@@ -214,15 +214,15 @@ namespace CyleNia.Reports1
                         // Tags keep the raw numbers. The Values hold the money-formatted text used
                         // for display and search.
                         this.grid1["khadamatPrice", index].Tag = dataTable2.Rows[index]["khadamatPrice"];
-                        this.grid1["khadamatPrice", index].Value = (object)Class1.money(dataTable2.Rows[index]["khadamatPrice"].ToString());
+                        this.grid1["khadamatPrice", index].Value = Class1.money(dataTable2.Rows[index]["khadamatPrice"].ToString());
                         // "cartableKarkard" matches the data column "carTableKarkard" without
                         // regard to case.
-                        this.grid1["carTableKarkard", index].Value = (object)Class1.money(dataTable2.Rows[index]["cartableKarkard"].ToString());
-                        this.grid1["tm", index].Value = (object)Class1.money(dataTable2.Rows[index]["tm"].ToString());
+                        this.grid1["carTableKarkard", index].Value = Class1.money(dataTable2.Rows[index]["cartableKarkard"].ToString());
+                        this.grid1["tm", index].Value = Class1.money(dataTable2.Rows[index]["tm"].ToString());
                         this.grid1["Price", index].Tag = dataTable2.Rows[index]["sahmPeymankarPrice"];
-                        this.grid1["Price", index].Value = (object)Class1.money(dataTable2.Rows[index]["sahmPeymankarPrice"].ToString());
+                        this.grid1["Price", index].Value = Class1.money(dataTable2.Rows[index]["sahmPeymankarPrice"].ToString());
                         this.grid1["lavazemPrice", index].Tag = dataTable2.Rows[index]["lavazemPrice"];
-                        this.grid1["lavazemPrice", index].Value = (object)Class1.money(dataTable2.Rows[index]["lavazemPrice"].ToString());
+                        this.grid1["lavazemPrice", index].Value = Class1.money(dataTable2.Rows[index]["lavazemPrice"].ToString());
                         this.grid1["factor", index].Value = dataTable2.Rows[index]["factor"];
                         this.grid1["reception", index].Value = dataTable2.Rows[index]["reception"];
                     }
@@ -349,14 +349,14 @@ namespace CyleNia.Reports1
                     if (this.grid1.Rows[index].Visible)
                     {
                         DataRow row = table.NewRow();
-                        row["user"] = (object)this.grid1["user", index].Value.ToString();
+                        row["user"] = this.grid1["user", index].Value.ToString();
                         if (this.grid1["khadamatPrice", index].Tag == null)
-                            row["karkardPrice"] = (object)0;
+                            row["karkardPrice"] = 0;
                         else
                             row["karkardPrice"] = this.grid1["khadamatPrice", index].Tag;
                         // The share goes in as text and the double column converts it. A null Tag
                         // throws, and the message box reports it.
-                        row["price"] = (object)this.grid1["price", index].Tag.ToString();
+                        row["price"] = this.grid1["price", index].Tag.ToString();
                         table.Rows.Add(row);
                     }
                 }
@@ -369,9 +369,9 @@ namespace CyleNia.Reports1
                 // The template path is relative to the executable's folder.
                 report.Load(Application.StartupPath + "\\print\\cylenia\\UsersReport2.mrt");
                 report.Compile();
-                report["date1"] = (object)this.date1;
-                report["date2"] = (object)this.date2;
-                report["date"] = (object)Class1.GetCurrentDate();
+                report["date1"] = this.date1;
+                report["date2"] = this.date2;
+                report["date"] = Class1.GetCurrentDate();
                 viewerControl.Report.Show((Form)this);
             }
             catch (Exception ex)
