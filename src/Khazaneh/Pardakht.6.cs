@@ -69,7 +69,7 @@ namespace Khazaneh
       // The fixed bounds on both sides ask for the payee's balance over every date between them,
       // so the opening balance covers the whole history within this fpCode.
       Hashtable bedBesQuickFromRoot = new Public.Class1().BedBesQuickFromRoot(customerPK, PublicVars.fpCode, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
-      this.label23.Tag = bedBesQuickFromRoot[(object) customerPK];
+      this.label23.Tag = bedBesQuickFromRoot[customerPK];
       // bedBesStatus keeps this opening figure so that nTextBox8_TextChanged can build the running
       // balance on top of it instead of on an already adjusted tag.
       this.bedBesStatus = Convert.ToDouble(this.label23.Tag);
@@ -135,7 +135,7 @@ namespace Khazaneh
           row["sarresidDate"] = (object) "";
           row["bank"] = (object) "";
           row["shobe"] = (object) "";
-          row["price"] = (object) 0;
+          row["price"] = 0;
           dataTable.Rows.Add(row);
           num1 = 0;
         }
@@ -145,15 +145,15 @@ namespace Khazaneh
           {
             DataRow row = dataTable.NewRow();
             row["type"] = (object) "چک خودمان";
-            row["serialNo"] = (object) table3.Rows[index]["number"].ToString();
-            row["hesabNo"] = (object) table3.Rows[index]["hesab"].ToString();
-            row["sarresidDate"] = (object) table3.Rows[index]["sarresidDate"].ToString();
+            row["serialNo"] = table3.Rows[index]["number"].ToString();
+            row["hesabNo"] = table3.Rows[index]["hesab"].ToString();
+            row["sarresidDate"] = table3.Rows[index]["sarresidDate"].ToString();
             // Each cheque's bank name is looked up in bank1 here, while customer cheques use
             // bank2. Rows[0] assumes the bank row exists.
             DataTable table4 = MainAction.PublicSelect("select * from bank1 where pk = " + table3.Rows[index]["bank"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-            row["bank"] = (object) table4.Rows[0]["name"].ToString();
-            row["shobe"] = (object) table3.Rows[index]["shobe"].ToString();
-            row["price"] = (object) Convert.ToDouble(table3.Rows[index]["price"]);
+            row["bank"] = table4.Rows[0]["name"].ToString();
+            row["shobe"] = table3.Rows[index]["shobe"].ToString();
+            row["price"] = Convert.ToDouble(table3.Rows[index]["price"]);
             dataTable.Rows.Add(row);
             ++num1;
             table4.Dispose();
@@ -169,7 +169,7 @@ namespace Khazaneh
           row["sarresidDate"] = (object) "";
           row["bank"] = (object) "";
           row["shobe"] = (object) "";
-          row["price"] = (object) 0;
+          row["price"] = 0;
           dataTable.Rows.Add(row);
         }
         else
@@ -178,13 +178,13 @@ namespace Khazaneh
           {
             DataRow row = dataTable.NewRow();
             row["type"] = (object) "چک مشتری";
-            row["serialNo"] = (object) table5.Rows[index]["number"].ToString();
-            row["hesabNo"] = (object) table5.Rows[index]["hesab"].ToString();
-            row["sarresidDate"] = (object) table5.Rows[index]["sarresidDate"].ToString();
+            row["serialNo"] = table5.Rows[index]["number"].ToString();
+            row["hesabNo"] = table5.Rows[index]["hesab"].ToString();
+            row["sarresidDate"] = table5.Rows[index]["sarresidDate"].ToString();
             DataTable table4 = MainAction.PublicSelect("select * from bank2 where pk = " + table5.Rows[index]["bank"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-            row["bank"] = (object) table4.Rows[0]["name"].ToString();
-            row["shobe"] = (object) table5.Rows[index]["shobe"].ToString();
-            row["price"] = (object) Convert.ToDouble(table5.Rows[index]["price"]);
+            row["bank"] = table4.Rows[0]["name"].ToString();
+            row["shobe"] = table5.Rows[index]["shobe"].ToString();
+            row["price"] = Convert.ToDouble(table5.Rows[index]["price"]);
             dataTable.Rows.Add(row);
             ++num1;
             table4.Dispose();
@@ -202,15 +202,15 @@ namespace Khazaneh
           // The variables are assigned after Compile because the indexer writes into the compiled
           // report instance. Setting them before Compile would leave them unused.
           stiReport.Compile();
-          stiReport["date"] = (object) table2.Rows[0]["date"];
-          stiReport["createDate"] = (object) table2.Rows[0]["createdate"];
-          stiReport["user"] = (object) class1.GetUserName(Convert.ToInt64(table2.Rows[0]["userPKCreate"]), PublicVars.publicConString);
-          stiReport["sanadNo"] = (object) table2.Rows[0]["code"].ToString();
+          stiReport["date"] = table2.Rows[0]["date"];
+          stiReport["createDate"] = table2.Rows[0]["createdate"];
+          stiReport["user"] = class1.GetUserName(Convert.ToInt64(table2.Rows[0]["userPKCreate"]), PublicVars.publicConString);
+          stiReport["sanadNo"] = table2.Rows[0]["code"].ToString();
           DataTable table6 = MainAction.PublicSelect("select * from contacts where pk = " + table2.Rows[0]["customerPk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
           stiReport["customerName"] = (object) (table6.Rows[0]["HAFamily"].ToString() + " " + table6.Rows[0]["HAName"].ToString() + " " + table6.Rows[0]["HOName"].ToString());
-          stiReport["naqdPrice"] = (object) Convert.ToDouble(table2.Rows[0]["naqd"]);
-          stiReport["bankPrice"] = (object) Convert.ToDouble(table2.Rows[0]["bankPrice"]);
-          stiReport["description"] = (object) table2.Rows[0]["naqdDescription"].ToString();
+          stiReport["naqdPrice"] = Convert.ToDouble(table2.Rows[0]["naqd"]);
+          stiReport["bankPrice"] = Convert.ToDouble(table2.Rows[0]["bankPrice"]);
+          stiReport["description"] = table2.Rows[0]["naqdDescription"].ToString();
           // This starts as an empty table so the Dispose below is valid when bankPrice is zero and
           // no bank lookup runs. In that case bankName keeps the report's own default.
           DataTable table4 = new DataTable();
@@ -220,13 +220,13 @@ namespace Khazaneh
             if (table4.Rows.Count < 1)
               stiReport["bankName"] = (object) "";
             else
-              stiReport["bankName"] = (object) table4.Rows[0]["name"].ToString();
+              stiReport["bankName"] = table4.Rows[0]["name"].ToString();
           }
-          stiReport["chequeQuantity"] = (object) num1.ToString();
-          stiReport["takhfifPrice"] = (object) Convert.ToDouble(table2.Rows[0]["takhfifPrice"]);
+          stiReport["chequeQuantity"] = num1.ToString();
+          stiReport["takhfifPrice"] = Convert.ToDouble(table2.Rows[0]["takhfifPrice"]);
           // totalPrice comes from the text currently shown in nTextBox8, not from the saved
           // pardakht row.
-          stiReport["totalPrice"] = (object) this.nTextBox8.Text.Trim();
+          stiReport["totalPrice"] = this.nTextBox8.Text.Trim();
           stiViewerControl.Report.Show(this);
           table4.Dispose();
           table6.Dispose();
@@ -460,7 +460,7 @@ namespace Khazaneh
       if (table1.Rows.Count > 0 && !(table1.Rows[0]["minCode"] == DBNull.Value))
       {
         DataTable table2 = MainAction.PublicSelect("select pk from pardakht where code = " + table1.Rows[0]["minCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-        this.nTextBox5.Tag = (object) table2.Rows[0]["pk"].ToString();
+        this.nTextBox5.Tag = table2.Rows[0]["pk"].ToString();
         this.nTextBox5.Text = table1.Rows[0]["minCode"].ToString();
         // Pending deletions from the previously shown voucher are cleared and status is set to
         // "edit" before GetInfo loads the new voucher.
@@ -485,7 +485,7 @@ namespace Khazaneh
         if (table1.Rows.Count > 0 && !(table1.Rows[0]["maxCode"] == DBNull.Value))
         {
           DataTable table2 = MainAction.PublicSelect("select pk from pardakht where code = " + table1.Rows[0]["maxCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-          this.nTextBox5.Tag = (object) table2.Rows[0]["pk"].ToString();
+          this.nTextBox5.Tag = table2.Rows[0]["pk"].ToString();
           this.nTextBox5.Text = table1.Rows[0]["maxCode"].ToString();
           this.deletedCheques1.Clear();
           this.deletedCheques2.Clear();
@@ -508,7 +508,7 @@ namespace Khazaneh
         if (table1.Rows.Count > 0 && !(table1.Rows[0]["minCode"] == DBNull.Value))
         {
           DataTable table2 = MainAction.PublicSelect("select pk from pardakht where code = " + table1.Rows[0]["minCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-          this.nTextBox5.Tag = (object) table2.Rows[0]["pk"].ToString();
+          this.nTextBox5.Tag = table2.Rows[0]["pk"].ToString();
           this.nTextBox5.Text = table1.Rows[0]["minCode"].ToString();
           this.deletedCheques1.Clear();
           this.deletedCheques2.Clear();
@@ -528,7 +528,7 @@ namespace Khazaneh
       if (table1.Rows.Count <= 0 || table1.Rows[0]["maxCode"] == DBNull.Value)
         return;
       DataTable table2 = MainAction.PublicSelect("select pk from pardakht where code = " + table1.Rows[0]["maxCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-      this.nTextBox5.Tag = (object) table2.Rows[0]["pk"].ToString();
+      this.nTextBox5.Tag = table2.Rows[0]["pk"].ToString();
       this.nTextBox5.Text = table1.Rows[0]["maxCode"].ToString();
       this.deletedCheques1.Clear();
       this.deletedCheques2.Clear();
@@ -544,13 +544,13 @@ namespace Khazaneh
       {
         // F4 fills the amount with the payee's running balance without its sign. F3 takes the
         // figure in label36 after removing its thousands separators.
-        this.nTextBox9.Tag = (object) Math.Abs(Convert.ToDouble(this.label23.Tag));
+        this.nTextBox9.Tag = Math.Abs(Convert.ToDouble(this.label23.Tag));
         this.nTextBox9.Text = this.nTextBox9.Tag.ToString();
         this.nTextBox9.Focus();
       }
       if (e.KeyCode != Keys.F3 || !(this.label36.Text != string.Empty))
         return;
-      this.nTextBox9.Tag = (object) Math.Abs(Convert.ToDouble(this.label36.Text.Trim().Replace(",", "")));
+      this.nTextBox9.Tag = Math.Abs(Convert.ToDouble(this.label36.Text.Trim().Replace(",", "")));
       this.nTextBox9.Text = this.nTextBox9.Tag.ToString();
       this.nTextBox9.Focus();
     }
@@ -590,13 +590,13 @@ namespace Khazaneh
         this.grid3.Rows.Add();
         // combo2PK must line up with comboBox2's items. The bank pk goes in the Tag and the
         // visible name in the Value.
-        this.grid3["bank3", this.grid3.Rows.Count - 1].Tag = (object) this.combo2PK[this.comboBox2.SelectedIndex];
-        this.grid3["bank3", this.grid3.Rows.Count - 1].Value = (object) this.comboBox2.SelectedItem.ToString();
+        this.grid3["bank3", this.grid3.Rows.Count - 1].Tag = this.combo2PK[this.comboBox2.SelectedIndex];
+        this.grid3["bank3", this.grid3.Rows.Count - 1].Value = this.comboBox2.SelectedItem.ToString();
         // Tag keeps the unformatted amount used for totals, while Value shows it with separators.
-        this.grid3["price3", this.grid3.Rows.Count - 1].Tag = (object) this.nTextBox9.SimpleText;
-        this.grid3["price3", this.grid3.Rows.Count - 1].Value = (object) Public.Class1.money(this.nTextBox9.SimpleText);
-        this.grid3["karmozd3", this.grid3.Rows.Count - 1].Tag = (object) this.nTextBox10.SimpleText;
-        this.grid3["karmozd3", this.grid3.Rows.Count - 1].Value = (object) Public.Class1.money(this.nTextBox10.SimpleText);
+        this.grid3["price3", this.grid3.Rows.Count - 1].Tag = this.nTextBox9.SimpleText;
+        this.grid3["price3", this.grid3.Rows.Count - 1].Value = Public.Class1.money(this.nTextBox9.SimpleText);
+        this.grid3["karmozd3", this.grid3.Rows.Count - 1].Tag = this.nTextBox10.SimpleText;
+        this.grid3["karmozd3", this.grid3.Rows.Count - 1].Value = Public.Class1.money(this.nTextBox10.SimpleText);
         try
         {
           string[] shenavar = new string[2];
