@@ -99,7 +99,7 @@ namespace Khazaneh
             grid2.Rows.Clear();
             // label5.Tag holds the running total as a double. It must be reset here, or each
             // refresh would add onto the previous total.
-            this.label5.Tag = (object) 0.0;
+            this.label5.Tag = 0.0;
             DataTable dataTable = new DataTable();
             dataTable = Public.DBManagement.MainAction.PublicSelect("SELECT BargashtChequeCustomer.pk as cthPK, Cheque.pk AS chequePK, Cheque.pk, Cheque.number, Cheque.hesab, Cheque.sarresidDate, Cheque.bank, Cheque.shobe, Cheque.price, Cheque.state, Cheque.dahandeh, Cheque.girandeh, Cheque.source, Cheque.fpCode, Cheque.date, Cheque.sourcePK, Bank2.pk AS Expr1, Bank2.name, Bank2.fpCode AS Expr2, Bank2.name AS bankName FROM Cheque INNER JOIN BargashtChequeCustomer on BargashtChequeCustomer.chequePK = cheque.pk inner join Bank2 ON Cheque.bank = Bank2.pk WHERE (Cheque.fpCode = "+Public.PublicVars.fpCode.ToString()+")");
             if (dataTable.Rows.Count < 1)
@@ -118,18 +118,18 @@ namespace Khazaneh
                 int index = 0;
                 while (index < dataTable.Rows.Count)
                 {
-                    grid2["chequeNo1", index].Value = (object) dataTable.Rows[index]["number"].ToString();
-                    grid2["sarresidDate1", index].Value = (object) dataTable.Rows[index]["sarresidDate"].ToString();
-                    grid2["bank1", index].Value = (object) dataTable.Rows[index]["bankName"].ToString();
+                    grid2["chequeNo1", index].Value = dataTable.Rows[index]["number"].ToString();
+                    grid2["sarresidDate1", index].Value = dataTable.Rows[index]["sarresidDate"].ToString();
+                    grid2["bank1", index].Value = dataTable.Rows[index]["bankName"].ToString();
                     // The Tag keeps the raw price string for the search box. The Value holds the
                     // money-formatted text for display.
-                    grid2["price1", index].Tag = (object) dataTable.Rows[index]["price"].ToString();
-                    grid2["price1", index].Value = (object)Public.Class1.money(dataTable.Rows[index]["price"].ToString());
+                    grid2["price1", index].Tag = dataTable.Rows[index]["price"].ToString();
+                    grid2["price1", index].Value = Public.Class1.money(dataTable.Rows[index]["price"].ToString());
                     // Sums the raw prices, not the formatted text. For example, prices 1500000 and
                     // 250000 give a Tag of 1750000, which is then formatted for display.
                     this.label5.Tag = (object) (Convert.ToDouble(this.label5.Tag) + Convert.ToDouble(dataTable.Rows[index]["price"]));
-                    grid2["pk1", index].Value = (object) dataTable.Rows[index]["chequePK"].ToString();
-                    grid2["bccPK", index].Value = (object) dataTable.Rows[index]["cthPK"].ToString();
+                    grid2["pk1", index].Value = dataTable.Rows[index]["chequePK"].ToString();
+                    grid2["bccPK", index].Value = dataTable.Rows[index]["cthPK"].ToString();
                     ++index;
                 }
                 this.label5.Text = Public.Class1.money(this.label5.Tag.ToString());
@@ -225,21 +225,21 @@ namespace Khazaneh
                 if (this.exist)
                     return;
                 this.grid1.Rows.Add();
-                this.grid1["checkNo", this.grid1.Rows.Count - 1].Value = (object) dataTable2.Rows[0]["number"].ToString();
-                this.grid1["hesabNo", this.grid1.Rows.Count - 1].Value = (object) dataTable2.Rows[0]["hesab"].ToString();
-                this.grid1["sarresid", this.grid1.Rows.Count - 1].Value = (object) dataTable2.Rows[0]["sarresidDate"].ToString();
+                this.grid1["checkNo", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["number"].ToString();
+                this.grid1["hesabNo", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["hesab"].ToString();
+                this.grid1["sarresid", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["sarresidDate"].ToString();
                 // Assumes the bank row exists. An empty result throws on Rows[0].
                 DataTable dataTable3 = Public.DBManagement.MainAction.PublicSelect("select name from bank2 where pk = " + dataTable2.Rows[0]["bank"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-                this.grid1["bank", this.grid1.Rows.Count - 1].Value = (object) dataTable3.Rows[0]["name"].ToString();
-                this.grid1["shobe", this.grid1.Rows.Count - 1].Value = (object) dataTable2.Rows[0]["shobe"].ToString();
-                this.grid1["description", this.grid1.Rows.Count - 1].Value = (object) dataTable2.Rows[0]["description"].ToString();
-                this.grid1["price", this.grid1.Rows.Count - 1].Tag = (object) dataTable2.Rows[0]["price"].ToString();
-                this.grid1["price", this.grid1.Rows.Count - 1].Value = (object) Public.Class1.money(dataTable2.Rows[0]["price"].ToString());
-                this.grid1["pk", this.grid1.Rows.Count - 1].Value = (object) dataTable2.Rows[0]["pk"].ToString();
+                this.grid1["bank", this.grid1.Rows.Count - 1].Value = dataTable3.Rows[0]["name"].ToString();
+                this.grid1["shobe", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["shobe"].ToString();
+                this.grid1["description", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["description"].ToString();
+                this.grid1["price", this.grid1.Rows.Count - 1].Tag = dataTable2.Rows[0]["price"].ToString();
+                this.grid1["price", this.grid1.Rows.Count - 1].Value = Public.Class1.money(dataTable2.Rows[0]["price"].ToString());
+                this.grid1["pk", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["pk"].ToString();
                 // bankUS is filled only when the cheque has a ChequeToHesab row.
                 DataTable dataTable4 = Public.DBManagement.MainAction.PublicSelect("select bank from ChequeToHesab where chequePK = " + dataTable2.Rows[0]["pk"].ToString());
                 if (dataTable4.Rows.Count > 0)
-                    this.grid1["bankUS", this.grid1.Rows.Count - 1].Value = (object) dataTable4.Rows[0]["bank"].ToString();
+                    this.grid1["bankUS", this.grid1.Rows.Count - 1].Value = dataTable4.Rows[0]["bank"].ToString();
                 // When bankUS was never set, Value is null and ToString throws. The empty catch
                 // lets the cheque still be added without a bank in tShenavar1.
                 try
