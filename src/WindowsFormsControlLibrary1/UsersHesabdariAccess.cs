@@ -173,7 +173,7 @@ namespace WindowsFormsControlLibrary1
           RadListDataItem radListDataItem = new RadListDataItem();
           radListDataItem.Tag = dt.Rows[index]["pk"];
           radListDataItem.Text = dt.Rows[index]["name"].ToString().Trim();
-          radListDataItem.Value = (object) dt.Rows[index]["name"].ToString().Trim();
+          radListDataItem.Value = dt.Rows[index]["name"].ToString().Trim();
           this.radDropDownList2.Items.Add(radListDataItem);
         }
       }
@@ -409,7 +409,7 @@ namespace WindowsFormsControlLibrary1
               num6 = 0;
               this.treeView1.Nodes.Add(new RadTreeNode()
               {
-                Tag = (object) dataTable.Rows[n]["kolPK"].ToString(),
+                Tag = dataTable.Rows[n]["kolPK"].ToString(),
                 Text = dataTable.Rows[n]["kolCode"].ToString() + " - " + dataTable.Rows[n]["kolName"].ToString(),
                 Font = font,
                 CheckType = CheckType.CheckBox,
@@ -428,7 +428,7 @@ namespace WindowsFormsControlLibrary1
             num6 = 0;
             this.treeView1.Nodes.Add(new RadTreeNode()
             {
-              Tag = (object) dataTable.Rows[n]["kolPK"].ToString(),
+              Tag = dataTable.Rows[n]["kolPK"].ToString(),
               Text = dataTable.Rows[n]["kolCode"].ToString() + " - " + dataTable.Rows[n]["kolName"].ToString(),
               Font = font,
               CheckType = CheckType.CheckBox,
@@ -456,7 +456,7 @@ namespace WindowsFormsControlLibrary1
                 // added for this row or kept from the row before.
                 this.treeView1.Nodes[num1].Nodes.Add(new RadTreeNode()
                 {
-                  Tag = (object) dataTable.Rows[n]["moeenPK"].ToString(),
+                  Tag = dataTable.Rows[n]["moeenPK"].ToString(),
                   Text = dataTable.Rows[n]["moeenCode"].ToString() + " - " + dataTable.Rows[n]["moeenName"].ToString(),
                   Font = font,
                   CheckType = CheckType.CheckBox,
@@ -473,7 +473,7 @@ namespace WindowsFormsControlLibrary1
               num6 = 0;
               this.treeView1.Nodes[num1].Nodes.Add(new RadTreeNode()
               {
-                Tag = (object) dataTable.Rows[n]["moeenPK"].ToString(),
+                Tag = dataTable.Rows[n]["moeenPK"].ToString(),
                 Text = dataTable.Rows[n]["moeenCode"].ToString() + " - " + dataTable.Rows[n]["moeenName"].ToString(),
                 Font = font,
                 CheckType = CheckType.CheckBox,
@@ -495,7 +495,7 @@ namespace WindowsFormsControlLibrary1
                   num6 = 0;
                   this.treeView1.Nodes[num1].Nodes[num2].Nodes.Add(new RadTreeNode()
                   {
-                    Tag = (object) dataTable.Rows[n]["tafsili1PK"].ToString(),
+                    Tag = dataTable.Rows[n]["tafsili1PK"].ToString(),
                     Text = dataTable.Rows[n]["tafsili1Code"].ToString() + " - " + dataTable.Rows[n]["tafsili1Name"].ToString(),
                     Font = font,
                     CheckType = CheckType.CheckBox,
@@ -512,7 +512,7 @@ namespace WindowsFormsControlLibrary1
                 num6 = 0;
                 this.treeView1.Nodes[num1].Nodes[num2].Nodes.Add(new RadTreeNode()
                 {
-                  Tag = (object) dataTable.Rows[n]["tafsili1PK"].ToString(),
+                  Tag = dataTable.Rows[n]["tafsili1PK"].ToString(),
                   Text = dataTable.Rows[n]["tafsili1Code"].ToString() + " - " + dataTable.Rows[n]["tafsili1Name"].ToString(),
                   Font = font,
                   CheckType = CheckType.CheckBox,
@@ -536,7 +536,7 @@ namespace WindowsFormsControlLibrary1
                       num5 = 0;
                       num6 = 0;
                       RadTreeNode radTreeNode = new RadTreeNode();
-                      radTreeNode.Tag = (object) dataTable.Rows[n]["tafsili2PK"].ToString();
+                      radTreeNode.Tag = dataTable.Rows[n]["tafsili2PK"].ToString();
                       radTreeNode.Text = dataTable.Rows[n]["tafsili2Code"].ToString() + " - " + dataTable.Rows[n]["tafsili2Name"].ToString();
                       radTreeNode.Font = font;
                       radTreeNode.CheckType = CheckType.CheckBox;
@@ -560,7 +560,7 @@ namespace WindowsFormsControlLibrary1
                   try
                   {
                     RadTreeNode radTreeNode = new RadTreeNode();
-                    radTreeNode.Tag = (object) dataTable.Rows[n]["tafsili2PK"].ToString();
+                    radTreeNode.Tag = dataTable.Rows[n]["tafsili2PK"].ToString();
                     radTreeNode.Text = dataTable.Rows[n]["tafsili2Code"].ToString() + " - " + dataTable.Rows[n]["tafsili2Name"].ToString();
                     radTreeNode.Font = font;
                     radTreeNode.CheckType = CheckType.CheckBox;
@@ -586,7 +586,7 @@ namespace WindowsFormsControlLibrary1
                       {
                         num6 = 0;
                         RadTreeNode radTreeNode = new RadTreeNode();
-                        radTreeNode.Tag = (object) dataTable.Rows[n]["tafsili3PK"].ToString();
+                        radTreeNode.Tag = dataTable.Rows[n]["tafsili3PK"].ToString();
                         radTreeNode.Text = dataTable.Rows[n]["tafsili3Code"].ToString() + " - " + dataTable.Rows[n]["tafsili3Name"].ToString();
                         radTreeNode.Font = font;
                         radTreeNode.CheckType = CheckType.CheckBox;
@@ -609,7 +609,7 @@ namespace WindowsFormsControlLibrary1
                       num5 = 0;
                       num6 = 0;
                       RadTreeNode radTreeNode = new RadTreeNode();
-                      radTreeNode.Tag = (object) dataTable.Rows[n]["tafsili3PK"].ToString();
+                      radTreeNode.Tag = dataTable.Rows[n]["tafsili3PK"].ToString();
                       radTreeNode.Text = dataTable.Rows[n]["tafsili3Code"].ToString() + " - " + dataTable.Rows[n]["tafsili3Name"].ToString();
                       radTreeNode.Font = font;
                       radTreeNode.CheckType = CheckType.CheckBox;
@@ -637,7 +637,7 @@ namespace WindowsFormsControlLibrary1
                           // the exception is caught and the node is skipped.
                           this.treeView1.Nodes[num1].Nodes[num2].Nodes[num3].Nodes[num4].Nodes[num5].Nodes.Add(new RadTreeNode()
                           {
-                            Tag = (object) dataTable.Rows[n]["tafsili4PK"].ToString(),
+                            Tag = dataTable.Rows[n]["tafsili4PK"].ToString(),
                             Text = dataTable.Rows[n]["tafsili4Code"].ToString() + " - " + dataTable.Rows[n]["tafsili4Name"].ToString(),
                             Font = font,
                             CheckType = CheckType.CheckBox,
@@ -657,7 +657,7 @@ namespace WindowsFormsControlLibrary1
                         num6 = 0;
                         this.treeView1.Nodes[num1].Nodes[num2].Nodes[num3].Nodes[num4].Nodes[num5].Nodes.Add(new RadTreeNode()
                         {
-                          Tag = (object) dataTable.Rows[n]["tafsili4PK"].ToString(),
+                          Tag = dataTable.Rows[n]["tafsili4PK"].ToString(),
                           Text = dataTable.Rows[n]["tafsili4Code"].ToString() + " - " + dataTable.Rows[n]["tafsili4Name"].ToString(),
                           Font = font,
                           CheckType = CheckType.CheckBox,
