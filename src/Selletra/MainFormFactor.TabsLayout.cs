@@ -462,7 +462,7 @@ namespace Selletra
 		    dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleCenter;
 		    dataGridViewCellStyle4.Font = new Font("B Traffic", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)178);
 		    dataGridViewCellStyle4.Format = "N0";
-		    dataGridViewCellStyle4.NullValue = (object)null;
+		    dataGridViewCellStyle4.NullValue = null;
 		    this.code2.DefaultCellStyle = dataGridViewCellStyle4;
 		    this.code2.FillWeight = 20F;
 		    this.code2.HeaderText = "کد";

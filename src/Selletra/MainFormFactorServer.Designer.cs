@@ -1039,7 +1039,7 @@ namespace Selletra
             dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle4.Font = new Font("B Traffic", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)178);
             dataGridViewCellStyle4.Format = "N0";
-            dataGridViewCellStyle4.NullValue = (object)null;
+            dataGridViewCellStyle4.NullValue = null;
             DataGridViewCellStyle dataGridViewCellStyle5 = new DataGridViewCellStyle();
             dataGridViewCellStyle5.Font = new Font("B Traffic", 9F, FontStyle.Bold, GraphicsUnit.Point, (byte)178);
             DataGridViewCellStyle dataGridViewCellStyle6 = new DataGridViewCellStyle();

@@ -76,12 +76,12 @@ namespace Customization.CylaNo
                     if (grid3["quantity", i].Value == null)
                     {
                         grid3["quantity", i].Value = 0;
-                        grid3["quantity", i].Tag = (object)0;
+                        grid3["quantity", i].Tag = 0;
                     }
                     if (grid3["price", i].Value == null)
                     {
                         grid3["price", i].Value = 0;
-                        grid3["price", i].Tag = (object)0;
+                        grid3["price", i].Tag = 0;
                     }
                 }
                 // Same commit step for grid3. It needs grid3 to have a current cell.

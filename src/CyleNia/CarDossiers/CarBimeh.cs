@@ -58,8 +58,8 @@ namespace CyleNia.CarDossiers
             this.grid1.Rows.Add(table.Rows.Count);
             for (int index = 0; index < table.Rows.Count; ++index)
             {
-                this.grid1["description", index].Value = (object)table.Rows[index]["description"].ToString();
-                this.grid1["pk", index].Value = (object)table.Rows[index]["pk"].ToString();
+                this.grid1["description", index].Value = table.Rows[index]["description"].ToString();
+                this.grid1["pk", index].Value = table.Rows[index]["pk"].ToString();
             }
         }
 
