@@ -8,11 +8,11 @@ namespace WindowsFormsControlLibrary1
 		private void CalcTotal()
 		{
 			double num = 0.0;
-			ProgressBar1.Maximum = ((DataGridView)(object)grid1).Rows.Count;
-			for (int i = 0; i < ((DataGridView)(object)grid1).Rows.Count; i++)
+			ProgressBar1.Maximum = ((DataGridView)grid1).Rows.Count;
+			for (int i = 0; i < ((DataGridView)grid1).Rows.Count; i++)
 			{
 				// Hidden rows keep their old balance and add nothing to it.
-				if (!((DataGridView)(object)grid1).Rows[i].Visible)
+				if (!((DataGridView)grid1).Rows[i].Visible)
 				{
 					continue;
 				}
@@ -23,33 +23,33 @@ namespace WindowsFormsControlLibrary1
 				if (Convert.ToDateTime(Public.Class1.ConvertShamsiDateToMiladiDateHMS(firstDate)) > Convert.ToDateTime(Public.Class1.ConvertShamsiDateToMiladiDateHMS("1300/01/01 00:00:00")))
 				{
 					// When a row has a debit, its credit is ignored.
-					if (Convert.ToDouble(Math.Abs(Convert.ToDouble(((DataGridView)(object)grid1)["bedehkar", i].Tag))) > 0.0)
+					if (Convert.ToDouble(Math.Abs(Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag))) > 0.0)
 					{
-						num -= Convert.ToDouble(Math.Abs(Convert.ToDouble(((DataGridView)(object)grid1)["bedehkar", i].Tag)));
+						num -= Convert.ToDouble(Math.Abs(Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag)));
 					}
 					else
 					{
-						num += Convert.ToDouble(((DataGridView)(object)grid1)["bestankar", i].Tag);
+						num += Convert.ToDouble(((DataGridView)grid1)["bestankar", i].Tag);
 					}
 				}
-				else if (Convert.ToDouble(((DataGridView)(object)grid1)["bedehkar", i].Tag) > 0.0)
+				else if (Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag) > 0.0)
 				{
-					num -= Convert.ToDouble(((DataGridView)(object)grid1)["bedehkar", i].Tag);
+					num -= Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag);
 				}
 				else
 				{
-					num += Convert.ToDouble(((DataGridView)(object)grid1)["bestankar", i].Tag);
+					num += Convert.ToDouble(((DataGridView)grid1)["bestankar", i].Tag);
 				}
-				((DataGridView)(object)grid1)["mandeh", i].Tag = num.ToString();
+				((DataGridView)grid1)["mandeh", i].Tag = num.ToString();
 				// Debit balances show plain and credit balances in brackets. For example, debit
 				// 500 then credit 800 gives 300, shown "(300)".
 				if (num < 0.0 || num == 0.0)
 				{
-					((DataGridView)(object)grid1)["mandeh", i].Value = Public.Class1.money(Math.Abs(num).ToString());
+					((DataGridView)grid1)["mandeh", i].Value = Public.Class1.money(Math.Abs(num).ToString());
 				}
 				else
 				{
-					((DataGridView)(object)grid1)["mandeh", i].Value = "(" + Public.Class1.money(num.ToString()) + ")";
+					((DataGridView)grid1)["mandeh", i].Value = "(" + Public.Class1.money(num.ToString()) + ")";
 				}
 			}
 			ProgressBar1.Visible = false;
@@ -60,13 +60,13 @@ namespace WindowsFormsControlLibrary1
 		{
 			double num = 0.0;
 			double num2 = 0.0;
-			for (int i = 0; i < ((DataGridView)(object)grid1).Rows.Count; i++)
+			for (int i = 0; i < ((DataGridView)grid1).Rows.Count; i++)
 			{
 				// Hidden rows are still counted if ticked.
-				if (Convert.ToBoolean(((DataGridView)(object)grid1)["tik", i].Value))
+				if (Convert.ToBoolean(((DataGridView)grid1)["tik", i].Value))
 				{
-					num += Convert.ToDouble(((DataGridView)(object)grid1)["bedehkar", i].Tag);
-					num2 += Convert.ToDouble(((DataGridView)(object)grid1)["bestankar", i].Tag);
+					num += Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag);
+					num2 += Convert.ToDouble(((DataGridView)grid1)["bestankar", i].Tag);
 				}
 			}
 			label10.Tag = num;

@@ -27,30 +27,30 @@ namespace Dossiers.Product
 			{
 				query = "select pk,code,name,serialNo as serial,barcode,type from Products where (type = 1 or type = 3) and fpCode = " + Public.PublicVars.fpCode.ToString() + " order by name";
 			}
-			((DataGridView)(object)grid1).Rows.Clear();
+			((DataGridView)grid1).Rows.Clear();
 			DataTable dataTable = new DataTable();
 			dataTable = Public.DBManagement.MainAction.PublicSelect(query);
 			if (dataTable.Rows.Count >= 1)
 			{
-				((DataGridView)(object)grid1).Rows.Add(dataTable.Rows.Count);
+				((DataGridView)grid1).Rows.Add(dataTable.Rows.Count);
 				int num = 0;
 				foreach (DataRow row in dataTable.Rows)
 				{
-					((DataGridView)(object)grid1)["pk", num].Value = dataTable.Rows[num]["pk"];
-					((DataGridView)(object)grid1)["code", num].Value = Convert.ToInt64(dataTable.Rows[num]["code"]);
-					((DataGridView)(object)grid1)["name", num].Value = dataTable.Rows[num]["name"];
-					((DataGridView)(object)grid1)["serial", num].Value = dataTable.Rows[num]["serial"];
-					((DataGridView)(object)grid1)["barcode", num].Value = dataTable.Rows[num]["barcode"];
-					((DataGridView)(object)grid1)["type", num].Value = dataTable.Rows[num]["type"];
-					if (((DataGridView)(object)grid1)["type", num].Value != null)
+					((DataGridView)grid1)["pk", num].Value = dataTable.Rows[num]["pk"];
+					((DataGridView)grid1)["code", num].Value = Convert.ToInt64(dataTable.Rows[num]["code"]);
+					((DataGridView)grid1)["name", num].Value = dataTable.Rows[num]["name"];
+					((DataGridView)grid1)["serial", num].Value = dataTable.Rows[num]["serial"];
+					((DataGridView)grid1)["barcode", num].Value = dataTable.Rows[num]["barcode"];
+					((DataGridView)grid1)["type", num].Value = dataTable.Rows[num]["type"];
+					if (((DataGridView)grid1)["type", num].Value != null)
 					{
-						if (((DataGridView)(object)grid1)["type", num].Value.ToString() == "1")
+						if (((DataGridView)grid1)["type", num].Value.ToString() == "1")
 						{
-							((DataGridView)(object)grid1).Rows[num].DefaultCellStyle.BackColor = Color.White;
+							((DataGridView)grid1).Rows[num].DefaultCellStyle.BackColor = Color.White;
 						}
-						if (((DataGridView)(object)grid1)["type", num].Value.ToString() == "3")
+						if (((DataGridView)grid1)["type", num].Value.ToString() == "3")
 						{
-							((DataGridView)(object)grid1).Rows[num].DefaultCellStyle.BackColor = Color.LightPink;
+							((DataGridView)grid1).Rows[num].DefaultCellStyle.BackColor = Color.LightPink;
 						}
 					}
 					num++;
@@ -59,39 +59,39 @@ namespace Dossiers.Product
 				// stop at the first one.
 				if (selectedPK != 0L)
 				{
-					for (int i = 0; i < ((DataGridView)(object)grid1).Rows.Count; i++)
+					for (int i = 0; i < ((DataGridView)grid1).Rows.Count; i++)
 					{
-						if (Convert.ToInt64(((DataGridView)(object)grid1).Rows[i].Cells["pk"].Value) == selectedPK)
+						if (Convert.ToInt64(((DataGridView)grid1).Rows[i].Cells["pk"].Value) == selectedPK)
 						{
-							((DataGridView)(object)grid1).CurrentCell = ((DataGridView)(object)grid1)["name", i];
+							((DataGridView)grid1).CurrentCell = ((DataGridView)grid1)["name", i];
 						}
 					}
 				}
 			}
 			dataTable.Dispose();
-			((DataGridView)(object)grid1).Columns["name"].HeaderText = "نام کالا (" + ((DataGridView)(object)grid1).Rows.Count + ")";
+			((DataGridView)grid1).Columns["name"].HeaderText = "نام کالا (" + ((DataGridView)grid1).Rows.Count + ")";
 		}
 
 		private void SetRowColorOnClick(int rowIndex, Color color)
 		{
-			((DataGridView)(object)grid1)["tik1", rowIndex].Style.BackColor = color;
-			((DataGridView)(object)grid1)["name", rowIndex].Style.BackColor = color;
-			((DataGridView)(object)grid1)["code", rowIndex].Style.BackColor = color;
-			((DataGridView)(object)grid1)["serial", rowIndex].Style.BackColor = color;
-			((DataGridView)(object)grid1)["barcode", rowIndex].Style.BackColor = color;
+			((DataGridView)grid1)["tik1", rowIndex].Style.BackColor = color;
+			((DataGridView)grid1)["name", rowIndex].Style.BackColor = color;
+			((DataGridView)grid1)["code", rowIndex].Style.BackColor = color;
+			((DataGridView)grid1)["serial", rowIndex].Style.BackColor = color;
+			((DataGridView)grid1)["barcode", rowIndex].Style.BackColor = color;
 		}
 
 		private void SetRowColor(int rowIndex)
 		{
 			// This throws a NullReferenceException on a row whose type cell is null, unlike the
 			// null-checked version in grid1_Refresh.
-			if (((DataGridView)(object)grid1)["type", rowIndex].Value.ToString() == "1")
+			if (((DataGridView)grid1)["type", rowIndex].Value.ToString() == "1")
 			{
-				((DataGridView)(object)grid1).Rows[rowIndex].DefaultCellStyle.BackColor = Color.White;
+				((DataGridView)grid1).Rows[rowIndex].DefaultCellStyle.BackColor = Color.White;
 			}
-			if (((DataGridView)(object)grid1)["type", rowIndex].Value.ToString() == "3")
+			if (((DataGridView)grid1)["type", rowIndex].Value.ToString() == "3")
 			{
-				((DataGridView)(object)grid1).Rows[rowIndex].DefaultCellStyle.BackColor = Color.LightPink;
+				((DataGridView)grid1).Rows[rowIndex].DefaultCellStyle.BackColor = Color.LightPink;
 			}
 		}
 
@@ -183,7 +183,7 @@ namespace Dossiers.Product
 			DataTable dataTable = new DataTable();
 			dataTable = Public.DBManagement.MainAction.PublicSelect("select Name from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and  [group] = " + groupCode);
 			radGridView3.DataSource = dataTable;
-			((Control)(object)radGridView3).Location = new Point(Convert.ToInt16(treeView1.Location.X) + Convert.ToInt16(treeView1.Width), ((Control)(object)radGridView3).Location.Y);
+			((Control)radGridView3).Location = new Point(Convert.ToInt16(treeView1.Location.X) + Convert.ToInt16(treeView1.Width), ((Control)radGridView3).Location.Y);
 		}
 
 		/// <summary>
@@ -278,19 +278,19 @@ namespace Dossiers.Product
 
 		private void Grid7_Refresh()
 		{
-			((DataGridView)(object)grid7).Rows.Clear();
+			((DataGridView)grid7).Rows.Clear();
 			DataTable dataTable = new DataTable();
 			dataTable = Public.DBManagement.MainAction.PublicSelect("select Features.name,featuresHeader.name as headerNAme,featuresHeader.pk as headerPK,features.pk as pk from Features inner join featuresHeader on featuresHeader.pk = Features.headerPK where Features.fpCode = " + Public.PublicVars.fpCode.ToString() + " order by headerName,name");
 			if (dataTable.Rows.Count >= 1)
 			{
-				((DataGridView)(object)grid7).Rows.Add(dataTable.Rows.Count);
+				((DataGridView)grid7).Rows.Add(dataTable.Rows.Count);
 				for (int i = 0; i < dataTable.Rows.Count; i++)
 				{
-					((DataGridView)(object)grid7)["pk7", i].Value = dataTable.Rows[i]["PK"];
-					((DataGridView)(object)grid7)["group7", i].Tag = dataTable.Rows[i]["headerPK"];
-					((DataGridView)(object)grid7)["group7", i].Value = dataTable.Rows[i]["headerName"];
-					((DataGridView)(object)grid7)["feature7", i].Tag = dataTable.Rows[i]["PK"];
-					((DataGridView)(object)grid7)["feature7", i].Value = dataTable.Rows[i]["Name"];
+					((DataGridView)grid7)["pk7", i].Value = dataTable.Rows[i]["PK"];
+					((DataGridView)grid7)["group7", i].Tag = dataTable.Rows[i]["headerPK"];
+					((DataGridView)grid7)["group7", i].Value = dataTable.Rows[i]["headerName"];
+					((DataGridView)grid7)["feature7", i].Tag = dataTable.Rows[i]["PK"];
+					((DataGridView)grid7)["feature7", i].Value = dataTable.Rows[i]["Name"];
 				}
 			}
 			dataTable.Dispose();
@@ -317,13 +317,13 @@ namespace Dossiers.Product
 				{
 					Public.PublicVars.setProductsListFont("tahoma");
 					Font font = new Font("tahoma", 10f, FontStyle.Regular);
-					((Control)(object)grid1).Font = font;
+					((Control)grid1).Font = font;
 				}
 				if (Public.PublicVars.productsListFont == "b traffic")
 				{
 					Public.PublicVars.setProductsListFont("b traffic");
 					Font font2 = new Font("b traffic", 10f, FontStyle.Bold);
-					((Control)(object)grid1).Font = font2;
+					((Control)grid1).Font = font2;
 				}
 				Rad1_Refresh();
 				Rad2_Refresh();
@@ -600,14 +600,14 @@ namespace Dossiers.Product
 
 		private void ClearGrid2()
 		{
-			for (int i = 0; i < ((DataGridView)(object)grid2).Rows.Count; i++)
+			for (int i = 0; i < ((DataGridView)grid2).Rows.Count; i++)
 			{
-				((DataGridView)(object)grid2)["price2", i].Value = "0";
-				((DataGridView)(object)grid2)["price2", i].Tag = "0";
-				((DataGridView)(object)grid2)["takhfifPrice2", i].Value = "0";
-				((DataGridView)(object)grid2)["takhfifPrice2", i].Tag = "0";
-				((DataGridView)(object)grid2)["takhfifPercent2", i].Value = "0";
-				((DataGridView)(object)grid2)["takhfifPercent2", i].Tag = "0";
+				((DataGridView)grid2)["price2", i].Value = "0";
+				((DataGridView)grid2)["price2", i].Tag = "0";
+				((DataGridView)grid2)["takhfifPrice2", i].Value = "0";
+				((DataGridView)grid2)["takhfifPrice2", i].Tag = "0";
+				((DataGridView)grid2)["takhfifPercent2", i].Value = "0";
+				((DataGridView)grid2)["takhfifPercent2", i].Tag = "0";
 			}
 		}
 
@@ -632,7 +632,7 @@ namespace Dossiers.Product
 			depoPlaceTxt.Text = string.Empty;
 			ClearDepoPlaceText();
 			status = "new";
-			((Control)(object)nTextBox2).Text = "0";
+			((Control)nTextBox2).Text = "0";
 			brand31.ClearItems();
 			DataTable dataTable = new DataTable();
 			dataTable = Public.DBManagement.MainAction.PublicSelect("select showTekrariList from settingselleTra where fpCode = " + Public.PublicVars.fpCode.ToString());
@@ -640,11 +640,11 @@ namespace Dossiers.Product
 			// shown in its place.
 			if (dataTable.Rows.Count >= 1 && Convert.ToInt16(dataTable.Rows[0]["showTekrariList"]) == 1)
 			{
-				((Control)(object)radGridView1).Top = ((Control)(object)grid1).Top;
-				((Control)(object)radGridView1).Left = ((Control)(object)grid1).Left;
-				((Control)(object)radGridView1).Height = ((Control)(object)grid1).Size.Height;
-				((Control)(object)radGridView1).Width = ((Control)(object)grid1).Size.Width;
-				((Control)(object)radGridView1).Visible = true;
+				((Control)radGridView1).Top = ((Control)grid1).Top;
+				((Control)radGridView1).Left = ((Control)grid1).Left;
+				((Control)radGridView1).Height = ((Control)grid1).Size.Height;
+				((Control)radGridView1).Width = ((Control)grid1).Size.Width;
+				((Control)radGridView1).Visible = true;
 			}
 			for (int i = 0; i < grid3.Rows.Count; i++)
 			{
@@ -681,34 +681,34 @@ namespace Dossiers.Product
 					MessageBox.Show(ex.Message);
 				}
 			}
-			if (((DataGridView)(object)grid4).Rows.Count > 0)
+			if (((DataGridView)grid4).Rows.Count > 0)
 			{
-				((DataGridView)(object)grid4).CurrentCell = ((DataGridView)(object)grid4)["quantity1", 0];
+				((DataGridView)grid4).CurrentCell = ((DataGridView)grid4)["quantity1", 0];
 			}
-			for (int i = 0; i < ((DataGridView)(object)grid4).Rows.Count; i++)
+			for (int i = 0; i < ((DataGridView)grid4).Rows.Count; i++)
 			{
-				((DataGridView)(object)grid4)["quantity1", i].Value = "0";
-				((DataGridView)(object)grid4)["quantity1", i].Tag = "0";
+				((DataGridView)grid4)["quantity1", i].Value = "0";
+				((DataGridView)grid4)["quantity1", i].Tag = "0";
 			}
 			((ToolStripItem)toolStripStatusLabel1).Text = string.Empty;
-			((Control)(object)nTextBox8).Text = "0";
-			((Control)(object)nTextBox10).Text = "0";
-			((Control)(object)nTextBox11).Text = "0";
-			((Control)(object)nTextBox15).Text = "0";
-			((Control)(object)nTextBox12).Text = "0";
-			((Control)(object)nTextBox13).Text = "0";
-			((Control)(object)nTextBox14).Text = "0";
-			((DataGridView)(object)grid6).Rows.Clear();
+			((Control)nTextBox8).Text = "0";
+			((Control)nTextBox10).Text = "0";
+			((Control)nTextBox11).Text = "0";
+			((Control)nTextBox15).Text = "0";
+			((Control)nTextBox12).Text = "0";
+			((Control)nTextBox13).Text = "0";
+			((Control)nTextBox14).Text = "0";
+			((DataGridView)grid6).Rows.Clear();
 			productsVisitorSetting1.ClearData();
-			((Control)(object)label11).Text = string.Empty;
+			((Control)label11).Text = string.Empty;
 			UnTikGrid7();
-			((DataGridView)(object)grid8).Rows.Clear();
-			((Control)(object)nTextBox16).Text = "0";
-			((Control)(object)nTextBox17).Text = "0";
+			((DataGridView)grid8).Rows.Clear();
+			((Control)nTextBox16).Text = "0";
+			((Control)nTextBox17).Text = "0";
 			ClearGrid2();
 			tv2_Refresh();
-			((DataGridView)(object)grid5).Rows.Clear();
-			((Control)(object)textBox3).Text = string.Empty;
+			((DataGridView)grid5).Rows.Clear();
+			((Control)textBox3).Text = string.Empty;
 			if (comboBox4.Items.Count > 0)
 			{
 				comboBox4.SelectedIndex = 0;
