@@ -203,7 +203,7 @@ namespace Public
                     {
                         // The voucher made here becomes the one that later invoices of the same
                         // date find and extend.
-                        sanadPK = CreateTitr(dt_header.Rows[0]["date"].ToString().ToString().Substring(0, 11), " ارزش افزوده خرید کلی", "2", "22", dt_header.Rows[0]["time"].ToString(), fpCode);
+                        sanadPK = CreateTitr(dt_header.Rows[0]["date"].ToString().Substring(0, 11), " ارزش افزوده خرید کلی", "2", "22", dt_header.Rows[0]["time"].ToString(), fpCode);
                     }
                     DataTable dt_customer = new DataTable();
                     dt_customer = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + dt_header.Rows[0]["customerPK"] + " and fpCode = " + fpCode);

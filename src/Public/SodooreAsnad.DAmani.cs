@@ -193,7 +193,7 @@ namespace Public
                 // then post the lines and the credit.
                 if (dtTemp.Rows.Count < 1)
                 {
-                    sanadPK = CreateTitr(dt.Rows[0]["date"].ToString().ToString().Substring(0, 11), "دریافت کالای امانی", "2", "39", dt.Rows[0]["time"].ToString(), fpCode);
+                    sanadPK = CreateTitr(dt.Rows[0]["date"].ToString().Substring(0, 11), "دریافت کالای امانی", "2", "39", dt.Rows[0]["time"].ToString(), fpCode);
                     DataTable dtMoshtari = new DataTable();
                     dtMoshtari = DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,haName,haFamily,hoName from contacts where pk = " + dt.Rows[0]["customerPK"]?.ToString() + " and fpCode = " + fpCode.ToString());
                     DataTable dtScale = new DataTable();

@@ -269,7 +269,7 @@ namespace Dossiers.Product
 		{
 			// When text is dropped right after a non-space character, a space is inserted at the
 			// caret so the dropped word stays separate.
-			if (textBox1.SelectionStart > 0 && textBox1.Text.ToString().Substring(textBox1.SelectionStart - 1, 1) != " ")
+			if (textBox1.SelectionStart > 0 && textBox1.Text.Substring(textBox1.SelectionStart - 1, 1) != " ")
 			{
 				textBox1.Select(textBox1.SelectionStart, 0);
 				textBox1.SelectedText = " ";
