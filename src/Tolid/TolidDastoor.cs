@@ -624,7 +624,7 @@ namespace Tolid
                                 {
                                     dt1 = Public.DBManagement.MainAction.PublicSelect("select ProductsScale.littleUnit,ProductsScale.littleScale,ProductsScale.thirdScale,ProductsScale.thirdUnit,ProductsUnits.name from products inner join ProductsScale on ProductsScale.pk = products.scale left join ProductsUnits on ProductsUnits.pk = ProductsScale.littleUnit where products.pk =" + dt.Rows[i1]["bodyproductPK"]);
                                     string thirdUnitName = cls.GetProductUnitName(Convert.ToInt64(dt1.Rows[0]["thirdunit"]));
-                                    grid1["littleUnitQuantity", grid1.Rows.Count - 1].Tag = Convert.ToDouble(Convert.ToDouble(dt.Rows[i1]["bodyQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity) * Convert.ToDouble(dt1.Rows[0]["thirdscale"]);
+                                    grid1["littleUnitQuantity", grid1.Rows.Count - 1].Tag = (Convert.ToDouble(dt.Rows[i1]["bodyQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity) * Convert.ToDouble(dt1.Rows[0]["thirdscale"]);
                                     if (Convert.ToString(dt.Rows[i1]["bodyQuan"]) == dt.Rows[i1]["bodyQuan"].ToString() && dt1.Rows[0]["name"].ToString() == thirdUnitName)
                                     {
                                         grid1["littleUnitQuantity", grid1.Rows.Count - 1].Value = Convert.ToString(Convert.ToDouble(dt.Rows[i1]["bodyQuan"]) * Convert.ToDouble(nTextBox1.SimpleText) / formuleQuantity) + " " + dt1.Rows[0]["name"].ToString();

@@ -43,7 +43,7 @@ namespace WindowsFormsControlLibrary1
                 // The net is credit minus debit and keeps its sign in the Tag, which PrintA4 later
                 // reads. The Text shows only the absolute value. For example, debit 1500 and
                 // credit 2000 give a Tag of 500, shown as "(500)" with the creditor label.
-                totalMandehLBL.Tag = Convert.ToDouble( Convert.ToDouble(totalBesLBL.Tag) - Convert.ToDouble(totalBedLBL.Tag));
+                totalMandehLBL.Tag = Convert.ToDouble(totalBesLBL.Tag) - Convert.ToDouble(totalBedLBL.Tag);
                 totalMandehLBL.Text = Class1.money(Math.Abs(Convert.ToDouble(totalMandehLBL.Tag)).ToString());
                 if(Convert.ToDouble(totalMandehLBL.Tag) > 0)
                 {

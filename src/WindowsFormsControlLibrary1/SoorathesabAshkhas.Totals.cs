@@ -23,9 +23,9 @@ namespace WindowsFormsControlLibrary1
 				if (Convert.ToDateTime(Public.Class1.ConvertShamsiDateToMiladiDateHMS(firstDate)) > Convert.ToDateTime(Public.Class1.ConvertShamsiDateToMiladiDateHMS("1300/01/01 00:00:00")))
 				{
 					// When a row has a debit, its credit is ignored.
-					if (Convert.ToDouble(Math.Abs(Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag))) > 0.0)
+					if (Math.Abs(Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag)) > 0.0)
 					{
-						num -= Convert.ToDouble(Math.Abs(Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag)));
+						num -= Math.Abs(Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag));
 					}
 					else
 					{
