@@ -96,7 +96,7 @@ namespace Khazaneh
       perList.Add((object) "1");
       using (ChequeSelect chequeSelect = new ChequeSelect(stiQty, perList, "Pardakht", "1300/01/01", "1450/01/01", 1))
       {
-        int num = (int) chequeSelect.ShowDialog();
+        chequeSelect.ShowDialog();
       }
     }
 
@@ -110,7 +110,7 @@ namespace Khazaneh
       DataTable table2 = MainAction.PublicSelect("select * from pardakht where code = " + sanadCode.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
       if (table2.Rows.Count < 1)
       {
-        int num = (int) MessageBox.Show("شماره سند معتبر نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show("شماره سند معتبر نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
       else
       {
@@ -233,7 +233,7 @@ namespace Khazaneh
         }
         catch (Exception ex)
         {
-          int num5 = (int) MessageBox.Show(ex.Message);
+          MessageBox.Show(ex.Message);
         }
         table5.Dispose();
         dataTable.Dispose();
@@ -245,7 +245,7 @@ namespace Khazaneh
     {
       using (Public.SettingPrintWatermark settingPrintWatermark = new Public.SettingPrintWatermark("Pardakht", "a5landscape"))
       {
-        int num = (int) settingPrintWatermark.ShowDialog();
+        settingPrintWatermark.ShowDialog();
       }
     }
 
@@ -269,7 +269,7 @@ namespace Khazaneh
       using (Public.CustomerSelect customerSelect = new Public.CustomerSelect("Pardakht", strArray))
       {
         customerSelect.accessCustomers = "crud";
-        int num = (int) customerSelect.ShowDialog();
+        customerSelect.ShowDialog();
       }
     }
 
@@ -281,7 +281,7 @@ namespace Khazaneh
       }
       else
       {
-        int num = (int) MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
     }
 
@@ -289,7 +289,7 @@ namespace Khazaneh
     {
       using (Public.PardakhtList pardakhtList = new Public.PardakhtList("Pardakht"))
       {
-        int num = (int) pardakhtList.ShowDialog();
+        pardakhtList.ShowDialog();
       }
     }
 
@@ -317,12 +317,12 @@ namespace Khazaneh
       {
         using (Reports.ContactActionHistory contactActionHistory = new Reports.ContactActionHistory(this.textBox5.Tag.ToString(), "1300/01/01 00:00:00", "1450/01/01 00:00:00"))
         {
-          int num = (int) contactActionHistory.ShowDialog();
+          contactActionHistory.ShowDialog();
         }
       }
       else
       {
-        int num = (int) MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
     }
 
@@ -400,7 +400,7 @@ namespace Khazaneh
         }
         // The date of calendar1 is passed as the reference date for the average due date. Nothing
         // is shown when grid2 is empty.
-        int num = (int) MessageBox.Show("راس چکها عبارت است از " + Environment.NewLine + Public.Class1.GetRasCheque(dataTable, this.calendar1.GetDate()), "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+        MessageBox.Show("راس چکها عبارت است از " + Environment.NewLine + Public.Class1.GetRasCheque(dataTable, this.calendar1.GetDate()), "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
       }
       dataTable.Dispose();
     }
@@ -419,13 +419,13 @@ namespace Khazaneh
             // chequeListPK is static, so it is set after construction but before ShowDialog. Any
             // other open RasCheque sees the same list.
             RasCheque.chequeListPK = arrayList;
-            int num = (int) rasCheque.ShowDialog();
+            rasCheque.ShowDialog();
           }
         }
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
     }
 
@@ -439,7 +439,7 @@ namespace Khazaneh
           // shows this voucher's images. Statuses other than "new" and "edit" open nothing.
           Public.ImageList.tbl = imageTbl;
           imageList.RefreshData();
-          int num = (int) imageList.ShowDialog();
+          imageList.ShowDialog();
         }
       }
       if (!(this.status == "edit"))
@@ -448,7 +448,7 @@ namespace Khazaneh
       {
         Public.ImageList.tbl = imageTbl;
         imageList.RefreshData();
-        int num = (int) imageList.ShowDialog();
+        imageList.ShowDialog();
       }
     }
 
@@ -577,12 +577,12 @@ namespace Khazaneh
       // reported, and focus moves to that field.
       if (this.comboBox2.SelectedIndex == -1)
       {
-        int num = (int) MessageBox.Show("لطفا بانک را انتخاب کنید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+        MessageBox.Show("لطفا بانک را انتخاب کنید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
         this.comboBox2.Focus();
       }
       else if (Convert.ToDouble(this.nTextBox9.SimpleText) == 0.0)
       {
-        int num = (int) MessageBox.Show("لطفا مبلغ را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+        MessageBox.Show("لطفا مبلغ را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
         this.nTextBox9.Focus();
       }
       else
