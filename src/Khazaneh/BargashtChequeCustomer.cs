@@ -212,7 +212,7 @@ namespace Khazaneh
             DataTable dataTable2 = Public.DBManagement.MainAction.PublicSelect("select * from cheque where number = '" + (ChequeNumber ?? string.Empty).Replace("'", "''") + "' and (state = 2 or state = 5) and fpCode = "+Public.PublicVars.fpCode.ToString() + (this.textBox1.Tag != null ? " and pk = " + Convert.ToInt64(this.textBox1.Tag).ToString() : string.Empty));
             if (dataTable2.Rows.Count < 1)
             {
-                int num = (int) MessageBox.Show("چکی با این شماره یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("چکی با این شماره یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.textBox1.Text = string.Empty;
                 this.textBox1.Focus();
             }
@@ -316,7 +316,7 @@ namespace Khazaneh
                 {
                     if (this.calendar1.GetDate() == string.Empty)
                     {
-                        int num1 = (int)MessageBox.Show("کاربر گرامی ، لطفا تاریخ را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("کاربر گرامی ، لطفا تاریخ را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     else
                     {
@@ -326,12 +326,12 @@ namespace Khazaneh
                             return;
                         if (this.grid1.Rows.Count < 1)
                         {
-                            int num1 = (int)MessageBox.Show("هیچ چکی وارد نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show("هیچ چکی وارد نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             this.textBox1.Focus();
                         }
                         else if (this.calendar1.GetDate() == string.Empty)
                         {
-                            int num1 = (int)MessageBox.Show("لطفا تاریخ را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show("لطفا تاریخ را وارد نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             this.calendar1.Focus();
                         }
                         else
@@ -400,7 +400,7 @@ namespace Khazaneh
                             }
                             catch (Exception ex)
                             {
-                                int num1 = (int)MessageBox.Show(ex.Message);
+                                MessageBox.Show(ex.Message);
                             }
                             this.grid2_Refresh();
                             this.grid1.Rows.Clear();
@@ -410,12 +410,12 @@ namespace Khazaneh
                 }
                 else
                 {
-                    int num = (int) MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             catch (Exception ex)
             {
-                int num = (int) MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -522,7 +522,7 @@ namespace Khazaneh
             }
             else
             {
-                int num = (int) MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
