@@ -328,7 +328,7 @@ namespace WindowsFormsControlLibrary1
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
     }
 
@@ -735,12 +735,12 @@ namespace WindowsFormsControlLibrary1
         // here before anything is deleted.
         if (this.radioButton1.Checked && this.radDropDownList1.CheckedItems.Count == 0)
         {
-          int num = (int) MessageBox.Show("کاربری انتخاب نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+          MessageBox.Show("کاربری انتخاب نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
           this.radDropDownList1.Focus();
         }
         else if (this.radioButton2.Checked && this.radDropDownList2.SelectedIndex == -1)
         {
-          int num = (int) MessageBox.Show("گروهی انتخاب نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
+          MessageBox.Show("گروهی انتخاب نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
           this.radDropDownList2.Focus();
         }
         else
@@ -803,7 +803,7 @@ namespace WindowsFormsControlLibrary1
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
     }
 

@@ -134,7 +134,7 @@ namespace CyleNia.CarDossiers
                 return;
             if (this.textBox1.Text == string.Empty)
             {
-                int num1 = (int)MessageBox.Show("لطفا نوع بیمه را مشخص نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("لطفا نوع بیمه را مشخص نمائید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.textBox1.Focus();
             }
             else
@@ -219,7 +219,7 @@ namespace CyleNia.CarDossiers
             }
             else
             {
-                int num = (int)MessageBox.Show("این گزینه قبلا در اسناد استفاده شده ، لذا قابل حذف نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("این گزینه قبلا در اسناد استفاده شده ، لذا قابل حذف نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
