@@ -294,7 +294,7 @@ namespace Khazaneh
         {
             // Key handling works form-wide because KeyPreview is true. Esc closes the form, F2
             // registers, and F5 opens the cheque list.
-            MainForm.MainForm.CallHotWideKey(Convert.ToInt32((object) e.KeyCode));
+            MainForm.MainForm.CallHotWideKey((int)e.KeyCode);
             if (e.KeyCode == Keys.Escape)
                 this.Close();
             if (e.KeyCode == Keys.F2)

@@ -325,7 +325,7 @@ namespace CyleNia.Reports1
         {
             // Every key is passed on to the application-wide hotkey handler first. KeyPreview lets
             // the form see keys before its controls do.
-            MainForm.MainForm.CallHotWideKey(Convert.ToInt32((object)e.KeyCode));
+            MainForm.MainForm.CallHotWideKey((int)e.KeyCode);
             if (e.KeyCode != Keys.Escape)
                 return;
             this.Close();
