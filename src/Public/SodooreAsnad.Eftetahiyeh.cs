@@ -190,7 +190,7 @@ namespace Public
             // Holds the index of the debit-side contact being processed, so the catch message
             // shows which row failed. During the credit-side loop it still holds the last debit
             // index.
-            int prubleme = 0;
+            int problemRow = 0;
             // Any failure in the contact section is caught once. Contact lines already inserted
             // stay, and the rest of the section is skipped.
             try
@@ -214,7 +214,7 @@ namespace Public
                     dtContacts = MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,pk,code,avaledorePrice,avaleDoreMahiat from contacts where avaleDorePrice >0 and avaleDoremahiat = 1 and fpcode = " + fpCode);
                     for (int i = 0; i < dtContacts.Rows.Count; i++)
                     {
-                        prubleme = i;
+                        problemRow = i;
                         string code = string.Empty;
                         // Finds the deepest non-zero level among kol through tafsili4, checked
                         // from kol down, so the last non-zero level wins.
@@ -409,7 +409,7 @@ namespace Public
             }
             catch
             {
-                MessageBox.Show(prubleme.ToString());
+                MessageBox.Show(problemRow.ToString());
 
             }
             // The contact section does not use tarazAfterFactor; it is cleared here so the bank

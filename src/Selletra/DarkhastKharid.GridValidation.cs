@@ -343,7 +343,7 @@ namespace Selletra
                 // lowest. Every column tied at the minimum is listed and highlighted. For example,
                 // quotes 1200, 0, 950 and 950 give a minimum of 950 and mark two columns. minPrice
                 // then starts with a comma, as in ",A,B".
-                double sayhvanMin = prices.Min();
+                double lowestQuote = prices.Min();
                 for (int i = 0; i < grids.Count; i++)
                 {
                     // Maroon cells keep their colour. All other quote cells are reset to white
@@ -353,7 +353,7 @@ namespace Selletra
                     {
                         grid1.Rows[grid1.CurrentCell.RowIndex].Cells[grids[i].ToString()].Style.BackColor = Color.White;
                     }
-                    if (Convert.ToDouble(grid1[grids[i].ToString(), grid1.CurrentCell.RowIndex].Tag) == sayhvanMin)
+                    if (Convert.ToDouble(grid1[grids[i].ToString(), grid1.CurrentCell.RowIndex].Tag) == lowestQuote)
                     {
                         grid1["minPrice", grid1.CurrentCell.RowIndex].Value = grid1["minPrice", grid1.CurrentCell.RowIndex].Value + "," + grid1.Columns[grids[i].ToString()].HeaderText;
                         if (grid1.Rows[grid1.CurrentCell.RowIndex].Cells[grids[i].ToString()].Style.BackColor != Color.Maroon)

@@ -35,21 +35,21 @@ namespace Customization.CylaNo
 
             Public.Class1 a = new Public.Class1();
            
-            DataTable ttmmpp = new DataTable();
-            ttmmpp = Public.DBManagement.MainAction.PublicSelect("select showCustomerInformation,showSZ from SettingSelleTra where fpCode = " + PublicVars.fpCode);
-            if (ttmmpp.Rows.Count < 1)
+            DataTable settingSelleTra = new DataTable();
+            settingSelleTra = Public.DBManagement.MainAction.PublicSelect("select showCustomerInformation,showSZ from SettingSelleTra where fpCode = " + PublicVars.fpCode);
+            if (settingSelleTra.Rows.Count < 1)
             {
             }
             else
             {
                     // "1" hides the two labels and "0" shows them. Any other value, or a missing
                     // settings row, leaves them as they are.
-                    if (ttmmpp.Rows[0]["showSZ"].ToString() == "1")
+                    if (settingSelleTra.Rows[0]["showSZ"].ToString() == "1")
                     {
                         label19.Visible = false;
                         label21.Visible = false;
                     }
-                    if (ttmmpp.Rows[0]["showSZ"].ToString() == "0")
+                    if (settingSelleTra.Rows[0]["showSZ"].ToString() == "0")
                     {
                         label19.Visible = true;
                         label21.Visible = true;
