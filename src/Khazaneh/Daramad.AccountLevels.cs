@@ -16,7 +16,7 @@ namespace Khazaneh
         /// (kol) to 6 (tafsili4); any other upDown value only refreshes the kol..tafsili4 fields
         /// from the current row.
         /// </summary>
-        void GetNewHazinehLevel(string upDown)
+        void GetNewDaramadLevel(string upDown)
         {
             DataTable dt = new DataTable();
             dt = Public.DBManagement.MainAction.PublicSelect("select * from sayerDaramadhaDefCodes where fpCode = " + Public.PublicVars.fpCode);
@@ -343,7 +343,7 @@ namespace Khazaneh
         /// toolStripButton3 runs last so the form opens in "new" entry mode with its fields
         /// cleared.
         /// </summary>
-        private void Hazineh_Load(object sender, EventArgs e)
+        private void Daramad_Load(object sender, EventArgs e)
         {
             Public.Class1 gh = new Public.Class1();
             gh.GridTemplate(grid1, "public");
@@ -373,7 +373,7 @@ namespace Khazaneh
         {
             // Errors from the drill-down are swallowed here. The Enter key path below calls the
             // same method without a catch.
-            try { GetNewHazinehLevel("up"); }
+            try { GetNewDaramadLevel("up"); }
             catch { }
         }
         private void grid2_KeyDown(object sender, KeyEventArgs e)
@@ -402,11 +402,11 @@ namespace Khazaneh
             if (e.KeyCode == Keys.Left) { grid3.Focus(); }
             // Backspace goes one level back through the same handler as buttonX3.
             if (e.KeyCode == Keys.Back) { buttonX3.PerformClick(); }
-            if (e.KeyCode == Keys.Enter) { GetNewHazinehLevel("up"); }
+            if (e.KeyCode == Keys.Enter) { GetNewDaramadLevel("up"); }
         }
         private void buttonX3_Click(object sender, EventArgs e)
         {
-            GetNewHazinehLevel("down");
+            GetNewDaramadLevel("down");
         }
         private void nTextBox2_Enter(object sender, EventArgs e)
         {

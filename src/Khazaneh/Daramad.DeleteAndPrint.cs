@@ -248,7 +248,7 @@ namespace Khazaneh
         /// This handler runs each time the form regains focus and consumes values that other
         /// screens left in description, price, dPK and fishNo.
         /// </summary>
-        private void Hazineh_Activated(object sender, EventArgs e)
+        private void Daramad_Activated(object sender, EventArgs e)
         {
             // Clears Daryaft.source so a stale source from an earlier receipt dialog is not picked
             // up again.
@@ -325,7 +325,7 @@ namespace Khazaneh
             GetInfo();
         }
 
-        private void Hazineh_KeyDown(object sender, KeyEventArgs e)
+        private void Daramad_KeyDown(object sender, KeyEventArgs e)
         {
             // Global hotkeys are dispatched first, so a key used both globally and here, such as
             // Insert or F2, triggers both actions.

@@ -463,9 +463,9 @@ namespace Khazaneh
             this.grid3.KeyUp += this.grid3_KeyUp;
             this.grid2.MouseClick += this.grid2_MouseClick;
             this.Resize += this.Daramad_Resize;
-            this.Load += this.Hazineh_Load;
-            this.Activated += this.Hazineh_Activated;
-            this.KeyDown += this.Hazineh_KeyDown;
+            this.Load += this.Daramad_Load;
+            this.Activated += this.Daramad_Activated;
+            this.KeyDown += this.Daramad_KeyDown;
             this.grid3.RowEnter += this.grid3_RowEnter;
             this.grid3.RowLeave += this.grid3_RowLeave;
             this.grid1.CellContentClick += this.grid1_CellContentClick;

@@ -756,7 +756,7 @@ namespace MainForm
         /// Only toolStripButton1 and then CyleniaQCBtn are reopened, because QC sits one level
         /// higher than the cylenia reports.
         /// </summary>
-        private void lkjvgdtdjToolStripMenuItem_Click(object sender, EventArgs e)
+        private void CyleniaQCBtn_Click(object sender, EventArgs e)
         {
             if(Public.Class1.HasAccess("carfixqc"))
             {

@@ -337,7 +337,7 @@ namespace MainForm
             this.CyleniaQCBtn.Size = new Size(211, 28);
             this.CyleniaQCBtn.Text = "کنترل کیفیت(QC)";
             this.CyleniaQCBtn.Visible = false;
-            this.CyleniaQCBtn.Click += this.lkjvgdtdjToolStripMenuItem_Click;
+            this.CyleniaQCBtn.Click += this.CyleniaQCBtn_Click;
             cyleniaFactorBtn.Font = new Font("B Traffic", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 178);
             cyleniaFactorBtn.Image = (Image)componentResourceManager.GetObject("cyleniaFactorBtn.Image");
             cyleniaFactorBtn.Name = "cyleniaFactorBtn";

@@ -429,8 +429,8 @@ namespace Tolid
             this.grid1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.grid1_MouseClick);
             this.grid1.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid1_RowEnter);
             this.grid1.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.grid1_RowsRemoved);
-            this.grid2.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewX1_CellValidated);
-            this.grid2.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridViewX1_RowsRemoved);
+            this.grid2.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid2_CellValidated);
+            this.grid2.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.grid2_RowsRemoved);
             this.grid2.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid2_CellEnter);
             this.grid2.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grid2_ColumnHeaderMouseClick);
             this.grid2.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.grid2_ColumnWidthChanged);

@@ -24,7 +24,7 @@ namespace Tolid
         /// reformats the two quantities, works out the total in small units, and fills empty cells
         /// with defaults before Grid2RowAction runs.
         /// </summary>
-        private void dataGridViewX1_CellValidated(object sender, DataGridViewCellEventArgs e)
+        private void grid2_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
@@ -420,7 +420,7 @@ namespace Tolid
         /// The flag is set before renumbering, so SetRowNo2 and anything after it can tell that the
         /// change came from a deletion.
         /// </summary>
-        private void dataGridViewX1_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        private void grid2_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             rowDeleted2 = true;
             SetRowNo2();

@@ -15,7 +15,7 @@ namespace CyleNia.CarDossiers
         /// kolPK, moeenPK and tafsili1PK to tafsili4PK. The literals are all distinct, so at most
         /// one branch runs per activation. If wichCom matches none of them, no row changes.
         /// </summary>
-        private void Products_Activated(object sender, EventArgs e)
+        private void Khadamat_Activated(object sender, EventArgs e)
         {
             // doSave is cleared before the click is performed. If the save path opens a dialog,
             // the form activates again when it closes, and the cleared flag stops that from

@@ -281,7 +281,7 @@ namespace CyleNia.CarDossiers
             }
         }
 
-        private void Products_Load(object sender, System.EventArgs e)
+        private void Khadamat_Load(object sender, System.EventArgs e)
         {
             Public.Class1 @class = new Public.Class1();
             @class.GridTemplate(this.grid1, "public");
@@ -379,7 +379,7 @@ namespace CyleNia.CarDossiers
             }
         }
 
-        private void Products_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void Khadamat_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             MainForm.MainForm.CallHotWideKey(System.Convert.ToInt32(e.KeyCode));
             if (e.KeyCode == System.Windows.Forms.Keys.Escape)

@@ -251,7 +251,7 @@ namespace Dossiers.Product
         /// The Escape key closes only the topmost overlay: radGridView1 first, then radGridView2.
         /// The form closes only when neither overlay is visible.
         /// </summary>
-        private void Products_KeyDown(object sender, KeyEventArgs e)
+        private void Khadamat_KeyDown(object sender, KeyEventArgs e)
         {
             MainForm.MainForm.CallHotWideKey(Convert.ToInt32(e.KeyCode));
             if (e.KeyCode == Keys.Escape)

@@ -797,11 +797,11 @@ namespace Dossiers.Product
             this.nTextBox2.Leave += this.nTextBox2_Leave;
             this.buttonX17.Click += this.buttonX17_Click;
             this.groupPanel1.VisibleChanged += this.groupPanel1_VisibleChanged;
-            this.Load += this.Products_Load;
-            this.Shown += this.Products_Shown;
-            this.Activated += this.Products_Activated;
-            this.FormClosing += this.Products_FormClosing;
-            this.KeyDown += this.Products_KeyDown;
+            this.Load += this.Khadamat_Load;
+            this.Shown += this.Khadamat_Shown;
+            this.Activated += this.Khadamat_Activated;
+            this.FormClosing += this.Khadamat_FormClosing;
+            this.KeyDown += this.Khadamat_KeyDown;
             this.Controls.Add(this.panelEx3);
             this.Controls.Add(this.panelEx1);
             this.Controls.Add(this.panelEx4);

@@ -35,7 +35,7 @@ namespace Dossiers.Product
                 }
             }
         }
-        private void Products_Activated(object sender, EventArgs e)
+        private void Khadamat_Activated(object sender, EventArgs e)
         {
             // doSave is a one-shot flag. It is cleared before the save button is clicked so that
             // an Activated event raised during the save does not save twice.
@@ -87,7 +87,7 @@ namespace Dossiers.Product
 
                 productMoshabehPK = 0;
             }
-            // dPK asks the form to jump to a row. beNew is set false so that Products_Shown does
+            // dPK asks the form to jump to a row. beNew is set false so that Khadamat_Shown does
             // not start a new blank record over the selected one.
             if (dPK > 0)
             {
@@ -636,7 +636,7 @@ namespace Dossiers.Product
         }
         private void grid2_Leave(object sender, EventArgs e)
         {
-            // Leaving grid2 resets wichGrid and wichCol, so the key filter in Products_KeyPress
+            // Leaving grid2 resets wichGrid and wichCol, so the key filter in Khadamat_KeyPress
             // stops applying to other controls.
             wichGrid = string.Empty;
             wichCol = "nothing";
@@ -645,7 +645,7 @@ namespace Dossiers.Product
         #endregion
 
 
-        private void Products_Shown(object sender, EventArgs e)
+        private void Khadamat_Shown(object sender, EventArgs e)
         {
             try
             {
@@ -664,7 +664,7 @@ namespace Dossiers.Product
                 MessageBox.Show(ex.Message);
             }
         }
-        private void Products_KeyPress(object sender, KeyPressEventArgs e)
+        private void Khadamat_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {

@@ -443,7 +443,7 @@ namespace Dossiers.Product
         /// Closing while a new record has a name opens the save prompt, so the typed entry is not
         /// silently lost.
         /// </summary>
-        private void Products_FormClosing(object sender, FormClosingEventArgs e)
+        private void Khadamat_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this.status == "new")
             {

@@ -589,7 +589,7 @@ namespace Dossiers.Product
         /// Load order matters. Controls are filled after the access check and the font setup, and
         /// the tree is built after the grid.
         /// </summary>
-        private void Products_Load(object sender, EventArgs e)
+        private void Khadamat_Load(object sender, EventArgs e)
         {
             try
             {
