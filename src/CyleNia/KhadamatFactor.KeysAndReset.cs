@@ -13,7 +13,7 @@ namespace CyleNia
     public partial class KhadamatFactor : Form
     {
         /// <summary>
-        /// Handles keys typed in the service-line grid: Delete and Backspace edit the unit price,
+        /// Handles keys typed in the parts (lavazem) grid: Delete and Backspace edit the unit price,
         /// and F5 opens the lookup dialog that fits the current column. Any exception from any
         /// branch is swallowed, so a failed lookup leaves the grid unchanged without a message.
         /// </summary>
@@ -87,19 +87,19 @@ namespace CyleNia
                     {
                         if (grid1.Columns["depo"].ReadOnly == false)
                         {
-                            long prodictPk;
+                            long kalaPk;
                             // A row with no product yet sends 0 to the store search instead of
                             // failing on the conversion.
                             if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value==null)
                             {
-                                prodictPk = 0;
+                                kalaPk = 0;
                             }
                             else
                             {
-                                prodictPk = Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value);
+                                kalaPk = Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value);
                             }
                             wichFocus = "depo";
-                            DepoSearch1 frm = new DepoSearch1("KhadamatFactor", prodictPk);
+                            DepoSearch1 frm = new DepoSearch1("KhadamatFactor", kalaPk);
                             frm.ShowDialog();
                         }
                     }

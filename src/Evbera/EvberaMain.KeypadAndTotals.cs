@@ -454,7 +454,7 @@ namespace Evbera
                  Convert.ToDouble(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag));
             grid2["totalPrice1_2", grid2.CurrentCell.RowIndex].Value =
                 Public.Class1.money(grid2["totalPrice1_2", grid2.CurrentCell.RowIndex].Tag.ToString());
-            double takhfifPriceee = 0;
+            double takhfifPrice = 0;
             if (Convert.ToDouble(grid2["takhfifPercent2", grid2.CurrentCell.RowIndex].Tag) > 0)
             {
                 // A percentage discount takes precedence. The fixed takhfifPrice2 amount is used
@@ -462,13 +462,13 @@ namespace Evbera
                 // multiplied by the quantity below. Example: quantity 3, unit price 200, 10
                 // percent gives 20 per unit, so the total is 600 - 60 = 540. With 0 percent and
                 // takhfifPrice2 15, the total is 600 - 45 = 555.
-                takhfifPriceee =
+                takhfifPrice =
                     Convert.ToDouble(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag) *
                     Convert.ToDouble(grid2["takhfifPercent2", grid2.CurrentCell.RowIndex].Tag) / 100;
             }
             else if (Convert.ToDouble(grid2["takhfifPrice2", grid2.CurrentCell.RowIndex].Tag) > 0)
             {
-                takhfifPriceee = Convert.ToDouble(grid2["takhfifPrice2", grid2.CurrentCell.RowIndex].Tag);
+                takhfifPrice = Convert.ToDouble(grid2["takhfifPrice2", grid2.CurrentCell.RowIndex].Tag);
             }
             // The Tag must be written before the Value below. Setting the Value raises
             // CellValueChanged, which runs CalcTotalPrice, and that reads this Tag. Written the
@@ -476,7 +476,7 @@ namespace Evbera
             grid2["totalPrice2", grid2.CurrentCell.RowIndex].Tag =
                 (Convert.ToDouble(grid2["quantity2", grid2.CurrentCell.RowIndex].Tag) *
                  Convert.ToDouble(grid2["uniqPrice2", grid2.CurrentCell.RowIndex].Tag)) -
-                (takhfifPriceee * Convert.ToDouble(grid2["quantity2", grid2.CurrentCell.RowIndex].Tag));
+                (takhfifPrice * Convert.ToDouble(grid2["quantity2", grid2.CurrentCell.RowIndex].Tag));
             grid2["totalPrice2", grid2.CurrentCell.RowIndex].Value =
                 Public.Class1.money(grid2["totalPrice2", grid2.CurrentCell.RowIndex].Tag.ToString());
             grid2["totalPrice3_2", grid2.CurrentCell.RowIndex].Tag =

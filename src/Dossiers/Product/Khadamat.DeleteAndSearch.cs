@@ -587,8 +587,8 @@ namespace Dossiers.Product
                 // "%" included.
                 if (textBox4.Text.Contains("%"))
                 {
-                    char[] spearator = { '%' };
-                    string[] strlist = textBox4.Text.Split(spearator);
+                    char[] separator = { '%' };
+                    string[] strlist = textBox4.Text.Split(separator);
                     for (int j = 0; j < strlist.Length; j++)
                     {
                         if (j == 0)
