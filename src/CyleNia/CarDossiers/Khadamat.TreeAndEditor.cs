@@ -534,6 +534,8 @@ namespace CyleNia.CarDossiers
                 }
                 if (this.searchMode == "2")
                 {
+                    // Search mode "2" is a prefix match on the service name. A name shorter than the
+                    // typed text throws in Substring, and the catch hides that row.
                     try
                     {
                         if (this.grid1["name", j].Value.ToString().TrimStart(new char[0]).Substring(0, this.textBox4.Text.Length) == this.textBox4.Text.Trim())
@@ -576,8 +578,6 @@ namespace CyleNia.CarDossiers
             // Pressing Up on the first grid row returns focus to the search box.
             if (e.KeyCode == System.Windows.Forms.Keys.Up && this.grid1.CurrentCell != null && this.grid1.CurrentCell.RowIndex == 0)
             {
-                // Search mode "2" is a prefix match on the service name. A name shorter than the
-                // typed text throws in Substring, and the catch hides that row.
                 this.textBox4.Focus();
             }
         }
