@@ -301,10 +301,10 @@ namespace Evbera
                         SodooreAsnad.Delete(headerPK, 4, PublicVars.fpCode);
                         SodooreAsnad.Delete(headerPK, 8, PublicVars.fpCode);
                         SodooreAsnad.Delete(headerPK, 12, PublicVars.fpCode);
-                        SodooreAsnad.Delete(headerPK, 0x10, PublicVars.fpCode);
+                        SodooreAsnad.Delete(headerPK, 16, PublicVars.fpCode);
                         SodooreAsnad.Delete(headerPK, 20, PublicVars.fpCode);
-                        SodooreAsnad.Delete(headerPK, 0x2e, PublicVars.fpCode);
-                        SodooreAsnad.Delete(headerPK, 0x2f, PublicVars.fpCode);
+                        SodooreAsnad.Delete(headerPK, 46, PublicVars.fpCode);
+                        SodooreAsnad.Delete(headerPK, 47, PublicVars.fpCode);
                         tbl = DBManagement.MainAction.PublicSelect("select code from factorHeader where pk = " + headerPK + " and fpCode = " + PublicVars.fpCode);
                         // The invoice number is read before the old header is deleted. This lets
                         // the replacement header keep the same code instead of taking a new one
