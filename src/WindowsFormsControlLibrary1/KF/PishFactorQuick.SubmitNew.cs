@@ -11,7 +11,7 @@ namespace WindowsFormsControlLibrary1.KF
 {
     public partial class PishFactorQuick : UserControl
     {
-        #region 11
+        #region HazinehDescription
         private void buttonX2_Click(object sender, EventArgs e)
         {
             var hazineh = new HazinehDescription("pishfactorquick", hazinehDescription);
@@ -19,7 +19,7 @@ namespace WindowsFormsControlLibrary1.KF
         }
         #endregion
 
-        #region did
+        #region SubmitNew
         private long SubmitNewProduct(int rowIndex)
         {
             Class1 ss = new Class1();
