@@ -226,7 +226,7 @@ namespace CRM
 		{
 			// The permission check runs before any tick check or confirmation, so a user without
 			// the right sees only the refusal.
-			if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("contactssimple1Del")))
+			if (!Public.Class1.HasAccessIUD("contactssimple1Del"))
 			{
 				MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;

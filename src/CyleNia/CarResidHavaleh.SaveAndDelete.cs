@@ -48,7 +48,7 @@ namespace CyleNia
 					// before anything is written.
 					if (this.factorType == "residcarfix")
 					{
-						if (Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixresidnew")))
+						if (Public.Class1.HasAccessIUD("carfixresidnew"))
 						{
 							this.goNew = true;
 						}
@@ -56,7 +56,7 @@ namespace CyleNia
 						{
 							this.goNew = false;
 						}
-						if (Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixresidedit")))
+						if (Public.Class1.HasAccessIUD("carfixresidedit"))
 						{
 							this.goEdit = true;
 						}
@@ -67,7 +67,7 @@ namespace CyleNia
 					}
 					if (this.factorType == "havalehcarfix")
 					{
-						if (Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixhavalehnew")))
+						if (Public.Class1.HasAccessIUD("carfixhavalehnew"))
 						{
 							this.goNew = true;
 						}
@@ -75,7 +75,7 @@ namespace CyleNia
 						{
 							this.goNew = false;
 						}
-						if (Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixhavalehedit")))
+						if (Public.Class1.HasAccessIUD("carfixhavalehedit"))
 						{
 							this.goEdit = true;
 						}
@@ -133,7 +133,7 @@ namespace CyleNia
 								{
 									if (this.factorType == "residcarfix")
 									{
-										if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixresidnew")))
+										if (!Public.Class1.HasAccessIUD("carfixresidnew"))
 										{
 											MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 											return;
@@ -141,7 +141,7 @@ namespace CyleNia
 									}
 									if (this.factorType == "havalehcarfix")
 									{
-										if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixhavalehnew")))
+										if (!Public.Class1.HasAccessIUD("carfixhavalehnew"))
 										{
 											MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 											return;
@@ -245,7 +245,7 @@ namespace CyleNia
 								{
 									if (this.factorType == "residcarfix")
 									{
-										if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixresidedit")))
+										if (!Public.Class1.HasAccessIUD("carfixresidedit"))
 										{
 											MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 											return;
@@ -253,7 +253,7 @@ namespace CyleNia
 									}
 									if (this.factorType == "havalehcarfix")
 									{
-										if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixhavalehedit")))
+										if (!Public.Class1.HasAccessIUD("carfixhavalehedit"))
 										{
 											MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 											return;
@@ -519,7 +519,7 @@ namespace CyleNia
 			{
 				if (this.factorType == "residcarfix")
 				{
-					if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixresiddel")))
+					if (!Public.Class1.HasAccessIUD("carfixresiddel"))
 					{
 						MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						return;
@@ -527,7 +527,7 @@ namespace CyleNia
 				}
 				if (this.factorType == "havalehcarfix")
 				{
-					if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixhavalehdel")))
+					if (!Public.Class1.HasAccessIUD("carfixhavalehdel"))
 					{
 						MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						return;

@@ -103,7 +103,7 @@ namespace CyleNia
                     // goNew and goEdit are fields read later by the new and edit branches.
                     // HasAccessIUD is evaluated again inside those branches, so both checks must
                     // pass for a save to proceed.
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("khadamatfactornew")))
+                    if (Public.Class1.HasAccessIUD("khadamatfactornew"))
                     {
                         goNew = true;
                     }
@@ -111,7 +111,7 @@ namespace CyleNia
                     {
                         goNew = false;
                     }
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("khadamatfactoredit")))
+                    if (Public.Class1.HasAccessIUD("khadamatfactoredit"))
                     {
                         goEdit = true;
                     }
@@ -185,7 +185,7 @@ namespace CyleNia
                             IsGrid2Empty();
                             if (this.status == "new")
                             {
-                                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("khadamatfactornew")))
+                                if (Public.Class1.HasAccessIUD("khadamatfactornew"))
                                 {
                                     IsGrid1Empty();
                                     IsGrid2Empty();
@@ -680,7 +680,7 @@ namespace CyleNia
                             bool cr = false;
                             if (this.status == "edit")
                             {
-                                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("khadamatfactoredit")))
+                                if (Public.Class1.HasAccessIUD("khadamatfactoredit"))
                                 {
                                     // A locked invoice stops the edit before anything is written,
                                     // including the history entry.

@@ -113,7 +113,7 @@ namespace CyleNia
         {
             // Deleting needs the "carfixqcdel" right, a loaded reception and a confirmation.
             // Because of Button2 the default answer is No.
-            if (Convert.ToBoolean(Class1.HasAccessIUD("carfixqcdel")) == true)
+            if (Class1.HasAccessIUD("carfixqcdel") == true)
             {
                 if (nTextBox1.Text != string.Empty)
                 {

@@ -662,7 +662,7 @@ namespace CyleNia
             {
                 // Inserting needs the "carfixqcnew" permission and updating needs "carfixqcedit";
                 // when it is missing the user sees a notice and nothing is written.
-                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixqcnew")))
+                if (Public.Class1.HasAccessIUD("carfixqcnew"))
                 {
                     // Resets the shared CarQC record before any field is set, so values from an
                     // earlier insert cannot carry over into this one.
@@ -758,7 +758,7 @@ namespace CyleNia
 
             if (status == "edit")
             {
-                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("carfixqcedit")))
+                if (Public.Class1.HasAccessIUD("carfixqcedit"))
                 {
                     // Builds the update by hand: text and dates go through SqlText inside quotes,
                     // flags are written as 0 or 1, and user Tags go through Convert.ToInt64, which

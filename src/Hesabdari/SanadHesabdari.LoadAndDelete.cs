@@ -636,7 +636,7 @@ namespace Hesabdari
             {
                
 
-                if (Convert.ToBoolean(Class1.HasAccessIUD("sanadHesabdariDel")))
+                if (Class1.HasAccessIUD("sanadHesabdariDel"))
                 {
                     DataTable typeTbl = new DataTable();
                     // If no header matches, Rows[0] throws and the catch shows the exception text.
@@ -730,7 +730,7 @@ namespace Hesabdari
         {
             // Opens SHDelete only for users with the "contactssimple1Del" right, then reloads the
             // list with the current filter.
-            if (Convert.ToBoolean(Class1.HasAccessIUD("contactssimple1Del")))
+            if (Class1.HasAccessIUD("contactssimple1Del"))
             {
                 SHDelete sh = new SHDelete();
                 sh.ShowDialog();

@@ -266,7 +266,7 @@ namespace Hesabdari
                             {
                                 // Without the "sanadHesabdarinew" right nothing is written, and
                                 // only the message in the else branch is shown.
-                                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("sanadHesabdarinew")) == true)
+                                if (Public.Class1.HasAccessIUD("sanadHesabdarinew") == true)
                                 {
                                     // The mabna number is taken before the insert and shown in
                                     // label11. The same text is written into the history line, the
@@ -533,7 +533,7 @@ namespace Hesabdari
 
                             if (status == "edit")
                             {
-                                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("sanadHesabdariEdit")) == true)
+                                if (Public.Class1.HasAccessIUD("sanadHesabdariEdit") == true)
                                 {
                                     if (firstSanadCode != Convert.ToInt64(nTextBox1.SimpleText))
                                     {

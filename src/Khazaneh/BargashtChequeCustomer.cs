@@ -312,7 +312,7 @@ namespace Khazaneh
         {
             try
             {
-                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("bargashtchequecustomernew")))
+                if (Public.Class1.HasAccessIUD("bargashtchequecustomernew"))
                 {
                     if (this.calendar1.GetDate() == string.Empty)
                     {
@@ -499,7 +499,7 @@ namespace Khazaneh
         /// </summary>
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            if (Convert.ToBoolean(Public.Class1.HasAccessIUD("bargashtchequecustomerDel")))
+            if (Public.Class1.HasAccessIUD("bargashtchequecustomerDel"))
             {
                 // Stops when grid2 is empty or the user does not answer Yes.
                 if (this.grid2.Rows.Count <= 0 || MessageBox.Show("آیا مطمئن هستید که می خواهید برگشت چک مشتری به شماره " + this.grid2["chequeNo1", this.grid2.CurrentCell.RowIndex].Value?.ToString() + " بانک " + this.grid2["bank1", this.grid2.CurrentCell.RowIndex].Value?.ToString() + " و به مبلغ " + this.grid2["price1", this.grid2.CurrentCell.RowIndex].Value?.ToString() + " لغو شود؟ ", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)

@@ -463,7 +463,7 @@ namespace Khazaneh
                     return;
                 }
             }
-            if (Convert.ToBoolean(Class1.HasAccessIUD("chequeToHesabnew")))
+            if (Class1.HasAccessIUD("chequeToHesabnew"))
             {
                 if (calendar1.GetDate() == string.Empty)
                 {
@@ -609,7 +609,7 @@ namespace Khazaneh
         /// </summary>
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            if (Convert.ToBoolean(Class1.HasAccessIUD("chequeToHesabDel")))
+            if (Class1.HasAccessIUD("chequeToHesabDel"))
             {
                 if (grid2.Rows.Count > 0 && MessageBox.Show("آیا مطمئن هستید که می خواهید چک گذاشته شده به حساب " + grid2["chequeNo1", grid2.CurrentCell.RowIndex].Value?.ToString() + " بانک " + grid2["bank1", grid2.CurrentCell.RowIndex].Value?.ToString() + " و به مبلغ " + grid2["price1", grid2.CurrentCell.RowIndex].Value?.ToString() + " لغو شود و چک به صندوق برگشت داده شود؟ ", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
                 {

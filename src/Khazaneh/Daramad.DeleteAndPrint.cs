@@ -13,7 +13,7 @@ namespace Khazaneh
         {
             try
             {
-                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("sayerDaramadhaDel")))
+                if (Public.Class1.HasAccessIUD("sayerDaramadhaDel"))
                 {
                     int arzi = 1;
                     bool anyTik = false;

@@ -46,7 +46,7 @@ namespace Khazaneh
 
                 // The access key "sayerdaramadhanew" controls insert and update rights. Without it
                 // only the refusal message is shown.
-                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("sayerdaramadhanew")) == true)
+                if (Public.Class1.HasAccessIUD("sayerdaramadhanew") == true)
                 {
                     if (calendar1.GetDate() == string.Empty)
                     {

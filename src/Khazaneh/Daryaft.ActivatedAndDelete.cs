@@ -480,7 +480,7 @@ namespace Khazaneh
         {
             if (status == "edit")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("daryaftdel")))
+                if (Class1.HasAccessIUD("daryaftdel"))
                 {
                     if (MessageBox.Show("آیا مطمئن هستید که می خواهید این سند را حذف کنید", @"توجه",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

@@ -180,7 +180,7 @@ namespace Khazaneh
                             // save paths but still reaches the print prompt.
                             if (status == "new")
                             {
-                                if (Convert.ToBoolean(Class1.HasAccessIUD("daryaftnew") == true))
+                                if (Class1.HasAccessIUD("daryaftnew") == true)
                                 {
                                     long sanadPK = 0;                                   
 
@@ -435,7 +435,7 @@ namespace Khazaneh
 
                             if (status == "edit")
                             {
-                                if (Convert.ToBoolean(Class1.HasAccessIUD("daryaftEdit") == true))
+                                if (Class1.HasAccessIUD("daryaftEdit") == true)
                                 {
                                     // The update below indexes combo3PK with comboBox3's
                                     // selection, so an empty selection is replaced by the first

@@ -38,7 +38,7 @@ namespace Khazaneh
                 {
                     // The delete right is checked once for the whole batch, before any row is
                     // read. Without it the user only sees the not-allowed message.
-                    if (System.Convert.ToBoolean(Public.Class1.HasAccessIUD("hazinehDel")))
+                    if (Public.Class1.HasAccessIUD("hazinehDel"))
                     {
 
                         // The count starts at 1, the current row deleted when none is ticked; a

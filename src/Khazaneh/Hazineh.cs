@@ -44,7 +44,7 @@ namespace Khazaneh
                     nTextBox4.Focus();
                     return;
                 }
-                else if (Convert.ToBoolean(Class1.HasAccessIUD("hazinehnew")))
+                else if (Class1.HasAccessIUD("hazinehnew"))
                 {
                     if (calendar1.GetDate() == string.Empty)
                     {

@@ -20,7 +20,7 @@ namespace Khazaneh
         /// </summary>
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            if (Convert.ToBoolean(Class1.HasAccessIUD("pardakhtDel")))
+            if (Class1.HasAccessIUD("pardakhtDel"))
             {
                 if (status == "edit")
                 {

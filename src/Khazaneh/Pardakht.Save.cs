@@ -149,7 +149,7 @@ namespace Khazaneh
                             bool denied = false;
                             if (status == "new")
                             {
-                                if (Convert.ToBoolean(Class1.HasAccessIUD("pardakhtnew")))
+                                if (Class1.HasAccessIUD("pardakhtnew"))
                                 {
                                     DBManagement.MainDB.Pardakht.Reset();
 
@@ -368,7 +368,7 @@ namespace Khazaneh
                             }
                             if (status == "edit")
                             {
-                                if (Convert.ToBoolean(Class1.HasAccessIUD("pardakhtEdit")))
+                                if (Class1.HasAccessIUD("pardakhtEdit"))
                                 {
                                     if (comboBox2.SelectedIndex == -1)
                                     {

@@ -181,7 +181,7 @@ namespace Public
             // str ends up naming the deepest non-zero account level of the record. It starts empty
             // so that a record whose six level columns are all "0" deletes no level row.
             string str = string.Empty;
-            if (Convert.ToBoolean(Class1.HasAccessIUD("evberaDel")))
+            if (Class1.HasAccessIUD("evberaDel"))
             {
                 if (listBox1.SelectedIndex == 0)
                 {
@@ -372,7 +372,7 @@ namespace Public
             }
             // The bank branch mirrors the cash box branch, with checks against cheques, cheque
             // collections and payments in place of receipts and cash cheques.
-            if (Convert.ToBoolean(Class1.HasAccessIUD("bank1Del")))
+            if (Class1.HasAccessIUD("bank1Del"))
             {
                 if (listBox1.SelectedIndex == 1)
                 {

@@ -147,7 +147,7 @@ namespace Public
                         sourcePK = Class.maxNumber("pk", "bank1", PublicVars.fpCode, PublicVars.publicConString);
                     }
 
-                    if ((listBox1.SelectedIndex == 0 && !Convert.ToBoolean(Class1.HasAccessIUD("sandoqnew"))) || (listBox1.SelectedIndex == 1 && !Convert.ToBoolean(Class1.HasAccessIUD("bank1new"))))
+                    if ((listBox1.SelectedIndex == 0 && !Class1.HasAccessIUD("sandoqnew")) || (listBox1.SelectedIndex == 1 && !Class1.HasAccessIUD("bank1new")))
                     {
                         MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -199,7 +199,7 @@ namespace Public
                     long num6 = 0L;
                     if (listBox1.SelectedIndex == 0)
                     {
-                        if (Convert.ToBoolean(Class1.HasAccessIUD("sandoqnew")))
+                        if (Class1.HasAccessIUD("sandoqnew"))
                         {
                             MainDB.UsersHistory.Reset();
                             MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
@@ -232,7 +232,7 @@ namespace Public
 
                     if (listBox1.SelectedIndex == 1)
                     {
-                        if (Convert.ToBoolean(Class1.HasAccessIUD("bank1new")))
+                        if (Class1.HasAccessIUD("bank1new"))
                         {
                             MainDB.UsersHistory.Reset();
                             MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
@@ -312,7 +312,7 @@ namespace Public
 
                     if (listBox1.SelectedIndex == 0)
                     {
-                        if (Convert.ToBoolean(Class1.HasAccessIUD("sandoqedit")))
+                        if (Class1.HasAccessIUD("sandoqedit"))
                         {
                             MainDB.UsersHistory.Reset();
                             MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
@@ -333,7 +333,7 @@ namespace Public
 
                     if (listBox1.SelectedIndex == 1)
                     {
-                        if (Convert.ToBoolean(Class1.HasAccessIUD("bank1edit")))
+                        if (Class1.HasAccessIUD("bank1edit"))
                         {
                             MainDB.UsersHistory.Reset();
                             MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();

@@ -747,7 +747,7 @@ namespace Public
         /// </summary>
         private void toolStripButton4_Click(object sender, EventArgs e)
         {
-            if (Convert.ToBoolean(Class1.HasAccessIUD("sooratdel")) == false)
+            if (Class1.HasAccessIUD("sooratdel") == false)
             {
                 MessageBox.Show("کاربر گرامی، شما اجازه حذف صورت کالا ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -1052,7 +1052,7 @@ namespace Public
                 int currenRow = 0;
                 try
                 {
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("mainformforooshnew")) == true)
+                    if (Class1.HasAccessIUD("mainformforooshnew") == true)
                     {
                         goNew = true;
                     }
@@ -1061,7 +1061,7 @@ namespace Public
                         goNew = false;
                     }
 
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("mainformforooshEdit")) == true)
+                    if (Class1.HasAccessIUD("mainformforooshEdit") == true)
                     {
                         goEdit = true;
                     }
@@ -1166,7 +1166,7 @@ namespace Public
                     #region foroosh new
                     if (status == "new")
                     {
-                        if (Convert.ToBoolean(Class1.HasAccessIUD("sooratnew")) == false)
+                        if (Class1.HasAccessIUD("sooratnew") == false)
                         {
                             MessageBox.Show("کاربر گرامی، شما اجازه ثبت صورت کالا ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             status = string.Empty;
@@ -1280,7 +1280,7 @@ namespace Public
                     #region foroosh edit
                     if (status == "edit")
                     {
-                        if (Convert.ToBoolean(Class1.HasAccessIUD("sooratedit")) == false)
+                        if (Class1.HasAccessIUD("sooratedit") == false)
                         {
                             MessageBox.Show("کاربر گرامی، شما اجازه ویرایش صورت کالا ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             status = string.Empty;

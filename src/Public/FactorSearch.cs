@@ -522,13 +522,13 @@ namespace Public
 
             if (fType == "kharid")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorkharidfactorshow")) == false)
+                if (Class1.HasAccessIUD("factorkharidfactorshow") == false)
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
             }
 
             if (fType == "foroosh")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorforooshfactorshow")) == false)
+                if (Class1.HasAccessIUD("factorforooshfactorshow") == false)
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
             }
 
@@ -536,29 +536,29 @@ namespace Public
 
             if (fType == "bkharid")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorbkharidfactorshow")) == false)
+                if (Class1.HasAccessIUD("factorbkharidfactorshow") == false)
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
             }
             if (fType == "bforoosh")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorbforooshfactorshow")) == false)
+                if (Class1.HasAccessIUD("factorbforooshfactorshow") == false)
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
             }
 
             if (fType == "pamani")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorpamanifactorshow")) == false)
+                if (Class1.HasAccessIUD("factorpamanifactorshow") == false)
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
             }
             if (fType == "damani")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factordamanifactorshow")) == false)
+                if (Class1.HasAccessIUD("factordamanifactorshow") == false)
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
             }
 
             if (fType == "pishfactorforoosh")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorpishfactorforooshfactorshow")) == false)
+                if (Class1.HasAccessIUD("factorpishfactorforooshfactorshow") == false)
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
             }
 

@@ -890,7 +890,7 @@ namespace Selletra
                             string lastNumber = string.Empty;
                             if (status == "new")
                             {
-                                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("anbartoanbarnew")))
+                                if (Public.Class1.HasAccessIUD("anbartoanbarnew"))
                                 {
                                     DataTable hasNo = new DataTable();
                                     if (nTextBox1.Text == string.Empty)
@@ -1025,7 +1025,7 @@ namespace Selletra
                             }
                             if (status == "edit")
                             {
-                                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("anbartoanbarEdit")))
+                                if (Public.Class1.HasAccessIUD("anbartoanbarEdit"))
                                 {
                                     if (nTextBox1.Text == string.Empty)
                                     {
@@ -1402,7 +1402,7 @@ namespace Selletra
         {
             try
             {
-                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("anbartoanbarDel")))
+                if (Public.Class1.HasAccessIUD("anbartoanbarDel"))
                 {
                     if (MessageBox.Show("آیا مطمئن هستید که می خواهید سند به شماره " + nTextBox1.Text.Trim() + " را حذف نمائید?", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
@@ -1734,7 +1734,7 @@ namespace Selletra
         }
         private void ورودیچندسندToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Convert.ToBoolean(Public.Class1.HasAccessIUD("anbartoanbarnew")))
+            if (Public.Class1.HasAccessIUD("anbartoanbarnew"))
             {
                 Public.DataImport frm = new Public.DataImport("anbartoanbar2");
                 frm.ShowDialog();

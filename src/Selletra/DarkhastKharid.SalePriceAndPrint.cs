@@ -14,7 +14,7 @@ namespace Selletra
 
             try
             {
-                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("dkdel")))
+                if (Public.Class1.HasAccessIUD("dkdel"))
                 {
 
                 }

@@ -39,7 +39,7 @@ namespace Selletra
                 {
                     nTextBox3.Text = "0";
                 }
-                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("dknew")))
+                if (Public.Class1.HasAccessIUD("dknew"))
                 {
                     goNew = true;
                 }
@@ -47,7 +47,7 @@ namespace Selletra
                 {
                     goNew = false;
                 }
-                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("dkedit")))
+                if (Public.Class1.HasAccessIUD("dkedit"))
                 {
                     goEdit = true;
                 }
@@ -80,7 +80,7 @@ namespace Selletra
                 {
                     // Rights are checked again here, at the time of saving, rather than relying on
                     // goNew.
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("dknew")))
+                    if (Public.Class1.HasAccessIUD("dknew"))
                     {
                     }
                     else
@@ -208,7 +208,7 @@ namespace Selletra
                 }
                 if (status == "edit")
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("dkedit")))
+                    if (Public.Class1.HasAccessIUD("dkedit"))
                     {
                     }
                     else

@@ -1698,7 +1698,7 @@ namespace Selletra
 
             // HasAccessIUD returns a value that is converted to bool. False ends the method here,
             // before the confirmation question and the password dialog.
-            if (!Convert.ToBoolean(Class1.HasAccessIUD(accessParameter)))
+            if (!Class1.HasAccessIUD(accessParameter))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه",
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);

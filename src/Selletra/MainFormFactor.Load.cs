@@ -45,7 +45,7 @@ namespace Selletra
             // bkhadamatcarfix, get no user filter.
             if (factorType=="kharid")
             {
-                if (Convert.ToBoolean( Class1.HasAccessIUD("factorkharidfactorshow")) == false)
+                if (Class1.HasAccessIUD("factorkharidfactorshow") == false)
                 {
                     // factorUserQuery is appended after the WHERE conditions of the list query, so
                     // it must start with " and ". Without the "show" right, the list is limited to
@@ -57,35 +57,35 @@ namespace Selletra
             if (factorType == "foroosh")
             {
                 tabItem2.Visible = true;
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorforooshfactorshow")) == false)
+                if (Class1.HasAccessIUD("factorforooshfactorshow") == false)
                 {
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
                 }
             }
             if (factorType == "bkharid")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorbkharidfactorshow")) == false)
+                if (Class1.HasAccessIUD("factorbkharidfactorshow") == false)
                 {
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
                 }
             }
             if (factorType == "bforoosh")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorbforooshfactorshow")) == false)
+                if (Class1.HasAccessIUD("factorbforooshfactorshow") == false)
                 {
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
                 }
             }
             if (factorType == "pamani")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorpamanifactorshow")) == false)
+                if (Class1.HasAccessIUD("factorpamanifactorshow") == false)
                 {
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
                 }
             }
             if (factorType == "damani")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factordamanifactorshow")) == false)
+                if (Class1.HasAccessIUD("factordamanifactorshow") == false)
                 {
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
                 }
@@ -93,7 +93,7 @@ namespace Selletra
 
             if (factorType == "pishfactorforoosh")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("factorpishfactorforooshfactorshow")) == false)
+                if (Class1.HasAccessIUD("factorpishfactorforooshfactorshow") == false)
                 {
                     factorUserQuery = " and factorHeader.userPK = " + PublicVars.userPK;
                 }

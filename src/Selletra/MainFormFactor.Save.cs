@@ -123,7 +123,7 @@ namespace Selletra
 
                     if (factorType == "foroosh")
                     {
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformforooshnew")))
+                        if (Public.Class1.HasAccessIUD("mainformforooshnew"))
                         {
                             goNew = true;
                         }
@@ -132,7 +132,7 @@ namespace Selletra
                             goNew = false;
                         }
 
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformforooshEdit")))
+                        if (Public.Class1.HasAccessIUD("mainformforooshEdit"))
                         {
                             goEdit = true;
                         }
@@ -148,7 +148,7 @@ namespace Selletra
 
                     if (factorType == "bkhadamatcarfix")
                     {
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbkhadamatcarfixnew")))
+                        if (Public.Class1.HasAccessIUD("mainformbkhadamatcarfixnew"))
                         {
                             goNew = true;
                         }
@@ -157,7 +157,7 @@ namespace Selletra
                             goNew = false;
                         }
 
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbkhadamatcarfixEdit")))
+                        if (Public.Class1.HasAccessIUD("mainformbkhadamatcarfixEdit"))
                         {
                             goEdit = true;
                         }
@@ -173,7 +173,7 @@ namespace Selletra
 
                     if (factorType == "kharid")
                     {
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformkharidnew")))
+                        if (Public.Class1.HasAccessIUD("mainformkharidnew"))
                         {
                             goNew = true;
                         }
@@ -182,7 +182,7 @@ namespace Selletra
                             goNew = false;
                         }
 
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformkharidEdit")))
+                        if (Public.Class1.HasAccessIUD("mainformkharidEdit"))
                         {
                             goEdit = true;
                         }
@@ -198,7 +198,7 @@ namespace Selletra
 
                     if (factorType == "bkharid")
                     {
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbkharidnew")))
+                        if (Public.Class1.HasAccessIUD("mainformbkharidnew"))
                         {
                             goNew = true;
                         }
@@ -207,7 +207,7 @@ namespace Selletra
                             goNew = false;
                         }
 
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbkharidEdit")))
+                        if (Public.Class1.HasAccessIUD("mainformbkharidEdit"))
                         {
                             goEdit = true;
                         }
@@ -223,7 +223,7 @@ namespace Selletra
 
                     if (factorType == "bforoosh")
                     {
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbforooshnew")))
+                        if (Public.Class1.HasAccessIUD("mainformbforooshnew"))
                         {
                             goNew = true;
                         }
@@ -232,7 +232,7 @@ namespace Selletra
                             goNew = false;
                         }
 
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbforooshEdit")))
+                        if (Public.Class1.HasAccessIUD("mainformbforooshEdit"))
                         {
                             goEdit = true;
                         }
@@ -248,7 +248,7 @@ namespace Selletra
 
                     if (factorType == "pamani")
                     {
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformpamaninew")))
+                        if (Public.Class1.HasAccessIUD("mainformpamaninew"))
                         {
                             goNew = true;
                         }
@@ -257,7 +257,7 @@ namespace Selletra
                             goNew = false;
                         }
 
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformpamaniEdit")))
+                        if (Public.Class1.HasAccessIUD("mainformpamaniEdit"))
                         {
                             goEdit = true;
                         }
@@ -273,7 +273,7 @@ namespace Selletra
 
                     if (factorType == "damani")
                     {
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformdamaninew")))
+                        if (Public.Class1.HasAccessIUD("mainformdamaninew"))
                         {
                             goNew = true;
                         }
@@ -282,7 +282,7 @@ namespace Selletra
                             goNew = false;
                         }
 
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformdamaniEdit")))
+                        if (Public.Class1.HasAccessIUD("mainformdamaniEdit"))
                         {
                             goEdit = true;
                         }
@@ -298,7 +298,7 @@ namespace Selletra
 
                     if (factorType == "pishfactorforoosh")
                     {
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformpishfactorforooshnew")))
+                        if (Public.Class1.HasAccessIUD("mainformpishfactorforooshnew"))
                         {
                             goNew = true;
                         }
@@ -307,7 +307,7 @@ namespace Selletra
                             goNew = false;
                         }
 
-                        if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformpishfactorforooshEdit")))
+                        if (Public.Class1.HasAccessIUD("mainformpishfactorforooshEdit"))
                         {
                             goEdit = true;
                         }

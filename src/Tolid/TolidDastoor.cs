@@ -864,12 +864,12 @@ namespace Tolid
                         }
                     }
                 }
-                if(status == "new" && Convert.ToBoolean(Public.Class1.HasAccessIUD("toliddastoornew")) == false)
+                if(status == "new" && Public.Class1.HasAccessIUD("toliddastoornew") == false)
                 {
                     MessageBox.Show("شما اجازه ایجاد ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
                 }
-                if(status == "edit" && Convert.ToBoolean(Public.Class1.HasAccessIUD("toliddastooredit")) == false)
+                if(status == "edit" && Public.Class1.HasAccessIUD("toliddastooredit") == false)
                 {
                     MessageBox.Show("شما اجازه ویرایش ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
@@ -1605,7 +1605,7 @@ namespace Tolid
         {
             try
             {
-                if (Convert.ToBoolean(Public.Class1.HasAccessIUD("toliddastoordelete")) == false)
+                if (Public.Class1.HasAccessIUD("toliddastoordelete") == false)
                 {
                     MessageBox.Show("شما اجازه حذف ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;

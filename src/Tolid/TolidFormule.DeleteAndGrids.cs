@@ -18,7 +18,7 @@ namespace Tolid
 
             // Only a true result from HasAccessIUD lets the deletion continue; every other result
             // shows the no-permission message and returns.
-            if (Convert.ToBoolean(Class1.HasAccessIUD("tolidformuledelete")))
+            if (Class1.HasAccessIUD("tolidformuledelete"))
             {
             }
             else

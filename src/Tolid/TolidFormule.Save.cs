@@ -28,7 +28,7 @@ namespace Tolid
             {
                 if (status == "new")
                 {
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("tolidformulenew")))
+                    if (Class1.HasAccessIUD("tolidformulenew"))
                     {
                     }
                     else
@@ -39,7 +39,7 @@ namespace Tolid
                 }
                 if (status == "edit")
                 {
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("tolidformuleedit")))
+                    if (Class1.HasAccessIUD("tolidformuleedit"))
                     {
                     }
                     else

@@ -290,7 +290,7 @@ namespace Customization.CylaNo
                 if (status == "new")
                 {
                     #region ثبت
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("contactssimple1new")))
+                    if (Public.Class1.HasAccessIUD("contactssimple1new"))
                     {
                         bool createMali = true;
                         string v1 = Public.Class1.GetMaliCodesLastLevel(Convert.ToInt64(kolTextBox.Text), Convert.ToInt64(moeenTextBox.Text), Convert.ToInt64(tafsili1TextBox.Text), Convert.ToInt64(tafsili2TextBox.Text), Convert.ToInt64(tafsili3TextBox.Text), Convert.ToInt64(tafsili4TextBox.Text));
@@ -512,7 +512,7 @@ namespace Customization.CylaNo
                 }
                 if (status == "edit")
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("contactssimple1edit")))
+                    if (Public.Class1.HasAccessIUD("contactssimple1edit"))
                     {
                         string adr = "customer";
 

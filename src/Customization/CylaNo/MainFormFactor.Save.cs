@@ -70,7 +70,7 @@ namespace Customization.CylaNo
             {
                 if (this.factorType == "foroosh")
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformforooshnew")))
+                    if (Public.Class1.HasAccessIUD("mainformforooshnew"))
                     {
                         this.goNew = true;
                     }
@@ -78,7 +78,7 @@ namespace Customization.CylaNo
                     {
                         this.goNew = false;
                     }
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformforooshEdit")))
+                    if (Public.Class1.HasAccessIUD("mainformforooshEdit"))
                     {
                         this.goEdit = true;
                     }
@@ -89,7 +89,7 @@ namespace Customization.CylaNo
                 }
                 if (this.factorType == "bkhadamatcarfix")
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbkhadamatcarfixnew")))
+                    if (Public.Class1.HasAccessIUD("mainformbkhadamatcarfixnew"))
                     {
                         this.goNew = true;
                     }
@@ -97,7 +97,7 @@ namespace Customization.CylaNo
                     {
                         this.goNew = false;
                     }
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbkhadamatcarfixEdit")))
+                    if (Public.Class1.HasAccessIUD("mainformbkhadamatcarfixEdit"))
                     {
                         this.goEdit = true;
                     }
@@ -108,7 +108,7 @@ namespace Customization.CylaNo
                 }
                 if (this.factorType == "kharid")
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformkharidnew")))
+                    if (Public.Class1.HasAccessIUD("mainformkharidnew"))
                     {
                         this.goNew = true;
                     }
@@ -116,7 +116,7 @@ namespace Customization.CylaNo
                     {
                         this.goNew = false;
                     }
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformkharidEdit")))
+                    if (Public.Class1.HasAccessIUD("mainformkharidEdit"))
                     {
                         this.goEdit = true;
                     }
@@ -127,7 +127,7 @@ namespace Customization.CylaNo
                 }
                 if (this.factorType == "bkharid")
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbkharidnew")))
+                    if (Public.Class1.HasAccessIUD("mainformbkharidnew"))
                     {
                         this.goNew = true;
                     }
@@ -135,7 +135,7 @@ namespace Customization.CylaNo
                     {
                         this.goNew = false;
                     }
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbkharidEdit")))
+                    if (Public.Class1.HasAccessIUD("mainformbkharidEdit"))
                     {
                         this.goEdit = true;
                     }
@@ -146,7 +146,7 @@ namespace Customization.CylaNo
                 }
                 if (this.factorType == "bforoosh")
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbforooshnew")))
+                    if (Public.Class1.HasAccessIUD("mainformbforooshnew"))
                     {
                         this.goNew = true;
                     }
@@ -154,7 +154,7 @@ namespace Customization.CylaNo
                     {
                         this.goNew = false;
                     }
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformbforooshEdit")))
+                    if (Public.Class1.HasAccessIUD("mainformbforooshEdit"))
                     {
                         this.goEdit = true;
                     }
@@ -165,7 +165,7 @@ namespace Customization.CylaNo
                 }
                 if (this.factorType == "pamani")
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformpamaninew")))
+                    if (Public.Class1.HasAccessIUD("mainformpamaninew"))
                     {
                         this.goNew = true;
                     }
@@ -173,7 +173,7 @@ namespace Customization.CylaNo
                     {
                         this.goNew = false;
                     }
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformpamaniEdit")))
+                    if (Public.Class1.HasAccessIUD("mainformpamaniEdit"))
                     {
                         this.goEdit = true;
                     }
@@ -184,7 +184,7 @@ namespace Customization.CylaNo
                 }
                 if (this.factorType == "damani")
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformdamaninew")))
+                    if (Public.Class1.HasAccessIUD("mainformdamaninew"))
                     {
                         this.goNew = true;
                     }
@@ -192,7 +192,7 @@ namespace Customization.CylaNo
                     {
                         this.goNew = false;
                     }
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformdamaniEdit")))
+                    if (Public.Class1.HasAccessIUD("mainformdamaniEdit"))
                     {
                         this.goEdit = true;
                     }
@@ -203,7 +203,7 @@ namespace Customization.CylaNo
                 }
                 if (this.factorType == "pishfactorforoosh")
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformpishfactorforooshnew")))
+                    if (Public.Class1.HasAccessIUD("mainformpishfactorforooshnew"))
                     {
                         this.goNew = true;
                     }
@@ -211,7 +211,7 @@ namespace Customization.CylaNo
                     {
                         this.goNew = false;
                     }
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("mainformpishfactorforooshEdit")))
+                    if (Public.Class1.HasAccessIUD("mainformpishfactorforooshEdit"))
                     {
                         this.goEdit = true;
                     }

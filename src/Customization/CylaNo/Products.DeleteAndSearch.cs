@@ -30,7 +30,7 @@ namespace Customization.CylaNo
         {
             try
             {
-                if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("productsDel")))
+                if (!Public.Class1.HasAccessIUD("productsDel"))
                 {
                     MessageBox.Show("کاربر گرامی ، شما مجاز به انجام عمل حذف نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
@@ -82,7 +82,7 @@ namespace Customization.CylaNo
                                     }
                                 }
                             }
-                            if (Convert.ToBoolean(Public.Class1.HasAccessIUD("productsDel")))
+                            if (Public.Class1.HasAccessIUD("productsDel"))
                             {
                                 Public.DBManagement.MainDB.UsersHistory.Reset();
                                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();

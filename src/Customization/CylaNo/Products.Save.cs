@@ -270,7 +270,7 @@ namespace Customization.CylaNo
                 // reload steps below.
                 if (status == "new" )//نوع ثبت جدید مورد نظر است
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("productsnew")))
+                    if (Public.Class1.HasAccessIUD("productsnew"))
                     {
                         #region عملیات دستکاری
 
@@ -548,7 +548,7 @@ namespace Customization.CylaNo
                 // stay on the product being edited for the whole save.
                 if (status == "edit")//نوع ثبت قبلا وجود داشته برای اصلاح می باشد
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("productsEdit")))
+                    if (Public.Class1.HasAccessIUD("productsEdit"))
                     {
                         // The group is taken again from the tree unless the user has just picked
                         // one, in which case groupCode is already correct.

@@ -72,7 +72,7 @@ namespace CyleNia.CarDossiers
 
                 if (dt2.Rows.Count < 1)
                 {
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("productsnew")))
+                    if (Class1.HasAccessIUD("productsnew"))
                     {
                         // setNewNumber runs before anything is written, so the public code saved
                         // below uses the new number.
@@ -170,7 +170,7 @@ namespace CyleNia.CarDossiers
                 }
                 else
                 {
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("productsEdit")))
+                    if (Class1.HasAccessIUD("productsEdit"))
                     {
                         long groupPK = 0;
                         if (afterSelect)

@@ -335,7 +335,7 @@ namespace CyleNia.CarDossiers
                         // Permission is checked only after the user confirms. The history row is
                         // written before the delete, so an audit entry exists even if a delete
                         // statement later fails.
-                        if (System.Convert.ToBoolean(Public.Class1.HasAccessIUD("productsDel")))
+                        if (Public.Class1.HasAccessIUD("productsDel"))
                         {
                             Public.DBManagement.MainDB.UsersHistory.Reset();
                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();

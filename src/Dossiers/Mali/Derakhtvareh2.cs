@@ -407,7 +407,7 @@ namespace Dossiers.Mali
             DataTable tbl = new DataTable();
             Public.DBManagement.MainAction publicaction5 = new Public.DBManagement.MainAction();
 
-            if (Convert.ToBoolean(Public.Class1.HasAccessIUD("productsGroupnew")))
+            if (Public.Class1.HasAccessIUD("productsGroupnew"))
             {
                 try
                 {
@@ -459,7 +459,7 @@ namespace Dossiers.Mali
                 // selected level runs.
                 if (treeView1.SelectedNode.Level == 0)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("codingKolMoeennew")))
+                    if (Public.Class1.HasAccessIUD("codingKolMoeennew"))
                     {
                         string[] tmp = new string[2];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -488,7 +488,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 1)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("codingKolMoeennew")))
+                    if (Public.Class1.HasAccessIUD("codingKolMoeennew"))
                     {
                         string[] tmp = new string[2];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -517,7 +517,7 @@ namespace Dossiers.Mali
                 if (treeView1.SelectedNode.Level == 2)
                 {
 
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili1Definenew")))
+                    if (Public.Class1.HasAccessIUD("tafsili1Definenew"))
                     {
                         string[] tmp = new string[3];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -547,7 +547,7 @@ namespace Dossiers.Mali
                 if (treeView1.SelectedNode.Level == 3)
                 {
 
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili2Definenew")))
+                    if (Public.Class1.HasAccessIUD("tafsili2Definenew"))
                     {
                         string[] tmp = new string[3];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -580,7 +580,7 @@ namespace Dossiers.Mali
                 if (treeView1.SelectedNode.Level == 4)
                 {
 
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili3Definenew")))
+                    if (Public.Class1.HasAccessIUD("tafsili3Definenew"))
                     {
                         string[] tmp = new string[3];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -611,7 +611,7 @@ namespace Dossiers.Mali
                 if (treeView1.SelectedNode.Level == 5)
                 {
 
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili4Definenew")))
+                    if (Public.Class1.HasAccessIUD("tafsili4Definenew"))
                     {
                         string[] tmp = new string[3];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -659,7 +659,7 @@ namespace Dossiers.Mali
             {
                 if (treeView1.SelectedNode.Level == 0)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("groupsedit")))
+                    if (Public.Class1.HasAccessIUD("groupsedit"))
                     {
                         string[] tmp = new string[2];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -678,7 +678,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 1)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("codingKolMoeenEdit")))
+                    if (Public.Class1.HasAccessIUD("codingKolMoeenEdit"))
                     {
                         string[] tmp = new string[2];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -699,7 +699,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 2)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("codingKolMoeenEdit")))
+                    if (Public.Class1.HasAccessIUD("codingKolMoeenEdit"))
                     {
                         string[] tmp = new string[2];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -718,7 +718,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 3)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili1DefineEdit")))
+                    if (Public.Class1.HasAccessIUD("tafsili1DefineEdit"))
                     {
                         string[] tmp = new string[3];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -737,7 +737,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 4)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili2DefineEdit")))
+                    if (Public.Class1.HasAccessIUD("tafsili2DefineEdit"))
                     {
                         string[] tmp = new string[3];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -756,7 +756,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 5)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili3DefineEdit")))
+                    if (Public.Class1.HasAccessIUD("tafsili3DefineEdit"))
                     {
                         string[] tmp = new string[3];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -775,7 +775,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 6)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili4DefineEdit")))
+                    if (Public.Class1.HasAccessIUD("tafsili4DefineEdit"))
                     {
                         string[] tmp = new string[3];
                         tmp = treeView1.SelectedNode.Tag.ToString().Split('-');
@@ -812,7 +812,7 @@ namespace Dossiers.Mali
                 Public.Class1 syy = new Public.Class1();
                 if (treeView1.SelectedNode.Level == 0)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("groupsDel")))
+                    if (Public.Class1.HasAccessIUD("groupsDel"))
                     {
                         if (MessageBox.Show("آیا مطمئن به حذف گروه مورد نظر هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                               MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
@@ -837,7 +837,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 1)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("codingKolMoeenDel")))
+                    if (Public.Class1.HasAccessIUD("codingKolMoeenDel"))
                     {
                         if (MessageBox.Show("آیا مطمئن به حذف حساب کل مورد نظر هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                               MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
@@ -860,7 +860,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 2)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("codingKolMoeenDel")))
+                    if (Public.Class1.HasAccessIUD("codingKolMoeenDel"))
                     {
                         if (MessageBox.Show("آیا مطمئن به حذف حساب معین مورد نظر هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                               MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
@@ -883,7 +883,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 3)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili1DefineDel")))
+                    if (Public.Class1.HasAccessIUD("tafsili1DefineDel"))
                     {
                         if (MessageBox.Show("آیا مطمئن به حذف حساب تفصیلی 1 مورد نظر هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                               MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
@@ -906,7 +906,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 4)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili2DefineDel")))
+                    if (Public.Class1.HasAccessIUD("tafsili2DefineDel"))
                     {
                         if (MessageBox.Show("آیا مطمئن به حذف حساب تفصیلی 2 مورد نظر هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                              MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
@@ -929,7 +929,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 5)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili3DefineDel")))
+                    if (Public.Class1.HasAccessIUD("tafsili3DefineDel"))
                     {
                         if (MessageBox.Show("آیا مطمئن به حذف حساب تفصیلی 3 مورد نظر هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                               MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
@@ -952,7 +952,7 @@ namespace Dossiers.Mali
                 }
                 if (treeView1.SelectedNode.Level == 6)
                 {
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili4DefineDel")))
+                    if (Public.Class1.HasAccessIUD("tafsili4DefineDel"))
                     {
                         if (MessageBox.Show("آیا مطمئن به حذف حساب تفصیلی 4 مورد نظر هستید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                               MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)

@@ -82,7 +82,7 @@ namespace Dossiers.Mali
             {
                 return;
             }
-            if (!Convert.ToBoolean(Class1.HasAccessIUD(table + "DefineNew")))
+            if (!Class1.HasAccessIUD(table + "DefineNew"))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -97,7 +97,7 @@ namespace Dossiers.Mali
             {
                 return;
             }
-            if (!Convert.ToBoolean(Class1.HasAccessIUD(table + "DefineEdit")))
+            if (!Class1.HasAccessIUD(table + "DefineEdit"))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -112,7 +112,7 @@ namespace Dossiers.Mali
             {
                 return;
             }
-            if (!Convert.ToBoolean(Class1.HasAccessIUD(table + "DefineDel")))
+            if (!Class1.HasAccessIUD(table + "DefineDel"))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

@@ -372,7 +372,7 @@ namespace Dossiers.Mali
 
 		private void toolStripButton1_Click(object sender, EventArgs e)
 		{
-			if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili4DefineDel")))
+			if (!Public.Class1.HasAccessIUD("tafsili4DefineDel"))
 			{
 				MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -520,7 +520,7 @@ namespace Dossiers.Mali
 			// no current grid cell. Otherwise it edits the row under the current grid cell, using its pk.
 			if (this.status == "new" || this.grid1.CurrentCell == null)
 			{
-				if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili4Definenew")))
+				if (Public.Class1.HasAccessIUD("tafsili4Definenew"))
 				{
 					DataTable dataTable = new DataTable();
 					dataTable = Public.DBManagement.MainAction.PublicSelect("select * from tafsili4 where code = " + this.textBox1.SimpleText + " and fpCode = " + Public.PublicVars.fpCode.ToString());
@@ -558,7 +558,7 @@ namespace Dossiers.Mali
 					MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			}
-			else if (Convert.ToBoolean(Public.Class1.HasAccessIUD("tafsili4DefineEdit")))
+			else if (Public.Class1.HasAccessIUD("tafsili4DefineEdit"))
 			{
 				// firstCode holds the code of the row last clicked or reached by keyboard. If the
 				// code is unchanged, the duplicate check is skipped, because that row would match

@@ -151,7 +151,7 @@ namespace Dossiers.Mali
             // but not edit them, or the other way round.
             if (status == "new")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("tafsilishenavarnew")) == true)
+                if (Class1.HasAccessIUD("tafsilishenavarnew") == true)
                 {
                 }
                 else
@@ -162,7 +162,7 @@ namespace Dossiers.Mali
             }
             if (status == "edit")
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("tafsilishenavaredit")) == true)
+                if (Class1.HasAccessIUD("tafsilishenavaredit") == true)
                 {
                 }
                 else

@@ -67,7 +67,7 @@ namespace Dossiers.Product
             {
                 // The permission check runs before the confirmation prompt, so a user without
                 // khadamatDel is never asked to confirm.
-                if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("khadamatDel")))
+                if (!Public.Class1.HasAccessIUD("khadamatDel"))
                 {
                     MessageBox.Show("کاربر گرامی ، شما مجاز به انجام عمل حذف نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
@@ -125,7 +125,7 @@ namespace Dossiers.Product
                     // This is a second permission check, on productsDel. It runs for each row,
                     // after the usage checks, so a user who has khadamatDel but not productsDel
                     // sees the refusal once for every ticked row that passed those checks.
-                    if (Convert.ToBoolean(Public.Class1.HasAccessIUD("productsDel")))
+                    if (Public.Class1.HasAccessIUD("productsDel"))
                     {
                         // The history entry is written before any delete. If a later delete
                         // throws, the log still shows a deletion that may be only partial, because

@@ -200,11 +200,11 @@ namespace Dossiers.Product
                     integerInput1.Value = 0;
                 }
 
-                bool canSavePrices = (this.status == "new" && Convert.ToBoolean(Class1.HasAccessIUD("khadamatNew")))
-                                     || (this.status == "edit" && Convert.ToBoolean(Class1.HasAccessIUD("khadamatEdit")));
+                bool canSavePrices = (this.status == "new" && Class1.HasAccessIUD("khadamatNew"))
+                                     || (this.status == "edit" && Class1.HasAccessIUD("khadamatEdit"));
                 if (this.status == "new")
                 {
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("khadamatNew")))
+                    if (Class1.HasAccessIUD("khadamatNew"))
                     {
                         DataTable d1 = new DataTable();
                         d1 = MainAction.PublicSelect(
@@ -341,7 +341,7 @@ namespace Dossiers.Product
 
                 if (this.status == "edit")
                 {
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("khadamatEdit")))
+                    if (Class1.HasAccessIUD("khadamatEdit"))
                     {
                         Int64 des = 0;
                         if (this.afterSelect == true) { des = this.groupCode; }

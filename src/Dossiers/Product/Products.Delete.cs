@@ -15,7 +15,7 @@ namespace Dossiers.Product
         {
             try
             {
-                if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("productsDel")))
+                if (!Public.Class1.HasAccessIUD("productsDel"))
                 {
                     MessageBox.Show("کاربر گرامی ، شما مجاز به انجام عمل حذف نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                     return;
@@ -107,7 +107,7 @@ namespace Dossiers.Product
 
                             // Access is checked again for each row, so the refusal message can
                             // appear once per ticked row.
-                            if (Convert.ToBoolean(Public.Class1.HasAccessIUD("productsDel")))
+                            if (Public.Class1.HasAccessIUD("productsDel"))
                             {
                                 Public.DBManagement.MainDB.UsersHistory.Reset();
                                 Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();

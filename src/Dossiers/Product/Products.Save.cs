@@ -311,11 +311,11 @@ namespace Dossiers.Product
               }
             }
 
-            bool canSavePrices = (status == "new" && Convert.ToBoolean(Public.Class1.HasAccessIUD("productsnew")))
-                                 || (status == "edit" && Convert.ToBoolean(Public.Class1.HasAccessIUD("productsEdit")));
+            bool canSavePrices = (status == "new" && Public.Class1.HasAccessIUD("productsnew"))
+                                 || (status == "edit" && Public.Class1.HasAccessIUD("productsEdit"));
             if (status == "new")
             {
-              if (Convert.ToBoolean(Public.Class1.HasAccessIUD("productsnew")) == true)
+              if (Public.Class1.HasAccessIUD("productsnew") == true)
               {
                 System.Data.DataTable dt3 = new System.Data.DataTable();
 
@@ -650,7 +650,7 @@ namespace Dossiers.Product
               // from the grids. Those deletes are what stop repeated saves from duplicating rows.
               // The product pk is always read from grid1's current row, so that row must still be
               // the edited product throughout.
-              if (Convert.ToBoolean(Public.Class1.HasAccessIUD("productsEdit")) == true)
+              if (Public.Class1.HasAccessIUD("productsEdit") == true)
               {
                 {
                   long groupCode = 0;

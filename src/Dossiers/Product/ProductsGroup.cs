@@ -65,7 +65,7 @@ namespace Dossiers.Product
         /// </summary>
         private void اجادگروهریشهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!Convert.ToBoolean(Class1.HasAccessIUD("productsGroupnew")))
+            if (!Class1.HasAccessIUD("productsGroupnew"))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -118,7 +118,7 @@ namespace Dossiers.Product
         {
             try
             {
-                if (!Convert.ToBoolean(Class1.HasAccessIUD("productsGroupnew")))
+                if (!Class1.HasAccessIUD("productsGroupnew"))
                 {
                     MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -154,7 +154,7 @@ namespace Dossiers.Product
         /// </summary>
         private void اصلاحگروهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!Convert.ToBoolean(Class1.HasAccessIUD("productsGroupEdit")))
+            if (!Class1.HasAccessIUD("productsGroupEdit"))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -177,7 +177,7 @@ namespace Dossiers.Product
         /// </summary>
         private void حذفگروهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!Convert.ToBoolean(Class1.HasAccessIUD("productsGroupDel")))
+            if (!Class1.HasAccessIUD("productsGroupDel"))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -395,7 +395,7 @@ namespace Dossiers.Product
         /// </summary>
         private void ایجادگروهریشهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!Convert.ToBoolean(Class1.HasAccessIUD("productsGroupnew")))
+            if (!Class1.HasAccessIUD("productsGroupnew"))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -489,7 +489,7 @@ namespace Dossiers.Product
         /// </summary>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            if (Convert.ToBoolean(Class1.HasAccessIUD("productsGroupnew")))
+            if (Class1.HasAccessIUD("productsGroupnew"))
             {
                 try
                 {
@@ -543,7 +543,7 @@ namespace Dossiers.Product
         {
             try
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("productsGroupnew")))
+                if (Class1.HasAccessIUD("productsGroupnew"))
                 {
                     try
                     {
@@ -586,7 +586,7 @@ namespace Dossiers.Product
         {
             try
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("productsGroupEdit")))
+                if (Class1.HasAccessIUD("productsGroupEdit"))
                 {
                     NewGroup frm = new NewGroup(1, "اصلاح", Convert.ToInt64(treeView1.SelectedNode.Tag), Convert.ToInt64(treeView1.SelectedNode.Tag), "ProductsGroup", type);
                     frm.ShowDialog();
@@ -619,7 +619,7 @@ namespace Dossiers.Product
         {
             try
             {
-                if (Convert.ToBoolean(Class1.HasAccessIUD("productsGroupDel")))
+                if (Class1.HasAccessIUD("productsGroupDel"))
                 {
                     TreeNode tn = treeView1.SelectedNode;
                     DataTable dt = new DataTable();
@@ -693,7 +693,7 @@ namespace Dossiers.Product
             // a null target and is ignored.
             if (!nodeToCopy.Equals(targetNode) && targetNode != null && ancestor == null)
             {
-                if (!Convert.ToBoolean(Class1.HasAccessIUD("productsGroupEdit")))
+                if (!Class1.HasAccessIUD("productsGroupEdit"))
                 {
                     MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

@@ -106,7 +106,7 @@ namespace Public.PriceList
                 if (status == "new")
                 {
                     // Insert is allowed only when the user holds the "pricelisttypenew" right.
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("pricelisttypenew")))
+                    if (Class1.HasAccessIUD("pricelisttypenew"))
                     {
                         Class1 cls = new Class1();
                         DBManagement.MainDB.PriceListType.Reset();
@@ -126,7 +126,7 @@ namespace Public.PriceList
                 // Edit needs a selection because list1PK is indexed by SelectedIndex.
                 if (status == "edit" && listBox1.SelectedIndex != -1)
                 {
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("pricelisttypeedit")))
+                    if (Class1.HasAccessIUD("pricelisttypeedit"))
                     {
                         // The name goes as a parameter, so a name such as O'Neil is kept as typed.
                         ParamSql.Execute("update priceListType set name = @p0 where fpCode = @p1 and pk = @p2", textBox1.Text.Trim(), PublicVars.fpCode, list1PK[listBox1.SelectedIndex]);

@@ -196,7 +196,7 @@ namespace Reports.SelleTra
 
         private void toolStripSplitButton1_Click(object sender, EventArgs e)
         {
-            if (!Convert.ToBoolean(Public.Class1.HasAccessIUD("productsDel")))
+            if (!Public.Class1.HasAccessIUD("productsDel"))
             {
                 MessageBox.Show("کاربر گرامی ، شما مجاز به انجام عمل حذف نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }

@@ -127,7 +127,7 @@ namespace WindowsFormsControlLibrary1.KF
                 try
                 {
 
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("mainformpishfactorforooshnew")))
+                    if (Class1.HasAccessIUD("mainformpishfactorforooshnew"))
                     {
                         goNew = true;
                     }
@@ -135,7 +135,7 @@ namespace WindowsFormsControlLibrary1.KF
                     {
                         goNew = false;
                     }
-                    if (Convert.ToBoolean(Class1.HasAccessIUD("mainformpishfactorforooshEdit")))
+                    if (Class1.HasAccessIUD("mainformpishfactorforooshEdit"))
                     {
                         goEdit = true;
                     }
