@@ -110,7 +110,7 @@ namespace CyleNia
         private DataTable SelectReceptionByCode()
         {
             long pcode;
-            if (!long.TryParse(this.nTextBox3.SimpleText.ToString().Trim(), out pcode))
+            if (!long.TryParse(this.nTextBox3.SimpleText.Trim(), out pcode))
                 return new DataTable();
             return Public.DBManagement.MainAction.PublicSelect("select pk from carreception where pcode = " + pcode + " and fpCode = " + Public.PublicVars.fpCode);
         }

@@ -155,7 +155,7 @@ namespace Khazaneh
 
                             // The customer pk is read from textBox5.Tag further down; a filled
                             // name with a null Tag saves 0.
-                            if (textBox5.Text.ToString() == string.Empty)
+                            if (textBox5.Text == string.Empty)
                             {
                                 MessageBox.Show("لطفا نام مشتری را وارد نمائید" , "توجه" , MessageBoxButtons.OK , MessageBoxIcon.Information);
                                 textBox5.Focus();

@@ -25,15 +25,15 @@ namespace Public
                     int c = 0;
                     for (int i = 0; i < this.grid1.Columns.Count; i++)
                     {
-                        if (this.grid1.Columns[i].Name != null && (this.grid1.Columns[i].Name.ToString().ToLower() == "name" || this.grid1.Columns[i].Name.ToString().ToLower() == "code" || this.grid1.Columns[i].Name.ToString().ToLower() == "serial"))
+                        if (this.grid1.Columns[i].Name != null && (this.grid1.Columns[i].Name.ToLower() == "name" || this.grid1.Columns[i].Name.ToLower() == "code" || this.grid1.Columns[i].Name.ToLower() == "serial"))
                         { c += 1; }
-                        if (this.grid1.Columns[i].Name != null && (this.grid1.Columns[i].Name.ToString().ToLower() == "deposource"))
+                        if (this.grid1.Columns[i].Name != null && (this.grid1.Columns[i].Name.ToLower() == "deposource"))
                         { c += 1; }
-                        if (this.grid1.Columns[i].Name != null && (this.grid1.Columns[i].Name.ToString().ToLower() == "depodestination"))
+                        if (this.grid1.Columns[i].Name != null && (this.grid1.Columns[i].Name.ToLower() == "depodestination"))
                         { c += 1; }
-                        if (this.grid1.Columns[i].Name != null && (this.grid1.Columns[i].Name.ToString().ToLower() == "quantity"))
+                        if (this.grid1.Columns[i].Name != null && (this.grid1.Columns[i].Name.ToLower() == "quantity"))
                         { c += 1; }
-                        if (this.grid1.Columns[i].Name != null && (this.grid1.Columns[i].Name.ToString().ToLower() == "date"))
+                        if (this.grid1.Columns[i].Name != null && (this.grid1.Columns[i].Name.ToLower() == "date"))
                         { c += 1; }
                     }
                     // Exactly one of name, code or serial may be present. With two of them the
@@ -650,7 +650,7 @@ namespace Public
             {
                 if (this.grid1.Columns[i].Name != null)
                 {
-                    if (this.grid1.Columns[i].Name.ToString().ToLower() == colName.ToLower())
+                    if (this.grid1.Columns[i].Name.ToLower() == colName.ToLower())
                     {
                         value = this.grid1[i, rowIndex].Value.ToString();
                         break;
@@ -695,7 +695,7 @@ namespace Public
             {
                 if (this.grid1.Columns[i].Name != null)
                 {
-                    if (this.grid1.Columns[i].Name.ToString().ToLower() == colName.ToLower())
+                    if (this.grid1.Columns[i].Name.ToLower() == colName.ToLower())
                     {
                         value = this.grid1[colName, rowIndex].Value.ToString();
                         hasColumn = true;

@@ -108,7 +108,7 @@ namespace Public
                 for (int j = 0; j < grid1.Columns.Count; j++)
                 {
                     if (grid1.Columns[j].Name == null) continue;
-                    if (grid1.Columns[j].Name.ToString() == "code")
+                    if (grid1.Columns[j].Name == "code")
                     {
                         fCode = true;
                         break;

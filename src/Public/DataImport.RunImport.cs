@@ -98,7 +98,7 @@ namespace Public
                         {
                             if (grid1.Columns[i].Name != null)
                             {
-                                if (grid1.Columns[i].Name.ToString() == "name")
+                                if (grid1.Columns[i].Name == "name")
                                 {
                                     hasNameCol = true;
                                     break;
@@ -141,7 +141,7 @@ namespace Public
                         {
                             if (grid1.Columns[i].Name != null)
                             {
-                                if (grid1.Columns[i].Name.ToString() == "code")
+                                if (grid1.Columns[i].Name == "code")
                                 {
                                     hasNameCol = true;
                                     break;
@@ -223,7 +223,7 @@ namespace Public
                         {
                             if (grid1.Columns[i].Name != null)
                             {
-                                if (grid1.Columns[i].Name.ToString() == "code")
+                                if (grid1.Columns[i].Name == "code")
                                 {
                                     hasNameCol = true;
                                     break;
@@ -281,7 +281,7 @@ namespace Public
                         {
                             if (grid1.Columns[i].Name != null)
                             {
-                                if (grid1.Columns[i].Name.ToString() == "name")
+                                if (grid1.Columns[i].Name == "name")
                                 {
                                     hasNameCol = true;
                                     break;
@@ -568,7 +568,7 @@ namespace Public
                         {
                             if (grid1.Columns[i].Name != null)
                             {
-                                if (grid1.Columns[i].Name.ToString().ToLower() == "code")
+                                if (grid1.Columns[i].Name.ToLower() == "code")
                                 {
                                     hasNameCol = true;
                                     break;
@@ -634,7 +634,7 @@ namespace Public
                         {
                             if (grid1.Columns[i].Name != null)
                             {
-                                if (grid1.Columns[i].Name.ToString().ToLower() == "code")
+                                if (grid1.Columns[i].Name.ToLower() == "code")
                                 {
                                     hasNameCol = true;
                                     break;
@@ -696,7 +696,7 @@ namespace Public
                         {
                             if (grid1.Columns[i].Name != null)
                             {
-                                if (grid1.Columns[i].Name.ToString().ToLower() == "code")
+                                if (grid1.Columns[i].Name.ToLower() == "code")
                                 {
                                     hasNameCol = true;
                                     break;
@@ -773,7 +773,7 @@ namespace Public
                                 // Any one of haname, honame or hafamily counts as a name column,
                                 // and a type column is required too. ToLower makes both tests
                                 // ignore case.
-                                if (grid1.Columns[i].Name.ToString().ToLower() == "haname" || grid1.Columns[i].Name.ToString().ToLower() == "honame" || grid1.Columns[i].Name.ToString().ToLower() == "hafamily")
+                                if (grid1.Columns[i].Name.ToLower() == "haname" || grid1.Columns[i].Name.ToLower() == "honame" || grid1.Columns[i].Name.ToLower() == "hafamily")
                                 {
                                     hasNameCol = true;
                                     break;
@@ -785,7 +785,7 @@ namespace Public
                         {
                             if (grid1.Columns[i].Name != null)
                             {
-                                if (grid1.Columns[i].Name.ToString().ToLower() == "type")
+                                if (grid1.Columns[i].Name.ToLower() == "type")
                                 {
                                     hasTypeCol = true;
                                     break;
@@ -929,7 +929,7 @@ namespace Public
                         {
                             if (grid1.Columns[i].Name != null)
                             {
-                                if (grid1.Columns[i].Name.ToString().ToLower() == "code")
+                                if (grid1.Columns[i].Name.ToLower() == "code")
                                 {
                                     hasNameCol = true;
                                     break;

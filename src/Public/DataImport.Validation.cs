@@ -582,10 +582,10 @@ namespace Public
                 {
                     if (grid1.Columns[co].Name != null)
                     {
-                        if (grid1.Columns[co].Name.ToString() != "." && grid1.Columns[co].Name.ToString() != "code"
-                        && grid1.Columns[co].Name.ToString() != string.Empty && grid1.Columns[co].Name.ToString() != "name"
-                        && grid1.Columns[co].Name.ToString().Contains("-arz") == false &&
-                        !Class1.IsNumber(grid1.Columns[co].Name.ToString()))
+                        if (grid1.Columns[co].Name != "." && grid1.Columns[co].Name != "code"
+                        && grid1.Columns[co].Name != string.Empty && grid1.Columns[co].Name != "name"
+                        && grid1.Columns[co].Name.Contains("-arz") == false &&
+                        !Class1.IsNumber(grid1.Columns[co].Name))
                         {
                             for (int row = 0; row < grid1.Rows.Count; row++)
                             {
@@ -681,13 +681,13 @@ namespace Public
                             if (grid1.Columns[row].Name == dset.Rows[co]["pk"].ToString() + "-price")
                             {
                                 if (Convert.ToDouble(grid1[
-                                                        grid1.Columns[row].Name.ToString() + "-Price", 0].Value) >
+                                                        grid1.Columns[row].Name + "-Price", 0].Value) >
                                     0 ||
-                                    Convert.ToDouble(grid1[grid1.Columns[row].Name.ToString(), 0].Value) > 0)
+                                    Convert.ToDouble(grid1[grid1.Columns[row].Name, 0].Value) > 0)
                                 {
-                                    if (grid1[grid1.Columns[row].Name.ToString() + "-Price", 0].Value.ToString() ==
+                                    if (grid1[grid1.Columns[row].Name + "-Price", 0].Value.ToString() ==
                                         "0" ||
-                                        grid1[grid1.Columns[row].Name.ToString(), 0].Value.ToString() == "0")
+                                        grid1[grid1.Columns[row].Name, 0].Value.ToString() == "0")
                                     {
                                         MessageBox.Show("سلول در انبار " + dset.Rows[co]["name"].ToString() +
                                                         " و سطر " + (row + 1).ToString() + " مبلغ صفر دارد",

@@ -1600,7 +1600,7 @@ namespace Public
                 {
                     // The column name is the contact PK as text, which is how SaveDK and
                     // createCols match quotes to columns.
-                    if (contactPK.ToString() == grid1.Columns[i].Name.ToString())
+                    if (contactPK.ToString() == grid1.Columns[i].Name)
                     {
                         grid1.Columns[i].Tag = "real";
                         exists = true;
@@ -2100,7 +2100,7 @@ namespace Public
                             for (col = 0; col < grid1.Columns.Count; col++)
                             {
 
-                                if (darkhastTable.Rows[j]["colPK"].ToString() == grid1.Columns[col].Name.ToString())
+                                if (darkhastTable.Rows[j]["colPK"].ToString() == grid1.Columns[col].Name)
                                 {
                                     grid1[col, rowIndex].Tag = darkhastTable.Rows[j]["price"];
                                     grid1[col, rowIndex].Value = Class1.money(darkhastTable.Rows[j]["price"].ToString());

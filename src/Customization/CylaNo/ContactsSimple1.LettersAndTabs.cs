@@ -389,7 +389,7 @@ namespace Customization.CylaNo
                 {
                     // The fixed dates 1300/01/01 to 1450/01/01 act as a range wide enough to cover
                     // the whole statement.
-                    soorathesabAshkhas1.StartGetInfo(grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString(), "1300/01/01", "1450/01/01", this.Name.ToString());
+                    soorathesabAshkhas1.StartGetInfo(grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString(), "1300/01/01", "1450/01/01", this.Name);
                 }
             }
         }
@@ -413,7 +413,7 @@ namespace Customization.CylaNo
                     // contact.
                     if (soorathesabAshkhas1.GetCurrentContactPK() != grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString())
                     {
-                        soorathesabAshkhas1.StartGetInfo(grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString(), "1300/01/01", "1450/01/01", this.Name.ToString());
+                        soorathesabAshkhas1.StartGetInfo(grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString(), "1300/01/01", "1450/01/01", this.Name);
                     }
                 }
             }

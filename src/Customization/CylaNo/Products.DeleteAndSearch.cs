@@ -649,7 +649,7 @@ namespace Customization.CylaNo
                         {
                             for (int r = 0; r < dt.Rows.Count; r++)
                             {
-                                if (dt.Rows[r]["lengthPK"].ToString() == grid5.Columns[i].Name.ToString() && dt.Rows[r]["widthPK"].ToString() == grid5.Rows[a].Tag.ToString())
+                                if (dt.Rows[r]["lengthPK"].ToString() == grid5.Columns[i].Name && dt.Rows[r]["widthPK"].ToString() == grid5.Rows[a].Tag.ToString())
                                 {
                                     grid5[i, a].Tag = dt.Rows[r]["val"];
                                     grid5[i, a].Value = Public.Class1.money(dt.Rows[r]["val"].ToString());

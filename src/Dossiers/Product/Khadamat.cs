@@ -577,7 +577,7 @@ namespace Dossiers.Product
         {
             // The SelectionStart > 0 test guards Substring from reading index -1 at the very start
             // of the text.
-            if (textBox1.SelectionStart > 0 && textBox1.Text.ToString().Substring(textBox1.SelectionStart - 1, 1) != " ")
+            if (textBox1.SelectionStart > 0 && textBox1.Text.Substring(textBox1.SelectionStart - 1, 1) != " ")
             {
                 textBox1.Select(textBox1.SelectionStart, 1);
                 Clipboard.SetText(" ");

@@ -99,7 +99,7 @@ namespace Public.FactorHistory {
             classes.GridTemplate(grid2, "public");
             classes.GridTemplate(grid3, "public");
             classes.GridTemplate(grid4, "public");
-            this.Text = this.Text.ToString() + "-" + PublicVars.fpName + "-" + PublicVars.userName;
+            this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
 
             // Only the negative branch has a body. An access check that passes falls through and
             // leaves the form open.
