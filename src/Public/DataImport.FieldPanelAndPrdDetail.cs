@@ -144,7 +144,7 @@ namespace Public
                                                     GetColValueProductUpdate("description", i), Convert.ToInt64(GetColValueProductUpdate("lastForooshtime", i)),
                                                                 Convert.ToDouble(GetColValueProductUpdate("forooshPercentLastKharid", i)),
                                                                              Convert.ToInt16(GetColValueProductUpdate("af", i)), Convert.ToInt64(GetColValueProductUpdate("canSaveZeroPrice", i)),
-                                                                                            Convert.ToInt64(1), Convert.ToDouble(GetColValueProductUpdate("minForooshPrice", i)),
+                                                                                            1, Convert.ToDouble(GetColValueProductUpdate("minForooshPrice", i)),
                                                                                                          PublicVars.fpCode);
 
 

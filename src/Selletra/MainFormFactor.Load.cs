@@ -233,7 +233,7 @@ namespace Selletra
             {
                 // Purchases and sales returns show purchase prices, so this extra right is
                 // required for both. Without it, userCanSubmitFactor is cleared before closing.
-                if (!(Public.Class1.KharidPriceAccess(Convert.ToInt64(Public.PublicVars.userPK), (long)fpCode1)))
+                if (!(Public.Class1.KharidPriceAccess(Convert.ToInt64(Public.PublicVars.userPK), fpCode1)))
                 {
                     userCanSubmitFactor = false;
                     MessageBox.Show("کاربر گرامی ، شما اجازه مشاهده فاکتورهای خرید و برگشت از فروش را ندارید", "توجه", MessageBoxButtons.OK,   System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign);

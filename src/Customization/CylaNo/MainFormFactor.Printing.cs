@@ -173,15 +173,15 @@ namespace Customization.CylaNo
             // Profit or loss of the current line alone. It is always computed as "foroosh",
             // whatever the invoice type, matching the invoice-wide sum.
             Double a = Public.Class1.SZCalc(false, Convert.ToInt64(this.grid1["anbarPK", grid1.CurrentCell.RowIndex].Value), Convert.ToInt64(this.grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), Convert.ToDouble(this.grid1["quan", grid1.CurrentCell.RowIndex].Value), Convert.ToDouble(this.grid1["totalPrice2", grid1.CurrentCell.RowIndex].Value), this.calendar2.GetDate() + " " + this.calendar2.Tag?.ToString(), "foroosh");
-            if (Convert.ToDouble(a) > 0)
+            if (a > 0)
             {
                 MessageBox.Show(Public.Class1.money(a.ToString()) + "   سود");
             }
-            if (Convert.ToDouble(a) < 0)
+            if (a < 0)
             {
                 MessageBox.Show(Public.Class1.money(a.ToString()) + "   زیان");
             }
-            if (Convert.ToDouble(a) == 0)
+            if (a == 0)
             {
                 MessageBox.Show("فاقد سود و زیان");
             }
