@@ -305,8 +305,7 @@ namespace Khazaneh
                     }
                 }
             }
-            string[] strHesab = { type, pk };
-            return strHesab;
+            return new string[] { type, pk };
         }
         /// <summary>
         /// Rebuilds the tShenavar1 selection from the current grid3 row. All bank and evbera items

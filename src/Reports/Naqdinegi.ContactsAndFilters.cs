@@ -23,7 +23,6 @@ namespace Reports
                 // The times added to the dates make the whole start day and the whole end day fall
                 // inside the range.
                 Hashtable htCharts = class1.BedBesQuickFromRoot(0L, PublicVars.fpCode, PublicVars.publicConString, calendar1.GetDate()+" 00:00:00",calendar2.GetDate() + " 23:59:59");
-                new DataTable();
                 DataTable dataTable = mainAction.PublicSelectThread(string.Concat(new object[] { "select * from ContactsDefCodes where fpCode = ", PublicVars.fpCode }), PublicVars.publicConString);
                 DataTable dataTable2 = new DataTable();
                 if (radDropDownList1.SelectedItem.Tag.ToString() == "all")

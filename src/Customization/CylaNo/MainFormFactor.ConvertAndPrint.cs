@@ -483,7 +483,6 @@ namespace Customization.CylaNo
         /// </summary>
         private void SetWM(Stimulsoft.Report.StiReport sti)
         {
-            DataTable dt01 = new DataTable();
             if (simpleA5PortrateBtn.Checked)
             {
                 st = Public.Class1.SetWMText(this.Name, "simplea5portrate", sti);
@@ -509,7 +508,6 @@ namespace Customization.CylaNo
                 st = Public.Class1.SetWMText(this.Name, "simplea4landscape2", sti);
                 st = Public.Class1.SetWMPic(this.Name, "simplea4landscape2", sti);
             }
-            dt01.Dispose();
         }
 
         private void toolStripButton14_Click(object sender, EventArgs e)

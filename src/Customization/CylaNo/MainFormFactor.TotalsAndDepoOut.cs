@@ -637,7 +637,6 @@ namespace Customization.CylaNo
             {
                 if (grid1.SelectedRows.Count > 0)
                 {
-                    int rowCount = grid1.Rows.Count;
                     // The index comes from the first selected cell. The SelectedRows check above
                     // only ensures that something is selected.
                     int selectedIndex = grid1.SelectedCells[0].OwningRow.Index;

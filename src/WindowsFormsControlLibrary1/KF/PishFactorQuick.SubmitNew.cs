@@ -28,8 +28,7 @@ namespace WindowsFormsControlLibrary1.KF
             // The new product's key is read back as the table's next number minus one, so this
             // assumes no other product row is inserted between SubmitProduct and this query; a
             // concurrent insert would return the wrong key.
-            long code = ss.maxNumberWithoutFPCode("pk", "products", PublicVars.publicConString) - 1;
-            return code;
+            return ss.maxNumberWithoutFPCode("pk", "products", PublicVars.publicConString) - 1;
         }
 
         private long SubmitNewCustomer()
@@ -40,8 +39,7 @@ namespace WindowsFormsControlLibrary1.KF
             Class1.CreateContact(0,0, ss.maxNumber("code", "contacts", PublicVars.fpCode, PublicVars.publicConString), nameTxt.Text.Trim(), familyTxt.Text.Trim(), companyTxt.Text.Trim(), "", "", "", "", mobileTxt.Text.Trim(), "", "", 0, "", "", 0, "", "shenasaee", "", "1", "", "", "", "", "", "", "", "", "", "", "", "", "", "", addressTxt.Text.Trim(), telTxt.Text.Trim(), "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", radDropDownList1.SelectedItem.Tag.ToString(), "", PublicVars.fpCode);
             // The new contact's pk is likewise taken as the next pk minus one, relying on the
             // contact just created being the latest row for this fpCode.
-            long customerPk = ss.maxNumber("pk", "contacts", PublicVars.fpCode, PublicVars.publicConString) - 1;
-            return customerPk;
+            return ss.maxNumber("pk", "contacts", PublicVars.fpCode, PublicVars.publicConString) - 1;
         }
         #endregion
     }
