@@ -150,7 +150,7 @@ namespace Public
         /// </summary>
         private string FixString(string txt, string nullstr, string regecp)
         {
-            string str = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject("", txt), " "));
+            string str = txt + " ";
             if (nullstr == "")
                 str = txt.Replace(" ", "");
             else
