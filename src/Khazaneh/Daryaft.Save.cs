@@ -180,7 +180,7 @@ namespace Khazaneh
                             // save paths but still reaches the print prompt.
                             if (status == "new")
                             {
-                                if (Class1.HasAccessIUD("daryaftnew") == true)
+                                if (Class1.HasAccessIUD("daryaftnew"))
                                 {
                                     long sanadPK = 0;                                   
 
@@ -435,7 +435,7 @@ namespace Khazaneh
 
                             if (status == "edit")
                             {
-                                if (Class1.HasAccessIUD("daryaftEdit") == true)
+                                if (Class1.HasAccessIUD("daryaftEdit"))
                                 {
                                     // The update below indexes combo3PK with comboBox3's
                                     // selection, so an empty selection is replaced by the first
