@@ -57,21 +57,21 @@ namespace Dossiers.Product
 				}
 				if (strArrValues.Length == 2)
 				{
-					// num counts the position of item2 among the top-level nodes, so Nodes[num] is
+					// level1Index counts the position of level1Node among the top-level nodes, so Nodes[level1Index] is
 					// that same node.
-					int num = -1;
-					foreach (TreeNode item2 in this.treeView2.Nodes)
+					int level1Index = -1;
+					foreach (TreeNode level1Node in this.treeView2.Nodes)
 					{
-						num++;
-						if (item2.Text.ToLower() == strArrValues[0].ToLower())
+						level1Index++;
+						if (level1Node.Text.ToLower() == strArrValues[0].ToLower())
 						{
-							foreach (TreeNode node in this.treeView2.Nodes[num].Nodes)
+							foreach (TreeNode level2Node in this.treeView2.Nodes[level1Index].Nodes)
 							{
 								// At this depth the second level is compared with exact case,
 								// unlike every other level, which is lowercased on both sides.
-								if (node.Text == strArrValues[1])
+								if (level2Node.Text == strArrValues[1])
 								{
-									node.Checked = true;
+									level2Node.Checked = true;
 								}
 							}
 						}
@@ -81,24 +81,24 @@ namespace Dossiers.Product
 				{
 					// Each counter is the position within the node list being walked at its level,
 					// used to reach the children of the matched node by index.
-					int num3 = -1;
-					int num4 = -1;
-					foreach (TreeNode item3 in this.treeView2.Nodes)
+					int level1Index = -1;
+					int level2Index = -1;
+					foreach (TreeNode level1Node in this.treeView2.Nodes)
 					{
-						num3++;
-						if (item3.Text.ToLower() == strArrValues[0].ToLower())
+						level1Index++;
+						if (level1Node.Text.ToLower() == strArrValues[0].ToLower())
 						{
-							num4 = -1;
-							foreach (TreeNode node3 in this.treeView2.Nodes[num3].Nodes)
+							level2Index = -1;
+							foreach (TreeNode level2Node in this.treeView2.Nodes[level1Index].Nodes)
 							{
-								num4++;
-								if (node3.Text.ToLower() == strArrValues[1].ToLower())
+								level2Index++;
+								if (level2Node.Text.ToLower() == strArrValues[1].ToLower())
 								{
-									foreach (TreeNode node4 in this.treeView2.Nodes[num3].Nodes[num4].Nodes)
+									foreach (TreeNode level3Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes)
 									{
-										if (node4.Text.ToLower() == strArrValues[2].ToLower())
+										if (level3Node.Text.ToLower() == strArrValues[2].ToLower())
 										{
-											node4.Checked = true;
+											level3Node.Checked = true;
 										}
 									}
 								}
@@ -108,31 +108,31 @@ namespace Dossiers.Product
 				}
 				if (strArrValues.Length == 4)
 				{
-					int num5 = -1;
-					int num6 = -1;
-					int num7 = -1;
-					foreach (TreeNode item4 in this.treeView2.Nodes)
+					int level1Index = -1;
+					int level2Index = -1;
+					int level3Index = -1;
+					foreach (TreeNode level1Node in this.treeView2.Nodes)
 					{
-						num5++;
-						if (item4.Text.ToLower() == strArrValues[0].ToLower())
+						level1Index++;
+						if (level1Node.Text.ToLower() == strArrValues[0].ToLower())
 						{
-							num6 = -1;
-							foreach (TreeNode node5 in this.treeView2.Nodes[num5].Nodes)
+							level2Index = -1;
+							foreach (TreeNode level2Node in this.treeView2.Nodes[level1Index].Nodes)
 							{
-								num6++;
-								if (node5.Text.ToLower() == strArrValues[1].ToLower())
+								level2Index++;
+								if (level2Node.Text.ToLower() == strArrValues[1].ToLower())
 								{
-									num7 = -1;
-									foreach (TreeNode node6 in this.treeView2.Nodes[num5].Nodes[num6].Nodes)
+									level3Index = -1;
+									foreach (TreeNode level3Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes)
 									{
-										num7++;
-										if (node6.Text.ToLower() == strArrValues[2].ToLower())
+										level3Index++;
+										if (level3Node.Text.ToLower() == strArrValues[2].ToLower())
 										{
-											foreach (TreeNode node7 in this.treeView2.Nodes[num5].Nodes[num6].Nodes[num7].Nodes)
+											foreach (TreeNode level4Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes)
 											{
-												if (node7.Text.ToLower() == strArrValues[3].ToLower())
+												if (level4Node.Text.ToLower() == strArrValues[3].ToLower())
 												{
-													node7.Checked = true;
+													level4Node.Checked = true;
 												}
 											}
 										}
@@ -144,38 +144,38 @@ namespace Dossiers.Product
 				}
 				if (strArrValues.Length == 5)
 				{
-					int num8 = -1;
-					int num9 = -1;
-					int num10 = -1;
-					int num11 = -1;
-					foreach (TreeNode item5 in this.treeView2.Nodes)
+					int level1Index = -1;
+					int level2Index = -1;
+					int level3Index = -1;
+					int level4Index = -1;
+					foreach (TreeNode level1Node in this.treeView2.Nodes)
 					{
-						num8++;
-						if (!(item5.Text.ToLower() != strArrValues[0].ToLower()))
+						level1Index++;
+						if (!(level1Node.Text.ToLower() != strArrValues[0].ToLower()))
 						{
-							num9 = -1;
-							foreach (TreeNode node8 in this.treeView2.Nodes[num8].Nodes)
+							level2Index = -1;
+							foreach (TreeNode level2Node in this.treeView2.Nodes[level1Index].Nodes)
 							{
-								num9++;
-								if (!(node8.Text.ToLower() != strArrValues[1].ToLower()))
+								level2Index++;
+								if (!(level2Node.Text.ToLower() != strArrValues[1].ToLower()))
 								{
-									num10 = -1;
-									foreach (TreeNode node9 in this.treeView2.Nodes[num8].Nodes[num9].Nodes)
+									level3Index = -1;
+									foreach (TreeNode level3Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes)
 									{
-										num10++;
-										if (!(node9.Text.ToLower() != strArrValues[2].ToLower()))
+										level3Index++;
+										if (!(level3Node.Text.ToLower() != strArrValues[2].ToLower()))
 										{
-											num11 = -1;
-											foreach (TreeNode node10 in this.treeView2.Nodes[num8].Nodes[num9].Nodes[num10].Nodes)
+											level4Index = -1;
+											foreach (TreeNode level4Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes)
 											{
-												num11++;
-												if (!(node10.Text.ToLower() != strArrValues[3].ToLower()))
+												level4Index++;
+												if (!(level4Node.Text.ToLower() != strArrValues[3].ToLower()))
 												{
-													foreach (TreeNode node11 in this.treeView2.Nodes[num8].Nodes[num9].Nodes[num10].Nodes[num11].Nodes)
+													foreach (TreeNode level5Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes)
 													{
-														if (!(node11.Text.ToLower() != strArrValues[4].ToLower()))
+														if (!(level5Node.Text.ToLower() != strArrValues[4].ToLower()))
 														{
-															node11.Checked = true;
+															level5Node.Checked = true;
 														}
 													}
 												}
@@ -189,45 +189,45 @@ namespace Dossiers.Product
 				}
 				if (strArrValues.Length == 6)
 				{
-					int num12 = -1;
-					int num13 = -1;
-					int num14 = -1;
-					int num15 = -1;
-					int num16 = -1;
-					foreach (TreeNode item6 in this.treeView2.Nodes)
+					int level1Index = -1;
+					int level2Index = -1;
+					int level3Index = -1;
+					int level4Index = -1;
+					int level5Index = -1;
+					foreach (TreeNode level1Node in this.treeView2.Nodes)
 					{
-						num12++;
-						if (!(item6.Text.ToLower() != strArrValues[0].ToLower()))
+						level1Index++;
+						if (!(level1Node.Text.ToLower() != strArrValues[0].ToLower()))
 						{
-							num13 = -1;
-							foreach (TreeNode node12 in this.treeView2.Nodes[num12].Nodes)
+							level2Index = -1;
+							foreach (TreeNode level2Node in this.treeView2.Nodes[level1Index].Nodes)
 							{
-								num13++;
-								if (!(node12.Text.ToLower() != strArrValues[1].ToLower()))
+								level2Index++;
+								if (!(level2Node.Text.ToLower() != strArrValues[1].ToLower()))
 								{
-									num14 = -1;
-									foreach (TreeNode node13 in this.treeView2.Nodes[num12].Nodes[num13].Nodes)
+									level3Index = -1;
+									foreach (TreeNode level3Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes)
 									{
-										num14++;
-										if (!(node13.Text.ToLower() != strArrValues[2].ToLower()))
+										level3Index++;
+										if (!(level3Node.Text.ToLower() != strArrValues[2].ToLower()))
 										{
-											num15 = -1;
-											foreach (TreeNode node14 in this.treeView2.Nodes[num12].Nodes[num13].Nodes[num14].Nodes)
+											level4Index = -1;
+											foreach (TreeNode level4Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes)
 											{
-												num15++;
-												if (!(node14.Text.ToLower() != strArrValues[3].ToLower()))
+												level4Index++;
+												if (!(level4Node.Text.ToLower() != strArrValues[3].ToLower()))
 												{
-													num16 = -1;
-													foreach (TreeNode node15 in this.treeView2.Nodes[num12].Nodes[num13].Nodes[num14].Nodes[num15].Nodes)
+													level5Index = -1;
+													foreach (TreeNode level5Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes)
 													{
-														num16++;
-														if (!(node15.Text.ToLower() != strArrValues[4].ToLower()))
+														level5Index++;
+														if (!(level5Node.Text.ToLower() != strArrValues[4].ToLower()))
 														{
-															foreach (TreeNode node16 in this.treeView2.Nodes[num12].Nodes[num13].Nodes[num14].Nodes[num15].Nodes[num16].Nodes)
+															foreach (TreeNode level6Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes)
 															{
-																if (!(node16.Text.ToLower() != strArrValues[5].ToLower()))
+																if (!(level6Node.Text.ToLower() != strArrValues[5].ToLower()))
 																{
-																	node16.Checked = true;
+																	level6Node.Checked = true;
 																}
 															}
 														}
@@ -243,52 +243,52 @@ namespace Dossiers.Product
 				}
 				if (strArrValues.Length == 7)
 				{
-					int num17 = -1;
-					int num18 = -1;
-					int num19 = -1;
-					int num20 = -1;
-					int num21 = -1;
-					int num22 = -1;
-					foreach (TreeNode item7 in this.treeView2.Nodes)
+					int level1Index = -1;
+					int level2Index = -1;
+					int level3Index = -1;
+					int level4Index = -1;
+					int level5Index = -1;
+					int level6Index = -1;
+					foreach (TreeNode level1Node in this.treeView2.Nodes)
 					{
-						num17++;
-						if (!(item7.Text.ToLower() != strArrValues[0].ToLower()))
+						level1Index++;
+						if (!(level1Node.Text.ToLower() != strArrValues[0].ToLower()))
 						{
-							num18 = -1;
-							foreach (TreeNode node17 in this.treeView2.Nodes[num17].Nodes)
+							level2Index = -1;
+							foreach (TreeNode level2Node in this.treeView2.Nodes[level1Index].Nodes)
 							{
-								num18++;
-								if (!(node17.Text.ToLower() != strArrValues[1].ToLower()))
+								level2Index++;
+								if (!(level2Node.Text.ToLower() != strArrValues[1].ToLower()))
 								{
-									num19 = -1;
-									foreach (TreeNode node18 in this.treeView2.Nodes[num17].Nodes[num18].Nodes)
+									level3Index = -1;
+									foreach (TreeNode level3Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes)
 									{
-										num19++;
-										if (!(node18.Text.ToLower() != strArrValues[2].ToLower()))
+										level3Index++;
+										if (!(level3Node.Text.ToLower() != strArrValues[2].ToLower()))
 										{
-											num20 = -1;
-											foreach (TreeNode node19 in this.treeView2.Nodes[num17].Nodes[num18].Nodes[num19].Nodes)
+											level4Index = -1;
+											foreach (TreeNode level4Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes)
 											{
-												num20++;
-												if (!(node19.Text.ToLower() != strArrValues[3].ToLower()))
+												level4Index++;
+												if (!(level4Node.Text.ToLower() != strArrValues[3].ToLower()))
 												{
-													num21 = -1;
-													foreach (TreeNode node20 in this.treeView2.Nodes[num17].Nodes[num18].Nodes[num19].Nodes[num20].Nodes)
+													level5Index = -1;
+													foreach (TreeNode level5Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes)
 													{
-														num21++;
-														if (!(node20.Text.ToLower() != strArrValues[4].ToLower()))
+														level5Index++;
+														if (!(level5Node.Text.ToLower() != strArrValues[4].ToLower()))
 														{
-															num22 = -1;
-															foreach (TreeNode node21 in this.treeView2.Nodes[num17].Nodes[num18].Nodes[num19].Nodes[num20].Nodes[num21].Nodes)
+															level6Index = -1;
+															foreach (TreeNode level6Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes)
 															{
-																num22++;
-																if (!(node21.Text.ToLower() != strArrValues[5].ToLower()))
+																level6Index++;
+																if (!(level6Node.Text.ToLower() != strArrValues[5].ToLower()))
 																{
-																	foreach (TreeNode node22 in this.treeView2.Nodes[num17].Nodes[num18].Nodes[num19].Nodes[num20].Nodes[num21].Nodes[num22].Nodes)
+																	foreach (TreeNode level7Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes[level6Index].Nodes)
 																	{
-																		if (!(node22.Text.ToLower() != strArrValues[6].ToLower()))
+																		if (!(level7Node.Text.ToLower() != strArrValues[6].ToLower()))
 																		{
-																			node22.Checked = true;
+																			level7Node.Checked = true;
 																		}
 																	}
 																}
@@ -306,62 +306,62 @@ namespace Dossiers.Product
 				}
 				if (strArrValues.Length == 8)
 				{
-					int num23 = -1;
-					int num24 = -1;
-					int num25 = -1;
-					int num26 = -1;
-					int num27 = -1;
-					int num28 = -1;
-					int num29 = -1;
-					foreach (TreeNode item8 in this.treeView2.Nodes)
+					int level1Index = -1;
+					int level2Index = -1;
+					int level3Index = -1;
+					int level4Index = -1;
+					int level5Index = -1;
+					int level6Index = -1;
+					int level7Index = -1;
+					foreach (TreeNode level1Node in this.treeView2.Nodes)
 					{
-						num23++;
-						if (!(item8.Text.ToLower() != strArrValues[0].ToLower()))
+						level1Index++;
+						if (!(level1Node.Text.ToLower() != strArrValues[0].ToLower()))
 						{
-							num24 = -1;
-							foreach (TreeNode node23 in this.treeView2.Nodes[num23].Nodes)
+							level2Index = -1;
+							foreach (TreeNode level2Node in this.treeView2.Nodes[level1Index].Nodes)
 							{
-								num24++;
-								if (!(node23.Text.ToLower() != strArrValues[1].ToLower()))
+								level2Index++;
+								if (!(level2Node.Text.ToLower() != strArrValues[1].ToLower()))
 								{
-									num25 = -1;
-									foreach (TreeNode node24 in this.treeView2.Nodes[num23].Nodes[num24].Nodes)
+									level3Index = -1;
+									foreach (TreeNode level3Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes)
 									{
-										num25++;
-										if (!(node24.Text.ToLower() != strArrValues[2].ToLower()))
+										level3Index++;
+										if (!(level3Node.Text.ToLower() != strArrValues[2].ToLower()))
 										{
-											num26 = -1;
-											foreach (TreeNode node25 in this.treeView2.Nodes[num23].Nodes[num24].Nodes[num25].Nodes)
+											level4Index = -1;
+											foreach (TreeNode level4Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes)
 											{
-												num26++;
-												if (!(node25.Text.ToLower() != strArrValues[3].ToLower()))
+												level4Index++;
+												if (!(level4Node.Text.ToLower() != strArrValues[3].ToLower()))
 												{
-													num27 = -1;
-													foreach (TreeNode node26 in this.treeView2.Nodes[num23].Nodes[num24].Nodes[num25].Nodes[num26].Nodes)
+													level5Index = -1;
+													foreach (TreeNode level5Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes)
 													{
-														num27++;
-														if (!(node26.Text.ToLower() != strArrValues[4].ToLower()))
+														level5Index++;
+														if (!(level5Node.Text.ToLower() != strArrValues[4].ToLower()))
 														{
-															num28 = -1;
-															foreach (TreeNode node27 in this.treeView2.Nodes[num23].Nodes[num24].Nodes[num25].Nodes[num26].Nodes[num27].Nodes)
+															level6Index = -1;
+															foreach (TreeNode level6Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes)
 															{
-																num28++;
-																if (!(node27.Text.ToLower() != strArrValues[5].ToLower()))
+																level6Index++;
+																if (!(level6Node.Text.ToLower() != strArrValues[5].ToLower()))
 																{
-																	num29 = -1;
-																	foreach (TreeNode node28 in this.treeView2.Nodes[num23].Nodes[num24].Nodes[num25].Nodes[num26].Nodes[num27].Nodes[num28].Nodes)
+																	level7Index = -1;
+																	foreach (TreeNode level7Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes[level6Index].Nodes)
 																	{
-																		num29++;
-																		if (node28.Text.ToLower() == strArrValues[6].ToLower())
+																		level7Index++;
+																		if (level7Node.Text.ToLower() == strArrValues[6].ToLower())
 																		{
-																			foreach (TreeNode node29 in this.treeView2.Nodes[num23].Nodes[num24].Nodes[num25].Nodes[num26].Nodes[num27].Nodes[num28].Nodes[num29].Nodes)
+																			foreach (TreeNode level8Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes[level6Index].Nodes[level7Index].Nodes)
 																			{
-																				if (node29.Text.ToLower() != strArrValues[7].ToLower())
+																				if (level8Node.Text.ToLower() != strArrValues[7].ToLower())
 																				{
 																				}
 																				else
 																				{
-																					node29.Checked = true;
+																					level8Node.Checked = true;
 																				}
 																			}
 																		}
@@ -381,66 +381,66 @@ namespace Dossiers.Product
 				}
 				if (strArrValues.Length == 9)
 				{
-					int num30 = -1;
-					int num31 = -1;
-					int num32 = -1;
-					int num33 = -1;
-					int num34 = -1;
-					int num35 = -1;
-					int num36 = -1;
-					int num37 = -1;
-					foreach (TreeNode item9 in this.treeView2.Nodes)
+					int level1Index = -1;
+					int level2Index = -1;
+					int level3Index = -1;
+					int level4Index = -1;
+					int level5Index = -1;
+					int level6Index = -1;
+					int level7Index = -1;
+					int level8Index = -1;
+					foreach (TreeNode level1Node in this.treeView2.Nodes)
 					{
-						num30++;
-						if (!(item9.Text.ToLower() != strArrValues[0].ToLower()))
+						level1Index++;
+						if (!(level1Node.Text.ToLower() != strArrValues[0].ToLower()))
 						{
-							num31 = -1;
-							foreach (TreeNode node30 in this.treeView2.Nodes[num30].Nodes)
+							level2Index = -1;
+							foreach (TreeNode level2Node in this.treeView2.Nodes[level1Index].Nodes)
 							{
-								num31++;
-								if (!(node30.Text.ToLower() != strArrValues[1].ToLower()))
+								level2Index++;
+								if (!(level2Node.Text.ToLower() != strArrValues[1].ToLower()))
 								{
-									num32 = -1;
-									foreach (TreeNode node31 in this.treeView2.Nodes[num30].Nodes[num31].Nodes)
+									level3Index = -1;
+									foreach (TreeNode level3Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes)
 									{
-										num32++;
-										if (!(node31.Text.ToLower() != strArrValues[2].ToLower()))
+										level3Index++;
+										if (!(level3Node.Text.ToLower() != strArrValues[2].ToLower()))
 										{
-											num33 = -1;
-											foreach (TreeNode node32 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes)
+											level4Index = -1;
+											foreach (TreeNode level4Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes)
 											{
-												num33++;
-												if (!(node32.Text.ToLower() != strArrValues[3].ToLower()))
+												level4Index++;
+												if (!(level4Node.Text.ToLower() != strArrValues[3].ToLower()))
 												{
-													num34 = -1;
-													foreach (TreeNode node33 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes[num33].Nodes)
+													level5Index = -1;
+													foreach (TreeNode level5Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes)
 													{
-														num34++;
-														if (!(node33.Text.ToLower() != strArrValues[4].ToLower()))
+														level5Index++;
+														if (!(level5Node.Text.ToLower() != strArrValues[4].ToLower()))
 														{
-															num35 = -1;
-															foreach (TreeNode node34 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes[num33].Nodes[num34].Nodes)
+															level6Index = -1;
+															foreach (TreeNode level6Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes)
 															{
-																num35++;
-																if (!(node34.Text.ToLower() != strArrValues[5].ToLower()))
+																level6Index++;
+																if (!(level6Node.Text.ToLower() != strArrValues[5].ToLower()))
 																{
-																	num36 = -1;
-																	foreach (TreeNode node35 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes[num33].Nodes[num34].Nodes[num35].Nodes)
+																	level7Index = -1;
+																	foreach (TreeNode level7Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes[level6Index].Nodes)
 																	{
-																		num36++;
-																		if (!(node35.Text.ToLower() != strArrValues[6].ToLower()))
+																		level7Index++;
+																		if (!(level7Node.Text.ToLower() != strArrValues[6].ToLower()))
 																		{
-																			num37 = -1;
-																			foreach (TreeNode node36 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes[num33].Nodes[num34].Nodes[num35].Nodes[num36].Nodes)
+																			level8Index = -1;
+																			foreach (TreeNode level8Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes[level6Index].Nodes[level7Index].Nodes)
 																			{
-																				num37++;
-																				if (!(node36.Text.ToLower() != strArrValues[7].ToLower()))
+																				level8Index++;
+																				if (!(level8Node.Text.ToLower() != strArrValues[7].ToLower()))
 																				{
-																					foreach (TreeNode node37 in this.treeView2.Nodes[num30].Nodes[num31].Nodes[num32].Nodes[num33].Nodes[num34].Nodes[num35].Nodes[num36].Nodes[num37].Nodes)
+																					foreach (TreeNode level9Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes[level6Index].Nodes[level7Index].Nodes[level8Index].Nodes)
 																					{
-																						if (!(node37.Text.ToLower() != strArrValues[8].ToLower()))
+																						if (!(level9Node.Text.ToLower() != strArrValues[8].ToLower()))
 																						{
-																							node37.Checked = true;
+																							level9Node.Checked = true;
 																						}
 																					}
 																				}
@@ -462,73 +462,73 @@ namespace Dossiers.Product
 				}
 				if (strArrValues.Length == 10)
 				{
-					int num38 = -1;
-					int num39 = -1;
-					int num40 = -1;
-					int num41 = -1;
-					int num42 = -1;
-					int num43 = -1;
-					int num44 = -1;
-					int num45 = -1;
-					int num46 = -1;
-					foreach (TreeNode item10 in this.treeView2.Nodes)
+					int level1Index = -1;
+					int level2Index = -1;
+					int level3Index = -1;
+					int level4Index = -1;
+					int level5Index = -1;
+					int level6Index = -1;
+					int level7Index = -1;
+					int level8Index = -1;
+					int level9Index = -1;
+					foreach (TreeNode level1Node in this.treeView2.Nodes)
 					{
-						num38++;
-						if (!(item10.Text.ToLower() != strArrValues[0].ToLower()))
+						level1Index++;
+						if (!(level1Node.Text.ToLower() != strArrValues[0].ToLower()))
 						{
-							num39 = -1;
-							foreach (TreeNode node38 in this.treeView2.Nodes[num38].Nodes)
+							level2Index = -1;
+							foreach (TreeNode level2Node in this.treeView2.Nodes[level1Index].Nodes)
 							{
-								num39++;
-								if (!(node38.Text.ToLower() != strArrValues[1].ToLower()))
+								level2Index++;
+								if (!(level2Node.Text.ToLower() != strArrValues[1].ToLower()))
 								{
-									num40 = -1;
-									foreach (TreeNode node39 in this.treeView2.Nodes[num38].Nodes[num39].Nodes)
+									level3Index = -1;
+									foreach (TreeNode level3Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes)
 									{
-										num40++;
-										if (!(node39.Text.ToLower() != strArrValues[2].ToLower()))
+										level3Index++;
+										if (!(level3Node.Text.ToLower() != strArrValues[2].ToLower()))
 										{
-											num41 = -1;
-											foreach (TreeNode node40 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes)
+											level4Index = -1;
+											foreach (TreeNode level4Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes)
 											{
-												num41++;
-												if (!(node40.Text.ToLower() != strArrValues[3].ToLower()))
+												level4Index++;
+												if (!(level4Node.Text.ToLower() != strArrValues[3].ToLower()))
 												{
-													num42 = -1;
-													foreach (TreeNode node41 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes)
+													level5Index = -1;
+													foreach (TreeNode level5Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes)
 													{
-														num42++;
-														if (!(node41.Text.ToLower() != strArrValues[4].ToLower()))
+														level5Index++;
+														if (!(level5Node.Text.ToLower() != strArrValues[4].ToLower()))
 														{
-															num43 = -1;
-															foreach (TreeNode node42 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes[num42].Nodes)
+															level6Index = -1;
+															foreach (TreeNode level6Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes)
 															{
-																num43++;
-																if (!(node42.Text.ToLower() != strArrValues[5].ToLower()))
+																level6Index++;
+																if (!(level6Node.Text.ToLower() != strArrValues[5].ToLower()))
 																{
-																	num44 = -1;
-																	foreach (TreeNode node43 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes[num42].Nodes[num43].Nodes)
+																	level7Index = -1;
+																	foreach (TreeNode level7Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes[level6Index].Nodes)
 																	{
-																		num44++;
-																		if (!(node43.Text.ToLower() != strArrValues[6].ToLower()))
+																		level7Index++;
+																		if (!(level7Node.Text.ToLower() != strArrValues[6].ToLower()))
 																		{
-																			num45 = -1;
-																			foreach (TreeNode node44 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes[num42].Nodes[num43].Nodes[num44].Nodes)
+																			level8Index = -1;
+																			foreach (TreeNode level8Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes[level6Index].Nodes[level7Index].Nodes)
 																			{
-																				num45++;
-																				if (!(node44.Text.ToLower() != strArrValues[7].ToLower()))
+																				level8Index++;
+																				if (!(level8Node.Text.ToLower() != strArrValues[7].ToLower()))
 																				{
-																					num46 = -1;
-																					foreach (TreeNode node45 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes[num42].Nodes[num43].Nodes[num44].Nodes[num45].Nodes)
+																					level9Index = -1;
+																					foreach (TreeNode level9Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes[level6Index].Nodes[level7Index].Nodes[level8Index].Nodes)
 																					{
-																						num46++;
-																						if (!(node45.Text.ToLower() != strArrValues[8].ToLower()))
+																						level9Index++;
+																						if (!(level9Node.Text.ToLower() != strArrValues[8].ToLower()))
 																						{
-																							foreach (TreeNode node46 in this.treeView2.Nodes[num38].Nodes[num39].Nodes[num40].Nodes[num41].Nodes[num42].Nodes[num43].Nodes[num44].Nodes[num45].Nodes[num46].Nodes)
+																							foreach (TreeNode level10Node in this.treeView2.Nodes[level1Index].Nodes[level2Index].Nodes[level3Index].Nodes[level4Index].Nodes[level5Index].Nodes[level6Index].Nodes[level7Index].Nodes[level8Index].Nodes[level9Index].Nodes)
 																							{
-																								if (node46.Text.ToLower() == strArrValues[9].ToLower())
+																								if (level10Node.Text.ToLower() == strArrValues[9].ToLower())
 																								{
-																									node46.Checked = true;
+																									level10Node.Checked = true;
 																								}
 																							}
 																						}
@@ -664,7 +664,7 @@ namespace Dossiers.Product
 						// than "3" are skipped.
 						if (this.grid1.Rows[i].Cells["tik1"].Value != null && this.grid1.Rows[i].Cells["type"].Value.ToString() == "3" && Convert.ToBoolean(this.grid1.Rows[i].Cells["tik1"].Value))
 						{
-							bool flag = false;
+							bool hasCode = false;
 							// A null code is turned into "" first so the ToString check below
 							// can't fail on it.
 							if (this.grid1["code", i].Value == null)
@@ -673,14 +673,14 @@ namespace Dossiers.Product
 							}
 							if (this.grid1["code", i].Value.ToString() == string.Empty)
 							{
-								flag = false;
+								hasCode = false;
 							}
 							else
 							{
-								flag = true;
+								hasCode = true;
 							}
-							long num = 0L;
-							if (!flag)
+							long productCode = 0L;
+							if (!hasCode)
 							{
 								DataTable dataTable = new DataTable();
 								// The max is read again for each row. Every update turns its row
@@ -690,12 +690,12 @@ namespace Dossiers.Product
 								dataTable = mainAction.PublicSelectThread("select max(code) as maxNum from products where type = 1 and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
 								try
 								{
-									num = Convert.ToInt64(dataTable.Rows[0]["maxNum"]);
-									num += 1L;
+									productCode = Convert.ToInt64(dataTable.Rows[0]["maxNum"]);
+									productCode += 1L;
 								}
 								catch
 								{
-									num = 1L;
+									productCode = 1L;
 								}
 								dataTable.Dispose();
 							}
@@ -703,12 +703,12 @@ namespace Dossiers.Product
 							{
 								// An existing code must convert to a whole number, or the
 								// exception ends the loop. Rows already updated stay converted.
-								num = Convert.ToInt64(this.grid1["code", i].Value);
+								productCode = Convert.ToInt64(this.grid1["code", i].Value);
 							}
 							mainAction.PublicIUDThread(string.Concat(new string[]
 							{
 								"update products set code =",
-								num.ToString(),
+								productCode.ToString(),
 								",type = 1 where pk = ",
 								this.grid1.Rows[i].Cells["pk"].Value?.ToString()
 							}), Public.PublicVars.publicConString);

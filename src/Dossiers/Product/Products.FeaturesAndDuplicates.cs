@@ -40,26 +40,26 @@ namespace Dossiers.Product
 					return;
 				}
 				int num = 0;
-				string text = string.Empty;
-				string text2 = string.Empty;
+				string featureNames = string.Empty;
+				string featureKeys = string.Empty;
 				for (num = 0; num < grid7.Rows.Count; num++)
 				{
 					if (Convert.ToBoolean(grid7["tik7", num].Value))
 					{
 						// The separator is prepended before each ticked feature, and Trim only
 						// strips whitespace, so both strings start with a dash. Ticking features
-						// "A" and "B" gives "-A-B" here and "-pkA-pkB" in text2, in the same row
+						// "A" and "B" gives "-A-B" here and "-pkA-pkB" in featureKeys, in the same row
 						// order.
-						text = (text + "-" + grid7["feature7", num].Value.ToString()).Trim();
-						// text2 holds the feature keys in the same order as the names in text, so
+						featureNames = (featureNames + "-" + grid7["feature7", num].Value.ToString()).Trim();
+						// featureKeys holds the feature keys in the same order as the names in featureNames, so
 						// the two strings line up position by position.
-						text2 = (text2 + "-" + grid7["pk7", num].Value.ToString()).Trim();
+						featureKeys = (featureKeys + "-" + grid7["pk7", num].Value.ToString()).Trim();
 					}
 				}
 				grid8.Rows.Add();
 				grid8["active8", grid8.Rows.Count - 1].Value = true;
-				grid8["name8", grid8.Rows.Count - 1].Tag = text2;
-				grid8["name8", grid8.Rows.Count - 1].Value = text;
+				grid8["name8", grid8.Rows.Count - 1].Tag = featureKeys;
+				grid8["name8", grid8.Rows.Count - 1].Value = featureNames;
 				// The Tag keeps the unformatted SimpleText and the Value keeps the displayed text.
 				// Readers of the row should take numbers from the Tag.
 				grid8["price8", grid8.Rows.Count - 1].Tag = nTextBox16.SimpleText;
@@ -202,10 +202,10 @@ namespace Dossiers.Product
 		private void ClearUniqFeature()
 		{
 			int currentRowIndex = grid7.CurrentCell.RowIndex;
-			long num = Convert.ToInt64(grid7["group7", grid7.CurrentCell.RowIndex].Tag);
+			long currentGroup = Convert.ToInt64(grid7["group7", grid7.CurrentCell.RowIndex].Tag);
 			for (int i = 0; i < grid7.Rows.Count; i++)
 			{
-				if (num == Convert.ToInt64(grid7["group7", i].Tag))
+				if (currentGroup == Convert.ToInt64(grid7["group7", i].Tag))
 				{
 					grid7.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.White;
 					grid7["tik7", i].Value = false;
@@ -302,7 +302,7 @@ namespace Dossiers.Product
 		{
 			if (textBox3.Text != string.Empty)
 			{
-				bool flag = true;
+				bool isNewBarcode = true;
 				for (int i = 0; i < grid5.Rows.Count; i++)
 				{
 					// A barcode already in grid5 is not added again. The stored values are
@@ -310,11 +310,11 @@ namespace Dossiers.Product
 					// be trimmed too.
 					if (grid5["barcode5", i].Value.ToString() == textBox3.Text.Trim())
 					{
-						flag = false;
+						isNewBarcode = false;
 						break;
 					}
 				}
-				if (flag && textBox3.Text != string.Empty)
+				if (isNewBarcode && textBox3.Text != string.Empty)
 				{
 					grid5.Rows.Add();
 					grid5["barcode5", grid5.Rows.Count - 1].Value = textBox3.Text.Trim();
@@ -327,18 +327,18 @@ namespace Dossiers.Product
 		{
 			if (status == "edit")
 			{
-				bool flag = true;
+				bool isNewBarcode = true;
 				for (int i = 0; i < grid5.Rows.Count; i++)
 				{
 					// The product's own pk is used as its barcode. That pk exists only for a
 					// product that is already saved, hence the edit-only check.
 					if (grid5["barcode5", i].Value.ToString() == grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString().Trim())
 					{
-						flag = false;
+						isNewBarcode = false;
 						break;
 					}
 				}
-				if (flag)
+				if (isNewBarcode)
 				{
 					grid5.Rows.Add();
 					grid5["barcode5", grid5.Rows.Count - 1].Value = grid1["pk", grid1.CurrentCell.RowIndex].Value.ToString().Trim();
@@ -506,18 +506,18 @@ namespace Dossiers.Product
 				}
 				for (int i = 0; i < grid1.Rows.Count; i++)
 				{
-					bool flag = false;
+					bool hasGardesh = false;
 					for (int j = 0; j < dataTable.Rows.Count; j++)
 					{
 						if (dataTable.Rows[j]["pk"].ToString() == grid1.Rows[i].Cells["pk"].Value.ToString())
 						{
-							flag = true;
+							hasGardesh = true;
 							break;
 						}
 					}
 					// Only rows whose pk is absent from GardeshProducts are marked here. This is
 					// the inverse of the green and tick handlers above.
-					if (!flag)
+					if (!hasGardesh)
 					{
 						grid1.Rows[i].Cells["gardesh"].Style.BackColor = System.Drawing.Color.LightBlue;
 					}
@@ -543,16 +543,16 @@ namespace Dossiers.Product
 				}
 				for (int i = 0; i < grid1.Rows.Count; i++)
 				{
-					bool flag = false;
+					bool hasGardesh = false;
 					for (int j = 0; j < dataTable.Rows.Count; j++)
 					{
 						if (dataTable.Rows[j]["pk"].ToString() == grid1.Rows[i].Cells["pk"].Value.ToString())
 						{
-							flag = true;
+							hasGardesh = true;
 							break;
 						}
 					}
-					if (!flag)
+					if (!hasGardesh)
 					{
 						grid1.Rows[i].Cells["tik1"].Value = true;
 						SetRowColorOnClick(i, System.Drawing.Color.Yellow);

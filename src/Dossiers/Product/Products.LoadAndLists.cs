@@ -33,27 +33,27 @@ namespace Dossiers.Product
 			if (dataTable.Rows.Count >= 1)
 			{
 				((DataGridView)grid1).Rows.Add(dataTable.Rows.Count);
-				int num = 0;
+				int rowIndex = 0;
 				foreach (DataRow row in dataTable.Rows)
 				{
-					((DataGridView)grid1)["pk", num].Value = dataTable.Rows[num]["pk"];
-					((DataGridView)grid1)["code", num].Value = Convert.ToInt64(dataTable.Rows[num]["code"]);
-					((DataGridView)grid1)["name", num].Value = dataTable.Rows[num]["name"];
-					((DataGridView)grid1)["serial", num].Value = dataTable.Rows[num]["serial"];
-					((DataGridView)grid1)["barcode", num].Value = dataTable.Rows[num]["barcode"];
-					((DataGridView)grid1)["type", num].Value = dataTable.Rows[num]["type"];
-					if (((DataGridView)grid1)["type", num].Value != null)
+					((DataGridView)grid1)["pk", rowIndex].Value = dataTable.Rows[rowIndex]["pk"];
+					((DataGridView)grid1)["code", rowIndex].Value = Convert.ToInt64(dataTable.Rows[rowIndex]["code"]);
+					((DataGridView)grid1)["name", rowIndex].Value = dataTable.Rows[rowIndex]["name"];
+					((DataGridView)grid1)["serial", rowIndex].Value = dataTable.Rows[rowIndex]["serial"];
+					((DataGridView)grid1)["barcode", rowIndex].Value = dataTable.Rows[rowIndex]["barcode"];
+					((DataGridView)grid1)["type", rowIndex].Value = dataTable.Rows[rowIndex]["type"];
+					if (((DataGridView)grid1)["type", rowIndex].Value != null)
 					{
-						if (((DataGridView)grid1)["type", num].Value.ToString() == "1")
+						if (((DataGridView)grid1)["type", rowIndex].Value.ToString() == "1")
 						{
-							((DataGridView)grid1).Rows[num].DefaultCellStyle.BackColor = Color.White;
+							((DataGridView)grid1).Rows[rowIndex].DefaultCellStyle.BackColor = Color.White;
 						}
-						if (((DataGridView)grid1)["type", num].Value.ToString() == "3")
+						if (((DataGridView)grid1)["type", rowIndex].Value.ToString() == "3")
 						{
-							((DataGridView)grid1).Rows[num].DefaultCellStyle.BackColor = Color.LightPink;
+							((DataGridView)grid1).Rows[rowIndex].DefaultCellStyle.BackColor = Color.LightPink;
 						}
 					}
-					num++;
+					rowIndex++;
 				}
 				// If more than one row has this pk, the last match wins, because the loop does not
 				// stop at the first one.
@@ -510,25 +510,25 @@ namespace Dossiers.Product
 					HashSet<long> hashSet = new HashSet<long>();
 					foreach (DataRow row2 in dataTable5.Rows)
 					{
-						long num = Convert.ToInt64(row2[0]);
-						long key2 = Convert.ToInt64(row2[2]);
+						long nodeKey = Convert.ToInt64(row2[0]);
+						long parentKey = Convert.ToInt64(row2[2]);
 						// Once a node is placed it is skipped on every later pass, so it is never
 						// added to two parents.
-						if (!hashSet.Contains(num))
+						if (!hashSet.Contains(nodeKey))
 						{
-							TreeNode treeNode = dictionary[num];
-							if (key2 == 0L)
+							TreeNode treeNode = dictionary[nodeKey];
+							if (parentKey == 0L)
 							{
 								treeView1.Nodes.Add(treeNode);
-								hashSet.Add(num);
+								hashSet.Add(nodeKey);
 							}
-							else if (dictionary.ContainsKey(key2))
+							else if (dictionary.ContainsKey(parentKey))
 							{
 								// A child is linked only when its parent's node exists in the
 								// dictionary. Every node is created before linking starts, so a
 								// missing parent here means that pk is not in the table at all.
-								dictionary[key2].Nodes.Add(treeNode);
-								hashSet.Add(num);
+								dictionary[parentKey].Nodes.Add(treeNode);
+								hashSet.Add(nodeKey);
 							}
 						}
 					}
@@ -563,15 +563,15 @@ namespace Dossiers.Product
 		{
 			if (ParentNode.Tag.ToString() == ParentId)
 			{
-				bool flag = true;
+				bool isNewChild = true;
 				foreach (TreeNode node in ParentNode.Nodes)
 				{
 					if (node.Tag.ToString() == childnode.Tag.ToString())
 					{
-						flag = false;
+						isNewChild = false;
 					}
 				}
-				if (flag)
+				if (isNewChild)
 				{
 					ParentNode.Nodes.Add(childnode);
 				}
