@@ -269,11 +269,11 @@ namespace Dossiers.Products
 									if (this.radioButton5.Checked)
 									{
 										// Percent increase on the current price. For example, 10
-										// on 200 gives num10 = 20 and a new price of 220. Tag is
+										// on 200 gives changeAmount = 20 and a new price of 220. Tag is
 										// rounded, but the displayed money text is not.
-										double num10 = System.Convert.ToDouble(this.textBox1.Text.Trim()) * System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) / 100.0;
-										this.grid1.Rows[i].Cells["minPrice2"].Tag = System.Math.Round(System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) + num10);
-										this.grid1.Rows[i].Cells["minPrice2"].Value = Public.Class1.money((num10 + System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value)).ToString());
+										double changeAmount = System.Convert.ToDouble(this.textBox1.Text.Trim()) * System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) / 100.0;
+										this.grid1.Rows[i].Cells["minPrice2"].Tag = System.Math.Round(System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) + changeAmount);
+										this.grid1.Rows[i].Cells["minPrice2"].Value = Public.Class1.money((changeAmount + System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value)).ToString());
 										this.grid1.Rows[i].Cells["changeValue"].Tag = this.textBox1.Text.Trim();
 										this.grid1.Rows[i].Cells["changeValue"].Value = this.textBox1.Text.Trim() + " % ";
 										if (System.Convert.ToDouble(this.grid1.Rows[i].Cells["changeValue"].Tag) < 0.0)
@@ -313,9 +313,9 @@ namespace Dossiers.Products
 
 										double t = System.Convert.ToDouble(arziPriceAndPkList[0]);
 
-										double num10 = System.Convert.ToDouble(this.textBox1.Text.Trim()) * t / 100.0;
-										this.grid1.Rows[i].Cells["minPrice2"].Tag = System.Math.Round(t + num10);
-										this.grid1.Rows[i].Cells["minPrice2"].Value = Public.Class1.money((num10 + t).ToString());
+										double changeAmount = System.Convert.ToDouble(this.textBox1.Text.Trim()) * t / 100.0;
+										this.grid1.Rows[i].Cells["minPrice2"].Tag = System.Math.Round(t + changeAmount);
+										this.grid1.Rows[i].Cells["minPrice2"].Value = Public.Class1.money((changeAmount + t).ToString());
 										this.grid1.Rows[i].Cells["changeValue"].Tag = this.textBox1.Text.Trim();
 										this.grid1.Rows[i].Cells["changeValue"].Value = this.textBox1.Text.Trim() + " % ";
 										if (System.Convert.ToDouble(this.grid1.Rows[i].Cells["changeValue"].Tag) < 0.0)
@@ -406,8 +406,8 @@ namespace Dossiers.Products
 								{
 									if (this.radioButton5.Checked)
 									{
-										double num10 = System.Convert.ToDouble(this.textBox1.Text.Trim()) * System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) / 100.0;
-										this.grid1.Rows[i].Cells["minPrice2"].Tag = System.Math.Round(System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) - num10);
+										double changeAmount = System.Convert.ToDouble(this.textBox1.Text.Trim()) * System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) / 100.0;
+										this.grid1.Rows[i].Cells["minPrice2"].Tag = System.Math.Round(System.Convert.ToDouble(this.grid1.Rows[i].Cells["minPrice1"].Value) - changeAmount);
 										this.grid1.Rows[i].Cells["minPrice2"].Value = Public.Class1.money((this.grid1.Rows[i].Cells["minPrice2"].Tag).ToString());
 										// The Tag is stored as "-" plus the input so that the sign
 										// test below marks decreases red. An input that is already
@@ -448,8 +448,8 @@ namespace Dossiers.Products
 										arziPriceAndPkList = Public.Class1.GetPriceLastKharidArzi(System.Convert.ToInt64(this.grid1.Rows[i].Cells["pk"].Value), Public.Class1.GetCurrentDate() + " " + Public.Class1.GetCurrentTime(), System.Convert.ToInt64(this.grid1.Rows[i].Cells["arzPK"].Value));
 
 										double t = System.Convert.ToDouble(arziPriceAndPkList[0]);
-										double num10 = System.Convert.ToDouble(this.textBox1.Text.Trim()) * t / 100.0;
-										this.grid1.Rows[i].Cells["minPrice2"].Tag = System.Math.Round(t - num10);
+										double changeAmount = System.Convert.ToDouble(this.textBox1.Text.Trim()) * t / 100.0;
+										this.grid1.Rows[i].Cells["minPrice2"].Tag = System.Math.Round(t - changeAmount);
 										this.grid1.Rows[i].Cells["minPrice2"].Value = Public.Class1.money((this.grid1.Rows[i].Cells["minPrice2"].Tag).ToString());
 										this.grid1.Rows[i].Cells["changeValue"].Tag = "-" + this.textBox1.Text.Trim();
 										this.grid1.Rows[i].Cells["changeValue"].Value = " - " + this.textBox1.Text.Trim() + " % ";
