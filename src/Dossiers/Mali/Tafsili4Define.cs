@@ -385,7 +385,7 @@ namespace Dossiers.Mali
 				this.textBox1.Focus();
 				return;
 			}
-			bool flag = false;
+			bool anyTicked = false;
 			int i = 0;
 			while (i < this.grid1.Rows.Count)
 			{
@@ -394,7 +394,7 @@ namespace Dossiers.Mali
 					i++;
 					continue;
 				}
-				flag = true;
+				anyTicked = true;
 				break;
 			}
 			// The confirmation comes before the tick check, so the same prompt covers both single
@@ -405,7 +405,7 @@ namespace Dossiers.Mali
 			}
 			// With no row ticked, only the current row is deleted. With any row ticked, the ticked
 			// rows are deleted and the current row is ignored unless it is ticked too.
-			if (!flag)
+			if (!anyTicked)
 			{
 				// A row is deleted only if it is used by no cash box, no bank, is not systemic and
 				// appears in no voucher. The voucher check shows its own message, so no message is
@@ -721,7 +721,7 @@ namespace Dossiers.Mali
 				this.textBox3.Text = this.textBox3.Text.Replace("ی", "ي");
 				this.textBox3.Select(this.textBox3.Text.Length, 1);
 			}
-			int num = 0;
+			int matchCount = 0;
 			for (int i = 0; i < this.grid1.Rows.Count; i++)
 			{
 				// Matching is a plain substring test on either the code text or the name. The
@@ -729,14 +729,14 @@ namespace Dossiers.Mali
 				if (this.grid1["code", i].Value.ToString().Contains(this.textBox3.Text.Trim()) || this.grid1["name", i].Value.ToString().Contains(this.textBox3.Text.Trim()))
 				{
 					this.grid1.Rows[i].Visible = true;
-					num++;
+					matchCount++;
 				}
 				else
 				{
 					this.grid1.Rows[i].Visible = false;
 				}
 			}
-			this.grid1.Columns["name"].HeaderText = "نام حساب تفصیلی 4 (" + num.ToString() + ")";
+			this.grid1.Columns["name"].HeaderText = "نام حساب تفصیلی 4 (" + matchCount.ToString() + ")";
 		}
 
 		private void toolStripButton11_Click(object sender, EventArgs e)
