@@ -305,15 +305,15 @@ namespace Dossiers.Product
                         }
                         else
                         {
-                            bool flag = true;
+                            bool isNewRoot = true;
                             foreach (TreeNode rootNode in treeView1.Nodes)
                             {
                                 if (rootNode.Tag.ToString() == tn.Tag.ToString())
                                 {
-                                    flag = false;
+                                    isNewRoot = false;
                                 }
                             }
-                            if (flag)
+                            if (isNewRoot)
                             {
                                 treeView1.Nodes.Add(tn);
                             }
@@ -345,15 +345,15 @@ namespace Dossiers.Product
         {
             if (ParentNode.Tag.ToString() == ParentId)
             {
-                bool flag = true;
+                bool isNewChild = true;
                 foreach (TreeNode rootNode in ParentNode.Nodes)
                 {
                     if (rootNode.Tag.ToString() == childnode.Tag.ToString())
                     {
-                        flag = false;
+                        isNewChild = false;
                     }
                 }
-                if (flag)
+                if (isNewChild)
                 {
                     ParentNode.Nodes.Add(childnode);
                 }
