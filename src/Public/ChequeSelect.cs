@@ -102,8 +102,8 @@ namespace Public
         /// </summary>
         private void ReturnForm()
         {
-            ArrayList arrayList1 = new ArrayList();
-            ArrayList arrayList2 = new ArrayList();
+            ArrayList tickedPKs = new ArrayList();
+            ArrayList tickedNumbers = new ArrayList();
             try
             {
                 // Moving the current cell ends any pending edit, so a tick just clicked is
@@ -124,23 +124,23 @@ namespace Public
 
             try
             {
-                var flag = false;
+                var anyTicked = false;
                 for (var index = 0; index < this.grid1.Rows.Count; ++index)
                     if (Convert.ToBoolean(this.grid1["tik", index].Value))
                     {
-                        flag = true;
+                        anyTicked = true;
                         break;
                     }
 
                 // With nothing ticked, the current row is ticked. This is how single-select mode,
                 // and a plain F2 press, returns exactly one cheque.
-                if (!flag)
+                if (!anyTicked)
                     this.grid1["tik", this.grid1.CurrentCell.RowIndex].Value = true;
                 for (var index = 0; index < this.grid1.Rows.Count; ++index)
                     if (Convert.ToBoolean(this.grid1["tik", index].Value))
                     {
-                        arrayList1.Add(this.grid1["pk", index].Value);
-                        arrayList2.Add(this.grid1["checkNo", index].Value);
+                        tickedPKs.Add(this.grid1["pk", index].Value);
+                        tickedNumbers.Add(this.grid1["checkNo", index].Value);
                     }
             }
             catch
@@ -153,56 +153,56 @@ namespace Public
                 // form. Any other sourceForm leaves the dialog open and drops the lists.
                 if (this.sourceForm == "rasgiri")
                 {
-                    RasCheque.chequeListPK = arrayList1;
+                    RasCheque.chequeListPK = tickedPKs;
                     this.Close();
                 }
 
                 if (this.sourceForm == "Pardakht")
                 {
-                    Pardakht.chequesPK = arrayList1;
-                    Pardakht.chequesNumber = arrayList2;
+                    Pardakht.chequesPK = tickedPKs;
+                    Pardakht.chequesNumber = tickedNumbers;
                     this.Close();
                 }
 
                 if (this.sourceForm == "VosooleChequeUs")
                 {
-                    VosooleChequeUs.chequesPK = arrayList1;
-                    VosooleChequeUs.chequesNumber = arrayList2;
+                    VosooleChequeUs.chequesPK = tickedPKs;
+                    VosooleChequeUs.chequesNumber = tickedNumbers;
                     this.Close();
                 }
 
                 if (this.sourceForm == "ChequeToHesab")
                 {
-                    ChequeToHesab.chequesPK = arrayList1;
-                    ChequeToHesab.chequesNumber = arrayList2;
+                    ChequeToHesab.chequesPK = tickedPKs;
+                    ChequeToHesab.chequesNumber = tickedNumbers;
                     this.Close();
                 }
 
                 if (this.sourceForm == "NaqdChequeCustomer")
                 {
-                    NaqdChequeCustomer.chequesPK = arrayList1;
-                    NaqdChequeCustomer.chequesNumber = arrayList2;
+                    NaqdChequeCustomer.chequesPK = tickedPKs;
+                    NaqdChequeCustomer.chequesNumber = tickedNumbers;
                     this.Close();
                 }
 
                 if (this.sourceForm == "VosooleChequeCustomer")
                 {
-                    VosooleChequeCustomer.chequesPK = arrayList1;
-                    VosooleChequeCustomer.chequesNumber = arrayList2;
+                    VosooleChequeCustomer.chequesPK = tickedPKs;
+                    VosooleChequeCustomer.chequesNumber = tickedNumbers;
                     this.Close();
                 }
 
                 if (this.sourceForm == "BargashtChequeCustomer")
                 {
-                    BargashtChequeCustomer.chequesPK = arrayList1;
-                    BargashtChequeCustomer.chequesNumber = arrayList2;
+                    BargashtChequeCustomer.chequesPK = tickedPKs;
+                    BargashtChequeCustomer.chequesNumber = tickedNumbers;
                     this.Close();
                 }
 
                 if (this.sourceForm == "BargashtChequeUs")
                 {
-                    BargashtChequeUs.chequesPK = arrayList1;
-                    BargashtChequeUs.chequesNumber = arrayList2;
+                    BargashtChequeUs.chequesPK = tickedPKs;
+                    BargashtChequeUs.chequesNumber = tickedNumbers;
                     this.Close();
                 }
 
@@ -210,8 +210,8 @@ namespace Public
                 {
                     // The history form's static fields are shared with viewCheque, so whichever
                     // path writes last wins.
-                    Reports.khazaneh.ChequeHistory.chequesPK =arrayList1;
-                    Reports.khazaneh.ChequeHistory.chequesNumber = arrayList2;
+                    Reports.khazaneh.ChequeHistory.chequesPK =tickedPKs;
+                    Reports.khazaneh.ChequeHistory.chequesNumber = tickedNumbers;
                     this.Close();
                 }
             }
@@ -222,7 +222,7 @@ namespace Public
 
         /// <summary>
         /// Builds the cheque query from the date range, the fiscal-period code, the state filter
-        /// (str2) and the list filter (str1). Rows the user may not see are dropped, and the rest
+        /// (stateFilter) and the list filter (listFilter). Rows the user may not see are dropped, and the rest
         /// are copied into grid1 along with the overall totals.
         /// </summary>
         private void ChequeSelect_Load(object sender, EventArgs e)
@@ -242,7 +242,7 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
             }
 
             this.grid1.ContextMenuStrip = this.contextMenuStrip1;
-            var str1 = string.Empty;
+            var listFilter = string.Empty;
             // mode 1 excludes the given cheque numbers. mode 2 keeps only those numbers as one
             // parenthesised OR group. mode 3 excludes the given pk values. An empty list adds no
             // condition for modes 1 and 3.
@@ -251,44 +251,44 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
                 for (var index = 0; index < this.list.Count; ++index)
                 {
                     if (this.mode == 1)
-                        str1 = str1 + " and number <> '" + SqlText(this.list[index]) + "' ";
+                        listFilter = listFilter + " and number <> '" + SqlText(this.list[index]) + "' ";
                     else if (this.mode == 2)
                     {
                         if (index == 0)
-                            str1 = str1 + " (number = '" + SqlText(this.list[index]) + "' ";
+                            listFilter = listFilter + " (number = '" + SqlText(this.list[index]) + "' ";
                         else
-                            str1 = str1 + " or number = '" + SqlText(this.list[index]) + "' ";
+                            listFilter = listFilter + " or number = '" + SqlText(this.list[index]) + "' ";
                     }
                     else if (this.mode == 3)
-                        str1 = str1 + " and pk <> " + Convert.ToInt64(this.list[index]);
+                        listFilter = listFilter + " and pk <> " + Convert.ToInt64(this.list[index]);
                 }
 
                 // Closes the group opened at index 0. Example: list {"12","15"} gives (number =
                 // '12' or number = '15' ).
                 if (this.mode == 2)
-                    str1 += ")";
+                    listFilter += ")";
             }
 
-            var str2 = string.Empty;
-            // Handles one to six states as an OR group. With more than six, str2 stays empty and
+            var stateFilter = string.Empty;
+            // Handles one to six states as an OR group. With more than six, stateFilter stays empty and
             // no state filter is applied.
             if (this.type.Count >= 1)
             {
                 if (this.type.Count == 1)
-                    str2 = str2 + " and state = " + Convert.ToInt64(this.type[0]);
+                    stateFilter = stateFilter + " and state = " + Convert.ToInt64(this.type[0]);
                 if (this.type.Count == 2)
-                    str2 = str2 + "and (state = " + Convert.ToInt64(this.type[0]) + " or state = " + Convert.ToInt64(this.type[1]) + ")";
+                    stateFilter = stateFilter + "and (state = " + Convert.ToInt64(this.type[0]) + " or state = " + Convert.ToInt64(this.type[1]) + ")";
                 if (this.type.Count == 3)
-                    str2 = str2 + "and (state = " + Convert.ToInt64(this.type[0]) + " or state = " + Convert.ToInt64(this.type[1]) + " or state = " +
+                    stateFilter = stateFilter + "and (state = " + Convert.ToInt64(this.type[0]) + " or state = " + Convert.ToInt64(this.type[1]) + " or state = " +
                            Convert.ToInt64(this.type[2]) + ")";
                 if (this.type.Count == 4)
-                    str2 = str2 + "and (state = " + Convert.ToInt64(this.type[0]) + " or state = " + Convert.ToInt64(this.type[1]) + " or state = " +
+                    stateFilter = stateFilter + "and (state = " + Convert.ToInt64(this.type[0]) + " or state = " + Convert.ToInt64(this.type[1]) + " or state = " +
                            Convert.ToInt64(this.type[2]) + "  or state = " + Convert.ToInt64(this.type[3]) + ")";
                 if (this.type.Count == 5)
-                    str2 = str2 + "and (state = " + Convert.ToInt64(this.type[0]) + " or state = " + Convert.ToInt64(this.type[1]) + " or state = " +
+                    stateFilter = stateFilter + "and (state = " + Convert.ToInt64(this.type[0]) + " or state = " + Convert.ToInt64(this.type[1]) + " or state = " +
                            Convert.ToInt64(this.type[2]) + "  or state = " + Convert.ToInt64(this.type[3]) + " or state = " + Convert.ToInt64(this.type[4]) + ")";
                 if (this.type.Count == 6)
-                    str2 = str2 + "and (state = " + Convert.ToInt64(this.type[0]) + " or state = " + Convert.ToInt64(this.type[1]) + " or state = " +
+                    stateFilter = stateFilter + "and (state = " + Convert.ToInt64(this.type[0]) + " or state = " + Convert.ToInt64(this.type[1]) + " or state = " +
                            Convert.ToInt64(this.type[2]) + "  or state = " + Convert.ToInt64(this.type[3]) + " or state = " + Convert.ToInt64(this.type[4]) +
                            " or state = " + Convert.ToInt64(this.type[5]) + ")";
             }
@@ -314,8 +314,8 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
                     DBManagement.MainAction.PublicSelect("select * from cheque where sarresidDate >= '" +
                                                              SqlText(this.firstDate) + "' and sarresidDate <= '" +
                                                              SqlText(this.secondDate) + "' and fpCode = " +
-                                                             PublicVars.fpCode + " " + str2 + " " +
-                                                             str1 + " order by number"
+                                                             PublicVars.fpCode + " " + stateFilter + " " +
+                                                             listFilter + " order by number"
 
                         );
             else if (this.mode == 2)
@@ -324,8 +324,8 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
                     DBManagement.MainAction.PublicSelect("select * from cheque where sarresidDate >= '" +
                                                              SqlText(this.firstDate) + "' and sarresidDate <= '" +
                                                              SqlText(this.secondDate) + "' and fpCode = " +
-                                                             PublicVars.fpCode + " " + str2 + " and " +
-                                                             (this.list.Count >= 1 ? str1 : "1 = 0") + " order by number"
+                                                             PublicVars.fpCode + " " + stateFilter + " and " +
+                                                             (this.list.Count >= 1 ? listFilter : "1 = 0") + " order by number"
 
                         );
             else if (this.mode == 3)
@@ -334,25 +334,25 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
                     DBManagement.MainAction.PublicSelect("select * from cheque where sarresidDate >= '" +
                                                              SqlText(this.firstDate) + "' and sarresidDate <= '" +
                                                              SqlText(this.secondDate) + "' and fpCode = " +
-                                                             PublicVars.fpCode + " " + str2 + " " +
-                                                             str1 + " order by number"
+                                                             PublicVars.fpCode + " " + stateFilter + " " +
+                                                             listFilter + " order by number"
 
                         );
             if (table2.Rows.Count >= 1)
             {
-                // flag decides whether the row is shown. It is reset to true for every cheque, so
+                // showRow decides whether the row is shown. It is reset to true for every cheque, so
                 // one hidden row never hides the next.
-                var flag = true;
+                var showRow = true;
                 for (var index = 0; index < table2.Rows.Count; ++index)
                 {
-                    flag = true;
+                    showRow = true;
                     var row = table1.NewRow();
-                    var dataTable = new DataTable();
+                    var bankTable = new DataTable();
                     // A positive dahandeh is a customer id, and the bank name comes from bank2.
                     // Zero or less marks our own cheque, and the bank comes from bank1.
                     if (Convert.ToDouble(table2.Rows[index]["dahandeh"]) > 0.0)
                     {
-                        dataTable = DBManagement.MainAction.PublicSelect("select * from bank2 where pk = " +
+                        bankTable = DBManagement.MainAction.PublicSelect("select * from bank2 where pk = " +
                                                                              table2.Rows[index]["bank"]);
                         // These states are shown as our own cheque even though dahandeh is
                         // positive, so the bank-access check applies to them too.
@@ -371,17 +371,17 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
                                 
                                 if (Class1.UserHasBankAccess(Convert.ToInt64(PublicVars.userPK), Convert.ToInt64(table2.Rows[index]["bank"])))
                                 {
-                                    flag = true;
+                                    showRow = true;
                                 }
                                 else
                                 {
-                                    flag = false;
+                                    showRow = false;
                                 }
                                 
                             }
                             else
                             {
-                                flag = true;
+                                showRow = true;
                             }
                         }
                         else
@@ -390,7 +390,7 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
                     }
                     else
                     {
-                        dataTable = DBManagement.MainAction.PublicSelect("select * from bank1 where pk = " +
+                        bankTable = DBManagement.MainAction.PublicSelect("select * from bank1 where pk = " +
                                                                              table2.Rows[index]["bank"]);
                         row["dahandeh"] = "چک خودمان";
                         if (!Class1.UserHasBankAccess_NobodyHasAccessDefault())
@@ -399,35 +399,35 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
 
                             if (Class1.UserHasBankAccess(Convert.ToInt64(PublicVars.userPK), Convert.ToInt64(table2.Rows[index]["bank"])))
                             {
-                                flag = true;
+                                showRow = true;
                             }
                             else
                             {
-                                flag = false;
+                                showRow = false;
                             }
 
                         }
                         else
                         {
-                            flag = true;
+                            showRow = true;
                         } 
 
 
                     }
 
-                    if (flag)
+                    if (showRow)
                     {
                         row["checkNo"] = table2.Rows[index]["number"].ToString();
                         row["hesabNo"] = table2.Rows[index]["hesab"].ToString();
                         row["poshtNo"] = table2.Rows[index]["poshtNo"].ToString();
                         row["description"] = table2.Rows[index]["description"].ToString();
                         row["sarresid"] = table2.Rows[index]["sarresidDate"].ToString();
-                        var str3 = string.Empty;
-                        if (dataTable.Rows.Count >= 1)
-                            str3 = dataTable.Rows[0]["name"].ToString();
-                        if (dataTable.Rows.Count >= 1)
-                            str3 = dataTable.Rows[0]["name"].ToString();
-                        row["bank"] = str3;
+                        var bankName = string.Empty;
+                        if (bankTable.Rows.Count >= 1)
+                            bankName = bankTable.Rows[0]["name"].ToString();
+                        if (bankTable.Rows.Count >= 1)
+                            bankName = bankTable.Rows[0]["name"].ToString();
+                        row["bank"] = bankName;
                         row["shobe"] = table2.Rows[index]["shobe"].ToString();
                         row["price"] = table2.Rows[index]["price"].ToString();
                         row["Price"] = Class1.money(table2.Rows[index]["price"].ToString());
@@ -435,7 +435,7 @@ this.Text = this.Text + "-" + PublicVars.fpName + "-" + PublicVars.userName;
                         table1.Rows.Add(row);
                         this.label2.Tag = Convert.ToString(Convert.ToDouble(this.label2.Tag) +
                                                            Convert.ToDouble(table2.Rows[index]["price"]));
-                        flag = true;
+                        showRow = true;
                     }
                 }
 
