@@ -51,44 +51,44 @@ namespace Public
                     long tafsili2;
                     long tafsili3;
                     long tafsili4 = 0L;
-                    string text = string.Empty;
+                    string newCodeLevel = string.Empty;
                     if (LTafsili4.Tag.ToString() == "0")
                     {
-                        text = "tafsili4";
+                        newCodeLevel = "tafsili4";
                     }
 
                     if (LTafsili3.Tag.ToString() == "0")
                     {
-                        text = "tafsili3";
+                        newCodeLevel = "tafsili3";
                     }
 
                     if (LTafsili2.Tag.ToString() == "0")
                     {
-                        text = "tafsili2";
+                        newCodeLevel = "tafsili2";
                     }
 
                     if (LTafsili1.Tag.ToString() == "0")
                     {
-                        text = "tafsili1";
+                        newCodeLevel = "tafsili1";
                     }
 
                     if (LMoeen.Tag.ToString() == "0")
                     {
-                        text = "moeen";
+                        newCodeLevel = "moeen";
                     }
 
                     if (LKol.Tag.ToString() == "0")
                     {
-                        text = "kol";
+                        newCodeLevel = "kol";
                     }
 
                     long newCode = 0L;
-                    if (text == "tafsili4" && newCode == 0L)
+                    if (newCodeLevel == "tafsili4" && newCode == 0L)
                     {
                         newCode = 1L;
                     }
 
-                    if (text == "tafsili3")
+                    if (newCodeLevel == "tafsili3")
                     {
                         newCode = Class.maxNumberTafsili3(PublicVars.fpCode, PublicVars.publicConString);
                         if (newCode == 0L)
@@ -97,7 +97,7 @@ namespace Public
                         }
                     }
 
-                    if (text == "tafsili2")
+                    if (newCodeLevel == "tafsili2")
                     {
                         newCode = Class.maxNumberTafsili2(PublicVars.fpCode, PublicVars.publicConString);
                         if (newCode == 0L)
@@ -106,7 +106,7 @@ namespace Public
                         }
                     }
 
-                    if (text == "tafsili1")
+                    if (newCodeLevel == "tafsili1")
                     {
                         newCode = Class1.maxNumberTafsili1(PublicVars.fpCode);
                         if (newCode == 0L)
@@ -115,7 +115,7 @@ namespace Public
                         }
                     }
 
-                    if (text == "moeen")
+                    if (newCodeLevel == "moeen")
                     {
                         newCode = Class.maxNumber("code", "moeen", PublicVars.fpCode, PublicVars.publicConString) - 1;
                         if (newCode == 0L)
@@ -124,7 +124,7 @@ namespace Public
                         }
                     }
 
-                    if (text == "kol")
+                    if (newCodeLevel == "kol")
                     {
                         newCode = Class.maxNumber("code", "kol", PublicVars.fpCode, PublicVars.publicConString) - 1;
                         if (newCode == 0L)
@@ -133,17 +133,17 @@ namespace Public
                         }
                     }
 
-                    string text2 = string.Empty;
+                    string source = string.Empty;
                     long sourcePK = 0L;
                     if (listBox1.SelectedIndex == 0)
                     {
-                        text2 = "evbera";
+                        source = "evbera";
                         sourcePK = Class.maxNumber("pk", "evbera", PublicVars.fpCode, PublicVars.publicConString);
                     }
 
                     if (listBox1.SelectedIndex == 1)
                     {
-                        text2 = "bank1";
+                        source = "bank1";
                         sourcePK = Class.maxNumber("pk", "bank1", PublicVars.fpCode, PublicVars.publicConString);
                     }
 
@@ -153,39 +153,39 @@ namespace Public
                         return;
                     }
 
-                    Class1.CreateMaliCodes2(Convert.ToInt64(LKol.Tag), Convert.ToInt64(LMoeen.Tag), Convert.ToInt64(LTafsili1.Tag), Convert.ToInt64(LTafsili2.Tag), Convert.ToInt64(LTafsili3.Tag), Convert.ToInt64(LTafsili4.Tag), newCode, textBox1.Text.Trim(), text2, sourcePK, PublicVars.fpCode);
+                    Class1.CreateMaliCodes2(Convert.ToInt64(LKol.Tag), Convert.ToInt64(LMoeen.Tag), Convert.ToInt64(LTafsili1.Tag), Convert.ToInt64(LTafsili2.Tag), Convert.ToInt64(LTafsili3.Tag), Convert.ToInt64(LTafsili4.Tag), newCode, textBox1.Text.Trim(), source, sourcePK, PublicVars.fpCode);
                     kol = Convert.ToInt64(LKol.Tag);
                     moeen = Convert.ToInt64(LMoeen.Tag);
                     tafsili1 = Convert.ToInt64(LTafsili1.Tag);
                     tafsili2 = Convert.ToInt64(LTafsili2.Tag);
                     tafsili3 = Convert.ToInt64(LTafsili3.Tag);
                     tafsili4 = Convert.ToInt64(LTafsili4.Tag);
-                    if (text == "tafsili4")
+                    if (newCodeLevel == "tafsili4")
                     {
                         tafsili4 = Class.maxNumber("pk", "tafsili4", PublicVars.fpCode, PublicVars.publicConString) - 1;
                     }
 
-                    if (text == "tafsili3")
+                    if (newCodeLevel == "tafsili3")
                     {
                         tafsili3 = Class.maxNumber("pk", "tafsili3", PublicVars.fpCode, PublicVars.publicConString) - 1;
                     }
 
-                    if (text == "tafsili2")
+                    if (newCodeLevel == "tafsili2")
                     {
                         tafsili2 = Class.maxNumber("pk", "tafsili2", PublicVars.fpCode, PublicVars.publicConString) - 1;
                     }
 
-                    if (text == "tafsili1")
+                    if (newCodeLevel == "tafsili1")
                     {
                         tafsili1 = Class.maxNumber("pk", "tafsili1", PublicVars.fpCode, PublicVars.publicConString) - 1;
                     }
 
-                    if (text == "moeen")
+                    if (newCodeLevel == "moeen")
                     {
                         moeen = Class.maxNumber("pk", "moeen", PublicVars.fpCode, PublicVars.publicConString) - 1;
                     }
 
-                    if (text == "kol")
+                    if (newCodeLevel == "kol")
                     {
                         kol = Class.maxNumber("pk", "kol", PublicVars.fpCode, PublicVars.publicConString) - 1;
                     }
@@ -196,7 +196,7 @@ namespace Public
                         return;
                     }
 
-                    long num6 = 0L;
+                    long insertedPK = 0L;
                     if (listBox1.SelectedIndex == 0)
                     {
                         if (Class1.HasAccessIUD("sandoqnew"))
@@ -222,7 +222,7 @@ namespace Public
                             MainDB.Evbera.Evbera_FPCode = PublicVars.fpCode;
                             MainDB.Evbera.Evbera_avaleDorePrice = Convert.ToDouble(nTextBox1.SimpleText);
                             MainDB.Evbera.Insert(PublicVars.publicConString);
-                            num6 = Class.maxNumber("pk", "evbera", PublicVars.fpCode, PublicVars.publicConString) - 1;
+                            insertedPK = Class.maxNumber("pk", "evbera", PublicVars.fpCode, PublicVars.publicConString) - 1;
                         }
                         else
                         {
@@ -259,7 +259,7 @@ namespace Public
                             MainDB.Bank1.Bank1_name2 = textBox4.Text.Trim();
                             MainDB.Bank1.Bank1_benam = textBox5.Text.Trim();
                             MainDB.Bank1.Insert(PublicVars.publicConString);
-                            num6 = Class.maxNumber("pk", "bank1", PublicVars.fpCode, PublicVars.publicConString) - 1;
+                            insertedPK = Class.maxNumber("pk", "bank1", PublicVars.fpCode, PublicVars.publicConString) - 1;
                             DataTable dataTable = new DataTable();
                             dataTable = MainAction.PublicSelect("select max(pk) as maxPK from bank1 where fpCode = " + PublicVars.fpCode);
                         }
@@ -269,34 +269,34 @@ namespace Public
                         }
                     }
 
-                    if (text == "kol")
+                    if (newCodeLevel == "kol")
                     {
-                        MainAction.PublicIUD("update kol set sourcePK = " + num6 + " where pk = " + kol + " and fpCode = " + PublicVars.fpCode);
+                        MainAction.PublicIUD("update kol set sourcePK = " + insertedPK + " where pk = " + kol + " and fpCode = " + PublicVars.fpCode);
                     }
 
-                    if (text == "moeen")
+                    if (newCodeLevel == "moeen")
                     {
-                        MainAction.PublicIUD("update moeen set sourcePK = " + num6 + " where pk = " + moeen + " and fpCode = " + PublicVars.fpCode);
+                        MainAction.PublicIUD("update moeen set sourcePK = " + insertedPK + " where pk = " + moeen + " and fpCode = " + PublicVars.fpCode);
                     }
 
-                    if (text == "tafsili1")
+                    if (newCodeLevel == "tafsili1")
                     {
-                        MainAction.PublicIUD("update tafsili1 set sourcePK = " + num6 + " where pk = " + tafsili1 + " and fpCode = " + PublicVars.fpCode);
+                        MainAction.PublicIUD("update tafsili1 set sourcePK = " + insertedPK + " where pk = " + tafsili1 + " and fpCode = " + PublicVars.fpCode);
                     }
 
-                    if (text == "tafsili2")
+                    if (newCodeLevel == "tafsili2")
                     {
-                        MainAction.PublicIUD("update tafsili2 set sourcePK = " + num6 + " where pk = " + tafsili2 + " and fpCode = " + PublicVars.fpCode);
+                        MainAction.PublicIUD("update tafsili2 set sourcePK = " + insertedPK + " where pk = " + tafsili2 + " and fpCode = " + PublicVars.fpCode);
                     }
 
-                    if (text == "tafsili3")
+                    if (newCodeLevel == "tafsili3")
                     {
-                        MainAction.PublicIUD("update tafsili3 set sourcePK = " + num6 + " where pk = " + tafsili3 + " and fpCode = " + PublicVars.fpCode);
+                        MainAction.PublicIUD("update tafsili3 set sourcePK = " + insertedPK + " where pk = " + tafsili3 + " and fpCode = " + PublicVars.fpCode);
                     }
 
-                    if (text == "tafsili4")
+                    if (newCodeLevel == "tafsili4")
                     {
-                        MainAction.PublicIUD("update tafsili4 set sourcePK = " + num6 + " where pk = " + tafsili4 + " and fpCode = " + PublicVars.fpCode);
+                        MainAction.PublicIUD("update tafsili4 set sourcePK = " + insertedPK + " where pk = " + tafsili4 + " and fpCode = " + PublicVars.fpCode);
                     }
 
                     Class1.SuccessMessage();
@@ -348,9 +348,9 @@ namespace Public
                             MainAction mainAction2 = new MainAction();
                             mainAction2.PublicIUDThread("update hazineh set beskol = " + LKol.Tag?.ToString() + ",besMoeen = " + LMoeen.Tag?.ToString() + ",besTafsili1 = " + LTafsili1.Tag?.ToString() + ",besTafsili2 = " + LTafsili2.Tag?.ToString() + ",besTafsili3 = " + LTafsili3.Tag?.ToString() + ",besTafsili4 =" + LTafsili4.Tag?.ToString() + " where besKol = " + oldKol + " and besMoeen = " + oldMoeen + " and besTafsili1 = " + oldTafsili1 + " and besTafsili2 = " + oldTafsili2 + " and besTafsili3 = " + oldTafsili3 + " and besTafsili4 = " + oldTafsili4, PublicVars.publicConString);
                             mainAction2.PublicIUDThread("update daramad set bedkol = " + LKol.Tag?.ToString() + ",bedMoeen = " + LMoeen.Tag?.ToString() + ",bedTafsili1 = " + LTafsili1.Tag?.ToString() + ",bedTafsili2 = " + LTafsili2.Tag?.ToString() + ",bedTafsili3 = " + LTafsili3.Tag?.ToString() + ",bedTafsili4 =" + LTafsili4.Tag?.ToString() + " where bedKol = " + oldKol + " and bedMoeen = " + oldMoeen + " and bedTafsili1 = " + oldTafsili1 + " and bedTafsili2 = " + oldTafsili2 + " and bedTafsili3 = " + oldTafsili3 + " and bedTafsili4 = " + oldTafsili4, PublicVars.publicConString);
-                            DataTable dataTable2 = new DataTable();
-                            dataTable2 = MainAction.PublicSelect("select * from bank1 where pk = " + list2PK[listBox2.SelectedIndex] + " and fpCode = " + PublicVars.fpCode);
-                            RenameBankIntoSayerDaramadha(Convert.ToInt64(list2PK[listBox2.SelectedIndex]), textBox1.Text.Trim(), Convert.ToInt64(dataTable2.Rows[0]["relatedSoodeBankiPK"]), dataTable2.Rows[0]["relatedSoodeBankiLevel"].ToString(), PublicVars.fpCode);
+                            DataTable bankTable = new DataTable();
+                            bankTable = MainAction.PublicSelect("select * from bank1 where pk = " + list2PK[listBox2.SelectedIndex] + " and fpCode = " + PublicVars.fpCode);
+                            RenameBankIntoSayerDaramadha(Convert.ToInt64(list2PK[listBox2.SelectedIndex]), textBox1.Text.Trim(), Convert.ToInt64(bankTable.Rows[0]["relatedSoodeBankiPK"]), bankTable.Rows[0]["relatedSoodeBankiLevel"].ToString(), PublicVars.fpCode);
                             Class1.SuccessMessage();
                         }
                     }

@@ -163,7 +163,7 @@ namespace Public
         {
             try
             {
-                int num = 0;
+                int newIndex = 0;
                 // A list with a single item has nothing to reorder.
                 if (this.listBox2.Items.Count != 1)
                 {
@@ -177,7 +177,7 @@ namespace Public
                         this.dep.RemoveAt(this.listBox2.SelectedIndex + 1);
                         if (this.listBox2.SelectedIndex != 0)
                         {
-                            num = this.listBox2.SelectedIndex - 1;
+                            newIndex = this.listBox2.SelectedIndex - 1;
                         }
                         // Every row is written, not only the two that swapped, so priorities stay
                         // dense with no gaps.
@@ -195,7 +195,7 @@ namespace Public
                         // The list is refreshed first so the new order is shown, and the selection
                         // then follows the moved item.
                         this.list2_Refresh();
-                        this.listBox2.SelectedIndex = num;
+                        this.listBox2.SelectedIndex = newIndex;
                     }
                 }
             }
@@ -211,7 +211,7 @@ namespace Public
         {
             try
             {
-                int num = 0;
+                int newIndex = 0;
                 if (this.listBox2.Items.Count != 1)
                 {
                     if (this.listBox2.SelectedIndex != (this.listBox2.Items.Count - 1))
@@ -229,7 +229,7 @@ namespace Public
                             this.dep.RemoveAt(this.listBox2.SelectedIndex);
                         }
                         // The selection follows the item to its new, lower position.
-                        num = this.listBox2.SelectedIndex + 1;
+                        newIndex = this.listBox2.SelectedIndex + 1;
                         for (int i = 0; i < this.dep.Count; i++)
                         {
                             if (this.listBox1.SelectedIndex == 0)
@@ -242,7 +242,7 @@ namespace Public
                             }
                         }
                         this.list2_Refresh();
-                        this.listBox2.SelectedIndex = num;
+                        this.listBox2.SelectedIndex = newIndex;
                     }
                 }
             }
