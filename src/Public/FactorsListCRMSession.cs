@@ -118,7 +118,7 @@ namespace Public
                 // Reads the depots the current user may use in the current fpCode. When no row is
                 // found, the depot filter below is skipped.
                 dt2 = DBManagement.MainAction.PublicSelect("select * from accessDepoUsers where fpCode = " + PublicVars.fpCode.ToString() + " and userPk = " + PublicVars.userPK);
-                string str2 = string.Empty;
+                string depoFilter = string.Empty;
                 if (dt2.Rows.Count > 0)
                 {
                     for (int k = 0; k < dt2.Rows.Count; k++)
@@ -128,13 +128,13 @@ namespace Public
                         // factorBody.depoPK = 4 or factorBody.depoPK = 7". It is wrapped in
                         // parentheses when used.
                         if (dt2.Rows.Count == 1)
-                            str2 = " factorBody.depoPK = " + dt2.Rows[0]["depoPK"];
+                            depoFilter = " factorBody.depoPK = " + dt2.Rows[0]["depoPK"];
                         else
                         {
                             if (k == 0)
-                                str2 = " factorBody.depoPK = " + dt2.Rows[k]["depoPK"];
+                                depoFilter = " factorBody.depoPK = " + dt2.Rows[k]["depoPK"];
                             else
-                                str2 = str2 + " or factorBody.depoPK = " + dt2.Rows[k]["depoPK"];
+                                depoFilter = depoFilter + " or factorBody.depoPK = " + dt2.Rows[k]["depoPK"];
                         }
                     }
                 }
@@ -180,7 +180,7 @@ namespace Public
                         if (dt2.Rows.Count > 0)
                         {
                             DataTable dt3 = new DataTable();
-                            dt3 = DBManagement.MainAction.PublicSelect("select factorHeader.pk as headerPK from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode where factorHeader.pk = " + dt.Rows[j]["headerPK"].ToString() + " and (" + str2 + ") and factorHeader.fpCode = " + PublicVars.fpCode.ToString());
+                            dt3 = DBManagement.MainAction.PublicSelect("select factorHeader.pk as headerPK from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode where factorHeader.pk = " + dt.Rows[j]["headerPK"].ToString() + " and (" + depoFilter + ") and factorHeader.fpCode = " + PublicVars.fpCode.ToString());
                             if (dt3.Rows.Count > 0)
                             {
                                 checker = true;

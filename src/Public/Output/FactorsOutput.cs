@@ -321,8 +321,8 @@ namespace Public.Output
             // type kharid gives "select pk from factorHeader where fpCode = N and (
             // factorHeader.customerpk = 5 or factorHeader.customerpk = 9) and (code >= 10 and code
             // <= 20) and ( factorType = 'kharid' )".
-            string str1 = "select pk from factorHeader where fpCode = " + Public.PublicVars.fpCode + fqAccounts + fqFactorNumber + fqFactorType + fqFactorCodes;
-            return str1;
+            string query = "select pk from factorHeader where fpCode = " + Public.PublicVars.fpCode + fqAccounts + fqFactorNumber + fqFactorType + fqFactorCodes;
+            return query;
         }
         private void buttonX12_Click(object sender, EventArgs e)
         {
@@ -354,7 +354,7 @@ namespace Public.Output
                         }
                     }
                     //کوئری مورد نظر برای لیست فاکتورها
-                    string str1 = GetInfoQry();
+                    string query = GetInfoQry();
                     string selectedPath = string.Empty ;
                     if (folderBrowserDialog1.ShowDialog() != DialogResult.OK && radDropDownList1.SelectedItem?.Tag?.ToString() == "file")
                     {
@@ -366,7 +366,7 @@ namespace Public.Output
                     selectedPath = folderBrowserDialog1.SelectedPath;
                     //کوئری مذکور اجرا شده و لیست فاکتورهای مورد نظر بدست می آید
                     DataTable dt = new DataTable();
-                    dt = Public.DBManagement.MainAction.PublicSelect(str1);
+                    dt = Public.DBManagement.MainAction.PublicSelect(query);
                     // If no invoice matches, nothing is printed or written, and no message is
                     // shown.
                     if (dt.Rows.Count > 0)

@@ -1581,9 +1581,9 @@ namespace Public.Tax
             var dict = JsonConvert.DeserializeObject<Dictionary<string, TValue>>(resualt);
             return dict;
         }
-        private List<Dictionary<string, object>> ToList<TValue>(string obj)
+        private List<Dictionary<string, object>> ToList<TValue>(string json)
         {
-            var dict = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(obj);
+            var dict = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(json);
             return dict;
         }
 
