@@ -82,34 +82,34 @@ namespace Selletra
             {
                 for (int i = 0; i < taminCustomers.Rows.Count; i++)
                 {
-                    bool flag = true;
+                    bool notFound = true;
                     for (int i3 = 0; i3 < this.grid2.Rows.Count; i3++)
                     {
                         if (taminCustomers.Rows[i]["pk"].ToString() == this.grid2["pk2", i3].Value.ToString())
                         {
-                            flag = false;
+                            notFound = false;
                             break;
                         }
                     }
-                    if (flag)
+                    if (notFound)
                     {
                         this.grid2.Rows.Add();
                         this.grid2["pk2", this.grid2.Rows.Count - 1].Value = taminCustomers.Rows[i]["pk"].ToString();
                         this.grid2["name2", this.grid2.Rows.Count - 1].Value = taminCustomers.Rows[i]["name"].ToString();
                         this.grid2["code2", this.grid2.Rows.Count - 1].Value = Convert.ToInt64(taminCustomers.Rows[i]["code"]);
                     }
-                    flag = true;
+                    notFound = true;
                     // A supplier column is named after the supplier's pk. That name is how an
                     // existing column is found and how prices are tied to a supplier.
                     for (int j = 0; j < this.grid1.Columns.Count; j++)
                     {
                         if (this.grid1.Columns[j].Name == taminCustomers.Rows[i]["pk"].ToString())
                         {
-                            flag = false;
+                            notFound = false;
                             break;
                         }
                     }
-                    if (flag)
+                    if (notFound)
                     {
                         this.grid1.Columns.Add(taminCustomers.Rows[i]["pk"].ToString(), taminCustomers.Rows[i]["name"].ToString());
                         Font font = new Font("B Mitra", 12f, FontStyle.Bold);
@@ -355,7 +355,7 @@ namespace Selletra
                 // were.
                 if ((list.Count > 0) && (values.Count > 0))
                 {
-                    double num4 = values.Min();
+                    double lowestQuote = values.Min();
                     for (int n = 0; n < list.Count; n++)
                     {
                         // Maroon marks the supplier chosen by the manager. That cell keeps its
@@ -365,7 +365,7 @@ namespace Selletra
                         {
                             this.grid1.Rows[j].Cells[list[n].ToString()].Style.BackColor = Color.White;
                         }
-                        if (Convert.ToDouble(this.grid1[list[n].ToString(), j].Tag) == num4)
+                        if (Convert.ToDouble(this.grid1[list[n].ToString(), j].Tag) == lowestQuote)
                         {
                             // The minPrice text starts empty and every tied supplier adds "," plus
                             // its header. With offers of 1,200 from A, 950 from B and 950 from C,
@@ -419,12 +419,12 @@ namespace Selletra
                     values.Add(Convert.ToDouble(this.grid1[list[j].ToString(), rowIndex].Tag));
                 }
             }
-            double num3 = 0.0;
+            double lowestQuote = 0.0;
             if ((list.Count > 0) && (values.Count > 0))
             {
-                num3 = values.Min();
+                lowestQuote = values.Min();
             }
-            return num3;
+            return lowestQuote;
         }
 
         private void ResidHavaleh_Shown(object sender, EventArgs e)
@@ -434,18 +434,18 @@ namespace Selletra
 
         private short GetGridRowIndex(long productPK)
         {
-            short num = -1;
+            short rowIndex = -1;
             for (short i = 0; i < this.grid1.Rows.Count; i = (short)(i + 1))
             {
                 // An empty kalaPK converts to 0, so a search for key 0 can match a blank row.
                 // Returns -1 when no row matches.
                 if (Convert.ToInt64(this.grid1["kalaPK", i].Value) == productPK)
                 {
-                    num = i;
+                    rowIndex = i;
                     break;
                 }
             }
-            return num;
+            return rowIndex;
         }
 
         private void comboBox1_KeyDown(object sender, KeyEventArgs e)
@@ -493,31 +493,31 @@ namespace Selletra
                 // Row numbers in messages start at 1. The last grid row is left out.
                 for (int i = 0; i < (this.grid1.Rows.Count - 1); i++)
                 {
-                    int num2 = i + 1;
+                    int rowNumber = i + 1;
                     if (this.grid1["product", i].Value == null)
                     {
-                        MessageBox.Show("کالا در خط شماره  " + num2.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("کالا در خط شماره  " + rowNumber.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.grid1.Rows[i].Cells["product"].Selected = true;
                         this.checkDataStatus = false;
                         return;
                     }
                     if (this.grid1["code", i].Value.ToString() == string.Empty)
                     {
-                        MessageBox.Show("کالا در خط شماره  " + num2.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("کالا در خط شماره  " + rowNumber.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.grid1.Rows[i].Cells["product"].Selected = true;
                         this.checkDataStatus = false;
                         return;
                     }
                     if (this.grid1["unit", i].Tag == null)
                     {
-                        MessageBox.Show("واحد کالا در خط شماره  " + num2.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("واحد کالا در خط شماره  " + rowNumber.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.grid1.Rows[i].Cells["unit"].Selected = true;
                         this.checkDataStatus = false;
                         return;
                     }
                     if (this.grid1["unit", i].Tag.ToString() == string.Empty)
                     {
-                        MessageBox.Show("واحد کالا در خط شماره  " + num2.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("واحد کالا در خط شماره  " + rowNumber.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.grid1.Rows[i].Cells["unit"].Selected = true;
                         this.checkDataStatus = false;
                         return;
@@ -533,28 +533,28 @@ namespace Selletra
                     }
                     if (this.grid1["littleUnitQuantity", i].Tag == null)
                     {
-                        MessageBox.Show(" تعداد واحد کوچکتر در خط شماره  " + num2.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(" تعداد واحد کوچکتر در خط شماره  " + rowNumber.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.grid1.Rows[i].Cells["littleUnitQuantity"].Selected = true;
                         this.checkDataStatus = false;
                         return;
                     }
                     if (this.grid1["littleUnitQuantity", i].Tag.ToString() == string.Empty)
                     {
-                        MessageBox.Show("تعداد واحد کوچکتر در خط شماره  " + num2.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("تعداد واحد کوچکتر در خط شماره  " + rowNumber.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.grid1.Rows[i].Cells["littleUnitQuantity"].Selected = true;
                         this.checkDataStatus = false;
                         return;
                     }
                     if (this.grid1["estelam", i].Value == null)
                     {
-                        MessageBox.Show(" استعلام در خط شماره  " + num2.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(" استعلام در خط شماره  " + rowNumber.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.grid1.Rows[i].Cells["estelam"].Selected = true;
                         this.checkDataStatus = false;
                         return;
                     }
                     if (this.grid1["estelam", i].Value.ToString() == string.Empty)
                     {
-                        MessageBox.Show("استعلام در خط شماره  " + num2.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("استعلام در خط شماره  " + rowNumber.ToString() + " وارد نشده است ", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.grid1.Rows[i].Cells["estelam"].Selected = true;
                         this.checkDataStatus = false;
                         return;

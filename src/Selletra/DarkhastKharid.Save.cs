@@ -75,7 +75,7 @@ namespace Selletra
                     grid1.Focus();
                     return;
                 }
-                long num = 0L;
+                long dkHeaderPK = 0L;
                 if (status == "new")
                 {
                     // Rights are checked again here, at the time of saving, rather than relying on
@@ -119,7 +119,7 @@ namespace Selletra
                         // read-back of maxNumber on DKHeader, minus one. The header insert must
                         // come before it, and the read assumes no other DKHeader insert for this
                         // fpCode lands in between.
-                        num = @class.maxNumber("pk", "DKHeader", Public.PublicVars.fpCode, Public.PublicVars.publicConString) - 1;
+                        dkHeaderPK = @class.maxNumber("pk", "DKHeader", Public.PublicVars.fpCode, Public.PublicVars.publicConString) - 1;
                         for (int i = 0; i < grid1.Rows.Count - 1; i++)
                         {
                             // A null managerCol is replaced with an empty string so ToString below
@@ -136,7 +136,7 @@ namespace Selletra
                             Public.DBManagement.MainDB.DKBody.DKBody_mojoodiInSanadTime = Convert.ToDouble(grid1["mojoodiInSanadTime", i].Tag);
                             Public.DBManagement.MainDB.DKBody.DKBody_userPK = Convert.ToInt64(grid1["tamirkar", i].Tag);
                             Public.DBManagement.MainDB.DKBody.DKBody_fpCode = Public.PublicVars.fpCode;
-                            Public.DBManagement.MainDB.DKBody.DKBody_headerPK = num;
+                            Public.DBManagement.MainDB.DKBody.DKBody_headerPK = dkHeaderPK;
                             Public.DBManagement.MainDB.DKBody.DKBody_littleunitQuantity = Convert.ToDouble(grid1["littleUnitQuantity", i].Value);
                             Public.DBManagement.MainDB.DKBody.DKBody_productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
                             Public.DBManagement.MainDB.DKBody.DKBody_quantity = Convert.ToDouble(grid1["quan", i].Value);
@@ -167,7 +167,7 @@ namespace Selletra
                                 Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_fpCode = Public.PublicVars.fpCode;
                                 Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_price = Convert.ToDouble(grid1[list[j].ToString(), i].Tag);
                                 Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
-                                Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_sanadPK = num;
+                                Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_sanadPK = dkHeaderPK;
                                 Public.DBManagement.MainDB.DarkhastKharidCols.Insert(Public.PublicVars.publicConString);
                             }
                         }
@@ -222,7 +222,7 @@ namespace Selletra
                     // before that update. If no header matches, Rows[0] throws and the outer catch
                     // shows the message.
                     dataTable4 = Public.DBManagement.MainAction.PublicSelect("select pk from DKHeader where fpCode = " + Public.PublicVars.fpCode + " and code = " + firstFactorNo);
-                    num = Convert.ToInt64(dataTable4.Rows[0]["pk"]);
+                    dkHeaderPK = Convert.ToInt64(dataTable4.Rows[0]["pk"]);
 
                     // Users without the manager right may not change a request once any of its
                     // lines has a managerCol entry. For them the manager buttons are also disabled
@@ -230,7 +230,7 @@ namespace Selletra
                     if (!Public.Class1.UserHasAccessDarkhastKharidManager(Convert.ToInt64(Public.PublicVars.userPK)))
                     {
                         DataTable dataTable5 = new DataTable();
-                        dataTable5 = Public.DBManagement.MainAction.PublicSelect("select managerCol from dkbody where fpCode = " + Public.PublicVars.fpCode + " and managerCol <> '' and headerPK = " + num);
+                        dataTable5 = Public.DBManagement.MainAction.PublicSelect("select managerCol from dkbody where fpCode = " + Public.PublicVars.fpCode + " and managerCol <> '' and headerPK = " + dkHeaderPK);
                         if (dataTable5.Rows.Count > 0)
                         {
                             MessageBox.Show("کاربر گرامی ، شما اجازه تغییر این سند را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -307,7 +307,7 @@ namespace Selletra
                                 Public.DBManagement.MainDB.DKBody.DKBody_description = grid1["description", i].Value.ToString();
                                 Public.DBManagement.MainDB.DKBody.DKBody_estelam = grid1["estelam", i].Value.ToString();
                                 Public.DBManagement.MainDB.DKBody.DKBody_mojoodiInSanadTime = Convert.ToDouble(grid1["mojoodiInSanadTime", i].Tag);
-                                Public.DBManagement.MainDB.DKBody.DKBody_headerPK = num;
+                                Public.DBManagement.MainDB.DKBody.DKBody_headerPK = dkHeaderPK;
                                 Public.DBManagement.MainDB.DKBody.DKBody_userPK = Convert.ToInt64(grid1["tamirkar", i].Tag);
                                 Public.DBManagement.MainDB.DKBody.DKBody_littleunitQuantity = Convert.ToDouble(grid1["littleUnitQuantity", i].Tag);
                                 Public.DBManagement.MainDB.DKBody.DKBody_productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
@@ -346,7 +346,7 @@ namespace Selletra
                     // All cost-column rows for this header are deleted and then rebuilt from the
                     // grid. Columns or lines that were removed leave nothing behind, and the
                     // rebuild covers every line, not only the edited ones.
-                    Public.DBManagement.MainAction.PublicIUD("delete from darkhastkharidCols where fpCode = " + Public.PublicVars.fpCode + " and sanadPK = " + num);
+                    Public.DBManagement.MainAction.PublicIUD("delete from darkhastkharidCols where fpCode = " + Public.PublicVars.fpCode + " and sanadPK = " + dkHeaderPK);
                     List<long> list2 = new List<long>(GetColsinGrid());
                     for (int i = 0; i < grid1.Rows.Count - 1; i++)
                     {
@@ -358,7 +358,7 @@ namespace Selletra
                             Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_fpCode = Public.PublicVars.fpCode;
                             Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_price = Convert.ToDouble(grid1[list2[j].ToString(), i].Tag);
                             Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
-                            Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_sanadPK = num;
+                            Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_sanadPK = dkHeaderPK;
                             Public.DBManagement.MainDB.DarkhastKharidCols.Insert(Public.PublicVars.publicConString);
                         }
                     }
