@@ -227,15 +227,15 @@ namespace CyleNia
 			// conversion or lookup failure is swallowed and leaves quan as it was.
 			try
 			{
-				double num = 0.0;
+				double totalQuantity = 0.0;
 				// A missing big quantity is treated as 0, so the total is just the little
 				// quantity.
 				if (this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Value == null)
 				{
 					this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag = "0";
 					this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Value = "0";
-					num = Convert.ToDouble(this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag);
-					this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value = num;
+					totalQuantity = Convert.ToDouble(this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag);
+					this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value = totalQuantity;
 				}
 				else if (this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Value.ToString() != "0")
 				{
@@ -253,10 +253,10 @@ namespace CyleNia
 							scaleTable = global::Public.DBManagement.MainAction.PublicSelect("select products.code , products.scale , productsScale.bigScale, productsScale.littleScale from products inner join productsScale on products.scale = productsScale.pk where products.fpcode= " + global::Public.PublicVars.fpCode.ToString() + " and products.code= '" + this.grid1["code", this.grid1.CurrentCell.RowIndex].Value?.ToString().Replace("'", "''") + "'");
 							if (scaleTable.Rows.Count > 0)
 							{
-								double num2 = Convert.ToDouble(this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(scaleTable.Rows[0]["littleScale"]);
-								num2 += Convert.ToDouble(this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag);
-								num = num2;
-								this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value = num;
+								double quantityInLittleUnits = Convert.ToDouble(this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(scaleTable.Rows[0]["littleScale"]);
+								quantityInLittleUnits += Convert.ToDouble(this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag);
+								totalQuantity = quantityInLittleUnits;
+								this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value = totalQuantity;
 							}
 						}
 					}
@@ -269,16 +269,16 @@ namespace CyleNia
 						if (scaleTable.Rows.Count > 0)
 						{
 							double value = Convert.ToDouble(this.grid1["bigUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag) * Convert.ToDouble(scaleTable.Rows[0]["littleScale"]);
-							num = value;
-							this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value = num;
+							totalQuantity = value;
+							this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value = totalQuantity;
 						}
 					}
 				}
 				else
 				{
 					// Big quantity is "0", so the total is just the little quantity.
-					num = Convert.ToDouble(this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag);
-					this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value = num;
+					totalQuantity = Convert.ToDouble(this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag);
+					this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value = totalQuantity;
 				}
 			}
 			catch
@@ -309,18 +309,18 @@ namespace CyleNia
 			{
 				if (this.grid1.Columns[e.ColumnIndex].Name.ToLower() == "littleunitquantity" || this.grid1.Columns[e.ColumnIndex].Name.ToLower() == "bigunitquantity")
 				{
-					bool flag = false;
+					bool mojoodiManfi = false;
 					// The date range is passed as fixed strings covering the whole period, so this
 					// is the warehouse's full balance for the product. The row's total is
 					// subtracted, and a result below zero warns.
 					if (global::Reports.Cardex.Cardex.CardexQuick(global::System.Convert.ToInt64(this.grid1["anbarPK", this.grid1.CurrentCell.RowIndex].Value), global::System.Convert.ToInt64(this.grid1["kalaPK", this.grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", global::Public.PublicVars.fpCode) - global::System.Convert.ToDouble(this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value) < 0.0)
 					{
-						flag = true;
+						mojoodiManfi = true;
 						global::System.Windows.Forms.MessageBox.Show("موجودی این کالا منفی می شود ", "توجه", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk, global::System.Windows.Forms.MessageBoxDefaultButton.Button1, global::System.Windows.Forms.MessageBoxOptions.RightAlign);
 					}
 					// Quantities are zeroed only when the setting is exactly "1" and the balance
 					// would go negative. quan itself is not recalculated here.
-					if (dataTable.Rows.Count >= 1 && dataTable.Rows[0]["noPermitMojoodiManfi"].ToString() == "1" && flag)
+					if (dataTable.Rows.Count >= 1 && dataTable.Rows[0]["noPermitMojoodiManfi"].ToString() == "1" && mojoodiManfi)
 					{
 						this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag = "0";
 						this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Value = "0";
@@ -365,10 +365,10 @@ namespace CyleNia
 				// values and only after little-quantity edits.
 				if ((this.factorType == "foroosh" || this.factorType == "bkharid" || this.factorType == "cylenia") && this.grid1.Columns[e.ColumnIndex].Name.ToLower() == "littleunitquantity")
 				{
-					bool flag2 = false;
+					bool mojoodiManfi = false;
 					if (global::Reports.Cardex.Cardex.CardexQuick(global::System.Convert.ToInt64(this.grid1["anbarPK", this.grid1.CurrentCell.RowIndex].Value), global::System.Convert.ToInt64(this.grid1["kalaPK", this.grid1.CurrentCell.RowIndex].Value), "1300/01/01", "1450/01/01", global::Public.PublicVars.fpCode) - global::System.Convert.ToDouble(this.grid1["quan", this.grid1.CurrentCell.RowIndex].Value) < 0.0)
 					{
-						flag2 = true;
+						mojoodiManfi = true;
 						global::System.Windows.Forms.MessageBox.Show("موجودی این کالا منفی می شود ", "توجه", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk, global::System.Windows.Forms.MessageBoxDefaultButton.Button1, global::System.Windows.Forms.MessageBoxOptions.RightAlign);
 					}
 					if (dataTable.Rows.Count < 1)
@@ -376,7 +376,7 @@ namespace CyleNia
 						// With no settings row, the handler ends here and nothing is blocked.
 						return;
 					}
-					if (dataTable.Rows[0]["noPermitMojoodiManfi"].ToString() == "1" && flag2)
+					if (dataTable.Rows[0]["noPermitMojoodiManfi"].ToString() == "1" && mojoodiManfi)
 					{
 						this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag = "0";
 						this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Value = "0";

@@ -308,7 +308,7 @@ namespace CyleNia
 											this.firstFactorNo,
 											this.factorType);
 										dataTable2 = CarResidHavaleh.SelectTable("select pk from factorHeader where fpCode = @p0 and code = @p1 and factorType = @p2", Public.PublicVars.fpCode, this.nTextBox1.SimpleText, this.factorType);
-										long num = Convert.ToInt64(dataTable2.Rows[0]["pk"]);
+										long factorHeaderPK = Convert.ToInt64(dataTable2.Rows[0]["pk"]);
 										for (int l = 0; l < this.grid1.Rows.Count - 1; l++)
 										{
 											if (this.grid1["kalaPK", l].Value != null)
@@ -336,7 +336,7 @@ namespace CyleNia
 																this.grid1["description", l].Value = "";
 															}
 															factorBody.description = this.grid1["description", l].Value.ToString();
-															factorBody.headerCode = num;
+															factorBody.headerCode = factorHeaderPK;
 															factorBody.userPK = Convert.ToInt64(this.grid1["tamirkar", l].Tag);
 															factorBody.littleUnitQuantity = Convert.ToDouble(this.grid1["littleUnitQuantity", l].Tag);
 															factorBody.productPK = Convert.ToInt64(this.grid1["kalaPK", l].Value);
@@ -363,7 +363,7 @@ namespace CyleNia
 												}
 											}
 										}
-										Public.TablesRec.factorHeaderRec(num, "update", Public.PublicVars.fpCode);
+										Public.TablesRec.factorHeaderRec(factorHeaderPK, "update", Public.PublicVars.fpCode);
 										// For each pk in delPK and then for the current header,
 										// accounting entries of type 66 are removed, both through
 										// DeleteShenavar and DeleteWithSomeType. HavalehAnbar then
@@ -380,9 +380,9 @@ namespace CyleNia
 										{
 											66
 										};
-										Public.SodooreAsnad.DeleteShenavar(num, 66, Public.PublicVars.fpCode);
-										Public.SodooreAsnad.DeleteWithSomeType(num, elements, Public.PublicVars.fpCode);
-										Public.SodooreAsnad.HavalehAnbar(num, this.shenavarTbl, Public.PublicVars.fpCode);
+										Public.SodooreAsnad.DeleteShenavar(factorHeaderPK, 66, Public.PublicVars.fpCode);
+										Public.SodooreAsnad.DeleteWithSomeType(factorHeaderPK, elements, Public.PublicVars.fpCode);
+										Public.SodooreAsnad.HavalehAnbar(factorHeaderPK, this.shenavarTbl, Public.PublicVars.fpCode);
 										Public.Class1.SuccessMessage();
 										this.toolStripButton1.PerformClick();
 									}

@@ -265,18 +265,18 @@ namespace CyleNia
 		/// </summary>
 		public int getNextVisibleColIndex(int currentColIndex)
 		{
-			int num = 0;
+			int nextVisibleColIndex = 0;
 			// The search starts one past the current column, so the current column itself is never
 			// returned.
 			for (int i = currentColIndex + 1; i < this.grid1.Columns.Count; i++)
 			{
 				if (this.grid1.Columns[i].Visible)
 				{
-					num = i;
+					nextVisibleColIndex = i;
 					break;
 				}
 			}
-			return num;
+			return nextVisibleColIndex;
 		}
 
 		/// <summary>
@@ -286,16 +286,16 @@ namespace CyleNia
 		/// </summary>
 		public int getPrevVisibleColIndex(int currentColIndex)
 		{
-			int num = 0;
+			int prevVisibleColIndex = 0;
 			for (int i = currentColIndex - 1; i > 0; i--)
 			{
 				if (this.grid1.Columns[i].Visible)
 				{
-					num = i;
+					prevVisibleColIndex = i;
 					break;
 				}
 			}
-			return num;
+			return prevVisibleColIndex;
 		}
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -314,12 +314,12 @@ namespace CyleNia
 					{
 						// This counts the visible columns. It is used below to wrap to column 0 of
 						// the next row when the current column index equals that count plus one.
-						int num = 0;
+						int visibleColumnCount = 0;
 						for (int i = 0; i < this.grid1.Columns.Count; i++)
 						{
 							if (this.grid1.Columns[i].Visible)
 							{
-								num++;
+								visibleColumnCount++;
 							}
 						}
 						int nextVisibleColIndex = this.getNextVisibleColIndex(this.grid1.CurrentCell.ColumnIndex);
@@ -333,7 +333,7 @@ namespace CyleNia
 						{
 							this.grid1.CurrentCell = this.grid1[nextVisibleColIndex, this.grid1.CurrentCell.RowIndex];
 						}
-						if (this.grid1.CurrentCell.ColumnIndex == num + 1)
+						if (this.grid1.CurrentCell.ColumnIndex == visibleColumnCount + 1)
 						{
 							this.grid1.CurrentCell = this.grid1[0, this.grid1.CurrentCell.RowIndex + 1];
 						}
