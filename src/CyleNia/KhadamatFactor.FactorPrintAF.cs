@@ -42,8 +42,8 @@ namespace CyleNia
                 table.Columns.Add("totalPrice3", typeof(double));
                 table.Columns.Add("uniqPrice", typeof(double));
                 table.Columns.Add("daghi", typeof(bool));
-                double num = 0.0;
-                double num2 = 0.0;
+                double totalProducts = 0.0;
+                double totalKhadamat = 0.0;
                 // Count - 1 skips the last grid row, which is taken to be the new-row placeholder
                 // of an editable grid; the same bound is used for grid2.
                 for (int i = 0; i < (this.grid1.Rows.Count - 1); i++)
@@ -112,7 +112,7 @@ namespace CyleNia
                         table.Rows.Add(row);
                         // The products total adds the same Tag as the row's totalPrice3, so it
                         // only covers rows that were added without error.
-                        num += Convert.ToDouble(this.grid1["totalPrice3", i].Tag);
+                        totalProducts += Convert.ToDouble(this.grid1["totalPrice3", i].Tag);
                     }
                     catch
                     {
@@ -139,8 +139,8 @@ namespace CyleNia
                         row2["uniqPrice"] = Convert.ToDouble(this.grid2["uniqPrice1", j].Tag);
                         table.Rows.Add(row2);
                         // Only service lines count toward totalKhadamat; parts were summed
-                        // separately into num.
-                        num2 += Convert.ToDouble(this.grid2["totalPrice3_1", j].Tag);
+                        // separately into totalProducts.
+                        totalKhadamat += Convert.ToDouble(this.grid2["totalPrice3_1", j].Tag);
                     }
                     catch
                     {
@@ -174,8 +174,8 @@ namespace CyleNia
                 report["date"] = this.calendar2.GetDate();
                 report["factorNo"] = this.nTextBox5.SimpleText;
                 report["barCode"] = this.nTextBox5.SimpleText;
-                report["totalProducts"] = num;
-                report["totalKhadamat"] = num2;
+                report["totalProducts"] = totalProducts;
+                report["totalKhadamat"] = totalKhadamat;
                 // Reception code is parsed from SimpleText only when the box isn't empty; a
                 // non-numeric value throws and ends the print.
                 if (this.nTextBox4.Text != string.Empty)
@@ -185,7 +185,7 @@ namespace CyleNia
                 report["userName"] = class2.GetUserName(Convert.ToInt64(Public.PublicVars.userPK), Public.PublicVars.publicConString);
                 DataTable table3 = new DataTable();
                 table3 = Public.DBManagement.MainAction.PublicSelect("select * from settingSelleTra where fpCode = " + Public.PublicVars.fpCode.ToString());
-                string str2 = string.Empty;
+                string bedehi = string.Empty;
                 // Rows[0] assumes a settingSelleTra row exists for this fpCode; if none
                 // exists, the print ends with the exception message.
                 if (table3.Rows[0]["printshowBedehi"].ToString() == string.Empty)
@@ -193,7 +193,7 @@ namespace CyleNia
                     // When the balance isn't shown, "--" is still assigned, and the balance label
                     // and value fields are hidden; a template without those fields is ignored by
                     // the empty catch.
-                    str2 = "--";
+                    bedehi = "--";
                     try
                     {
                         (report["Text57"] as StiText).Enabled = false;
@@ -216,20 +216,20 @@ namespace CyleNia
                     // money-formatted 1500 followed by "بس".
                     if (Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])]) < 0.0)
                     {
-                        str2 = Class1.money(Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " بس";
+                        bedehi = Class1.money(Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " بس";
                     }
                     if (Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])]) > 0.0)
                     {
-                        str2 = Class1.money(Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " بد";
+                        bedehi = Class1.money(Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " بد";
                     }
                     if (Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])]) == 0.0)
                     {
-                        str2 = Class1.money(Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " تسویه";
+                        bedehi = Class1.money(Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " تسویه";
                     }
                 }
                 else
                 {
-                    str2 = "--";
+                    bedehi = "--";
                     try
                     {
                         (report["Text57"] as StiText).Enabled = false;
@@ -239,7 +239,7 @@ namespace CyleNia
                     {
                     }
                 }
-                report["bedehi"] = str2;
+                report["bedehi"] = bedehi;
                 DataTable table4 = new DataTable();
                 // Seller details are left unset when the us table has no row for this fpCode.
                 table4 = Public.DBManagement.MainAction.PublicSelect("select name,address,tel,fpCode from us where fpCode = " + Public.PublicVars.fpCode.ToString());
@@ -334,8 +334,8 @@ namespace CyleNia
                 {
                     report["karkard"] = Convert.ToDouble(table9.Rows[0]["karkardNow"]);
                 }
-                // Final amounts come from the label Tags filled by the form, not from num and
-                // num2, so they can differ if grid rows were skipped above.
+                // Final amounts come from the label Tags filled by the form, not from totalProducts and
+                // totalKhadamat, so they can differ if grid rows were skipped above.
                 report["hazineh"] = Convert.ToDouble(this.label26.Tag);
                 report["hazinehName"] = "هزینه " + hazinehDescription;
                 report["carPelak"] = (this.textBox2.Text.Trim() + " " + left).Trim();
