@@ -60,9 +60,9 @@ namespace CyleNia.Reports1
 
         private void GetInfo()
         {
-            double num1 = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
+            double totalKhadamatPrice = 0.0;
+            double totalSahmPeymankarPrice = 0.0;
+            double totalLavazemPrice = 0.0;
             try
             {
                 this.grid1.Rows.Clear();
@@ -115,7 +115,7 @@ namespace CyleNia.Reports1
                             {
                                 row1["khadamatPrice"] = dataTable4.Rows[0]["totalPrice"];
                                 // label1.Tag collects the same service total across calls. Its
-                                // text is later overwritten with num2, the repair-worker share, so
+                                // text is later overwritten with totalSahmPeymankarPrice, the repair-worker share, so
                                 // this Tag is never shown here.
                                 this.label1.Tag = (object)(Convert.ToDouble(this.label1.Tag) + Convert.ToDouble(dataTable4.Rows[0]["totalPrice"]));
                             }
@@ -144,9 +144,9 @@ namespace CyleNia.Reports1
                             row1["khadamatPrice"] = 0;
                             row1["sahmPeymankarPrice"] = 0;
                         }
-                        num1 += Convert.ToDouble(row1["khadamatPrice"]);
-                        num2 += Convert.ToDouble(row1["sahmPeymankarPrice"]);
-                        double num4 = 0.0;
+                        totalKhadamatPrice += Convert.ToDouble(row1["khadamatPrice"]);
+                        totalSahmPeymankarPrice += Convert.ToDouble(row1["sahmPeymankarPrice"]);
+                        double userLavazemPrice = 0.0;
                         // Parts used: lines of 'havaleh' invoices that have a FactorRH link,
                         // limited to products of type 1 and attributed to factorBody.userPK, not
                         // cyleniaUserPK.
@@ -160,11 +160,11 @@ namespace CyleNia.Reports1
                         if (dataTable8.Rows.Count > 0)
                         {
                             for (int index2 = 0; index2 < dataTable8.Rows.Count; ++index2)
-                                num4 += Convert.ToDouble(dataTable8.Rows[index2]["totalPrice3"]);
+                                userLavazemPrice += Convert.ToDouble(dataTable8.Rows[index2]["totalPrice3"]);
                         }
                         else
-                            num4 = 0.0;
-                        row1["lavazemPrice"] = num4;
+                            userLavazemPrice = 0.0;
+                        row1["lavazemPrice"] = userLavazemPrice;
                         // Desk-time is read through Class1 for the same range. The grid header
                         // gives it in minutes.
                         row1["carTableKarkard"] = Class1.GetCyleNiaCarTableUserKarkard(this.date1, this.date2, Convert.ToInt64(dataTable3.Rows[index1]["pk"]));
@@ -199,7 +199,7 @@ namespace CyleNia.Reports1
                         if (dataTable13.Rows.Count > 0 && dataTable13.Rows[0]["co"] != DBNull.Value)
                             row1["factor"] = Convert.ToInt64(dataTable13.Rows[0]["co"]);
                         dataTable2.Rows.Add(row1);
-                        num3 += Convert.ToDouble(row1["lavazemPrice"]);
+                        totalLavazemPrice += Convert.ToDouble(row1["lavazemPrice"]);
                     }
                     // Adds all rows in one call and then fills them by index. This relies on grid1
                     // having been cleared at the top and on AllowUserToAddRows being false.
@@ -226,9 +226,9 @@ namespace CyleNia.Reports1
                         this.grid1["factor", index].Value = dataTable2.Rows[index]["factor"];
                         this.grid1["reception", index].Value = dataTable2.Rows[index]["reception"];
                     }
-                    this.txt1.Text = Class1.money(num1.ToString());
-                    this.label1.Text = Class1.money(num2.ToString());
-                    this.label2.Text = Class1.money(num3.ToString());
+                    this.txt1.Text = Class1.money(totalKhadamatPrice.ToString());
+                    this.label1.Text = Class1.money(totalSahmPeymankarPrice.ToString());
+                    this.label2.Text = Class1.money(totalLavazemPrice.ToString());
                 }
                 // Reached only when no exception occurs. After an error the bar stays visible.
                 this.progressBar1.Visible = false;
