@@ -104,17 +104,17 @@ namespace Tolid
                     nTextBox1.Focus();
                     return;
                 }
-                bool flag = true;
+                bool unitsValid = true;
 
-                flag = CheckUnit();
-                if (!flag)
+                unitsValid = CheckUnit();
+                if (!unitsValid)
                 {
                     return;
                 }
-                bool flag1 = true;
+                bool depoValid = true;
 
-                flag1 = CheckDepo();
-                if (!flag1)
+                depoValid = CheckDepo();
+                if (!depoValid)
                 {
                     return;
                 }
@@ -183,10 +183,10 @@ namespace Tolid
                     return;
                 }
 
-                var num = 0;
+                var formuleActive = 0;
                 if (checkBox1.Checked)
                 {
-                    num = 1;
+                    formuleActive = 1;
                 }
                 if (status == "new")
                 {
@@ -212,7 +212,7 @@ namespace Tolid
                         sarbar = Convert.ToInt64(nTextBox2.SimpleText),
                         fpCode = Public.PublicVars.fpCode,
                         date = Class1.GetCurrentDate() + " " + Class1.GetCurrentTime(),
-                        active =num
+                        active =formuleActive
                     };
                     is1.Insert(Public.PublicVars.publicConString);
                     var class1 = new Class1();
@@ -293,7 +293,7 @@ namespace Tolid
 
 
                     DBManagement.MainAction.PublicIUD("update tolidFormuleHeader set code = " + nTextBox5.SimpleText +
-                            ",name = '" + EscapeSqlText(textBox1.Text.Trim()) + "',active = " + num + ",productPK = " + textBox2.Tag?.ToString() + ",depoPK = " + radDropDownList1.SelectedItem.Tag + ",quantity = " +
+                            ",name = '" + EscapeSqlText(textBox1.Text.Trim()) + "',active = " + formuleActive + ",productPK = " + textBox2.Tag?.ToString() + ",depoPK = " + radDropDownList1.SelectedItem.Tag + ",quantity = " +
                         nTextBox1.SimpleText + ",sarbar = " + nTextBox2.SimpleText + ", hoquq = " + nTextBox3.SimpleText + " where pk = " +
                         sanadPK1.ToString());
                     progressBar1.Maximum = tolidFormuleBody.Count;
@@ -330,13 +330,13 @@ namespace Tolid
                             dbBody.fpCode = Public.PublicVars.fpCode;
                             dbBody.Insert(Public.PublicVars.publicConString);
                             Class1 class1 = new Class1();
-                            long num1 = class1.maxNumber("pk", "TolidFormuleBody", Public.PublicVars.fpCode, Public.PublicVars.publicConString) - 1L;
+                            long bodyPK = class1.maxNumber("pk", "TolidFormuleBody", Public.PublicVars.fpCode, Public.PublicVars.publicConString) - 1L;
                             for (int k = 0; k < tolidFormuleBody[j].tolidFormuleReplace.Count; k++)
                             {
                                 var tolidFormuleReplace = new TolidFormuleReplace();
                                 tolidFormuleReplace.Reset();
                                 tolidFormuleReplace.bigUnitQuantity = tolidFormuleBody[j].tolidFormuleReplace[k].bigUnitQuantity;
-                                tolidFormuleReplace.bodyPK = num1;
+                                tolidFormuleReplace.bodyPK = bodyPK;
                                 tolidFormuleReplace.depoName = tolidFormuleBody[j].tolidFormuleReplace[k].depoName;
                                 tolidFormuleReplace.depoPK = tolidFormuleBody[j].tolidFormuleReplace[k].depoPK;
                                 tolidFormuleReplace.description = tolidFormuleBody[j].tolidFormuleReplace[k].description;
