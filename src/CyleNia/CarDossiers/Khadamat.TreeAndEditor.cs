@@ -207,28 +207,28 @@ namespace CyleNia.CarDossiers
                         // A parent value of 0 marks a root group. A parent that is not numeric
                         // throws here, and the inner catch then stops building the rest of the
                         // tree after showing the message.
-                        long num = System.Convert.ToInt64(dataRow2[2].ToString().Trim());
-                        if (num != 0L)
+                        long parentPK = System.Convert.ToInt64(dataRow2[2].ToString().Trim());
+                        if (parentPK != 0L)
                         {
                             foreach (System.Windows.Forms.TreeNode parentNode in this.treeView1.Nodes)
                             {
                                 // When the parent is not in the tree yet, Find attaches nothing
                                 // and the row is silently dropped for this pass. A later pass in
                                 // another order may place it.
-                                this.Find(parentNode, treeNode, num.ToString());
+                                this.Find(parentNode, treeNode, parentPK.ToString());
                             }
                         }
                         else
                         {
-                            bool flag = true;
+                            bool notFound = true;
                             foreach (System.Windows.Forms.TreeNode treeNode2 in this.treeView1.Nodes)
                             {
                                 if (treeNode2.Tag.ToString() == treeNode.Tag.ToString())
                                 {
-                                    flag = false;
+                                    notFound = false;
                                 }
                             }
-                            if (flag)
+                            if (notFound)
                             {
                                 this.treeView1.Nodes.Add(treeNode);
                             }
@@ -259,15 +259,15 @@ namespace CyleNia.CarDossiers
         {
             if (ParentNode.Tag.ToString() == ParentId)
             {
-                bool flag = true;
+                bool notFound = true;
                 foreach (System.Windows.Forms.TreeNode treeNode in ParentNode.Nodes)
                 {
                     if (treeNode.Tag.ToString() == childnode.Tag.ToString())
                     {
-                        flag = false;
+                        notFound = false;
                     }
                 }
-                if (flag)
+                if (notFound)
                 {
                     ParentNode.Nodes.Add(childnode);
                 }
