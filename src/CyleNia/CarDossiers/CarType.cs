@@ -74,13 +74,13 @@ namespace CyleNia.CarDossiers
                 return;
             }
             grid1.Rows.Add(dataTable.Rows.Count);
-            int num = 0;
-            int num2 = dataTable.Rows.Count - 1;
-            while (num <= num2)
+            int rowIndex = 0;
+            int lastRowIndex = dataTable.Rows.Count - 1;
+            while (rowIndex <= lastRowIndex)
             {
-                grid1["description", num].Value = dataTable.Rows[num]["description"].ToString();
-                grid1["pk", num].Value = dataTable.Rows[num]["pk"].ToString();
-                checked { num++; }
+                grid1["description", rowIndex].Value = dataTable.Rows[rowIndex]["description"].ToString();
+                grid1["pk", rowIndex].Value = dataTable.Rows[rowIndex]["pk"].ToString();
+                checked { rowIndex++; }
             }
         }
 

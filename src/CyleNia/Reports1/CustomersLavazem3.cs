@@ -597,12 +597,12 @@ namespace CyleNia.Reports1
 
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
-            int num;
+            int rowIndex;
             if (this.textBox1.Text == string.Empty)
             {
-                for (num = 0; num < this.grid1.Rows.Count; num++)
+                for (rowIndex = 0; rowIndex < this.grid1.Rows.Count; rowIndex++)
                 {
-                    this.grid1.Rows[num].Visible = true;
+                    this.grid1.Rows[rowIndex].Visible = true;
                 }
             }
             else
@@ -625,19 +625,19 @@ namespace CyleNia.Reports1
                 catch
                 {
                 }
-                for (num = 0; num < this.grid1.Rows.Count; num++)
+                for (rowIndex = 0; rowIndex < this.grid1.Rows.Count; rowIndex++)
                 {
                     // The search is case-sensitive. Price is matched against the raw amount in the
                     // Tag, not the money-formatted text, so digits typed without separators still
                     // match. Every cell Value must be non-null here, which the empty-string
                     // defaults in GetInfo ensure for the car columns.
-                    if (this.grid1["date", num].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["time", num].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["product", num].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["pelak", num].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["shasiNo", num].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["motorNo", num].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["price", num].Tag.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["serialNo", num].Value.ToString().Contains(this.textBox1.Text.Trim()))
+                    if (this.grid1["date", rowIndex].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["time", rowIndex].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["product", rowIndex].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["pelak", rowIndex].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["shasiNo", rowIndex].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["motorNo", rowIndex].Value.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["price", rowIndex].Tag.ToString().Contains(this.textBox1.Text.Trim()) || this.grid1["serialNo", rowIndex].Value.ToString().Contains(this.textBox1.Text.Trim()))
                     {
-                        this.grid1.Rows[num].Visible = true;
+                        this.grid1.Rows[rowIndex].Visible = true;
                     }
                     else
                     {
-                        this.grid1.Rows[num].Visible = false;
+                        this.grid1.Rows[rowIndex].Visible = false;
                     }
                 }
             }
