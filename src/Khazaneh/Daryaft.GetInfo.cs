@@ -138,7 +138,7 @@ namespace Khazaneh
             GetHesabTbl();
             DataTable dataTable5 = new DataTable();
             dataTable5 = MainAction.PublicSelect("select * from daryaftcheque inner join cheque on cheque.pk = daryaftcheque.chequePK where daryaftPK = " + daryaftPK + " and daryaftcheque.fpCode = " + PublicVars.fpCode);
-            double num = 0.0;
+            double chequeTotal = 0.0;
             if (dataTable5.Rows.Count > 0)
             {
                 grid1.Rows.Clear();
@@ -162,17 +162,17 @@ namespace Khazaneh
                     grid1["state", i].Value = dataTable5.Rows[i]["state"].ToString();
                     // "0" marks a cheque as loaded from the database and not yet changed.
                     grid1["edited", i].Value = "0";
-                    num += Convert.ToDouble(dataTable5.Rows[i]["price"]);
+                    chequeTotal += Convert.ToDouble(dataTable5.Rows[i]["price"]);
                     dataTable6.Dispose();
                 }
                 // Tag holds the numeric total of the cheques and Text holds its formatted form.
                 // Example: 1500 and 2500 give a Tag of 4000.
-                nTextBox2.Tag = num;
-                nTextBox2.Text = Public.Class1.money(num.ToString());
+                nTextBox2.Tag = chequeTotal;
+                nTextBox2.Text = Public.Class1.money(chequeTotal.ToString());
             }
             DataTable dataTable7 = new DataTable();
             dataTable7 = MainAction.PublicSelect("select * from daryaftBank inner join bank1 on bank1.pk = daryaftBank.bankPK where daryaftPK = " + daryaftPK + " and daryaftBank.fpCode = " + PublicVars.fpCode);
-            double num2 = 0.0;
+            double bankTotal = 0.0;
             if (dataTable7.Rows.Count > 0)
             {
                 grid2.Rows.Add(dataTable7.Rows.Count);
@@ -182,12 +182,12 @@ namespace Khazaneh
                     grid2["bank2", j].Value = dataTable7.Rows[j]["name"];
                     grid2["price2", j].Tag = dataTable7.Rows[j]["price"];
                     grid2["price2", j].Value = Public.Class1.money(dataTable7.Rows[j]["price"].ToString());
-                    num2 += Convert.ToDouble(dataTable7.Rows[j]["price"]);
+                    bankTotal += Convert.ToDouble(dataTable7.Rows[j]["price"]);
                 }
             }
             // Replaces the bankPrice value set earlier with the sum of the transfer rows. Example:
             // rows of 1000 and 2500 give "3500". With no rows it becomes "0".
-            nTextBox3.Text = num2.ToString();
+            nTextBox3.Text = bankTotal.ToString();
             textBox5.Tag = dataTable.Rows[0]["customerPK"];
             // A failed customer-name lookup is reported, but loading still continues.
             try

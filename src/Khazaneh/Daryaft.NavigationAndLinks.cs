@@ -538,18 +538,18 @@ namespace Khazaneh
         {
             try
             {
-                string[] str = new string[2];
-                str[0] = "evbera";
-                str[1] = oldEvberaPK.ToString();
+                string[] oldShenavar = new string[2];
+                oldShenavar[0] = "evbera";
+                oldShenavar[1] = oldEvberaPK.ToString();
                 System.Collections.Generic.List<string[]> ls = new System.Collections.Generic.List<string[]>();
-                ls.Add(str);
+                ls.Add(oldShenavar);
                 this.tShenavar1.UnSetManual(ls);
                 oldEvberaPK = combo3PK[comboBox3.SelectedIndex];
-                string[] str1 = new string[2];
-                str1[0] = "evbera";
-                str1[1] = combo3PK[comboBox3.SelectedIndex].ToString();
+                string[] newShenavar = new string[2];
+                newShenavar[0] = "evbera";
+                newShenavar[1] = combo3PK[comboBox3.SelectedIndex].ToString();
                 System.Collections.Generic.List<string[]> ls1 = new System.Collections.Generic.List<string[]>();
-                ls1.Add(str1);
+                ls1.Add(newShenavar);
                 this.tShenavar1.SetManual(ls1);
             }
             catch { }
