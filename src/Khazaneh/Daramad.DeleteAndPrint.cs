@@ -526,49 +526,49 @@ namespace Khazaneh
             {
                 if (grid3["type3", e.RowIndex].Tag.ToString() == "bank")
                 {
-                    string[] str = new string[] { "bank", oldBankPK.ToString() };
+                    string[] oldShenavar = new string[] { "bank", oldBankPK.ToString() };
 
                     List<string[]> lst = new List<string[]>();
-                    lst.Add(str);
+                    lst.Add(oldShenavar);
 
                     tShenavar1.UnSetManual(lst);
 
-                    string[] str2 = new string[] { "bank", grid3["pk3", e.RowIndex].Value.ToString() };
+                    string[] newShenavar = new string[] { "bank", grid3["pk3", e.RowIndex].Value.ToString() };
 
                     List<string[]> lst2 = new List<string[]>();
-                    lst2.Add(str2);
+                    lst2.Add(newShenavar);
                     tShenavar1.SetManual(lst2);
                 }
                 else
                 {
-                    string[] str = new string[] { "bank", oldBankPK.ToString() };
+                    string[] oldShenavar = new string[] { "bank", oldBankPK.ToString() };
 
                     List<string[]> lst = new List<string[]>();
-                    lst.Add(str);
+                    lst.Add(oldShenavar);
                     tShenavar1.UnSetManual(lst);
                 }
 
                 if (grid3["type3", e.RowIndex].Tag.ToString() == "evbera")
                 {
-                    string[] str = new string[] { "evbera", oldEvberaPK.ToString() };
+                    string[] oldShenavar = new string[] { "evbera", oldEvberaPK.ToString() };
 
                     List<string[]> lst = new List<string[]>();
-                    lst.Add(str);
+                    lst.Add(oldShenavar);
 
                     tShenavar1.UnSetManual(lst);
 
-                    string[] str2 = new string[] { "evbera", grid3["pk3", e.RowIndex].Value.ToString() };
+                    string[] newShenavar = new string[] { "evbera", grid3["pk3", e.RowIndex].Value.ToString() };
 
                     List<string[]> lst2 = new List<string[]>();
-                    lst2.Add(str2);
+                    lst2.Add(newShenavar);
                     tShenavar1.SetManual(lst2);
                 }
                 else
                 {
-                    string[] str = new string[] { "evbera", oldEvberaPK.ToString() };
+                    string[] oldShenavar = new string[] { "evbera", oldEvberaPK.ToString() };
 
                     List<string[]> lst = new List<string[]>();
-                    lst.Add(str);
+                    lst.Add(oldShenavar);
                     tShenavar1.UnSetManual(lst);
                 }
             }
