@@ -122,7 +122,7 @@ namespace Khazaneh
         dataTable.Columns.Add("bank", typeof (string));
         dataTable.Columns.Add("shobe", typeof (string));
         dataTable.Columns.Add("price", typeof (double));
-        int num1 = 0;
+        int chequeCount = 0;
         DataTable table3 = MainAction.PublicSelect("select * from pardakhtchequeUS inner join cheque on pardakhtchequeUS.chequePK = cheque.pk where pardakhtchequeUS.pardakhtPK = " + table2.Rows[0]["pk"]?.ToString() + " and pardakhtchequeUS.fpCode = " + PublicVars.fpCode.ToString());
         // With no cheques of this kind, one blank row with price 0 is added so the report data
         // source is never empty.
@@ -137,7 +137,7 @@ namespace Khazaneh
           row["shobe"] = (object) "";
           row["price"] = 0;
           dataTable.Rows.Add(row);
-          num1 = 0;
+          chequeCount = 0;
         }
         else
         {
@@ -155,7 +155,7 @@ namespace Khazaneh
             row["shobe"] = table3.Rows[index]["shobe"].ToString();
             row["price"] = Convert.ToDouble(table3.Rows[index]["price"]);
             dataTable.Rows.Add(row);
-            ++num1;
+            ++chequeCount;
             table4.Dispose();
           }
         }
@@ -186,7 +186,7 @@ namespace Khazaneh
             row["shobe"] = table5.Rows[index]["shobe"].ToString();
             row["price"] = Convert.ToDouble(table5.Rows[index]["price"]);
             dataTable.Rows.Add(row);
-            ++num1;
+            ++chequeCount;
             table4.Dispose();
           }
         }
@@ -222,7 +222,7 @@ namespace Khazaneh
             else
               stiReport["bankName"] = table4.Rows[0]["name"].ToString();
           }
-          stiReport["chequeQuantity"] = num1.ToString();
+          stiReport["chequeQuantity"] = chequeCount.ToString();
           stiReport["takhfifPrice"] = Convert.ToDouble(table2.Rows[0]["takhfifPrice"]);
           // totalPrice comes from the text currently shown in nTextBox8, not from the saved
           // pardakht row.
