@@ -160,13 +160,13 @@ namespace Khazaneh
         /// </summary>
         private int checkBankCount(long bankPK)
         {
-            int num = 0;
+            int bankCount = 0;
             for (int index = 0; index < this.grid1.Rows.Count; ++index)
             {
                 if (Convert.ToInt64(this.grid1["bankUS", index].Value) == bankPK)
-                    ++num;
+                    ++bankCount;
             }
-            return num;
+            return bankCount;
         }
 
         /// <summary>

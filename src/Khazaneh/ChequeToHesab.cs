@@ -568,11 +568,11 @@ namespace Khazaneh
             {
                 grid2.Rows[n].Visible = true;
             }
-            for (int num = 0; num < grid2.Rows.Count; num++)
+            for (int rowIndex = 0; rowIndex < grid2.Rows.Count; rowIndex++)
             {
-                if (!(grid2["chequeNo1", num].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["price1", num].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["sarresidDate1", num].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["bank1", num].Value.ToString().Contains(textBox2.Text.Trim())))
+                if (!(grid2["chequeNo1", rowIndex].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["price1", rowIndex].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["sarresidDate1", rowIndex].Value.ToString().Contains(textBox2.Text.Trim()) || grid2["bank1", rowIndex].Value.ToString().Contains(textBox2.Text.Trim())))
                 {
-                    grid2.Rows[num].Visible = false;
+                    grid2.Rows[rowIndex].Visible = false;
                 }
             }
         }

@@ -201,7 +201,7 @@ namespace Khazaneh
             // When nothing matches, the grid stays empty and label2 keeps its designer text "0".
             if (dataTable.Rows.Count > 0)
             {
-                long num = 0L;
+                long totalPrice = 0L;
                 for (int m = 0; m < dataTable.Rows.Count; m++)
                 {
                     // Rows are addressed by position m, which matches the new row only because the
@@ -214,13 +214,13 @@ namespace Khazaneh
                     // Tag keeps the raw number, while Value holds the formatted text. The totals
                     // and both reports read Tag, not Value.
                     grid1.Rows[m].Cells["price"].Tag = dataTable.Rows[m]["price"];
-                    num += Convert.ToInt64(dataTable.Rows[m]["price"]);
+                    totalPrice += Convert.ToInt64(dataTable.Rows[m]["price"]);
                     grid1.Rows[m].Cells["price"].Value = Class1.money(dataTable.Rows[m]["price"].ToString());
                 }
 
                 // The raw total is kept in Tag, and the formatted total is shown in Text.
-                label2.Tag = num;
-                label2.Text = Class1.money(num.ToString());
+                label2.Tag = totalPrice;
+                label2.Text = Class1.money(totalPrice.ToString());
             }
         }
 

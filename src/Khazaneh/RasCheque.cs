@@ -98,12 +98,12 @@ public class RasCheque : Form
 	/// </summary>
 	private void CalcTotalPrice()
 	{
-		double num = 0.0;
+		double totalPrice = 0.0;
 		for (int i = 0; i < grid1.Rows.Count; i++)
 		{
-			num += Convert.ToDouble(grid1["price", i].Tag);
+			totalPrice += Convert.ToDouble(grid1["price", i].Tag);
 		}
-		label5.Text = Class1.money(num.ToString());
+		label5.Text = Class1.money(totalPrice.ToString());
 	}
 
 	/// <summary>
