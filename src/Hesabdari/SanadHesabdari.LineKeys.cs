@@ -207,9 +207,9 @@ namespace Hesabdari
 							// grid events that may set nextIndex. If it changed, the cursor jumps
 							// on to (nextIndex, nextRow), taking the current row when nextRow is
 							// -1.
-							int num = nextIndex;
+							int savedNextIndex = nextIndex;
 							grid1.CurrentCell = grid1[getNextVisibleColIndex(grid1.CurrentCell.ColumnIndex), grid1.CurrentCell.RowIndex];
-							if (num != nextIndex)
+							if (savedNextIndex != nextIndex)
 							{
 								if (nextRow == -1)
 								{
