@@ -107,8 +107,8 @@ namespace CRM.Lead
         {
             // Close is only requested here; the rest of Load still runs, so the title, grid
             // refresh and "new" mode are set up before the form goes away.
-            bool flag = Class1.HasAccess("crmetmam");
-            if (flag)
+            bool hasAccess = Class1.HasAccess("crmetmam");
+            if (hasAccess)
             {
             }
             else
