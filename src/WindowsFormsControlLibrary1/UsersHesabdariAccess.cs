@@ -198,15 +198,15 @@ namespace WindowsFormsControlLibrary1
           // This builds an OR list over the ticked users. For example, ticked users with pk 3 and
           // 7 give " and ( userPK = 3 or userPK = 7)". The first match adds no "or" because the
           // string still equals its starting value.
-          string str2 = " and (";
+          string userClause = " and (";
           for (int index = 0; index < this.radDropDownList1.Items.Count; ++index)
           {
             if (this.radDropDownList1.Items[index].Checked)
-              str2 = !(str2 == " and (") ? str2 + " or userPK = " + this.radDropDownList1.Items[index].Tag?.ToString() : str2 + " userPK = " + this.radDropDownList1.Items[index].Tag?.ToString();
+              userClause = !(userClause == " and (") ? userClause + " or userPK = " + this.radDropDownList1.Items[index].Tag?.ToString() : userClause + " userPK = " + this.radDropDownList1.Items[index].Tag?.ToString();
           }
           // If nothing matched, the clause is dropped altogether rather than left as an unclosed "
           // and (".
-          string sqlText = str2 != " and (" ? str2 + ")" : string.Empty;
+          string sqlText = userClause != " and (" ? userClause + ")" : string.Empty;
           dataTable = mainAction.PublicSelectThread("select * from forbiddenCoding where fpCode = " + PublicVars.fpCode.ToString() + sqlText, PublicVars.publicConString);
         }
         // Group mode reads only the selected group's rows. This assumes an item is selected,
@@ -372,16 +372,16 @@ namespace WindowsFormsControlLibrary1
       // The tree is rebuilt from scratch, so any ticks and expansion are lost. Callers that need
       // the saved restrictions shown again must run GetInfo afterwards.
       this.treeView1.Nodes.Clear();
-      // num1 to num6 hold the index of the most recently added node at each of the six levels
+      // kolIndex to tafsili4Index hold the index of the most recently added node at each of the six levels
       // (general, subsidiary, then four detail levels). Each child is added under
-      // Nodes[num1].Nodes[num2]..., so a counter must move forward when a new sibling is added and
+      // Nodes[kolIndex].Nodes[moeenIndex]..., so a counter must move forward when a new sibling is added and
       // go back to zero when its parent changes.
-      int num1 = 0;
-      int num2 = 0;
-      int num3 = 0;
-      int num4 = 0;
-      int num5 = 0;
-      int num6 = 0;
+      int kolIndex = 0;
+      int moeenIndex = 0;
+      int tafsili1Index = 0;
+      int tafsili2Index = 0;
+      int tafsili3Index = 0;
+      int tafsili4Index = 0;
       // One font instance is shared by every node the tree creates, across refreshes.
       if (this.treeFont == null)
         this.treeFont = new Font("b traffic", 10f, FontStyle.Bold);
@@ -401,12 +401,12 @@ namespace WindowsFormsControlLibrary1
             {
               // After a row with no general account the index starts again from 0; otherwise it
               // moves to the root just added.
-              num1 = dataTable.Rows[n - 1]["kolPK"] == DBNull.Value ? 0 : num1 + 1;
-              num2 = 0;
-              num3 = 0;
-              num4 = 0;
-              num5 = 0;
-              num6 = 0;
+              kolIndex = dataTable.Rows[n - 1]["kolPK"] == DBNull.Value ? 0 : kolIndex + 1;
+              moeenIndex = 0;
+              tafsili1Index = 0;
+              tafsili2Index = 0;
+              tafsili3Index = 0;
+              tafsili4Index = 0;
               this.treeView1.Nodes.Add(new RadTreeNode()
               {
                 Tag = dataTable.Rows[n]["kolPK"].ToString(),
@@ -420,12 +420,12 @@ namespace WindowsFormsControlLibrary1
           }
           else
           {
-            num1 = 0;
-            num2 = 0;
-            num3 = 0;
-            num4 = 0;
-            num5 = 0;
-            num6 = 0;
+            kolIndex = 0;
+            moeenIndex = 0;
+            tafsili1Index = 0;
+            tafsili2Index = 0;
+            tafsili3Index = 0;
+            tafsili4Index = 0;
             this.treeView1.Nodes.Add(new RadTreeNode()
             {
               Tag = dataTable.Rows[n]["kolPK"].ToString(),
@@ -448,13 +448,13 @@ namespace WindowsFormsControlLibrary1
                 // previous row, or when the previous row had no subsidiary. Otherwise it moves on
                 // by one. For example, kol 5 with moeen 11, 12 gives subsidiary indexes 0 and 1,
                 // and kol 9 with moeen 20 starts again at 0.
-                num2 = !(dataTable.Rows[n]["kolPK"].ToString() != dataTable.Rows[n - 1]["kolPK"].ToString()) ? (dataTable.Rows[n - 1]["moeenPK"] != DBNull.Value ? num2 + 1 : 0) : 0;
-                num4 = 0;
-                num5 = 0;
-                num6 = 0;
-                // The new subsidiary goes under the root whose index is num1, which is the root
+                moeenIndex = !(dataTable.Rows[n]["kolPK"].ToString() != dataTable.Rows[n - 1]["kolPK"].ToString()) ? (dataTable.Rows[n - 1]["moeenPK"] != DBNull.Value ? moeenIndex + 1 : 0) : 0;
+                tafsili2Index = 0;
+                tafsili3Index = 0;
+                tafsili4Index = 0;
+                // The new subsidiary goes under the root whose index is kolIndex, which is the root
                 // added for this row or kept from the row before.
-                this.treeView1.Nodes[num1].Nodes.Add(new RadTreeNode()
+                this.treeView1.Nodes[kolIndex].Nodes.Add(new RadTreeNode()
                 {
                   Tag = dataTable.Rows[n]["moeenPK"].ToString(),
                   Text = dataTable.Rows[n]["moeenCode"].ToString() + " - " + dataTable.Rows[n]["moeenName"].ToString(),
@@ -467,11 +467,11 @@ namespace WindowsFormsControlLibrary1
             }
             else
             {
-              num2 = 0;
-              num4 = 0;
-              num5 = 0;
-              num6 = 0;
-              this.treeView1.Nodes[num1].Nodes.Add(new RadTreeNode()
+              moeenIndex = 0;
+              tafsili2Index = 0;
+              tafsili3Index = 0;
+              tafsili4Index = 0;
+              this.treeView1.Nodes[kolIndex].Nodes.Add(new RadTreeNode()
               {
                 Tag = dataTable.Rows[n]["moeenPK"].ToString(),
                 Text = dataTable.Rows[n]["moeenCode"].ToString() + " - " + dataTable.Rows[n]["moeenName"].ToString(),
@@ -489,11 +489,11 @@ namespace WindowsFormsControlLibrary1
                 {
                   // Same rule one level down: the index restarts when the subsidiary changed, or
                   // when the previous row had no first detail level.
-                  num3 = !(dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili1PK"] != DBNull.Value ? num3 + 1 : 0) : 0;
-                  num4 = 0;
-                  num5 = 0;
-                  num6 = 0;
-                  this.treeView1.Nodes[num1].Nodes[num2].Nodes.Add(new RadTreeNode()
+                  tafsili1Index = !(dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili1PK"] != DBNull.Value ? tafsili1Index + 1 : 0) : 0;
+                  tafsili2Index = 0;
+                  tafsili3Index = 0;
+                  tafsili4Index = 0;
+                  this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes.Add(new RadTreeNode()
                   {
                     Tag = dataTable.Rows[n]["tafsili1PK"].ToString(),
                     Text = dataTable.Rows[n]["tafsili1Code"].ToString() + " - " + dataTable.Rows[n]["tafsili1Name"].ToString(),
@@ -506,11 +506,11 @@ namespace WindowsFormsControlLibrary1
               }
               else
               {
-                num3 = 0;
-                num4 = 0;
-                num5 = 0;
-                num6 = 0;
-                this.treeView1.Nodes[num1].Nodes[num2].Nodes.Add(new RadTreeNode()
+                tafsili1Index = 0;
+                tafsili2Index = 0;
+                tafsili3Index = 0;
+                tafsili4Index = 0;
+                this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes.Add(new RadTreeNode()
                 {
                   Tag = dataTable.Rows[n]["tafsili1PK"].ToString(),
                   Text = dataTable.Rows[n]["tafsili1Code"].ToString() + " - " + dataTable.Rows[n]["tafsili1Name"].ToString(),
@@ -528,13 +528,13 @@ namespace WindowsFormsControlLibrary1
                   {
                     // The second detail index restarts when the first detail or the subsidiary
                     // above it changed, or when the previous row had none at this level.
-                    num4 = !(dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili2PK"] != DBNull.Value ? num4 + 1 : 0) : 0;
+                    tafsili2Index = !(dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili2PK"] != DBNull.Value ? tafsili2Index + 1 : 0) : 0;
                     // Any exception while adding at this depth is swallowed, so a row that cannot
                     // be placed is left out of the tree without stopping the build.
                     try
                     {
-                      num5 = 0;
-                      num6 = 0;
+                      tafsili3Index = 0;
+                      tafsili4Index = 0;
                       RadTreeNode radTreeNode = new RadTreeNode();
                       radTreeNode.Tag = dataTable.Rows[n]["tafsili2PK"].ToString();
                       radTreeNode.Text = dataTable.Rows[n]["tafsili2Code"].ToString() + " - " + dataTable.Rows[n]["tafsili2Name"].ToString();
@@ -544,8 +544,8 @@ namespace WindowsFormsControlLibrary1
                       radTreeNode.ImageIndex = 4;
                       // The node is attached only when the parent path chosen by the counters
                       // actually exists at both levels above it.
-                      if (this.treeView1.Nodes[num1].Nodes.Count > num2 && this.treeView1.Nodes[num1].Nodes[num2].Nodes.Count > num3)
-                        this.treeView1.Nodes[num1].Nodes[num2].Nodes[num3].Nodes.Add(radTreeNode);
+                      if (this.treeView1.Nodes[kolIndex].Nodes.Count > moeenIndex && this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes.Count > tafsili1Index)
+                        this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes[tafsili1Index].Nodes.Add(radTreeNode);
                     }
                     catch
                     {
@@ -554,9 +554,9 @@ namespace WindowsFormsControlLibrary1
                 }
                 else
                 {
-                  num4 = 0;
-                  num5 = 0;
-                  num6 = 0;
+                  tafsili2Index = 0;
+                  tafsili3Index = 0;
+                  tafsili4Index = 0;
                   try
                   {
                     RadTreeNode radTreeNode = new RadTreeNode();
@@ -566,8 +566,8 @@ namespace WindowsFormsControlLibrary1
                     radTreeNode.CheckType = CheckType.CheckBox;
                     radTreeNode.ContextMenu = this.radContextMenu1;
                     radTreeNode.ImageIndex = 4;
-                    if (this.treeView1.Nodes[num1].Nodes.Count > num2 && this.treeView1.Nodes[num1].Nodes[num2].Nodes.Count > num3)
-                      this.treeView1.Nodes[num1].Nodes[num2].Nodes[num3].Nodes.Add(radTreeNode);
+                    if (this.treeView1.Nodes[kolIndex].Nodes.Count > moeenIndex && this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes.Count > tafsili1Index)
+                      this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes[tafsili1Index].Nodes.Add(radTreeNode);
                   }
                   catch
                   {
@@ -581,10 +581,10 @@ namespace WindowsFormsControlLibrary1
                     {
                       // The third detail index restarts when any level above it changed, or when
                       // the previous row had none at this level.
-                      num5 = !(dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString() || dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili3PK"] != DBNull.Value ? num5 + 1 : 0) : 0;
+                      tafsili3Index = !(dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString() || dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili3PK"] != DBNull.Value ? tafsili3Index + 1 : 0) : 0;
                       try
                       {
-                        num6 = 0;
+                        tafsili4Index = 0;
                         RadTreeNode radTreeNode = new RadTreeNode();
                         radTreeNode.Tag = dataTable.Rows[n]["tafsili3PK"].ToString();
                         radTreeNode.Text = dataTable.Rows[n]["tafsili3Code"].ToString() + " - " + dataTable.Rows[n]["tafsili3Name"].ToString();
@@ -594,8 +594,8 @@ namespace WindowsFormsControlLibrary1
                         radTreeNode.ImageIndex = 5;
                         // The node is attached only when the three-level path to its parent
                         // exists.
-                        if (this.treeView1.Nodes[num1].Nodes.Count > num2 && this.treeView1.Nodes[num1].Nodes[num2].Nodes.Count > num3 && this.treeView1.Nodes[num1].Nodes[num2].Nodes[num3].Nodes.Count > num4)
-                          this.treeView1.Nodes[num1].Nodes[num2].Nodes[num3].Nodes[num4].Nodes.Add(radTreeNode);
+                        if (this.treeView1.Nodes[kolIndex].Nodes.Count > moeenIndex && this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes.Count > tafsili1Index && this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes[tafsili1Index].Nodes.Count > tafsili2Index)
+                          this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes[tafsili1Index].Nodes[tafsili2Index].Nodes.Add(radTreeNode);
                       }
                       catch
                       {
@@ -606,8 +606,8 @@ namespace WindowsFormsControlLibrary1
                   {
                     try
                     {
-                      num5 = 0;
-                      num6 = 0;
+                      tafsili3Index = 0;
+                      tafsili4Index = 0;
                       RadTreeNode radTreeNode = new RadTreeNode();
                       radTreeNode.Tag = dataTable.Rows[n]["tafsili3PK"].ToString();
                       radTreeNode.Text = dataTable.Rows[n]["tafsili3Code"].ToString() + " - " + dataTable.Rows[n]["tafsili3Name"].ToString();
@@ -615,8 +615,8 @@ namespace WindowsFormsControlLibrary1
                       radTreeNode.CheckType = CheckType.CheckBox;
                       radTreeNode.ContextMenu = this.radContextMenu1;
                       radTreeNode.ImageIndex = 5;
-                      if (this.treeView1.Nodes[num1].Nodes.Count > num2 && this.treeView1.Nodes[num1].Nodes[num2].Nodes.Count > num3 && this.treeView1.Nodes[num1].Nodes[num2].Nodes[num3].Nodes.Count > num4)
-                        this.treeView1.Nodes[num1].Nodes[num2].Nodes[num3].Nodes[num4].Nodes.Add(radTreeNode);
+                      if (this.treeView1.Nodes[kolIndex].Nodes.Count > moeenIndex && this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes.Count > tafsili1Index && this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes[tafsili1Index].Nodes.Count > tafsili2Index)
+                        this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes[tafsili1Index].Nodes[tafsili2Index].Nodes.Add(radTreeNode);
                     }
                     catch
                     {
@@ -630,12 +630,12 @@ namespace WindowsFormsControlLibrary1
                       {
                         // The fourth detail index follows the same rule against the levels above
                         // it.
-                        num6 = !(dataTable.Rows[n]["tafsili3PK"].ToString() != dataTable.Rows[n - 1]["tafsili3PK"].ToString() || dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString() || dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili4PK"] != DBNull.Value ? num6 + 1 : 0) : 0;
+                        tafsili4Index = !(dataTable.Rows[n]["tafsili3PK"].ToString() != dataTable.Rows[n - 1]["tafsili3PK"].ToString() || dataTable.Rows[n]["tafsili2PK"].ToString() != dataTable.Rows[n - 1]["tafsili2PK"].ToString() || dataTable.Rows[n]["tafsili1PK"].ToString() != dataTable.Rows[n - 1]["tafsili1PK"].ToString() || dataTable.Rows[n]["moeenPK"].ToString() != dataTable.Rows[n - 1]["moeenPK"].ToString()) ? (dataTable.Rows[n - 1]["tafsili4PK"] != DBNull.Value ? tafsili4Index + 1 : 0) : 0;
                         try
                         {
                           // This depth has no existence check. If the index path does not exist,
                           // the exception is caught and the node is skipped.
-                          this.treeView1.Nodes[num1].Nodes[num2].Nodes[num3].Nodes[num4].Nodes[num5].Nodes.Add(new RadTreeNode()
+                          this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes[tafsili1Index].Nodes[tafsili2Index].Nodes[tafsili3Index].Nodes.Add(new RadTreeNode()
                           {
                             Tag = dataTable.Rows[n]["tafsili4PK"].ToString(),
                             Text = dataTable.Rows[n]["tafsili4Code"].ToString() + " - " + dataTable.Rows[n]["tafsili4Name"].ToString(),
@@ -654,8 +654,8 @@ namespace WindowsFormsControlLibrary1
                     {
                       try
                       {
-                        num6 = 0;
-                        this.treeView1.Nodes[num1].Nodes[num2].Nodes[num3].Nodes[num4].Nodes[num5].Nodes.Add(new RadTreeNode()
+                        tafsili4Index = 0;
+                        this.treeView1.Nodes[kolIndex].Nodes[moeenIndex].Nodes[tafsili1Index].Nodes[tafsili2Index].Nodes[tafsili3Index].Nodes.Add(new RadTreeNode()
                         {
                           Tag = dataTable.Rows[n]["tafsili4PK"].ToString(),
                           Text = dataTable.Rows[n]["tafsili4Code"].ToString() + " - " + dataTable.Rows[n]["tafsili4Name"].ToString(),
@@ -671,47 +671,47 @@ namespace WindowsFormsControlLibrary1
                     }
                   }
                   else
-                    num6 = 0;
+                    tafsili4Index = 0;
                 }
                 else
                 {
-                  num5 = 0;
-                  num6 = 0;
+                  tafsili3Index = 0;
+                  tafsili4Index = 0;
                 }
               }
               else
               {
-                num4 = 0;
-                num5 = 0;
-                num6 = 0;
+                tafsili2Index = 0;
+                tafsili3Index = 0;
+                tafsili4Index = 0;
               }
             }
             else
             {
-              num3 = 0;
-              num4 = 0;
-              num5 = 0;
-              num6 = 0;
+              tafsili1Index = 0;
+              tafsili2Index = 0;
+              tafsili3Index = 0;
+              tafsili4Index = 0;
             }
           }
           else
           {
-            num2 = 0;
-            num3 = 0;
-            num4 = 0;
-            num5 = 0;
-            num6 = 0;
+            moeenIndex = 0;
+            tafsili1Index = 0;
+            tafsili2Index = 0;
+            tafsili3Index = 0;
+            tafsili4Index = 0;
           }
         }
         else
         {
           // A row with no general account resets every index.
-          num1 = 0;
-          num2 = 0;
-          num3 = 0;
-          num4 = 0;
-          num5 = 0;
-          num6 = 0;
+          kolIndex = 0;
+          moeenIndex = 0;
+          tafsili1Index = 0;
+          tafsili2Index = 0;
+          tafsili3Index = 0;
+          tafsili4Index = 0;
         }
       }
       // The tree is always shown collapsed after a rebuild.
@@ -748,13 +748,13 @@ namespace WindowsFormsControlLibrary1
           if (this.radioButton1.Checked)
           {
             // This is the same OR clause over the ticked users that GetInfo builds.
-            string str2 = " and (";
+            string userClause = " and (";
             for (int index = 0; index < this.radDropDownList1.Items.Count; ++index)
             {
               if (this.radDropDownList1.Items[index].Checked)
-                str2 = !(str2 == " and (") ? str2 + " or userPK = " + this.radDropDownList1.Items[index].Tag?.ToString() : str2 + " userPK = " + this.radDropDownList1.Items[index].Tag?.ToString();
+                userClause = !(userClause == " and (") ? userClause + " or userPK = " + this.radDropDownList1.Items[index].Tag?.ToString() : userClause + " userPK = " + this.radDropDownList1.Items[index].Tag?.ToString();
             }
-            string sqlText = str2 != " and (" ? str2 + ")" : string.Empty;
+            string sqlText = userClause != " and (" ? userClause + ")" : string.Empty;
             // In user mode only rows with userGroupPK = 0 are deleted, so group restrictions are
             // left alone.
             mainAction.PublicIUDThread("delete from ForbiddenCoding where userGroupPK = 0 and fpCode = " + PublicVars.fpCode.ToString() + sqlText, PublicVars.publicConString);
