@@ -145,10 +145,10 @@ public class ChequeHistory : Form
 		{
 			Public.Class1 @class = new Public.Class1();
 			long value = 0L;
-			string text = string.Empty;
-			string text2 = string.Empty;
-			string text3 = string.Empty;
-			bool flag = true;
+			string chequeNumber = string.Empty;
+			string chequeSarresidDate = string.Empty;
+			string chequePrice = string.Empty;
+			bool hasBankAccess = true;
 			DataTable dataTable = new DataTable();
 			// The row is read by ChequePK, but value comes from checkPK, so callers pass the same
 			// key in both, as ChequeHistory_Activated does.
@@ -174,9 +174,9 @@ public class ChequeHistory : Form
 			// checkPK1 keeps the loaded key after checkPK is emptied. The delete button uses it.
 			if (dataTable.Rows.Count >= 1)
 			{
-				text = dataTable.Rows[0]["number"].ToString();
-				text2 = dataTable.Rows[0]["sarresidDate"].ToString();
-				text3 = dataTable.Rows[0]["price"].ToString();
+				chequeNumber = dataTable.Rows[0]["number"].ToString();
+				chequeSarresidDate = dataTable.Rows[0]["sarresidDate"].ToString();
+				chequePrice = dataTable.Rows[0]["price"].ToString();
 				value = Convert.ToInt64(dataTable.Rows[0]["pk"]);
 				checkPK1 = dataTable.Rows[0]["pk"].ToString();
 			}
@@ -220,11 +220,11 @@ public class ChequeHistory : Form
 				{
 					nTextBox1.Text = "خودمان";
 				}
-				// If the user lacks access to this bank account, flag stays false. The owner text
+				// If the user lacks access to this bank account, hasBankAccess stays false. The owner text
 				// is then blanked and the status and history are not loaded.
 				if (!Public.Class1.UserHasBankAccess_NobodyHasAccessDefault() && !Public.Class1.UserHasBankAccess(Convert.ToInt64(Public.PublicVars.userPK), Convert.ToInt64(dataTable.Rows[0]["bank"])))
 				{
-					flag = false;
+					hasBankAccess = false;
 					nTextBox1.Text = string.Empty;
 				}
 				DataTable dataTable5 = new DataTable();
@@ -241,7 +241,7 @@ public class ChequeHistory : Form
 					nTextBox3.Text = dataTable7.Rows[0]["date"].ToString();
 				}
 			}
-			if (flag)
+			if (hasBankAccess)
 			{
 				// The status is taken from the last row, the highest pk when several cheques share
 				// the number. States 4 and 8, 3 and 9, and 7 and 10 show the same text.
@@ -294,7 +294,7 @@ public class ChequeHistory : Form
 				// Collects every cheque with the same number, due date and price, with no fpCode
 				// filter, so the history covers each record of this paper cheque. Each query below
 				// still filters by fpCode.
-				DataTable dataTable9 = Public.DBManagement.MainAction.PublicSelect("select pk from cheque where number = '" + text.Replace("'", "''") + "' and sarresidDate = '" + text2.Replace("'", "''") + "' and price = " + text3);
+				DataTable dataTable9 = Public.DBManagement.MainAction.PublicSelect("select pk from cheque where number = '" + chequeNumber.Replace("'", "''") + "' and sarresidDate = '" + chequeSarresidDate.Replace("'", "''") + "' and price = " + chequePrice);
 				string[] array;
 				array = new string[dataTable9.Rows.Count];
 				for (int i = 0; i < dataTable9.Rows.Count; i++)
