@@ -35,11 +35,11 @@ namespace Reports
                 if (radDropDownList1.SelectedItem.Tag.ToString() == "ashkhas" && dataTable.Rows.Count > 0)
                 {
                     string kolFilter = string.Empty;
-                    string text = string.Empty;
-                    string text2 = string.Empty;
-                    string text3 = string.Empty;
-                    string text4 = string.Empty;
-                    string text5 = string.Empty;
+                    string moeenFilter = string.Empty;
+                    string tafsili1Filter = string.Empty;
+                    string tafsili2Filter = string.Empty;
+                    string tafsili3Filter = string.Empty;
+                    string tafsili4Filter = string.Empty;
                     // Only the first ContactsDefCodes row is used. A level adds a filter only when
                     // its code is above zero, so a zero means that level is not restricted.
                     if (Convert.ToInt64(dataTable.Rows[0]["kol"]) > 0L)
@@ -48,25 +48,25 @@ namespace Reports
                     }
                     if (Convert.ToInt64(dataTable.Rows[0]["moeen"]) > 0L)
                     {
-                        text = " and moeen = " + dataTable.Rows[0]["moeen"];
+                        moeenFilter = " and moeen = " + dataTable.Rows[0]["moeen"];
                     }
                     if (Convert.ToInt64(dataTable.Rows[0]["tafsili1"]) > 0L)
                     {
-                        text2 = " and tafsili1 = " + dataTable.Rows[0]["tafsili1"];
+                        tafsili1Filter = " and tafsili1 = " + dataTable.Rows[0]["tafsili1"];
                     }
                     if (Convert.ToInt64(dataTable.Rows[0]["tafsili2"]) > 0L)
                     {
-                        text3 = " and tafsili2 = " + dataTable.Rows[0]["tafsili2"];
+                        tafsili2Filter = " and tafsili2 = " + dataTable.Rows[0]["tafsili2"];
                     }
                     if (Convert.ToInt64(dataTable.Rows[0]["tafsili3"]) > 0L)
                     {
-                        text4 = " and tafsili3 = " + dataTable.Rows[0]["tafsili3"];
+                        tafsili3Filter = " and tafsili3 = " + dataTable.Rows[0]["tafsili3"];
                     }
                     if (Convert.ToInt64(dataTable.Rows[0]["tafsili4"]) > 0L)
                     {
-                        text5 = " and tafsili4 = " + dataTable.Rows[0]["tafsili4"];
+                        tafsili4Filter = " and tafsili4 = " + dataTable.Rows[0]["tafsili4"];
                     }
-                    dataTable2 = MainAction.PublicSelect(string.Concat(new string[] { "select pk,code from contacts where fpCode = " , PublicVars.fpCode.ToString(), kolFilter, text, text2, text3, text4, text5, " and type = 'customer'" }));
+                    dataTable2 = MainAction.PublicSelect(string.Concat(new string[] { "select pk,code from contacts where fpCode = " , PublicVars.fpCode.ToString(), kolFilter, moeenFilter, tafsili1Filter, tafsili2Filter, tafsili3Filter, tafsili4Filter, " and type = 'customer'" }));
                 }
                 DataTable dataTable3 = new DataTable();
                 dataTable3.Columns.Add("pk", typeof(long));
@@ -85,16 +85,16 @@ namespace Reports
                 progressBar1.Maximum = dataTable2.Rows.Count;
                 for (int i = 0; i < dataTable2.Rows.Count; i++)
                 {
-                    string text6 = string.Empty;
-                    string text7 = string.Empty;
-                    // Picks the settlement-date window (text6 to text7) from where the selected
+                    string windowStart = string.Empty;
+                    string windowEnd = string.Empty;
+                    // Picks the settlement-date window (windowStart to windowEnd) from where the selected
                     // range sits against today. Comparisons use the converted DateTime values. If
                     // the end date is on or before today, the window runs from the end date to the
                     // same far date buttonX1_Click uses as the default end.
                     if (Convert.ToDateTime(Class1.ConvertShamsiDateToMiladiDate(calendar2.GetDate())) <= Convert.ToDateTime(Class1.ConvertShamsiDateToMiladiDate(Class1.GetCurrentDate())))
                     {
-                        text6 = calendar2.GetDate();
-                        text7 = "1450/01/01";
+                        windowStart = calendar2.GetDate();
+                        windowEnd = "1450/01/01";
                     }
                     // If the range ends after today, a range starting after today (or today) uses
                     // its own start and end. A range starting before today falls back to the end
@@ -103,8 +103,8 @@ namespace Reports
                     {
                         if (Convert.ToDateTime(Class1.ConvertShamsiDateToMiladiDate(calendar1.GetDate())) > Convert.ToDateTime(Class1.ConvertShamsiDateToMiladiDate(Class1.GetCurrentDate())))
                         {
-                            text6 = calendar1.GetDate();
-                             text7 = calendar2.GetDate();
+                            windowStart = calendar1.GetDate();
+                             windowEnd = calendar2.GetDate();
                         }
                         if (Convert.ToDateTime(Class1.ConvertShamsiDateToMiladiDate(calendar1.GetDate())) <= Convert.ToDateTime(Class1.ConvertShamsiDateToMiladiDate(Class1.GetCurrentDate())))
                         {
@@ -112,63 +112,63 @@ namespace Reports
                             {
                                 if (Convert.ToDateTime(Class1.ConvertShamsiDateToMiladiDate(calendar1.GetDate())) >= Convert.ToDateTime(Class1.ConvertShamsiDateToMiladiDate(Class1.GetCurrentDate())))
                                 {
-                                    text6 = calendar1.GetDate();
-                                    text7 = calendar2.GetDate();
+                                    windowStart = calendar1.GetDate();
+                                    windowEnd = calendar2.GetDate();
 
                                 }
                                 else
                                 {
-                                    text6 = calendar2.GetDate();
-                                    text7 = "1450/01/01";
+                                    windowStart = calendar2.GetDate();
+                                    windowEnd = "1450/01/01";
                                 }
                             }
                             else
                             {
-                                text6 = Class1.GetCurrentDate();
-                                text7 = calendar2.GetDate();
+                                windowStart = Class1.GetCurrentDate();
+                                windowEnd = calendar2.GetDate();
                             }
                         }
                     }
                     var dataTable6 = new DataTable();
-                    if (text6 != String.Empty || text7 != String.Empty)
+                    if (windowStart != String.Empty || windowEnd != String.Empty)
                     {
                         if (calendar1.GetDate() == calendar2.GetDate())
                         {
-                            dataTable6 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + text6 + "' and factorHeader.tasviyehDate <= '" + text7 + "'", PublicVars.publicConString);
+                            dataTable6 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
                         }
                         else
                         {
                             // When the window starts at the selected end date, a strict ">" leaves
                             // out settlements on that exact day. If start and end are the same
                             // day, the ">=" form above keeps them.
-                            if (text6 == calendar2.GetDate())
+                            if (windowStart == calendar2.GetDate())
                             {
-                                dataTable6 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate > '" + text6 + "' and factorHeader.tasviyehDate <= '" + text7 + "'", PublicVars.publicConString);
+                                dataTable6 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate > '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
                             }
                             else
                             {
-                                dataTable6 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + text6 + "' and factorHeader.tasviyehDate <= '" + text7 + "'", PublicVars.publicConString);
+                                dataTable6 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
 
                             }
 
                         }
                     }
                     var dataTable7 = new DataTable();
-                    if (text6 != String.Empty || text7 != String.Empty)
+                    if (windowStart != String.Empty || windowEnd != String.Empty)
                     {
                         if (calendar1.GetDate() == calendar2.GetDate())
                         {
-                            dataTable7 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + text6 + "' and factorHeader.tasviyehDate <= '" + text7 + "'", PublicVars.publicConString);
+                            dataTable7 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
                         }
                         else
                         {
-                            if (text6 == calendar2.GetDate())
+                            if (windowStart == calendar2.GetDate())
                             {
-                                dataTable7 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <'" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate > '" + text6 + "' and factorHeader.tasviyehDate <= '" + text7 + "'", PublicVars.publicConString);
+                                dataTable7 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <'" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate > '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
                             }
                             else
                             {
-                                dataTable7 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + text6 + "' and factorHeader.tasviyehDate <= '" + text7 + "'", PublicVars.publicConString);
+                                dataTable7 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
 
                             }
                         }
@@ -195,10 +195,10 @@ namespace Reports
                         }));
                         if (dataTable5.Rows.Count >= 1)
                         {
-                            double num = 0.0;
-                            double num2 = 0.0;
-                            double num3 = 0.0;
-                            num = Convert.ToDouble(htCharts[dataTable2.Rows[i]["pk"]]);
+                            double mandeh = 0.0;
+                            double salesTotal = 0.0;
+                            double purchasesTotal = 0.0;
+                            mandeh = Convert.ToDouble(htCharts[dataTable2.Rows[i]["pk"]]);
                            // Sales-side invoice totals (cylenia, foroosh, bkharid) settling inside
                            // the window are subtracted from the htCharts balance. A NULL sum
                            // leaves the balance unchanged.
@@ -206,26 +206,26 @@ namespace Reports
                             {
                                 if (!(dataTable6.Rows[0]["totalPrice"] is DBNull))
                                 {
-                                    num2 = Convert.ToDouble(dataTable6.Rows[0]["totalPrice"]);
-                                    num -= num2;
+                                    salesTotal = Convert.ToDouble(dataTable6.Rows[0]["totalPrice"]);
+                                    mandeh -= salesTotal;
                                 }
                             }
                             if (dataTable7.Rows.Count > 0)
                             {
                                 if (!(dataTable7.Rows[0]["totalPrice"] is DBNull))
                                 {
-                                    num3 = Convert.ToDouble(dataTable7.Rows[0]["totalPrice"]);
+                                    purchasesTotal = Convert.ToDouble(dataTable7.Rows[0]["totalPrice"]);
                                     // Any nonzero balance enters here by magnitude only, so its
                                     // sign is dropped: a balance of 500 or of -500 with purchases
                                     // of 200 both give 200 - 500 = -300. A zero balance gives
                                     // -200.
-                                    if (num == 0.0)
+                                    if (mandeh == 0.0)
                                     {
-                                        num = (num3 * -1.0) - num;
+                                        mandeh = (purchasesTotal * -1.0) - mandeh;
                                     }
                                     else
                                     {
-                                        num = num3 - Math.Abs(num);
+                                        mandeh = purchasesTotal - Math.Abs(mandeh);
                                     }
                                 }
                             }
@@ -236,11 +236,11 @@ namespace Reports
                             {
                                 if (!(dataTable10.Rows[0]["price"] is DBNull))
                                 {
-                                    num = num - Convert.ToDouble(dataTable8.Rows[0]["price"]) + Convert.ToDouble(dataTable10.Rows[0]["price"]);
+                                    mandeh = mandeh - Convert.ToDouble(dataTable8.Rows[0]["price"]) + Convert.ToDouble(dataTable10.Rows[0]["price"]);
                                 }
                                 else
                                 {
-                                    num -= Convert.ToDouble(dataTable8.Rows[0]["price"]);
+                                    mandeh -= Convert.ToDouble(dataTable8.Rows[0]["price"]);
                                 }
                             }
                             // For the giver side, states 1 and 2 are added and state 7 subtracted.
@@ -250,16 +250,16 @@ namespace Reports
                             {
                                 if (!(dataTable11.Rows[0]["price"] is DBNull))
                                 {
-                                    num += Convert.ToDouble(dataTable9.Rows[0]["price"]) - Convert.ToDouble(dataTable11.Rows[0]["price"]);
+                                    mandeh += Convert.ToDouble(dataTable9.Rows[0]["price"]) - Convert.ToDouble(dataTable11.Rows[0]["price"]);
                                 }
                                 else
                                 {
-                                    num += Convert.ToDouble(dataTable9.Rows[0]["price"]);
+                                    mandeh += Convert.ToDouble(dataTable9.Rows[0]["price"]);
                                 }
                             }
                             // Negative nets go to the table shown in grid6 and positive nets to
                             // grid5. A net of exactly zero appears in neither.
-                            if (num < 0.0)
+                            if (mandeh < 0.0)
                             {
                                 DataRow dataRow = dataTable3.NewRow();
                                 dataRow["pk"] = dataTable2.Rows[i]["pk"];
@@ -267,7 +267,7 @@ namespace Reports
                                 dataRow["tel"] = dataTable5.Rows[0]["haHomeTel"].ToString() + "-" + dataTable5.Rows[0]["haworkTel"].ToString() + "-" + dataTable5.Rows[0]["hamobile"].ToString();
                                 dataRow["name"] = dataTable5.Rows[0]["haFamily"].ToString()+ " "+ dataTable5.Rows[0]["haname"].ToString() + " " + dataTable5.Rows[0]["hoName"].ToString();
                                
-                                dataRow["price"] = num;
+                                dataRow["price"] = mandeh;
                                 dataTable3.Rows.Add(dataRow);
                                 // Re-sorting after every add keeps the table ordered by name.
                                 // ToTable(true) also drops rows that are identical in every
@@ -275,14 +275,14 @@ namespace Reports
                                 dataTable3.DefaultView.Sort = "name" ;
                                 dataTable3 = dataTable3.DefaultView.ToTable(true);
                             }
-                            if (num > 0.0)
+                            if (mandeh > 0.0)
                             {
                                 DataRow dataRow2 = dataTable4.NewRow();
                                 dataRow2["pk"] = dataTable2.Rows[i]["pk"];
                                 dataRow2["code"] = dataTable5.Rows[0]["code"].ToString();
                                 dataRow2["tel"] = dataTable5.Rows[0]["haHomeTel"].ToString() + "-" + dataTable5.Rows[0]["haworkTel"].ToString() + "-" + dataTable5.Rows[0]["hamobile"].ToString();
                                 dataRow2["name"] = dataTable5.Rows[0]["haFamily"].ToString() + " " + dataTable5.Rows[0]["haname"].ToString() + " " + dataTable5.Rows[0]["hoName"].ToString();
-                                dataRow2["price"] = num;
+                                dataRow2["price"] = mandeh;
                                 dataTable4.Rows.Add(dataRow2);
                                 dataTable4.DefaultView.Sort = "name" ;
                                 dataTable4 = dataTable4.DefaultView.ToTable(true);
@@ -297,7 +297,7 @@ namespace Reports
                 if (dataTable4.Rows.Count > 0)
                 {
                     grid5.Rows.Add(dataTable4.Rows.Count);
-                    double num4 = 0.0;
+                    double grid5Total = 0.0;
                     for (int j = 0; j < dataTable4.Rows.Count; j++)
                     {
                         grid5["pk5", j].Value = dataTable4.Rows[j]["pk"];
@@ -307,7 +307,7 @@ namespace Reports
                         // both grids list positive amounts whichever side a customer is on.
                         grid5["price5", j].Tag = Math.Abs(Convert.ToDouble(dataTable4.Rows[j]["price"]));
                         grid5["price5", j].Value = Class1.money(grid5["price5", j].Tag.ToString());
-                        num4 += Convert.ToDouble(dataTable4.Rows[j]["price"]);
+                        grid5Total += Convert.ToDouble(dataTable4.Rows[j]["price"]);
 
                     }
                 }
@@ -318,7 +318,7 @@ namespace Reports
                 if (dataTable3.Rows.Count > 0)
                 {
                     grid6.Rows.Add(dataTable3.Rows.Count);
-                    double num5 = 0.0;
+                    double grid6Total = 0.0;
                     for (int k = 0; k < dataTable3.Rows.Count; k++)
                     {
                         grid6["pk6", k].Value = dataTable3.Rows[k]["pk"];
@@ -326,7 +326,7 @@ namespace Reports
                         grid6["name6", k].Value = dataTable3.Rows[k]["name"];
                         grid6["price6", k].Tag = Math.Abs(Convert.ToDouble(dataTable3.Rows[k]["price"]));
                         grid6["price6", k].Value = Class1.money(grid6["price6", k].Tag.ToString());
-                        num5 += Convert.ToDouble(dataTable3.Rows[k]["price"]);
+                        grid6Total += Convert.ToDouble(dataTable3.Rows[k]["price"]);
                         
                     }
                 }

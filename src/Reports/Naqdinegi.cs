@@ -383,8 +383,8 @@ namespace Reports
                 {
                     this.progressBar1.Visible = true;
                     this.progressBar1.Maximum = dataTable.Rows.Count;
-                    double num = 0.0;
-                    double num2 = 0.0;
+                    double totalNet = 0.0;
+                    double totalDaryaft = 0.0;
                     // All rows are created in one call before the loop. This lets every cell be
                     // set by row index i, which must match the row index of dataTable.
                     this.grid1.Rows.Add(dataTable.Rows.Count);
@@ -414,7 +414,7 @@ namespace Reports
                         // removes the gaps left by empty parts.
                         this.grid1["customer", i].Value = (dataTable.Rows[i]["haName"] + " " + dataTable.Rows[i]["haFamily"] + " " + dataTable.Rows[i]["hoName"]).ToString().Trim();
                         this.grid1["Date", i].Value = Convert.ToString(dataTable.Rows[i]["tasviyehdate"]);
-                        double num3 = 0.0;
+                        double takhfif = 0.0;
                         var dataTable2 = new System.Data.DataTable();
                         // The invoice total is the sum of totalPrice3 over its body lines in the
                         // current fiscal period (fpCode). It is null when the invoice has no
@@ -427,20 +427,20 @@ namespace Reports
                         // Discount type "1" is a fixed amount taken off the invoice total.
                         if (dataTable.Rows[i]["takhfifTypeAll"].ToString() == "1")
                         {
-                            num3 = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]);
+                            takhfif = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]);
                         }
                         // Discount type "2" is a percentage of the summed line totals. For
                         // example, a total of 200000 with takhfifPriceAll 10 gives a discount of
                         // 20000. It is only applied when the sum is not null.
                         if (dataTable.Rows[i]["takhfifTypeAll"].ToString() == "2" && dataTable2.Rows[0]["totalPrice"] != DBNull.Value)
                         {
-                            num3 = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]) * Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]) / 100.0;
+                            takhfif = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]) * Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]) / 100.0;
                         }
-                        this.grid1["Price", i].Tag = Convert.ToDouble(this.grid1["Price", i].Value) - num3;
+                        this.grid1["Price", i].Tag = Convert.ToDouble(this.grid1["Price", i].Value) - takhfif;
                         this.grid1["Price", i].Value = this.grid1["Price", i].Tag;
-                        double num4 = 0.0;
-                        double num5 = 0.0;
-                        double num6 = 0.0;
+                        double daryaftNaqd = 0.0;
+                        double daryaftAsnad = 0.0;
+                        double daryaftBankPrice = 0.0;
                         var dataTable3 = new System.Data.DataTable();
                         // Every daryaft row for the invoice is fetched, so a sale settled in
                         // several instalments adds up all of them.
@@ -451,22 +451,22 @@ namespace Reports
                             {
                                 if (dataTable3.Rows[j]["daryaftNaqd"] != DBNull.Value)
                                 {
-                                    num4 += Convert.ToDouble(dataTable3.Rows[j]["daryaftNaqd"]);
+                                    daryaftNaqd += Convert.ToDouble(dataTable3.Rows[j]["daryaftNaqd"]);
                                 }
                                 if (dataTable3.Rows[j]["daryaftAsnad"] != DBNull.Value)
                                 {
-                                    num5 += Convert.ToDouble(dataTable3.Rows[j]["daryaftAsnad"]);
+                                    daryaftAsnad += Convert.ToDouble(dataTable3.Rows[j]["daryaftAsnad"]);
                                 }
                                 if (dataTable3.Rows[j]["daryaftBankPrice"] != DBNull.Value)
                                 {
-                                    num6 += Convert.ToDouble(dataTable3.Rows[j]["daryaftBankPrice"]);
+                                    daryaftBankPrice += Convert.ToDouble(dataTable3.Rows[j]["daryaftBankPrice"]);
                                 }
                             }
                         }
                         // Received amount per invoice is cash plus documents plus bank transfer,
                         // summed over every daryaft row linked to the invoice. Null parts count as
                         // 0.
-                        this.grid1["PriceDP", i].Tag = num4 + num5 + num6;
+                        this.grid1["PriceDP", i].Tag = daryaftNaqd + daryaftAsnad + daryaftBankPrice;
                         this.grid1["PriceDP", i].Value = this.grid1["PriceDP", i].Tag;
                         // The check compares the string forms of two doubles, so only an exact
                         // match turns green. For example, net 180000 with received 180000 is
@@ -482,14 +482,14 @@ namespace Reports
                         {
                             this.grid1["price", i].Style.BackColor = Color.Green;
                         }
-                        num += Convert.ToDouble(this.grid1["Price", i].Tag);
-                        num2 += Convert.ToDouble(this.grid1["PriceDP", i].Tag);
+                        totalNet += Convert.ToDouble(this.grid1["Price", i].Tag);
+                        totalDaryaft += Convert.ToDouble(this.grid1["PriceDP", i].Tag);
                     }
                     // The label shows total net invoiced minus total received. For example, nets
                     // of 500000 and 300000 with 600000 received give 200000 outstanding. Its Tag
                     // keeps the raw double for any caller that needs the number rather than the
                     // formatted text.
-                    this.label4.Tag = num - num2;
+                    this.label4.Tag = totalNet - totalDaryaft;
                     this.label4.Text = Public.Class1.money(this.label4.Tag.ToString());
                 }
                 this.progressBar1.Visible = false;
@@ -530,8 +530,8 @@ namespace Reports
                 {
                     this.progressBar1.Visible = true;
                     this.progressBar1.Maximum = dataTable.Rows.Count;
-                    double num = 0.0;
-                    double num2 = 0.0;
+                    double totalNet = 0.0;
+                    double totalPardakht = 0.0;
                     this.grid3.Rows.Add(dataTable.Rows.Count);
                     for (int i = 0; i < dataTable.Rows.Count; i++)
                     {
@@ -547,7 +547,7 @@ namespace Reports
                         }
                         this.grid3["customer3", i].Value = (dataTable.Rows[i]["haName"] + " " + dataTable.Rows[i]["haFamily"] + " " + dataTable.Rows[i]["hoName"]).ToString().Trim();
                         this.grid3["Date3", i].Value = Convert.ToString(dataTable.Rows[i]["tasviyehdate"]);
-                        double num3 = 0.0;
+                        double takhfif = 0.0;
                         var dataTable2 = new System.Data.DataTable();
                         dataTable2 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody  where headerCode = " + dataTable.Rows[i]["pk"] + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
                         if (dataTable2.Rows.Count > 0 && dataTable2.Rows[0]["totalPrice"] != DBNull.Value)
@@ -556,18 +556,18 @@ namespace Reports
                         }
                         if (dataTable.Rows[i]["takhfifTypeAll"].ToString() == "1")
                         {
-                            num3 = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]);
+                            takhfif = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]);
                         }
                         if (dataTable.Rows[i]["takhfifTypeAll"].ToString() == "2" && dataTable2.Rows[0]["totalPrice"] != DBNull.Value)
                         {
-                            num3 = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]) * Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]) / 100.0;
+                            takhfif = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]) * Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]) / 100.0;
                         }
-                        this.grid3["Price3", i].Tag = Convert.ToDouble(this.grid3["Price3", i].Value) - num3;
+                        this.grid3["Price3", i].Tag = Convert.ToDouble(this.grid3["Price3", i].Value) - takhfif;
                         this.grid3["Price3", i].Value = this.grid3["Price3", i].Tag;
-                        double num4 = 0.0;
-                        double num5 = 0.0;
-                        double num6 = 0.0;
-                        double num7 = 0.0;
+                        double pardakhtNaqd = 0.0;
+                        double pardakhtAsnad1 = 0.0;
+                        double pardakhtAsnad2 = 0.0;
+                        double pardakhtBankPrice = 0.0;
                         var dataTable3 = new System.Data.DataTable();
                         // Every pardakht row for the invoice is fetched, so a purchase paid in
                         // several instalments adds up all of them.
@@ -578,26 +578,26 @@ namespace Reports
                             {
                                 if (dataTable3.Rows[j]["pardakhtNaqd"] != DBNull.Value)
                                 {
-                                    num4 += Convert.ToDouble(dataTable3.Rows[j]["pardakhtNaqd"]);
+                                    pardakhtNaqd += Convert.ToDouble(dataTable3.Rows[j]["pardakhtNaqd"]);
                                 }
                                 if (dataTable3.Rows[j]["pardakhtAsnad1"] != DBNull.Value)
                                 {
-                                    num5 += Convert.ToDouble(dataTable3.Rows[j]["pardakhtAsnad1"]);
+                                    pardakhtAsnad1 += Convert.ToDouble(dataTable3.Rows[j]["pardakhtAsnad1"]);
                                 }
                                 if (dataTable3.Rows[j]["pardakhtAsnad2"] != DBNull.Value)
                                 {
-                                    num6 += Convert.ToDouble(dataTable3.Rows[j]["pardakhtAsnad2"]);
+                                    pardakhtAsnad2 += Convert.ToDouble(dataTable3.Rows[j]["pardakhtAsnad2"]);
                                 }
                                 if (dataTable3.Rows[j]["pardakhtBankPrice"] != DBNull.Value)
                                 {
-                                    num7 += Convert.ToDouble(dataTable3.Rows[j]["pardakhtBankPrice"]);
+                                    pardakhtBankPrice += Convert.ToDouble(dataTable3.Rows[j]["pardakhtBankPrice"]);
                                 }
                             }
                         }
                         // Paid amount per invoice is cash, both document fields, and the bank
                         // transfer, summed over every pardakht row linked to the invoice. Null
                         // parts count as 0.
-                        this.grid3["PriceDP3", i].Tag = ((num4 + num5) + num6) + num7;
+                        this.grid3["PriceDP3", i].Tag = ((pardakhtNaqd + pardakhtAsnad1) + pardakhtAsnad2) + pardakhtBankPrice;
                         this.grid3["PriceDP3", i].Value = this.grid3["PriceDP3", i].Tag;
                         // Same exact string comparison as in the sales grid: equal net and paid
                         // amounts turn green, and anything else turns orange.
@@ -609,13 +609,13 @@ namespace Reports
                         {
                             this.grid3["price3", i].Style.BackColor = Color.Green;
                         }
-                        num += Convert.ToDouble(this.grid3["Price3", i].Tag);
-                        num2 += Convert.ToDouble(this.grid3["PriceDP3", i].Tag);
+                        totalNet += Convert.ToDouble(this.grid3["Price3", i].Tag);
+                        totalPardakht += Convert.ToDouble(this.grid3["PriceDP3", i].Tag);
                         dataTable3.Dispose();
                     }
                     // Outstanding payable is total net invoiced minus total paid. It is kept raw
                     // in Tag and shown formatted in the text.
-                    this.label15.Tag = num - num2;
+                    this.label15.Tag = totalNet - totalPardakht;
                     this.label15.Text = Public.Class1.money(this.label15.Tag.ToString());
                 }
                 this.progressBar1.Visible = false;
@@ -634,7 +634,7 @@ namespace Reports
                 this.grid2.Rows.Clear();
                 var dataTable = new System.Data.DataTable();
                 var mainAction = new Public.DBManagement.MainAction();
-                double num = 0.0;
+                double totalChequePrice = 0.0;
                 // Received cheques in state 1 or 2 are listed. They are joined to contacts through
                 // dahandeh, the giver. There is no lower date bound, so every cheque due up to the
                 // end date is included, including older ones.
@@ -665,11 +665,11 @@ namespace Reports
                         // The cheque price is added to the running total in the same pass as it is
                         // displayed. This keeps the label equal to the sum of the price column.
                         this.grid2["price2", i].Value = Convert.ToDouble(dataTable.Rows[i]["price"]);
-                        num += Convert.ToDouble(dataTable.Rows[i]["price"]);
+                        totalChequePrice += Convert.ToDouble(dataTable.Rows[i]["price"]);
                     }
                     // Tag keeps the total as a double. Text shows it formatted as money.
-                    this.label5.Tag = num;
-                    this.label5.Text = Public.Class1.money(num.ToString());
+                    this.label5.Tag = totalChequePrice;
+                    this.label5.Text = Public.Class1.money(totalChequePrice.ToString());
                 }
                 this.progressBar1.Visible = false;
                 dataTable.Dispose();
@@ -687,7 +687,7 @@ namespace Reports
                 this.grid4.Rows.Clear();
                 var dataTable = new System.Data.DataTable();
                 var mainAction = new Public.DBManagement.MainAction();
-                double num = 0.0;
+                double totalChequePrice = 0.0;
                 // Issued cheques in state 6 are listed. They are joined to contacts through
                 // girandeh, the receiver. As with received cheques, every cheque due up to the end
                 // date is included.
@@ -708,12 +708,12 @@ namespace Reports
                             this.grid4["status4", i].Value = "چک را داده ایم";
                         }
                         this.grid4["price4", i].Value = Convert.ToDouble(dataTable.Rows[i]["price"]);
-                        num += Convert.ToDouble(dataTable.Rows[i]["price"]);
+                        totalChequePrice += Convert.ToDouble(dataTable.Rows[i]["price"]);
                     }
                     // Tag keeps the total of issued cheques as a double. Text shows it formatted
                     // as money.
-                    this.label11.Tag = num;
-                    this.label11.Text = Public.Class1.money(num.ToString());
+                    this.label11.Tag = totalChequePrice;
+                    this.label11.Text = Public.Class1.money(totalChequePrice.ToString());
                 }
                 this.progressBar1.Visible = false;
                 dataTable.Dispose();
