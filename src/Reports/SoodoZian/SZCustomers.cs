@@ -117,58 +117,58 @@ namespace Reports.SoodoZian
                             MainAction.PublicSelect(
                                 "select sum(quantity) as saleQuantity,sum(totalPrice3) as salePrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode  inner join products on factorBody.productPK = products.pk where (products.type = 1 or products.type = 4) and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'cylenia') and factorHeader.customerPK = " +
                                 dataTable.Rows[i]["customerPK"] + " and factorHeader.fpCode = " + PublicVars.fpCode);
-                        double num;
-                        double num2;
-                        double num3;
-                        double num4 = 0.0;
+                        double kharidQuantity;
+                        double kharidPrice;
+                        double forooshQuantity;
+                        double forooshPrice = 0.0;
                         // SUM over no rows yields one row of DBNull, not zero rows. Both cases are
                         // mapped to 0 so the grid and totals never hold DBNull.
                         if (dataTable3.Rows.Count < 1)
                         {
-                            num = 0;
-                            num2 = 0;
+                            kharidQuantity = 0;
+                            kharidPrice = 0;
                         }
                         else
                         {
                             if (dataTable3.Rows[0]["buyQuantity"] == DBNull.Value)
                             {
-                                num = 0;
+                                kharidQuantity = 0;
                             }
                             else
                             {
-                                num = Convert.ToDouble(dataTable3.Rows[0]["buyQuantity"]);
+                                kharidQuantity = Convert.ToDouble(dataTable3.Rows[0]["buyQuantity"]);
                             }
                             if (dataTable3.Rows[0]["buyPrice"] == DBNull.Value)
                             {
-                                num2 = 0;
+                                kharidPrice = 0;
                             }
                             else
                             {
-                                num2 = Convert.ToDouble(dataTable3.Rows[0]["buyPrice"]);
+                                kharidPrice = Convert.ToDouble(dataTable3.Rows[0]["buyPrice"]);
                             }
                         }
                         if (dataTable4.Rows.Count < 1)
                         {
-                            num3 = 0;
-                            num4 = 0.0;
+                            forooshQuantity = 0;
+                            forooshPrice = 0.0;
                         }
                         else
                         {
                             if (dataTable4.Rows[0]["saleQuantity"] == DBNull.Value)
                             {
-                                num3 = 0;
+                                forooshQuantity = 0;
                             }
                             else
                             {
-                                num3 = Convert.ToDouble(dataTable4.Rows[0]["saleQuantity"]);
+                                forooshQuantity = Convert.ToDouble(dataTable4.Rows[0]["saleQuantity"]);
                             }
                             if (dataTable4.Rows[0]["salePrice"] == DBNull.Value)
                             {
-                                num4 = 0.0;
+                                forooshPrice = 0.0;
                             }
                             else
                             {
-                                num4 = Convert.ToDouble(dataTable4.Rows[0]["salePrice"]);
+                                forooshPrice = Convert.ToDouble(dataTable4.Rows[0]["salePrice"]);
                             }
                         }
                         this.grid1["pk", this.grid1.Rows.Count - 1].Value = dataTable.Rows[i]["customerPK"];
@@ -177,14 +177,14 @@ namespace Reports.SoodoZian
                         // Tag keeps the raw double and Value keeps the formatted text. The totals
                         // below read Tag so they never parse formatted text. Example: Tag 1500000,
                         // Value as Class1.money formats it.
-                        this.grid1["buyQuantity", this.grid1.Rows.Count - 1].Tag = num;
-                        this.grid1["buyQuantity", this.grid1.Rows.Count - 1].Value = Class1.money(num.ToString());
-                        this.grid1["buyPrice", this.grid1.Rows.Count - 1].Tag = num2;
-                        this.grid1["buyPrice", this.grid1.Rows.Count - 1].Value = Class1.money(num2.ToString());
-                        this.grid1["saleQuantity", this.grid1.Rows.Count - 1].Tag = num3;
-                        this.grid1["saleQuantity", this.grid1.Rows.Count - 1].Value = Class1.money(num3.ToString());
-                        this.grid1["salePrice", this.grid1.Rows.Count - 1].Tag = num4;
-                        this.grid1["salePrice", this.grid1.Rows.Count - 1].Value = Class1.money(num4.ToString());
+                        this.grid1["buyQuantity", this.grid1.Rows.Count - 1].Tag = kharidQuantity;
+                        this.grid1["buyQuantity", this.grid1.Rows.Count - 1].Value = Class1.money(kharidQuantity.ToString());
+                        this.grid1["buyPrice", this.grid1.Rows.Count - 1].Tag = kharidPrice;
+                        this.grid1["buyPrice", this.grid1.Rows.Count - 1].Value = Class1.money(kharidPrice.ToString());
+                        this.grid1["saleQuantity", this.grid1.Rows.Count - 1].Tag = forooshQuantity;
+                        this.grid1["saleQuantity", this.grid1.Rows.Count - 1].Value = Class1.money(forooshQuantity.ToString());
+                        this.grid1["salePrice", this.grid1.Rows.Count - 1].Tag = forooshPrice;
+                        this.grid1["salePrice", this.grid1.Rows.Count - 1].Value = Class1.money(forooshPrice.ToString());
                     }
                 }
                 // Totals are added onto whatever the labels already show. The designer starts them
@@ -332,20 +332,20 @@ namespace Reports.SoodoZian
         private void szCust()
         {
             if (this.grid1.CurrentCell == null) return;
-            double num = Class1.SZCustomer(Convert.ToInt64(this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value));
-            if (num == 0.0)
+            double profit = Class1.SZCustomer(Convert.ToInt64(this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value));
+            if (profit == 0.0)
             {
                 MessageBox.Show("این مشتری هیچ سود یا زیانی به ما نداده است", "توجه",  MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (num > 0.0)
+            if (profit > 0.0)
             {
-                MessageBox.Show("این مشتری مبلغ " + Class1.money(num.ToString()) + "  به ما سود داده است", "توجه",  MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("این مشتری مبلغ " + Class1.money(profit.ToString()) + "  به ما سود داده است", "توجه",  MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (num < 0.0)
+            if (profit < 0.0)
             {
-                MessageBox.Show("این مشتری مبلغ " + Class1.money(num.ToString()) + "  به ما ضرر داده است", "توجه",  MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("این مشتری مبلغ " + Class1.money(profit.ToString()) + "  به ما ضرر داده است", "توجه",  MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
