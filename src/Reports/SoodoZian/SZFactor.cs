@@ -89,35 +89,35 @@ namespace Reports.SoodoZian
 				{
 					return;
 				}
-				string text = "(";
+				string factorTypeFilter = "(";
 				for (int i = 0; i < factorType.Count; i++)
 				{
 					if (i == 0)
 					{
-						text = text + " factorHeader.factorType = '" + factorType[i] + "' ";
+						factorTypeFilter = factorTypeFilter + " factorHeader.factorType = '" + factorType[i] + "' ";
 					}
 					else
 					{
-						text = text + " or factorHeader.factorType = '" + factorType[i] + "' ";
+						factorTypeFilter = factorTypeFilter + " or factorHeader.factorType = '" + factorType[i] + "' ";
 					}
 				}
-				text += ")";
+				factorTypeFilter += ")";
 				DataTable dataTable = new DataTable();
 				// The type filter is an OR group in parentheses so it combines with the code and
 				// fpCode conditions as one AND term. For ["foroosh","cylenia"] it becomes "(
 				// factorHeader.factorType = 'foroosh'  or factorHeader.factorType = 'cylenia' )".
-				dataTable = Public.DBManagement.MainAction.PublicSelect("select factorHeader.factorType,factorHeader.takhfiftypeAll,factorHeader.takhfifPriceAll,factorHeader.pk as headerPK,products.pk as productPK,products.type as productType,factorBody.depoPK, factorBody.pk as factorBodyPK, * from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode inner join products on products.pk = factorBody.productPK where factorHeader.code = " + factorCodeValue.ToString() + " and factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString() + " and " + text);
-				int num = 0;
+				dataTable = Public.DBManagement.MainAction.PublicSelect("select factorHeader.factorType,factorHeader.takhfiftypeAll,factorHeader.takhfifPriceAll,factorHeader.pk as headerPK,products.pk as productPK,products.type as productType,factorBody.depoPK, factorBody.pk as factorBodyPK, * from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode inner join products on products.pk = factorBody.productPK where factorHeader.code = " + factorCodeValue.ToString() + " and factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString() + " and " + factorTypeFilter);
+				int productCount = 0;
 				for (int j = 0; j < dataTable.Rows.Count; j++)
 				{
 					// Only product types "1" and "4" take part. The count sizes the grid, and a
 					// count of zero leaves the previous grid and total unchanged.
 					if (dataTable.Rows[j]["producttype"].ToString() == "1" || dataTable.Rows[j]["producttype"].ToString() == "4")
 					{
-						num++;
+						productCount++;
 					}
 				}
-				if (num <= 0)
+				if (productCount <= 0)
 				{
 					return;
 				}
@@ -127,10 +127,10 @@ namespace Reports.SoodoZian
 				factorPK = Convert.ToInt64(dataTable.Rows[0]["headerPK"]);
 				label22.Text = "0";
 				((Control)label2).Text = string.Empty;
-				double num2 = 0.0;
+				double averagePrice = 0.0;
 				((DataGridView)grid1).Rows.Clear();
-				((DataGridView)grid1).Rows.Add(num);
-				double num3 = 0.0;
+				((DataGridView)grid1).Rows.Add(productCount);
+				double profit = 0.0;
 				int row = 0;
 				for (int k = 0; k < dataTable.Rows.Count; k++)
 				{
@@ -142,19 +142,19 @@ namespace Reports.SoodoZian
 					// and totalPrice2. Type 4 items take totalPrice3 as their result directly.
 					if (dataTable.Rows[k]["productType"].ToString() == "1")
 					{
-						num3 = Public.Class1.SZCalc(false, Convert.ToInt64(dataTable.Rows[k]["depoPK"]), Convert.ToInt64(dataTable.Rows[k]["productPK"]), Convert.ToDouble(dataTable.Rows[k]["quantity"]), Convert.ToDouble(dataTable.Rows[k]["totalPrice2"]), dataTable.Rows[k]["date"].ToString(), dataTable.Rows[k]["factorType"].ToString());
+						profit = Public.Class1.SZCalc(false, Convert.ToInt64(dataTable.Rows[k]["depoPK"]), Convert.ToInt64(dataTable.Rows[k]["productPK"]), Convert.ToDouble(dataTable.Rows[k]["quantity"]), Convert.ToDouble(dataTable.Rows[k]["totalPrice2"]), dataTable.Rows[k]["date"].ToString(), dataTable.Rows[k]["factorType"].ToString());
 					}
 					else if (dataTable.Rows[k]["productType"].ToString() == "4")
 					{
-						num3 = Convert.ToDouble(dataTable.Rows[k]["totalPrice3"]);
+						profit = Convert.ToDouble(dataTable.Rows[k]["totalPrice3"]);
 					}
 					DataTable dataTable2 = new DataTable();
 					dataTable2 = Public.DBManagement.MainAction.PublicSelect("select avg(totalPrice1) as totalPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk  where factorBody.fpCode = " + Public.PublicVars.fpCode.ToString() + " and factorBody.productPK = " + dataTable.Rows[k]["productPK"]?.ToString() + " and (factorHeader.factorType = 'kharid' or factorHeader.factorType = 'bforoosh' or factorHeader.factorType = 'avaledore')");
 					((DataGridView)grid1)["productName", row].Tag = dataTable.Rows[k]["productPK"].ToString();
 					((DataGridView)grid1)["productName", row].Value = dataTable.Rows[k]["name"].ToString();
-					num2 = ((dataTable2.Rows[0]["totalPrice"] != DBNull.Value) ? Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]) : 0.0);
-					((DataGridView)grid1)["sz", row].Tag = num3;
-					((DataGridView)grid1)["sz", row].Value = Public.Class1.money(num3.ToString());
+					averagePrice = ((dataTable2.Rows[0]["totalPrice"] != DBNull.Value) ? Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]) : 0.0);
+					((DataGridView)grid1)["sz", row].Tag = profit;
+					((DataGridView)grid1)["sz", row].Value = Public.Class1.money(profit.ToString());
 					// Sums from the cell Tag, which holds the raw double, because the displayed
 					// Value is formatted by money and may not parse back.
 					label22.Text = Convert.ToString(Convert.ToDouble(label22.Text) + Convert.ToDouble(((DataGridView)grid1)["sz", row].Tag));
