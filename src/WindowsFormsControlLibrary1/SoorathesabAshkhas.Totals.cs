@@ -7,7 +7,7 @@ namespace WindowsFormsControlLibrary1
 	{
 		private void CalcTotal()
 		{
-			double num = 0.0;
+			double runningMandeh = 0.0;
 			ProgressBar1.Maximum = ((DataGridView)grid1).Rows.Count;
 			for (int i = 0; i < ((DataGridView)grid1).Rows.Count; i++)
 			{
@@ -25,31 +25,31 @@ namespace WindowsFormsControlLibrary1
 					// When a row has a debit, its credit is ignored.
 					if (Math.Abs(Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag)) > 0.0)
 					{
-						num -= Math.Abs(Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag));
+						runningMandeh -= Math.Abs(Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag));
 					}
 					else
 					{
-						num += Convert.ToDouble(((DataGridView)grid1)["bestankar", i].Tag);
+						runningMandeh += Convert.ToDouble(((DataGridView)grid1)["bestankar", i].Tag);
 					}
 				}
 				else if (Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag) > 0.0)
 				{
-					num -= Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag);
+					runningMandeh -= Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag);
 				}
 				else
 				{
-					num += Convert.ToDouble(((DataGridView)grid1)["bestankar", i].Tag);
+					runningMandeh += Convert.ToDouble(((DataGridView)grid1)["bestankar", i].Tag);
 				}
-				((DataGridView)grid1)["mandeh", i].Tag = num.ToString();
+				((DataGridView)grid1)["mandeh", i].Tag = runningMandeh.ToString();
 				// Debit balances show plain and credit balances in brackets. For example, debit
 				// 500 then credit 800 gives 300, shown "(300)".
-				if (num < 0.0 || num == 0.0)
+				if (runningMandeh < 0.0 || runningMandeh == 0.0)
 				{
-					((DataGridView)grid1)["mandeh", i].Value = Public.Class1.money(Math.Abs(num).ToString());
+					((DataGridView)grid1)["mandeh", i].Value = Public.Class1.money(Math.Abs(runningMandeh).ToString());
 				}
 				else
 				{
-					((DataGridView)grid1)["mandeh", i].Value = "(" + Public.Class1.money(num.ToString()) + ")";
+					((DataGridView)grid1)["mandeh", i].Value = "(" + Public.Class1.money(runningMandeh.ToString()) + ")";
 				}
 			}
 			ProgressBar1.Visible = false;
@@ -58,22 +58,22 @@ namespace WindowsFormsControlLibrary1
 
 		private void CalcSelectedItems()
 		{
-			double num = 0.0;
-			double num2 = 0.0;
+			double totalBedehkar = 0.0;
+			double totalBestankar = 0.0;
 			for (int i = 0; i < ((DataGridView)grid1).Rows.Count; i++)
 			{
 				// Hidden rows are still counted if ticked.
 				if (Convert.ToBoolean(((DataGridView)grid1)["tik", i].Value))
 				{
-					num += Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag);
-					num2 += Convert.ToDouble(((DataGridView)grid1)["bestankar", i].Tag);
+					totalBedehkar += Convert.ToDouble(((DataGridView)grid1)["bedehkar", i].Tag);
+					totalBestankar += Convert.ToDouble(((DataGridView)grid1)["bestankar", i].Tag);
 				}
 			}
-			label10.Tag = num;
-			label10.Text = Public.Class1.money(num.ToString());
-			label11.Tag = num2;
-			label11.Text = Public.Class1.money(num2.ToString());
-			label12.Tag = num2 - num;
+			label10.Tag = totalBedehkar;
+			label10.Text = Public.Class1.money(totalBedehkar.ToString());
+			label11.Tag = totalBestankar;
+			label11.Text = Public.Class1.money(totalBestankar.ToString());
+			label12.Tag = totalBestankar - totalBedehkar;
 			if (Convert.ToDouble(label12.Tag) < 0.0)
 			{
 				label12.Text = "(" + Public.Class1.money(Math.Abs(Convert.ToDouble(label12.Tag)).ToString()) + ")";
