@@ -62,9 +62,9 @@ namespace WindowsFormsControlLibrary1.KF
             if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null
                 && grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
             {
-                using (var obj = new Reports.SelleTra.DKProduct(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value)))
+                using (var dkProductForm = new Reports.SelleTra.DKProduct(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value)))
                 {
-                    obj.ShowDialog();
+                    dkProductForm.ShowDialog();
                 }
             }
         }
@@ -74,9 +74,9 @@ namespace WindowsFormsControlLibrary1.KF
             if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null
                 && grid1["kalaPK", grid1.CurrentCell.RowIndex].Value.ToString() != string.Empty)
             {
-                using (var obj = new Reports.OneView(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value)))
+                using (var oneViewForm = new Reports.OneView(Convert.ToInt64(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value)))
                 {
-                    obj.ShowDialog();
+                    oneViewForm.ShowDialog();
                 }
             }
         }

@@ -556,12 +556,12 @@ public partial class Order : UserControl
             {
                 try
                 {
-                    int num = 0;
+                    int visibleColumnCount = 0;
                     for (int j = 0; j < grid1.Columns.Count; j++)
                     {
                         if (grid1.Columns[j].Visible)
                         {
-                            num++;
+                            visibleColumnCount++;
                         }
                     }
                     // Enter on the last visible column wraps to the first visible column of the
@@ -574,16 +574,16 @@ public partial class Order : UserControl
                     }
                     else
                     {
-                        int num2 = getNextVisibleColIndex(grid1.CurrentCell.ColumnIndex);
+                        int nextColIndex = getNextVisibleColIndex(grid1.CurrentCell.ColumnIndex);
                         // A result of 0 is treated as "no further visible column", so the move
                         // wraps to column 0 of the next row.
-                        if (num2 == 0)
+                        if (nextColIndex == 0)
                         {
-                            grid1.CurrentCell = grid1[num2, grid1.CurrentCell.RowIndex + 1];
+                            grid1.CurrentCell = grid1[nextColIndex, grid1.CurrentCell.RowIndex + 1];
                         }
                         else
                         {
-                            grid1.CurrentCell = grid1[num2, grid1.CurrentCell.RowIndex];
+                            grid1.CurrentCell = grid1[nextColIndex, grid1.CurrentCell.RowIndex];
                         }
                     }
                 }
