@@ -89,7 +89,7 @@ namespace Reports.khazaneh
 		{
 			try
 			{
-				long num = (long)0;
+				long totalPrice = (long)0;
 				this.grid1.Rows.Clear();
 				DataTable dataTable = new DataTable();
 				// Lists only cheques in state 6 for the current fpCode whose due date is on or
@@ -130,12 +130,12 @@ namespace Reports.khazaneh
 						this.grid1["price", i].Value = Class1.money(dataTable.Rows[i]["price"].ToString());
 						// The total is accumulated as a long from the raw amount, not from the
 						// formatted text.
-						num += Convert.ToInt64(dataTable.Rows[i]["price"]);
+						totalPrice += Convert.ToInt64(dataTable.Rows[i]["price"]);
 					}
 				}
 				// On an empty result that does not close the form, the total shows 0.
-				this.totalLBL.Tag = num;
-				this.totalLBL.Text = Class1.money(num.ToString());
+				this.totalLBL.Tag = totalPrice;
+				this.totalLBL.Text = Class1.money(totalPrice.ToString());
 				this.progressBar1.Visible = false;
 			}
 			catch (Exception exception)
@@ -561,8 +561,8 @@ namespace Reports.khazaneh
 				this.Close();
 				return;
 			}
-			Form text = this;
-			text.Text = string.Concat(text.Text, "-", PublicVars.fpName, "-", PublicVars.userName);
+			Form form = this;
+			form.Text = string.Concat(form.Text, "-", PublicVars.fpName, "-", PublicVars.userName);
 		}
 
 		private void ChequeListCustomerShow_Shown(object sender, EventArgs e)

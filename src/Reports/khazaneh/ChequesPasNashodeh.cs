@@ -89,7 +89,7 @@ namespace Reports.khazaneh
         {
             try
             {
-                long num = 0L;
+                long totalPrice = 0L;
                 this.grid1.Rows.Clear();
                 DataTable table = new DataTable();
                 // States 3, 4 and 5 are excluded, which leaves only the cheques this form treats
@@ -124,11 +124,11 @@ namespace Reports.khazaneh
                         this.grid1["price", i].Value = Class1.money(table.Rows[i]["price"].ToString());
                         // The total is accumulated as Int64, so each price must convert to a whole
                         // number or the whole load fails into the catch below.
-                        num += Convert.ToInt64(table.Rows[i]["price"]);
+                        totalPrice += Convert.ToInt64(table.Rows[i]["price"]);
                     }
                 }
-                this.totalLBL.Tag = num;
-                this.totalLBL.Text = Class1.money(num.ToString());
+                this.totalLBL.Tag = totalPrice;
+                this.totalLBL.Text = Class1.money(totalPrice.ToString());
                 this.progressBar1.Visible = false;
             }
             catch (Exception exception)
