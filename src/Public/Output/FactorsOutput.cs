@@ -321,8 +321,7 @@ namespace Public.Output
             // type kharid gives "select pk from factorHeader where fpCode = N and (
             // factorHeader.customerpk = 5 or factorHeader.customerpk = 9) and (code >= 10 and code
             // <= 20) and ( factorType = 'kharid' )".
-            string query = "select pk from factorHeader where fpCode = " + Public.PublicVars.fpCode + fqAccounts + fqFactorNumber + fqFactorType + fqFactorCodes;
-            return query;
+            return "select pk from factorHeader where fpCode = " + Public.PublicVars.fpCode + fqAccounts + fqFactorNumber + fqFactorType + fqFactorCodes;
         }
         private void buttonX12_Click(object sender, EventArgs e)
         {

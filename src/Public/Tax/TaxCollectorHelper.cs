@@ -68,14 +68,14 @@ namespace Public.Tax
                         }
                         // A body that is not JSON, or that parses to null, throws here and is
                         // reported through the catch.
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
-                        if (jsnResualt["result"] != null)
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        if (jsnResult["result"] != null)
                         {
-                            var serverTime = jsnResualt["result"]["data"]["serverTime"].Value<string>();
-                            var publicKeys_algorithm = jsnResualt["result"]["data"]["publicKeys"][0]["algorithm"].Value<string>();
-                            var publicKeys_id = jsnResualt["result"]["data"]["publicKeys"][0]["id"].Value<string>();
-                            var publicKeys_key = jsnResualt["result"]["data"]["publicKeys"][0]["key"].Value<string>();
-                            var publicKeys_urpose = jsnResualt["result"]["data"]["publicKeys"][0]["purpose"].Value<string>();
+                            var serverTime = jsnResult["result"]["data"]["serverTime"].Value<string>();
+                            var publicKeys_algorithm = jsnResult["result"]["data"]["publicKeys"][0]["algorithm"].Value<string>();
+                            var publicKeys_id = jsnResult["result"]["data"]["publicKeys"][0]["id"].Value<string>();
+                            var publicKeys_key = jsnResult["result"]["data"]["publicKeys"][0]["key"].Value<string>();
+                            var publicKeys_urpose = jsnResult["result"]["data"]["publicKeys"][0]["purpose"].Value<string>();
 
                             return new TaxCollectorGetServerInformationResponseModel()
                             {
@@ -93,7 +93,7 @@ namespace Public.Tax
                             // This path reads errors[0].detail directly, unlike the others, which
                             // use erorrsParse. A reply with neither "result" nor "errors" throws
                             // and is reported through the catch.
-                            return new TaxCollectorGetServerInformationResponseModel() { erorr = jsnResualt["errors"][0]["detail"].Value<string>(), success = false };
+                            return new TaxCollectorGetServerInformationResponseModel() { erorr = jsnResult["errors"][0]["detail"].Value<string>(), success = false };
                         }
                     }
                 }
@@ -167,14 +167,14 @@ namespace Public.Tax
                             return new TaxCollectorGetFisicalResponseModel() { erorr = "ارتباط شبکه ای با سرور سامانه مودیان برقرار نگردید . کد وضیعت " + ((int)taskResponse.StatusCode).ToString() + taskResponse.StatusCode.ToString() + Environment.NewLine + responseBody, success = false };
 
                         }
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
-                        if (jsnResualt["result"] != null)
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        if (jsnResult["result"] != null)
                         {
-                            var nameTrade = jsnResualt["result"]["data"]["nameTrade"].Value<string>();
-                            var fiscalStatus = jsnResualt["result"]["data"]["fiscalStatus"].Value<string>();
+                            var nameTrade = jsnResult["result"]["data"]["nameTrade"].Value<string>();
+                            var fiscalStatus = jsnResult["result"]["data"]["fiscalStatus"].Value<string>();
                             // saleThreshold can be null when the server sends null.
-                            var saleThreshold = jsnResualt["result"]["data"]["saleThreshold"].Value<double?>();
-                            var economicCode = jsnResualt["result"]["data"]["economicCode"].Value<string>();
+                            var saleThreshold = jsnResult["result"]["data"]["saleThreshold"].Value<double?>();
+                            var economicCode = jsnResult["result"]["data"]["economicCode"].Value<string>();
 
                             return new TaxCollectorGetFisicalResponseModel()
                             {
@@ -188,7 +188,7 @@ namespace Public.Tax
                         }
                         else
                         {
-                            return new TaxCollectorGetFisicalResponseModel() { erorr = erorrsParse(jsnResualt), success = false };
+                            return new TaxCollectorGetFisicalResponseModel() { erorr = erorrsParse(jsnResult), success = false };
                         }
                     }
                 }
@@ -264,15 +264,15 @@ namespace Public.Tax
                             return new TaxCollectorGetTokenResponseModel() { erorr = "ارتباط شبکه ای با سرور سامانه مودیان برقرار نگردید . کد وضیعت " + ((int)taskResponse.StatusCode).ToString() + taskResponse.StatusCode.ToString() + Environment.NewLine + responseBody, success = false };
 
                         }
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
                         string token = "";
                         long expiresIn = 0;
-                        if (jsnResualt["result"] != null)
+                        if (jsnResult["result"] != null)
                         {
-                            token = jsnResualt["result"]["data"]["token"].Value<string>();
+                            token = jsnResult["result"]["data"]["token"].Value<string>();
                             // expiresIn is taken as the server sends it. The unit is not converted
                             // here.
-                            expiresIn = jsnResualt["result"]["data"]["expiresIn"].Value<long>();
+                            expiresIn = jsnResult["result"]["data"]["expiresIn"].Value<long>();
                             return new TaxCollectorGetTokenResponseModel()
                             {
                                 erorr = "",
@@ -283,7 +283,7 @@ namespace Public.Tax
                         }
                         else
                         {
-                            return new TaxCollectorGetTokenResponseModel() { erorr = erorrsParse(jsnResualt), success = false, token = "" };
+                            return new TaxCollectorGetTokenResponseModel() { erorr = erorrsParse(jsnResult), success = false, token = "" };
                         }
                     }
                 }
@@ -350,13 +350,13 @@ namespace Public.Tax
                             return new TaxCollectorGetServiceStuffListResponseModel() { erorr = "ارتباط شبکه ای با سرور سامانه مودیان برقرار نگردید . کد وضیعت " + ((int)taskResponse.StatusCode).ToString() + taskResponse.StatusCode.ToString() + Environment.NewLine + responseBody, success = false };
 
                         }
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
-                        if (jsnResualt["result"] != null)
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        if (jsnResult["result"] != null)
                         {
                             List<ServiceStuffModel> resualt = new List<ServiceStuffModel>();
                             // Only itemId and tax are kept from each item. A missing "result" list
                             // throws and is reported as a failure.
-                            foreach (JObject item in jsnResualt["result"]["data"]["result"])
+                            foreach (JObject item in jsnResult["result"]["data"]["result"])
                             {
                                 resualt.Add(new ServiceStuffModel()
                                 {
@@ -373,7 +373,7 @@ namespace Public.Tax
                         }
                         else
                         {
-                            return new TaxCollectorGetServiceStuffListResponseModel() { erorr = erorrsParse(jsnResualt), success = false, };
+                            return new TaxCollectorGetServiceStuffListResponseModel() { erorr = erorrsParse(jsnResult), success = false, };
                         }
                     }
                 }
@@ -442,17 +442,17 @@ namespace Public.Tax
                             return new TaxCollectorGetEconomicCodeInformationResponseModel() { erorr = "ارتباط شبکه ای با سرور سامانه مودیان برقرار نگردید . کد وضیعت " + ((int)taskResponse.StatusCode).ToString() + taskResponse.StatusCode.ToString() + Environment.NewLine + responseBody, success = false };
 
                         }
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
-                        if (jsnResualt["result"] != null)
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        if (jsnResult["result"] != null)
                         {
-                            var taxpayerStatus = jsnResualt["result"]["data"]["taxpayerStatus"].Value<string>();
+                            var taxpayerStatus = jsnResult["result"]["data"]["taxpayerStatus"].Value<string>();
 
-                            var addressTaxpayer = jsnResualt["result"]["data"]["addressTaxpayer"].Value<string>();
+                            var addressTaxpayer = jsnResult["result"]["data"]["addressTaxpayer"].Value<string>();
 
-                            var nameTrade = jsnResualt["result"]["data"]["nameTrade"].Value<string>();
+                            var nameTrade = jsnResult["result"]["data"]["nameTrade"].Value<string>();
 
-                            var postalcodeTaxpayer = jsnResualt["result"]["data"]["postalcodeTaxpayer"].Value<string>();
-                            var taxpayerType = jsnResualt["result"]["data"]["taxpayerType"].Value<string>();
+                            var postalcodeTaxpayer = jsnResult["result"]["data"]["postalcodeTaxpayer"].Value<string>();
+                            var taxpayerType = jsnResult["result"]["data"]["taxpayerType"].Value<string>();
 
 
                             return new TaxCollectorGetEconomicCodeInformationResponseModel()
@@ -469,7 +469,7 @@ namespace Public.Tax
                         }
                         else
                         {
-                            return new TaxCollectorGetEconomicCodeInformationResponseModel() { erorr = erorrsParse(jsnResualt), success = false, };
+                            return new TaxCollectorGetEconomicCodeInformationResponseModel() { erorr = erorrsParse(jsnResult), success = false, };
                         }
                     }
                 }
@@ -548,19 +548,19 @@ namespace Public.Tax
                             return new TaxCollectorINQUIRYResponseModel() { erorr = "ارتباط شبکه ای با سرور سامانه مودیان برقرار نگردید . کد وضیعت " + ((int)taskResponse.StatusCode).ToString() + taskResponse.StatusCode.ToString() + Environment.NewLine + responseBody, success = false };
 
                         }
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
-                        if (jsnResualt["result"] != null)
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        if (jsnResult["result"] != null)
                         {
                             return new TaxCollectorINQUIRYResponseModel()
                             {
                                 erorr = "",
                                 success = true,
-                                result = parseInQuiryResualt(jsnResualt)
+                                result = parseInQuiryResualt(jsnResult)
                             };
                         }
                         else
                         {
-                            return new TaxCollectorINQUIRYResponseModel() { erorr = erorrsParse(jsnResualt), success = false };
+                            return new TaxCollectorINQUIRYResponseModel() { erorr = erorrsParse(jsnResult), success = false };
                         }
                     }
                 }
@@ -629,19 +629,19 @@ namespace Public.Tax
                             return new TaxCollectorINQUIRYResponseModel() { erorr = "ارتباط شبکه ای با سرور سامانه مودیان برقرار نگردید . کد وضیعت " + ((int)taskResponse.StatusCode).ToString() + taskResponse.StatusCode.ToString() + Environment.NewLine + responseBody, success = false };
 
                         }
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
-                        if (jsnResualt["result"] != null)
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        if (jsnResult["result"] != null)
                         {
                             return new TaxCollectorINQUIRYResponseModel()
                             {
                                 erorr = "",
                                 success = true,
-                                result = parseInQuiryResualt(jsnResualt)
+                                result = parseInQuiryResualt(jsnResult)
                             };
                         }
                         else
                         {
-                            return new TaxCollectorINQUIRYResponseModel() { erorr = erorrsParse(jsnResualt), success = false };
+                            return new TaxCollectorINQUIRYResponseModel() { erorr = erorrsParse(jsnResult), success = false };
                         }
                     }
                 }
@@ -709,19 +709,19 @@ namespace Public.Tax
                             return new TaxCollectorINQUIRYResponseModel() { erorr = "ارتباط شبکه ای با سرور سامانه مودیان برقرار نگردید . کد وضیعت " + ((int)taskResponse.StatusCode).ToString() + taskResponse.StatusCode.ToString() + Environment.NewLine + responseBody, success = false };
 
                         }
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
-                        if (jsnResualt["result"] != null)
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        if (jsnResult["result"] != null)
                         {
                             return new TaxCollectorINQUIRYResponseModel()
                             {
                                 erorr = "",
                                 success = true,
-                                result = parseInQuiryResualt(jsnResualt)
+                                result = parseInQuiryResualt(jsnResult)
                             };
                         }
                         else
                         {
-                            return new TaxCollectorINQUIRYResponseModel() { erorr = erorrsParse(jsnResualt), success = false };
+                            return new TaxCollectorINQUIRYResponseModel() { erorr = erorrsParse(jsnResult), success = false };
                         }
                     }
                 }
@@ -790,19 +790,19 @@ namespace Public.Tax
                             return new TaxCollectorINQUIRYResponseModel() { erorr = "ارتباط شبکه ای با سرور سامانه مودیان برقرار نگردید . کد وضیعت " + ((int)taskResponse.StatusCode).ToString() + taskResponse.StatusCode.ToString() + Environment.NewLine + responseBody, success = false };
 
                         }
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
-                        if (jsnResualt["result"] != null)
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        if (jsnResult["result"] != null)
                         {
                             return new TaxCollectorINQUIRYResponseModel()
                             {
                                 erorr = "",
                                 success = true,
-                                result = parseInQuiryResualt(jsnResualt)
+                                result = parseInQuiryResualt(jsnResult)
                             };
                         }
                         else
                         {
-                            return new TaxCollectorINQUIRYResponseModel() { erorr = erorrsParse(jsnResualt), success = false };
+                            return new TaxCollectorINQUIRYResponseModel() { erorr = erorrsParse(jsnResult), success = false };
                         }
                     }
                 }
@@ -819,10 +819,10 @@ namespace Public.Tax
         /// confirmationReferenceId, taxResult, error and warning lists. Missing optional parts
         /// leave empty strings or empty lists.
         /// </summary>
-        List<TaxCollectorINQUIRYModel> parseInQuiryResualt(JToken jsnResualt)
+        List<TaxCollectorINQUIRYModel> parseInQuiryResualt(JToken jsnResult)
         {
             List<TaxCollectorINQUIRYModel> resualt = new List<TaxCollectorINQUIRYModel>();
-            foreach (JObject jsnResualtItem in jsnResualt["result"]["data"])
+            foreach (JObject jsnResualtItem in jsnResult["result"]["data"])
             {
 
                 JToken data = null;
@@ -1107,13 +1107,13 @@ namespace Public.Tax
                             return new TaxCollectorENQUEUEResponseModel() { erorr = "ارتباط شبکه ای با سرور سامانه مودیان برقرار نگردید . کد وضیعت " + ((int)taskResponse.StatusCode).ToString() + taskResponse.StatusCode.ToString() + Environment.NewLine + responseBody, success = false };
 
                         }
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
-                        if (jsnResualt["result"] != null)
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        if (jsnResult["result"] != null)
                         {
                    
                             // Only the first entry of the result array is read, because this
                             // method always sends a single packet.
-                            var resualt = jsnResualt["result"][0];
+                            var resualt = jsnResult["result"][0];
 
                             // A null errorCode means the packet was accepted and a referenceNumber
                             // is present. A missing errorCode field throws here and is returned as
@@ -1136,7 +1136,7 @@ namespace Public.Tax
                         }
                         else
                         {
-                            return new TaxCollectorENQUEUEResponseModel() { erorr = erorrsParse(jsnResualt), success = false };
+                            return new TaxCollectorENQUEUEResponseModel() { erorr = erorrsParse(jsnResult), success = false };
                         }
                     }
                 }
@@ -1259,15 +1259,15 @@ namespace Public.Tax
                             return new List<TaxCollectorENQUEUEResponseModel>() { new TaxCollectorENQUEUEResponseModel { erorr = "ارتباط شبکه ای با سرور سامانه مودیان برقرار نگردید . کد وضیعت " + ((int)taskResponse.StatusCode).ToString() + taskResponse.StatusCode.ToString() + Environment.NewLine + responseBody, success = false } };
 
                         }
-                        JObject jsnResualt = JsonConvert.DeserializeObject<JObject>(responseBody);
+                        JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
                         List<TaxCollectorENQUEUEResponseModel> methodResualt = new List<TaxCollectorENQUEUEResponseModel>();
 
 
-                        if (jsnResualt["result"] != null)
+                        if (jsnResult["result"] != null)
                         {
                             // There is one result per packet. A uid is copied when present, so
                             // callers match outcomes by uid rather than by position.
-                            foreach (var resualt in jsnResualt["result"])
+                            foreach (var resualt in jsnResult["result"])
                             {
                        
                                 string uid = "";
@@ -1298,7 +1298,7 @@ namespace Public.Tax
                         else
                         {
                             // A top-level error also yields a single entry with no uid.
-                            methodResualt.Add(new TaxCollectorENQUEUEResponseModel() { erorr = erorrsParse(jsnResualt), success = false });
+                            methodResualt.Add(new TaxCollectorENQUEUEResponseModel() { erorr = erorrsParse(jsnResult), success = false });
 
                         }
 
@@ -1575,16 +1575,14 @@ namespace Public.Tax
    
         private Dictionary<string, TValue> ToDictionary<TValue>(object obj)
         {
-            var resualt = JsonConvert.SerializeObject(obj);
+            var json = JsonConvert.SerializeObject(obj);
 
 
-            var dict = JsonConvert.DeserializeObject<Dictionary<string, TValue>>(resualt);
-            return dict;
+            return JsonConvert.DeserializeObject<Dictionary<string, TValue>>(json);
         }
         private List<Dictionary<string, object>> ToList<TValue>(string json)
         {
-            var dict = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(json);
-            return dict;
+            return JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(json);
         }
 
         /// <summary>
@@ -1593,12 +1591,12 @@ namespace Public.Tax
         /// undefined-error message. A missing "error.code" throws and is reported by the caller's
         /// catch.
         /// </summary>
-        private string erorrsParse(JObject jsnResualt)
+        private string erorrsParse(JObject jsnResult)
         {
             string erorr;
-            if (jsnResualt["error"] != null)
+            if (jsnResult["error"] != null)
             {
-                string code = jsnResualt["error"]["code"].Value<string>();
+                string code = jsnResult["error"]["code"].Value<string>();
                 // The lookup compares against the Erorr text, not the numeric Code.
                 var erorroItem = this.ErorrList.Where(w => w.Erorr == code).FirstOrDefault();
                 if (erorroItem == null)
@@ -1607,7 +1605,7 @@ namespace Public.Tax
                     erorr = erorroItem.Description;
             }
             else
-                try { erorr = jsnResualt["errors"][0]["detail"].Value<string>(); } catch { erorr = "خطایی تعریف نشده رخ داده است"; }
+                try { erorr = jsnResult["errors"][0]["detail"].Value<string>(); } catch { erorr = "خطایی تعریف نشده رخ داده است"; }
             return erorr;
         }
 

@@ -89,7 +89,7 @@ namespace Reports.khazaneh
 		{
 			try
 			{
-				long totalPrice = (long)0;
+				long totalPrice = 0;
 				this.grid1.Rows.Clear();
 				DataTable dataTable = new DataTable();
 				// Lists only cheques in state 6 for the current fpCode whose due date is on or
@@ -561,8 +561,7 @@ namespace Reports.khazaneh
 				this.Close();
 				return;
 			}
-			Form form = this;
-			form.Text = string.Concat(form.Text, "-", PublicVars.fpName, "-", PublicVars.userName);
+			this.Text = string.Concat(this.Text, "-", PublicVars.fpName, "-", PublicVars.userName);
 		}
 
 		private void ChequeListCustomerShow_Shown(object sender, EventArgs e)
