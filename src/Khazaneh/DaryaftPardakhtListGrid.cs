@@ -54,74 +54,74 @@ namespace Khazaneh
         /// </summary>
         private void GetInfo()
         {
-            DataTable dataTable = new DataTable();
-            dataTable.Columns.Add("pk", typeof(long));
-            dataTable.Columns.Add("groupName", typeof(string));
-            dataTable.Columns.Add("date", typeof(string));
-            dataTable.Columns.Add("description", typeof(string));
-            dataTable.Columns.Add("price", typeof(long));
+            DataTable entries = new DataTable();
+            entries.Columns.Add("pk", typeof(long));
+            entries.Columns.Add("groupName", typeof(string));
+            entries.Columns.Add("date", typeof(string));
+            entries.Columns.Add("description", typeof(string));
+            entries.Columns.Add("price", typeof(long));
             // Single quotes are doubled so each date stays inside its quoted literal in the
             // queries below. A null date becomes an empty string.
             string safeDate1 = (this.date1 ?? string.Empty).Replace("'", "''");
             string safeDate2 = (this.date2 ?? string.Empty).Replace("'", "''");
-            string text = string.Empty;
+            string bankFilter = string.Empty;
             // When this check is false, the bank list is narrowed to the accounts granted to the
             // current user. When it is true, every bank row for the fiscal period is read.
             if (!Class1.UserHasBankAccess_NobodyHasAccessDefault())
             {
-                ArrayList arrayList = new ArrayList();
-                arrayList = Class1.UserHasBankAccess_BankList(Convert.ToInt64(PublicVars.userPK));
-                if (arrayList.Count == 0)
+                ArrayList allowedBanks = new ArrayList();
+                allowedBanks = Class1.UserHasBankAccess_BankList(Convert.ToInt64(PublicVars.userPK));
+                if (allowedBanks.Count == 0)
                 {
                     // With no granted account, no bank row is read.
-                    text = " and 1 = 0";
+                    bankFilter = " and 1 = 0";
                 }
-                else if (arrayList.Count == 1)
+                else if (allowedBanks.Count == 1)
                 {
                     // A single account becomes a plain condition, for example " and pk = 5".
-                    text = " and pk = " + arrayList[0];
+                    bankFilter = " and pk = " + allowedBanks[0];
                 }
                 else
                 {
                     // Several accounts are joined with OR inside parentheses, so the OR cannot
                     // escape the fpCode condition. For example, accounts 3 and 7 give " and ( pk =
                     // 3 or pk = 7)".
-                    text = " and (";
-                    for (int i = 0; i < arrayList.Count; i++)
+                    bankFilter = " and (";
+                    for (int i = 0; i < allowedBanks.Count; i++)
                     {
-                        text = ((i != 0) ? (text + " or pk = " + arrayList[i]) : (text + " pk = " + arrayList[i]));
+                        bankFilter = ((i != 0) ? (bankFilter + " or pk = " + allowedBanks[i]) : (bankFilter + " pk = " + allowedBanks[i]));
                     }
 
-                    text += ")";
+                    bankFilter += ")";
                 }
             }
 
-            DataTable dataTable2 = new DataTable();
-            dataTable2 = DBManagement.MainAction.PublicSelect("select * from bank1 where fpCode = " + PublicVars.fpCode + " " + text);
-            if (dataTable2.Rows.Count >= 1)
+            DataTable accounts = new DataTable();
+            accounts = DBManagement.MainAction.PublicSelect("select * from bank1 where fpCode = " + PublicVars.fpCode + " " + bankFilter);
+            if (accounts.Rows.Count >= 1)
             {
-                for (int j = 0; j < dataTable2.Rows.Count; j++)
+                for (int j = 0; j < accounts.Rows.Count; j++)
                 {
                     if (this.source == "daryaft")
                     {
-                        DataTable dataTable3 = new DataTable();
+                        DataTable bankReceipts = new DataTable();
                         // A receipt is a document line on the debit side (bedehkar > 0). Its kol,
                         // moeen and tafsili1–4 must all equal those of this account, and its
                         // header must fall in the date range, with both ends included. The header
                         // pk is aliased so it does not clash with shbody's own pk in "*".
-                        dataTable3 = DBManagement.MainAction.PublicSelect("select shBody.description as bodyDescription, shheader.pk as headerPK,* from shbody inner join shheader on shheader.pk = shbody.headerPK where shheader.fpCode = " + PublicVars.fpCode + " and shheader.date>= '" + safeDate1 + "' and shheader.date <= '" + safeDate2 + "' and bedehkar > 0 and kol = " + dataTable2.Rows[j]["kol"]+" and moeen = "+dataTable2.Rows[j]["moeen"]+"" +
-                            " and tafsili1 = " + dataTable2.Rows[j]["tafsili1"] + " and tafsili2 = "+dataTable2.Rows[j]["tafsili2"]+" and tafsili3 = "+dataTable2.Rows[j]["tafsili3"]+" and tafsili4 = "+dataTable2.Rows[j]["tafsili4"]+" order by shheader.date");
-                        for (int k = 0; k < dataTable3.Rows.Count; k++)
+                        bankReceipts = DBManagement.MainAction.PublicSelect("select shBody.description as bodyDescription, shheader.pk as headerPK,* from shbody inner join shheader on shheader.pk = shbody.headerPK where shheader.fpCode = " + PublicVars.fpCode + " and shheader.date>= '" + safeDate1 + "' and shheader.date <= '" + safeDate2 + "' and bedehkar > 0 and kol = " + accounts.Rows[j]["kol"]+" and moeen = "+accounts.Rows[j]["moeen"]+"" +
+                            " and tafsili1 = " + accounts.Rows[j]["tafsili1"] + " and tafsili2 = "+accounts.Rows[j]["tafsili2"]+" and tafsili3 = "+accounts.Rows[j]["tafsili3"]+" and tafsili4 = "+accounts.Rows[j]["tafsili4"]+" order by shheader.date");
+                        for (int k = 0; k < bankReceipts.Rows.Count; k++)
                         {
-                            DataRow dataRow = dataTable.NewRow();
-                            dataRow["pk"] = dataTable3.Rows[k]["headerPK"];
-                            dataRow["groupName"] = dataTable2.Rows[j]["name"].ToString();
-                            dataRow["date"] = dataTable3.Rows[k]["date"].ToString();
-                            dataRow["description"] = dataTable3.Rows[k]["bodyDescription"].ToString();
+                            DataRow entry = entries.NewRow();
+                            entry["pk"] = bankReceipts.Rows[k]["headerPK"];
+                            entry["groupName"] = accounts.Rows[j]["name"].ToString();
+                            entry["date"] = bankReceipts.Rows[k]["date"].ToString();
+                            entry["description"] = bankReceipts.Rows[k]["bodyDescription"].ToString();
                             // The amount is passed as text and converted by the DataTable into the
                             // long "price" column.
-                            dataRow["price"] = dataTable3.Rows[k]["bedehkar"].ToString();
-                            dataTable.Rows.Add(dataRow);
+                            entry["price"] = bankReceipts.Rows[k]["bedehkar"].ToString();
+                            entries.Rows.Add(entry);
                         }
                     }
 
@@ -130,17 +130,17 @@ namespace Khazaneh
                         DataTable dt = new DataTable();
                         // A payment is the credit side (bestankar > 0), matched on the same six
                         // ledger codes as a receipt.
-                        dt = DBManagement.MainAction.PublicSelect("select shBody.description as bodyDescription, shheader.pk as headerPK,* from shbody inner join shheader on shheader.pk = shbody.headerPK where shheader.fpCode = " + PublicVars.fpCode + " and shheader.date>= '" + safeDate1 + "' and shheader.date <= '" + safeDate2 + "' and bestankar > 0 and kol = " + dataTable2.Rows[j]["kol"] + " and moeen = " + dataTable2.Rows[j]["moeen"] + "" +
-                            " and tafsili1 = " + dataTable2.Rows[j]["tafsili1"] + " and tafsili2 = " + dataTable2.Rows[j]["tafsili2"] + " and tafsili3 = " + dataTable2.Rows[j]["tafsili3"] + " and tafsili4 = " + dataTable2.Rows[j]["tafsili4"] + " order by shheader.date");
+                        dt = DBManagement.MainAction.PublicSelect("select shBody.description as bodyDescription, shheader.pk as headerPK,* from shbody inner join shheader on shheader.pk = shbody.headerPK where shheader.fpCode = " + PublicVars.fpCode + " and shheader.date>= '" + safeDate1 + "' and shheader.date <= '" + safeDate2 + "' and bestankar > 0 and kol = " + accounts.Rows[j]["kol"] + " and moeen = " + accounts.Rows[j]["moeen"] + "" +
+                            " and tafsili1 = " + accounts.Rows[j]["tafsili1"] + " and tafsili2 = " + accounts.Rows[j]["tafsili2"] + " and tafsili3 = " + accounts.Rows[j]["tafsili3"] + " and tafsili4 = " + accounts.Rows[j]["tafsili4"] + " order by shheader.date");
                         for (int k = 0; k < dt.Rows.Count; k++)
                         {
-                            DataRow dataRow = dataTable.NewRow();
-                            dataRow["pk"] = dt.Rows[k]["headerPK"];
-                            dataRow["groupName"] = dataTable2.Rows[j]["name"].ToString();
-                            dataRow["date"] = dt.Rows[k]["date"].ToString();
-                            dataRow["description"] = dt.Rows[k]["bodyDescription"].ToString();
-                            dataRow["price"] = dt.Rows[k]["bestankar"].ToString();
-                            dataTable.Rows.Add(dataRow);
+                            DataRow entry = entries.NewRow();
+                            entry["pk"] = dt.Rows[k]["headerPK"];
+                            entry["groupName"] = accounts.Rows[j]["name"].ToString();
+                            entry["date"] = dt.Rows[k]["date"].ToString();
+                            entry["description"] = dt.Rows[k]["bodyDescription"].ToString();
+                            entry["price"] = dt.Rows[k]["bestankar"].ToString();
+                            entries.Rows.Add(entry);
                         }
                     }
                 }
@@ -148,27 +148,27 @@ namespace Khazaneh
 
             // Cash boxes are read for the fiscal period only and are never narrowed by the user's
             // bank access.
-            dataTable2 = DBManagement.MainAction.PublicSelect("select * from evbera where fpCode = " + PublicVars.fpCode);
-            if (dataTable2.Rows.Count >= 1)
+            accounts = DBManagement.MainAction.PublicSelect("select * from evbera where fpCode = " + PublicVars.fpCode);
+            if (accounts.Rows.Count >= 1)
             {
-                for (int l = 0; l < dataTable2.Rows.Count; l++)
+                for (int l = 0; l < accounts.Rows.Count; l++)
                 {
                     if (this.source == "daryaft")
                     {
-                        DataTable dataTable4 = new DataTable();
+                        DataTable cashReceipts = new DataTable();
                         // The same debit-side matching as for bank accounts, applied to a cash
                         // box's ledger codes.
-                        dataTable4 = DBManagement.MainAction.PublicSelect("select shBody.description as bodyDescription, shheader.pk as headerPK,* from shbody inner join shheader on shheader.pk = shbody.headerPK where shheader.fpCode = " + PublicVars.fpCode + " and shheader.date>= '" + safeDate1 + "' and shheader.date <= '" + safeDate2 + "' and bedehkar > 0 and kol = " + dataTable2.Rows[l]["kol"] + " and moeen = " + dataTable2.Rows[l]["moeen"] + "" +
-                                   " and tafsili1 = " + dataTable2.Rows[l]["tafsili1"] + " and tafsili2 = " + dataTable2.Rows[l]["tafsili2"] + " and tafsili3 = " + dataTable2.Rows[l]["tafsili3"] + " and tafsili4 = " + dataTable2.Rows[l]["tafsili4"] + " order by shheader.date");
-                        for (int k = 0; k < dataTable4.Rows.Count; k++)
+                        cashReceipts = DBManagement.MainAction.PublicSelect("select shBody.description as bodyDescription, shheader.pk as headerPK,* from shbody inner join shheader on shheader.pk = shbody.headerPK where shheader.fpCode = " + PublicVars.fpCode + " and shheader.date>= '" + safeDate1 + "' and shheader.date <= '" + safeDate2 + "' and bedehkar > 0 and kol = " + accounts.Rows[l]["kol"] + " and moeen = " + accounts.Rows[l]["moeen"] + "" +
+                                   " and tafsili1 = " + accounts.Rows[l]["tafsili1"] + " and tafsili2 = " + accounts.Rows[l]["tafsili2"] + " and tafsili3 = " + accounts.Rows[l]["tafsili3"] + " and tafsili4 = " + accounts.Rows[l]["tafsili4"] + " order by shheader.date");
+                        for (int k = 0; k < cashReceipts.Rows.Count; k++)
                         {
-                            DataRow dataRow = dataTable.NewRow();
-                            dataRow["pk"] = dataTable4.Rows[k]["headerPK"];
-                            dataRow["groupName"] = dataTable2.Rows[l]["name"].ToString();
-                            dataRow["date"] = dataTable4.Rows[k]["date"].ToString();
-                            dataRow["description"] = dataTable4.Rows[k]["bodyDescription"].ToString();
-                            dataRow["price"] = dataTable4.Rows[k]["bedehkar"].ToString();
-                            dataTable.Rows.Add(dataRow);
+                            DataRow entry = entries.NewRow();
+                            entry["pk"] = cashReceipts.Rows[k]["headerPK"];
+                            entry["groupName"] = accounts.Rows[l]["name"].ToString();
+                            entry["date"] = cashReceipts.Rows[k]["date"].ToString();
+                            entry["description"] = cashReceipts.Rows[k]["bodyDescription"].ToString();
+                            entry["price"] = cashReceipts.Rows[k]["bedehkar"].ToString();
+                            entries.Rows.Add(entry);
                         }
                     }
 
@@ -177,17 +177,17 @@ namespace Khazaneh
                         DataTable dt = new DataTable();
                         // The same credit-side matching as for bank accounts, applied to a cash
                         // box's ledger codes.
-                        dt = DBManagement.MainAction.PublicSelect("select shBody.description as bodyDescription, shheader.pk as headerPK,* from shbody inner join shheader on shheader.pk = shbody.headerPK where shheader.fpCode = " + PublicVars.fpCode + " and shheader.date>= '" + safeDate1 + "' and shheader.date <= '" + safeDate2 + "' and bestankar > 0 and kol = " + dataTable2.Rows[l]["kol"] + " and moeen = " + dataTable2.Rows[l]["moeen"] + "" +
-                                                                  " and tafsili1 = " + dataTable2.Rows[l]["tafsili1"] + " and tafsili2 = " + dataTable2.Rows[l]["tafsili2"] + " and tafsili3 = " + dataTable2.Rows[l]["tafsili3"] + " and tafsili4 = " + dataTable2.Rows[l]["tafsili4"] + " order by shheader.date");
+                        dt = DBManagement.MainAction.PublicSelect("select shBody.description as bodyDescription, shheader.pk as headerPK,* from shbody inner join shheader on shheader.pk = shbody.headerPK where shheader.fpCode = " + PublicVars.fpCode + " and shheader.date>= '" + safeDate1 + "' and shheader.date <= '" + safeDate2 + "' and bestankar > 0 and kol = " + accounts.Rows[l]["kol"] + " and moeen = " + accounts.Rows[l]["moeen"] + "" +
+                                                                  " and tafsili1 = " + accounts.Rows[l]["tafsili1"] + " and tafsili2 = " + accounts.Rows[l]["tafsili2"] + " and tafsili3 = " + accounts.Rows[l]["tafsili3"] + " and tafsili4 = " + accounts.Rows[l]["tafsili4"] + " order by shheader.date");
                         for (int k = 0; k < dt.Rows.Count; k++)
                         {
-                            DataRow dataRow = dataTable.NewRow();
-                            dataRow["pk"] = dt.Rows[k]["headerPK"];
-                            dataRow["groupName"] = dataTable2.Rows[l]["name"].ToString();
-                            dataRow["date"] = dt.Rows[k]["date"].ToString();
-                            dataRow["description"] = dt.Rows[k]["bodyDescription"].ToString();
-                            dataRow["price"] = dt.Rows[k]["bestankar"].ToString();
-                            dataTable.Rows.Add(dataRow);
+                            DataRow entry = entries.NewRow();
+                            entry["pk"] = dt.Rows[k]["headerPK"];
+                            entry["groupName"] = accounts.Rows[l]["name"].ToString();
+                            entry["date"] = dt.Rows[k]["date"].ToString();
+                            entry["description"] = dt.Rows[k]["bodyDescription"].ToString();
+                            entry["price"] = dt.Rows[k]["bestankar"].ToString();
+                            entries.Rows.Add(entry);
                         }
                     }
                 }
@@ -196,26 +196,26 @@ namespace Khazaneh
             // Rows from all accounts are merged in order of date, then amount, then account name.
             // Dates are ordered as strings, so this is chronological only when the stored dates
             // have a fixed width.
-            dataTable.DefaultView.Sort = "date,price,groupName";
-            dataTable = dataTable.DefaultView.ToTable();
+            entries.DefaultView.Sort = "date,price,groupName";
+            entries = entries.DefaultView.ToTable();
             // When nothing matches, the grid stays empty and label2 keeps its designer text "0".
-            if (dataTable.Rows.Count > 0)
+            if (entries.Rows.Count > 0)
             {
                 long totalPrice = 0L;
-                for (int m = 0; m < dataTable.Rows.Count; m++)
+                for (int m = 0; m < entries.Rows.Count; m++)
                 {
                     // Rows are addressed by position m, which matches the new row only because the
                     // grid started empty.
                     grid1.Rows.AddNew();
-                    grid1.Rows[m].Cells["pk"].Value = dataTable.Rows[m]["pk"];
-                    grid1.Rows[m].Cells["groupName"].Value = dataTable.Rows[m]["groupName"];
-                    grid1.Rows[m].Cells["date"].Value = dataTable.Rows[m]["date"];
-                    grid1.Rows[m].Cells["description"].Value = dataTable.Rows[m]["description"];
+                    grid1.Rows[m].Cells["pk"].Value = entries.Rows[m]["pk"];
+                    grid1.Rows[m].Cells["groupName"].Value = entries.Rows[m]["groupName"];
+                    grid1.Rows[m].Cells["date"].Value = entries.Rows[m]["date"];
+                    grid1.Rows[m].Cells["description"].Value = entries.Rows[m]["description"];
                     // Tag keeps the raw number, while Value holds the formatted text. The totals
                     // and both reports read Tag, not Value.
-                    grid1.Rows[m].Cells["price"].Tag = dataTable.Rows[m]["price"];
-                    totalPrice += Convert.ToInt64(dataTable.Rows[m]["price"]);
-                    grid1.Rows[m].Cells["price"].Value = Class1.money(dataTable.Rows[m]["price"].ToString());
+                    grid1.Rows[m].Cells["price"].Tag = entries.Rows[m]["price"];
+                    totalPrice += Convert.ToInt64(entries.Rows[m]["price"]);
+                    grid1.Rows[m].Cells["price"].Value = Class1.money(entries.Rows[m]["price"].ToString());
                 }
 
                 // The raw total is kept in Tag, and the formatted total is shown in Text.
