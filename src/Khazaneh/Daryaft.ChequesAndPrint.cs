@@ -174,12 +174,12 @@ namespace Khazaneh
                         if (textBox5.Tag.ToString() != "0")
                         {
                             Class1 cs1 = new Class1();
-                            Hashtable hashtable = new Hashtable();
+                            Hashtable balances = new Hashtable();
                             // The same fixed from/to bounds are passed in every balance lookup and
                             // in the account statement, so the figures agree with each other.
-                            hashtable = cs1.BedBesQuickFromRoot(Convert.ToInt64(textBox5.Tag), PublicVars.fpCode, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
+                            balances = cs1.BedBesQuickFromRoot(Convert.ToInt64(textBox5.Tag), PublicVars.fpCode, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
                             string message = string.Empty;
-                            label18.Tag = hashtable[textBox5.Tag];
+                            label18.Tag = balances[textBox5.Tag];
                             // bedBesStatus keeps the balance from before this receipt.
                             // nTextBox6_TextChanged always subtracts from this stored value and
                             // never from the last result, so repeated edits do not accumulate.
@@ -320,7 +320,7 @@ namespace Khazaneh
         private void toolStripButton5_ButtonClick(object sender, EventArgs e)
         {
             Class1 cs1 = new Class1();
-            DataTable dt11 = new DataTable();
+            DataTable dtDaryaft = new DataTable();
             long sanadCode;
             // The number is parsed to a long first, so only a numeric value is placed into the
             // query text.
@@ -329,8 +329,8 @@ namespace Khazaneh
                 MessageBox.Show("شماره سند معتبر نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            dt11 = Public.DBManagement.MainAction.PublicSelect("select * from daryaft where code = " + sanadCode.ToString() + " and fpCode = " + PublicVars.fpCode);
-            if (dt11.Rows.Count < 1)
+            dtDaryaft = Public.DBManagement.MainAction.PublicSelect("select * from daryaft where code = " + sanadCode.ToString() + " and fpCode = " + PublicVars.fpCode);
+            if (dtDaryaft.Rows.Count < 1)
             {
                 MessageBox.Show("شماره سند معتبر نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -346,21 +346,21 @@ namespace Khazaneh
 
                 int chequeQuantity = 0;
                 DataTable dtCheque = new DataTable();
-                dtCheque = Public.DBManagement.MainAction.PublicSelect(@"select * from daryaftcheque inner join cheque on daryaftcheque.chequePK = cheque.pk where daryaftcheque.daryaftPK = " + dt11.Rows[0]["pk"].ToString() + " and daryaftcheque.fpCode = " + PublicVars.fpCode);
+                dtCheque = Public.DBManagement.MainAction.PublicSelect(@"select * from daryaftcheque inner join cheque on daryaftcheque.chequePK = cheque.pk where daryaftcheque.daryaftPK = " + dtDaryaft.Rows[0]["pk"].ToString() + " and daryaftcheque.fpCode = " + PublicVars.fpCode);
 
                 // When there are no cheques, one blank row with price 0 is added so the report
                 // still receives a data row, while chequeQuantity stays 0.
                 if (dtCheque.Rows.Count < 1)
                 {
 
-                    DataRow row2 = dtForPrint.NewRow();
-                    row2["serialNo"] = "";
-                    row2["hesabNo"] = "";
-                    row2["sarresidDate"] = "";
-                    row2["bank"] = "";
-                    row2["shobe"] = "";
-                    row2["price"] = 0;
-                    dtForPrint.Rows.Add(row2);
+                    DataRow blankRow = dtForPrint.NewRow();
+                    blankRow["serialNo"] = "";
+                    blankRow["hesabNo"] = "";
+                    blankRow["sarresidDate"] = "";
+                    blankRow["bank"] = "";
+                    blankRow["shobe"] = "";
+                    blankRow["price"] = 0;
+                    dtForPrint.Rows.Add(blankRow);
                     chequeQuantity = 0;
                 }
                 else
@@ -398,21 +398,21 @@ namespace Khazaneh
 
                     // The report variables are assigned after Compile, because the indexer writes
                     // into the compiled report.
-                    report["date"] = dt11.Rows[0]["date"];
-                    report["createDate"] = dt11.Rows[0]["createDate"];
-                    report["user"] = cs1.GetUserName(Convert.ToInt64(dt11.Rows[0]["userPKCreate"]), PublicVars.publicConString);
-                    report["sanadNo"] = dt11.Rows[0]["code"].ToString();
+                    report["date"] = dtDaryaft.Rows[0]["date"];
+                    report["createDate"] = dtDaryaft.Rows[0]["createDate"];
+                    report["user"] = cs1.GetUserName(Convert.ToInt64(dtDaryaft.Rows[0]["userPKCreate"]), PublicVars.publicConString);
+                    report["sanadNo"] = dtDaryaft.Rows[0]["code"].ToString();
 
                     DataTable dtCustomer = new DataTable();
-                    dtCustomer = Public.DBManagement.MainAction.PublicSelect("select * from contacts where pk = " + dt11.Rows[0]["customerPk"].ToString() + " and fpCode = " + PublicVars.fpCode);
+                    dtCustomer = Public.DBManagement.MainAction.PublicSelect("select * from contacts where pk = " + dtDaryaft.Rows[0]["customerPk"].ToString() + " and fpCode = " + PublicVars.fpCode);
                     report["customerName"] = dtCustomer.Rows[0]["HAFamily"].ToString() + " " + dtCustomer.Rows[0]["HAName"].ToString() + " " + dtCustomer.Rows[0]["HOName"].ToString();
-                    report["naqdPrice"] = Convert.ToDouble(dt11.Rows[0]["naqd"]);
-                    report["bankPrice"] = Convert.ToDouble(dt11.Rows[0]["bankPrice"]);
-                    report["takhfifPrice"] = Convert.ToDouble(dt11.Rows[0]["takhfifPrice"]);
-                    report["description"] = dt11.Rows[0]["naqdDescription"].ToString();
+                    report["naqdPrice"] = Convert.ToDouble(dtDaryaft.Rows[0]["naqd"]);
+                    report["bankPrice"] = Convert.ToDouble(dtDaryaft.Rows[0]["bankPrice"]);
+                    report["takhfifPrice"] = Convert.ToDouble(dtDaryaft.Rows[0]["takhfifPrice"]);
+                    report["description"] = dtDaryaft.Rows[0]["naqdDescription"].ToString();
 
                     DataTable dtBankMashruh = new DataTable();
-                    dtBankMashruh = Public.DBManagement.MainAction.PublicSelect("select * from bank1 where pk = " + dt11.Rows[0]["bankbank"].ToString() + " and fpCode = " + PublicVars.fpCode);
+                    dtBankMashruh = Public.DBManagement.MainAction.PublicSelect("select * from bank1 where pk = " + dtDaryaft.Rows[0]["bankbank"].ToString() + " and fpCode = " + PublicVars.fpCode);
                     // If the receipt has no matching bank1 row, an empty bank name is printed.
                     if (dtBankMashruh.Rows.Count < 1)
                     {
@@ -425,7 +425,7 @@ namespace Khazaneh
 
                     report["chequeQuantity"] = chequeQuantity.ToString();
                     // The total comes from the form's nTextBox6 text as displayed, not from the
-                    // loaded dt11 row.
+                    // loaded dtDaryaft row.
                     report["totalPrice"] = nTextBox6.Text.Trim();
 
                     viewerControl.Report.Show(this);
@@ -464,22 +464,22 @@ namespace Khazaneh
 
         private void buttonX6_Click(object sender, EventArgs e)
         {
-            string[] array;
+            string[] types;
             // The "daramad" source limits the picker to that one group. Every other source offers
             // customer, shoraka and hazineh.
             if (source=="daramad")
             {
-                array = new string[1];
-                array[0] = "daramad";
+                types = new string[1];
+                types[0] = "daramad";
             }
             else
             {
-                array = new string[3];
-                array[0] = "customer";
-                array[1] = "shoraka";
-                array[2] = "hazineh";
+                types = new string[3];
+                types[0] = "customer";
+                types[1] = "shoraka";
+                types[2] = "hazineh";
             }
-            CustomerSelect f = new CustomerSelect("Daryaft",array);
+            CustomerSelect f = new CustomerSelect("Daryaft",types);
             f.accessCustomers = "crud";
             // showControlBox is static, so this setting also applies to every later CustomerSelect
             // instance.
@@ -729,11 +729,11 @@ namespace Khazaneh
         {
 
             Class1 cs1= new Class1(); 
-            Hashtable hashtable = new Hashtable();
-                            hashtable = cs1.BedBesQuickFromRoot(Convert.ToInt64(textBox5.Tag), PublicVars.fpCode, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
+            Hashtable balances = new Hashtable();
+                            balances = cs1.BedBesQuickFromRoot(Convert.ToInt64(textBox5.Tag), PublicVars.fpCode, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
                             // This writes the signed balance, unlike F4 and SendBedBesToKartkhan,
                             // which use the absolute value.
-                            nTextBox1.Tag = hashtable[textBox5.Tag];
+                            nTextBox1.Tag = balances[textBox5.Tag];
                             nTextBox1.Text = nTextBox1.Tag.ToString();
 
         }
@@ -768,8 +768,8 @@ namespace Khazaneh
                 if (dtSettingKhazaneh.Rows.Count > 0)
                 {
                     Class1 cs1 = new Class1();
-                    Hashtable hashtable = new Hashtable();
-                    hashtable = cs1.BedBesQuickFromRoot(Convert.ToInt64(textBox5.Tag), PublicVars.fpCode, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
+                    Hashtable balances = new Hashtable();
+                    balances = cs1.BedBesQuickFromRoot(Convert.ToInt64(textBox5.Tag), PublicVars.fpCode, PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
 
                     // Nothing is written unless sendPriceToDaryaft is "1". Insert type "1" targets
                     // nTextBox1, type "2" targets nTextBox3, and any other value or a missing
@@ -779,12 +779,12 @@ namespace Khazaneh
                     {
                         if (dtSettingKhazaneh.Rows[0]["daryaftPriceInsertType"].ToString() == "1")
                         {
-                            nTextBox1.Tag = hashtable[textBox5.Tag];
+                            nTextBox1.Tag = balances[textBox5.Tag];
                             nTextBox1.Text = nTextBox1.Tag.ToString();
                         }
                         if (dtSettingKhazaneh.Rows[0]["daryaftPriceInsertType"].ToString() == "2")
                         {
-                            nTextBox3.Tag = hashtable[textBox5.Tag];
+                            nTextBox3.Tag = balances[textBox5.Tag];
                             nTextBox3.Text = nTextBox3.Tag.ToString();
                         }
                     }

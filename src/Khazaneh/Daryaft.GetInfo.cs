@@ -23,88 +23,88 @@ namespace Khazaneh
             // Clears the previous voucher before anything is read. The early return below then
             // leaves the form empty rather than stale.
             Form_Clear();
-            DataTable dataTable = new DataTable();
-            dataTable = MainAction.PublicSelect("select * from daryaft where code = " + CodeLiteral(nTextBox5.SimpleText) + " and fpCode = " + PublicVars.fpCode);
-            if (dataTable.Rows.Count < 1)
+            DataTable daryaftRow = new DataTable();
+            daryaftRow = MainAction.PublicSelect("select * from daryaft where code = " + CodeLiteral(nTextBox5.SimpleText) + " and fpCode = " + PublicVars.fpCode);
+            if (daryaftRow.Rows.Count < 1)
             {
-                dataTable.Dispose();
+                daryaftRow.Dispose();
                 bank.Dispose();
                 return;
             }
-            imageTbl = Public.Class1.GetImage(Convert.ToInt64(dataTable.Rows[0]["pk"]), "daryaft", PublicVars.fpCode);
+            imageTbl = Public.Class1.GetImage(Convert.ToInt64(daryaftRow.Rows[0]["pk"]), "daryaft", PublicVars.fpCode);
             deletedCheques.Clear();
-            nTextBox5.Tag = dataTable.Rows[0]["pk"].ToString();
-            nTextBox7.Tag = dataTable.Rows[0]["takhfifPrice"].ToString();
-            nTextBox7.Text = dataTable.Rows[0]["takhfifPrice"].ToString();
+            nTextBox5.Tag = daryaftRow.Rows[0]["pk"].ToString();
+            nTextBox7.Tag = daryaftRow.Rows[0]["takhfifPrice"].ToString();
+            nTextBox7.Text = daryaftRow.Rows[0]["takhfifPrice"].ToString();
             tShenavar1.UnSelectItems();
             // Both an empty value and "0" mean no accounting details were saved. UnSelectItems has
             // already cleared the previous selection.
-            if (dataTable.Rows[0]["shenavar"].ToString() != string.Empty && dataTable.Rows[0]["shenavar"].ToString() != "0")
+            if (daryaftRow.Rows[0]["shenavar"].ToString() != string.Empty && daryaftRow.Rows[0]["shenavar"].ToString() != "0")
             {
-                tShenavar1.SetData(Public.Class1.MakeStringToShenavar(dataTable.Rows[0]["shenavar"].ToString()));
+                tShenavar1.SetData(Public.Class1.MakeStringToShenavar(daryaftRow.Rows[0]["shenavar"].ToString()));
             }
-            daryaftPK = Convert.ToInt64(dataTable.Rows[0]["pk"]);
+            daryaftPK = Convert.ToInt64(daryaftRow.Rows[0]["pk"]);
             // Keeps the first 10 characters, the date part, so the stored value must be at least
             // that long.
-            calendar1.SetDate(dataTable.Rows[0]["date"].ToString().Substring(0, 10));
-            calendar1.Tag = dataTable.Rows[0]["time"].ToString();
-            nTextBox1.Text = dataTable.Rows[0]["naqd"].ToString();
-            textBox1.Text = dataTable.Rows[0]["naqdDescription"].ToString();
-            DataTable dataTable2 = new DataTable();
-            dataTable2 = MainAction.PublicSelect("select * from evbera where pk = " + dataTable.Rows[0]["evberaPK"]?.ToString() + " and fpCode = " + PublicVars.fpCode);
-            if (dataTable2.Rows.Count > 0)
+            calendar1.SetDate(daryaftRow.Rows[0]["date"].ToString().Substring(0, 10));
+            calendar1.Tag = daryaftRow.Rows[0]["time"].ToString();
+            nTextBox1.Text = daryaftRow.Rows[0]["naqd"].ToString();
+            textBox1.Text = daryaftRow.Rows[0]["naqdDescription"].ToString();
+            DataTable evberaRow = new DataTable();
+            evberaRow = MainAction.PublicSelect("select * from evbera where pk = " + daryaftRow.Rows[0]["evberaPK"]?.ToString() + " and fpCode = " + PublicVars.fpCode);
+            if (evberaRow.Rows.Count > 0)
             {
-                comboBox3.Text = dataTable2.Rows[0]["name"].ToString();
+                comboBox3.Text = evberaRow.Rows[0]["name"].ToString();
             }
-            nTextBox3.Text = dataTable.Rows[0]["bankPrice"].ToString();
-            DataTable dataTable3 = new DataTable();
-            dataTable3 = MainAction.PublicSelect("select * from bank1  where pk = " + dataTable.Rows[0]["bankbank"]?.ToString() + " and fpCode = " + PublicVars.fpCode);
-            if (dataTable3.Rows.Count > 0)
+            nTextBox3.Text = daryaftRow.Rows[0]["bankPrice"].ToString();
+            DataTable bankRow = new DataTable();
+            bankRow = MainAction.PublicSelect("select * from bank1  where pk = " + daryaftRow.Rows[0]["bankbank"]?.ToString() + " and fpCode = " + PublicVars.fpCode);
+            if (bankRow.Rows.Count > 0)
             {
-                comboBox2.Text = dataTable3.Rows[0]["name"].ToString();
+                comboBox2.Text = bankRow.Rows[0]["name"].ToString();
             }
-            DataTable dataTable4 = new DataTable();
+            DataTable relatedDoc = new DataTable();
             // Each query finds the accounting document of one shheader type that is linked to this
             // receipt through shbody.sourcepk. Only the first match is shown. Tag 0 with empty
             // text marks "none".
-            dataTable4 = MainAction.PublicSelect("select shheader.code,shheader.pk from shheader inner join shbody on shheader.pk= shbody.headerPK where shbody.sourcepk = " + dataTable.Rows[0]["pk"]?.ToString() + " and (shheader.type = 24) and shheader.fpcode = " + PublicVars.fpCode);
-            if (dataTable4.Rows.Count > 0)
+            relatedDoc = MainAction.PublicSelect("select shheader.code,shheader.pk from shheader inner join shbody on shheader.pk= shbody.headerPK where shbody.sourcepk = " + daryaftRow.Rows[0]["pk"]?.ToString() + " and (shheader.type = 24) and shheader.fpcode = " + PublicVars.fpCode);
+            if (relatedDoc.Rows.Count > 0)
             {
-                naqdiHesabdariCodeTxt.Tag = dataTable4.Rows[0]["pk"].ToString();
-                naqdiHesabdariCodeTxt.Text = dataTable4.Rows[0]["code"].ToString();
+                naqdiHesabdariCodeTxt.Tag = relatedDoc.Rows[0]["pk"].ToString();
+                naqdiHesabdariCodeTxt.Text = relatedDoc.Rows[0]["code"].ToString();
             }
             else
             {
                 naqdiHesabdariCodeTxt.Tag = 0;
                 naqdiHesabdariCodeTxt.Text = "";
             }
-            dataTable4 = MainAction.PublicSelect("select shheader.code,shheader.pk from shheader inner join shbody on shheader.pk= shbody.headerPK where shbody.sourcepk = " + dataTable.Rows[0]["pk"]?.ToString() + " and (shheader.type = 2) and shheader.fpcode = " + PublicVars.fpCode);
-            if (dataTable4.Rows.Count > 0)
+            relatedDoc = MainAction.PublicSelect("select shheader.code,shheader.pk from shheader inner join shbody on shheader.pk= shbody.headerPK where shbody.sourcepk = " + daryaftRow.Rows[0]["pk"]?.ToString() + " and (shheader.type = 2) and shheader.fpcode = " + PublicVars.fpCode);
+            if (relatedDoc.Rows.Count > 0)
             {
-                asnadHesabdariCodeTxt.Tag = dataTable4.Rows[0]["pk"].ToString();
-                asnadHesabdariCodeTxt.Text = dataTable4.Rows[0]["code"].ToString();
+                asnadHesabdariCodeTxt.Tag = relatedDoc.Rows[0]["pk"].ToString();
+                asnadHesabdariCodeTxt.Text = relatedDoc.Rows[0]["code"].ToString();
             }
             else
             {
                 asnadHesabdariCodeTxt.Tag = 0;
                 asnadHesabdariCodeTxt.Text = "";
             }
-            dataTable4 = MainAction.PublicSelect("select shheader.code,shheader.pk from shheader inner join shbody on shheader.pk= shbody.headerPK where shbody.sourcepk = " + dataTable.Rows[0]["pk"]?.ToString() + " and (shheader.type = 25) and shheader.fpcode = " + PublicVars.fpCode);
-            if (dataTable4.Rows.Count > 0)
+            relatedDoc = MainAction.PublicSelect("select shheader.code,shheader.pk from shheader inner join shbody on shheader.pk= shbody.headerPK where shbody.sourcepk = " + daryaftRow.Rows[0]["pk"]?.ToString() + " and (shheader.type = 25) and shheader.fpcode = " + PublicVars.fpCode);
+            if (relatedDoc.Rows.Count > 0)
             {
-                bankHesabdariCodeTxt.Tag = dataTable4.Rows[0]["pk"].ToString();
-                bankHesabdariCodeTxt.Text = dataTable4.Rows[0]["code"].ToString();
+                bankHesabdariCodeTxt.Tag = relatedDoc.Rows[0]["pk"].ToString();
+                bankHesabdariCodeTxt.Text = relatedDoc.Rows[0]["code"].ToString();
             }
             else
             {
                 bankHesabdariCodeTxt.Tag = 0;
                 bankHesabdariCodeTxt.Text = "";
             }
-            dataTable4 = MainAction.PublicSelect("select shheader.code,shheader.pk from shheader inner join shbody on shheader.pk= shbody.headerPK where shbody.sourcepk = " + dataTable.Rows[0]["pk"]?.ToString() + " and (shheader.type = 43) and shheader.fpcode = " + PublicVars.fpCode);
-            if (dataTable4.Rows.Count > 0)
+            relatedDoc = MainAction.PublicSelect("select shheader.code,shheader.pk from shheader inner join shbody on shheader.pk= shbody.headerPK where shbody.sourcepk = " + daryaftRow.Rows[0]["pk"]?.ToString() + " and (shheader.type = 43) and shheader.fpcode = " + PublicVars.fpCode);
+            if (relatedDoc.Rows.Count > 0)
             {
-                takhfifHesabdariCodeTxt.Tag = dataTable4.Rows[0]["pk"].ToString();
-                takhfifHesabdariCodeTxt.Text = dataTable4.Rows[0]["code"].ToString();
+                takhfifHesabdariCodeTxt.Tag = relatedDoc.Rows[0]["pk"].ToString();
+                takhfifHesabdariCodeTxt.Text = relatedDoc.Rows[0]["code"].ToString();
             }
             else
             {
@@ -114,13 +114,13 @@ namespace Khazaneh
             // Only these four sources count as a related invoice. foroosh, cylenia and evbera
             // select the first invoice kind and bkharid selects the second. Index -1 means no
             // related invoice.
-            dataTable4 = MainAction.PublicSelect("select relatedFactorSource,relatedFactorPK,factorHeader.factorType,factorHeader.pk,factorHeader.code from daryaft inner join factorHeader on factorHeader.pk= daryaft.relatedFactorPK where daryaft.pk = " + dataTable.Rows[0]["pk"]?.ToString() + " and (daryaft.relatedFactorSource = 'foroosh' or daryaft.relatedFactorSource = 'cylenia' or daryaft.relatedFactorSource = 'bkharid' or daryaft.relatedFactorSource = 'evbera') and daryaft.fpcode = " + PublicVars.fpCode);
-            if (dataTable4.Rows.Count > 0)
+            relatedDoc = MainAction.PublicSelect("select relatedFactorSource,relatedFactorPK,factorHeader.factorType,factorHeader.pk,factorHeader.code from daryaft inner join factorHeader on factorHeader.pk= daryaft.relatedFactorPK where daryaft.pk = " + daryaftRow.Rows[0]["pk"]?.ToString() + " and (daryaft.relatedFactorSource = 'foroosh' or daryaft.relatedFactorSource = 'cylenia' or daryaft.relatedFactorSource = 'bkharid' or daryaft.relatedFactorSource = 'evbera') and daryaft.fpcode = " + PublicVars.fpCode);
+            if (relatedDoc.Rows.Count > 0)
             {
-                factorCodeTxt.Tag = dataTable4.Rows[0]["pk"].ToString();
-                factorCodeTxt.Text = dataTable4.Rows[0]["code"].ToString();
-                buttonX16.Tag = dataTable4.Rows[0]["factorType"].ToString();
-                if (dataTable4.Rows[0]["relatedFactorSource"].ToString() == "foroosh" || dataTable4.Rows[0]["relatedFactorSource"].ToString() == "cylenia" || dataTable4.Rows[0]["relatedFactorSource"].ToString() == "evbera")
+                factorCodeTxt.Tag = relatedDoc.Rows[0]["pk"].ToString();
+                factorCodeTxt.Text = relatedDoc.Rows[0]["code"].ToString();
+                buttonX16.Tag = relatedDoc.Rows[0]["factorType"].ToString();
+                if (relatedDoc.Rows[0]["relatedFactorSource"].ToString() == "foroosh" || relatedDoc.Rows[0]["relatedFactorSource"].ToString() == "cylenia" || relatedDoc.Rows[0]["relatedFactorSource"].ToString() == "evbera")
                 {
                     comboBox4.SelectedIndex = 0;
                 }
@@ -136,63 +136,63 @@ namespace Khazaneh
                 comboBox4.SelectedIndex = -1;
             }
             GetHesabTbl();
-            DataTable dataTable5 = new DataTable();
-            dataTable5 = MainAction.PublicSelect("select * from daryaftcheque inner join cheque on cheque.pk = daryaftcheque.chequePK where daryaftPK = " + daryaftPK + " and daryaftcheque.fpCode = " + PublicVars.fpCode);
+            DataTable cheques = new DataTable();
+            cheques = MainAction.PublicSelect("select * from daryaftcheque inner join cheque on cheque.pk = daryaftcheque.chequePK where daryaftPK = " + daryaftPK + " and daryaftcheque.fpCode = " + PublicVars.fpCode);
             double chequeTotal = 0.0;
-            if (dataTable5.Rows.Count > 0)
+            if (cheques.Rows.Count > 0)
             {
                 grid1.Rows.Clear();
-                grid1.Rows.Add(dataTable5.Rows.Count);
-                for (int i = 0; i < dataTable5.Rows.Count; i++)
+                grid1.Rows.Add(cheques.Rows.Count);
+                for (int i = 0; i < cheques.Rows.Count; i++)
                 {
-                    grid1["checkNo", i].Value = dataTable5.Rows[i]["number"].ToString();
-                    grid1["hesabNo", i].Value = dataTable5.Rows[i]["hesab"].ToString();
-                    grid1["sarresidDate", i].Value = dataTable5.Rows[i]["sarresidDate"].ToString();
-                    DataTable dataTable6 = new DataTable();
-                    dataTable6 = MainAction.PublicSelect("select name from bank2 where pk = " + dataTable5.Rows[i]["bank"]?.ToString() + " and fpcode = " + PublicVars.fpCode);
-                    grid1["bank1", i].Value = dataTable6.Rows.Count > 0 ? dataTable6.Rows[0]["name"] : string.Empty;
-                    grid1["shobe", i].Value = dataTable5.Rows[i]["shobe"].ToString();
-                    grid1["poshtNo", i].Value = dataTable5.Rows[i]["poshtNo"].ToString();
-                    grid1["chequeDescription", i].Value = dataTable5.Rows[i]["description"].ToString();
+                    grid1["checkNo", i].Value = cheques.Rows[i]["number"].ToString();
+                    grid1["hesabNo", i].Value = cheques.Rows[i]["hesab"].ToString();
+                    grid1["sarresidDate", i].Value = cheques.Rows[i]["sarresidDate"].ToString();
+                    DataTable chequeBank = new DataTable();
+                    chequeBank = MainAction.PublicSelect("select name from bank2 where pk = " + cheques.Rows[i]["bank"]?.ToString() + " and fpcode = " + PublicVars.fpCode);
+                    grid1["bank1", i].Value = chequeBank.Rows.Count > 0 ? chequeBank.Rows[0]["name"] : string.Empty;
+                    grid1["shobe", i].Value = cheques.Rows[i]["shobe"].ToString();
+                    grid1["poshtNo", i].Value = cheques.Rows[i]["poshtNo"].ToString();
+                    grid1["chequeDescription", i].Value = cheques.Rows[i]["description"].ToString();
                     // Tag keeps the raw amount for arithmetic and Value keeps the formatted one
                     // for display.
-                    grid1["price", i].Tag = dataTable5.Rows[i]["price"].ToString();
-                    grid1["price", i].Value = Public.Class1.money(dataTable5.Rows[i]["price"].ToString());
-                    grid1["pk", i].Value = dataTable5.Rows[i]["chequepk"].ToString();
-                    grid1["state", i].Value = dataTable5.Rows[i]["state"].ToString();
+                    grid1["price", i].Tag = cheques.Rows[i]["price"].ToString();
+                    grid1["price", i].Value = Public.Class1.money(cheques.Rows[i]["price"].ToString());
+                    grid1["pk", i].Value = cheques.Rows[i]["chequepk"].ToString();
+                    grid1["state", i].Value = cheques.Rows[i]["state"].ToString();
                     // "0" marks a cheque as loaded from the database and not yet changed.
                     grid1["edited", i].Value = "0";
-                    chequeTotal += Convert.ToDouble(dataTable5.Rows[i]["price"]);
-                    dataTable6.Dispose();
+                    chequeTotal += Convert.ToDouble(cheques.Rows[i]["price"]);
+                    chequeBank.Dispose();
                 }
                 // Tag holds the numeric total of the cheques and Text holds its formatted form.
                 // Example: 1500 and 2500 give a Tag of 4000.
                 nTextBox2.Tag = chequeTotal;
                 nTextBox2.Text = Public.Class1.money(chequeTotal.ToString());
             }
-            DataTable dataTable7 = new DataTable();
-            dataTable7 = MainAction.PublicSelect("select * from daryaftBank inner join bank1 on bank1.pk = daryaftBank.bankPK where daryaftPK = " + daryaftPK + " and daryaftBank.fpCode = " + PublicVars.fpCode);
+            DataTable daryaftBanks = new DataTable();
+            daryaftBanks = MainAction.PublicSelect("select * from daryaftBank inner join bank1 on bank1.pk = daryaftBank.bankPK where daryaftPK = " + daryaftPK + " and daryaftBank.fpCode = " + PublicVars.fpCode);
             double bankTotal = 0.0;
-            if (dataTable7.Rows.Count > 0)
+            if (daryaftBanks.Rows.Count > 0)
             {
-                grid2.Rows.Add(dataTable7.Rows.Count);
-                for (int j = 0; j < dataTable7.Rows.Count; j++)
+                grid2.Rows.Add(daryaftBanks.Rows.Count);
+                for (int j = 0; j < daryaftBanks.Rows.Count; j++)
                 {
-                    grid2["bank2", j].Tag = dataTable7.Rows[j]["bankPK"];
-                    grid2["bank2", j].Value = dataTable7.Rows[j]["name"];
-                    grid2["price2", j].Tag = dataTable7.Rows[j]["price"];
-                    grid2["price2", j].Value = Public.Class1.money(dataTable7.Rows[j]["price"].ToString());
-                    bankTotal += Convert.ToDouble(dataTable7.Rows[j]["price"]);
+                    grid2["bank2", j].Tag = daryaftBanks.Rows[j]["bankPK"];
+                    grid2["bank2", j].Value = daryaftBanks.Rows[j]["name"];
+                    grid2["price2", j].Tag = daryaftBanks.Rows[j]["price"];
+                    grid2["price2", j].Value = Public.Class1.money(daryaftBanks.Rows[j]["price"].ToString());
+                    bankTotal += Convert.ToDouble(daryaftBanks.Rows[j]["price"]);
                 }
             }
             // Replaces the bankPrice value set earlier with the sum of the transfer rows. Example:
             // rows of 1000 and 2500 give "3500". With no rows it becomes "0".
             nTextBox3.Text = bankTotal.ToString();
-            textBox5.Tag = dataTable.Rows[0]["customerPK"];
+            textBox5.Tag = daryaftRow.Rows[0]["customerPK"];
             // A failed customer-name lookup is reported, but loading still continues.
             try
             {
-                textBox5.Text = class1.GetCustomerName(Convert.ToInt64(dataTable.Rows[0]["customerPK"]), PublicVars.publicConString);
+                textBox5.Text = class1.GetCustomerName(Convert.ToInt64(daryaftRow.Rows[0]["customerPK"]), PublicVars.publicConString);
             }
             catch (Exception ex)
             {
@@ -205,9 +205,9 @@ namespace Khazaneh
             toolStripButton3.Enabled = true;
             try
             {
-                DataTable dataTable8 = new DataTable();
-                dataTable8 = MainAction.PublicSelect("select * from PrevDateUsers where fpCode = " + PublicVars.fpCode);
-                if (dataTable8.Rows.Count == 0)
+                DataTable prevDateUsers = new DataTable();
+                prevDateUsers = MainAction.PublicSelect("select * from PrevDateUsers where fpCode = " + PublicVars.fpCode);
+                if (prevDateUsers.Rows.Count == 0)
                 {
                     buttonX1.Enabled = true;
                     toolStripButton3.Enabled = true;
@@ -217,16 +217,16 @@ namespace Khazaneh
                     buttonX1.Enabled = false;
                     toolStripButton3.Enabled = false;
                 }
-                dataTable8.Dispose();
+                prevDateUsers.Dispose();
             }
             catch
             {
             }
-            dataTable2.Dispose();
-            dataTable4.Dispose();
-            dataTable5.Dispose();
-            dataTable7.Dispose();
-            dataTable.Dispose();
+            evberaRow.Dispose();
+            relatedDoc.Dispose();
+            cheques.Dispose();
+            daryaftBanks.Dispose();
+            daryaftRow.Dispose();
             bank.Dispose();
         }
 
