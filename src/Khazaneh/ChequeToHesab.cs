@@ -124,10 +124,10 @@ namespace Khazaneh
         {
             grid2.Rows.Clear();
             label5.Tag = 0.0;
-            DataTable dataTable = new DataTable();
-            DataTable dataTable2 = new DataTable();
-            dataTable2 = MainAction.PublicSelect("SELECT distinct Cheque.pk FROM Cheque INNER JOIN chequeToHesab on chequeTohesab.chequePK = cheque.pk inner join Bank2 ON Cheque.bank = Bank2.pk WHERE     (Cheque.state = 2) AND (Cheque.fpCode = " + PublicVars.fpCode.ToString() + ")");
-            if (dataTable2.Rows.Count < 1)
+            DataTable chequeRows = new DataTable();
+            DataTable depositedCheques = new DataTable();
+            depositedCheques = MainAction.PublicSelect("SELECT distinct Cheque.pk FROM Cheque INNER JOIN chequeToHesab on chequeTohesab.chequePK = cheque.pk inner join Bank2 ON Cheque.bank = Bank2.pk WHERE     (Cheque.state = 2) AND (Cheque.fpCode = " + PublicVars.fpCode.ToString() + ")");
+            if (depositedCheques.Rows.Count < 1)
             {
                 grid2.Rows.Clear();
                 label5.Text = Class1.money(label5.Tag.ToString());
@@ -137,11 +137,11 @@ namespace Khazaneh
             {
                 // Rows are added up front, one per distinct cheque, and each is filled by index a
                 // below.
-                grid2.Rows.Add(dataTable2.Rows.Count);
-                for (int a = 0; a < dataTable2.Rows.Count; a++)
+                grid2.Rows.Add(depositedCheques.Rows.Count);
+                for (int a = 0; a < depositedCheques.Rows.Count; a++)
                 {
-                    dataTable = MainAction.PublicSelect("SELECT chequeToHesab.pk as cthPK, Cheque.pk AS chequePK, Cheque.pk, Cheque.number, Cheque.hesab, Cheque.sarresidDate, Cheque.bank, Cheque.shobe, Cheque.price, Cheque.state, Cheque.dahandeh, Cheque.girandeh, Cheque.source, Cheque.fpCode, Cheque.date, Cheque.sourcePK, Bank2.pk AS Expr1, Bank2.name, Bank2.fpCode AS Expr2, Bank2.name AS bankName FROM Cheque INNER JOIN chequeToHesab on chequeTohesab.chequePK = cheque.pk inner join Bank2 ON Cheque.bank = Bank2.pk WHERE  cheque.pk = " + dataTable2.Rows[a]["pk"]?.ToString() + " and (Cheque.state = 2) AND (Cheque.fpCode = " + PublicVars.fpCode.ToString() + ")");
-                    if (dataTable.Rows.Count < 1)
+                    chequeRows = MainAction.PublicSelect("SELECT chequeToHesab.pk as cthPK, Cheque.pk AS chequePK, Cheque.pk, Cheque.number, Cheque.hesab, Cheque.sarresidDate, Cheque.bank, Cheque.shobe, Cheque.price, Cheque.state, Cheque.dahandeh, Cheque.girandeh, Cheque.source, Cheque.fpCode, Cheque.date, Cheque.sourcePK, Bank2.pk AS Expr1, Bank2.name, Bank2.fpCode AS Expr2, Bank2.name AS bankName FROM Cheque INNER JOIN chequeToHesab on chequeTohesab.chequePK = cheque.pk inner join Bank2 ON Cheque.bank = Bank2.pk WHERE  cheque.pk = " + depositedCheques.Rows[a]["pk"]?.ToString() + " and (Cheque.state = 2) AND (Cheque.fpCode = " + PublicVars.fpCode.ToString() + ")");
+                    if (chequeRows.Rows.Count < 1)
                     {
                         grid2.Rows.Clear();
                     }
@@ -150,18 +150,18 @@ namespace Khazaneh
                         // If a cheque has more than one chequeToHesab row, each later row
                         // overwrites the same grid row a, but every row's price is still added to
                         // the total.
-                        for (int i = 0; i < dataTable.Rows.Count; i++)
+                        for (int i = 0; i < chequeRows.Rows.Count; i++)
                         {
-                            grid2["chequeNo1", a].Value = dataTable.Rows[i]["number"].ToString();
-                            grid2["sarresidDate1", a].Value = dataTable.Rows[i]["sarresidDate"].ToString();
-                            grid2["bank1", a].Value = dataTable.Rows[i]["bankName"].ToString();
+                            grid2["chequeNo1", a].Value = chequeRows.Rows[i]["number"].ToString();
+                            grid2["sarresidDate1", a].Value = chequeRows.Rows[i]["sarresidDate"].ToString();
+                            grid2["bank1", a].Value = chequeRows.Rows[i]["bankName"].ToString();
                             // Tag keeps the raw price for searching; Value holds the formatted
                             // text shown to the user.
-                            grid2["price1", a].Tag = dataTable.Rows[i]["price"].ToString();
-                            grid2["price1", a].Value = Class1.money(dataTable.Rows[i]["price"].ToString());
-                            label5.Tag = Convert.ToDouble(label5.Tag) + Convert.ToDouble(dataTable.Rows[i]["price"]);
-                            grid2["pk1", a].Value = dataTable.Rows[i]["chequePK"].ToString();
-                            grid2["cthPK", a].Value = dataTable.Rows[i]["cthPK"].ToString();
+                            grid2["price1", a].Tag = chequeRows.Rows[i]["price"].ToString();
+                            grid2["price1", a].Value = Class1.money(chequeRows.Rows[i]["price"].ToString());
+                            label5.Tag = Convert.ToDouble(label5.Tag) + Convert.ToDouble(chequeRows.Rows[i]["price"]);
+                            grid2["pk1", a].Value = chequeRows.Rows[i]["chequePK"].ToString();
+                            grid2["cthPK", a].Value = chequeRows.Rows[i]["cthPK"].ToString();
                         }
                     }
                 }
@@ -178,13 +178,13 @@ namespace Khazaneh
         /// </summary>
         private void viewCheque()
         {
-            ArrayList arrayList = new ArrayList();
-            ArrayList arrayList2 = new ArrayList();
-            arrayList.Add(grid2["pk1", grid2.CurrentCell.RowIndex].Value);
-            arrayList2.Add(grid2["chequeNo1", grid2.CurrentCell.RowIndex].Value);
+            ArrayList chequePKs = new ArrayList();
+            ArrayList chequeNumbers = new ArrayList();
+            chequePKs.Add(grid2["pk1", grid2.CurrentCell.RowIndex].Value);
+            chequeNumbers.Add(grid2["chequeNo1", grid2.CurrentCell.RowIndex].Value);
             Reports.khazaneh.ChequeHistory chequeHistory = new Reports.khazaneh.ChequeHistory();
-            Reports.khazaneh.ChequeHistory.chequesPK = arrayList;
-            Reports.khazaneh.ChequeHistory.chequesNumber = arrayList2;
+            Reports.khazaneh.ChequeHistory.chequesPK = chequePKs;
+            Reports.khazaneh.ChequeHistory.chequesNumber = chequeNumbers;
             chequeHistory.ShowDialog();
             chequeHistory.Dispose();
         }
@@ -197,9 +197,9 @@ namespace Khazaneh
         /// </summary>
         private void GetCheque(string number)
         {
-            DataTable dataTable = new DataTable();
-            dataTable = MainAction.PublicSelect("select * from cheque where number = '" + number?.Replace("'", "''") + "' and state = 1 and fpCode = " + PublicVars.fpCode.ToString() + (textBox1.Tag != null ? " and pk = " + Convert.ToInt64(textBox1.Tag).ToString() : string.Empty));
-            if (dataTable.Rows.Count < 1)
+            DataTable chequeRow = new DataTable();
+            chequeRow = MainAction.PublicSelect("select * from cheque where number = '" + number?.Replace("'", "''") + "' and state = 1 and fpCode = " + PublicVars.fpCode.ToString() + (textBox1.Tag != null ? " and pk = " + Convert.ToInt64(textBox1.Tag).ToString() : string.Empty));
+            if (chequeRow.Rows.Count < 1)
             {
                 MessageBox.Show("چکی با این شماره یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 textBox1.Text = string.Empty;
@@ -213,19 +213,19 @@ namespace Khazaneh
                     grid1.Rows.Add();
                     // grid1.Rows.Count - 1 is the row just added. AllowUserToAddRows is false, so
                     // there is no trailing new-row placeholder.
-                    grid1["checkNo", grid1.Rows.Count - 1].Value = dataTable.Rows[0]["number"].ToString();
-                    grid1["hesabNo", grid1.Rows.Count - 1].Value = dataTable.Rows[0]["hesab"].ToString();
-                    grid1["sarresid", grid1.Rows.Count - 1].Value = dataTable.Rows[0]["sarresidDate"].ToString();
-                    DataTable dataTable2 = new DataTable();
+                    grid1["checkNo", grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["number"].ToString();
+                    grid1["hesabNo", grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["hesab"].ToString();
+                    grid1["sarresid", grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["sarresidDate"].ToString();
+                    DataTable chequeBank = new DataTable();
                     // Assumes the cheque's bank key exists in bank2; Rows[0] throws when it
                     // doesn't.
-                    dataTable2 = MainAction.PublicSelect("select * from bank2 where pk = " + dataTable.Rows[0]["bank"].ToString());
-                    grid1["bank", grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["name"].ToString();
-                    grid1["shobe", grid1.Rows.Count - 1].Value = dataTable.Rows[0]["shobe"].ToString();
-                    grid1["description", grid1.Rows.Count - 1].Value = dataTable.Rows[0]["description"].ToString();
-                    grid1["price", grid1.Rows.Count - 1].Tag = dataTable.Rows[0]["price"].ToString();
-                    grid1["price", grid1.Rows.Count - 1].Value = Class1.money(dataTable.Rows[0]["price"].ToString());
-                    grid1["pk", grid1.Rows.Count - 1].Value = dataTable.Rows[0]["pk"].ToString();
+                    chequeBank = MainAction.PublicSelect("select * from bank2 where pk = " + chequeRow.Rows[0]["bank"].ToString());
+                    grid1["bank", grid1.Rows.Count - 1].Value = chequeBank.Rows[0]["name"].ToString();
+                    grid1["shobe", grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["shobe"].ToString();
+                    grid1["description", grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["description"].ToString();
+                    grid1["price", grid1.Rows.Count - 1].Tag = chequeRow.Rows[0]["price"].ToString();
+                    grid1["price", grid1.Rows.Count - 1].Value = Class1.money(chequeRow.Rows[0]["price"].ToString());
+                    grid1["pk", grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["pk"].ToString();
                     if (grid1.Rows.Count > 0)
                     {
                         // Moves the current cell to column 2 of the new row so it is scrolled into
@@ -354,55 +354,55 @@ namespace Khazaneh
         /// </summary>
         private void combo2_Refresh()
         {
-            string text = string.Empty;
+            string bankFilter = string.Empty;
             if (Class1.UserHasBankAccess_NobodyHasAccessDefault())
             {
             }
             else
             {
-                ArrayList arrayList = new ArrayList();
-                arrayList = Class1.UserHasBankAccess_BankList(Convert.ToInt64(PublicVars.userPK));
+                ArrayList allowedBanks = new ArrayList();
+                allowedBanks = Class1.UserHasBankAccess_BankList(Convert.ToInt64(PublicVars.userPK));
                 // An empty list gives a condition that matches no bank.
-                if (arrayList.Count == 0)
+                if (allowedBanks.Count == 0)
                 {
-                    text = " and 1 = 0";
+                    bankFilter = " and 1 = 0";
                 }
-                else if (arrayList.Count == 1)
+                else if (allowedBanks.Count == 1)
                 {
-                    text = " and pk = " + arrayList[0]?.ToString();
+                    bankFilter = " and pk = " + allowedBanks[0]?.ToString();
                 }
                 else
                 {
-                    text = " and (";
-                    for (int a = 0; a < arrayList.Count; a++)
+                    bankFilter = " and (";
+                    for (int a = 0; a < allowedBanks.Count; a++)
                     {
                         if (a == 0)
                         {
-                            text = text + " pk = " + arrayList[a]?.ToString();
+                            bankFilter = bankFilter + " pk = " + allowedBanks[a]?.ToString();
                         }
                         else
                         {
-                            text = text + " or pk = " + arrayList[a]?.ToString();
+                            bankFilter = bankFilter + " or pk = " + allowedBanks[a]?.ToString();
                         }
                     }
-                    text += ")";
+                    bankFilter += ")";
                 }
             }
             comboBox2.Items.Clear();
-            DataTable dataTable = new DataTable();
-            dataTable = MainAction.PublicSelect("select * from bank1 where fpCode = " + PublicVars.fpCode.ToString() + " " + text + " order by name");
-            if (dataTable.Rows.Count < 1)
+            DataTable banks = new DataTable();
+            banks = MainAction.PublicSelect("select * from bank1 where fpCode = " + PublicVars.fpCode.ToString() + " " + bankFilter + " order by name");
+            if (banks.Rows.Count < 1)
             {
                 MessageBox.Show("کاربر گرامی ، هیچ بانکی تعریف نشده است ، لطفا ابتدا آنها را تعریف کنید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
             }
             else
             {
-                combo2PK = new long[dataTable.Rows.Count];
-                for (int i = 0; i < dataTable.Rows.Count; i++)
+                combo2PK = new long[banks.Rows.Count];
+                for (int i = 0; i < banks.Rows.Count; i++)
                 {
-                    comboBox2.Items.Add(dataTable.Rows[i]["name"].ToString());
-                    combo2PK[i] = Convert.ToInt64(dataTable.Rows[i]["pk"]);
+                    comboBox2.Items.Add(banks.Rows[i]["name"].ToString());
+                    combo2PK[i] = Convert.ToInt64(banks.Rows[i]["pk"]);
                 }
             }
         }
@@ -589,16 +589,16 @@ namespace Khazaneh
 
         private void buttonX4_Click(object sender, EventArgs e)
         {
-            ArrayList arrayList = new ArrayList();
+            ArrayList chequeNumbers = new ArrayList();
             for (int a = 0; a < grid1.Rows.Count; a++)
             {
-                arrayList.Add(grid1["checkNo", a].Value);
+                chequeNumbers.Add(grid1["checkNo", a].Value);
             }
-            ArrayList arrayList2 = new ArrayList();
-            arrayList2.Add("1");
+            ArrayList chequeStates = new ArrayList();
+            chequeStates.Add("1");
             // Opens the picker with the cheques already in grid1 and state "1". The wide date
             // range accepts any due date.
-            ChequeSelect chequeSelect = new ChequeSelect(arrayList, arrayList2, "ChequeToHesab", "1300/01/01", "1450/01/01", 1);
+            ChequeSelect chequeSelect = new ChequeSelect(chequeNumbers, chequeStates, "ChequeToHesab", "1300/01/01", "1450/01/01", 1);
             chequeSelect.ShowDialog();
         }
 
@@ -743,18 +743,18 @@ namespace Khazaneh
                     "bank",
                     oldBankPK.ToString()
                 };
-                System.Collections.Generic.List<string[]> list = new System.Collections.Generic.List<string[]>();
-                list.Add(value);
-                tShenavar1.UnSetManual(list);
+                System.Collections.Generic.List<string[]> oldBankItems = new System.Collections.Generic.List<string[]>();
+                oldBankItems.Add(value);
+                tShenavar1.UnSetManual(oldBankItems);
                 oldBankPK = combo2PK[comboBox2.SelectedIndex];
                 string[] value2 = new string[2]
                 {
                     "bank",
                     combo2PK[comboBox2.SelectedIndex].ToString()
                 };
-                System.Collections.Generic.List<string[]> list2 = new System.Collections.Generic.List<string[]>();
-                list2.Add(value2);
-                tShenavar1.SetManual(list2);
+                System.Collections.Generic.List<string[]> newBankItems = new System.Collections.Generic.List<string[]>();
+                newBankItems.Add(value2);
+                tShenavar1.SetManual(newBankItems);
             }
             catch
             {
