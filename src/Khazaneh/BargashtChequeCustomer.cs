@@ -143,13 +143,13 @@ namespace Khazaneh
         /// </summary>
         private void viewCheque()
         {
-            ArrayList arrayList1 = new ArrayList();
-            ArrayList arrayList2 = new ArrayList();
-            arrayList1.Add(grid2["pk1", grid2.CurrentCell.RowIndex].Value);
-            arrayList2.Add(grid2["chequeNo1", grid2.CurrentCell.RowIndex].Value);
+            ArrayList chequePKs = new ArrayList();
+            ArrayList chequeNumbers = new ArrayList();
+            chequePKs.Add(grid2["pk1", grid2.CurrentCell.RowIndex].Value);
+            chequeNumbers.Add(grid2["chequeNo1", grid2.CurrentCell.RowIndex].Value);
             Reports.khazaneh.ChequeHistory chequeHistory = new Reports.khazaneh.ChequeHistory();
-            Reports.khazaneh.ChequeHistory.chequesPK = arrayList1;
-            Reports.khazaneh.ChequeHistory.chequesNumber = arrayList2;
+            Reports.khazaneh.ChequeHistory.chequesPK = chequePKs;
+            Reports.khazaneh.ChequeHistory.chequesNumber = chequeNumbers;
             chequeHistory.ShowDialog();
             chequeHistory.Dispose();
         }
@@ -209,8 +209,8 @@ namespace Khazaneh
         private void GetCheque(string ChequeNumber)
         {
             DataTable dataTable1 = new DataTable();
-            DataTable dataTable2 = Public.DBManagement.MainAction.PublicSelect("select * from cheque where number = '" + (ChequeNumber ?? string.Empty).Replace("'", "''") + "' and (state = 2 or state = 5) and fpCode = "+Public.PublicVars.fpCode.ToString() + (this.textBox1.Tag != null ? " and pk = " + Convert.ToInt64(this.textBox1.Tag).ToString() : string.Empty));
-            if (dataTable2.Rows.Count < 1)
+            DataTable chequeRow = Public.DBManagement.MainAction.PublicSelect("select * from cheque where number = '" + (ChequeNumber ?? string.Empty).Replace("'", "''") + "' and (state = 2 or state = 5) and fpCode = "+Public.PublicVars.fpCode.ToString() + (this.textBox1.Tag != null ? " and pk = " + Convert.ToInt64(this.textBox1.Tag).ToString() : string.Empty));
+            if (chequeRow.Rows.Count < 1)
             {
                 MessageBox.Show("چکی با این شماره یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.textBox1.Text = string.Empty;
@@ -225,21 +225,21 @@ namespace Khazaneh
                 if (this.exist)
                     return;
                 this.grid1.Rows.Add();
-                this.grid1["checkNo", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["number"].ToString();
-                this.grid1["hesabNo", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["hesab"].ToString();
-                this.grid1["sarresid", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["sarresidDate"].ToString();
+                this.grid1["checkNo", this.grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["number"].ToString();
+                this.grid1["hesabNo", this.grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["hesab"].ToString();
+                this.grid1["sarresid", this.grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["sarresidDate"].ToString();
                 // Assumes the bank row exists. An empty result throws on Rows[0].
-                DataTable dataTable3 = Public.DBManagement.MainAction.PublicSelect("select name from bank2 where pk = " + dataTable2.Rows[0]["bank"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-                this.grid1["bank", this.grid1.Rows.Count - 1].Value = dataTable3.Rows[0]["name"].ToString();
-                this.grid1["shobe", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["shobe"].ToString();
-                this.grid1["description", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["description"].ToString();
-                this.grid1["price", this.grid1.Rows.Count - 1].Tag = dataTable2.Rows[0]["price"].ToString();
-                this.grid1["price", this.grid1.Rows.Count - 1].Value = Public.Class1.money(dataTable2.Rows[0]["price"].ToString());
-                this.grid1["pk", this.grid1.Rows.Count - 1].Value = dataTable2.Rows[0]["pk"].ToString();
+                DataTable chequeBank = Public.DBManagement.MainAction.PublicSelect("select name from bank2 where pk = " + chequeRow.Rows[0]["bank"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                this.grid1["bank", this.grid1.Rows.Count - 1].Value = chequeBank.Rows[0]["name"].ToString();
+                this.grid1["shobe", this.grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["shobe"].ToString();
+                this.grid1["description", this.grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["description"].ToString();
+                this.grid1["price", this.grid1.Rows.Count - 1].Tag = chequeRow.Rows[0]["price"].ToString();
+                this.grid1["price", this.grid1.Rows.Count - 1].Value = Public.Class1.money(chequeRow.Rows[0]["price"].ToString());
+                this.grid1["pk", this.grid1.Rows.Count - 1].Value = chequeRow.Rows[0]["pk"].ToString();
                 // bankUS is filled only when the cheque has a ChequeToHesab row.
-                DataTable dataTable4 = Public.DBManagement.MainAction.PublicSelect("select bank from ChequeToHesab where chequePK = " + dataTable2.Rows[0]["pk"].ToString());
-                if (dataTable4.Rows.Count > 0)
-                    this.grid1["bankUS", this.grid1.Rows.Count - 1].Value = dataTable4.Rows[0]["bank"].ToString();
+                DataTable depositBank = Public.DBManagement.MainAction.PublicSelect("select bank from ChequeToHesab where chequePK = " + chequeRow.Rows[0]["pk"].ToString());
+                if (depositBank.Rows.Count > 0)
+                    this.grid1["bankUS", this.grid1.Rows.Count - 1].Value = depositBank.Rows[0]["bank"].ToString();
                 // When bankUS was never set, Value is null and ToString throws. The empty catch
                 // lets the cheque still be added without a bank in tShenavar1.
                 try
@@ -378,7 +378,7 @@ namespace Khazaneh
                                 // period. The loop below rebuilds them from all recorded returns,
                                 // not only the ones just added.
                                 this.Delete(34);
-                                DataTable data1 = new DataTable();
+                                DataTable lastBargasht = new DataTable();
                                 DataTable data2 = new DataTable();
                                 DataTable chequeTable = Public.DBManagement.MainAction.PublicSelect("select distinct chequePK from bargashtChequeCustomer where fpCode = " + Public.PublicVars.fpCode.ToString());
                                 for (int index2 = 0; index2 < chequeTable.Rows.Count; ++index2)
@@ -386,14 +386,14 @@ namespace Khazaneh
                                     // For each cheque, only the newest return record, the highest
                                     // pk, is used when issuing vouchers. Older returns of the same
                                     // cheque get none.
-                                    data1 = Public.DBManagement.MainAction.PublicSelect("select max(bargashtChequeCustomer.pk) as maxPK from bargashtChequeCustomer where chequePK = " + chequeTable.Rows[index2]["chequePK"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                                    lastBargasht = Public.DBManagement.MainAction.PublicSelect("select max(bargashtChequeCustomer.pk) as maxPK from bargashtChequeCustomer where chequePK = " + chequeTable.Rows[index2]["chequePK"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                                     Public.SodooreAsnad.BargashtChequeCustomerKharjShodeh(chequeTable.Rows[index2]["chequePk"].ToString(), tShenavar1.GetData(), Public.PublicVars.fpCode);
-                                    if (data1.Rows.Count >= 1)
+                                    if (lastBargasht.Rows.Count >= 1)
                                     {
-                                        for(int index3 = 0; index3 < data1.Rows.Count; ++index3)
+                                        for(int index3 = 0; index3 < lastBargasht.Rows.Count; ++index3)
                                         {
-                                            Public.SodooreAsnad.BargashtChequeCustomer(data1.Rows[index3]["maxPK"].ToString(), tShenavar1.GetData(), Public.PublicVars.fpCode);
-                                            Public.SodooreAsnad.BargashtChequeCustomerAvaleDore(data1.Rows[index3]["maxPK"].ToString(), tShenavar1.GetData(), Public.PublicVars.fpCode);
+                                            Public.SodooreAsnad.BargashtChequeCustomer(lastBargasht.Rows[index3]["maxPK"].ToString(), tShenavar1.GetData(), Public.PublicVars.fpCode);
+                                            Public.SodooreAsnad.BargashtChequeCustomerAvaleDore(lastBargasht.Rows[index3]["maxPK"].ToString(), tShenavar1.GetData(), Public.PublicVars.fpCode);
                                         }
                                     }
                                 }
@@ -434,12 +434,12 @@ namespace Khazaneh
         /// </summary>
         private void DeleteKharjShodeh(long chequePK)
         {
-            DataTable dataTable1 = Public.DBManagement.MainAction.PublicSelect("select distinct pardakht.customerPK from pardakhtChequeCustomer inner join pardakht on pardakhtChequeCustomer.pardakhtPK = pardakht.pk where pardakhtChequeCustomer.chequePK = " + chequePK.ToString() + " and pardakhtChequeCustomer.fpCode = "+Public.PublicVars.fpCode.ToString());
+            DataTable customers = Public.DBManagement.MainAction.PublicSelect("select distinct pardakht.customerPK from pardakhtChequeCustomer inner join pardakht on pardakhtChequeCustomer.pardakhtPK = pardakht.pk where pardakhtChequeCustomer.chequePK = " + chequePK.ToString() + " and pardakhtChequeCustomer.fpCode = "+Public.PublicVars.fpCode.ToString());
             int index = 0;
-            while (index < dataTable1.Rows.Count)
+            while (index < customers.Rows.Count)
             {
-                DataTable dataTable2 = Public.DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4 from contacts where pk = " + dataTable1.Rows[index]["customerPK"]?.ToString() + " and fpCode = "+Public.PublicVars.fpCode.ToString());
-                Public.DBManagement.MainAction.PublicIUD("delete from shbody where kol = " + dataTable2.Rows[0]["kol"]?.ToString() + " and moeen = " + dataTable2.Rows[0]["moeen"]?.ToString() + " and tafsili1 = " + dataTable2.Rows[0]["tafsili1"]?.ToString() + " and tafsili2 = " + dataTable2.Rows[0]["tafsili2"]?.ToString() + " and tafsili3 = " + dataTable2.Rows[0]["tafsili3"]?.ToString() + " and tafsili4 = " + dataTable2.Rows[0]["tafsili4"]?.ToString() + " and type = 34 and fpCode = "+Public.PublicVars.fpCode.ToString());
+                DataTable customerCodes = Public.DBManagement.MainAction.PublicSelect("select kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4 from contacts where pk = " + customers.Rows[index]["customerPK"]?.ToString() + " and fpCode = "+Public.PublicVars.fpCode.ToString());
+                Public.DBManagement.MainAction.PublicIUD("delete from shbody where kol = " + customerCodes.Rows[0]["kol"]?.ToString() + " and moeen = " + customerCodes.Rows[0]["moeen"]?.ToString() + " and tafsili1 = " + customerCodes.Rows[0]["tafsili1"]?.ToString() + " and tafsili2 = " + customerCodes.Rows[0]["tafsili2"]?.ToString() + " and tafsili3 = " + customerCodes.Rows[0]["tafsili3"]?.ToString() + " and tafsili4 = " + customerCodes.Rows[0]["tafsili4"]?.ToString() + " and type = 34 and fpCode = "+Public.PublicVars.fpCode.ToString());
                 ++index;
             }
         }
@@ -543,17 +543,17 @@ namespace Khazaneh
         /// </summary>
         private void buttonX4_Click(object sender, EventArgs e)
         {
-            ArrayList arrayList1 = new ArrayList();
+            ArrayList chequeNumbers = new ArrayList();
             int rowIndex = 0;
             while (rowIndex < this.grid1.Rows.Count)
             {
-                arrayList1.Add(this.grid1["checkNo", rowIndex].Value);
+                chequeNumbers.Add(this.grid1["checkNo", rowIndex].Value);
                 ++rowIndex;
             }
-            ArrayList arrayList2 = new ArrayList();
-            arrayList2.Add("2");
-            arrayList2.Add("5");
-            new Public.ChequeSelect(arrayList1, arrayList2, "BargashtChequeCustomer", "1300/01/01", "1450/01/01", 1).ShowDialog();
+            ArrayList chequeStates = new ArrayList();
+            chequeStates.Add("2");
+            chequeStates.Add("5");
+            new Public.ChequeSelect(chequeNumbers, chequeStates, "BargashtChequeCustomer", "1300/01/01", "1450/01/01", 1).ShowDialog();
         }
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
