@@ -107,28 +107,28 @@ namespace Khazaneh
       // If the voucher number does not parse, sanadCode stays 0. The query then normally finds no
       // row and the invalid-number message is shown.
       long.TryParse(this.nTextBox5.SimpleText, out sanadCode);
-      DataTable table2 = MainAction.PublicSelect("select * from pardakht where code = " + sanadCode.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-      if (table2.Rows.Count < 1)
+      DataTable pardakhtRow = MainAction.PublicSelect("select * from pardakht where code = " + sanadCode.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+      if (pardakhtRow.Rows.Count < 1)
       {
         MessageBox.Show("شماره سند معتبر نیست", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
       else
       {
-        DataTable dataTable = new DataTable();
-        dataTable.Columns.Add("type", typeof (string));
-        dataTable.Columns.Add("serialNo", typeof (string));
-        dataTable.Columns.Add("hesabNo", typeof (string));
-        dataTable.Columns.Add("sarresidDate", typeof (string));
-        dataTable.Columns.Add("bank", typeof (string));
-        dataTable.Columns.Add("shobe", typeof (string));
-        dataTable.Columns.Add("price", typeof (double));
+        DataTable reportCheques = new DataTable();
+        reportCheques.Columns.Add("type", typeof (string));
+        reportCheques.Columns.Add("serialNo", typeof (string));
+        reportCheques.Columns.Add("hesabNo", typeof (string));
+        reportCheques.Columns.Add("sarresidDate", typeof (string));
+        reportCheques.Columns.Add("bank", typeof (string));
+        reportCheques.Columns.Add("shobe", typeof (string));
+        reportCheques.Columns.Add("price", typeof (double));
         int chequeCount = 0;
-        DataTable table3 = MainAction.PublicSelect("select * from pardakhtchequeUS inner join cheque on pardakhtchequeUS.chequePK = cheque.pk where pardakhtchequeUS.pardakhtPK = " + table2.Rows[0]["pk"]?.ToString() + " and pardakhtchequeUS.fpCode = " + PublicVars.fpCode.ToString());
+        DataTable ourCheques = MainAction.PublicSelect("select * from pardakhtchequeUS inner join cheque on pardakhtchequeUS.chequePK = cheque.pk where pardakhtchequeUS.pardakhtPK = " + pardakhtRow.Rows[0]["pk"]?.ToString() + " and pardakhtchequeUS.fpCode = " + PublicVars.fpCode.ToString());
         // With no cheques of this kind, one blank row with price 0 is added so the report data
         // source is never empty.
-        if (table3.Rows.Count < 1)
+        if (ourCheques.Rows.Count < 1)
         {
-          DataRow row = dataTable.NewRow();
+          DataRow row = reportCheques.NewRow();
           row["type"] = (object) "";
           row["serialNo"] = (object) "";
           row["hesabNo"] = (object) "";
@@ -136,33 +136,33 @@ namespace Khazaneh
           row["bank"] = (object) "";
           row["shobe"] = (object) "";
           row["price"] = 0;
-          dataTable.Rows.Add(row);
+          reportCheques.Rows.Add(row);
           chequeCount = 0;
         }
         else
         {
-          for (int index = 0; index < table3.Rows.Count; ++index)
+          for (int index = 0; index < ourCheques.Rows.Count; ++index)
           {
-            DataRow row = dataTable.NewRow();
+            DataRow row = reportCheques.NewRow();
             row["type"] = (object) "چک خودمان";
-            row["serialNo"] = table3.Rows[index]["number"].ToString();
-            row["hesabNo"] = table3.Rows[index]["hesab"].ToString();
-            row["sarresidDate"] = table3.Rows[index]["sarresidDate"].ToString();
+            row["serialNo"] = ourCheques.Rows[index]["number"].ToString();
+            row["hesabNo"] = ourCheques.Rows[index]["hesab"].ToString();
+            row["sarresidDate"] = ourCheques.Rows[index]["sarresidDate"].ToString();
             // Each cheque's bank name is looked up in bank1 here, while customer cheques use
             // bank2. Rows[0] assumes the bank row exists.
-            DataTable table4 = MainAction.PublicSelect("select * from bank1 where pk = " + table3.Rows[index]["bank"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-            row["bank"] = table4.Rows[0]["name"].ToString();
-            row["shobe"] = table3.Rows[index]["shobe"].ToString();
-            row["price"] = Convert.ToDouble(table3.Rows[index]["price"]);
-            dataTable.Rows.Add(row);
+            DataTable bankRow = MainAction.PublicSelect("select * from bank1 where pk = " + ourCheques.Rows[index]["bank"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+            row["bank"] = bankRow.Rows[0]["name"].ToString();
+            row["shobe"] = ourCheques.Rows[index]["shobe"].ToString();
+            row["price"] = Convert.ToDouble(ourCheques.Rows[index]["price"]);
+            reportCheques.Rows.Add(row);
             ++chequeCount;
-            table4.Dispose();
+            bankRow.Dispose();
           }
         }
-        DataTable table5 = MainAction.PublicSelect("select * from pardakhtchequeCustomer inner join cheque on pardakhtchequeCustomer.chequePK = cheque.pk where pardakhtchequeCustomer.pardakhtPK = " + table2.Rows[0]["pk"]?.ToString() + " and pardakhtchequeCustomer.fpCode = " + PublicVars.fpCode.ToString());
-        if (table5.Rows.Count < 1)
+        DataTable customerCheques = MainAction.PublicSelect("select * from pardakhtchequeCustomer inner join cheque on pardakhtchequeCustomer.chequePK = cheque.pk where pardakhtchequeCustomer.pardakhtPK = " + pardakhtRow.Rows[0]["pk"]?.ToString() + " and pardakhtchequeCustomer.fpCode = " + PublicVars.fpCode.ToString());
+        if (customerCheques.Rows.Count < 1)
         {
-          DataRow row = dataTable.NewRow();
+          DataRow row = reportCheques.NewRow();
           row["type"] = (object) "";
           row["serialNo"] = (object) "";
           row["hesabNo"] = (object) "";
@@ -170,30 +170,30 @@ namespace Khazaneh
           row["bank"] = (object) "";
           row["shobe"] = (object) "";
           row["price"] = 0;
-          dataTable.Rows.Add(row);
+          reportCheques.Rows.Add(row);
         }
         else
         {
-          for (int index = 0; index < table5.Rows.Count; ++index)
+          for (int index = 0; index < customerCheques.Rows.Count; ++index)
           {
-            DataRow row = dataTable.NewRow();
+            DataRow row = reportCheques.NewRow();
             row["type"] = (object) "چک مشتری";
-            row["serialNo"] = table5.Rows[index]["number"].ToString();
-            row["hesabNo"] = table5.Rows[index]["hesab"].ToString();
-            row["sarresidDate"] = table5.Rows[index]["sarresidDate"].ToString();
-            DataTable table4 = MainAction.PublicSelect("select * from bank2 where pk = " + table5.Rows[index]["bank"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-            row["bank"] = table4.Rows[0]["name"].ToString();
-            row["shobe"] = table5.Rows[index]["shobe"].ToString();
-            row["price"] = Convert.ToDouble(table5.Rows[index]["price"]);
-            dataTable.Rows.Add(row);
+            row["serialNo"] = customerCheques.Rows[index]["number"].ToString();
+            row["hesabNo"] = customerCheques.Rows[index]["hesab"].ToString();
+            row["sarresidDate"] = customerCheques.Rows[index]["sarresidDate"].ToString();
+            DataTable bankRow = MainAction.PublicSelect("select * from bank2 where pk = " + customerCheques.Rows[index]["bank"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+            row["bank"] = bankRow.Rows[0]["name"].ToString();
+            row["shobe"] = customerCheques.Rows[index]["shobe"].ToString();
+            row["price"] = Convert.ToDouble(customerCheques.Rows[index]["price"]);
+            reportCheques.Rows.Add(row);
             ++chequeCount;
-            table4.Dispose();
+            bankRow.Dispose();
           }
         }
         try
         {
           Stimulsoft.Report.StiReport stiReport = new Stimulsoft.Report.StiReport();
-          stiReport.RegData(dataTable);
+          stiReport.RegData(reportCheques);
           Stimulsoft.Report.Viewer.StiViewerControl stiViewerControl = new Stimulsoft.Report.Viewer.StiViewerControl();
           stiViewerControl.Report = stiReport;
           stiReport.Load(Application.StartupPath + "\\print\\Khazaneh\\PardakhtA5Landscape.mrt");
@@ -202,43 +202,43 @@ namespace Khazaneh
           // The variables are assigned after Compile because the indexer writes into the compiled
           // report instance. Setting them before Compile would leave them unused.
           stiReport.Compile();
-          stiReport["date"] = table2.Rows[0]["date"];
-          stiReport["createDate"] = table2.Rows[0]["createdate"];
-          stiReport["user"] = class1.GetUserName(Convert.ToInt64(table2.Rows[0]["userPKCreate"]), PublicVars.publicConString);
-          stiReport["sanadNo"] = table2.Rows[0]["code"].ToString();
-          DataTable table6 = MainAction.PublicSelect("select * from contacts where pk = " + table2.Rows[0]["customerPk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-          stiReport["customerName"] = (object) (table6.Rows[0]["HAFamily"].ToString() + " " + table6.Rows[0]["HAName"].ToString() + " " + table6.Rows[0]["HOName"].ToString());
-          stiReport["naqdPrice"] = Convert.ToDouble(table2.Rows[0]["naqd"]);
-          stiReport["bankPrice"] = Convert.ToDouble(table2.Rows[0]["bankPrice"]);
-          stiReport["description"] = table2.Rows[0]["naqdDescription"].ToString();
+          stiReport["date"] = pardakhtRow.Rows[0]["date"];
+          stiReport["createDate"] = pardakhtRow.Rows[0]["createdate"];
+          stiReport["user"] = class1.GetUserName(Convert.ToInt64(pardakhtRow.Rows[0]["userPKCreate"]), PublicVars.publicConString);
+          stiReport["sanadNo"] = pardakhtRow.Rows[0]["code"].ToString();
+          DataTable customerRow = MainAction.PublicSelect("select * from contacts where pk = " + pardakhtRow.Rows[0]["customerPk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+          stiReport["customerName"] = (object) (customerRow.Rows[0]["HAFamily"].ToString() + " " + customerRow.Rows[0]["HAName"].ToString() + " " + customerRow.Rows[0]["HOName"].ToString());
+          stiReport["naqdPrice"] = Convert.ToDouble(pardakhtRow.Rows[0]["naqd"]);
+          stiReport["bankPrice"] = Convert.ToDouble(pardakhtRow.Rows[0]["bankPrice"]);
+          stiReport["description"] = pardakhtRow.Rows[0]["naqdDescription"].ToString();
           // This starts as an empty table so the Dispose below is valid when bankPrice is zero and
           // no bank lookup runs. In that case bankName keeps the report's own default.
-          DataTable table4 = new DataTable();
-          if (Convert.ToDouble(table2.Rows[0]["bankPrice"]) > 0.0)
+          DataTable bankRow = new DataTable();
+          if (Convert.ToDouble(pardakhtRow.Rows[0]["bankPrice"]) > 0.0)
           {
-            table4 = MainAction.PublicSelect("select * from bank1 where pk = " + table2.Rows[0]["bankbank"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-            if (table4.Rows.Count < 1)
+            bankRow = MainAction.PublicSelect("select * from bank1 where pk = " + pardakhtRow.Rows[0]["bankbank"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+            if (bankRow.Rows.Count < 1)
               stiReport["bankName"] = (object) "";
             else
-              stiReport["bankName"] = table4.Rows[0]["name"].ToString();
+              stiReport["bankName"] = bankRow.Rows[0]["name"].ToString();
           }
           stiReport["chequeQuantity"] = chequeCount.ToString();
-          stiReport["takhfifPrice"] = Convert.ToDouble(table2.Rows[0]["takhfifPrice"]);
+          stiReport["takhfifPrice"] = Convert.ToDouble(pardakhtRow.Rows[0]["takhfifPrice"]);
           // totalPrice comes from the text currently shown in nTextBox8, not from the saved
           // pardakht row.
           stiReport["totalPrice"] = this.nTextBox8.Text.Trim();
           stiViewerControl.Report.Show(this);
-          table4.Dispose();
-          table6.Dispose();
+          bankRow.Dispose();
+          customerRow.Dispose();
         }
         catch (Exception ex)
         {
           MessageBox.Show(ex.Message);
         }
-        table5.Dispose();
-        dataTable.Dispose();
+        customerCheques.Dispose();
+        reportCheques.Dispose();
       }
-      table2.Dispose();
+      pardakhtRow.Dispose();
     }
 
     private void تنظیمپسزمینهToolStripMenuItem_Click(object sender, EventArgs e)
@@ -409,16 +409,16 @@ namespace Khazaneh
     {
       try
       {
-        ArrayList arrayList = new ArrayList();
+        ArrayList chequePKs = new ArrayList();
         if (this.grid2.Rows.Count > 0)
         {
           for (int index = 0; index < this.grid2.Rows.Count; ++index)
-            arrayList.Add(this.grid2["pk2", index].Value);
+            chequePKs.Add(this.grid2["pk2", index].Value);
           using (RasCheque rasCheque = new RasCheque(this.calendar1.GetDate()))
           {
             // chequeListPK is static, so it is set after construction but before ShowDialog. Any
             // other open RasCheque sees the same list.
-            RasCheque.chequeListPK = arrayList;
+            RasCheque.chequeListPK = chequePKs;
             rasCheque.ShowDialog();
           }
         }
@@ -456,21 +456,21 @@ namespace Khazaneh
     {
       // For an empty pardakht table, min(code) still returns one row holding DBNull, which is why
       // both the row count and DBNull are checked.
-      DataTable table1 = MainAction.PublicSelect("select min(code) as minCode from pardakht where fpCode = " + PublicVars.fpCode.ToString());
-      if (table1.Rows.Count > 0 && !(table1.Rows[0]["minCode"] == DBNull.Value))
+      DataTable minCodeRow = MainAction.PublicSelect("select min(code) as minCode from pardakht where fpCode = " + PublicVars.fpCode.ToString());
+      if (minCodeRow.Rows.Count > 0 && !(minCodeRow.Rows[0]["minCode"] == DBNull.Value))
       {
-        DataTable table2 = MainAction.PublicSelect("select pk from pardakht where code = " + table1.Rows[0]["minCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-        this.nTextBox5.Tag = table2.Rows[0]["pk"].ToString();
-        this.nTextBox5.Text = table1.Rows[0]["minCode"].ToString();
+        DataTable voucherRow = MainAction.PublicSelect("select pk from pardakht where code = " + minCodeRow.Rows[0]["minCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+        this.nTextBox5.Tag = voucherRow.Rows[0]["pk"].ToString();
+        this.nTextBox5.Text = minCodeRow.Rows[0]["minCode"].ToString();
         // Pending deletions from the previously shown voucher are cleared and status is set to
         // "edit" before GetInfo loads the new voucher.
         this.deletedCheques1.Clear();
         this.deletedCheques2.Clear();
         this.status = "edit";
         this.GetInfo();
-        table2.Dispose();
+        voucherRow.Dispose();
       }
-      table1.Dispose();
+      minCodeRow.Dispose();
     }
 
     private void buttonX12_Click(object sender, EventArgs e)
@@ -481,19 +481,19 @@ namespace Khazaneh
         // An unparsable number leaves currentCode at 0. "Previous" then finds nothing unless codes
         // at or below zero exist.
         long.TryParse(this.nTextBox5.Text.Trim(), out currentCode);
-        DataTable table1 = MainAction.PublicSelect("select max(code) as maxCode from pardakht where code < " + currentCode.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-        if (table1.Rows.Count > 0 && !(table1.Rows[0]["maxCode"] == DBNull.Value))
+        DataTable maxCodeRow = MainAction.PublicSelect("select max(code) as maxCode from pardakht where code < " + currentCode.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+        if (maxCodeRow.Rows.Count > 0 && !(maxCodeRow.Rows[0]["maxCode"] == DBNull.Value))
         {
-          DataTable table2 = MainAction.PublicSelect("select pk from pardakht where code = " + table1.Rows[0]["maxCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-          this.nTextBox5.Tag = table2.Rows[0]["pk"].ToString();
-          this.nTextBox5.Text = table1.Rows[0]["maxCode"].ToString();
+          DataTable voucherRow = MainAction.PublicSelect("select pk from pardakht where code = " + maxCodeRow.Rows[0]["maxCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+          this.nTextBox5.Tag = voucherRow.Rows[0]["pk"].ToString();
+          this.nTextBox5.Text = maxCodeRow.Rows[0]["maxCode"].ToString();
           this.deletedCheques1.Clear();
           this.deletedCheques2.Clear();
           this.status = "edit";
           this.GetInfo();
-          table2.Dispose();
+          voucherRow.Dispose();
         }
-        table1.Dispose();
+        maxCodeRow.Dispose();
       }
     }
 
@@ -504,32 +504,32 @@ namespace Khazaneh
         long currentCode;
         // With currentCode at 0, "next" jumps to the lowest positive code in this fpCode.
         long.TryParse(this.nTextBox5.Text.Trim(), out currentCode);
-        DataTable table1 = MainAction.PublicSelect("select min(code) as minCode from pardakht where code > " + currentCode.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-        if (table1.Rows.Count > 0 && !(table1.Rows[0]["minCode"] == DBNull.Value))
+        DataTable minCodeRow = MainAction.PublicSelect("select min(code) as minCode from pardakht where code > " + currentCode.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+        if (minCodeRow.Rows.Count > 0 && !(minCodeRow.Rows[0]["minCode"] == DBNull.Value))
         {
-          DataTable table2 = MainAction.PublicSelect("select pk from pardakht where code = " + table1.Rows[0]["minCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-          this.nTextBox5.Tag = table2.Rows[0]["pk"].ToString();
-          this.nTextBox5.Text = table1.Rows[0]["minCode"].ToString();
+          DataTable voucherRow = MainAction.PublicSelect("select pk from pardakht where code = " + minCodeRow.Rows[0]["minCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+          this.nTextBox5.Tag = voucherRow.Rows[0]["pk"].ToString();
+          this.nTextBox5.Text = minCodeRow.Rows[0]["minCode"].ToString();
           this.deletedCheques1.Clear();
           this.deletedCheques2.Clear();
           this.status = "edit";
           this.GetInfo();
-          table2.Dispose();
+          voucherRow.Dispose();
         }
-        table1.Dispose();
+        minCodeRow.Dispose();
       }
     }
 
     private void buttonX11_Click(object sender, EventArgs e)
     {
-      DataTable table1 = MainAction.PublicSelect("select max(code) as maxCode from pardakht where fpCode = " + PublicVars.fpCode.ToString());
+      DataTable maxCodeRow = MainAction.PublicSelect("select max(code) as maxCode from pardakht where fpCode = " + PublicVars.fpCode.ToString());
       // Same rule as the other moves: max(code) gives DBNull when the fiscal period has no
       // vouchers.
-      if (table1.Rows.Count <= 0 || table1.Rows[0]["maxCode"] == DBNull.Value)
+      if (maxCodeRow.Rows.Count <= 0 || maxCodeRow.Rows[0]["maxCode"] == DBNull.Value)
         return;
-      DataTable table2 = MainAction.PublicSelect("select pk from pardakht where code = " + table1.Rows[0]["maxCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-      this.nTextBox5.Tag = table2.Rows[0]["pk"].ToString();
-      this.nTextBox5.Text = table1.Rows[0]["maxCode"].ToString();
+      DataTable voucherRow = MainAction.PublicSelect("select pk from pardakht where code = " + maxCodeRow.Rows[0]["maxCode"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+      this.nTextBox5.Tag = voucherRow.Rows[0]["pk"].ToString();
+      this.nTextBox5.Text = maxCodeRow.Rows[0]["maxCode"].ToString();
       this.deletedCheques1.Clear();
       this.deletedCheques2.Clear();
       this.status = "edit";
