@@ -274,7 +274,7 @@ public class RasCheque : Form
 
 	private void toolStripButton1_Click(object sender, EventArgs e)
 	{
-		System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
+		System.Collections.ArrayList chequeNumbers = new System.Collections.ArrayList();
 		System.Collections.ArrayList adddate = new System.Collections.ArrayList
 		{
 			"1",
@@ -288,7 +288,7 @@ public class RasCheque : Form
 			"9",
 			"10"
 		};
-		new ChequeSelect(arrayList, adddate, "rasgiri", "1300/01/01", "1450/01/01", 1).ShowDialog();
+		new ChequeSelect(chequeNumbers, adddate, "rasgiri", "1300/01/01", "1450/01/01", 1).ShowDialog();
 	}
 
 	/// <summary>
