@@ -193,20 +193,20 @@ public class ChequeHistory : Form
 			{
 				nTextBox1.Text = @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[0]["dahandeh"]), Public.PublicVars.publicConString);
 				nTextBox1.Tag = dataTable.Rows[0]["dahandeh"].ToString();
-				DataTable dataTable2 = new DataTable();
-				dataTable2 = Public.DBManagement.MainAction.PublicSelect("select * from bank2 where pk = " + dataTable.Rows[0]["bank"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-				nTextBox7.Text = dataTable2.Rows[0]["name"].ToString();
-				DataTable dataTable3 = new DataTable();
+				DataTable customerBank = new DataTable();
+				customerBank = Public.DBManagement.MainAction.PublicSelect("select * from bank2 where pk = " + dataTable.Rows[0]["bank"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+				nTextBox7.Text = customerBank.Rows[0]["name"].ToString();
+				DataTable firstDaryaftCheque = new DataTable();
 				// The receive date shown is the date of the earliest daryaftcheque row for this
 				// cheque. min(pk) comes back as DBNull when there are no rows, which is why it is
 				// tested before use.
-				dataTable3 = Public.DBManagement.MainAction.PublicSelect("select min(pk) as minPK from daryaftcheque  where chequePK = " + dataTable.Rows[0]["pk"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-				if (dataTable3.Rows.Count >= 1 && !(dataTable3.Rows[0]["minpk"] is DBNull))
+				firstDaryaftCheque = Public.DBManagement.MainAction.PublicSelect("select min(pk) as minPK from daryaftcheque  where chequePK = " + dataTable.Rows[0]["pk"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+				if (firstDaryaftCheque.Rows.Count >= 1 && !(firstDaryaftCheque.Rows[0]["minpk"] is DBNull))
 				{
-					DataTable dataTable4 = Public.DBManagement.MainAction.PublicSelect("select * from daryaftcheque inner join daryaft on daryaftcheque.daryaftpk = daryaft.pk where daryaftcheque.pk = " + dataTable3.Rows[0]["minpk"]?.ToString());
-					if (dataTable4.Rows.Count != 0)
+					DataTable firstDaryaft = Public.DBManagement.MainAction.PublicSelect("select * from daryaftcheque inner join daryaft on daryaftcheque.daryaftpk = daryaft.pk where daryaftcheque.pk = " + firstDaryaftCheque.Rows[0]["minpk"]?.ToString());
+					if (firstDaryaft.Rows.Count != 0)
 					{
-						nTextBox3.Text = dataTable4.Rows[0]["date"].ToString();
+						nTextBox3.Text = firstDaryaft.Rows[0]["date"].ToString();
 					}
 				}
 			}
@@ -227,18 +227,18 @@ public class ChequeHistory : Form
 					hasBankAccess = false;
 					nTextBox1.Text = string.Empty;
 				}
-				DataTable dataTable5 = new DataTable();
-				dataTable5 = Public.DBManagement.MainAction.PublicSelect("select * from bank1 where pk = " + dataTable.Rows[0]["bank"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-				if (dataTable5.Rows.Count > 0)
+				DataTable ourBank = new DataTable();
+				ourBank = Public.DBManagement.MainAction.PublicSelect("select * from bank1 where pk = " + dataTable.Rows[0]["bank"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+				if (ourBank.Rows.Count > 0)
 				{
-					nTextBox7.Text = dataTable5.Rows[0]["name"].ToString();
+					nTextBox7.Text = ourBank.Rows[0]["name"].ToString();
 				}
-				DataTable dataTable6 = new DataTable();
-				dataTable6 = Public.DBManagement.MainAction.PublicSelect("select min(pk) as minPK from pardakhtchequeUS  where chequePK = " + dataTable.Rows[0]["pk"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-				if (dataTable6.Rows.Count >= 1 && !(dataTable6.Rows[0]["minpk"] is DBNull))
+				DataTable firstPardakhtChequeUS = new DataTable();
+				firstPardakhtChequeUS = Public.DBManagement.MainAction.PublicSelect("select min(pk) as minPK from pardakhtchequeUS  where chequePK = " + dataTable.Rows[0]["pk"]?.ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+				if (firstPardakhtChequeUS.Rows.Count >= 1 && !(firstPardakhtChequeUS.Rows[0]["minpk"] is DBNull))
 				{
-					DataTable dataTable7 = Public.DBManagement.MainAction.PublicSelect("select * from pardakhtchequeUS inner join pardakht on pardakhtchequeUS.pardakhtpk = pardakht.pk where pardakhtchequeUS.pk = " + dataTable6.Rows[0]["minpk"]?.ToString());
-					nTextBox3.Text = dataTable7.Rows[0]["date"].ToString();
+					DataTable firstPardakht = Public.DBManagement.MainAction.PublicSelect("select * from pardakhtchequeUS inner join pardakht on pardakhtchequeUS.pardakhtpk = pardakht.pk where pardakhtchequeUS.pk = " + firstPardakhtChequeUS.Rows[0]["minpk"]?.ToString());
+					nTextBox3.Text = firstPardakht.Rows[0]["date"].ToString();
 				}
 			}
 			if (hasBankAccess)
@@ -285,240 +285,240 @@ public class ChequeHistory : Form
 				{
 					label8.Text = "برگشت خورده";
 				}
-				DataTable dataTable8 = new DataTable();
-				dataTable8.Columns.Add("date", typeof(string));
-				dataTable8.Columns.Add("amaliat", typeof(string));
-				dataTable8.Columns.Add("bankPerson", typeof(string));
-				dataTable8.Columns.Add("time", typeof(string));
-				dataTable8.Columns.Add("sourcePK", typeof(string));
+				DataTable historyTable = new DataTable();
+				historyTable.Columns.Add("date", typeof(string));
+				historyTable.Columns.Add("amaliat", typeof(string));
+				historyTable.Columns.Add("bankPerson", typeof(string));
+				historyTable.Columns.Add("time", typeof(string));
+				historyTable.Columns.Add("sourcePK", typeof(string));
 				// Collects every cheque with the same number, due date and price, with no fpCode
 				// filter, so the history covers each record of this paper cheque. Each query below
 				// still filters by fpCode.
-				DataTable dataTable9 = Public.DBManagement.MainAction.PublicSelect("select pk from cheque where number = '" + chequeNumber.Replace("'", "''") + "' and sarresidDate = '" + chequeSarresidDate.Replace("'", "''") + "' and price = " + chequePrice);
-				string[] array;
-				array = new string[dataTable9.Rows.Count];
-				for (int i = 0; i < dataTable9.Rows.Count; i++)
+				DataTable sameCheques = Public.DBManagement.MainAction.PublicSelect("select pk from cheque where number = '" + chequeNumber.Replace("'", "''") + "' and sarresidDate = '" + chequeSarresidDate.Replace("'", "''") + "' and price = " + chequePrice);
+				string[] sameChequePKs;
+				sameChequePKs = new string[sameCheques.Rows.Count];
+				for (int i = 0; i < sameCheques.Rows.Count; i++)
 				{
-					array[i] = dataTable9.Rows[i]["pk"].ToString();
+					sameChequePKs[i] = sameCheques.Rows[i]["pk"].ToString();
 				}
 				// Each block below adds one kind of event for every matching pk. The rows are
 				// appended unsorted and are put in order only by the DataView afterwards.
 				int num = 0;
-				while (num < array.Length)
+				while (num < sameChequePKs.Length)
 				{
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select chequeToHesab.pk as sourcePK, * from chequeToHesab inner join bank1 on bank1.pk = chequeToHesab.bank where chequePK = " + array[num] + " and chequeToHesab.fpCode = " + Public.PublicVars.fpCode.ToString());
+					dataTable = Public.DBManagement.MainAction.PublicSelect("select chequeToHesab.pk as sourcePK, * from chequeToHesab inner join bank1 on bank1.pk = chequeToHesab.bank where chequePK = " + sameChequePKs[num] + " and chequeToHesab.fpCode = " + Public.PublicVars.fpCode.ToString());
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int j = 0; j < dataTable.Rows.Count; j++)
 						{
-							DataRow dataRow = dataTable8.NewRow();
-							dataRow["sourcePK"] = dataTable.Rows[j]["sourcePk"].ToString();
-							dataRow["date"] = dataTable.Rows[j]["date"].ToString();
-							dataRow["amaliat"] = "گذاشتن چک به حساب";
-							dataRow["bankPerson"] = dataTable.Rows[j]["name"].ToString();
-							dataRow["time"] = dataTable.Rows[j]["time"].ToString();
-							dataTable8.Rows.Add(dataRow);
+							DataRow historyRow = historyTable.NewRow();
+							historyRow["sourcePK"] = dataTable.Rows[j]["sourcePk"].ToString();
+							historyRow["date"] = dataTable.Rows[j]["date"].ToString();
+							historyRow["amaliat"] = "گذاشتن چک به حساب";
+							historyRow["bankPerson"] = dataTable.Rows[j]["name"].ToString();
+							historyRow["time"] = dataTable.Rows[j]["time"].ToString();
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					num++;
 				}
 				num = 0;
-				while (num < array.Length)
+				while (num < sameChequePKs.Length)
 				{
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select  bargashtChequeCustomer.pk as sourcePK,* from bargashtChequecustomer inner join cheque on bargashtChequecustomer.chequePK = cheque.pk where bargashtChequecustomer.chequePK = " + array[num] + " and bargashtChequeCustomer.fpCode = " + Public.PublicVars.fpCode.ToString());
+					dataTable = Public.DBManagement.MainAction.PublicSelect("select  bargashtChequeCustomer.pk as sourcePK,* from bargashtChequecustomer inner join cheque on bargashtChequecustomer.chequePK = cheque.pk where bargashtChequecustomer.chequePK = " + sameChequePKs[num] + " and bargashtChequeCustomer.fpCode = " + Public.PublicVars.fpCode.ToString());
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int k = 0; k < dataTable.Rows.Count; k++)
 						{
-							DataRow dataRow2 = dataTable8.NewRow();
-							dataRow2["sourcePK"] = dataTable.Rows[k]["sourcePk"].ToString();
-							dataRow2["date"] = dataTable.Rows[k]["date"].ToString();
+							DataRow historyRow = historyTable.NewRow();
+							historyRow["sourcePK"] = dataTable.Rows[k]["sourcePk"].ToString();
+							historyRow["date"] = dataTable.Rows[k]["date"].ToString();
 							// A STATUS other than 1 or 2 leaves amaliat empty for that row.
 							if (dataTable.Rows[k]["STATUS"].ToString() == "1")
 							{
-								dataRow2["amaliat"] = "برگشت خورد به صندوق";
+								historyRow["amaliat"] = "برگشت خورد به صندوق";
 							}
 							if (dataTable.Rows[k]["STATUS"].ToString() == "2")
 							{
-								dataRow2["amaliat"] = "برگشت خورد به صاحب چک";
+								historyRow["amaliat"] = "برگشت خورد به صاحب چک";
 							}
-							dataRow2["bankPerson"] = "";
-							dataRow2["time"] = dataTable.Rows[k]["time"].ToString();
-							dataTable8.Rows.Add(dataRow2);
+							historyRow["bankPerson"] = "";
+							historyRow["time"] = dataTable.Rows[k]["time"].ToString();
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					num++;
 				}
 				num = 0;
-				while (num < array.Length)
+				while (num < sameChequePKs.Length)
 				{
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select bargashtChequeUs.pk as sourcePK,* from bargashtChequeUs where chequePK = " + array[num] + " and bargashtChequeUs.fpCode = " + Public.PublicVars.fpCode.ToString());
+					dataTable = Public.DBManagement.MainAction.PublicSelect("select bargashtChequeUs.pk as sourcePK,* from bargashtChequeUs where chequePK = " + sameChequePKs[num] + " and bargashtChequeUs.fpCode = " + Public.PublicVars.fpCode.ToString());
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int l = 0; l < dataTable.Rows.Count; l++)
 						{
-							DataRow dataRow3 = dataTable8.NewRow();
-							dataRow3["sourcePK"] = dataTable.Rows[l]["sourcePk"].ToString();
-							dataRow3["date"] = dataTable.Rows[l]["date"].ToString();
-							dataRow3["amaliat"] = "برگشت خورد";
-							dataRow3["bankPerson"] = "";
-							dataRow3["time"] = dataTable.Rows[l]["time"].ToString();
-							dataTable8.Rows.Add(dataRow3);
+							DataRow historyRow = historyTable.NewRow();
+							historyRow["sourcePK"] = dataTable.Rows[l]["sourcePk"].ToString();
+							historyRow["date"] = dataTable.Rows[l]["date"].ToString();
+							historyRow["amaliat"] = "برگشت خورد";
+							historyRow["bankPerson"] = "";
+							historyRow["time"] = dataTable.Rows[l]["time"].ToString();
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					num++;
 				}
 				num = 0;
-				while (num < array.Length)
+				while (num < sameChequePKs.Length)
 				{
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select daryaft.pk as sourcePK,* from daryaftCheque inner join daryaft on daryaft.pk = daryaftcheque.daryaftpk where daryaftcheque.chequePK = " + array[num] + " and daryaft.fpCode = " + Public.PublicVars.fpCode.ToString());
+					dataTable = Public.DBManagement.MainAction.PublicSelect("select daryaft.pk as sourcePK,* from daryaftCheque inner join daryaft on daryaft.pk = daryaftcheque.daryaftpk where daryaftcheque.chequePK = " + sameChequePKs[num] + " and daryaft.fpCode = " + Public.PublicVars.fpCode.ToString());
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int m = 0; m < dataTable.Rows.Count; m++)
 						{
-							DataRow dataRow4 = dataTable8.NewRow();
-							dataRow4["sourcePK"] = dataTable.Rows[m]["sourcePk"].ToString();
-							dataRow4["date"] = dataTable.Rows[m]["date"].ToString();
-							dataRow4["amaliat"] = "دریافت چک از " + @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[m]["customerPK"]), Public.PublicVars.publicConString);
-							dataRow4["bankPerson"] = @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[m]["customerPK"]), Public.PublicVars.publicConString);
-							dataRow4["time"] = dataTable.Rows[m]["time"].ToString();
-							dataTable8.Rows.Add(dataRow4);
+							DataRow historyRow = historyTable.NewRow();
+							historyRow["sourcePK"] = dataTable.Rows[m]["sourcePk"].ToString();
+							historyRow["date"] = dataTable.Rows[m]["date"].ToString();
+							historyRow["amaliat"] = "دریافت چک از " + @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[m]["customerPK"]), Public.PublicVars.publicConString);
+							historyRow["bankPerson"] = @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[m]["customerPK"]), Public.PublicVars.publicConString);
+							historyRow["time"] = dataTable.Rows[m]["time"].ToString();
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					else if (num == 0)
 					{
-						dataTable = Public.DBManagement.MainAction.PublicSelect("select * from Cheque where pk = " + array[num] + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+						dataTable = Public.DBManagement.MainAction.PublicSelect("select * from Cheque where pk = " + sameChequePKs[num] + " and fpCode = " + Public.PublicVars.fpCode.ToString());
 						if (dataTable.Rows.Count > 0 && dataTable.Rows[0]["source"].ToString() == "avaledore")
 						{
-							DataRow dataRow5 = dataTable8.NewRow();
+							DataRow historyRow = historyTable.NewRow();
 							// sourcePK 0 marks a row that has no source record.
-							dataRow5["sourcePK"] = 0;
-							dataRow5["date"] = "";
-							dataRow5["amaliat"] = "دریافت چک از افتتاحیه  - " + nTextBox1.Text.Trim();
-							dataRow5["bankPerson"] = "";
-							dataRow5["time"] = "";
-							dataTable8.Rows.Add(dataRow5);
+							historyRow["sourcePK"] = 0;
+							historyRow["date"] = "";
+							historyRow["amaliat"] = "دریافت چک از افتتاحیه  - " + nTextBox1.Text.Trim();
+							historyRow["bankPerson"] = "";
+							historyRow["time"] = "";
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					num++;
 				}
 				num = 0;
-				while (num < array.Length)
+				while (num < sameChequePKs.Length)
 				{
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select pardakhtChequeCustomer.pk as sourcePK,* from pardakhtChequeCustomer inner join pardakht on pardakht.pk = pardakhtchequeCustomer.pardakhtpk where pardakhtChequeCustomer.chequePK = " + array[num] + " and pardakhtChequeCustomer.fpCode = " + Public.PublicVars.fpCode.ToString());
+					dataTable = Public.DBManagement.MainAction.PublicSelect("select pardakhtChequeCustomer.pk as sourcePK,* from pardakhtChequeCustomer inner join pardakht on pardakht.pk = pardakhtchequeCustomer.pardakhtpk where pardakhtChequeCustomer.chequePK = " + sameChequePKs[num] + " and pardakhtChequeCustomer.fpCode = " + Public.PublicVars.fpCode.ToString());
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int n = 0; n < dataTable.Rows.Count; n++)
 						{
-							DataRow dataRow6 = dataTable8.NewRow();
-							dataRow6["sourcePK"] = dataTable.Rows[n]["sourcePk"].ToString();
-							dataRow6["date"] = dataTable.Rows[n]["date"].ToString();
-							dataRow6["amaliat"] = "پرداخت چک به " + @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[n]["customerPK"]), Public.PublicVars.publicConString);
-							dataRow6["bankPerson"] = @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[n]["customerPK"]), Public.PublicVars.publicConString);
-							dataRow6["time"] = dataTable.Rows[n]["time"].ToString();
-							dataTable8.Rows.Add(dataRow6);
+							DataRow historyRow = historyTable.NewRow();
+							historyRow["sourcePK"] = dataTable.Rows[n]["sourcePk"].ToString();
+							historyRow["date"] = dataTable.Rows[n]["date"].ToString();
+							historyRow["amaliat"] = "پرداخت چک به " + @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[n]["customerPK"]), Public.PublicVars.publicConString);
+							historyRow["bankPerson"] = @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[n]["customerPK"]), Public.PublicVars.publicConString);
+							historyRow["time"] = dataTable.Rows[n]["time"].ToString();
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					num++;
 				}
 				num = 0;
-				while (num < array.Length)
+				while (num < sameChequePKs.Length)
 				{
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select pardakhtChequeUs.pk as sourcePK,* from pardakhtChequeUS inner join pardakht on pardakht.pk = pardakhtchequeUs.pardakhtpk where pardakhtChequeUS.chequePK = " + array[num] + " and pardakhtChequeUs.fpCode = " + Public.PublicVars.fpCode.ToString());
+					dataTable = Public.DBManagement.MainAction.PublicSelect("select pardakhtChequeUs.pk as sourcePK,* from pardakhtChequeUS inner join pardakht on pardakht.pk = pardakhtchequeUs.pardakhtpk where pardakhtChequeUS.chequePK = " + sameChequePKs[num] + " and pardakhtChequeUs.fpCode = " + Public.PublicVars.fpCode.ToString());
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int num2 = 0; num2 < dataTable.Rows.Count; num2++)
 						{
-							DataRow dataRow7 = dataTable8.NewRow();
-							dataRow7["sourcePK"] = dataTable.Rows[num2]["sourcePk"].ToString();
-							dataRow7["date"] = dataTable.Rows[num2]["date"].ToString();
-							dataRow7["amaliat"] = "پرداخت چک خودمان به " + @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[num2]["customerPK"]), Public.PublicVars.publicConString);
-							dataRow7["bankPerson"] = @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[num2]["customerPK"]), Public.PublicVars.publicConString);
-							dataRow7["time"] = dataTable.Rows[num2]["time"].ToString();
-							dataTable8.Rows.Add(dataRow7);
+							DataRow historyRow = historyTable.NewRow();
+							historyRow["sourcePK"] = dataTable.Rows[num2]["sourcePk"].ToString();
+							historyRow["date"] = dataTable.Rows[num2]["date"].ToString();
+							historyRow["amaliat"] = "پرداخت چک خودمان به " + @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[num2]["customerPK"]), Public.PublicVars.publicConString);
+							historyRow["bankPerson"] = @class.GetCustomerName(Convert.ToInt64(dataTable.Rows[num2]["customerPK"]), Public.PublicVars.publicConString);
+							historyRow["time"] = dataTable.Rows[num2]["time"].ToString();
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					num++;
 				}
 				num = 0;
-				while (num < array.Length)
+				while (num < sameChequePKs.Length)
 				{
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select naqdChequeCustomer.pk as sourcePK,* from naqdChequeCustomer inner join evbera on evbera.pk = naqdChequeCustomer.evbera where naqdChequeCustomer.chequePK = " + array[num] + " and naqdChequeCustomer.fpCode = " + Public.PublicVars.fpCode.ToString());
+					dataTable = Public.DBManagement.MainAction.PublicSelect("select naqdChequeCustomer.pk as sourcePK,* from naqdChequeCustomer inner join evbera on evbera.pk = naqdChequeCustomer.evbera where naqdChequeCustomer.chequePK = " + sameChequePKs[num] + " and naqdChequeCustomer.fpCode = " + Public.PublicVars.fpCode.ToString());
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int num3 = 0; num3 < dataTable.Rows.Count; num3++)
 						{
-							DataRow dataRow8 = dataTable8.NewRow();
-							dataRow8["sourcePK"] = dataTable.Rows[num3]["sourcePk"].ToString();
-							dataRow8["date"] = dataTable.Rows[num3]["date"].ToString();
-							dataRow8["amaliat"] = "نقد کردن چک";
-							dataRow8["bankPerson"] = dataTable.Rows[num3]["name"].ToString();
-							dataRow8["time"] = dataTable.Rows[num3]["time"].ToString();
-							dataTable8.Rows.Add(dataRow8);
+							DataRow historyRow = historyTable.NewRow();
+							historyRow["sourcePK"] = dataTable.Rows[num3]["sourcePk"].ToString();
+							historyRow["date"] = dataTable.Rows[num3]["date"].ToString();
+							historyRow["amaliat"] = "نقد کردن چک";
+							historyRow["bankPerson"] = dataTable.Rows[num3]["name"].ToString();
+							historyRow["time"] = dataTable.Rows[num3]["time"].ToString();
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					num++;
 				}
 				num = 0;
-				while (num < array.Length)
+				while (num < sameChequePKs.Length)
 				{
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select naqdChequeUs.pk as sourcePK,* from naqdChequeUS inner join evbera on evbera.pk = naqdChequeUS.evbera where naqdChequeUs.chequePK = " + array[num] + " and naqdChequeUs.fpCode = " + Public.PublicVars.fpCode.ToString());
+					dataTable = Public.DBManagement.MainAction.PublicSelect("select naqdChequeUs.pk as sourcePK,* from naqdChequeUS inner join evbera on evbera.pk = naqdChequeUS.evbera where naqdChequeUs.chequePK = " + sameChequePKs[num] + " and naqdChequeUs.fpCode = " + Public.PublicVars.fpCode.ToString());
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int num4 = 0; num4 < dataTable.Rows.Count; num4++)
 						{
-							DataRow dataRow9 = dataTable8.NewRow();
-							dataRow9["sourcePK"] = dataTable.Rows[num4]["sourcePk"].ToString();
-							dataRow9["date"] = dataTable.Rows[num4]["date"].ToString();
-							dataRow9["amaliat"] = "نقد کردن چک";
-							dataRow9["bankPerson"] = dataTable.Rows[num4]["name"].ToString();
-							dataRow9["time"] = dataTable.Rows[num4]["time"].ToString();
-							dataTable8.Rows.Add(dataRow9);
+							DataRow historyRow = historyTable.NewRow();
+							historyRow["sourcePK"] = dataTable.Rows[num4]["sourcePk"].ToString();
+							historyRow["date"] = dataTable.Rows[num4]["date"].ToString();
+							historyRow["amaliat"] = "نقد کردن چک";
+							historyRow["bankPerson"] = dataTable.Rows[num4]["name"].ToString();
+							historyRow["time"] = dataTable.Rows[num4]["time"].ToString();
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					num++;
 				}
 				num = 0;
-				while (num < array.Length)
+				while (num < sameChequePKs.Length)
 				{
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select vosooleChequeCustomer.pk as sourcePK,* from vosooleChequeCustomer inner join bank1 on bank1.pk = vosooleChequeCustomer.bank where vosooleChequeCustomer.chequePK = " + array[num] + " and vosooleChequeCustomer.fpCode = " + Public.PublicVars.fpCode.ToString());
+					dataTable = Public.DBManagement.MainAction.PublicSelect("select vosooleChequeCustomer.pk as sourcePK,* from vosooleChequeCustomer inner join bank1 on bank1.pk = vosooleChequeCustomer.bank where vosooleChequeCustomer.chequePK = " + sameChequePKs[num] + " and vosooleChequeCustomer.fpCode = " + Public.PublicVars.fpCode.ToString());
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int num5 = 0; num5 < dataTable.Rows.Count; num5++)
 						{
-							DataRow dataRow10 = dataTable8.NewRow();
-							dataRow10["sourcePK"] = dataTable.Rows[num5]["sourcePk"].ToString();
-							dataRow10["date"] = dataTable.Rows[num5]["date"].ToString();
-							dataRow10["amaliat"] = "وصول شده";
-							dataRow10["bankPerson"] = dataTable.Rows[num5]["name"].ToString();
-							dataRow10["time"] = dataTable.Rows[num5]["time"].ToString();
-							dataTable8.Rows.Add(dataRow10);
+							DataRow historyRow = historyTable.NewRow();
+							historyRow["sourcePK"] = dataTable.Rows[num5]["sourcePk"].ToString();
+							historyRow["date"] = dataTable.Rows[num5]["date"].ToString();
+							historyRow["amaliat"] = "وصول شده";
+							historyRow["bankPerson"] = dataTable.Rows[num5]["name"].ToString();
+							historyRow["time"] = dataTable.Rows[num5]["time"].ToString();
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					num++;
 				}
 				num = 0;
-				while (num < array.Length)
+				while (num < sameChequePKs.Length)
 				{
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select vosooleChequeUs.pk as sourcePK,* from vosooleChequeUS inner join bank1 on bank1.pk = vosooleChequeUS.bank where vosooleChequeUS.chequePK = " + array[num] + " and vosooleChequeUs.fpCode = " + Public.PublicVars.fpCode.ToString());
+					dataTable = Public.DBManagement.MainAction.PublicSelect("select vosooleChequeUs.pk as sourcePK,* from vosooleChequeUS inner join bank1 on bank1.pk = vosooleChequeUS.bank where vosooleChequeUS.chequePK = " + sameChequePKs[num] + " and vosooleChequeUs.fpCode = " + Public.PublicVars.fpCode.ToString());
 					if (dataTable.Rows.Count > 0)
 					{
 						for (int num6 = 0; num6 < dataTable.Rows.Count; num6++)
 						{
-							DataRow dataRow11 = dataTable8.NewRow();
-							dataRow11["sourcePK"] = dataTable.Rows[num6]["sourcePk"].ToString();
-							dataRow11["date"] = dataTable.Rows[num6]["date"].ToString();
-							dataRow11["amaliat"] = "وصول شده";
-							dataRow11["bankPerson"] = dataTable.Rows[num6]["name"].ToString();
-							dataRow11["time"] = dataTable.Rows[num6]["time"].ToString();
-							dataTable8.Rows.Add(dataRow11);
+							DataRow historyRow = historyTable.NewRow();
+							historyRow["sourcePK"] = dataTable.Rows[num6]["sourcePk"].ToString();
+							historyRow["date"] = dataTable.Rows[num6]["date"].ToString();
+							historyRow["amaliat"] = "وصول شده";
+							historyRow["bankPerson"] = dataTable.Rows[num6]["name"].ToString();
+							historyRow["time"] = dataTable.Rows[num6]["time"].ToString();
+							historyTable.Rows.Add(historyRow);
 						}
 					}
 					num++;
 				}
 				// date and time are string columns, so the sort is by text. The order is right
 				// only while the stored dates share one fixed-width format.
-				DataView dataView = new DataView(dataTable8);
+				DataView dataView = new DataView(historyTable);
 				dataView.Sort = "date,time";
 				grid1.Rows.Clear();
 				if (dataView.Count > 0)
@@ -647,19 +647,19 @@ public class ChequeHistory : Form
 	/// </summary>
 	private void buttonX1_Click(object sender, EventArgs e)
 	{
-		ArrayList arrayList = new ArrayList();
-		ArrayList arrayList2 = new ArrayList();
-		arrayList2.Add("1");
-		arrayList2.Add("2");
-		arrayList2.Add("3");
-		arrayList2.Add("4");
-		arrayList2.Add("5");
-		arrayList2.Add("6");
-		arrayList2.Add("7");
-		arrayList2.Add("8");
-		arrayList2.Add("9");
-		arrayList2.Add("10");
-		Public.ChequeSelect chequeSelect = new Public.ChequeSelect(arrayList, arrayList2, "ChequeHistory", multiSelect: false, "1300/01/01", "1450/01/01", 1);
+		ArrayList excludedNumbers = new ArrayList();
+		ArrayList chequeStates = new ArrayList();
+		chequeStates.Add("1");
+		chequeStates.Add("2");
+		chequeStates.Add("3");
+		chequeStates.Add("4");
+		chequeStates.Add("5");
+		chequeStates.Add("6");
+		chequeStates.Add("7");
+		chequeStates.Add("8");
+		chequeStates.Add("9");
+		chequeStates.Add("10");
+		Public.ChequeSelect chequeSelect = new Public.ChequeSelect(excludedNumbers, chequeStates, "ChequeHistory", multiSelect: false, "1300/01/01", "1450/01/01", 1);
 		chequeSelect.ShowDialog();
 	}
 
