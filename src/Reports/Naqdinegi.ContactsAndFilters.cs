@@ -23,16 +23,16 @@ namespace Reports
                 // The times added to the dates make the whole start day and the whole end day fall
                 // inside the range.
                 Hashtable htCharts = class1.BedBesQuickFromRoot(0L, PublicVars.fpCode, PublicVars.publicConString, calendar1.GetDate()+" 00:00:00",calendar2.GetDate() + " 23:59:59");
-                DataTable dataTable = mainAction.PublicSelectThread(string.Concat(new object[] { "select * from ContactsDefCodes where fpCode = ", PublicVars.fpCode }), PublicVars.publicConString);
-                DataTable dataTable2 = new DataTable();
+                DataTable contactsDefCodes = mainAction.PublicSelectThread(string.Concat(new object[] { "select * from ContactsDefCodes where fpCode = ", PublicVars.fpCode }), PublicVars.publicConString);
+                DataTable customers = new DataTable();
                 if (radDropDownList1.SelectedItem.Tag.ToString() == "all")
                 {
-                    dataTable2 = MainAction.PublicSelect("select pk,code from contacts where fpCode = " + PublicVars.fpCode.ToString() + " and type = 'customer'");
+                    customers = MainAction.PublicSelect("select pk,code from contacts where fpCode = " + PublicVars.fpCode.ToString() + " and type = 'customer'");
                 }
-                // With "ashkhas" selected and no ContactsDefCodes row, dataTable2 stays an empty
+                // With "ashkhas" selected and no ContactsDefCodes row, customers stays an empty
                 // table, so the loop below does not run and both grids stay empty. The same
                 // happens for any tag other than "all" or "ashkhas".
-                if (radDropDownList1.SelectedItem.Tag.ToString() == "ashkhas" && dataTable.Rows.Count > 0)
+                if (radDropDownList1.SelectedItem.Tag.ToString() == "ashkhas" && contactsDefCodes.Rows.Count > 0)
                 {
                     string kolFilter = string.Empty;
                     string moeenFilter = string.Empty;
@@ -42,48 +42,48 @@ namespace Reports
                     string tafsili4Filter = string.Empty;
                     // Only the first ContactsDefCodes row is used. A level adds a filter only when
                     // its code is above zero, so a zero means that level is not restricted.
-                    if (Convert.ToInt64(dataTable.Rows[0]["kol"]) > 0L)
+                    if (Convert.ToInt64(contactsDefCodes.Rows[0]["kol"]) > 0L)
                     {
-                        kolFilter = " and kol = " + dataTable.Rows[0]["kol"];
+                        kolFilter = " and kol = " + contactsDefCodes.Rows[0]["kol"];
                     }
-                    if (Convert.ToInt64(dataTable.Rows[0]["moeen"]) > 0L)
+                    if (Convert.ToInt64(contactsDefCodes.Rows[0]["moeen"]) > 0L)
                     {
-                        moeenFilter = " and moeen = " + dataTable.Rows[0]["moeen"];
+                        moeenFilter = " and moeen = " + contactsDefCodes.Rows[0]["moeen"];
                     }
-                    if (Convert.ToInt64(dataTable.Rows[0]["tafsili1"]) > 0L)
+                    if (Convert.ToInt64(contactsDefCodes.Rows[0]["tafsili1"]) > 0L)
                     {
-                        tafsili1Filter = " and tafsili1 = " + dataTable.Rows[0]["tafsili1"];
+                        tafsili1Filter = " and tafsili1 = " + contactsDefCodes.Rows[0]["tafsili1"];
                     }
-                    if (Convert.ToInt64(dataTable.Rows[0]["tafsili2"]) > 0L)
+                    if (Convert.ToInt64(contactsDefCodes.Rows[0]["tafsili2"]) > 0L)
                     {
-                        tafsili2Filter = " and tafsili2 = " + dataTable.Rows[0]["tafsili2"];
+                        tafsili2Filter = " and tafsili2 = " + contactsDefCodes.Rows[0]["tafsili2"];
                     }
-                    if (Convert.ToInt64(dataTable.Rows[0]["tafsili3"]) > 0L)
+                    if (Convert.ToInt64(contactsDefCodes.Rows[0]["tafsili3"]) > 0L)
                     {
-                        tafsili3Filter = " and tafsili3 = " + dataTable.Rows[0]["tafsili3"];
+                        tafsili3Filter = " and tafsili3 = " + contactsDefCodes.Rows[0]["tafsili3"];
                     }
-                    if (Convert.ToInt64(dataTable.Rows[0]["tafsili4"]) > 0L)
+                    if (Convert.ToInt64(contactsDefCodes.Rows[0]["tafsili4"]) > 0L)
                     {
-                        tafsili4Filter = " and tafsili4 = " + dataTable.Rows[0]["tafsili4"];
+                        tafsili4Filter = " and tafsili4 = " + contactsDefCodes.Rows[0]["tafsili4"];
                     }
-                    dataTable2 = MainAction.PublicSelect(string.Concat(new string[] { "select pk,code from contacts where fpCode = " , PublicVars.fpCode.ToString(), kolFilter, moeenFilter, tafsili1Filter, tafsili2Filter, tafsili3Filter, tafsili4Filter, " and type = 'customer'" }));
+                    customers = MainAction.PublicSelect(string.Concat(new string[] { "select pk,code from contacts where fpCode = " , PublicVars.fpCode.ToString(), kolFilter, moeenFilter, tafsili1Filter, tafsili2Filter, tafsili3Filter, tafsili4Filter, " and type = 'customer'" }));
                 }
-                DataTable dataTable3 = new DataTable();
-                dataTable3.Columns.Add("pk", typeof(long));
-                dataTable3.Columns.Add("code", typeof(long));
-                dataTable3.Columns.Add("tel", typeof(string));
-                dataTable3.Columns.Add("name", typeof(string));
-                dataTable3.Columns.Add("price", typeof(double));
-                DataTable dataTable4 = new DataTable();
-                dataTable4.Columns.Add("pk", typeof(long));
-                dataTable4.Columns.Add("code", typeof(long));
-                dataTable4.Columns.Add("tel", typeof(string));
-                dataTable4.Columns.Add("name", typeof(string));
-                dataTable4.Columns.Add("price", typeof(double));
-                DataTable dataTable5 = new DataTable();
+                DataTable bestankaran = new DataTable();
+                bestankaran.Columns.Add("pk", typeof(long));
+                bestankaran.Columns.Add("code", typeof(long));
+                bestankaran.Columns.Add("tel", typeof(string));
+                bestankaran.Columns.Add("name", typeof(string));
+                bestankaran.Columns.Add("price", typeof(double));
+                DataTable bedehkaran = new DataTable();
+                bedehkaran.Columns.Add("pk", typeof(long));
+                bedehkaran.Columns.Add("code", typeof(long));
+                bedehkaran.Columns.Add("tel", typeof(string));
+                bedehkaran.Columns.Add("name", typeof(string));
+                bedehkaran.Columns.Add("price", typeof(double));
+                DataTable contactRow = new DataTable();
                 progressBar1.Visible = true;
-                progressBar1.Maximum = dataTable2.Rows.Count;
-                for (int i = 0; i < dataTable2.Rows.Count; i++)
+                progressBar1.Maximum = customers.Rows.Count;
+                for (int i = 0; i < customers.Rows.Count; i++)
                 {
                     string windowStart = string.Empty;
                     string windowEnd = string.Empty;
@@ -129,12 +129,12 @@ namespace Reports
                             }
                         }
                     }
-                    var dataTable6 = new DataTable();
+                    var salesSum = new DataTable();
                     if (windowStart != String.Empty || windowEnd != String.Empty)
                     {
                         if (calendar1.GetDate() == calendar2.GetDate())
                         {
-                            dataTable6 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
+                            salesSum = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + customers.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
                         }
                         else
                         {
@@ -143,78 +143,78 @@ namespace Reports
                             // day, the ">=" form above keeps them.
                             if (windowStart == calendar2.GetDate())
                             {
-                                dataTable6 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate > '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
+                                salesSum = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + customers.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate > '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
                             }
                             else
                             {
-                                dataTable6 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
+                                salesSum = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + customers.Rows[i]["pk"] + " and (factorType = 'cylenia' or factorType = 'foroosh' or factorType = 'bkharid') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
 
                             }
 
                         }
                     }
-                    var dataTable7 = new DataTable();
+                    var purchasesSum = new DataTable();
                     if (windowStart != String.Empty || windowEnd != String.Empty)
                     {
                         if (calendar1.GetDate() == calendar2.GetDate())
                         {
-                            dataTable7 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
+                            purchasesSum = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + customers.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
                         }
                         else
                         {
                             if (windowStart == calendar2.GetDate())
                             {
-                                dataTable7 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <'" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate > '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
+                                purchasesSum = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + customers.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <'" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate > '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
                             }
                             else
                             {
-                                dataTable7 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + dataTable2.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
+                                purchasesSum = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where customerPK = " + customers.Rows[i]["pk"] + " and (factorType = 'kharid' or factorType = 'bforoosh') and factorHeader.date <='" + calendar2.GetDate() + " 23:59:59' and factorHeader.tasviyehDate >= '" + windowStart + "' and factorHeader.tasviyehDate <= '" + windowEnd + "'", PublicVars.publicConString);
 
                             }
                         }
                     }
-                    DataTable dataTable8 = new DataTable();
-                    DataTable dataTable9 = new DataTable();
-                    DataTable dataTable10 = new DataTable();
-                    DataTable dataTable11 = new DataTable();
+                    DataTable state6Sum = new DataTable();
+                    DataTable state1And2Sum = new DataTable();
+                    DataTable state10Sum = new DataTable();
+                    DataTable state7Sum = new DataTable();
                     // SUM over no rows gives one row holding NULL, so Rows[0] below always exists,
                     // and only the DBNull checks guard the value.
-                    dataTable10 = MainAction.PublicSelect(string.Concat("select sum(price) as price from cheque where state = 10 and girandeh = ", dataTable2.Rows[i]["pk"], " and sarresidDate > '" + calendar2.GetDate() + "'"));
-                    dataTable8 = MainAction.PublicSelect(string.Concat("select sum(price) as price from cheque where state = 6 and girandeh = ", dataTable2.Rows[i]["pk"], " and sarresidDate > '" + calendar2.GetDate() + "'"));
-                    dataTable11 = MainAction.PublicSelect(string.Concat("select sum(price) as price from cheque where (state = 7) and dahandeh = ", dataTable2.Rows[i]["pk"], " and sarresidDate > '" + calendar2.GetDate() + "'"));
-                    dataTable9 = MainAction.PublicSelect(string.Concat("select sum(price) as price from cheque where (state = 1 or state = 2) and dahandeh = ", dataTable2.Rows[i]["pk"], " and sarresidDate > '" + calendar2.GetDate() + "'"));
+                    state10Sum = MainAction.PublicSelect(string.Concat("select sum(price) as price from cheque where state = 10 and girandeh = ", customers.Rows[i]["pk"], " and sarresidDate > '" + calendar2.GetDate() + "'"));
+                    state6Sum = MainAction.PublicSelect(string.Concat("select sum(price) as price from cheque where state = 6 and girandeh = ", customers.Rows[i]["pk"], " and sarresidDate > '" + calendar2.GetDate() + "'"));
+                    state7Sum = MainAction.PublicSelect(string.Concat("select sum(price) as price from cheque where (state = 7) and dahandeh = ", customers.Rows[i]["pk"], " and sarresidDate > '" + calendar2.GetDate() + "'"));
+                    state1And2Sum = MainAction.PublicSelect(string.Concat("select sum(price) as price from cheque where (state = 1 or state = 2) and dahandeh = ", customers.Rows[i]["pk"], " and sarresidDate > '" + calendar2.GetDate() + "'"));
                     // An aggregate SUM returns one row even when nothing matches, so the invoice
                     // row counts are above zero whenever those queries ran. A customer is skipped
                     // only when the settlement window stayed empty and the balance is not
                     // positive. A pk missing from htCharts converts to 0.
-                    if (Convert.ToDouble(htCharts[dataTable2.Rows[i]["pk"]]) > 0.0 || dataTable6.Rows.Count > 0 ||  dataTable7.Rows.Count > 0)
+                    if (Convert.ToDouble(htCharts[customers.Rows[i]["pk"]]) > 0.0 || salesSum.Rows.Count > 0 ||  purchasesSum.Rows.Count > 0)
                     {
-                        dataTable5 = MainAction.PublicSelect(string.Concat(new object[]
+                        contactRow = MainAction.PublicSelect(string.Concat(new object[]
                         {
-                            "select HAName,HAFamily,HOName,pk,code,HAHomeTel,HAWorkTel,HAMobile from contacts where fpCode = ", PublicVars.fpCode, " and pk = ", dataTable2.Rows[i]["pk"]
+                            "select HAName,HAFamily,HOName,pk,code,HAHomeTel,HAWorkTel,HAMobile from contacts where fpCode = ", PublicVars.fpCode, " and pk = ", customers.Rows[i]["pk"]
                         }));
-                        if (dataTable5.Rows.Count >= 1)
+                        if (contactRow.Rows.Count >= 1)
                         {
                             double mandeh = 0.0;
                             double salesTotal = 0.0;
                             double purchasesTotal = 0.0;
-                            mandeh = Convert.ToDouble(htCharts[dataTable2.Rows[i]["pk"]]);
+                            mandeh = Convert.ToDouble(htCharts[customers.Rows[i]["pk"]]);
                            // Sales-side invoice totals (cylenia, foroosh, bkharid) settling inside
                            // the window are subtracted from the htCharts balance. A NULL sum
                            // leaves the balance unchanged.
-                           if (dataTable6.Rows.Count > 0)
+                           if (salesSum.Rows.Count > 0)
                             {
-                                if (!(dataTable6.Rows[0]["totalPrice"] is DBNull))
+                                if (!(salesSum.Rows[0]["totalPrice"] is DBNull))
                                 {
-                                    salesTotal = Convert.ToDouble(dataTable6.Rows[0]["totalPrice"]);
+                                    salesTotal = Convert.ToDouble(salesSum.Rows[0]["totalPrice"]);
                                     mandeh -= salesTotal;
                                 }
                             }
-                            if (dataTable7.Rows.Count > 0)
+                            if (purchasesSum.Rows.Count > 0)
                             {
-                                if (!(dataTable7.Rows[0]["totalPrice"] is DBNull))
+                                if (!(purchasesSum.Rows[0]["totalPrice"] is DBNull))
                                 {
-                                    purchasesTotal = Convert.ToDouble(dataTable7.Rows[0]["totalPrice"]);
+                                    purchasesTotal = Convert.ToDouble(purchasesSum.Rows[0]["totalPrice"]);
                                     // Any nonzero balance enters here by magnitude only, so its
                                     // sign is dropped: a balance of 500 or of -500 with purchases
                                     // of 200 both give 200 - 500 = -300. A zero balance gives
@@ -232,82 +232,82 @@ namespace Reports
                             // Cheques due after the selected end date adjust the net. For the
                             // receiver side, state 6 is subtracted and state 10 added. The state
                             // 10 sum is applied only when the state 6 sum is not NULL.
-                            if (!(dataTable8.Rows[0]["price"] is DBNull))
+                            if (!(state6Sum.Rows[0]["price"] is DBNull))
                             {
-                                if (!(dataTable10.Rows[0]["price"] is DBNull))
+                                if (!(state10Sum.Rows[0]["price"] is DBNull))
                                 {
-                                    mandeh = mandeh - Convert.ToDouble(dataTable8.Rows[0]["price"]) + Convert.ToDouble(dataTable10.Rows[0]["price"]);
+                                    mandeh = mandeh - Convert.ToDouble(state6Sum.Rows[0]["price"]) + Convert.ToDouble(state10Sum.Rows[0]["price"]);
                                 }
                                 else
                                 {
-                                    mandeh -= Convert.ToDouble(dataTable8.Rows[0]["price"]);
+                                    mandeh -= Convert.ToDouble(state6Sum.Rows[0]["price"]);
                                 }
                             }
                             // For the giver side, states 1 and 2 are added and state 7 subtracted.
                             // The state 7 sum is applied only when the states 1 and 2 sum is not
                             // NULL.
-                            if (!(dataTable9.Rows[0]["price"] is DBNull))
+                            if (!(state1And2Sum.Rows[0]["price"] is DBNull))
                             {
-                                if (!(dataTable11.Rows[0]["price"] is DBNull))
+                                if (!(state7Sum.Rows[0]["price"] is DBNull))
                                 {
-                                    mandeh += Convert.ToDouble(dataTable9.Rows[0]["price"]) - Convert.ToDouble(dataTable11.Rows[0]["price"]);
+                                    mandeh += Convert.ToDouble(state1And2Sum.Rows[0]["price"]) - Convert.ToDouble(state7Sum.Rows[0]["price"]);
                                 }
                                 else
                                 {
-                                    mandeh += Convert.ToDouble(dataTable9.Rows[0]["price"]);
+                                    mandeh += Convert.ToDouble(state1And2Sum.Rows[0]["price"]);
                                 }
                             }
                             // Negative nets go to the table shown in grid6 and positive nets to
                             // grid5. A net of exactly zero appears in neither.
                             if (mandeh < 0.0)
                             {
-                                DataRow dataRow = dataTable3.NewRow();
-                                dataRow["pk"] = dataTable2.Rows[i]["pk"];
-                                dataRow["code"] = dataTable5.Rows[0]["code"].ToString();
-                                dataRow["tel"] = dataTable5.Rows[0]["haHomeTel"].ToString() + "-" + dataTable5.Rows[0]["haworkTel"].ToString() + "-" + dataTable5.Rows[0]["hamobile"].ToString();
-                                dataRow["name"] = dataTable5.Rows[0]["haFamily"].ToString()+ " "+ dataTable5.Rows[0]["haname"].ToString() + " " + dataTable5.Rows[0]["hoName"].ToString();
+                                DataRow bestankarRow = bestankaran.NewRow();
+                                bestankarRow["pk"] = customers.Rows[i]["pk"];
+                                bestankarRow["code"] = contactRow.Rows[0]["code"].ToString();
+                                bestankarRow["tel"] = contactRow.Rows[0]["haHomeTel"].ToString() + "-" + contactRow.Rows[0]["haworkTel"].ToString() + "-" + contactRow.Rows[0]["hamobile"].ToString();
+                                bestankarRow["name"] = contactRow.Rows[0]["haFamily"].ToString()+ " "+ contactRow.Rows[0]["haname"].ToString() + " " + contactRow.Rows[0]["hoName"].ToString();
                                
-                                dataRow["price"] = mandeh;
-                                dataTable3.Rows.Add(dataRow);
+                                bestankarRow["price"] = mandeh;
+                                bestankaran.Rows.Add(bestankarRow);
                                 // Re-sorting after every add keeps the table ordered by name.
                                 // ToTable(true) also drops rows that are identical in every
                                 // column.
-                                dataTable3.DefaultView.Sort = "name" ;
-                                dataTable3 = dataTable3.DefaultView.ToTable(true);
+                                bestankaran.DefaultView.Sort = "name" ;
+                                bestankaran = bestankaran.DefaultView.ToTable(true);
                             }
                             if (mandeh > 0.0)
                             {
-                                DataRow dataRow2 = dataTable4.NewRow();
-                                dataRow2["pk"] = dataTable2.Rows[i]["pk"];
-                                dataRow2["code"] = dataTable5.Rows[0]["code"].ToString();
-                                dataRow2["tel"] = dataTable5.Rows[0]["haHomeTel"].ToString() + "-" + dataTable5.Rows[0]["haworkTel"].ToString() + "-" + dataTable5.Rows[0]["hamobile"].ToString();
-                                dataRow2["name"] = dataTable5.Rows[0]["haFamily"].ToString() + " " + dataTable5.Rows[0]["haname"].ToString() + " " + dataTable5.Rows[0]["hoName"].ToString();
-                                dataRow2["price"] = mandeh;
-                                dataTable4.Rows.Add(dataRow2);
-                                dataTable4.DefaultView.Sort = "name" ;
-                                dataTable4 = dataTable4.DefaultView.ToTable(true);
+                                DataRow bedehkarRow = bedehkaran.NewRow();
+                                bedehkarRow["pk"] = customers.Rows[i]["pk"];
+                                bedehkarRow["code"] = contactRow.Rows[0]["code"].ToString();
+                                bedehkarRow["tel"] = contactRow.Rows[0]["haHomeTel"].ToString() + "-" + contactRow.Rows[0]["haworkTel"].ToString() + "-" + contactRow.Rows[0]["hamobile"].ToString();
+                                bedehkarRow["name"] = contactRow.Rows[0]["haFamily"].ToString() + " " + contactRow.Rows[0]["haname"].ToString() + " " + contactRow.Rows[0]["hoName"].ToString();
+                                bedehkarRow["price"] = mandeh;
+                                bedehkaran.Rows.Add(bedehkarRow);
+                                bedehkaran.DefaultView.Sort = "name" ;
+                                bedehkaran = bedehkaran.DefaultView.ToTable(true);
                             }
                         }
                     }
                 }
-                dataTable3.DefaultView.Sort = "name" ;
-                dataTable3 = dataTable3.DefaultView.ToTable(true);
-                dataTable4.DefaultView.Sort = "name" ;
-                dataTable4 = dataTable4.DefaultView.ToTable(true);
-                if (dataTable4.Rows.Count > 0)
+                bestankaran.DefaultView.Sort = "name" ;
+                bestankaran = bestankaran.DefaultView.ToTable(true);
+                bedehkaran.DefaultView.Sort = "name" ;
+                bedehkaran = bedehkaran.DefaultView.ToTable(true);
+                if (bedehkaran.Rows.Count > 0)
                 {
-                    grid5.Rows.Add(dataTable4.Rows.Count);
+                    grid5.Rows.Add(bedehkaran.Rows.Count);
                     double grid5Total = 0.0;
-                    for (int j = 0; j < dataTable4.Rows.Count; j++)
+                    for (int j = 0; j < bedehkaran.Rows.Count; j++)
                     {
-                        grid5["pk5", j].Value = dataTable4.Rows[j]["pk"];
-                        grid5["code5", j].Value = dataTable4.Rows[j]["code"];
-                        grid5["name5", j].Value = dataTable4.Rows[j]["name"];
+                        grid5["pk5", j].Value = bedehkaran.Rows[j]["pk"];
+                        grid5["code5", j].Value = bedehkaran.Rows[j]["code"];
+                        grid5["name5", j].Value = bedehkaran.Rows[j]["name"];
                         // The Tag keeps the plain magnitude and the cell shows it formatted, so
                         // both grids list positive amounts whichever side a customer is on.
-                        grid5["price5", j].Tag = Math.Abs(Convert.ToDouble(dataTable4.Rows[j]["price"]));
+                        grid5["price5", j].Tag = Math.Abs(Convert.ToDouble(bedehkaran.Rows[j]["price"]));
                         grid5["price5", j].Value = Class1.money(grid5["price5", j].Tag.ToString());
-                        grid5Total += Convert.ToDouble(dataTable4.Rows[j]["price"]);
+                        grid5Total += Convert.ToDouble(bedehkaran.Rows[j]["price"]);
 
                     }
                 }
@@ -315,28 +315,28 @@ namespace Reports
                 // passed to the printed report.
                 label22.Tag = "0";
                 label22.Text = "0";
-                if (dataTable3.Rows.Count > 0)
+                if (bestankaran.Rows.Count > 0)
                 {
-                    grid6.Rows.Add(dataTable3.Rows.Count);
+                    grid6.Rows.Add(bestankaran.Rows.Count);
                     double grid6Total = 0.0;
-                    for (int k = 0; k < dataTable3.Rows.Count; k++)
+                    for (int k = 0; k < bestankaran.Rows.Count; k++)
                     {
-                        grid6["pk6", k].Value = dataTable3.Rows[k]["pk"];
-                        grid6["code6", k].Value = dataTable3.Rows[k]["code"];
-                        grid6["name6", k].Value = dataTable3.Rows[k]["name"];
-                        grid6["price6", k].Tag = Math.Abs(Convert.ToDouble(dataTable3.Rows[k]["price"]));
+                        grid6["pk6", k].Value = bestankaran.Rows[k]["pk"];
+                        grid6["code6", k].Value = bestankaran.Rows[k]["code"];
+                        grid6["name6", k].Value = bestankaran.Rows[k]["name"];
+                        grid6["price6", k].Tag = Math.Abs(Convert.ToDouble(bestankaran.Rows[k]["price"]));
                         grid6["price6", k].Value = Class1.money(grid6["price6", k].Tag.ToString());
-                        grid6Total += Convert.ToDouble(dataTable3.Rows[k]["price"]);
+                        grid6Total += Convert.ToDouble(bestankaran.Rows[k]["price"]);
                         
                     }
                 }
                 label25.Tag = "0";
                 label25.Text = "0";
                 progressBar1.Visible = false;
-                dataTable.Dispose();
-                dataTable3.Dispose();
-                dataTable4.Dispose();
-                dataTable5.Dispose();
+                contactsDefCodes.Dispose();
+                bestankaran.Dispose();
+                bedehkaran.Dispose();
+                contactRow.Dispose();
             }
             catch (Exception ex)
             {

@@ -373,93 +373,93 @@ namespace Reports
                 {
                     this.calendar2.SetDate(Public.Class1.GetCurrentDate());
                 }
-                var dataTable = new System.Data.DataTable();
+                var factors = new System.Data.DataTable();
                 // The date bounds are compared as text, so both calendars must return fixed-width,
                 // zero-padded dates in the same format. Only then does string order match date
                 // order and the range filter select the right invoices.
-                dataTable = mainAction.PublicSelectThread("select factorHeader.pk as factorPK,* from factorHeader inner join contacts on contacts.pk = factorHeader.customerPK where  factorHeader.fpCode = " + Public.PublicVars.fpCode + " and tasviyehDate >= '" + this.calendar1.GetDate().Replace("'", "''") + "' and tasviyehDate <= '" + this.calendar2.GetDate().Replace("'", "''") + "' and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'bkharid') order by factorHeader.code ", Public.PublicVars.publicConString);
+                factors = mainAction.PublicSelectThread("select factorHeader.pk as factorPK,* from factorHeader inner join contacts on contacts.pk = factorHeader.customerPK where  factorHeader.fpCode = " + Public.PublicVars.fpCode + " and tasviyehDate >= '" + this.calendar1.GetDate().Replace("'", "''") + "' and tasviyehDate <= '" + this.calendar2.GetDate().Replace("'", "''") + "' and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'bkharid') order by factorHeader.code ", Public.PublicVars.publicConString);
                 this.grid1.Rows.Clear();
-                if (dataTable.Rows.Count > 0)
+                if (factors.Rows.Count > 0)
                 {
                     this.progressBar1.Visible = true;
-                    this.progressBar1.Maximum = dataTable.Rows.Count;
+                    this.progressBar1.Maximum = factors.Rows.Count;
                     double totalNet = 0.0;
                     double totalDaryaft = 0.0;
                     // All rows are created in one call before the loop. This lets every cell be
-                    // set by row index i, which must match the row index of dataTable.
-                    this.grid1.Rows.Add(dataTable.Rows.Count);
-                    for (int i = 0; i < dataTable.Rows.Count; i++)
+                    // set by row index i, which must match the row index of factors.
+                    this.grid1.Rows.Add(factors.Rows.Count);
+                    for (int i = 0; i < factors.Rows.Count; i++)
                     {
                         // The bar follows the row loop. Maximum is set to the row count, and the
                         // bar is hidden again after the loop.
                         this.progressBar1.Value = i;
-                        this.grid1["factorCode", i].Value = Convert.ToInt64(dataTable.Rows[i]["code"]);
-                        if (dataTable.Rows[i]["factorType"].ToString() == "foroosh")
+                        this.grid1["factorCode", i].Value = Convert.ToInt64(factors.Rows[i]["code"]);
+                        if (factors.Rows[i]["factorType"].ToString() == "foroosh")
                         {
                             this.grid1["factorType", i].Value = "فروش";
                         }
-                        if (dataTable.Rows[i]["factorType"].ToString() == "kharid")
+                        if (factors.Rows[i]["factorType"].ToString() == "kharid")
                         {
                             this.grid1["factorType", i].Value = "خرید";
                         }
-                        if (dataTable.Rows[i]["factorType"].ToString() == "bforoosh")
+                        if (factors.Rows[i]["factorType"].ToString() == "bforoosh")
                         {
                             this.grid1["factorType", i].Value = "برگشت از فروش";
                         }
-                        if (dataTable.Rows[i]["factorType"].ToString() == "bkharid")
+                        if (factors.Rows[i]["factorType"].ToString() == "bkharid")
                         {
                             this.grid1["factorType", i].Value = "برگشت از خرید";
                         }
                         // The customer name joins haName, haFamily and hoName with spaces. Trim
                         // removes the gaps left by empty parts.
-                        this.grid1["customer", i].Value = (dataTable.Rows[i]["haName"] + " " + dataTable.Rows[i]["haFamily"] + " " + dataTable.Rows[i]["hoName"]).ToString().Trim();
-                        this.grid1["Date", i].Value = Convert.ToString(dataTable.Rows[i]["tasviyehdate"]);
+                        this.grid1["customer", i].Value = (factors.Rows[i]["haName"] + " " + factors.Rows[i]["haFamily"] + " " + factors.Rows[i]["hoName"]).ToString().Trim();
+                        this.grid1["Date", i].Value = Convert.ToString(factors.Rows[i]["tasviyehdate"]);
                         double takhfif = 0.0;
-                        var dataTable2 = new System.Data.DataTable();
+                        var factorTotal = new System.Data.DataTable();
                         // The invoice total is the sum of totalPrice3 over its body lines in the
                         // current fiscal period (fpCode). It is null when the invoice has no
                         // lines.
-                        dataTable2 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody  where headerCode = " + dataTable.Rows[i]["pk"] + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
-                        if (dataTable2.Rows.Count > 0 && dataTable2.Rows[0]["totalPrice"] != DBNull.Value)
+                        factorTotal = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody  where headerCode = " + factors.Rows[i]["pk"] + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
+                        if (factorTotal.Rows.Count > 0 && factorTotal.Rows[0]["totalPrice"] != DBNull.Value)
                         {
-                            this.grid1["Price", i].Value = Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]);
+                            this.grid1["Price", i].Value = Convert.ToDouble(factorTotal.Rows[0]["totalPrice"]);
                         }
                         // Discount type "1" is a fixed amount taken off the invoice total.
-                        if (dataTable.Rows[i]["takhfifTypeAll"].ToString() == "1")
+                        if (factors.Rows[i]["takhfifTypeAll"].ToString() == "1")
                         {
-                            takhfif = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]);
+                            takhfif = Convert.ToDouble(factors.Rows[i]["takhfifPriceAll"]);
                         }
                         // Discount type "2" is a percentage of the summed line totals. For
                         // example, a total of 200000 with takhfifPriceAll 10 gives a discount of
                         // 20000. It is only applied when the sum is not null.
-                        if (dataTable.Rows[i]["takhfifTypeAll"].ToString() == "2" && dataTable2.Rows[0]["totalPrice"] != DBNull.Value)
+                        if (factors.Rows[i]["takhfifTypeAll"].ToString() == "2" && factorTotal.Rows[0]["totalPrice"] != DBNull.Value)
                         {
-                            takhfif = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]) * Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]) / 100.0;
+                            takhfif = Convert.ToDouble(factors.Rows[i]["takhfifPriceAll"]) * Convert.ToDouble(factorTotal.Rows[0]["totalPrice"]) / 100.0;
                         }
                         this.grid1["Price", i].Tag = Convert.ToDouble(this.grid1["Price", i].Value) - takhfif;
                         this.grid1["Price", i].Value = this.grid1["Price", i].Tag;
                         double daryaftNaqd = 0.0;
                         double daryaftAsnad = 0.0;
                         double daryaftBankPrice = 0.0;
-                        var dataTable3 = new System.Data.DataTable();
+                        var daryaftRows = new System.Data.DataTable();
                         // Every daryaft row for the invoice is fetched, so a sale settled in
                         // several instalments adds up all of them.
-                        dataTable3 = mainAction.PublicSelectThread("select *,daryaft.naqd as daryaftNaqd,daryaft.asnad as daryaftAsnad,daryaft.bankPrice as daryaftBankPrice from daryaft where  daryaft.relatedFactorPK = " + dataTable.Rows[i]["factorPK"], Public.PublicVars.publicConString);
-                        if (dataTable3.Rows.Count > 0)
+                        daryaftRows = mainAction.PublicSelectThread("select *,daryaft.naqd as daryaftNaqd,daryaft.asnad as daryaftAsnad,daryaft.bankPrice as daryaftBankPrice from daryaft where  daryaft.relatedFactorPK = " + factors.Rows[i]["factorPK"], Public.PublicVars.publicConString);
+                        if (daryaftRows.Rows.Count > 0)
                         {
-                            for (int j = 0; j < dataTable3.Rows.Count; j++)
+                            for (int j = 0; j < daryaftRows.Rows.Count; j++)
                             {
-                                if (dataTable3.Rows[j]["daryaftNaqd"] != DBNull.Value)
+                                if (daryaftRows.Rows[j]["daryaftNaqd"] != DBNull.Value)
                                 {
-                                    daryaftNaqd += Convert.ToDouble(dataTable3.Rows[j]["daryaftNaqd"]);
+                                    daryaftNaqd += Convert.ToDouble(daryaftRows.Rows[j]["daryaftNaqd"]);
                                 }
-                                if (dataTable3.Rows[j]["daryaftAsnad"] != DBNull.Value)
+                                if (daryaftRows.Rows[j]["daryaftAsnad"] != DBNull.Value)
                                 {
-                                    daryaftAsnad += Convert.ToDouble(dataTable3.Rows[j]["daryaftAsnad"]);
+                                    daryaftAsnad += Convert.ToDouble(daryaftRows.Rows[j]["daryaftAsnad"]);
                                 }
-                                if (dataTable3.Rows[j]["daryaftBankPrice"] != DBNull.Value)
+                                if (daryaftRows.Rows[j]["daryaftBankPrice"] != DBNull.Value)
                                 {
-                                    daryaftBankPrice += Convert.ToDouble(dataTable3.Rows[j]["daryaftBankPrice"]);
+                                    daryaftBankPrice += Convert.ToDouble(daryaftRows.Rows[j]["daryaftBankPrice"]);
                                 }
                             }
                         }
@@ -493,7 +493,7 @@ namespace Reports
                     this.label4.Text = Public.Class1.money(this.label4.Tag.ToString());
                 }
                 this.progressBar1.Visible = false;
-                dataTable.Dispose();
+                factors.Dispose();
             }
             catch (Exception ex)
             {
@@ -520,47 +520,47 @@ namespace Reports
                 {
                     this.calendar2.SetDate(Public.Class1.GetCurrentDate());
                 }
-                var dataTable = new System.Data.DataTable();
+                var factors = new System.Data.DataTable();
                 // The mirror of the first grid covers purchases ('kharid') and returned sales
                 // ('bforoosh'). It checks each invoice against money paid out in the pardakht
                 // table.
-                dataTable = mainAction.PublicSelectThread("select factorHeader.pk as factorPK,* from factorHeader inner join contacts on contacts.pk = factorHeader.customerPK where  factorHeader.fpCode = " + Public.PublicVars.fpCode + " and tasviyehDate >= '" + this.calendar1.GetDate().Replace("'", "''") + "' and tasviyehDate <= '" + this.calendar2.GetDate().Replace("'", "''") + "' and (factorHeader.factorType = 'bforoosh' or factorHeader.factorType = 'kharid') order by factorHeader.code ", Public.PublicVars.publicConString);
+                factors = mainAction.PublicSelectThread("select factorHeader.pk as factorPK,* from factorHeader inner join contacts on contacts.pk = factorHeader.customerPK where  factorHeader.fpCode = " + Public.PublicVars.fpCode + " and tasviyehDate >= '" + this.calendar1.GetDate().Replace("'", "''") + "' and tasviyehDate <= '" + this.calendar2.GetDate().Replace("'", "''") + "' and (factorHeader.factorType = 'bforoosh' or factorHeader.factorType = 'kharid') order by factorHeader.code ", Public.PublicVars.publicConString);
                 this.grid3.Rows.Clear();
-                if (dataTable.Rows.Count > 0)
+                if (factors.Rows.Count > 0)
                 {
                     this.progressBar1.Visible = true;
-                    this.progressBar1.Maximum = dataTable.Rows.Count;
+                    this.progressBar1.Maximum = factors.Rows.Count;
                     double totalNet = 0.0;
                     double totalPardakht = 0.0;
-                    this.grid3.Rows.Add(dataTable.Rows.Count);
-                    for (int i = 0; i < dataTable.Rows.Count; i++)
+                    this.grid3.Rows.Add(factors.Rows.Count);
+                    for (int i = 0; i < factors.Rows.Count; i++)
                     {
                         this.progressBar1.Value = i;
-                        this.grid3["factorCode3", i].Value = Convert.ToInt64(dataTable.Rows[i]["code"]);
-                        if (dataTable.Rows[i]["factorType"].ToString() == "kharid")
+                        this.grid3["factorCode3", i].Value = Convert.ToInt64(factors.Rows[i]["code"]);
+                        if (factors.Rows[i]["factorType"].ToString() == "kharid")
                         {
                             this.grid3["factorType3", i].Value = "خرید";
                         }
-                        if (dataTable.Rows[i]["factorType"].ToString() == "bforoosh")
+                        if (factors.Rows[i]["factorType"].ToString() == "bforoosh")
                         {
                             this.grid3["factorType3", i].Value = "برگشت از فروش";
                         }
-                        this.grid3["customer3", i].Value = (dataTable.Rows[i]["haName"] + " " + dataTable.Rows[i]["haFamily"] + " " + dataTable.Rows[i]["hoName"]).ToString().Trim();
-                        this.grid3["Date3", i].Value = Convert.ToString(dataTable.Rows[i]["tasviyehdate"]);
+                        this.grid3["customer3", i].Value = (factors.Rows[i]["haName"] + " " + factors.Rows[i]["haFamily"] + " " + factors.Rows[i]["hoName"]).ToString().Trim();
+                        this.grid3["Date3", i].Value = Convert.ToString(factors.Rows[i]["tasviyehdate"]);
                         double takhfif = 0.0;
-                        var dataTable2 = new System.Data.DataTable();
-                        dataTable2 = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody  where headerCode = " + dataTable.Rows[i]["pk"] + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
-                        if (dataTable2.Rows.Count > 0 && dataTable2.Rows[0]["totalPrice"] != DBNull.Value)
+                        var factorTotal = new System.Data.DataTable();
+                        factorTotal = mainAction.PublicSelectThread("select sum(totalPrice3) as totalPrice from factorBody  where headerCode = " + factors.Rows[i]["pk"] + " and fpCode = " + Public.PublicVars.fpCode, Public.PublicVars.publicConString);
+                        if (factorTotal.Rows.Count > 0 && factorTotal.Rows[0]["totalPrice"] != DBNull.Value)
                         {
-                            this.grid3["Price3", i].Value = Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]);
+                            this.grid3["Price3", i].Value = Convert.ToDouble(factorTotal.Rows[0]["totalPrice"]);
                         }
-                        if (dataTable.Rows[i]["takhfifTypeAll"].ToString() == "1")
+                        if (factors.Rows[i]["takhfifTypeAll"].ToString() == "1")
                         {
-                            takhfif = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]);
+                            takhfif = Convert.ToDouble(factors.Rows[i]["takhfifPriceAll"]);
                         }
-                        if (dataTable.Rows[i]["takhfifTypeAll"].ToString() == "2" && dataTable2.Rows[0]["totalPrice"] != DBNull.Value)
+                        if (factors.Rows[i]["takhfifTypeAll"].ToString() == "2" && factorTotal.Rows[0]["totalPrice"] != DBNull.Value)
                         {
-                            takhfif = Convert.ToDouble(dataTable.Rows[i]["takhfifPriceAll"]) * Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]) / 100.0;
+                            takhfif = Convert.ToDouble(factors.Rows[i]["takhfifPriceAll"]) * Convert.ToDouble(factorTotal.Rows[0]["totalPrice"]) / 100.0;
                         }
                         this.grid3["Price3", i].Tag = Convert.ToDouble(this.grid3["Price3", i].Value) - takhfif;
                         this.grid3["Price3", i].Value = this.grid3["Price3", i].Tag;
@@ -568,29 +568,29 @@ namespace Reports
                         double pardakhtAsnad1 = 0.0;
                         double pardakhtAsnad2 = 0.0;
                         double pardakhtBankPrice = 0.0;
-                        var dataTable3 = new System.Data.DataTable();
+                        var pardakhtRows = new System.Data.DataTable();
                         // Every pardakht row for the invoice is fetched, so a purchase paid in
                         // several instalments adds up all of them.
-                        dataTable3 = mainAction.PublicSelectThread("select *,pardakht.naqd as pardakhtNaqd,pardakht.asnad1 as pardakhtAsnad1,pardakht.asnad2 as pardakhtAsnad2,pardakht.bankPrice as pardakhtBankPrice from pardakht where  pardakht.relatedFactorPK = " + dataTable.Rows[i]["factorPK"], Public.PublicVars.publicConString);
-                        if (dataTable3.Rows.Count > 0)
+                        pardakhtRows = mainAction.PublicSelectThread("select *,pardakht.naqd as pardakhtNaqd,pardakht.asnad1 as pardakhtAsnad1,pardakht.asnad2 as pardakhtAsnad2,pardakht.bankPrice as pardakhtBankPrice from pardakht where  pardakht.relatedFactorPK = " + factors.Rows[i]["factorPK"], Public.PublicVars.publicConString);
+                        if (pardakhtRows.Rows.Count > 0)
                         {
-                            for (int j = 0; j < dataTable3.Rows.Count; j++)
+                            for (int j = 0; j < pardakhtRows.Rows.Count; j++)
                             {
-                                if (dataTable3.Rows[j]["pardakhtNaqd"] != DBNull.Value)
+                                if (pardakhtRows.Rows[j]["pardakhtNaqd"] != DBNull.Value)
                                 {
-                                    pardakhtNaqd += Convert.ToDouble(dataTable3.Rows[j]["pardakhtNaqd"]);
+                                    pardakhtNaqd += Convert.ToDouble(pardakhtRows.Rows[j]["pardakhtNaqd"]);
                                 }
-                                if (dataTable3.Rows[j]["pardakhtAsnad1"] != DBNull.Value)
+                                if (pardakhtRows.Rows[j]["pardakhtAsnad1"] != DBNull.Value)
                                 {
-                                    pardakhtAsnad1 += Convert.ToDouble(dataTable3.Rows[j]["pardakhtAsnad1"]);
+                                    pardakhtAsnad1 += Convert.ToDouble(pardakhtRows.Rows[j]["pardakhtAsnad1"]);
                                 }
-                                if (dataTable3.Rows[j]["pardakhtAsnad2"] != DBNull.Value)
+                                if (pardakhtRows.Rows[j]["pardakhtAsnad2"] != DBNull.Value)
                                 {
-                                    pardakhtAsnad2 += Convert.ToDouble(dataTable3.Rows[j]["pardakhtAsnad2"]);
+                                    pardakhtAsnad2 += Convert.ToDouble(pardakhtRows.Rows[j]["pardakhtAsnad2"]);
                                 }
-                                if (dataTable3.Rows[j]["pardakhtBankPrice"] != DBNull.Value)
+                                if (pardakhtRows.Rows[j]["pardakhtBankPrice"] != DBNull.Value)
                                 {
-                                    pardakhtBankPrice += Convert.ToDouble(dataTable3.Rows[j]["pardakhtBankPrice"]);
+                                    pardakhtBankPrice += Convert.ToDouble(pardakhtRows.Rows[j]["pardakhtBankPrice"]);
                                 }
                             }
                         }
@@ -611,7 +611,7 @@ namespace Reports
                         }
                         totalNet += Convert.ToDouble(this.grid3["Price3", i].Tag);
                         totalPardakht += Convert.ToDouble(this.grid3["PriceDP3", i].Tag);
-                        dataTable3.Dispose();
+                        pardakhtRows.Dispose();
                     }
                     // Outstanding payable is total net invoiced minus total paid. It is kept raw
                     // in Tag and shown formatted in the text.
@@ -619,7 +619,7 @@ namespace Reports
                     this.label15.Text = Public.Class1.money(this.label15.Tag.ToString());
                 }
                 this.progressBar1.Visible = false;
-                dataTable.Dispose();
+                factors.Dispose();
             }
             catch (Exception ex)
             {
