@@ -34,20 +34,20 @@ namespace Reports.SelleTra
                     this.tabControl2.SelectedTab = this.tabControl2.Tabs["tabItem4"];
                     this.grid3.Rows.Clear();
                     // radioButton1 selects both directions, radioButton2 only damani and
-                    // radioButton3 only pamani. If none is checked, text stays empty and no status
+                    // radioButton3 only pamani. If none is checked, amaniTypeFilter stays empty and no status
                     // filter is applied.
-                    string text = string.Empty;
+                    string amaniTypeFilter = string.Empty;
                     if (this.radioButton1.Checked)
                     {
-                        text = " and (amaniavaledore.status = 'pamani' or amaniavaledore.status = 'damani') ";
+                        amaniTypeFilter = " and (amaniavaledore.status = 'pamani' or amaniavaledore.status = 'damani') ";
                     }
                     if (this.radioButton2.Checked)
                     {
-                        text = " and (amaniavaledore.status = 'damani') ";
+                        amaniTypeFilter = " and (amaniavaledore.status = 'damani') ";
                     }
                     if (this.radioButton3.Checked)
                     {
-                        text = " and (amaniavaledore.status = 'pamani') ";
+                        amaniTypeFilter = " and (amaniavaledore.status = 'pamani') ";
                     }
                     MainAction mainAction = new MainAction();
                     DataTable dataTable = new DataTable();
@@ -55,7 +55,7 @@ namespace Reports.SelleTra
                     // the product shows whatever calendar range is chosen. The status filter and
                     // contactsADQry are added straight after the where conditions, so each must be
                     // empty or start with " and".
-                    dataTable = mainAction.PublicSelectThread("select depo.name as depoName,amaniavaledore.depoPK,amaniavaledore.status,amaniavaledore.date,amaniavaledore.contactPK,amaniavaledore.quantity,contacts.haname,contacts.honame,contacts.hafamily from amaniavaledore inner join contacts on contacts.pk = amaniavaledore.contactPK inner join products on products.pk = amaniavaledore.productPK inner join depo on depo.pk = amaniavaledore.depoPK where amaniavaledore.productPK = " + Convert.ToInt64(this.grid1["productpk", this.grid1.CurrentCell.RowIndex].Value) + text + this.contactsADQry, PublicVars.publicConString);
+                    dataTable = mainAction.PublicSelectThread("select depo.name as depoName,amaniavaledore.depoPK,amaniavaledore.status,amaniavaledore.date,amaniavaledore.contactPK,amaniavaledore.quantity,contacts.haname,contacts.honame,contacts.hafamily from amaniavaledore inner join contacts on contacts.pk = amaniavaledore.contactPK inner join products on products.pk = amaniavaledore.productPK inner join depo on depo.pk = amaniavaledore.depoPK where amaniavaledore.productPK = " + Convert.ToInt64(this.grid1["productpk", this.grid1.CurrentCell.RowIndex].Value) + amaniTypeFilter + this.contactsADQry, PublicVars.publicConString);
                     if (dataTable.Rows.Count > 0)
                     {
                         this.progressBar1.Visible = true;
@@ -104,26 +104,26 @@ namespace Reports.SelleTra
                             }
                         }
                     }
-                    // text is assigned again because the invoice query filters on
+                    // amaniTypeFilter is assigned again because the invoice query filters on
                     // factorHeader.factorType instead of amaniavaledore.status. Without this, the
                     // opening-balance filter would end up in the invoice query.
                     if (this.radioButton1.Checked)
                     {
-                        text = " and (factorHeader.factorType = 'pamani' or factorHeader.factorType = 'damani') ";
+                        amaniTypeFilter = " and (factorHeader.factorType = 'pamani' or factorHeader.factorType = 'damani') ";
                     }
                     if (this.radioButton2.Checked)
                     {
-                        text = " and (factorHeader.factorType = 'damani') ";
+                        amaniTypeFilter = " and (factorHeader.factorType = 'damani') ";
                     }
                     if (this.radioButton3.Checked)
                     {
-                        text = " and (factorHeader.factorType = 'pamani') ";
+                        amaniTypeFilter = " and (factorHeader.factorType = 'pamani') ";
                     }
                     // The range covers both calendar days in full, from 00:00:00 on the first day
                     // to 23:59:59 on the last. depo is left-joined, so depoName can be DBNull for
                     // a line with no depot. Sorting applies only to these rows, so they always
                     // follow the opening rows, whatever their dates.
-                    dataTable = mainAction.PublicSelectThread("select depo.name as depoName,factorHeader.customerPK as customerPK,factorHeader.pk as factorPK,factorHeader.code,factorHeader.factorType,factorHeader.date,factorBody.totalPrice3,factorBody.quantity,contacts.haname,contacts.honame,contacts.hafamily from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk inner join contacts on contacts.pk = factorHeader.customerPK left join depo on factorBody.depoPK = depo.pk where factorHeader.date >='" + this.calendar1.GetDate() + " 00:00:00' and factorHeader.date <= '" + this.calendar2.GetDate() + " 23:59:59' and factorBody.productPK = " + Convert.ToInt64(this.grid1["productpk", this.grid1.CurrentCell.RowIndex].Value) + text + this.contactsQry + " order by date", PublicVars.publicConString);
+                    dataTable = mainAction.PublicSelectThread("select depo.name as depoName,factorHeader.customerPK as customerPK,factorHeader.pk as factorPK,factorHeader.code,factorHeader.factorType,factorHeader.date,factorBody.totalPrice3,factorBody.quantity,contacts.haname,contacts.honame,contacts.hafamily from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk inner join contacts on contacts.pk = factorHeader.customerPK left join depo on factorBody.depoPK = depo.pk where factorHeader.date >='" + this.calendar1.GetDate() + " 00:00:00' and factorHeader.date <= '" + this.calendar2.GetDate() + " 23:59:59' and factorBody.productPK = " + Convert.ToInt64(this.grid1["productpk", this.grid1.CurrentCell.RowIndex].Value) + amaniTypeFilter + this.contactsQry + " order by date", PublicVars.publicConString);
                     if (dataTable.Rows.Count > 0)
                     {
                         this.progressBar1.Visible = true;
@@ -266,24 +266,24 @@ namespace Reports.SelleTra
                 {
                     this.tabControl2.SelectedTab = this.tabControl2.Tabs["tabItem5"];
                     this.grid4.Rows.Clear();
-                    string text = string.Empty;
+                    string amaniTypeFilter = string.Empty;
                     if (this.radioButton1.Checked)
                     {
-                        text = " and (amaniAvaleDore.status = 'pamani' or amaniAvaleDore.status = 'damani') ";
+                        amaniTypeFilter = " and (amaniAvaleDore.status = 'pamani' or amaniAvaleDore.status = 'damani') ";
                     }
                     if (this.radioButton2.Checked)
                     {
-                        text = " and (amaniAvaleDore.status = 'damani') ";
+                        amaniTypeFilter = " and (amaniAvaleDore.status = 'damani') ";
                     }
                     if (this.radioButton3.Checked)
                     {
-                        text = " and (amaniAvaleDore.status = 'pamani') ";
+                        amaniTypeFilter = " and (amaniAvaleDore.status = 'pamani') ";
                     }
                     MainAction mainAction = new MainAction();
                     DataTable dataTable = new DataTable();
                     // Here too opening balances ignore the date range, and the filters are added
                     // directly after the where conditions.
-                    dataTable = mainAction.PublicSelectThread("select depo.name as depoName,amaniAvaleDore.quantity,amaniAvaleDore.status,products.name as productName,products.SerialNo,amaniAvaleDore.date,amaniAvaleDore.productPK from amaniAvaleDore inner join products on products.pk = amaniAvaleDore.productPK inner join depo on depo.pk = amaniAvaleDore.depoPK where amaniAvaleDore.contactPK = " + Convert.ToInt64(this.grid2["customerpk", this.grid2.CurrentCell.RowIndex].Value) + text + this.contactsADQry, PublicVars.publicConString);
+                    dataTable = mainAction.PublicSelectThread("select depo.name as depoName,amaniAvaleDore.quantity,amaniAvaleDore.status,products.name as productName,products.SerialNo,amaniAvaleDore.date,amaniAvaleDore.productPK from amaniAvaleDore inner join products on products.pk = amaniAvaleDore.productPK inner join depo on depo.pk = amaniAvaleDore.depoPK where amaniAvaleDore.contactPK = " + Convert.ToInt64(this.grid2["customerpk", this.grid2.CurrentCell.RowIndex].Value) + amaniTypeFilter + this.contactsADQry, PublicVars.publicConString);
                     if (dataTable.Rows.Count > 0)
                     {
                         this.progressBar1.Visible = true;
@@ -331,20 +331,20 @@ namespace Reports.SelleTra
                     // Grid1_Select.
                     if (this.radioButton1.Checked)
                     {
-                        text = " and (factorHeader.factorType = 'pamani' or factorHeader.factorType = 'damani') ";
+                        amaniTypeFilter = " and (factorHeader.factorType = 'pamani' or factorHeader.factorType = 'damani') ";
                     }
                     if (this.radioButton2.Checked)
                     {
-                        text = " and (factorHeader.factorType = 'damani') ";
+                        amaniTypeFilter = " and (factorHeader.factorType = 'damani') ";
                     }
                     if (this.radioButton3.Checked)
                     {
-                        text = " and (factorHeader.factorType = 'pamani') ";
+                        amaniTypeFilter = " and (factorHeader.factorType = 'pamani') ";
                     }
                     // This query filters by factorHeader.customerPK and joins products with an
                     // inner join, so lines without a matching product are left out. The order by
                     // date applies only to invoice rows, which follow all opening rows.
-                    dataTable = mainAction.PublicSelectThread("select depo.name as depoName,factorBody.productPK,factorHeader.pk as factorPK,factorHeader.code,factorHeader.factorType,factorHeader.date,factorBody.totalPrice3,factorBody.quantity,products.Name,Products.code,products.SerialNo from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk inner join products on products.pk = factorBody.productPK left join depo on depo.pk = factorBody.depoPK where factorHeader.date >='" + this.calendar1.GetDate() + " 00:00:00' and factorHeader.date <= '" + this.calendar2.GetDate() + " 23:59:59' and factorHeader.customerPK = " + Convert.ToInt64(this.grid2["customerpk", this.grid2.CurrentCell.RowIndex].Value) + text + this.contactsQry + " order by date", PublicVars.publicConString);
+                    dataTable = mainAction.PublicSelectThread("select depo.name as depoName,factorBody.productPK,factorHeader.pk as factorPK,factorHeader.code,factorHeader.factorType,factorHeader.date,factorBody.totalPrice3,factorBody.quantity,products.Name,Products.code,products.SerialNo from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk inner join products on products.pk = factorBody.productPK left join depo on depo.pk = factorBody.depoPK where factorHeader.date >='" + this.calendar1.GetDate() + " 00:00:00' and factorHeader.date <= '" + this.calendar2.GetDate() + " 23:59:59' and factorHeader.customerPK = " + Convert.ToInt64(this.grid2["customerpk", this.grid2.CurrentCell.RowIndex].Value) + amaniTypeFilter + this.contactsQry + " order by date", PublicVars.publicConString);
                     if (dataTable.Rows.Count > 0)
                     {
                         this.progressBar1.Visible = true;
