@@ -67,16 +67,16 @@ namespace Reports.SoodoZian
         {
             try
             {
-                DataTable dataTable = new DataTable();
+                DataTable customers = new DataTable();
                 // The customer list comes from invoice headers of types 'kharid', 'cylenia' or
                 // 'foroosh'. A customer with no such invoice in this fiscal code never appears.
-                dataTable =
+                customers =
                     MainAction.PublicSelect(
                         "select distinct customerPK from factorHeader where (factorType = 'kharid' or factorHeader.factorType = 'cylenia' or factorType = 'foroosh') and fpCode = " +
                         PublicVars.fpCode);
                 // With no customers the progress bar is hidden and the grid and totals keep what
                 // they held.
-                if (dataTable.Rows.Count < 1)
+                if (customers.Rows.Count < 1)
                 {
                     this.progressBar1.Visible = false;
                     return;
@@ -84,96 +84,96 @@ namespace Reports.SoodoZian
                 this.progressBar1.Visible = true;
                 // Value is set to the loop index, which stays below Maximum, so the bar never
                 // reaches full.
-                this.progressBar1.Maximum = dataTable.Rows.Count;
+                this.progressBar1.Maximum = customers.Rows.Count;
                 this.grid1.Rows.Clear();
                 Class1 class1 = new Class1();
-                for (int i = 0; i < dataTable.Rows.Count; i++)
+                for (int i = 0; i < customers.Rows.Count; i++)
                 {
                     // Only customers the access check answers "allow" get a row, so the totals
                     // cover only visible customers.
-                    if (class1.DetermineAccessCustomers(Convert.ToInt64(dataTable.Rows[i]["customerPK"]), "report") ==
+                    if (class1.DetermineAccessCustomers(Convert.ToInt64(customers.Rows[i]["customerPK"]), "report") ==
                         "allow")
                     {
                         // The row is added before the queries, so Rows.Count - 1 below always
                         // addresses this customer's row.
                         this.grid1.Rows.Add();
-                        DataTable dataTable2 = new DataTable();
-                        dataTable2 =
+                        DataTable contactRow = new DataTable();
+                        contactRow =
                             MainAction.PublicSelect(
                                 "select distinct haname,hafamily,honame,HAHomeTel,HAMobile,HAWorkTel,HOMainOfficeeTel from contacts where pk = " +
-                                dataTable.Rows[i]["customerPK"] + " and fpCode = " + PublicVars.fpCode);
+                                customers.Rows[i]["customerPK"] + " and fpCode = " + PublicVars.fpCode);
                         this.progressBar1.Value = i;
-                        DataTable dataTable3 = new DataTable();
+                        DataTable kharidTotals = new DataTable();
                         // The purchase totals count every 'kharid' line, whatever the product
                         // type.
-                        dataTable3 =
+                        kharidTotals =
                             MainAction.PublicSelect(
                                 "select sum(quantity) as buyQuantity,sum(totalPrice3) as buyPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorHeader.factorType = 'kharid' and factorHeader.customerPK = " +
-                                dataTable.Rows[i]["customerPK"] + " and factorHeader.fpCode = " + PublicVars.fpCode);
-                        DataTable dataTable4 = new DataTable();
+                                customers.Rows[i]["customerPK"] + " and factorHeader.fpCode = " + PublicVars.fpCode);
+                        DataTable forooshTotals = new DataTable();
                         // The sale totals count only products of type 1 or 4, on 'foroosh' and
                         // 'cylenia' invoices, so sale and purchase figures are not filtered alike.
-                        dataTable4 =
+                        forooshTotals =
                             MainAction.PublicSelect(
                                 "select sum(quantity) as saleQuantity,sum(totalPrice3) as salePrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode  inner join products on factorBody.productPK = products.pk where (products.type = 1 or products.type = 4) and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'cylenia') and factorHeader.customerPK = " +
-                                dataTable.Rows[i]["customerPK"] + " and factorHeader.fpCode = " + PublicVars.fpCode);
+                                customers.Rows[i]["customerPK"] + " and factorHeader.fpCode = " + PublicVars.fpCode);
                         double kharidQuantity;
                         double kharidPrice;
                         double forooshQuantity;
                         double forooshPrice = 0.0;
                         // SUM over no rows yields one row of DBNull, not zero rows. Both cases are
                         // mapped to 0 so the grid and totals never hold DBNull.
-                        if (dataTable3.Rows.Count < 1)
+                        if (kharidTotals.Rows.Count < 1)
                         {
                             kharidQuantity = 0;
                             kharidPrice = 0;
                         }
                         else
                         {
-                            if (dataTable3.Rows[0]["buyQuantity"] == DBNull.Value)
+                            if (kharidTotals.Rows[0]["buyQuantity"] == DBNull.Value)
                             {
                                 kharidQuantity = 0;
                             }
                             else
                             {
-                                kharidQuantity = Convert.ToDouble(dataTable3.Rows[0]["buyQuantity"]);
+                                kharidQuantity = Convert.ToDouble(kharidTotals.Rows[0]["buyQuantity"]);
                             }
-                            if (dataTable3.Rows[0]["buyPrice"] == DBNull.Value)
+                            if (kharidTotals.Rows[0]["buyPrice"] == DBNull.Value)
                             {
                                 kharidPrice = 0;
                             }
                             else
                             {
-                                kharidPrice = Convert.ToDouble(dataTable3.Rows[0]["buyPrice"]);
+                                kharidPrice = Convert.ToDouble(kharidTotals.Rows[0]["buyPrice"]);
                             }
                         }
-                        if (dataTable4.Rows.Count < 1)
+                        if (forooshTotals.Rows.Count < 1)
                         {
                             forooshQuantity = 0;
                             forooshPrice = 0.0;
                         }
                         else
                         {
-                            if (dataTable4.Rows[0]["saleQuantity"] == DBNull.Value)
+                            if (forooshTotals.Rows[0]["saleQuantity"] == DBNull.Value)
                             {
                                 forooshQuantity = 0;
                             }
                             else
                             {
-                                forooshQuantity = Convert.ToDouble(dataTable4.Rows[0]["saleQuantity"]);
+                                forooshQuantity = Convert.ToDouble(forooshTotals.Rows[0]["saleQuantity"]);
                             }
-                            if (dataTable4.Rows[0]["salePrice"] == DBNull.Value)
+                            if (forooshTotals.Rows[0]["salePrice"] == DBNull.Value)
                             {
                                 forooshPrice = 0.0;
                             }
                             else
                             {
-                                forooshPrice = Convert.ToDouble(dataTable4.Rows[0]["salePrice"]);
+                                forooshPrice = Convert.ToDouble(forooshTotals.Rows[0]["salePrice"]);
                             }
                         }
-                        this.grid1["pk", this.grid1.Rows.Count - 1].Value = dataTable.Rows[i]["customerPK"];
-                        this.grid1["name", this.grid1.Rows.Count - 1].Value = (dataTable2.Rows[0]["haname"] + " " + dataTable2.Rows[0]["hafamily"] + " " + dataTable2.Rows[0]["honame"]).Trim();
-                        this.grid1["tel", this.grid1.Rows.Count - 1].Value = (dataTable2.Rows[0]["HAMobile"] + " " + dataTable2.Rows[0]["HOMainOfficeeTel"] + " " + dataTable2.Rows[0]["HAHomeTel"] + " " + dataTable2.Rows[0]["HAWorkTel"]).Trim();
+                        this.grid1["pk", this.grid1.Rows.Count - 1].Value = customers.Rows[i]["customerPK"];
+                        this.grid1["name", this.grid1.Rows.Count - 1].Value = (contactRow.Rows[0]["haname"] + " " + contactRow.Rows[0]["hafamily"] + " " + contactRow.Rows[0]["honame"]).Trim();
+                        this.grid1["tel", this.grid1.Rows.Count - 1].Value = (contactRow.Rows[0]["HAMobile"] + " " + contactRow.Rows[0]["HOMainOfficeeTel"] + " " + contactRow.Rows[0]["HAHomeTel"] + " " + contactRow.Rows[0]["HAWorkTel"]).Trim();
                         // Tag keeps the raw double and Value keeps the formatted text. The totals
                         // below read Tag so they never parse formatted text. Example: Tag 1500000,
                         // Value as Class1.money formats it.
