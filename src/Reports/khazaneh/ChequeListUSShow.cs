@@ -568,15 +568,15 @@ namespace Reports.khazaneh
 		{
 			try
 			{
-				DataTable dataTable = new DataTable();
-				dataTable = MainAction.PublicSelect(string.Concat("select * from SettingKhazaneh where fpCode = ", PublicVars.fpCode.ToString()));
+				DataTable settingKhazaneh = new DataTable();
+				settingKhazaneh = MainAction.PublicSelect(string.Concat("select * from SettingKhazaneh where fpCode = ", PublicVars.fpCode.ToString()));
 				// Without a settings row for the current fpCode, finalDate stays empty and nothing
 				// is loaded, so the grid stays empty.
-				if (dataTable.Rows.Count >= 1)
+				if (settingKhazaneh.Rows.Count >= 1)
 				{
 					// A setting of zero limits the list to cheques due by today, with no
 					// look-ahead.
-					if (Convert.ToInt16(dataTable.Rows[0]["chequeListUSShowDays"]) == 0)
+					if (Convert.ToInt16(settingKhazaneh.Rows[0]["chequeListUSShowDays"]) == 0)
 					{
 						this.days = "0";
 						this.finalDate = Class1.GetCurrentDate();
@@ -584,12 +584,12 @@ namespace Reports.khazaneh
 					}
 					else
 					{
-						this.days = dataTable.Rows[0]["chequeListUSShowDays"].ToString();
+						this.days = settingKhazaneh.Rows[0]["chequeListUSShowDays"].ToString();
 						// Adds the configured day count to today. Convert.ToString uses the
 						// current culture, and the result is parsed again below with the same
 						// culture.
-						this.finalDate = Convert.ToString(Convert.ToDateTime(Class1.GetCurrentDate()).AddDays(Convert.ToDouble(dataTable.Rows[0]["chequeListUSShowDays"])));
-						this.Text = string.Concat("نمایش چکهای خودمان که سررسید آنها تا ", dataTable.Rows[0]["chequeListUSShowDays"].ToString(), " روز آینده است");
+						this.finalDate = Convert.ToString(Convert.ToDateTime(Class1.GetCurrentDate()).AddDays(Convert.ToDouble(settingKhazaneh.Rows[0]["chequeListUSShowDays"])));
+						this.Text = string.Concat("نمایش چکهای خودمان که سررسید آنها تا ", settingKhazaneh.Rows[0]["chequeListUSShowDays"].ToString(), " روز آینده است");
 					}
 					string day = Convert.ToDateTime(this.finalDate).Day.ToString();
 					string month = Convert.ToDateTime(this.finalDate).Month.ToString();
