@@ -102,17 +102,17 @@ namespace Reports.SoodoZian
 					}
 				}
 				factorTypeFilter += ")";
-				DataTable dataTable = new DataTable();
+				DataTable factorLines = new DataTable();
 				// The type filter is an OR group in parentheses so it combines with the code and
 				// fpCode conditions as one AND term. For ["foroosh","cylenia"] it becomes "(
 				// factorHeader.factorType = 'foroosh'  or factorHeader.factorType = 'cylenia' )".
-				dataTable = Public.DBManagement.MainAction.PublicSelect("select factorHeader.factorType,factorHeader.takhfiftypeAll,factorHeader.takhfifPriceAll,factorHeader.pk as headerPK,products.pk as productPK,products.type as productType,factorBody.depoPK, factorBody.pk as factorBodyPK, * from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode inner join products on products.pk = factorBody.productPK where factorHeader.code = " + factorCodeValue.ToString() + " and factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString() + " and " + factorTypeFilter);
+				factorLines = Public.DBManagement.MainAction.PublicSelect("select factorHeader.factorType,factorHeader.takhfiftypeAll,factorHeader.takhfifPriceAll,factorHeader.pk as headerPK,products.pk as productPK,products.type as productType,factorBody.depoPK, factorBody.pk as factorBodyPK, * from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode inner join products on products.pk = factorBody.productPK where factorHeader.code = " + factorCodeValue.ToString() + " and factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString() + " and " + factorTypeFilter);
 				int productCount = 0;
-				for (int j = 0; j < dataTable.Rows.Count; j++)
+				for (int j = 0; j < factorLines.Rows.Count; j++)
 				{
 					// Only product types "1" and "4" take part. The count sizes the grid, and a
 					// count of zero leaves the previous grid and total unchanged.
-					if (dataTable.Rows[j]["producttype"].ToString() == "1" || dataTable.Rows[j]["producttype"].ToString() == "4")
+					if (factorLines.Rows[j]["producttype"].ToString() == "1" || factorLines.Rows[j]["producttype"].ToString() == "4")
 					{
 						productCount++;
 					}
@@ -123,8 +123,8 @@ namespace Reports.SoodoZian
 				}
 				// Overwrites the constructor's source with the type of the loaded invoice.
 				// toolStripButton3 uses this value to choose which invoice screen to open.
-				source = dataTable.Rows[0]["factorType"].ToString();
-				factorPK = Convert.ToInt64(dataTable.Rows[0]["headerPK"]);
+				source = factorLines.Rows[0]["factorType"].ToString();
+				factorPK = Convert.ToInt64(factorLines.Rows[0]["headerPK"]);
 				label22.Text = "0";
 				((Control)label2).Text = string.Empty;
 				double averagePrice = 0.0;
@@ -132,27 +132,27 @@ namespace Reports.SoodoZian
 				((DataGridView)grid1).Rows.Add(productCount);
 				double profit = 0.0;
 				int row = 0;
-				for (int k = 0; k < dataTable.Rows.Count; k++)
+				for (int k = 0; k < factorLines.Rows.Count; k++)
 				{
-					if (!(dataTable.Rows[k]["producttype"].ToString() == "1") && !(dataTable.Rows[k]["producttype"].ToString() == "4"))
+					if (!(factorLines.Rows[k]["producttype"].ToString() == "1") && !(factorLines.Rows[k]["producttype"].ToString() == "4"))
 					{
 						continue;
 					}
 					// Type 1 items get their result from SZCalc, using the depot, quantity, date
 					// and totalPrice2. Type 4 items take totalPrice3 as their result directly.
-					if (dataTable.Rows[k]["productType"].ToString() == "1")
+					if (factorLines.Rows[k]["productType"].ToString() == "1")
 					{
-						profit = Public.Class1.SZCalc(false, Convert.ToInt64(dataTable.Rows[k]["depoPK"]), Convert.ToInt64(dataTable.Rows[k]["productPK"]), Convert.ToDouble(dataTable.Rows[k]["quantity"]), Convert.ToDouble(dataTable.Rows[k]["totalPrice2"]), dataTable.Rows[k]["date"].ToString(), dataTable.Rows[k]["factorType"].ToString());
+						profit = Public.Class1.SZCalc(false, Convert.ToInt64(factorLines.Rows[k]["depoPK"]), Convert.ToInt64(factorLines.Rows[k]["productPK"]), Convert.ToDouble(factorLines.Rows[k]["quantity"]), Convert.ToDouble(factorLines.Rows[k]["totalPrice2"]), factorLines.Rows[k]["date"].ToString(), factorLines.Rows[k]["factorType"].ToString());
 					}
-					else if (dataTable.Rows[k]["productType"].ToString() == "4")
+					else if (factorLines.Rows[k]["productType"].ToString() == "4")
 					{
-						profit = Convert.ToDouble(dataTable.Rows[k]["totalPrice3"]);
+						profit = Convert.ToDouble(factorLines.Rows[k]["totalPrice3"]);
 					}
-					DataTable dataTable2 = new DataTable();
-					dataTable2 = Public.DBManagement.MainAction.PublicSelect("select avg(totalPrice1) as totalPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk  where factorBody.fpCode = " + Public.PublicVars.fpCode.ToString() + " and factorBody.productPK = " + dataTable.Rows[k]["productPK"]?.ToString() + " and (factorHeader.factorType = 'kharid' or factorHeader.factorType = 'bforoosh' or factorHeader.factorType = 'avaledore')");
-					((DataGridView)grid1)["productName", row].Tag = dataTable.Rows[k]["productPK"].ToString();
-					((DataGridView)grid1)["productName", row].Value = dataTable.Rows[k]["name"].ToString();
-					averagePrice = ((dataTable2.Rows[0]["totalPrice"] != DBNull.Value) ? Convert.ToDouble(dataTable2.Rows[0]["totalPrice"]) : 0.0);
+					DataTable purchaseAverage = new DataTable();
+					purchaseAverage = Public.DBManagement.MainAction.PublicSelect("select avg(totalPrice1) as totalPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk  where factorBody.fpCode = " + Public.PublicVars.fpCode.ToString() + " and factorBody.productPK = " + factorLines.Rows[k]["productPK"]?.ToString() + " and (factorHeader.factorType = 'kharid' or factorHeader.factorType = 'bforoosh' or factorHeader.factorType = 'avaledore')");
+					((DataGridView)grid1)["productName", row].Tag = factorLines.Rows[k]["productPK"].ToString();
+					((DataGridView)grid1)["productName", row].Value = factorLines.Rows[k]["name"].ToString();
+					averagePrice = ((purchaseAverage.Rows[0]["totalPrice"] != DBNull.Value) ? Convert.ToDouble(purchaseAverage.Rows[0]["totalPrice"]) : 0.0);
 					((DataGridView)grid1)["sz", row].Tag = profit;
 					((DataGridView)grid1)["sz", row].Value = Public.Class1.money(profit.ToString());
 					// Sums from the cell Tag, which holds the raw double, because the displayed
@@ -163,19 +163,19 @@ namespace Reports.SoodoZian
 				// Tag keeps the unformatted total so the discount arithmetic below works on a
 				// plain number. Text is replaced by the formatted form only at the end.
 				label22.Tag = label22.Text;
-				DataTable dataTable3 = new DataTable();
-				dataTable3 = Public.DBManagement.MainAction.PublicSelect("select sum(factorBody.totalPrice3) as totalPrice from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode where factorHeader.code = " + factorCodeValue.ToString() + " and factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString() + " and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'cylenia') and factorBody.recordType = 'factor'");
-				if (dataTable.Rows[0]["takhfifTypeAll"].ToString() == "1")
+				DataTable factorTotal = new DataTable();
+				factorTotal = Public.DBManagement.MainAction.PublicSelect("select sum(factorBody.totalPrice3) as totalPrice from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode where factorHeader.code = " + factorCodeValue.ToString() + " and factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString() + " and (factorHeader.factorType = 'foroosh' or factorHeader.factorType = 'cylenia') and factorBody.recordType = 'factor'");
+				if (factorLines.Rows[0]["takhfifTypeAll"].ToString() == "1")
 				{
 					// Discount type 1 is a fixed amount. For a total of 500 and takhfifPriceAll
 					// 50, the result is 450.
-					label22.Tag = Convert.ToDouble(label22.Tag) - Convert.ToDouble(dataTable.Rows[0]["takhfifPriceAll"]);
+					label22.Tag = Convert.ToDouble(label22.Tag) - Convert.ToDouble(factorLines.Rows[0]["takhfifPriceAll"]);
 				}
-				if (dataTable.Rows[0]["takhfifTypeAll"].ToString() == "2")
+				if (factorLines.Rows[0]["takhfifTypeAll"].ToString() == "2")
 				{
 					// Discount type 2 is a percentage of the summed totalPrice3 of the 'factor'
 					// rows. For 10 percent of 2000, 200 is subtracted.
-					label22.Tag = Convert.ToDouble(label22.Tag) - Convert.ToDouble(dataTable.Rows[0]["takhfifPriceAll"]) * Convert.ToDouble(dataTable3.Rows[0]["totalPrice"]) / 100.0;
+					label22.Tag = Convert.ToDouble(label22.Tag) - Convert.ToDouble(factorLines.Rows[0]["takhfifPriceAll"]) * Convert.ToDouble(factorTotal.Rows[0]["totalPrice"]) / 100.0;
 				}
 				label22.Text = label22.Tag.ToString();
 				label22.Text = Public.Class1.money(label22.Text);
@@ -258,15 +258,15 @@ namespace Reports.SoodoZian
 				dataTable = Public.DBManagement.MainAction.PublicSelect("select pk from contacts where fpCode = " + Public.PublicVars.fpCode.ToString());
 				if (dataTable.Rows.Count >= 1)
 				{
-					ArrayList arrayList = new ArrayList();
+					ArrayList contactPKs = new ArrayList();
 					for (int i = 0; i < dataTable.Rows.Count; i++)
 					{
-						arrayList.Add(dataTable.Rows[i]["pk"]);
+						contactPKs.Add(dataTable.Rows[i]["pk"]);
 					}
 					DataTable carInDt = new DataTable();
 					// The product key comes from the Tag set on the productName cell of the
 					// current row.
-					new Reports.SelleTra.CardexOneProductGrid(Convert.ToInt64(((DataGridView)grid1)["productName", ((DataGridView)grid1).CurrentCell.RowIndex].Tag), "1300/01/01", "1450/01/01", arrayList, true, carInDt, true).ShowDialog();
+					new Reports.SelleTra.CardexOneProductGrid(Convert.ToInt64(((DataGridView)grid1)["productName", ((DataGridView)grid1).CurrentCell.RowIndex].Tag), "1300/01/01", "1450/01/01", contactPKs, true, carInDt, true).ShowDialog();
 				}
 			}
 			else
