@@ -99,10 +99,10 @@ namespace Reports.SoodoZian
         {
             try
             {
-                DataTable dataTable = new DataTable();
-                dataTable.Columns.Add("productPK", typeof(long));
-                dataTable.Columns.Add("depoPK", typeof(long));
-                dataTable.Columns.Add("btsType", typeof(string));
+                DataTable productsList = new DataTable();
+                productsList.Columns.Add("productPK", typeof(long));
+                productsList.Columns.Add("depoPK", typeof(long));
+                productsList.Columns.Add("btsType", typeof(string));
 
                 Class1 SoodOZian = new Class1();
 
@@ -141,12 +141,12 @@ namespace Reports.SoodoZian
                         // The one-row table is cleared and refilled for every invoice line.
                         // BTSCalc therefore only ever sees the current product and warehouse with
                         // the "average" cost type.
-                        dataTable.Rows.Clear();
-                        var dataRow = dataTable.NewRow();
-                        dataRow["productPK"] = _WaitinigForDelivery_Items.Rows[i]["productPK"];
-                        dataRow["depoPK"] = _WaitinigForDelivery_Items.Rows[i]["depoPK"];
-                        dataRow["btsType"] = "average";
-                        dataTable.Rows.Add(dataRow);
+                        productsList.Rows.Clear();
+                        var productRow = productsList.NewRow();
+                        productRow["productPK"] = _WaitinigForDelivery_Items.Rows[i]["productPK"];
+                        productRow["depoPK"] = _WaitinigForDelivery_Items.Rows[i]["depoPK"];
+                        productRow["btsType"] = "average";
+                        productsList.Rows.Add(productRow);
 
                         //***************************************Grids
                         grid1["factorPK", i].Value = _WaitinigForDelivery_Items.Rows[i]["factorPK"].ToString();
@@ -169,7 +169,7 @@ namespace Reports.SoodoZian
                         // Cost is recomputed once per line, starting from 1300/01/01 and ending at
                         // that line's own invoice date. Each line therefore costs its own call,
                         // and the report grows slower as the range widens.
-                        var fPriceAverage = BTS.BTSCalc(dataTable, "1300/01/01", _WaitinigForDelivery_Items.Rows[i]["date"].ToString(), Public.PublicVars.fpCode, "", Public.PublicVars.publicConString);
+                        var fPriceAverage = BTS.BTSCalc(productsList, "1300/01/01", _WaitinigForDelivery_Items.Rows[i]["date"].ToString(), Public.PublicVars.fpCode, "", Public.PublicVars.publicConString);
 
                         // Only the last row returned by BTSCalc is used as the average cost. If
                         // BTSCalc returns no rows, the index is -1 and the exception goes to the
