@@ -108,7 +108,7 @@ namespace Reports.SoodoZian
 
                 Reports.BTS.BTS BTS = new Reports.BTS.BTS();
 
-                DataTable _WaitinigForDelivery_Items = new DataTable();
+                DataTable forooshLines = new DataTable();
 
                 DBManagement.MainAction ma = new DBManagement.MainAction();
 
@@ -116,23 +116,23 @@ namespace Reports.SoodoZian
                 // The query reads only "foroosh" invoices of the current fpCode, oldest first. The
                 // trailing * also brings in the body columns used below, such as quantity,
                 // uniqPrice, totalPrice2, haFamily and factorType.
-                _WaitinigForDelivery_Items = ma.PublicSelectThread(@"select products.name as productName,factorHeader.code as factorCode,factorHeader.date as factorDate,contacts.pk as contactPK, factorHeader.pk as factorPK,depo.name as depoName,* from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode left join depo on factorBody.depoPK = depo.pk left join contacts on factorHeader.customerPK = contacts.pk left join products on products.pk = factorBody.productPK where factorHeader.date >= '" + QuoteLiteral(calendar1.GetDate()) + @" 00:00:00' and factorHeader.date <= '" + QuoteLiteral(calendar2.GetDate()) + @" 23:59:59' and factorHeader.factorType = 'foroosh' and factorHeader.fpCode = " + Public.PublicVars.fpCode + @" order by factorHeader.date", Public.PublicVars.publicConString);
+                forooshLines = ma.PublicSelectThread(@"select products.name as productName,factorHeader.code as factorCode,factorHeader.date as factorDate,contacts.pk as contactPK, factorHeader.pk as factorPK,depo.name as depoName,* from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode left join depo on factorBody.depoPK = depo.pk left join contacts on factorHeader.customerPK = contacts.pk left join products on products.pk = factorBody.productPK where factorHeader.date >= '" + QuoteLiteral(calendar1.GetDate()) + @" 00:00:00' and factorHeader.date <= '" + QuoteLiteral(calendar2.GetDate()) + @" 23:59:59' and factorHeader.factorType = 'foroosh' and factorHeader.fpCode = " + Public.PublicVars.fpCode + @" order by factorHeader.date", Public.PublicVars.publicConString);
                 grid1.Rows.Clear();
                 label2.Tag = "0";
                 label2.Text = "0";
                 // When there are no rows, the grid is left empty and label2 shows 0.
-                if (_WaitinigForDelivery_Items.Rows.Count > 0)
+                if (forooshLines.Rows.Count > 0)
                 {
                     progressBar1.Visible = true;
-                    progressBar1.Maximum = _WaitinigForDelivery_Items.Rows.Count;
+                    progressBar1.Maximum = forooshLines.Rows.Count;
                     // All rows are added up front so each cell can be addressed by the row index
                     // i. Rows.Clear above keeps a second run from adding to the previous one.
-                    grid1.Rows.Add(_WaitinigForDelivery_Items.Rows.Count);
+                    grid1.Rows.Add(forooshLines.Rows.Count);
 
                     label2.Tag = "0";
                     label2.Text = "0";
 
-                    for (int i = 0; i < _WaitinigForDelivery_Items.Rows.Count; i++)
+                    for (int i = 0; i < forooshLines.Rows.Count; i++)
                     {
                         // The value runs from 0 to Count - 1, so the bar never reaches Maximum
                         // before it is hidden.
@@ -143,33 +143,33 @@ namespace Reports.SoodoZian
                         // the "average" cost type.
                         productsList.Rows.Clear();
                         var productRow = productsList.NewRow();
-                        productRow["productPK"] = _WaitinigForDelivery_Items.Rows[i]["productPK"];
-                        productRow["depoPK"] = _WaitinigForDelivery_Items.Rows[i]["depoPK"];
+                        productRow["productPK"] = forooshLines.Rows[i]["productPK"];
+                        productRow["depoPK"] = forooshLines.Rows[i]["depoPK"];
                         productRow["btsType"] = "average";
                         productsList.Rows.Add(productRow);
 
                         //***************************************Grids
-                        grid1["factorPK", i].Value = _WaitinigForDelivery_Items.Rows[i]["factorPK"].ToString();
-                        grid1["factorCode", i].Value = _WaitinigForDelivery_Items.Rows[i]["factorCode"].ToString();
+                        grid1["factorPK", i].Value = forooshLines.Rows[i]["factorPK"].ToString();
+                        grid1["factorCode", i].Value = forooshLines.Rows[i]["factorCode"].ToString();
 
-                        grid1["product", i].Value = _WaitinigForDelivery_Items.Rows[i]["productName"].ToString();
+                        grid1["product", i].Value = forooshLines.Rows[i]["productName"].ToString();
 
-                        grid1["customer", i].Tag = _WaitinigForDelivery_Items.Rows[i]["contactPK"].ToString();
+                        grid1["customer", i].Tag = forooshLines.Rows[i]["contactPK"].ToString();
                         // The customer name is built from haFamily, haName and hoName. Trim
                         // removes the leftover spaces when any of the parts is empty.
-                        grid1["customer", i].Value = (_WaitinigForDelivery_Items.Rows[i]["haFamily"].ToString() + " " + _WaitinigForDelivery_Items.Rows[i]["haName"].ToString() + " " + _WaitinigForDelivery_Items.Rows[i]["hoName"].ToString()).Trim();
+                        grid1["customer", i].Value = (forooshLines.Rows[i]["haFamily"].ToString() + " " + forooshLines.Rows[i]["haName"].ToString() + " " + forooshLines.Rows[i]["hoName"].ToString()).Trim();
 
-                        grid1["depo", i].Value = _WaitinigForDelivery_Items.Rows[i]["depoName"].ToString();
+                        grid1["depo", i].Value = forooshLines.Rows[i]["depoName"].ToString();
 
-                        grid1["date", i].Value = _WaitinigForDelivery_Items.Rows[i]["date"].ToString();
+                        grid1["date", i].Value = forooshLines.Rows[i]["date"].ToString();
 
-                        grid1["quantity", i].Tag = _WaitinigForDelivery_Items.Rows[i]["quantity"].ToString();
-                        grid1["quantity", i].Value = _WaitinigForDelivery_Items.Rows[i]["quantity"].ToString();
+                        grid1["quantity", i].Tag = forooshLines.Rows[i]["quantity"].ToString();
+                        grid1["quantity", i].Value = forooshLines.Rows[i]["quantity"].ToString();
 
                         // Cost is recomputed once per line, starting from 1300/01/01 and ending at
                         // that line's own invoice date. Each line therefore costs its own call,
                         // and the report grows slower as the range widens.
-                        var fPriceAverage = BTS.BTSCalc(productsList, "1300/01/01", _WaitinigForDelivery_Items.Rows[i]["date"].ToString(), Public.PublicVars.fpCode, "", Public.PublicVars.publicConString);
+                        var fPriceAverage = BTS.BTSCalc(productsList, "1300/01/01", forooshLines.Rows[i]["date"].ToString(), Public.PublicVars.fpCode, "", Public.PublicVars.publicConString);
 
                         // Only the last row returned by BTSCalc is used as the average cost. If
                         // BTSCalc returns no rows, the index is -1 and the exception goes to the
@@ -177,20 +177,20 @@ namespace Reports.SoodoZian
                         grid1["bts", i].Tag = fPriceAverage.Rows[fPriceAverage.Rows.Count - 1]["averagePrice"];
                         grid1["bts", i].Value = fPriceAverage.Rows[fPriceAverage.Rows.Count - 1]["averagePrice"];
 
-                        grid1["kbts", i].Tag = Convert.ToDouble(_WaitinigForDelivery_Items.Rows[i]["quantity"]) * Convert.ToDouble(fPriceAverage.Rows[fPriceAverage.Rows.Count - 1]["averagePrice"]);
-                        grid1["kbts", i].Value = Convert.ToDouble(_WaitinigForDelivery_Items.Rows[i]["quantity"]) * Convert.ToDouble(fPriceAverage.Rows[fPriceAverage.Rows.Count - 1]["averagePrice"]);
+                        grid1["kbts", i].Tag = Convert.ToDouble(forooshLines.Rows[i]["quantity"]) * Convert.ToDouble(fPriceAverage.Rows[fPriceAverage.Rows.Count - 1]["averagePrice"]);
+                        grid1["kbts", i].Value = Convert.ToDouble(forooshLines.Rows[i]["quantity"]) * Convert.ToDouble(fPriceAverage.Rows[fPriceAverage.Rows.Count - 1]["averagePrice"]);
 
-                        grid1["forooshPrice", i].Tag = _WaitinigForDelivery_Items.Rows[i]["uniqPrice"];
-                        grid1["forooshPrice", i].Value = _WaitinigForDelivery_Items.Rows[i]["uniqPrice"];
-                        grid1["forooshTotal", i].Tag = Convert.ToDouble(_WaitinigForDelivery_Items.Rows[i]["uniqPrice"]) * Convert.ToDouble(_WaitinigForDelivery_Items.Rows[i]["quantity"]);
-                        grid1["forooshTotal", i].Value = Convert.ToDouble(_WaitinigForDelivery_Items.Rows[i]["uniqPrice"]) * Convert.ToDouble(_WaitinigForDelivery_Items.Rows[i]["quantity"]);
+                        grid1["forooshPrice", i].Tag = forooshLines.Rows[i]["uniqPrice"];
+                        grid1["forooshPrice", i].Value = forooshLines.Rows[i]["uniqPrice"];
+                        grid1["forooshTotal", i].Tag = Convert.ToDouble(forooshLines.Rows[i]["uniqPrice"]) * Convert.ToDouble(forooshLines.Rows[i]["quantity"]);
+                        grid1["forooshTotal", i].Value = Convert.ToDouble(forooshLines.Rows[i]["uniqPrice"]) * Convert.ToDouble(forooshLines.Rows[i]["quantity"]);
 
                         // Profit or loss for this line comes from Class1.SZCalc, not from the sale
                         // total minus kbts shown beside it. So the sz column and the running total
                         // can differ from the two visible totals.
-                        var total = Class1.SZCalc(false, Convert.ToInt64(_WaitinigForDelivery_Items.Rows[i]["depoPK"]),
-                            Convert.ToInt64(_WaitinigForDelivery_Items.Rows[i]["productPK"]), Convert.ToDouble(_WaitinigForDelivery_Items.Rows[i]["quantity"])
-                            , Convert.ToDouble(_WaitinigForDelivery_Items.Rows[i]["totalPrice2"]), _WaitinigForDelivery_Items.Rows[i]["date"].ToString(), _WaitinigForDelivery_Items.Rows[i]["factorType"].ToString());
+                        var total = Class1.SZCalc(false, Convert.ToInt64(forooshLines.Rows[i]["depoPK"]),
+                            Convert.ToInt64(forooshLines.Rows[i]["productPK"]), Convert.ToDouble(forooshLines.Rows[i]["quantity"])
+                            , Convert.ToDouble(forooshLines.Rows[i]["totalPrice2"]), forooshLines.Rows[i]["date"].ToString(), forooshLines.Rows[i]["factorType"].ToString());
 
                         label2.Tag = Convert.ToDouble(label2.Tag) + total;
                         // The three checks are separate ifs that exclude one another only because
