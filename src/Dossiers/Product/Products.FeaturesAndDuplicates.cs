@@ -261,12 +261,12 @@ namespace Dossiers.Product
 		{
 			if (checkBox4.Checked)
 			{
-				DataTable dataTable = new DataTable();
+				DataTable publicSettings = new DataTable();
 				// The setting row is kept per fpCode. A row is inserted with the chosen flag only
 				// when none exists; otherwise the flag is updated, so at most one insert happens
 				// per fpCode from here.
-				dataTable = MainAction.PublicSelect("select * from SettingPublic1 where fpCode = " + PublicVars.fpCode.ToString());
-				if (dataTable.Rows.Count < 1)
+				publicSettings = MainAction.PublicSelect("select * from SettingPublic1 where fpCode = " + PublicVars.fpCode.ToString());
+				if (publicSettings.Rows.Count < 1)
 				{
 					// Reset clears the shared SettingPublic1 object before its fields are set, so
 					// values from an earlier use don't carry into the insert.
@@ -282,9 +282,9 @@ namespace Dossiers.Product
 			}
 			else
 			{
-				DataTable dataTable2 = new DataTable();
-				dataTable2 = MainAction.PublicSelect("select * from SettingPublic1 where fpCode = " + PublicVars.fpCode.ToString());
-				if (dataTable2.Rows.Count < 1)
+				DataTable publicSettings = new DataTable();
+				publicSettings = MainAction.PublicSelect("select * from SettingPublic1 where fpCode = " + PublicVars.fpCode.ToString());
+				if (publicSettings.Rows.Count < 1)
 				{
 					Public.DBManagement.MainDB.SettingPublic1.Reset();
 					Public.DBManagement.MainDB.SettingPublic1.SettingPublic1_fpCode = PublicVars.fpCode;

@@ -218,16 +218,16 @@ namespace Dossiers.Product
              // the report.
              dt78 = Public.DBManagement.MainAction.PublicSelect("select pk from contacts where fpCode = " + Public.PublicVars.fpCode.ToString());
 
-             ArrayList arrayList = new ArrayList();
+             ArrayList contactPKs = new ArrayList();
              for (int i = 0; i < dt78.Rows.Count; i++)
              {
-                 arrayList.Add(dt78.Rows[i]["pk"].ToString());
+                 contactPKs.Add(dt78.Rows[i]["pk"].ToString());
              }
 
              DataTable dt1 = new DataTable();
              // Uses the pk of the grid's current row. The fixed date bounds are set wide enough to
              // cover the whole movement history.
-             Reports.SelleTra.CardexOneProductGrid report = new Reports.SelleTra.CardexOneProductGrid(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value), "1300/01/01", "1450/01/01", arrayList, true, dt1, true);
+             Reports.SelleTra.CardexOneProductGrid report = new Reports.SelleTra.CardexOneProductGrid(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value), "1300/01/01", "1450/01/01", contactPKs, true, dt1, true);
             report.ShowDialog(); 
         }
 
@@ -528,10 +528,10 @@ namespace Dossiers.Product
         {
             try
             {
-                ArrayList arrayList = new ArrayList();
+                ArrayList emptyContactList = new ArrayList();
 
                 DataTable dt1 = new DataTable();
-                Reports.SelleTra.CardexOneProductGrid report1 = new Reports.SelleTra.CardexOneProductGrid(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value), "1300/01/01", "1450/01/01", arrayList, true, dt1, true);
+                Reports.SelleTra.CardexOneProductGrid report1 = new Reports.SelleTra.CardexOneProductGrid(Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value), "1300/01/01", "1450/01/01", emptyContactList, true, dt1, true);
                 report1.ShowDialog(); 
             }
             catch ( Exception ex )

@@ -134,19 +134,19 @@ namespace Dossiers.Product
 		/// </summary>
 		private void combo2Refresh()
 		{
-			DataTable dataTable = new DataTable();
-			dataTable = Public.DBManagement.MainAction.PublicSelect("select * from ProductsScale where fpCode = " + Public.PublicVars.fpCode.ToString() + " order by bigUnit");
-			combo2PK = new long[dataTable.Rows.Count];
-			for (int i = 0; i < dataTable.Rows.Count; i++)
+			DataTable scaleTable = new DataTable();
+			scaleTable = Public.DBManagement.MainAction.PublicSelect("select * from ProductsScale where fpCode = " + Public.PublicVars.fpCode.ToString() + " order by bigUnit");
+			combo2PK = new long[scaleTable.Rows.Count];
+			for (int i = 0; i < scaleTable.Rows.Count; i++)
 			{
-				DataTable dataTable2 = new DataTable();
-				dataTable2 = Public.DBManagement.MainAction.PublicSelect("select * from ProductsUnits where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + dataTable.Rows[i]["bigUnit"]?.ToString());
-				DataTable dataTable3 = new DataTable();
-				dataTable3 = Public.DBManagement.MainAction.PublicSelect("select * from ProductsUnits where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + dataTable.Rows[i]["littleUnit"]?.ToString());
-				DataTable dataTable4 = new DataTable();
-				dataTable4 = Public.DBManagement.MainAction.PublicSelect("select * from ProductsUnits where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + dataTable.Rows[i]["thirdUnit"]?.ToString());
-				comboBox2.Items.Add((dataTable2.Rows.Count > 0 ? dataTable2.Rows[0]["name"]?.ToString() : string.Empty) + "(" + dataTable.Rows[i]["bigScale"]?.ToString() + ") - " + (dataTable3.Rows.Count > 0 ? dataTable3.Rows[0]["name"]?.ToString() : string.Empty) + "(" + dataTable.Rows[i]["littleScale"]?.ToString() + ") - " + (dataTable4.Rows.Count > 0 ? dataTable4.Rows[0]["name"]?.ToString() : string.Empty) + "(" + dataTable.Rows[i]["thirdScale"]?.ToString() + ")");
-				combo2PK[i] = Convert.ToInt64(dataTable.Rows[i]["pk"]);
+				DataTable unitbigTable = new DataTable();
+				unitbigTable = Public.DBManagement.MainAction.PublicSelect("select * from ProductsUnits where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + scaleTable.Rows[i]["bigUnit"]?.ToString());
+				DataTable unitlittleTable = new DataTable();
+				unitlittleTable = Public.DBManagement.MainAction.PublicSelect("select * from ProductsUnits where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + scaleTable.Rows[i]["littleUnit"]?.ToString());
+				DataTable unitthirdTable = new DataTable();
+				unitthirdTable = Public.DBManagement.MainAction.PublicSelect("select * from ProductsUnits where fpCode = " + Public.PublicVars.fpCode.ToString() + " and pk = " + scaleTable.Rows[i]["thirdUnit"]?.ToString());
+				comboBox2.Items.Add((unitbigTable.Rows.Count > 0 ? unitbigTable.Rows[0]["name"]?.ToString() : string.Empty) + "(" + scaleTable.Rows[i]["bigScale"]?.ToString() + ") - " + (unitlittleTable.Rows.Count > 0 ? unitlittleTable.Rows[0]["name"]?.ToString() : string.Empty) + "(" + scaleTable.Rows[i]["littleScale"]?.ToString() + ") - " + (unitthirdTable.Rows.Count > 0 ? unitthirdTable.Rows[0]["name"]?.ToString() : string.Empty) + "(" + scaleTable.Rows[i]["thirdScale"]?.ToString() + ")");
+				combo2PK[i] = Convert.ToInt64(scaleTable.Rows[i]["pk"]);
 			}
 		}
 
@@ -429,63 +429,63 @@ namespace Dossiers.Product
 		{
 			try
 			{
-				ArrayList arrayList = new ArrayList();
-				ArrayList arrayList2 = new ArrayList();
-				ArrayList arrayList3 = new ArrayList();
-				DataTable dataTable = new DataTable();
+				ArrayList groupPKs = new ArrayList();
+				ArrayList parentPKs = new ArrayList();
+				ArrayList groupNames = new ArrayList();
+				DataTable groupsByParent = new DataTable();
 				// This pass is sorted by parent, so roots (parent 0) come first and many children
 				// find their parent already created.
-				dataTable = Public.DBManagement.MainAction.PublicSelect("select distinct pk,parent,name from productGroupLevel where type = 1 and fpCode = " + Public.PublicVars.fpCode.ToString());
-				dataTable.DefaultView.Sort = "parent";
-				dataTable = dataTable.DefaultView.ToTable();
-				DataTable dataTable2 = new DataTable();
-				dataTable2 = Public.DBManagement.MainAction.PublicSelect("select distinct pk,parent,name from productGroupLevel where type = 1 and fpCode = " + Public.PublicVars.fpCode.ToString());
-				dataTable2.DefaultView.Sort = "pk DESC";
-				dataTable2 = dataTable2.DefaultView.ToTable();
-				DataTable dataTable3 = new DataTable();
-				dataTable3 = Public.DBManagement.MainAction.PublicSelect("select distinct pk,parent,name from productGroupLevel where type = 1 and fpCode = " + Public.PublicVars.fpCode.ToString());
-				dataTable3.DefaultView.Sort = "pk";
-				dataTable3 = dataTable3.DefaultView.ToTable();
-				DataTable dataTable4 = new DataTable();
-				dataTable4 = Public.DBManagement.MainAction.PublicSelect("select distinct pk,parent,name from productGroupLevel where type = 1 and fpCode = " + Public.PublicVars.fpCode.ToString());
-				dataTable4.DefaultView.Sort = "parent DESC";
-				dataTable4 = dataTable4.DefaultView.ToTable();
-				for (int i = 0; i < dataTable.Rows.Count; i++)
+				groupsByParent = Public.DBManagement.MainAction.PublicSelect("select distinct pk,parent,name from productGroupLevel where type = 1 and fpCode = " + Public.PublicVars.fpCode.ToString());
+				groupsByParent.DefaultView.Sort = "parent";
+				groupsByParent = groupsByParent.DefaultView.ToTable();
+				DataTable groupsByPkDesc = new DataTable();
+				groupsByPkDesc = Public.DBManagement.MainAction.PublicSelect("select distinct pk,parent,name from productGroupLevel where type = 1 and fpCode = " + Public.PublicVars.fpCode.ToString());
+				groupsByPkDesc.DefaultView.Sort = "pk DESC";
+				groupsByPkDesc = groupsByPkDesc.DefaultView.ToTable();
+				DataTable groupsByPk = new DataTable();
+				groupsByPk = Public.DBManagement.MainAction.PublicSelect("select distinct pk,parent,name from productGroupLevel where type = 1 and fpCode = " + Public.PublicVars.fpCode.ToString());
+				groupsByPk.DefaultView.Sort = "pk";
+				groupsByPk = groupsByPk.DefaultView.ToTable();
+				DataTable groupsByParentDesc = new DataTable();
+				groupsByParentDesc = Public.DBManagement.MainAction.PublicSelect("select distinct pk,parent,name from productGroupLevel where type = 1 and fpCode = " + Public.PublicVars.fpCode.ToString());
+				groupsByParentDesc.DefaultView.Sort = "parent DESC";
+				groupsByParentDesc = groupsByParentDesc.DefaultView.ToTable();
+				for (int i = 0; i < groupsByParent.Rows.Count; i++)
 				{
-					arrayList.Add(dataTable.Rows[i]["pk"]);
-					arrayList2.Add(dataTable.Rows[i]["parent"]);
-					arrayList3.Add(dataTable.Rows[i]["name"]);
+					groupPKs.Add(groupsByParent.Rows[i]["pk"]);
+					parentPKs.Add(groupsByParent.Rows[i]["parent"]);
+					groupNames.Add(groupsByParent.Rows[i]["name"]);
 				}
-				for (int i = 0; i < dataTable2.Rows.Count; i++)
+				for (int i = 0; i < groupsByPkDesc.Rows.Count; i++)
 				{
-					arrayList.Add(dataTable2.Rows[i]["pk"]);
-					arrayList2.Add(dataTable2.Rows[i]["parent"]);
-					arrayList3.Add(dataTable2.Rows[i]["name"]);
+					groupPKs.Add(groupsByPkDesc.Rows[i]["pk"]);
+					parentPKs.Add(groupsByPkDesc.Rows[i]["parent"]);
+					groupNames.Add(groupsByPkDesc.Rows[i]["name"]);
 				}
-				for (int i = 0; i < dataTable3.Rows.Count; i++)
+				for (int i = 0; i < groupsByPk.Rows.Count; i++)
 				{
-					arrayList.Add(dataTable3.Rows[i]["pk"]);
-					arrayList2.Add(dataTable3.Rows[i]["parent"]);
-					arrayList3.Add(dataTable3.Rows[i]["name"]);
+					groupPKs.Add(groupsByPk.Rows[i]["pk"]);
+					parentPKs.Add(groupsByPk.Rows[i]["parent"]);
+					groupNames.Add(groupsByPk.Rows[i]["name"]);
 				}
-				for (int i = 0; i < dataTable4.Rows.Count; i++)
+				for (int i = 0; i < groupsByParentDesc.Rows.Count; i++)
 				{
-					arrayList.Add(dataTable4.Rows[i]["pk"]);
-					arrayList2.Add(dataTable4.Rows[i]["parent"]);
-					arrayList3.Add(dataTable4.Rows[i]["name"]);
+					groupPKs.Add(groupsByParentDesc.Rows[i]["pk"]);
+					parentPKs.Add(groupsByParentDesc.Rows[i]["parent"]);
+					groupNames.Add(groupsByParentDesc.Rows[i]["name"]);
 				}
-				DataTable dataTable5 = new DataTable();
-				dataTable5.Columns.Add("c1");
-				dataTable5.Columns.Add("c2");
-				dataTable5.Columns.Add("c3");
-				DataRow dataRow = dataTable5.NewRow();
-				for (int i = 0; i < arrayList3.Count; i++)
+				DataTable groupRows = new DataTable();
+				groupRows.Columns.Add("c1");
+				groupRows.Columns.Add("c2");
+				groupRows.Columns.Add("c3");
+				DataRow groupRow = groupRows.NewRow();
+				for (int i = 0; i < groupNames.Count; i++)
 				{
-					dataRow = dataTable5.NewRow();
-					dataRow[0] = arrayList[i].ToString();
-					dataRow[1] = arrayList3[i].ToString();
-					dataRow[2] = arrayList2[i].ToString();
-					dataTable5.Rows.Add(dataRow);
+					groupRow = groupRows.NewRow();
+					groupRow[0] = groupPKs[i].ToString();
+					groupRow[1] = groupNames[i].ToString();
+					groupRow[2] = parentPKs[i].ToString();
+					groupRows.Rows.Add(groupRow);
 				}
 				try
 				{
@@ -495,20 +495,20 @@ namespace Dossiers.Product
 					// dictionary keeps the first name read for each pk, even though the same pk
 					// appears in all four passes.
 					Dictionary<long, TreeNode> dictionary = new Dictionary<long, TreeNode>();
-					foreach (DataRow row in dataTable5.Rows)
+					foreach (DataRow row in groupRows.Rows)
 					{
 						long key = Convert.ToInt64(row[0]);
 						if (!dictionary.ContainsKey(key))
 						{
-							TreeNode value = new TreeNode(row[1].ToString())
+							TreeNode groupNode = new TreeNode(row[1].ToString())
 							{
 								Tag = key
 							};
-							dictionary.Add(key, value);
+							dictionary.Add(key, groupNode);
 						}
 					}
 					HashSet<long> hashSet = new HashSet<long>();
-					foreach (DataRow row2 in dataTable5.Rows)
+					foreach (DataRow row2 in groupRows.Rows)
 					{
 						long nodeKey = Convert.ToInt64(row2[0]);
 						long parentKey = Convert.ToInt64(row2[2]);
@@ -542,10 +542,10 @@ namespace Dossiers.Product
 				// Products_Load expands it again right after this call.
 				treeView1.Sort();
 				treeView1.CollapseAll();
-				dataTable.Dispose();
-				dataTable2.Dispose();
-				dataTable3.Dispose();
-				dataTable4.Dispose();
+				groupsByParent.Dispose();
+				groupsByPkDesc.Dispose();
+				groupsByPk.Dispose();
+				groupsByParentDesc.Dispose();
 			}
 			catch (Exception ex)
 			{

@@ -154,42 +154,42 @@ namespace Dossiers.Product {
                 this.tvCheckBoxesClear(treeView2);
                 this.mfGroupCode.Clear();
                 int k;
-                DataTable dataTable = new DataTable();
-                dataTable = Public.DBManagement.MainAction.PublicSelect(("select * from products where fpCode = " +
+                DataTable productTable = new DataTable();
+                productTable = Public.DBManagement.MainAction.PublicSelect(("select * from products where fpCode = " +
                             (Public.PublicVars.fpCode.ToString() + (" and PK = " + this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["pk"].Value))));
                 this.label11.Text = (this.grid1["code", this.grid1.CurrentCell.RowIndex].Value.ToString().Trim() + ("-" +
                             (this.grid1["name", this.grid1.CurrentCell.RowIndex].Value.ToString().Trim() + (" " + this.grid1["serial", this.grid1.CurrentCell.RowIndex].Value.ToString().Trim()))))
                             .Trim();
-                this.textBox1.Text = dataTable.Rows[0]["name"].ToString();
-                this.textBox5.Text = dataTable.Rows[0]["description"].ToString();
-                this.firstName = dataTable.Rows[0]["name"].ToString();
-                this.textBox2.Text = dataTable.Rows[0]["serialNo"].ToString();
-                this.integerInput1.Value = Convert.ToInt32(dataTable.Rows[0]["lastForooshTime"]);
-                this.nTextBox8.Text = dataTable.Rows[0]["forooshPercentLastKharid"].ToString();
-                this.label7.Text = dataTable.Rows[0]["name"].ToString();
-                this.nTextBox4.Text = dataTable.Rows[0]["buyPrice"].ToString();
-                this.nTextBox5.Text = dataTable.Rows[0]["salePrice"].ToString();
-                this.nTextBox3.Text = dataTable.Rows[0]["ns"].ToString();
-                this.nTextBox12.Text = dataTable.Rows[0]["afMaliat"].ToString();
-                this.nTextBox13.Text = dataTable.Rows[0]["afAvarez"].ToString();
-                this.nTextBox14.Text = dataTable.Rows[0]["maliatCode"].ToString();
-                this.nTextBox2.Text = dataTable.Rows[0]["minForooshPrice"].ToString();
-                this.nTextBox10.Text = dataTable.Rows[0]["minForooshPriceArz"].ToString();
-                this.nTextBox11.Text = dataTable.Rows[0]["lastKharidProductSood"].ToString();
-                this.nTextBox15.Text = dataTable.Rows[0]["lastKharidProductSoodArzi"].ToString();
+                this.textBox1.Text = productTable.Rows[0]["name"].ToString();
+                this.textBox5.Text = productTable.Rows[0]["description"].ToString();
+                this.firstName = productTable.Rows[0]["name"].ToString();
+                this.textBox2.Text = productTable.Rows[0]["serialNo"].ToString();
+                this.integerInput1.Value = Convert.ToInt32(productTable.Rows[0]["lastForooshTime"]);
+                this.nTextBox8.Text = productTable.Rows[0]["forooshPercentLastKharid"].ToString();
+                this.label7.Text = productTable.Rows[0]["name"].ToString();
+                this.nTextBox4.Text = productTable.Rows[0]["buyPrice"].ToString();
+                this.nTextBox5.Text = productTable.Rows[0]["salePrice"].ToString();
+                this.nTextBox3.Text = productTable.Rows[0]["ns"].ToString();
+                this.nTextBox12.Text = productTable.Rows[0]["afMaliat"].ToString();
+                this.nTextBox13.Text = productTable.Rows[0]["afAvarez"].ToString();
+                this.nTextBox14.Text = productTable.Rows[0]["maliatCode"].ToString();
+                this.nTextBox2.Text = productTable.Rows[0]["minForooshPrice"].ToString();
+                this.nTextBox10.Text = productTable.Rows[0]["minForooshPriceArz"].ToString();
+                this.nTextBox11.Text = productTable.Rows[0]["lastKharidProductSood"].ToString();
+                this.nTextBox15.Text = productTable.Rows[0]["lastKharidProductSoodArzi"].ToString();
                 this.brand31.ClearItems();
-                this.brand31.GetInfo(Convert.ToInt64(dataTable.Rows[0]["pk"]), dataTable.Rows[0]["name"].ToString(), dataTable.Rows[0]["serialNo"].ToString(), Convert.ToInt64(dataTable.Rows[0]["code"]));
-                this.oldMinForooshPrice = Convert.ToDouble(dataTable.Rows[0]["minForooshPrice"]);
-                this.publicCode1.SetPublicCode(Convert.ToInt64(dataTable.Rows[0]["publicCode"]), dataTable.Rows[0]["name"].ToString());
-                this.oldBarcode = dataTable.Rows[0]["barcode"].ToString();
-                this.oldCode = Convert.ToInt64(dataTable.Rows[0]["code"]);
-                this.nTextBox1.Text = dataTable.Rows[0]["code"].ToString();
+                this.brand31.GetInfo(Convert.ToInt64(productTable.Rows[0]["pk"]), productTable.Rows[0]["name"].ToString(), productTable.Rows[0]["serialNo"].ToString(), Convert.ToInt64(productTable.Rows[0]["code"]));
+                this.oldMinForooshPrice = Convert.ToDouble(productTable.Rows[0]["minForooshPrice"]);
+                this.publicCode1.SetPublicCode(Convert.ToInt64(productTable.Rows[0]["publicCode"]), productTable.Rows[0]["name"].ToString());
+                this.oldBarcode = productTable.Rows[0]["barcode"].ToString();
+                this.oldCode = Convert.ToInt64(productTable.Rows[0]["code"]);
+                this.nTextBox1.Text = productTable.Rows[0]["code"].ToString();
                 this.radDropDownList1.SelectedIndex = -1;
-                if ((dataTable.Rows[0]["arzPK"].ToString() != "0")) {
+                if ((productTable.Rows[0]["arzPK"].ToString() != "0")) {
                     int i_1 = 0;
                     i_1 = 0;
                     for (; (i_1 < this.radDropDownList1.Items.Count); i_1 = (i_1 + 1)) {
-                        if ((this.radDropDownList1.Items[i_1].Tag.ToString() == dataTable.Rows[0]["arzPK"].ToString())) {
+                        if ((this.radDropDownList1.Items[i_1].Tag.ToString() == productTable.Rows[0]["arzPK"].ToString())) {
                             this.radDropDownList1.SelectedIndex = i_1;
                             break;
                         }
@@ -198,72 +198,72 @@ namespace Dossiers.Product {
                 this.radDropDownList2.SelectedIndex = -1;
                 int i_2 = 0;
                 for (; (i_2 < this.radDropDownList2.Items.Count); i_2 = (i_2 + 1)) {
-                    if ((this.radDropDownList2.Items[i_2].Tag.ToString() == dataTable.Rows[0]["mfProductTypeCode"].ToString())) {
+                    if ((this.radDropDownList2.Items[i_2].Tag.ToString() == productTable.Rows[0]["mfProductTypeCode"].ToString())) {
                         this.radDropDownList2.SelectedIndex = i_2;
                         break;
                     }
                 }
                 this.productsVisitorSetting1.SetProductPK(Convert.ToInt64(this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["pk"].Value));
                 this.productsVisitorSetting1.ShowData();
-                DataTable dataTable2 = new DataTable();
-                dataTable2 = Public.DBManagement.MainAction.PublicSelect(("select * from brand where fpCode = " +
-                            (Public.PublicVars.fpCode.ToString() + (" and pk = " + dataTable.Rows[0]["brandPK"]))));
-                DataTable dataTable3 = new DataTable();
-                dataTable3 = Public.DBManagement.MainAction.PublicSelect(("select * from brand2 where fpCode = " +
-                            (Public.PublicVars.fpCode.ToString() + (" and pk = " + dataTable.Rows[0]["brand2PK"]))));
-                if ((dataTable3.Rows.Count == 0)) {
+                DataTable brandTable = new DataTable();
+                brandTable = Public.DBManagement.MainAction.PublicSelect(("select * from brand where fpCode = " +
+                            (Public.PublicVars.fpCode.ToString() + (" and pk = " + productTable.Rows[0]["brandPK"]))));
+                DataTable brand2Table = new DataTable();
+                brand2Table = Public.DBManagement.MainAction.PublicSelect(("select * from brand2 where fpCode = " +
+                            (Public.PublicVars.fpCode.ToString() + (" and pk = " + productTable.Rows[0]["brand2PK"]))));
+                if ((brand2Table.Rows.Count == 0)) {
                     this.comboBox6.Text = string.Empty;
                     this.comboBox6.SelectedIndex = -1;
                 }
-                if ((dataTable3.Rows.Count > 0)) {
-                    this.comboBox6.Text = dataTable3.Rows[0]["name"].ToString();
+                if ((brand2Table.Rows.Count > 0)) {
+                    this.comboBox6.Text = brand2Table.Rows[0]["name"].ToString();
                 }
                 this.comboBox3.Text = string.Empty;
                 int i_3 = 0;
                 for (; (i_3 < this.comboBox3.Items.Count); i_3 = (i_3 + 1)) {
-                    if ((this.combo3PK[i_3].ToString() == dataTable.Rows[0]["brandPK"].ToString())) {
+                    if ((this.combo3PK[i_3].ToString() == productTable.Rows[0]["brandPK"].ToString())) {
                         this.comboBox3.SelectedIndex = i_3;
                     }
                 }
                 for (i_3 = 0; (i_3 < this.comboBox4.Items.Count); i_3 = (i_3 + 1)) {
-                    if ((this.comboBox4.Items[i_3].Tag.ToString() == dataTable.Rows[0]["defualtDepo"].ToString())) {
+                    if ((this.comboBox4.Items[i_3].Tag.ToString() == productTable.Rows[0]["defualtDepo"].ToString())) {
                         this.comboBox4.SelectedIndex = i_3;
                     }
                 }
-                if ((dataTable2.Rows.Count > 0)) {
-                    this.comboBox3.Text = dataTable2.Rows[0]["name"].ToString();
+                if ((brandTable.Rows.Count > 0)) {
+                    this.comboBox3.Text = brandTable.Rows[0]["name"].ToString();
                 }
                 else {
                     this.comboBox3.SelectedIndex = -1;
                 }
-                if ((dataTable.Rows[0]["isGuarantee"].ToString() == "1")) {
+                if ((productTable.Rows[0]["isGuarantee"].ToString() == "1")) {
                     this.checkBox1.Checked = true;
                 }
-                if ((dataTable.Rows[0]["isGuarantee"].ToString() == "2")) {
+                if ((productTable.Rows[0]["isGuarantee"].ToString() == "2")) {
                     this.checkBox1.Checked = false;
                 }
-                if ((dataTable.Rows[0]["af"].ToString() == "1")) {
+                if ((productTable.Rows[0]["af"].ToString() == "1")) {
                     this.checkBox2.Checked = true;
                 }
-                if ((dataTable.Rows[0]["af"].ToString() == "2")) {
+                if ((productTable.Rows[0]["af"].ToString() == "2")) {
                     this.checkBox2.Checked = false;
                 }
-                if ((dataTable.Rows[0]["canSaveZeroPrice"].ToString() == "1")) {
+                if ((productTable.Rows[0]["canSaveZeroPrice"].ToString() == "1")) {
                     this.checkBox3.Checked = true;
                 }
-                if ((dataTable.Rows[0]["canSaveZeroPrice"].ToString() == "0")) {
+                if ((productTable.Rows[0]["canSaveZeroPrice"].ToString() == "0")) {
                     this.checkBox3.Checked = false;
                 }
                 this.ClearDepoPlaceText();
-                DataTable dataTable4 = new DataTable();
-                dataTable4 = Public.DBManagement.MainAction.PublicSelect(("select * from ProductToPlaceText where fpCode = " +
+                DataTable placeTextTable = new DataTable();
+                placeTextTable = Public.DBManagement.MainAction.PublicSelect(("select * from ProductToPlaceText where fpCode = " +
                             (Public.PublicVars.fpCode.ToString() + (" and productPK = " + this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["pk"].Value))));
-                if ((dataTable4.Rows.Count > 0)) {
-                    foreach (DataRow dr in dataTable4.Rows) {
+                if ((placeTextTable.Rows.Count > 0)) {
+                    foreach (DataRow dr in placeTextTable.Rows) {
                         this.depoPlaceText[Convert.ToInt64(dr["depoPK"])] = dr["place"].ToString();
                     }
                 }
-                dataTable4.Dispose();
+                placeTextTable.Dispose();
                 this.grid6.Rows.Clear();
                 DataTable dataTable5 = new DataTable();
                 dataTable5 = Public.DBManagement.MainAction.PublicSelect(("select productsMoshabeh.description,products.name as productName,products.pk as productPK,products.serialNo,products.barCode from productsMoshabeh inner join products on products.pk = productsMoshabeh.productmoshabe" +
@@ -286,11 +286,11 @@ namespace Dossiers.Product {
                             (this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["pk"].Value + (" and productFeatures.fpCode = " +
                             Public.PublicVars.fpCode.ToString()))));
                 if ((dataTable5.Rows.Count > 0)) {
-                    DataTable dataTable6 = new DataTable();
-                    dataTable6 = Public.DBManagement.MainAction.PublicSelect(("select * from features where fpCode = " +
+                    DataTable featureTable = new DataTable();
+                    featureTable = Public.DBManagement.MainAction.PublicSelect(("select * from features where fpCode = " +
                             PublicVars.fpCode.ToString()));
-                    DataTable dataTable7 = new DataTable();
-                    dataTable7 = Public.DBManagement.MainAction.PublicSelect(("select * from arz where fpCode = " +
+                    DataTable arzTable = new DataTable();
+                    arzTable = Public.DBManagement.MainAction.PublicSelect(("select * from arz where fpCode = " +
                             PublicVars.fpCode.ToString()));
                     this.grid8.Rows.Add(dataTable5.Rows.Count);
                     int i_5 = 0;
@@ -303,9 +303,9 @@ namespace Dossiers.Product {
                             for (; (j < s.Length); j = (j + 1)) {
                                 int k_1 = 0;
                                 k_1 = 0;
-                                for (; (k_1 < dataTable6.Rows.Count); k_1 = (k_1 + 1)) {
-                                    if ((s[j] == dataTable6.Rows[k_1]["pk"].ToString())) {
-                                        fName = (fName + ("-" + dataTable6.Rows[k_1]["name"].ToString()));
+                                for (; (k_1 < featureTable.Rows.Count); k_1 = (k_1 + 1)) {
+                                    if ((s[j] == featureTable.Rows[k_1]["pk"].ToString())) {
+                                        fName = (fName + ("-" + featureTable.Rows[k_1]["name"].ToString()));
                                     }
                                 }
                             }
@@ -313,9 +313,9 @@ namespace Dossiers.Product {
                         this.grid8["name8", i_5].Value = fName;
                         this.grid8["name8", i_5].Tag = dataTable5.Rows[i_5]["featurePK"];
                         int k_2 = 0;
-                        for (; (k_2 < dataTable7.Rows.Count); k_2 = (k_2 + 1)) {
-                            if ((dataTable7.Rows[k_2]["pk"].ToString() == dataTable5.Rows[i_5]["arzPK"].ToString())) {
-                                this.grid8["arz8", i_5].Value = dataTable7.Rows[k_2]["name"];
+                        for (; (k_2 < arzTable.Rows.Count); k_2 = (k_2 + 1)) {
+                            if ((arzTable.Rows[k_2]["pk"].ToString() == dataTable5.Rows[i_5]["arzPK"].ToString())) {
+                                this.grid8["arz8", i_5].Value = arzTable.Rows[k_2]["name"];
                             }
                         }
                         this.grid8["price8", i_5].Tag = dataTable5.Rows[i_5]["minForooshPrice"];
@@ -339,135 +339,135 @@ namespace Dossiers.Product {
                     this.grid3.Rows[i_3].Cells["arz"].Tag = 0;
                     this.grid3.Rows[i_3].Cells["arz"].Value = string.Empty;
                 }
-                DataTable dataTable8 = new DataTable();
-                dataTable8 = Public.DBManagement.MainAction.PublicSelect(("select * from productsAvvaleDore left join arz on productsAvvaleDore.arzPK = arz.pk whe" +
+                DataTable depoQuantities = new DataTable();
+                depoQuantities = Public.DBManagement.MainAction.PublicSelect(("select * from productsAvvaleDore left join arz on productsAvvaleDore.arzPK = arz.pk whe" +
                             ("re productsAvvaleDore.fpCode = " +
                             (Public.PublicVars.fpCode.ToString() + (" and productsAvvaleDore.productPK = " +
                             this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["pk"].Value)))));
-                if ((dataTable8.Rows.Count < 1)) {
+                if ((depoQuantities.Rows.Count < 1)) {
                 }
                 else {
-                    for (i_3 = 0; (i_3 < dataTable8.Rows.Count); i_3 = (i_3 + 1)) {
+                    for (i_3 = 0; (i_3 < depoQuantities.Rows.Count); i_3 = (i_3 + 1)) {
                         for (k = 0; (k < this.grid3.Rows.Count); k = (k + 1)) {
-                            if ((dataTable8.Rows[i_3]["depoPK"].ToString() == this.grid3.Rows[k].Cells["depo"].Tag.ToString())) {
-                                this.grid3.Rows[k].Cells["quantity"].Tag = dataTable8.Rows[i_3]["quantity"];
-                                this.grid3.Rows[k].Cells["quantity"].Value = dataTable8.Rows[i_3]["quantity"];
-                                this.grid3.Rows[k].Cells["price"].Tag = dataTable8.Rows[i_3]["price"];
-                                this.grid3.Rows[k].Cells["price"].Value = Public.Class1.money(dataTable8.Rows[i_3]["price"].ToString());
-                                this.grid3.Rows[k].Cells["uniqpriceArzi"].Tag = dataTable8.Rows[i_3]["uniqpriceArzi"];
-                                this.grid3.Rows[k].Cells["uniqpriceArzi"].Value = Public.Class1.money(dataTable8.Rows[i_3]["uniqpriceArzi"].ToString());
-                                this.grid3.Rows[k].Cells["arzPrice"].Tag = dataTable8.Rows[i_3]["arzPrice"];
-                                this.grid3.Rows[k].Cells["arzPrice"].Value = Public.Class1.money(dataTable8.Rows[i_3]["arzPrice"].ToString());
-                                this.grid3.Rows[k].Cells["uniqPrice"].Tag = dataTable8.Rows[i_3]["uniqPrice"];
-                                this.grid3.Rows[k].Cells["arz"].Tag = dataTable8.Rows[i_3]["arzPK"];
-                                this.grid3.Rows[k].Cells["arz"].Value = dataTable8.Rows[i_3]["name"];
-                                this.grid3.Rows[k].Cells["uniqPrice"].Value = Public.Class1.money(dataTable8.Rows[i_3]["uniqPrice"].ToString());
+                            if ((depoQuantities.Rows[i_3]["depoPK"].ToString() == this.grid3.Rows[k].Cells["depo"].Tag.ToString())) {
+                                this.grid3.Rows[k].Cells["quantity"].Tag = depoQuantities.Rows[i_3]["quantity"];
+                                this.grid3.Rows[k].Cells["quantity"].Value = depoQuantities.Rows[i_3]["quantity"];
+                                this.grid3.Rows[k].Cells["price"].Tag = depoQuantities.Rows[i_3]["price"];
+                                this.grid3.Rows[k].Cells["price"].Value = Public.Class1.money(depoQuantities.Rows[i_3]["price"].ToString());
+                                this.grid3.Rows[k].Cells["uniqpriceArzi"].Tag = depoQuantities.Rows[i_3]["uniqpriceArzi"];
+                                this.grid3.Rows[k].Cells["uniqpriceArzi"].Value = Public.Class1.money(depoQuantities.Rows[i_3]["uniqpriceArzi"].ToString());
+                                this.grid3.Rows[k].Cells["arzPrice"].Tag = depoQuantities.Rows[i_3]["arzPrice"];
+                                this.grid3.Rows[k].Cells["arzPrice"].Value = Public.Class1.money(depoQuantities.Rows[i_3]["arzPrice"].ToString());
+                                this.grid3.Rows[k].Cells["uniqPrice"].Tag = depoQuantities.Rows[i_3]["uniqPrice"];
+                                this.grid3.Rows[k].Cells["arz"].Tag = depoQuantities.Rows[i_3]["arzPK"];
+                                this.grid3.Rows[k].Cells["arz"].Value = depoQuantities.Rows[i_3]["name"];
+                                this.grid3.Rows[k].Cells["uniqPrice"].Value = Public.Class1.money(depoQuantities.Rows[i_3]["uniqPrice"].ToString());
                                 break;
                             }
                         }
                     }
                 }
                 this.avaleDoreHistory.Rows.Clear();
-                DataTable dataTable9 = new DataTable();
-                dataTable9 = Public.DBManagement.MainAction.PublicSelect(("select * from AvaleDoreQuantityHistory where productPK = " +
+                DataTable quantityHistory = new DataTable();
+                quantityHistory = Public.DBManagement.MainAction.PublicSelect(("select * from AvaleDoreQuantityHistory where productPK = " +
                             (this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["pk"].Value + (" and fpCode = " + Public.PublicVars.fpCode.ToString()))));
-                if ((dataTable9.Rows.Count > 0)) {
-                    for (i_3 = 0; (i_3 < dataTable9.Rows.Count); i_3 = (i_3 + 1)) {
+                if ((quantityHistory.Rows.Count > 0)) {
+                    for (i_3 = 0; (i_3 < quantityHistory.Rows.Count); i_3 = (i_3 + 1)) {
                         DataRow dr2 = this.avaleDoreHistory.NewRow();
-                        dr2["quantity"] = dataTable9.Rows[i_3]["quantity"].ToString();
-                        dr2["price"] = dataTable9.Rows[i_3]["price"].ToString();
-                        dr2["date"] = dataTable9.Rows[i_3]["date"].ToString();
-                        dr2["userPK"] = Convert.ToInt64(dataTable9.Rows[i_3]["userPK"]);
-                        dr2["depoPK"] = Convert.ToInt64(dataTable9.Rows[i_3]["depoPK"]);
-                        dr2["description"] = dataTable9.Rows[i_3]["description"].ToString();
-                        dr2["productPK"] = Convert.ToInt64(dataTable9.Rows[i_3]["productPK"]);
-                        dr2["arzPK"] = Convert.ToInt64(dataTable9.Rows[i_3]["arzPK"]);
-                        dr2["arzPrice"] = Convert.ToDouble(dataTable9.Rows[i_3]["arzPrice"]);
-                        dr2["uniqPriceArzi"] = Convert.ToDouble(dataTable9.Rows[i_3]["uniqPriceArzi"]);
+                        dr2["quantity"] = quantityHistory.Rows[i_3]["quantity"].ToString();
+                        dr2["price"] = quantityHistory.Rows[i_3]["price"].ToString();
+                        dr2["date"] = quantityHistory.Rows[i_3]["date"].ToString();
+                        dr2["userPK"] = Convert.ToInt64(quantityHistory.Rows[i_3]["userPK"]);
+                        dr2["depoPK"] = Convert.ToInt64(quantityHistory.Rows[i_3]["depoPK"]);
+                        dr2["description"] = quantityHistory.Rows[i_3]["description"].ToString();
+                        dr2["productPK"] = Convert.ToInt64(quantityHistory.Rows[i_3]["productPK"]);
+                        dr2["arzPK"] = Convert.ToInt64(quantityHistory.Rows[i_3]["arzPK"]);
+                        dr2["arzPrice"] = Convert.ToDouble(quantityHistory.Rows[i_3]["arzPrice"]);
+                        dr2["uniqPriceArzi"] = Convert.ToDouble(quantityHistory.Rows[i_3]["uniqPriceArzi"]);
                         this.avaleDoreHistory.Rows.Add(dr2);
                     }
                 }
                 for (i_3 = 0; (i_3 < this.grid4.Rows.Count); i_3 = (i_3 + 1)) {
                     this.grid4["quantity1", i_3].Value = "0";
                 }
-                dataTable8 = Public.DBManagement.MainAction.PublicSelect(("select * from ns where fpCode = " +
+                depoQuantities = Public.DBManagement.MainAction.PublicSelect(("select * from ns where fpCode = " +
                             (Public.PublicVars.fpCode.ToString() + (" and productPK = " + this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["pk"].Value))));
-                if ((dataTable8.Rows.Count < 1)) {
+                if ((depoQuantities.Rows.Count < 1)) {
                 }
                 else {
-                    for (i_3 = 0; (i_3 < dataTable8.Rows.Count); i_3 = (i_3 + 1)) {
+                    for (i_3 = 0; (i_3 < depoQuantities.Rows.Count); i_3 = (i_3 + 1)) {
                         for (k = 0; (k < this.grid4.Rows.Count); k = (k + 1)) {
-                            if ((dataTable8.Rows[i_3]["depoPK"].ToString() == this.grid4["depo1", k].Tag.ToString())) {
-                                this.grid4["quantity1", k].Tag = dataTable8.Rows[i_3]["quantity"];
-                                this.grid4["quantity1", k].Value = dataTable8.Rows[i_3]["quantity"];
+                            if ((depoQuantities.Rows[i_3]["depoPK"].ToString() == this.grid4["depo1", k].Tag.ToString())) {
+                                this.grid4["quantity1", k].Tag = depoQuantities.Rows[i_3]["quantity"];
+                                this.grid4["quantity1", k].Value = depoQuantities.Rows[i_3]["quantity"];
                                 break;
                             }
                         }
                     }
                 }
-                this.firstAvaleDoreQuantity = Convert.ToDouble(dataTable.Rows[0]["avaleDoreQuantity"]);
+                this.firstAvaleDoreQuantity = Convert.ToDouble(productTable.Rows[0]["avaleDoreQuantity"]);
                 this.selectedPK = Convert.ToInt64(this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["pk"].Value);
-                DataTable dataTable10 = Public.DBManagement.MainAction.PublicSelect(("select * from productsScale where fpCode = " +
-                            (Public.PublicVars.fpCode.ToString() + (" and pk = " + dataTable.Rows[0]["scale"]))));
-                DataTable dataTable11 = new DataTable();
+                DataTable scaleTable = Public.DBManagement.MainAction.PublicSelect(("select * from productsScale where fpCode = " +
+                            (Public.PublicVars.fpCode.ToString() + (" and pk = " + productTable.Rows[0]["scale"]))));
+                DataTable unitbigTable = new DataTable();
                 try {
-                    dataTable11 = Public.DBManagement.MainAction.PublicSelect(("select * from ProductsUnits where fpCode = " +
-                                (Public.PublicVars.fpCode.ToString() + (" and pk = " + dataTable10.Rows[0]["bigunit"]))));
+                    unitbigTable = Public.DBManagement.MainAction.PublicSelect(("select * from ProductsUnits where fpCode = " +
+                                (Public.PublicVars.fpCode.ToString() + (" and pk = " + scaleTable.Rows[0]["bigunit"]))));
                 }
                 catch (Exception ex) {
                     MessageBox.Show(("مشکلی در واحد کالا پیش آمده" + (Environment.NewLine + ex.Message)));
                 }
-                DataTable dataTable12 = new DataTable();
+                DataTable unitlittleTable = new DataTable();
                 try {
-                    dataTable12 = Public.DBManagement.MainAction.PublicSelect(("select * from ProductsUnits where fpCode = " +
-                                (Public.PublicVars.fpCode.ToString() + (" and pk = " + dataTable10.Rows[0]["littleunit"]))));
+                    unitlittleTable = Public.DBManagement.MainAction.PublicSelect(("select * from ProductsUnits where fpCode = " +
+                                (Public.PublicVars.fpCode.ToString() + (" and pk = " + scaleTable.Rows[0]["littleunit"]))));
                 }
                 catch (Exception ex) {
                     MessageBox.Show(("مشکلی در واحد کالا پیش آمده" + (Environment.NewLine + ex.Message)));
                 }
-                DataTable dataTable13 = new DataTable();
+                DataTable unitthirdTable = new DataTable();
                 try {
-                    dataTable13 = Public.DBManagement.MainAction.PublicSelect(("select * from ProductsUnits where fpCode = " +
-                                (Public.PublicVars.fpCode.ToString() + (" and pk = " + dataTable10.Rows[0]["thirdunit"]))));
+                    unitthirdTable = Public.DBManagement.MainAction.PublicSelect(("select * from ProductsUnits where fpCode = " +
+                                (Public.PublicVars.fpCode.ToString() + (" and pk = " + scaleTable.Rows[0]["thirdunit"]))));
                 }
                 catch (Exception ex) {
                     MessageBox.Show(("مشکلی در واحد کالا پیش آمده" + (Environment.NewLine + ex.Message)));
                 }
                 try {
-                    this.comboBox2.Text = (dataTable11.Rows[0]["name"] + ("(" + (dataTable10.Rows[0]["bigScale"] + (") - " + (dataTable12.Rows[0]["name"] + ("(" + (dataTable10.Rows[0]["littleScale"] + (") - " + (dataTable13.Rows[0]["name"] + ("(" + (dataTable10.Rows[0]["thirdScale"] + ")")))))))))));
+                    this.comboBox2.Text = (unitbigTable.Rows[0]["name"] + ("(" + (scaleTable.Rows[0]["bigScale"] + (") - " + (unitlittleTable.Rows[0]["name"] + ("(" + (scaleTable.Rows[0]["littleScale"] + (") - " + (unitthirdTable.Rows[0]["name"] + ("(" + (scaleTable.Rows[0]["thirdScale"] + ")")))))))))));
                 }
                 catch {
                     // No unit is chosen, so the previous product's unit is neither shown nor saved
                     // with this one.
                     this.comboBox2.SelectedIndex = -1;
                 }
-                this.txtFind = dataTable.Rows[0]["group"].ToString();
+                this.txtFind = productTable.Rows[0]["group"].ToString();
                 CallRecursive(treeView1);
                 SetMF();
                 this.ClearGrid2();
-                DataTable dataTable14 = new DataTable();
-                dataTable14 = Public.DBManagement.MainAction.PublicSelect(("select * from productToPriceType where fpCode = " +
+                DataTable priceTypePrices = new DataTable();
+                priceTypePrices = Public.DBManagement.MainAction.PublicSelect(("select * from productToPriceType where fpCode = " +
                             (Public.PublicVars.fpCode.ToString() + (" and productCode = " + this.nTextBox1.SimpleText))));
-                if ((dataTable14.Rows.Count < 1)) {
+                if ((priceTypePrices.Rows.Count < 1)) {
                 }
                 else {
-                    for (i_3 = 0; (i_3 < dataTable14.Rows.Count); i_3 = (i_3 + 1)) {
+                    for (i_3 = 0; (i_3 < priceTypePrices.Rows.Count); i_3 = (i_3 + 1)) {
                         for (k = 0; (k < this.grid2.Rows.Count); k = (k + 1)) {
-                            if ((dataTable14.Rows[i_3]["priceTypeCode"].ToString() == this.grid2["code2", k].Value.ToString())) {
-                                this.grid2["price2", k].Tag = dataTable14.Rows[i_3]["price"];
-                                this.grid2["price2", k].Value = Public.Class1.money(dataTable14.Rows[i_3]["price"].ToString());
-                                this.grid2["takhfifPrice2", k].Tag = dataTable14.Rows[i_3]["takhfifprice"];
-                                this.grid2["takhfifPrice2", k].Value = Public.Class1.money(dataTable14.Rows[i_3]["takhfifPrice"].ToString());
-                                this.grid2["takhfifPercent2", k].Tag = dataTable14.Rows[i_3]["takhfifPercent"];
-                                this.grid2["takhfifPercent2", k].Value = Public.Class1.money(dataTable14.Rows[i_3]["takhfifPercent"].ToString());
+                            if ((priceTypePrices.Rows[i_3]["priceTypeCode"].ToString() == this.grid2["code2", k].Value.ToString())) {
+                                this.grid2["price2", k].Tag = priceTypePrices.Rows[i_3]["price"];
+                                this.grid2["price2", k].Value = Public.Class1.money(priceTypePrices.Rows[i_3]["price"].ToString());
+                                this.grid2["takhfifPrice2", k].Tag = priceTypePrices.Rows[i_3]["takhfifprice"];
+                                this.grid2["takhfifPrice2", k].Value = Public.Class1.money(priceTypePrices.Rows[i_3]["takhfifPrice"].ToString());
+                                this.grid2["takhfifPercent2", k].Tag = priceTypePrices.Rows[i_3]["takhfifPercent"];
+                                this.grid2["takhfifPercent2", k].Value = Public.Class1.money(priceTypePrices.Rows[i_3]["takhfifPercent"].ToString());
                                 break;
                             }
                         }
                     }
                 }
                 this.grid5.Rows.Clear();
-                if ((dataTable.Rows[0]["barcode"].ToString() != string.Empty)) {
-                    string[] barcodes = dataTable.Rows[0]["barcode"].ToString().Split('%');
+                if ((productTable.Rows[0]["barcode"].ToString() != string.Empty)) {
+                    string[] barcodes = productTable.Rows[0]["barcode"].ToString().Split('%');
                     this.grid5.Rows.Add(barcodes.Length);
                     int j = 0;
                     for (j = 0; (j < barcodes.Length); j = (j + 1)) {
