@@ -420,10 +420,10 @@ namespace Dossiers.Product
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive5(n);
+                UncheckNodes(n);
             }
         }
-        void PrintRecursive5(TreeNode treeNode)
+        void UncheckNodes(TreeNode treeNode)
         {
 
             if (treeNode.Checked == true)
@@ -435,7 +435,7 @@ namespace Dossiers.Product
             }
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive5(tn);
+                UncheckNodes(tn);
             }
         }
         void CallRecursive(TreeView treeView)
@@ -444,7 +444,7 @@ namespace Dossiers.Product
             treeView.SelectedNode = null;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive(n);
+                HighlightFoundNode(n);
             }
         }
         void CallRecursive1(TreeView treeView)
@@ -452,7 +452,7 @@ namespace Dossiers.Product
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive1(n);
+                ReadHighlightedGroupCode(n);
             }
         }
         /// <summary>
@@ -460,7 +460,7 @@ namespace Dossiers.Product
         /// the selected node. The caller clears the selection once before the walk, so when several
         /// nodes match, the last one visited stays selected.
         /// </summary>
-        void PrintRecursive(TreeNode treeNode)
+        void HighlightFoundNode(TreeNode treeNode)
         {
             treeNode.BackColor = Color.Empty;
             if (treeNode.Tag.ToString() == txtFind)
@@ -473,7 +473,7 @@ namespace Dossiers.Product
 
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive(tn);
+                HighlightFoundNode(tn);
             }
         }
         /// <summary>
@@ -481,7 +481,7 @@ namespace Dossiers.Product
         /// several nodes are yellow, the last one visited wins; when none is, groupCode is left as
         /// it was.
         /// </summary>
-        void PrintRecursive1(TreeNode treeNode)
+        void ReadHighlightedGroupCode(TreeNode treeNode)
         {
             if (treeNode.BackColor == Color.Yellow)
                 groupCode = Convert.ToInt64(treeNode.Tag);
@@ -492,7 +492,7 @@ namespace Dossiers.Product
 
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive1(tn);
+                ReadHighlightedGroupCode(tn);
             }
         }
         #endregion

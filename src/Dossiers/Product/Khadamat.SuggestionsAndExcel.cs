@@ -79,7 +79,7 @@ namespace Dossiers.Product
         /// unchecked ones remove entries equal to their Tag. Children are visited whether or not
         /// the parent is checked. Tag must be non-null on every node.
         /// </summary>
-        private void PrintRecursive4(System.Windows.Forms.TreeNode treeNode)
+        private void SyncCheckedGroupCodes(System.Windows.Forms.TreeNode treeNode)
         {
             if (treeNode.Checked)
             {
@@ -101,7 +101,7 @@ namespace Dossiers.Product
             foreach (System.Windows.Forms.TreeNode tn in treeNode.Nodes)
             {
 
-                PrintRecursive4(tn);
+                SyncCheckedGroupCodes(tn);
             }
         }
         /// <summary>
@@ -113,7 +113,7 @@ namespace Dossiers.Product
             this.mfGroupCode.Clear();
             foreach (System.Windows.Forms.TreeNode n in nodes)
             {
-                PrintRecursive4(n);
+                SyncCheckedGroupCodes(n);
             }
         }
 

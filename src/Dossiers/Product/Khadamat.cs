@@ -245,7 +245,7 @@ namespace Dossiers.Product
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive2(n, placePK);
+                CheckPlaceNodes(n, placePK);
             }
         }//check tree in arz
         /// <summary>
@@ -258,10 +258,10 @@ namespace Dossiers.Product
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive3(n);
+                CollectCheckedGroupCodes(n);
             }
         }//get checkNode
-        private void PrintRecursive2(TreeNode treeNode, string placePK)
+        private void CheckPlaceNodes(TreeNode treeNode, string placePK)
         {
             // Check the node.
             if (treeNode.Tag.ToString() == placePK)
@@ -274,10 +274,10 @@ namespace Dossiers.Product
             // Visit each node recursively.
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive2(tn, placePK);
+                CheckPlaceNodes(tn, placePK);
             }
         }//check tree in arz
-        private void PrintRecursive3(TreeNode treeNode)
+        private void CollectCheckedGroupCodes(TreeNode treeNode)
         {
             // Collect the node.
             if (treeNode.Checked)
@@ -289,7 +289,7 @@ namespace Dossiers.Product
             // Visit each node recursively.
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive3(tn);
+                CollectCheckedGroupCodes(tn);
             }
         }//get checkNode
         //**************************************

@@ -443,13 +443,13 @@ namespace Dossiers.Product
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode node in nodes)
             {
-                PrintRecursive5(node);
+                UncheckNodes(node);
             }
         }
         /// <summary>
         /// Walks depth-first through the node and all its descendants, clearing any tick.
         /// </summary>
-        private void PrintRecursive5(TreeNode treeNode)
+        private void UncheckNodes(TreeNode treeNode)
         {
             if (treeNode.Checked == true)
             {
@@ -460,7 +460,7 @@ namespace Dossiers.Product
 
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive5(tn);
+                UncheckNodes(tn);
             }
         }
         private void CallRecursive(TreeView treeView)
@@ -469,7 +469,7 @@ namespace Dossiers.Product
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive(n);
+                HighlightFoundNode(n);
             }
         }
         private void CallRecursive1(TreeView treeView)
@@ -477,14 +477,14 @@ namespace Dossiers.Product
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive1(n);
+                ReadHighlightedGroupCode(n);
             }
         }
         /// <summary>
         /// Highlights in yellow and selects the node whose Tag text equals txtFind, and clears the
         /// highlight on every other node.
         /// </summary>
-        private void PrintRecursive(TreeNode treeNode)
+        private void HighlightFoundNode(TreeNode treeNode)
         {
             treeNode.BackColor = System.Drawing.Color.Empty;
             // This throws if a node has a null Tag.
@@ -500,14 +500,14 @@ namespace Dossiers.Product
 
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive(tn);
+                HighlightFoundNode(tn);
             }
         }
         /// <summary>
         /// Sets groupCode from the yellow-highlighted node and clears highlighting everywhere else.
         /// If several nodes are yellow, the last one in depth-first order decides groupCode.
         /// </summary>
-        private void PrintRecursive1(TreeNode treeNode)
+        private void ReadHighlightedGroupCode(TreeNode treeNode)
         {
             if (treeNode.BackColor == System.Drawing.Color.Yellow)
             {
@@ -519,7 +519,7 @@ namespace Dossiers.Product
             }
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive1(tn);
+                ReadHighlightedGroupCode(tn);
             }
         }
         #endregion

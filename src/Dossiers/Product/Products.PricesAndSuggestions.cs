@@ -399,7 +399,7 @@ namespace Dossiers.Product
         {
         }
 
-        private void PrintRecursive4(TreeNode treeNode)
+        private void SyncCheckedGroupCodes(TreeNode treeNode)
         {
             if (treeNode.Checked)
             {
@@ -418,7 +418,7 @@ namespace Dossiers.Product
 
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive4(tn);
+                SyncCheckedGroupCodes(tn);
             }
         }
 
@@ -428,7 +428,7 @@ namespace Dossiers.Product
             mfGroupCode.Clear();
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive4(n);
+                SyncCheckedGroupCodes(n);
             }
         }
 

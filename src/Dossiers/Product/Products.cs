@@ -429,7 +429,7 @@ namespace Dossiers.Product
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive2(n, placePK);
+                CheckPlaceNodes(n, placePK);
             }
         }
 
@@ -443,7 +443,7 @@ namespace Dossiers.Product
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive3(n);
+                CollectCheckedGroupCodes(n);
             }
         }
 
@@ -452,7 +452,7 @@ namespace Dossiers.Product
         /// tag gets ticked. It assumes every node has a Tag, because a null Tag throws a
         /// NullReferenceException.
         /// </summary>
-        private void PrintRecursive2(TreeNode treeNode, string placePK)
+        private void CheckPlaceNodes(TreeNode treeNode, string placePK)
         {
             // Compares tags as strings. This works because tv2_Refresh stores the pk as its text
             // form.
@@ -464,11 +464,11 @@ namespace Dossiers.Product
 
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive2(tn, placePK);
+                CheckPlaceNodes(tn, placePK);
             }
         }
 
-        private void PrintRecursive3(TreeNode treeNode)
+        private void CollectCheckedGroupCodes(TreeNode treeNode)
         {
             if (treeNode.Checked)
             {
@@ -477,7 +477,7 @@ namespace Dossiers.Product
 
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive3(tn);
+                CollectCheckedGroupCodes(tn);
             }
         }
 
