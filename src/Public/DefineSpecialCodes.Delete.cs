@@ -190,33 +190,33 @@ namespace Public
                         if (MessageBox.Show("آیا مطمئن هستید که می خواهید این صندوق را حذف نمائید", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             MainAction mainAction = new MainAction();
-                            DataTable dataTable = new DataTable();
+                            DataTable cashBoxUses = new DataTable();
                             // Any receipt with a positive cash amount against this cash box blocks
                             // deletion, and the method returns at once. Rows with naqd of zero or
                             // less do not count.
-                            dataTable = mainAction.PublicSelectThread("select pk from daryaft where naqd > 0 and evberaPK = " + textBox1.Tag?.ToString(), PublicVars.publicConString);
-                            if (dataTable.Rows.Count > 0)
+                            cashBoxUses = mainAction.PublicSelectThread("select pk from daryaft where naqd > 0 and evberaPK = " + textBox1.Tag?.ToString(), PublicVars.publicConString);
+                            if (cashBoxUses.Rows.Count > 0)
                             {
                                 MessageBox.Show("کاربر گرامی ، این صندوق در سندهای دریافت دارای گردش است و بنابراین قابل حذف نمی باشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
                             }
-                            dataTable = mainAction.PublicSelectThread("select pk from pardakht where naqd > 0 and evberaPK = " + textBox1.Tag?.ToString(), PublicVars.publicConString);
-                            if (dataTable.Rows.Count > 0)
+                            cashBoxUses = mainAction.PublicSelectThread("select pk from pardakht where naqd > 0 and evberaPK = " + textBox1.Tag?.ToString(), PublicVars.publicConString);
+                            if (cashBoxUses.Rows.Count > 0)
                             {
                                 MessageBox.Show("کاربر گرامی ، این صندوق در سندهای پرداخت دارای گردش است و بنابراین قابل حذف نمی باشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
                             }
-                            DataTable dataTable1 = new DataTable();
+                            DataTable evberaTable = new DataTable();
                             // Rows[0] is read without a row-count check, so a pk with no evbera
                             // row throws here.
-                            dataTable1 = MainAction.PublicSelect("select * from evbera where pk= " + textBox1.Tag?.ToString());
-                            DataTable dataTable2 = new DataTable();
+                            evberaTable = MainAction.PublicSelect("select * from evbera where pk= " + textBox1.Tag?.ToString());
+                            DataTable ledgerPostings = new DataTable();
                             // A ledger posting blocks deletion only when all six level columns
                             // equal the cash box's values exactly, including levels stored as 0.
                             // Postings that match on some levels but differ on others are not
                             // counted.
-                            dataTable2 = MainAction.PublicSelect("select * from shbody where kol = " + dataTable1.Rows[0]["kol"]?.ToString() + " and moeen = " + dataTable1.Rows[0]["moeen"]?.ToString() + " and tafsili1 = " + dataTable1.Rows[0]["tafsili1"]?.ToString() + " and tafsili2 = " + dataTable1.Rows[0]["tafsili2"]?.ToString() + " and tafsili3 = " + dataTable1.Rows[0]["tafsili3"]?.ToString() + " and tafsili4 = " + dataTable1.Rows[0]["tafsili4"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                            if (dataTable2.Rows.Count > 0)
+                            ledgerPostings = MainAction.PublicSelect("select * from shbody where kol = " + evberaTable.Rows[0]["kol"]?.ToString() + " and moeen = " + evberaTable.Rows[0]["moeen"]?.ToString() + " and tafsili1 = " + evberaTable.Rows[0]["tafsili1"]?.ToString() + " and tafsili2 = " + evberaTable.Rows[0]["tafsili2"]?.ToString() + " and tafsili3 = " + evberaTable.Rows[0]["tafsili3"]?.ToString() + " and tafsili4 = " + evberaTable.Rows[0]["tafsili4"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                            if (ledgerPostings.Rows.Count > 0)
                             {
                                 MessageBox.Show("کاربر گرامی ، این صندوق در حسابداری دارای گردش است و بنابراین قابل حذف نمی باشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
@@ -232,60 +232,60 @@ namespace Public
                                 // level wins. For example, kol=3, moeen=12 and tafsili1..4 all "0"
                                 // give str = "moeen", and only moeen row 12 is deleted. With
                                 // tafsili2=7 also set, str becomes "tafsili2".
-                                if (dataTable1.Rows[0]["kol"].ToString() != "0")
+                                if (evberaTable.Rows[0]["kol"].ToString() != "0")
                                 {
                                     str = "kol";
                                 }
-                                if (dataTable1.Rows[0]["moeen"].ToString() != "0")
+                                if (evberaTable.Rows[0]["moeen"].ToString() != "0")
                                 {
                                     str = "moeen";
                                 }
-                                if (dataTable1.Rows[0]["tafsili1"].ToString() != "0")
+                                if (evberaTable.Rows[0]["tafsili1"].ToString() != "0")
                                 {
                                     str = "tafsili1";
                                 }
-                                if (dataTable1.Rows[0]["tafsili2"].ToString() != "0")
+                                if (evberaTable.Rows[0]["tafsili2"].ToString() != "0")
                                 {
                                     str = "tafsili2";
                                 }
-                                if (dataTable1.Rows[0]["tafsili3"].ToString() != "0")
+                                if (evberaTable.Rows[0]["tafsili3"].ToString() != "0")
                                 {
                                     str = "tafsili3";
                                 }
-                                if (dataTable1.Rows[0]["tafsili4"].ToString() != "0")
+                                if (evberaTable.Rows[0]["tafsili4"].ToString() != "0")
                                 {
                                     str = "tafsili4";
                                 }
                                 if (str == "kol")
                                 {
-                                    MainAction.PublicIUD("delete from kol where pk = " + dataTable1.Rows[0]["kol"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                    MainAction.PublicIUD("delete from kol where pk = " + evberaTable.Rows[0]["kol"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                 }
                                 if (str == "moeen")
                                 {
-                                    MainAction.PublicIUD("delete from moeen where pk = " + dataTable1.Rows[0]["moeen"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                    MainAction.PublicIUD("delete from moeen where pk = " + evberaTable.Rows[0]["moeen"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                 }
                                 // Below moeen, each tafsili level also has a Related table keyed
                                 // by its own pk, so both rows are removed together. kol and moeen
                                 // have no such pair at this point.
                                 if (str == "tafsili1")
                                 {
-                                    MainAction.PublicIUD("delete from tafsili1 where pk = " + dataTable1.Rows[0]["tafsili1"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
-                                    MainAction.PublicIUD("delete from tafsili1Related where tafsili1pk = " + dataTable1.Rows[0]["tafsili1"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                    MainAction.PublicIUD("delete from tafsili1 where pk = " + evberaTable.Rows[0]["tafsili1"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                    MainAction.PublicIUD("delete from tafsili1Related where tafsili1pk = " + evberaTable.Rows[0]["tafsili1"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                 }
                                 if (str == "tafsili2")
                                 {
-                                    MainAction.PublicIUD("delete from tafsili2 where pk = " + dataTable1.Rows[0]["tafsili2"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
-                                    MainAction.PublicIUD("delete from tafsili2Related where tafsili2pk = " + dataTable1.Rows[0]["tafsili2"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                    MainAction.PublicIUD("delete from tafsili2 where pk = " + evberaTable.Rows[0]["tafsili2"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                    MainAction.PublicIUD("delete from tafsili2Related where tafsili2pk = " + evberaTable.Rows[0]["tafsili2"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                 }
                                 if (str == "tafsili3")
                                 {
-                                    MainAction.PublicIUD("delete from tafsili3 where pk = " + dataTable1.Rows[0]["tafsili3"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
-                                    MainAction.PublicIUD("delete from tafsili3Related where tafsili3pk = " + dataTable1.Rows[0]["tafsili3"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                    MainAction.PublicIUD("delete from tafsili3 where pk = " + evberaTable.Rows[0]["tafsili3"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                    MainAction.PublicIUD("delete from tafsili3Related where tafsili3pk = " + evberaTable.Rows[0]["tafsili3"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                 }
                                 if (str == "tafsili4")
                                 {
-                                    MainAction.PublicIUD("delete from tafsili4 where pk = " + dataTable1.Rows[0]["tafsili4"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
-                                    MainAction.PublicIUD("delete from tafsili4Related where tafsili4pk = " + dataTable1.Rows[0]["tafsili4"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                    MainAction.PublicIUD("delete from tafsili4 where pk = " + evberaTable.Rows[0]["tafsili4"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                    MainAction.PublicIUD("delete from tafsili4Related where tafsili4pk = " + evberaTable.Rows[0]["tafsili4"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                 }
                                 if (listBox1.SelectedIndex == 0)
                                 {
@@ -306,51 +306,51 @@ namespace Public
                                     // Removes account codes generated from this cash box, found by
                                     // source = 'evbera' and sourcepk, at every level.
                                     MainAction.PublicIUD("delete from kol where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                    DataTable dataTable3 = new DataTable();
+                                    DataTable generatedCodePKs = new DataTable();
                                     // The pks of the generated moeen rows are read before those
                                     // rows are deleted. They are needed to find the
                                     // Tafsili1Related rows that point at them, and once moeen is
                                     // deleted they can no longer be looked up. The same
                                     // select-then-delete order repeats for tafsili1, tafsili2 and
                                     // tafsili3.
-                                    dataTable3 = MainAction.PublicSelect("select pk from moeen where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                    if (dataTable3.Rows.Count > 0)
+                                    generatedCodePKs = MainAction.PublicSelect("select pk from moeen where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                    if (generatedCodePKs.Rows.Count > 0)
                                     {
                                         // When no generated row exists at a level, the loop body
                                         // never runs and the following delete affects nothing.
-                                        for (int i = 0; i < dataTable3.Rows.Count; i++)
+                                        for (int i = 0; i < generatedCodePKs.Rows.Count; i++)
                                         {
-                                            MainAction.PublicIUD("delete from Tafsili1Related where moeenPK = " + dataTable3.Rows[i]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                            MainAction.PublicIUD("delete from Tafsili1Related where moeenPK = " + generatedCodePKs.Rows[i]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                         }
                                     }
                                     MainAction.PublicIUD("delete from moeen where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                    dataTable3 = MainAction.PublicSelect("select pk from tafsili1 where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                    if (dataTable3.Rows.Count > 0)
+                                    generatedCodePKs = MainAction.PublicSelect("select pk from tafsili1 where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                    if (generatedCodePKs.Rows.Count > 0)
                                     {
-                                        for (int j = 0; j < dataTable3.Rows.Count; j++)
+                                        for (int j = 0; j < generatedCodePKs.Rows.Count; j++)
                                         {
                                             // Tafsili2Related rows hang off a tafsili1 pk, so each
                                             // level's Related rows are cleared using the parent
                                             // level's pks.
-                                            MainAction.PublicIUD("delete from Tafsili2Related where tafsili1PK = " + dataTable3.Rows[j]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                            MainAction.PublicIUD("delete from Tafsili2Related where tafsili1PK = " + generatedCodePKs.Rows[j]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                         }
                                     }
                                     MainAction.PublicIUD("delete from tafsili1 where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                    dataTable3 = MainAction.PublicSelect("select pk from tafsili2 where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                    if (dataTable3.Rows.Count > 0)
+                                    generatedCodePKs = MainAction.PublicSelect("select pk from tafsili2 where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                    if (generatedCodePKs.Rows.Count > 0)
                                     {
-                                        for (int k = 0; k < dataTable3.Rows.Count; k++)
+                                        for (int k = 0; k < generatedCodePKs.Rows.Count; k++)
                                         {
-                                            MainAction.PublicIUD("delete from Tafsili3Related where tafsili2PK = " + dataTable3.Rows[k]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                            MainAction.PublicIUD("delete from Tafsili3Related where tafsili2PK = " + generatedCodePKs.Rows[k]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                         }
                                     }
                                     MainAction.PublicIUD("delete from tafsili2 where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                    dataTable3 = MainAction.PublicSelect("select pk from tafsili3 where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                    if (dataTable3.Rows.Count > 0)
+                                    generatedCodePKs = MainAction.PublicSelect("select pk from tafsili3 where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                    if (generatedCodePKs.Rows.Count > 0)
                                     {
-                                        for (int l = 0; l < dataTable3.Rows.Count; l++)
+                                        for (int l = 0; l < generatedCodePKs.Rows.Count; l++)
                                         {
-                                            MainAction.PublicIUD("delete from Tafsili4Related where tafsili3PK = " + dataTable3.Rows[l]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                            MainAction.PublicIUD("delete from Tafsili4Related where tafsili3PK = " + generatedCodePKs.Rows[l]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                         }
                                     }
                                     MainAction.PublicIUD("delete from tafsili3 where source = 'evbera' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
@@ -380,15 +380,15 @@ namespace Public
                     {
                         if (MessageBox.Show("آیا مطمئن هستید که می خواهید این بانک را حذف نمائید", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            DataTable dataTable1 = new DataTable();
+                            DataTable bank1Table = new DataTable();
                             // Rows[0] is read later without a row-count check, so a missing bank1
                             // row throws at the first use.
-                            dataTable1 = MainAction.PublicSelect("select * from bank1 where pk= " + textBox1.Tag?.ToString());
-                            DataTable dataTable2 = new DataTable();
+                            bank1Table = MainAction.PublicSelect("select * from bank1 where pk= " + textBox1.Tag?.ToString());
+                            DataTable bankUses = new DataTable();
                             // Any cheque row in the current fpCode naming this bank blocks
                             // deletion, before the ledger check is even run.
-                            dataTable2 = MainAction.PublicSelect("select * from cheque where bank = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                            if (dataTable2.Rows.Count > 0)
+                            bankUses = MainAction.PublicSelect("select * from cheque where bank = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                            if (bankUses.Rows.Count > 0)
                             {
                                 MessageBox.Show("کاربر گرامی ، این بانک در خزانه داری و چکها دارای گردش است و بنابراین قابل حذف نمی باشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
@@ -396,8 +396,8 @@ namespace Public
                             {
                                 // As with cash boxes, only postings that match all six level
                                 // columns, including zeros, count as ledger use.
-                                dataTable2 = MainAction.PublicSelect("select * from shbody where kol = " + dataTable1.Rows[0]["kol"]?.ToString() + " and moeen = " + dataTable1.Rows[0]["moeen"]?.ToString() + " and tafsili1 = " + dataTable1.Rows[0]["tafsili1"]?.ToString() + " and tafsili2 = " + dataTable1.Rows[0]["tafsili2"]?.ToString() + " and tafsili3 = " + dataTable1.Rows[0]["tafsili3"]?.ToString() + " and tafsili4 = " + dataTable1.Rows[0]["tafsili4"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                if (dataTable2.Rows.Count > 0)
+                                bankUses = MainAction.PublicSelect("select * from shbody where kol = " + bank1Table.Rows[0]["kol"]?.ToString() + " and moeen = " + bank1Table.Rows[0]["moeen"]?.ToString() + " and tafsili1 = " + bank1Table.Rows[0]["tafsili1"]?.ToString() + " and tafsili2 = " + bank1Table.Rows[0]["tafsili2"]?.ToString() + " and tafsili3 = " + bank1Table.Rows[0]["tafsili3"]?.ToString() + " and tafsili4 = " + bank1Table.Rows[0]["tafsili4"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                if (bankUses.Rows.Count > 0)
                                 {
                                     MessageBox.Show("کاربر گرامی ، این بانک در حسابداری دارای گردش است و بنابراین قابل حذف نمی باشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 }
@@ -415,67 +415,67 @@ namespace Public
                                 }
                                 else
                                 {
-                                    if (dataTable1.Rows[0]["kol"].ToString() != "0")
+                                    if (bank1Table.Rows[0]["kol"].ToString() != "0")
                                     {
                                         str = "kol";
                                     }
-                                    if (dataTable1.Rows[0]["moeen"].ToString() != "0")
+                                    if (bank1Table.Rows[0]["moeen"].ToString() != "0")
                                     {
                                         str = "moeen";
                                     }
-                                    if (dataTable1.Rows[0]["tafsili1"].ToString() != "0")
+                                    if (bank1Table.Rows[0]["tafsili1"].ToString() != "0")
                                     {
                                         str = "tafsili1";
                                     }
-                                    if (dataTable1.Rows[0]["tafsili2"].ToString() != "0")
+                                    if (bank1Table.Rows[0]["tafsili2"].ToString() != "0")
                                     {
                                         str = "tafsili2";
                                     }
-                                    if (dataTable1.Rows[0]["tafsili3"].ToString() != "0")
+                                    if (bank1Table.Rows[0]["tafsili3"].ToString() != "0")
                                     {
                                         str = "tafsili3";
                                     }
-                                    if (dataTable1.Rows[0]["tafsili4"].ToString() != "0")
+                                    if (bank1Table.Rows[0]["tafsili4"].ToString() != "0")
                                     {
                                         str = "tafsili4";
                                     }
-                                    DataTable dataTable3 = new DataTable();
+                                    DataTable selectedBank = new DataTable();
                                     // This row is looked up by the pk of the selected list2PK
                                     // entry, not by textBox1.Tag. Convert.ToInt64 throws if
                                     // relatedSoodeBankiPK is DBNull.
-                                    dataTable3 = MainAction.PublicSelect("select * from bank1 where pk = " + list2PK[listBox2.SelectedIndex].ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                    selectedBank = MainAction.PublicSelect("select * from bank1 where pk = " + list2PK[listBox2.SelectedIndex].ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                     // Runs before the bank's own codes are removed, using the
                                     // bank-interest link stored on the bank row. It still has to
                                     // be able to read that row, so it must come before the delete
                                     // of bank1 further down.
-                                    DeleteBankFromSayerDaramadha(Convert.ToInt64(dataTable3.Rows[0]["relatedSoodeBankiPK"]), dataTable3.Rows[0]["relatedSoodeBankiLevel"].ToString());
+                                    DeleteBankFromSayerDaramadha(Convert.ToInt64(selectedBank.Rows[0]["relatedSoodeBankiPK"]), selectedBank.Rows[0]["relatedSoodeBankiLevel"].ToString());
                                     if (str == "kol")
                                     {
-                                        MainAction.PublicIUD("delete from kol where pk = " + dataTable1.Rows[0]["kol"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                        MainAction.PublicIUD("delete from kol where pk = " + bank1Table.Rows[0]["kol"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                     }
                                     if (str == "moeen")
                                     {
-                                        MainAction.PublicIUD("delete from moeen where pk = " + dataTable1.Rows[0]["moeen"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                        MainAction.PublicIUD("delete from moeen where pk = " + bank1Table.Rows[0]["moeen"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                     }
                                     if (str == "tafsili1")
                                     {
-                                        MainAction.PublicIUD("delete from tafsili1 where pk = " + dataTable1.Rows[0]["tafsili1"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
-                                        MainAction.PublicIUD("delete from tafsili1Related where tafsili1pk = " + dataTable1.Rows[0]["tafsili1"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                        MainAction.PublicIUD("delete from tafsili1 where pk = " + bank1Table.Rows[0]["tafsili1"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                        MainAction.PublicIUD("delete from tafsili1Related where tafsili1pk = " + bank1Table.Rows[0]["tafsili1"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                     }
                                     if (str == "tafsili2")
                                     {
-                                        MainAction.PublicIUD("delete from tafsili2 where pk = " + dataTable1.Rows[0]["tafsili2"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
-                                        MainAction.PublicIUD("delete from tafsili2Related where tafsili2pk = " + dataTable1.Rows[0]["tafsili2"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                        MainAction.PublicIUD("delete from tafsili2 where pk = " + bank1Table.Rows[0]["tafsili2"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                        MainAction.PublicIUD("delete from tafsili2Related where tafsili2pk = " + bank1Table.Rows[0]["tafsili2"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                     }
                                     if (str == "tafsili3")
                                     {
-                                        MainAction.PublicIUD("delete from tafsili3 where pk = " + dataTable1.Rows[0]["tafsili3"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
-                                        MainAction.PublicIUD("delete from tafsili3Related where tafsili3pk = " + dataTable1.Rows[0]["tafsili3"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                        MainAction.PublicIUD("delete from tafsili3 where pk = " + bank1Table.Rows[0]["tafsili3"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                        MainAction.PublicIUD("delete from tafsili3Related where tafsili3pk = " + bank1Table.Rows[0]["tafsili3"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                     }
                                     if (str == "tafsili4")
                                     {
-                                        MainAction.PublicIUD("delete from tafsili4 where pk = " + dataTable1.Rows[0]["tafsili4"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
-                                        MainAction.PublicIUD("delete from tafsili4Related where tafsili4pk = " + dataTable1.Rows[0]["tafsili4"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                        MainAction.PublicIUD("delete from tafsili4 where pk = " + bank1Table.Rows[0]["tafsili4"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
+                                        MainAction.PublicIUD("delete from tafsili4Related where tafsili4pk = " + bank1Table.Rows[0]["tafsili4"]?.ToString() + " and fpcode = " + PublicVars.fpCode.ToString());
                                     }
                                     if (listBox1.SelectedIndex == 1)
                                     {
@@ -496,40 +496,40 @@ namespace Public
                                         // deleted so that its child Related rows can still be
                                         // found, in the same order as for cash boxes.
                                         MainAction.PublicIUD("delete from kol where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                        DataTable dataTable4 = new DataTable();
-                                        dataTable4 = MainAction.PublicSelect("select pk from moeen where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                        if (dataTable4.Rows.Count > 0)
+                                        DataTable generatedCodePKs = new DataTable();
+                                        generatedCodePKs = MainAction.PublicSelect("select pk from moeen where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                        if (generatedCodePKs.Rows.Count > 0)
                                         {
-                                            for (int m = 0; m < dataTable4.Rows.Count; m++)
+                                            for (int m = 0; m < generatedCodePKs.Rows.Count; m++)
                                             {
-                                                MainAction.PublicIUD("delete from Tafsili1Related where moeenPK = " + dataTable4.Rows[m]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                                MainAction.PublicIUD("delete from Tafsili1Related where moeenPK = " + generatedCodePKs.Rows[m]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                             }
                                         }
                                         MainAction.PublicIUD("delete from moeen where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                        dataTable4 = MainAction.PublicSelect("select pk from tafsili1 where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                        if (dataTable4.Rows.Count > 0)
+                                        generatedCodePKs = MainAction.PublicSelect("select pk from tafsili1 where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                        if (generatedCodePKs.Rows.Count > 0)
                                         {
-                                            for (int n = 0; n < dataTable4.Rows.Count; n++)
+                                            for (int n = 0; n < generatedCodePKs.Rows.Count; n++)
                                             {
-                                                MainAction.PublicIUD("delete from Tafsili2Related where tafsili1PK = " + dataTable4.Rows[n]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                                MainAction.PublicIUD("delete from Tafsili2Related where tafsili1PK = " + generatedCodePKs.Rows[n]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                             }
                                         }
                                         MainAction.PublicIUD("delete from tafsili1 where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                        dataTable4 = MainAction.PublicSelect("select pk from tafsili2 where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                        if (dataTable4.Rows.Count > 0)
+                                        generatedCodePKs = MainAction.PublicSelect("select pk from tafsili2 where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                        if (generatedCodePKs.Rows.Count > 0)
                                         {
-                                            for (int i1 = 0; i1 < dataTable4.Rows.Count; i1++)
+                                            for (int i1 = 0; i1 < generatedCodePKs.Rows.Count; i1++)
                                             {
-                                                MainAction.PublicIUD("delete from Tafsili3Related where tafsili2PK = " + dataTable4.Rows[i1]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                                MainAction.PublicIUD("delete from Tafsili3Related where tafsili2PK = " + generatedCodePKs.Rows[i1]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                             }
                                         }
                                         MainAction.PublicIUD("delete from tafsili2 where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                        dataTable4 = MainAction.PublicSelect("select pk from tafsili3 where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                        if (dataTable4.Rows.Count > 0)
+                                        generatedCodePKs = MainAction.PublicSelect("select pk from tafsili3 where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                        if (generatedCodePKs.Rows.Count > 0)
                                         {
-                                            for (int j1 = 0; j1 < dataTable4.Rows.Count; j1++)
+                                            for (int j1 = 0; j1 < generatedCodePKs.Rows.Count; j1++)
                                             {
-                                                MainAction.PublicIUD("delete from Tafsili4Related where tafsili3PK = " + dataTable4.Rows[j1]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                                MainAction.PublicIUD("delete from Tafsili4Related where tafsili3PK = " + generatedCodePKs.Rows[j1]["pk"]?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                             }
                                         }
                                         MainAction.PublicIUD("delete from tafsili3 where source = 'bank1' and sourcepk = " + textBox1.Tag?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());

@@ -372,44 +372,44 @@ namespace Public
 
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            DataTable dataTable = new DataTable();
+            DataTable defCodes = new DataTable();
             if (source == "bankus")
             {
-                dataTable = MainAction.PublicSelect("select * from bank1DefCodes where fpCode = " + PublicVars.fpCode);
-                if (dataTable.Rows.Count > 0)
+                defCodes = MainAction.PublicSelect("select * from bank1DefCodes where fpCode = " + PublicVars.fpCode);
+                if (defCodes.Rows.Count > 0)
                 {
-                    LKol.Tag = dataTable.Rows[0]["kol"].ToString();
-                    LKol.Text = Class1.GetKolCode(Convert.ToInt64(dataTable.Rows[0]["kol"]), PublicVars.fpCode) + "-" + Class1.GetKolDescription(Convert.ToInt64(dataTable.Rows[0]["kol"]), PublicVars.fpCode);
-                    LMoeen.Tag = dataTable.Rows[0]["moeen"].ToString();
-                    LMoeen.Text = Class1.GetMoeenCode(Convert.ToInt64(dataTable.Rows[0]["moeen"]), PublicVars.fpCode) + "-" + Class1.GetMoeenDescription(Convert.ToInt64(dataTable.Rows[0]["moeen"]), Convert.ToInt64(dataTable.Rows[0]["kol"]), PublicVars.fpCode);
-                    LTafsili1.Tag = dataTable.Rows[0]["tafsili1"].ToString();
-                    LTafsili1.Text = Class1.GetTafsili1Code(Convert.ToInt64(dataTable.Rows[0]["tafsili1"]), PublicVars.fpCode) + "-" + Class1.GetTafsili1Description(Convert.ToInt64(dataTable.Rows[0]["tafsili1"]), PublicVars.fpCode);
-                    LTafsili2.Tag = dataTable.Rows[0]["tafsili2"].ToString();
-                    LTafsili2.Text = Class1.GetTafsili2Code(Convert.ToInt64(dataTable.Rows[0]["tafsili2"]), PublicVars.fpCode) + "-" + Class1.GetTafsili2Description(Convert.ToInt64(dataTable.Rows[0]["tafsili2"]), PublicVars.fpCode);
-                    LTafsili3.Tag = dataTable.Rows[0]["tafsili3"].ToString();
-                    LTafsili3.Text = Class1.GetTafsili3Code(Convert.ToInt64(dataTable.Rows[0]["tafsili3"]), PublicVars.fpCode) + "-" + Class1.GetTafsili3Description(Convert.ToInt64(dataTable.Rows[0]["tafsili3"]), PublicVars.fpCode);
-                    LTafsili4.Tag = dataTable.Rows[0]["tafsili4"].ToString();
-                    LTafsili4.Text = Class1.GetTafsili4Code(Convert.ToInt64(dataTable.Rows[0]["tafsili4"]), PublicVars.fpCode) + "-" + Class1.GetTafsili4Description(Convert.ToInt64(dataTable.Rows[0]["tafsili4"]), PublicVars.fpCode);
+                    LKol.Tag = defCodes.Rows[0]["kol"].ToString();
+                    LKol.Text = Class1.GetKolCode(Convert.ToInt64(defCodes.Rows[0]["kol"]), PublicVars.fpCode) + "-" + Class1.GetKolDescription(Convert.ToInt64(defCodes.Rows[0]["kol"]), PublicVars.fpCode);
+                    LMoeen.Tag = defCodes.Rows[0]["moeen"].ToString();
+                    LMoeen.Text = Class1.GetMoeenCode(Convert.ToInt64(defCodes.Rows[0]["moeen"]), PublicVars.fpCode) + "-" + Class1.GetMoeenDescription(Convert.ToInt64(defCodes.Rows[0]["moeen"]), Convert.ToInt64(defCodes.Rows[0]["kol"]), PublicVars.fpCode);
+                    LTafsili1.Tag = defCodes.Rows[0]["tafsili1"].ToString();
+                    LTafsili1.Text = Class1.GetTafsili1Code(Convert.ToInt64(defCodes.Rows[0]["tafsili1"]), PublicVars.fpCode) + "-" + Class1.GetTafsili1Description(Convert.ToInt64(defCodes.Rows[0]["tafsili1"]), PublicVars.fpCode);
+                    LTafsili2.Tag = defCodes.Rows[0]["tafsili2"].ToString();
+                    LTafsili2.Text = Class1.GetTafsili2Code(Convert.ToInt64(defCodes.Rows[0]["tafsili2"]), PublicVars.fpCode) + "-" + Class1.GetTafsili2Description(Convert.ToInt64(defCodes.Rows[0]["tafsili2"]), PublicVars.fpCode);
+                    LTafsili3.Tag = defCodes.Rows[0]["tafsili3"].ToString();
+                    LTafsili3.Text = Class1.GetTafsili3Code(Convert.ToInt64(defCodes.Rows[0]["tafsili3"]), PublicVars.fpCode) + "-" + Class1.GetTafsili3Description(Convert.ToInt64(defCodes.Rows[0]["tafsili3"]), PublicVars.fpCode);
+                    LTafsili4.Tag = defCodes.Rows[0]["tafsili4"].ToString();
+                    LTafsili4.Text = Class1.GetTafsili4Code(Convert.ToInt64(defCodes.Rows[0]["tafsili4"]), PublicVars.fpCode) + "-" + Class1.GetTafsili4Description(Convert.ToInt64(defCodes.Rows[0]["tafsili4"]), PublicVars.fpCode);
                 }
             }
 
             if (source == "evbera")
             {
-                dataTable = MainAction.PublicSelect("select * from evberaDefCodes where fpCode = " + PublicVars.fpCode + " order by pk");
-                if (dataTable.Rows.Count > 0)
+                defCodes = MainAction.PublicSelect("select * from evberaDefCodes where fpCode = " + PublicVars.fpCode + " order by pk");
+                if (defCodes.Rows.Count > 0)
                 {
-                    LKol.Tag = dataTable.Rows[0]["kol"].ToString();
-                    LKol.Text = Class1.GetKolCode(Convert.ToInt64(dataTable.Rows[0]["kol"]), PublicVars.fpCode) + "-" + Class1.GetKolDescription(Convert.ToInt64(dataTable.Rows[0]["kol"]), PublicVars.fpCode);
-                    LMoeen.Tag = dataTable.Rows[0]["moeen"].ToString();
-                    LMoeen.Text = Class1.GetMoeenCode(Convert.ToInt64(dataTable.Rows[0]["moeen"]), PublicVars.fpCode) + "-" + Class1.GetMoeenDescription(Convert.ToInt64(dataTable.Rows[0]["moeen"]), Convert.ToInt64(dataTable.Rows[0]["kol"]), PublicVars.fpCode);
-                    LTafsili1.Tag = dataTable.Rows[0]["tafsili1"].ToString();
-                    LTafsili1.Text = Class1.GetTafsili1Code(Convert.ToInt64(dataTable.Rows[0]["tafsili1"]), PublicVars.fpCode) + "-" + Class1.GetTafsili1Description(Convert.ToInt64(dataTable.Rows[0]["tafsili1"]), PublicVars.fpCode);
-                    LTafsili2.Tag = dataTable.Rows[0]["tafsili2"].ToString();
-                    LTafsili2.Text = Class1.GetTafsili2Code(Convert.ToInt64(dataTable.Rows[0]["tafsili2"]), PublicVars.fpCode) + "-" + Class1.GetTafsili2Description(Convert.ToInt64(dataTable.Rows[0]["tafsili2"]), PublicVars.fpCode);
-                    LTafsili3.Tag = dataTable.Rows[0]["tafsili3"].ToString();
-                    LTafsili3.Text = Class1.GetTafsili3Code(Convert.ToInt64(dataTable.Rows[0]["tafsili3"]), PublicVars.fpCode) + "-" + Class1.GetTafsili3Description(Convert.ToInt64(dataTable.Rows[0]["tafsili3"]), PublicVars.fpCode);
-                    LTafsili4.Tag = dataTable.Rows[0]["tafsili4"].ToString();
-                    LTafsili4.Text = Class1.GetTafsili4Code(Convert.ToInt64(dataTable.Rows[0]["tafsili4"]), PublicVars.fpCode) + "-" + Class1.GetTafsili4Description(Convert.ToInt64(dataTable.Rows[0]["tafsili4"]), PublicVars.fpCode);
+                    LKol.Tag = defCodes.Rows[0]["kol"].ToString();
+                    LKol.Text = Class1.GetKolCode(Convert.ToInt64(defCodes.Rows[0]["kol"]), PublicVars.fpCode) + "-" + Class1.GetKolDescription(Convert.ToInt64(defCodes.Rows[0]["kol"]), PublicVars.fpCode);
+                    LMoeen.Tag = defCodes.Rows[0]["moeen"].ToString();
+                    LMoeen.Text = Class1.GetMoeenCode(Convert.ToInt64(defCodes.Rows[0]["moeen"]), PublicVars.fpCode) + "-" + Class1.GetMoeenDescription(Convert.ToInt64(defCodes.Rows[0]["moeen"]), Convert.ToInt64(defCodes.Rows[0]["kol"]), PublicVars.fpCode);
+                    LTafsili1.Tag = defCodes.Rows[0]["tafsili1"].ToString();
+                    LTafsili1.Text = Class1.GetTafsili1Code(Convert.ToInt64(defCodes.Rows[0]["tafsili1"]), PublicVars.fpCode) + "-" + Class1.GetTafsili1Description(Convert.ToInt64(defCodes.Rows[0]["tafsili1"]), PublicVars.fpCode);
+                    LTafsili2.Tag = defCodes.Rows[0]["tafsili2"].ToString();
+                    LTafsili2.Text = Class1.GetTafsili2Code(Convert.ToInt64(defCodes.Rows[0]["tafsili2"]), PublicVars.fpCode) + "-" + Class1.GetTafsili2Description(Convert.ToInt64(defCodes.Rows[0]["tafsili2"]), PublicVars.fpCode);
+                    LTafsili3.Tag = defCodes.Rows[0]["tafsili3"].ToString();
+                    LTafsili3.Text = Class1.GetTafsili3Code(Convert.ToInt64(defCodes.Rows[0]["tafsili3"]), PublicVars.fpCode) + "-" + Class1.GetTafsili3Description(Convert.ToInt64(defCodes.Rows[0]["tafsili3"]), PublicVars.fpCode);
+                    LTafsili4.Tag = defCodes.Rows[0]["tafsili4"].ToString();
+                    LTafsili4.Text = Class1.GetTafsili4Code(Convert.ToInt64(defCodes.Rows[0]["tafsili4"]), PublicVars.fpCode) + "-" + Class1.GetTafsili4Description(Convert.ToInt64(defCodes.Rows[0]["tafsili4"]), PublicVars.fpCode);
                 }
             }
 

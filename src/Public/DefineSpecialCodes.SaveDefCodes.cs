@@ -347,11 +347,11 @@ public partial class DefineSpecialCodes : Form
 			// HesabdariDefCodes holds one row per fpCode and source pair and is shared by several
 			// categories. For that reason this branch updates or inserts instead of deleting,
 			// because a delete by fpCode alone would also remove the rows for the other sources.
-			DataTable dataTable = new DataTable();
+			DataTable existingCodes = new DataTable();
 			// The lookup is filtered by source 'jarishoraka'. The update and the insert below must
 			// use the same literal, or a second row for this category would be created.
-			dataTable = MainAction.PublicSelect("select * from HesabdariDefCodes where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'jarishoraka'");
-			if (dataTable.Rows.Count > 0)
+			existingCodes = MainAction.PublicSelect("select * from HesabdariDefCodes where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'jarishoraka'");
+			if (existingCodes.Rows.Count > 0)
 			{
 				// The Tag values are placed into the SQL text as they are. Their string form must
 				// therefore be a plain number, and the null check at the top keeps any of them
@@ -627,7 +627,7 @@ public partial class DefineSpecialCodes : Form
 			// This table also holds the bkhadamat columns written by index 44. This branch deletes
 			// the period's whole row before inserting, so the values stored by index 44 for the
 			// same period are read first and carried into the new row.
-			DataTable dataTable7 = ParamSql.Select("select * from CyleniaTamirkarDefCodes where fpCode = @p0", PublicVars.fpCode);
+			DataTable existingCodes = ParamSql.Select("select * from CyleniaTamirkarDefCodes where fpCode = @p0", PublicVars.fpCode);
 			MainAction.PublicIUD("delete from CyleniaTamirkarDefCodes where fpCode = " + PublicVars.fpCode.ToString());
 			MainDB.CyleniaTamirkarDefCodes.Reset();
 			MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_fpCode = PublicVars.fpCode;
@@ -637,9 +637,9 @@ public partial class DefineSpecialCodes : Form
 			MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_tafsili2 = Convert.ToInt64(LTafsili2_1.Tag);
 			MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_tafsili3 = Convert.ToInt64(LTafsili3_1.Tag);
 			MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_tafsili4 = Convert.ToInt64(LTafsili4_1.Tag);
-			if (dataTable7.Rows.Count > 0)
+			if (existingCodes.Rows.Count > 0)
 			{
-				DataRow oldRow = dataTable7.Rows[0];
+				DataRow oldRow = existingCodes.Rows[0];
 				if (oldRow["bkhadamatKol"] != DBNull.Value) MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_bkhadamatKol = Convert.ToInt64(oldRow["bkhadamatKol"]);
 				if (oldRow["bkhadamatMoeen"] != DBNull.Value) MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_bkhadamatMoeen = Convert.ToInt64(oldRow["bkhadamatMoeen"]);
 				if (oldRow["bkhadamatTafsili1"] != DBNull.Value) MainDB.CyleniaTamirkarDefCodes.CyleniaTamirkarDefCodes_bkhadamatTafsili1 = Convert.ToInt64(oldRow["bkhadamatTafsili1"]);
@@ -664,11 +664,11 @@ public partial class DefineSpecialCodes : Form
 		}
 		if (listBox1.SelectedIndex == 44)
 		{
-			DataTable dataTable2 = new DataTable();
+			DataTable existingCodes = new DataTable();
 			// Index 44 writes only the bkhadamat columns of CyleniaTamirkarDefCodes. It updates
 			// when a row exists, so the columns written by index 42 in that row are kept.
-			dataTable2 = MainAction.PublicSelect("select * from CyleniaTamirkarDefCodes where fpCode = " + PublicVars.fpCode.ToString());
-			if (dataTable2.Rows.Count > 0)
+			existingCodes = MainAction.PublicSelect("select * from CyleniaTamirkarDefCodes where fpCode = " + PublicVars.fpCode.ToString());
+			if (existingCodes.Rows.Count > 0)
 			{
 				// This update has no source filter, so every CyleniaTamirkarDefCodes row for the
 				// period receives the same bkhadamat values.
@@ -691,12 +691,12 @@ public partial class DefineSpecialCodes : Form
 		}
 		if (listBox1.SelectedIndex == 45)
 		{
-			DataTable dataTable3 = new DataTable();
+			DataTable existingCodes = new DataTable();
 			// CyleniaDefCodes is shared by more than one group of columns. For that reason only the
 			// takhfifat columns are changed, and the other columns in the period's row are left as
 			// they are.
-			dataTable3 = MainAction.PublicSelect("select * from CyleniaDefCodes where fpCode = " + PublicVars.fpCode.ToString());
-			if (dataTable3.Rows.Count > 0)
+			existingCodes = MainAction.PublicSelect("select * from CyleniaDefCodes where fpCode = " + PublicVars.fpCode.ToString());
+			if (existingCodes.Rows.Count > 0)
 			{
 				MainAction.PublicIUD("update CyleniaDefCodes set takhfifatKol = " + LKol1.Tag?.ToString() + ",takhfifatMoeen = " + LMoeen1.Tag?.ToString() + ",takhfifatTafsili1 = " + LTafsili1_1.Tag?.ToString() + ",takhfifatTafsili2 = " + LTafsili2_1.Tag?.ToString() + ", takhfifatTafsili3 = " + LTafsili3_1.Tag?.ToString() + ",takhfifatTafsili4 = " + LTafsili4_1.Tag?.ToString() + " where fpCode = " + PublicVars.fpCode.ToString());
 			}
@@ -718,11 +718,11 @@ public partial class DefineSpecialCodes : Form
 		}
 		if (listBox1.SelectedIndex == 46)
 		{
-			DataTable dataTable4 = new DataTable();
+			DataTable existingCodes = new DataTable();
 			// The row for the period is updated in place when it exists and inserted otherwise, so
 			// repeated saves do not add rows.
-			dataTable4 = MainAction.PublicSelect("select * from PardakhtKarmozdBankiDefCodes where fpCode = " + PublicVars.fpCode.ToString());
-			if (dataTable4.Rows.Count > 0)
+			existingCodes = MainAction.PublicSelect("select * from PardakhtKarmozdBankiDefCodes where fpCode = " + PublicVars.fpCode.ToString());
+			if (existingCodes.Rows.Count > 0)
 			{
 				// The column names in this update are kol, Moeen and Tafsili1 to 4. The insert
 				// below sets the matching lowercase members of the record.
@@ -744,52 +744,52 @@ public partial class DefineSpecialCodes : Form
 		}
 		if (listBox1.SelectedIndex == 47)
 		{
-			DataTable dataTable5 = new DataTable();
+			DataTable existingCodes = new DataTable();
 			// This is the same shared-table pattern as index 22, with source 'rhnofactors'. The
 			// select, the update and the insert must all use this exact source string.
-			dataTable5 = MainAction.PublicSelect("select * from HesabdariDefCodes where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'rhnofactors'");
-			if (dataTable5.Rows.Count > 0)
+			existingCodes = MainAction.PublicSelect("select * from HesabdariDefCodes where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'rhnofactors'");
+			if (existingCodes.Rows.Count > 0)
 			{
 				MainAction.PublicIUD("update HesabdariDefCodes set kolPK = " + LKol1.Tag?.ToString() + ",MoeenPK = " + LMoeen1.Tag?.ToString() + ",Tafsili1PK = " + LTafsili1_1.Tag?.ToString() + ",Tafsili2PK = " + LTafsili2_1.Tag?.ToString() + ", Tafsili3PK = " + LTafsili3_1.Tag?.ToString() + ",Tafsili4PK = " + LTafsili4_1.Tag?.ToString() + " where source = 'rhnofactors' and fpCode = " + PublicVars.fpCode.ToString());
 			}
 			else
 			{
-				MainDB.HesabdariDefCodes hesabdariDefCodes2 = new MainDB.HesabdariDefCodes();
-				hesabdariDefCodes2.Reset();
-				hesabdariDefCodes2.fpCode = PublicVars.fpCode;
-				hesabdariDefCodes2.kolPK = Convert.ToInt64(LKol1.Tag);
-				hesabdariDefCodes2.moeenPK = Convert.ToInt64(LMoeen1.Tag);
-				hesabdariDefCodes2.tafsili1PK = Convert.ToInt64(LTafsili1_1.Tag);
-				hesabdariDefCodes2.tafsili2PK = Convert.ToInt64(LTafsili2_1.Tag);
-				hesabdariDefCodes2.tafsili3PK = Convert.ToInt64(LTafsili3_1.Tag);
-				hesabdariDefCodes2.tafsili4PK = Convert.ToInt64(LTafsili4_1.Tag);
-				hesabdariDefCodes2.source = "rhnofactors";
-				hesabdariDefCodes2.Insert(PublicVars.publicConString);
+				MainDB.HesabdariDefCodes hesabdariDefCodes = new MainDB.HesabdariDefCodes();
+				hesabdariDefCodes.Reset();
+				hesabdariDefCodes.fpCode = PublicVars.fpCode;
+				hesabdariDefCodes.kolPK = Convert.ToInt64(LKol1.Tag);
+				hesabdariDefCodes.moeenPK = Convert.ToInt64(LMoeen1.Tag);
+				hesabdariDefCodes.tafsili1PK = Convert.ToInt64(LTafsili1_1.Tag);
+				hesabdariDefCodes.tafsili2PK = Convert.ToInt64(LTafsili2_1.Tag);
+				hesabdariDefCodes.tafsili3PK = Convert.ToInt64(LTafsili3_1.Tag);
+				hesabdariDefCodes.tafsili4PK = Convert.ToInt64(LTafsili4_1.Tag);
+				hesabdariDefCodes.source = "rhnofactors";
+				hesabdariDefCodes.Insert(PublicVars.publicConString);
 			}
 		}
 		if (listBox1.SelectedIndex == 48)
 		{
-			DataTable dataTable6 = new DataTable();
+			DataTable existingCodes = new DataTable();
 			// This is the same shared-table pattern as index 22, with source 'eftetahiyehtaraz'.
 			// The select, the update and the insert must all use this exact source string.
-			dataTable6 = MainAction.PublicSelect("select * from HesabdariDefCodes where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'eftetahiyehtaraz'");
-			if (dataTable6.Rows.Count > 0)
+			existingCodes = MainAction.PublicSelect("select * from HesabdariDefCodes where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'eftetahiyehtaraz'");
+			if (existingCodes.Rows.Count > 0)
 			{
 				MainAction.PublicIUD("update HesabdariDefCodes set kolPK = " + LKol1.Tag?.ToString() + ",MoeenPK = " + LMoeen1.Tag?.ToString() + ",Tafsili1PK = " + LTafsili1_1.Tag?.ToString() + ",Tafsili2PK = " + LTafsili2_1.Tag?.ToString() + ", Tafsili3PK = " + LTafsili3_1.Tag?.ToString() + ",Tafsili4PK = " + LTafsili4_1.Tag?.ToString() + " where source = 'eftetahiyehtaraz' and fpCode = " + PublicVars.fpCode.ToString());
 			}
 			else
 			{
-				MainDB.HesabdariDefCodes hesabdariDefCodes3 = new MainDB.HesabdariDefCodes();
-				hesabdariDefCodes3.Reset();
-				hesabdariDefCodes3.fpCode = PublicVars.fpCode;
-				hesabdariDefCodes3.kolPK = Convert.ToInt64(LKol1.Tag);
-				hesabdariDefCodes3.moeenPK = Convert.ToInt64(LMoeen1.Tag);
-				hesabdariDefCodes3.tafsili1PK = Convert.ToInt64(LTafsili1_1.Tag);
-				hesabdariDefCodes3.tafsili2PK = Convert.ToInt64(LTafsili2_1.Tag);
-				hesabdariDefCodes3.tafsili3PK = Convert.ToInt64(LTafsili3_1.Tag);
-				hesabdariDefCodes3.tafsili4PK = Convert.ToInt64(LTafsili4_1.Tag);
-				hesabdariDefCodes3.source = "eftetahiyehtaraz";
-				hesabdariDefCodes3.Insert(PublicVars.publicConString);
+				MainDB.HesabdariDefCodes hesabdariDefCodes = new MainDB.HesabdariDefCodes();
+				hesabdariDefCodes.Reset();
+				hesabdariDefCodes.fpCode = PublicVars.fpCode;
+				hesabdariDefCodes.kolPK = Convert.ToInt64(LKol1.Tag);
+				hesabdariDefCodes.moeenPK = Convert.ToInt64(LMoeen1.Tag);
+				hesabdariDefCodes.tafsili1PK = Convert.ToInt64(LTafsili1_1.Tag);
+				hesabdariDefCodes.tafsili2PK = Convert.ToInt64(LTafsili2_1.Tag);
+				hesabdariDefCodes.tafsili3PK = Convert.ToInt64(LTafsili3_1.Tag);
+				hesabdariDefCodes.tafsili4PK = Convert.ToInt64(LTafsili4_1.Tag);
+				hesabdariDefCodes.source = "eftetahiyehtaraz";
+				hesabdariDefCodes.Insert(PublicVars.publicConString);
 			}
 		}
 		// This message is shown for every selected index. It is also shown when no branch matched,
