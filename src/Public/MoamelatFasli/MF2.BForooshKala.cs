@@ -108,30 +108,30 @@ namespace Public.MoamelatFasli
                 }
                 if (jamiat > 0)
                 {
-                    DataRow dataRow = b4.NewRow();
-                    dataRow["sarjam"] = "-1";
-                    dataRow["productName"] = productName;
-                    dataRow["productType"] = 0;
-                    dataRow["totalPrice"] = jamiat;
-                    dataRow["afMaliat"] = Convert.ToInt64(afMaliat * jamiat / 100);
-                    dataRow["afAvarez"] = Convert.ToInt64(afAvarez * jamiat / 100);
-                    dataRow["maliatMaksoore"] = 0;
-                    dataRow["postalcode"] = "";
-                    dataRow["pishNo"] = "";
-                    dataRow["tel"] = "";
-                    dataRow["address"] = "";
-                    dataRow["customerName"] = "";
-                    dataRow["customerType"] = 1;
-                    dataRow["economicCode"] = "";
-                    dataRow["customerFamilyCompany"] = "";
-                    dataRow["melliCode"] = "";
-                    dataRow["kharidType"] = 7;
-                    dataRow["ostanCode"] = 0;
-                    dataRow["cityCode"] = 0;
-                    dataRow["factorCode"] = 0;
-                    dataRow["factorDate"] = "";
-                    dataRow["customerCode"] = 0;
-                    b4.Rows.Add(dataRow);
+                    DataRow tajmieeRow = b4.NewRow();
+                    tajmieeRow["sarjam"] = "-1";
+                    tajmieeRow["productName"] = productName;
+                    tajmieeRow["productType"] = 0;
+                    tajmieeRow["totalPrice"] = jamiat;
+                    tajmieeRow["afMaliat"] = Convert.ToInt64(afMaliat * jamiat / 100);
+                    tajmieeRow["afAvarez"] = Convert.ToInt64(afAvarez * jamiat / 100);
+                    tajmieeRow["maliatMaksoore"] = 0;
+                    tajmieeRow["postalcode"] = "";
+                    tajmieeRow["pishNo"] = "";
+                    tajmieeRow["tel"] = "";
+                    tajmieeRow["address"] = "";
+                    tajmieeRow["customerName"] = "";
+                    tajmieeRow["customerType"] = 1;
+                    tajmieeRow["economicCode"] = "";
+                    tajmieeRow["customerFamilyCompany"] = "";
+                    tajmieeRow["melliCode"] = "";
+                    tajmieeRow["kharidType"] = 7;
+                    tajmieeRow["ostanCode"] = 0;
+                    tajmieeRow["cityCode"] = 0;
+                    tajmieeRow["factorCode"] = 0;
+                    tajmieeRow["factorDate"] = "";
+                    tajmieeRow["customerCode"] = 0;
+                    b4.Rows.Add(tajmieeRow);
                 }
             }
             progressBar1.Visible = true;
@@ -159,60 +159,60 @@ namespace Public.MoamelatFasli
                         }
                         if (totalPrice > mfMinPrice || dt7.Rows[0]["custInfoType"].ToString() != "haqiqi")
                         {
-                            DataRow dataRow = b4.NewRow();
-                            dataRow["sarjam"] = "0";
+                            DataRow factorRow = b4.NewRow();
+                            factorRow["sarjam"] = "0";
                             if (productName1 == string.Empty)
                             {
                                 productsName = GetProductsName(Convert.ToInt64(dt6.Rows[j]["ftrCode"]));
                                 if (productsName.Count > 1)
-                                    dataRow["productName"] = productsName[0] + " و... ";
+                                    factorRow["productName"] = productsName[0] + " و... ";
                                 else
-                                    dataRow["productName"] = productsName[0];
+                                    factorRow["productName"] = productsName[0];
                             }
                             else
                             {
-                                dataRow["productName"] = productName1;
+                                factorRow["productName"] = productName1;
                             }
-                            dataRow["productType"] = GetFirstKharidProductTypeCode(Convert.ToInt64(dt6.Rows[j]["ftrCode"]));
-                            dataRow["totalPrice"] = totalPrice;
-                            dataRow["afMaliat"] = afAval;
-                            dataRow["afAvarez"] = afAvar;
-                            dataRow["maliatMaksoore"] = 0;
+                            factorRow["productType"] = GetFirstKharidProductTypeCode(Convert.ToInt64(dt6.Rows[j]["ftrCode"]));
+                            factorRow["totalPrice"] = totalPrice;
+                            factorRow["afMaliat"] = afAval;
+                            factorRow["afAvarez"] = afAvar;
+                            factorRow["maliatMaksoore"] = 0;
                             if (dt7.Rows[0]["custInfoRegionCode"].ToString() == " ")
                                 postalCode = "";
                             else postalCode = dt7.Rows[0]["custInfoRegionCode"].ToString();
-                            dataRow["postalcode"] = postalCode;
-                            dataRow["pishNo"] = dt7.Rows[0]["custInfoPishNo"];
-                            dataRow["tel"] = dt7.Rows[0]["custInfotel"];
-                            dataRow["address"] = dt7.Rows[0]["custInfoAddress"];
-                            dataRow["customerName"] = dt7.Rows[0]["custInfoName"];
-                            dataRow["customerCode"] = dt7.Rows[0]["custInfoCode"];
+                            factorRow["postalcode"] = postalCode;
+                            factorRow["pishNo"] = dt7.Rows[0]["custInfoPishNo"];
+                            factorRow["tel"] = dt7.Rows[0]["custInfotel"];
+                            factorRow["address"] = dt7.Rows[0]["custInfoAddress"];
+                            factorRow["customerName"] = dt7.Rows[0]["custInfoName"];
+                            factorRow["customerCode"] = dt7.Rows[0]["custInfoCode"];
                             if (dt7.Rows[0]["custInfoType"].ToString() == "")
                                 customerType = 0;
                             else if (dt7.Rows[0]["custInfoType"].ToString() == "haqiqi")
                                 customerType = 1;
                             else if (dt7.Rows[0]["custInfoType"].ToString() == "hoquqi")
                                 customerType = 2;
-                            dataRow["customerType"] = customerType;
-                            dataRow["economicCode"] = dt7.Rows[0]["custInfoEconomicCode"];
-                            dataRow["customerFamilyCompany"] = (dt7.Rows[0]["custInfoFamily"].ToString() + " " + dt7.Rows[0]["custInfoCompany"].ToString()).Trim();
+                            factorRow["customerType"] = customerType;
+                            factorRow["economicCode"] = dt7.Rows[0]["custInfoEconomicCode"];
+                            factorRow["customerFamilyCompany"] = (dt7.Rows[0]["custInfoFamily"].ToString() + " " + dt7.Rows[0]["custInfoCompany"].ToString()).Trim();
                             if (dt7.Rows[0]["custInfoType"].ToString() == "haqiqi")
                             {
                                 if (dt7.Rows[0]["custInfoMelliCode"].ToString().Length == 9)
-                                    dataRow["melliCode"] = "0" + dt7.Rows[0]["custInfoMelliCode"].ToString().Trim();
+                                    factorRow["melliCode"] = "0" + dt7.Rows[0]["custInfoMelliCode"].ToString().Trim();
                                 else
-                                    dataRow["melliCode"] = dt7.Rows[0]["custInfoMelliCode"].ToString().Trim();
+                                    factorRow["melliCode"] = dt7.Rows[0]["custInfoMelliCode"].ToString().Trim();
                             }
                             else
                             {
-                                dataRow["melliCode"] = dt7.Rows[0]["custInfoShenasehMelli"].ToString().Trim();
+                                factorRow["melliCode"] = dt7.Rows[0]["custInfoShenasehMelli"].ToString().Trim();
                             }
-                            dataRow["kharidType"] = dt7.Rows[0]["custInfoKharidarTypeCode"];
-                            dataRow["ostanCode"] = dt7.Rows[0]["ostanCode"];
-                            dataRow["cityCode"] = dt7.Rows[0]["cityCode"];
-                            dataRow["factorCode"] = dt6.Rows[j]["ftrCode"];
-                            dataRow["factorDate"] = dt7.Rows[0]["ftrdate"];
-                            b4.Rows.Add(dataRow);
+                            factorRow["kharidType"] = dt7.Rows[0]["custInfoKharidarTypeCode"];
+                            factorRow["ostanCode"] = dt7.Rows[0]["ostanCode"];
+                            factorRow["cityCode"] = dt7.Rows[0]["cityCode"];
+                            factorRow["factorCode"] = dt6.Rows[j]["ftrCode"];
+                            factorRow["factorDate"] = dt7.Rows[0]["ftrdate"];
+                            b4.Rows.Add(factorRow);
                             productsName.Clear();
                         }
                     }
