@@ -271,16 +271,16 @@ namespace Public
         private void Grid4_Refresh()
         {
             string filter = textBox2.Text.Trim().Replace("'", "''");
-            string text = "( ";
+            string nameCondition = "( ";
             if (filter != string.Empty)
-                text = text + " haname like('%" + filter + "%')  or haFamily like('%" + filter +
+                nameCondition = nameCondition + " haname like('%" + filter + "%')  or haFamily like('%" + filter +
                        "%')  or honame like('%" + filter + "%') ";
-            text += ")";
-            if (text == "()" || text == "( )") text = string.Empty;
+            nameCondition += ")";
+            if (nameCondition == "()" || nameCondition == "( )") nameCondition = string.Empty;
             grid4.Rows.Clear();
             DataTable dataTable = new DataTable();
             MainAction mainAction = new MainAction();
-            dataTable = mainAction.PublicSelectThread("select * from contacts where fpCode = " + PublicVars.fpCode + (text == string.Empty ? string.Empty : " and " + text) + " and (type ='customer' or type = 'shenasaee') order by hoName,HAFamily,haName",
+            dataTable = mainAction.PublicSelectThread("select * from contacts where fpCode = " + PublicVars.fpCode + (nameCondition == string.Empty ? string.Empty : " and " + nameCondition) + " and (type ='customer' or type = 'shenasaee') order by hoName,HAFamily,haName",
                 PublicVars.publicConString);
             if (dataTable.Rows.Count > 0)
             {
