@@ -522,9 +522,9 @@ namespace Dossiers.Mali
 			{
 				if (Public.Class1.HasAccessIUD("tafsili4Definenew"))
 				{
-					DataTable dataTable = new DataTable();
-					dataTable = Public.DBManagement.MainAction.PublicSelect("select * from tafsili4 where code = " + this.textBox1.SimpleText + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-					if (dataTable.Rows.Count < 1)
+					DataTable sameCodeRows = new DataTable();
+					sameCodeRows = Public.DBManagement.MainAction.PublicSelect("select * from tafsili4 where code = " + this.textBox1.SimpleText + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+					if (sameCodeRows.Rows.Count < 1)
 					{
 						Public.DBManagement.MainDB.UsersHistory.Reset();
 						Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
@@ -581,11 +581,11 @@ namespace Dossiers.Mali
 				}
 				else
 				{
-					DataTable dataTable2 = new DataTable();
+					DataTable sameCodeRows = new DataTable();
 					// If the code has changed, the new code must not exist in this fiscal period.
 					// For example, changing 105 to 107 fails if 107 is already in use.
-					dataTable2 = Public.DBManagement.MainAction.PublicSelect("select * from tafsili4 where code = " + this.textBox1.SimpleText + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-					if (dataTable2.Rows.Count < 1)
+					sameCodeRows = Public.DBManagement.MainAction.PublicSelect("select * from tafsili4 where code = " + this.textBox1.SimpleText + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+					if (sameCodeRows.Rows.Count < 1)
 					{
 						Public.DBManagement.MainDB.UsersHistory.Reset();
 						Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
