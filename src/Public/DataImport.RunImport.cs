@@ -161,12 +161,12 @@ namespace Public
                             progressBar1.Value = i;
                             if (Convert.ToBoolean(grid1["tik", i].Value))
                             {
-                                DataTable DataTable1 = new DataTable();
+                                DataTable depoTable = new DataTable();
                                 // The depot list is queried again for every ticked row.
-                                DataTable1 = DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + PublicVars.fpCode.ToString());
-                                if (DataTable1.Rows.Count > 0)
+                                depoTable = DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + PublicVars.fpCode.ToString());
+                                if (depoTable.Rows.Count > 0)
                                 {
-                                    for (int j = 0; j < DataTable1.Rows.Count; j = j + 1)
+                                    for (int j = 0; j < depoTable.Rows.Count; j = j + 1)
                                     {
                                         // Errors for one depot are swallowed, so the remaining
                                         // depots and rows still import.
@@ -174,25 +174,25 @@ namespace Public
                                         {
                                             // A place is written only when the depot's "<pk>-text"
                                             // column exists and its cell is non-empty.
-                                            if (grid1.Columns.Contains(DataTable1.Rows[j]["pk"].ToString() + "-text"))
+                                            if (grid1.Columns.Contains(depoTable.Rows[j]["pk"].ToString() + "-text"))
                                             {
-                                                if (grid1[DataTable1.Rows[j]["pk"].ToString() + "-text", i].Value != null)
+                                                if (grid1[depoTable.Rows[j]["pk"].ToString() + "-text", i].Value != null)
                                                 {
-                                                    if (grid1[DataTable1.Rows[j]["pk"].ToString() + "-text", i].Value.ToString() != string.Empty)
+                                                    if (grid1[depoTable.Rows[j]["pk"].ToString() + "-text", i].Value.ToString() != string.Empty)
                                                     {
-                                                        if (GetColValue(DataTable1.Rows[j]["pk"].ToString() + "-text", i) != string.Empty)
+                                                        if (GetColValue(depoTable.Rows[j]["pk"].ToString() + "-text", i) != string.Empty)
                                                         {
                                                             // Deleting before inserting keeps one place text per
                                                             // product, depot and fpCode, so a second import
                                                             // overwrites it. The product is found from its code
                                                             // column, and that lookup is done again below.
-                                                            DBManagement.MainAction.PublicIUD("delete from ProductToPlaceText where productPK = " + Class1.GetProductPK(Convert.ToInt64(GetColValue("code", i)), PublicVars.fpCode).ToString() + " and depoPK = " + DataTable1.Rows[j]["pk"].ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                                                            DBManagement.MainDB.ProductToPlaceText ProductToPlaceText1 = new DBManagement.MainDB.ProductToPlaceText();
-                                                            ProductToPlaceText1.depoPK = Convert.ToInt64(DataTable1.Rows[j]["pk"]);
-                                                            ProductToPlaceText1.fpCode = PublicVars.fpCode;
-                                                            ProductToPlaceText1.productPK = Class1.GetProductPK(Convert.ToInt64(GetColValue("code", i)), PublicVars.fpCode);
-                                                            ProductToPlaceText1.place = GetColValue(DataTable1.Rows[j]["pk"].ToString() + "-text", i);
-                                                            ProductToPlaceText1.Insert(PublicVars.publicConString);
+                                                            DBManagement.MainAction.PublicIUD("delete from ProductToPlaceText where productPK = " + Class1.GetProductPK(Convert.ToInt64(GetColValue("code", i)), PublicVars.fpCode).ToString() + " and depoPK = " + depoTable.Rows[j]["pk"].ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                                            DBManagement.MainDB.ProductToPlaceText placeText = new DBManagement.MainDB.ProductToPlaceText();
+                                                            placeText.depoPK = Convert.ToInt64(depoTable.Rows[j]["pk"]);
+                                                            placeText.fpCode = PublicVars.fpCode;
+                                                            placeText.productPK = Class1.GetProductPK(Convert.ToInt64(GetColValue("code", i)), PublicVars.fpCode);
+                                                            placeText.place = GetColValue(depoTable.Rows[j]["pk"].ToString() + "-text", i);
+                                                            placeText.Insert(PublicVars.publicConString);
                                                         }
                                                     }
                                                 }
@@ -307,13 +307,13 @@ namespace Public
     Convert.ToInt64(GetColValue("canSaveZeroPrice", i)),
     1, Convert.ToDouble(GetColValue("minForooshPrice", i)), PublicVars.fpCode, true);
                                 // Depots and currencies are reloaded for every ticked product.
-                                DataTable DataTable1 = new DataTable();
-                                DataTable1 = DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + PublicVars.fpCode.ToString());
-                                if (DataTable1.Rows.Count > 0)
+                                DataTable depoTable = new DataTable();
+                                depoTable = DBManagement.MainAction.PublicSelect("select * from depo where fpCode = " + PublicVars.fpCode.ToString());
+                                if (depoTable.Rows.Count > 0)
                                 {
                                     DataTable DataTable2 = new DataTable();
                                     DataTable2 = MainAction.PublicSelectThread("select * from arz where fpCode = " + PublicVars.fpCode.ToString(), PublicVars.publicConString);
-                                    for (int j = 0; j < DataTable1.Rows.Count; j = j + 1)
+                                    for (int j = 0; j < depoTable.Rows.Count; j = j + 1)
                                     {
                                         // The code treats maxNumber's result minus one as the pk
                                         // of the product SubmitProduct inserted just above. This
@@ -330,11 +330,11 @@ namespace Public
                                             // 3-arzPrice and 3-uniqPriceArzi. If a depot's
                                             // quantity column is missing, this line throws and the
                                             // catch below skips that depot.
-                                            if (grid1[DataTable1.Rows[j]["pk"].ToString() + "-quantity", i].Value != null)
+                                            if (grid1[depoTable.Rows[j]["pk"].ToString() + "-quantity", i].Value != null)
                                             {
-                                                if (grid1[DataTable1.Rows[j]["pk"].ToString() + "-quantity", i].Value.ToString() != string.Empty)
+                                                if (grid1[depoTable.Rows[j]["pk"].ToString() + "-quantity", i].Value.ToString() != string.Empty)
                                                 {
-                                                    if (Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-quantity", i].Value) > 0)
+                                                    if (Convert.ToDouble(grid1[depoTable.Rows[j]["pk"].ToString() + "-quantity", i].Value) > 0)
                                                     {
                                                         // Any earlier opening stock of this product in this
                                                         // depot is removed first, so importing the same
@@ -345,19 +345,19 @@ namespace Public
                                                         long ArzPk = 0;
                                                         try
                                                         {
-                                                            if (grid1.Columns.Contains(DataTable1.Rows[j]["pk"].ToString() + "-arz"))
+                                                            if (grid1.Columns.Contains(depoTable.Rows[j]["pk"].ToString() + "-arz"))
                                                             {
                                                                 // The currency cell holds a currency name, and "0"
                                                                 // means none. The name is matched exactly against
                                                                 // arz.name; no match leaves ArzPk at 0. A null cell
                                                                 // throws and also falls back to 0 through the catch.
-                                                                if (grid1[DataTable1.Rows[j]["pk"].ToString() + "-arz", i].Value.ToString() != "0")
+                                                                if (grid1[depoTable.Rows[j]["pk"].ToString() + "-arz", i].Value.ToString() != "0")
                                                                 {
                                                                     for (int k = 0; k < DataTable2.Rows.Count; k = k + 1)
                                                                     {
                                                                         // This is an exact, case-sensitive string
                                                                         // comparison.
-                                                                        if (grid1[DataTable1.Rows[j]["pk"].ToString() + "-arz", i].Value.ToString() == DataTable2.Rows[k]["name"].ToString())
+                                                                        if (grid1[depoTable.Rows[j]["pk"].ToString() + "-arz", i].Value.ToString() == DataTable2.Rows[k]["name"].ToString())
                                                                         {
                                                                             ArzPk = Convert.ToInt64(DataTable2.Rows[k]["pk"]);
                                                                             break;
@@ -381,49 +381,49 @@ namespace Public
                                                         // values.
                                                         ProductsAvvaleDore.Reset();
 
-                                                        if (grid1.Columns.Contains(DataTable1.Rows[j]["pk"].ToString() + "-arzPrice"))
+                                                        if (grid1.Columns.Contains(depoTable.Rows[j]["pk"].ToString() + "-arzPrice"))
                                                         {
-                                                            ProductsAvvaleDore.ProductsAvvaleDore_arzPrice = Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-arzPrice", i].Value);
+                                                            ProductsAvvaleDore.ProductsAvvaleDore_arzPrice = Convert.ToDouble(grid1[depoTable.Rows[j]["pk"].ToString() + "-arzPrice", i].Value);
                                                         }
-                                                        ProductsAvvaleDore.ProductsAvvaleDore_depoPK = Convert.ToInt64(DataTable1.Rows[j]["pk"]);
+                                                        ProductsAvvaleDore.ProductsAvvaleDore_depoPK = Convert.ToInt64(depoTable.Rows[j]["pk"]);
                                                         ProductsAvvaleDore.ProductsAvvaleDore_fpCode = PublicVars.fpCode;
                                                         // The -Price column has no existence check. If it is
                                                         // missing, this throws and the catch below skips the
                                                         // depot.
-                                                        ProductsAvvaleDore.ProductsAvvaleDore_price = Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-Price", i].Value);
+                                                        ProductsAvvaleDore.ProductsAvvaleDore_price = Convert.ToDouble(grid1[depoTable.Rows[j]["pk"].ToString() + "-Price", i].Value);
                                                         ProductsAvvaleDore.ProductsAvvaleDore_productPK = productPK;
-                                                        ProductsAvvaleDore.ProductsAvvaleDore_quantity = Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-quantity", i].Value);
+                                                        ProductsAvvaleDore.ProductsAvvaleDore_quantity = Convert.ToDouble(grid1[depoTable.Rows[j]["pk"].ToString() + "-quantity", i].Value);
                                                         // The unit price is filled from the same Price cell
                                                         // as the price.
-                                                        ProductsAvvaleDore.ProductsAvvaleDore_uniqPrice = Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-Price", i].Value);
-                                                        if (grid1.Columns.Contains(DataTable1.Rows[j]["pk"].ToString() + "-uniqPriceArzi"))
+                                                        ProductsAvvaleDore.ProductsAvvaleDore_uniqPrice = Convert.ToDouble(grid1[depoTable.Rows[j]["pk"].ToString() + "-Price", i].Value);
+                                                        if (grid1.Columns.Contains(depoTable.Rows[j]["pk"].ToString() + "-uniqPriceArzi"))
                                                         {
-                                                            ProductsAvvaleDore.ProductsAvvaleDore_uniqPriceArzi = Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-uniqPriceArzi", i].Value);
+                                                            ProductsAvvaleDore.ProductsAvvaleDore_uniqPriceArzi = Convert.ToDouble(grid1[depoTable.Rows[j]["pk"].ToString() + "-uniqPriceArzi", i].Value);
                                                         }
                                                         ProductsAvvaleDore.ProductsAvvaleDore_arzPK = ArzPk;
-                                                        DBManagement.MainAction.PublicIUD("delete from ProductsAvvaleDore where productPK = " + productPK.ToString() + " and depoPK = " + DataTable1.Rows[j]["pk"].ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                                                        DBManagement.MainAction.PublicIUD("delete from ProductsAvvaleDore where productPK = " + productPK.ToString() + " and depoPK = " + depoTable.Rows[j]["pk"].ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                                                         ProductsAvvaleDore.Insert(PublicVars.publicConString);
-                                                        if (changeForooshPriceArziAuto && grid1.Columns.Contains(DataTable1.Rows[j]["pk"].ToString() + "-uniqPriceArzi"))
+                                                        if (changeForooshPriceArziAuto && grid1.Columns.Contains(depoTable.Rows[j]["pk"].ToString() + "-uniqPriceArzi"))
                                                         {
-                                                            Functions1.ChangeArziForooshPrice(productPK, ArzPk, Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-uniqPriceArzi", i].Value), true, false);
+                                                            Functions1.ChangeArziForooshPrice(productPK, ArzPk, Convert.ToDouble(grid1[depoTable.Rows[j]["pk"].ToString() + "-uniqPriceArzi", i].Value), true, false);
                                                         }
 
                                                         AvaleDoreQuantityHistory.Reset();
                                                         // The value is stored as the date, a space, then the
                                                         // time.
                                                         AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_date = Class1.GetCurrentDate() + " " + Class1.GetCurrentTime();
-                                                        AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_depoPK = Convert.ToInt64(DataTable1.Rows[j]["pk"]);
+                                                        AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_depoPK = Convert.ToInt64(depoTable.Rows[j]["pk"]);
                                                         AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_description = "ورودی از اکسل";
                                                         AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_fpCode = PublicVars.fpCode;
                                                         // Convert.ToInt64 rounds to the nearest whole number
                                                         // with ties to even, so 1250.5 is stored as 1250 and
                                                         // 1251.5 as 1252. The ProductsAvvaleDore row above
                                                         // keeps the unrounded double.
-                                                        AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_price = Convert.ToInt64((Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-Price", i].Value)));
+                                                        AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_price = Convert.ToInt64((Convert.ToDouble(grid1[depoTable.Rows[j]["pk"].ToString() + "-Price", i].Value)));
                                                         AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_productPK = productPK;
                                                         // The quantity is kept as the cell's text, not as
                                                         // the parsed number.
-                                                        AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_quantity = grid1[DataTable1.Rows[j]["pk"].ToString() + "-quantity", i].Value.ToString();
+                                                        AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_quantity = grid1[depoTable.Rows[j]["pk"].ToString() + "-quantity", i].Value.ToString();
                                                         AvaleDoreQuantityHistory.AvaleDoreQuantityHistory_userPK = Convert.ToInt64(PublicVars.userPK);
                                                         AvaleDoreQuantityHistory.Insert(PublicVars.publicConString);
 
@@ -432,7 +432,7 @@ namespace Public
                                                         // passed uniqPriceArzi without rounding.
                                                         if (changeForooshPriceArziAuto)
                                                         {
-                                                            Functions1.ChangeArziForooshPrice(productPK, ArzPk, Convert.ToDouble(grid1[DataTable1.Rows[j]["pk"].ToString() + "-arzPrice", i].Value), true, changeForooshPriceArziAutoRound);
+                                                            Functions1.ChangeArziForooshPrice(productPK, ArzPk, Convert.ToDouble(grid1[depoTable.Rows[j]["pk"].ToString() + "-arzPrice", i].Value), true, changeForooshPriceArziAutoRound);
                                                         }
                                                     }
                                                 }
@@ -587,7 +587,7 @@ namespace Public
                         {
                             return;
                         }
-                        DataTable dataTable = new DataTable();
+                        DataTable importedRows = new DataTable();
                         // Only columns with non-empty header text become table columns. They are
                         // named after the grid column's Name, not its header.
                         foreach (DataGridViewColumn column in grid1.Columns)
@@ -596,7 +596,7 @@ namespace Public
                             {
                                 if (column.HeaderCell.Value.ToString() != string.Empty)
                                 {
-                                    dataTable.Columns.Add(column.Name);
+                                    importedRows.Columns.Add(column.Name);
                                 }
                             }
                         }
@@ -606,7 +606,7 @@ namespace Public
                         // the row count always equals the grid's.
                         foreach (DataGridViewRow row in grid1.Rows)
                         {
-                            DataRow dataRow = dataTable.NewRow();
+                            DataRow importedRow = importedRows.NewRow();
                             foreach (DataGridViewColumn column in grid1.Columns)
                             {
                                 if (column.HeaderCell.Value != null)
@@ -615,16 +615,16 @@ namespace Public
                                     {
                                         if (Convert.ToBoolean(row.Cells["tik"].Value))
                                         {
-                                            dataRow[column.Name] = row.Cells[column.Name].Value;
+                                            importedRow[column.Name] = row.Cells[column.Name].Value;
                                         }
                                     }
                                 }
                             }
-                            dataTable.Rows.Add(dataRow);
+                            importedRows.Rows.Add(importedRow);
                         }
                         // Nothing is written to the database here. The table is handed to the
                         // invoice screen and this form closes.
-                        MainFormFactor.ExcelToFactorDT = dataTable;
+                        MainFormFactor.ExcelToFactorDT = importedRows;
                         this.Close();
                     }
                     if (source == "anbargardani")
@@ -653,21 +653,21 @@ namespace Public
                         {
                             return;
                         }
-                        DataTable dataTable = new DataTable();
+                        DataTable importedRows = new DataTable();
                         foreach (DataGridViewColumn column in grid1.Columns)
                         {
                             if (column.HeaderCell.Value != null)
                             {
                                 if (column.HeaderCell.Value.ToString() != string.Empty)
                                 {
-                                    dataTable.Columns.Add(column.Name);
+                                    importedRows.Columns.Add(column.Name);
                                 }
                             }
                         }
 
                         foreach (DataGridViewRow row in grid1.Rows)
                         {
-                            DataRow dataRow = dataTable.NewRow();
+                            DataRow importedRow = importedRows.NewRow();
                             foreach (DataGridViewColumn column in grid1.Columns)
                             {
                                 if (column.HeaderCell.Value != null)
@@ -676,17 +676,17 @@ namespace Public
                                     {
                                         if (Convert.ToBoolean(row.Cells["tik"].Value))
                                         {
-                                            dataRow[column.Name] = row.Cells[column.Name].Value;
+                                            importedRow[column.Name] = row.Cells[column.Name].Value;
                                         }
                                     }
                                 }
                             }
-                            dataTable.Rows.Add(dataRow);
+                            importedRows.Rows.Add(importedRow);
                         }
 
                         // As in the invoice branch, rows go to the stock screen through
                         // ExcelToFactorDT without any database write.
-                        AnbarGardani1.ExcelToFactorDT = dataTable;
+                        AnbarGardani1.ExcelToFactorDT = importedRows;
                         this.Close();
                     }
                     if (source == "anbartoanbar")
@@ -715,21 +715,21 @@ namespace Public
                         {
                             return;
                         }
-                        DataTable dataTable = new DataTable();
+                        DataTable importedRows = new DataTable();
                         foreach (DataGridViewColumn column in grid1.Columns)
                         {
                             if (column.HeaderCell.Value != null)
                             {
                                 if (column.HeaderCell.Value.ToString() != string.Empty)
                                 {
-                                    dataTable.Columns.Add(column.Name);
+                                    importedRows.Columns.Add(column.Name);
                                 }
                             }
                         }
 
                         foreach (DataGridViewRow row in grid1.Rows)
                         {
-                            DataRow dataRow = dataTable.NewRow();
+                            DataRow importedRow = importedRows.NewRow();
                             foreach (DataGridViewColumn column in grid1.Columns)
                             {
                                 if (column.HeaderCell.Value != null)
@@ -738,17 +738,17 @@ namespace Public
                                     {
                                         if (Convert.ToBoolean(row.Cells["tik"].Value))
                                         {
-                                            dataRow[column.Name] = row.Cells[column.Name].Value;
+                                            importedRow[column.Name] = row.Cells[column.Name].Value;
                                         }
                                     }
                                 }
                             }
-                            dataTable.Rows.Add(dataRow);
+                            importedRows.Rows.Add(importedRow);
                         }
 
                         // The table is handed to the depot-to-depot screen, and the form closes
                         // without writing anything.
-                        Selletra.AnbarToAnbar.ExcelToFactorDT = dataTable;
+                        Selletra.AnbarToAnbar.ExcelToFactorDT = importedRows;
                         this.Close();
                     }
                     if (source == "anbartoanbar2")
