@@ -705,10 +705,10 @@ namespace Public
                     Public.DBManagement.MainAction.PublicIUD("update contacts set avaleDorePrice = 0 where fpcode = " + PublicVars.fpCode);
                     DataTable tHesabs = new DataTable();
                     tHesabs = Public.DBManagement.MainAction.PublicSelectWithConString("select code,pk,HAFamily,HAName,HOName from contacts where (type = 'customer' or type = 'hazineh' or type = 'shoraka' or type = 'daramad') and fpCode = " + sourceFP, PublicConstring);
-                    Hashtable hashtable = new Hashtable();
+                    Hashtable contactBalances = new Hashtable();
                     // Balances for every account in the source year are computed once and then
                     // looked up by contact pk.
-                    hashtable = cls.BedBesQuickFromRoot(0, sourceFP, PublicConstring, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
+                    contactBalances = cls.BedBesQuickFromRoot(0, sourceFP, PublicConstring, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
                     for (int i = 0; i < tHesabs.Rows.Count; i++)
                     {
                         DataTable temp = new DataTable();
@@ -720,9 +720,9 @@ namespace Public
                         else
                         {
                             cp = 0;
-                            if (Convert.ToDouble(hashtable[Convert.ToInt64(tHesabs.Rows[i]["pk"])]) > 0) { cp = 1; }
-                            if (Convert.ToDouble(hashtable[Convert.ToInt64(tHesabs.Rows[i]["pk"])]) < 0) { cp = 2; }
-                            DBManagement.MainAction.PublicIUD("update contacts set avaleDorePrice = " + Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(tHesabs.Rows[i]["pk"])])).ToString(System.Globalization.CultureInfo.InvariantCulture) + " ,avaleDoreMahiat = " + cp + " where pk = " + temp.Rows[0]["pk"].ToString());
+                            if (Convert.ToDouble(contactBalances[Convert.ToInt64(tHesabs.Rows[i]["pk"])]) > 0) { cp = 1; }
+                            if (Convert.ToDouble(contactBalances[Convert.ToInt64(tHesabs.Rows[i]["pk"])]) < 0) { cp = 2; }
+                            DBManagement.MainAction.PublicIUD("update contacts set avaleDorePrice = " + Math.Abs(Convert.ToDouble(contactBalances[Convert.ToInt64(tHesabs.Rows[i]["pk"])])).ToString(System.Globalization.CultureInfo.InvariantCulture) + " ,avaleDoreMahiat = " + cp + " where pk = " + temp.Rows[0]["pk"].ToString());
                         }
                     }
                     checkBox7.Checked = true;
