@@ -337,11 +337,11 @@ namespace Customization.DalriRia
                 {
                 }
 				#region Load Info
-				DataTable dataTable = new DataTable();
-				dataTable = MainAction.PublicSelectWithConString("select productImages.pk as imagePK,* from products left join productImages on products.pk = productImages.productPK where products.pk = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
-				if (dataTable.Rows.Count > 0)
+				DataTable productWithImages = new DataTable();
+				productWithImages = MainAction.PublicSelectWithConString("select productImages.pk as imagePK,* from products left join productImages on products.pk = productImages.productPK where products.pk = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value?.ToString(), conStringWeb);
+				if (productWithImages.Rows.Count > 0)
 				{
-					if (dataTable.Rows[0]["active"].ToString() == "1")
+					if (productWithImages.Rows[0]["active"].ToString() == "1")
 					{
 						checkBox1.Checked = true;
 					}
@@ -350,14 +350,14 @@ namespace Customization.DalriRia
 						checkBox1.Checked = false;
 					}
 					textBox8.Text = string.Empty;
-					label20.Text = dataTable.Rows[0]["name"].ToString();
-					nTextBox1.Text = dataTable.Rows[0]["Price"].ToString();
-					nTextBox2.Text = dataTable.Rows[0]["Percent"].ToString();
-					textBox6.Text = dataTable.Rows[0]["shortDescription"].ToString();
-					textBox7.Text = dataTable.Rows[0]["longDescription"].ToString();
-					textBox13.Text = dataTable.Rows[0]["englishName"].ToString();
-					textBox14.Text = dataTable.Rows[0]["ersal"].ToString();
-					textBox15.Text = dataTable.Rows[0]["quarantee"].ToString();
+					label20.Text = productWithImages.Rows[0]["name"].ToString();
+					nTextBox1.Text = productWithImages.Rows[0]["Price"].ToString();
+					nTextBox2.Text = productWithImages.Rows[0]["Percent"].ToString();
+					textBox6.Text = productWithImages.Rows[0]["shortDescription"].ToString();
+					textBox7.Text = productWithImages.Rows[0]["longDescription"].ToString();
+					textBox13.Text = productWithImages.Rows[0]["englishName"].ToString();
+					textBox14.Text = productWithImages.Rows[0]["ersal"].ToString();
+					textBox15.Text = productWithImages.Rows[0]["quarantee"].ToString();
 					deletedProductImagesWebPK.Clear();
 					deletedProductImagesWebFileName.Clear();
 					ProductImages.Rows.Clear();
@@ -365,7 +365,7 @@ namespace Customization.DalriRia
 					
 					for (int j = 0; j < radDropDownList3.Items.Count; j++)
 					{
-						if (radDropDownList3.Items[j].Tag.ToString() == dataTable.Rows[0]["countryCode"].ToString())
+						if (radDropDownList3.Items[j].Tag.ToString() == productWithImages.Rows[0]["countryCode"].ToString())
 						{
 							radDropDownList3.SelectedIndex = j;
 							break;
@@ -373,7 +373,7 @@ namespace Customization.DalriRia
 					}
 					for (int j = 0; j < radDropDownList4.Items.Count; j++)
 					{
-						if (radDropDownList4.Items[j].Tag.ToString() == dataTable.Rows[0]["typeCode"].ToString())
+						if (radDropDownList4.Items[j].Tag.ToString() == productWithImages.Rows[0]["typeCode"].ToString())
 						{
 							radDropDownList4.SelectedIndex = j;
 							break;
@@ -381,22 +381,22 @@ namespace Customization.DalriRia
 					}
 					for (int j = 0; j < radDropDownList10.Items.Count; j++)
 					{
-						if (radDropDownList10.Items[j].Tag.ToString() == dataTable.Rows[0]["brandCode"].ToString())
+						if (radDropDownList10.Items[j].Tag.ToString() == productWithImages.Rows[0]["brandCode"].ToString())
 						{
 							radDropDownList10.SelectedIndex = j;
 							break;
 						}
 					}
-					DataTable dataTable2 = new DataTable();
-					dataTable2 = MainAction.PublicSelectWithConString("select * from productToModel where productPK = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value, conStringWeb);
-					if (dataTable2.Rows.Count > 0)
+					DataTable productModels = new DataTable();
+					productModels = MainAction.PublicSelectWithConString("select * from productToModel where productPK = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value, conStringWeb);
+					if (productModels.Rows.Count > 0)
 					{
-						for (int j = 0; j < dataTable2.Rows.Count; j++)
+						for (int j = 0; j < productModels.Rows.Count; j++)
 						{
 							for (int k = 0; k < grid7.Rows.Count; k++)
 							{
 
-								if (dataTable2.Rows[j]["modelCode"].ToString() == grid7["modelCode7", k].Tag.ToString())
+								if (productModels.Rows[j]["modelCode"].ToString() == grid7["modelCode7", k].Tag.ToString())
 								{
 									grid7["tik7", k].Value = true;								
 									grid7.Rows[k].DefaultCellStyle.BackColor = Color.Yellow;
@@ -406,15 +406,15 @@ namespace Customization.DalriRia
 							}
 						}
 					}
-					DataTable dataTable3 = new DataTable();
-					dataTable3 = MainAction.PublicSelectWithConString("select * from productToGroup where productPK = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value, conStringWeb);
-					if (dataTable3.Rows.Count > 0)
+					DataTable productGroups = new DataTable();
+					productGroups = MainAction.PublicSelectWithConString("select * from productToGroup where productPK = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value, conStringWeb);
+					if (productGroups.Rows.Count > 0)
 					{
-						for (int j = 0; j < dataTable3.Rows.Count; j++)
+						for (int j = 0; j < productGroups.Rows.Count; j++)
 						{
 							for (int k = 0; k < grid3.Rows.Count; k++)
 							{
-								if (dataTable3.Rows[j]["group2PK"].ToString() == grid3["pkWeb3", k].Value.ToString())
+								if (productGroups.Rows[j]["group2PK"].ToString() == grid3["pkWeb3", k].Value.ToString())
 								{
 									grid3["tik3", k].Value = true;
 									grid3.Rows[k].DefaultCellStyle.BackColor = Color.Yellow;
@@ -423,41 +423,41 @@ namespace Customization.DalriRia
 						}
 					}
 
-					DataTable dataTable4 = new DataTable();
-					dataTable4 = MainAction.PublicSelectWithConString("select * from ProductToProperty where productPK = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value, conStringWeb);
-					if (dataTable3.Rows.Count > 0)
+					DataTable productProperties = new DataTable();
+					productProperties = MainAction.PublicSelectWithConString("select * from ProductToProperty where productPK = " + grid1["pkWeb", grid1.CurrentCell.RowIndex].Value, conStringWeb);
+					if (productGroups.Rows.Count > 0)
 					{
 						for (int j = 0; j < grid4.Rows.Count; j++)
 						{
 							grid4["mainProperty4", j].Style.BackColor = Color.White;
 							grid4["mainProperty4", j].Tag = "0";
 							grid4["value4", j].Value = string.Empty;
-							for (int k = 0; k < dataTable4.Rows.Count; k++)
+							for (int k = 0; k < productProperties.Rows.Count; k++)
 							{
-								if (dataTable4.Rows[k]["propertyPK"].ToString() == grid4["pk4", j].Value.ToString())
+								if (productProperties.Rows[k]["propertyPK"].ToString() == grid4["pk4", j].Value.ToString())
 								{
-									if (dataTable4.Rows[k]["mainProperty"].ToString() == "1")
+									if (productProperties.Rows[k]["mainProperty"].ToString() == "1")
 									{
 										grid4["mainProperty4", j].Style.BackColor = Color.Green;
 										grid4["mainProperty4", j].Tag = 1;
 									}
-									grid4["value4", j].Value = dataTable4.Rows[k]["name"].ToString();
+									grid4["value4", j].Value = productProperties.Rows[k]["name"].ToString();
 									break;
 								}
 							}
 						}
 					}
 
-					for (int j = 0; j < dataTable.Rows.Count; j++)
+					for (int j = 0; j < productWithImages.Rows.Count; j++)
 					{
-						deletedProductImagesWebFileName.Add(dataTable.Rows[j]["fileName"].ToString());
-						if (dataTable.Rows[j]["fileName"].ToString().Length > 0)
+						deletedProductImagesWebFileName.Add(productWithImages.Rows[j]["fileName"].ToString());
+						if (productWithImages.Rows[j]["fileName"].ToString().Length > 0)
 						{
 							Class1 classHttp = new Class1();
-							byte[] array = classHttp.DownloadFileFTPToByteArray("ftp://" + ftpHost + "/" + ftpFolder + "/wwwroot/products/" + dataTable.Rows[j]["fileName"].ToString(), ftpUserName, ftpPassword);
-							if (array != null)
+							byte[] imageBytes = classHttp.DownloadFileFTPToByteArray("ftp://" + ftpHost + "/" + ftpFolder + "/wwwroot/products/" + productWithImages.Rows[j]["fileName"].ToString(), ftpUserName, ftpPassword);
+							if (imageBytes != null)
 							{
-								Image image = Class1.ConvertByteArrayToImage(array);
+								Image image = Class1.ConvertByteArrayToImage(imageBytes);
 								ListViewDataItem listViewDataItem = new ListViewDataItem();
 								radListView1.ItemSize = new Size(180, 180);
 								listViewDataItem.ImageAlignment = ContentAlignment.MiddleCenter;
@@ -466,14 +466,14 @@ namespace Customization.DalriRia
 								radListView1.Items.Add(listViewDataItem);
 								listViewDataItem.Dispose();
 							}
-							DataRow dataRow = ProductImages.NewRow();
-							dataRow["index"] = j;
-							dataRow["status"] = "";
-							dataRow["fileName"] = dataTable.Rows[j]["fileName"].ToString();
-							dataRow["pkweb"] = dataTable.Rows[j]["imagepk"].ToString();
-							dataRow["alttext"] = dataTable.Rows[j]["alttext"].ToString();
-							dataRow["image"] = array;
-							ProductImages.Rows.Add(dataRow);
+							DataRow imageRow = ProductImages.NewRow();
+							imageRow["index"] = j;
+							imageRow["status"] = "";
+							imageRow["fileName"] = productWithImages.Rows[j]["fileName"].ToString();
+							imageRow["pkweb"] = productWithImages.Rows[j]["imagepk"].ToString();
+							imageRow["alttext"] = productWithImages.Rows[j]["alttext"].ToString();
+							imageRow["image"] = imageBytes;
+							ProductImages.Rows.Add(imageRow);
 						}
 					}
 				}
