@@ -129,85 +129,85 @@ namespace CyleNia.CarDossiers
         {
             try
             {
-                System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
-                System.Collections.ArrayList arrayList2 = new System.Collections.ArrayList();
-                System.Collections.ArrayList arrayList3 = new System.Collections.ArrayList();
+                System.Collections.ArrayList groupPKs = new System.Collections.ArrayList();
+                System.Collections.ArrayList parentPKs = new System.Collections.ArrayList();
+                System.Collections.ArrayList groupNames = new System.Collections.ArrayList();
                 this.treeView1.Nodes.Clear();
-                System.Data.DataTable dataTable = new System.Data.DataTable();
+                System.Data.DataTable groupsByParent = new System.Data.DataTable();
                 // The same group table is read four times in different orders and the results are
                 // concatenated. A child can only attach once its parent is already in the tree,
                 // and no single order guarantees that. Later passes therefore catch children that
                 // were skipped earlier, and the duplicate checks in Find and in the root branch
                 // stop the repeats from adding nodes twice.
-                dataTable = Public.DBManagement.MainAction.PublicSelect(string.Concat(new string[]
+                groupsByParent = Public.DBManagement.MainAction.PublicSelect(string.Concat(new string[]
                 {
                     "select distinct pk,parent,name from CyleNiaKhadamatGroupLevel where fpCode = ",
                     Public.PublicVars.fpCode.ToString(),
                     " order by parent  "
                 }));
-                System.Data.DataTable dataTable2 = new System.Data.DataTable();
-                dataTable2 = Public.DBManagement.MainAction.PublicSelect("select distinct pk,parent,name from CyleNiaKhadamatGroupLevel where fpCode = " + Public.PublicVars.fpCode.ToString() + " order by pk desc");
-                System.Data.DataTable dataTable3 = new System.Data.DataTable();
-                dataTable3 = Public.DBManagement.MainAction.PublicSelect(string.Concat(new string[]
+                System.Data.DataTable groupsByPkDesc = new System.Data.DataTable();
+                groupsByPkDesc = Public.DBManagement.MainAction.PublicSelect("select distinct pk,parent,name from CyleNiaKhadamatGroupLevel where fpCode = " + Public.PublicVars.fpCode.ToString() + " order by pk desc");
+                System.Data.DataTable groupsByPk = new System.Data.DataTable();
+                groupsByPk = Public.DBManagement.MainAction.PublicSelect(string.Concat(new string[]
                 {
                     "select distinct pk,parent,name from CyleNiaKhadamatGroupLevel where fpCode = ",
                     Public.PublicVars.fpCode.ToString(),
                     " order by pk"
                 }));
-                System.Data.DataTable dataTable4 = new System.Data.DataTable();
-                dataTable4 = Public.DBManagement.MainAction.PublicSelect(string.Concat(new string[]
+                System.Data.DataTable groupsByParentDesc = new System.Data.DataTable();
+                groupsByParentDesc = Public.DBManagement.MainAction.PublicSelect(string.Concat(new string[]
                 {
                     "select distinct pk,parent,name from CyleNiaKhadamatGroupLevel where fpCode = ",
                     Public.PublicVars.fpCode.ToString(),
                     " order by parent desc"
                 }));
-                for (int i = 0; i < dataTable.Rows.Count; i++)
+                for (int i = 0; i < groupsByParent.Rows.Count; i++)
                 {
-                    arrayList.Add(dataTable.Rows[i]["pk"]);
-                    arrayList2.Add(dataTable.Rows[i]["parent"]);
-                    arrayList3.Add(dataTable.Rows[i]["name"]);
+                    groupPKs.Add(groupsByParent.Rows[i]["pk"]);
+                    parentPKs.Add(groupsByParent.Rows[i]["parent"]);
+                    groupNames.Add(groupsByParent.Rows[i]["name"]);
                 }
-                for (int j = 0; j < dataTable2.Rows.Count; j++)
+                for (int j = 0; j < groupsByPkDesc.Rows.Count; j++)
                 {
-                    arrayList.Add(dataTable2.Rows[j]["pk"]);
-                    arrayList2.Add(dataTable2.Rows[j]["parent"]);
-                    arrayList3.Add(dataTable2.Rows[j]["name"]);
+                    groupPKs.Add(groupsByPkDesc.Rows[j]["pk"]);
+                    parentPKs.Add(groupsByPkDesc.Rows[j]["parent"]);
+                    groupNames.Add(groupsByPkDesc.Rows[j]["name"]);
                 }
-                for (int k = 0; k < dataTable3.Rows.Count; k++)
+                for (int k = 0; k < groupsByPk.Rows.Count; k++)
                 {
-                    arrayList.Add(dataTable3.Rows[k]["pk"]);
-                    arrayList2.Add(dataTable3.Rows[k]["parent"]);
-                    arrayList3.Add(dataTable3.Rows[k]["name"]);
+                    groupPKs.Add(groupsByPk.Rows[k]["pk"]);
+                    parentPKs.Add(groupsByPk.Rows[k]["parent"]);
+                    groupNames.Add(groupsByPk.Rows[k]["name"]);
                 }
-                for (int l = 0; l < dataTable4.Rows.Count; l++)
+                for (int l = 0; l < groupsByParentDesc.Rows.Count; l++)
                 {
-                    arrayList.Add(dataTable4.Rows[l]["pk"]);
-                    arrayList2.Add(dataTable4.Rows[l]["parent"]);
-                    arrayList3.Add(dataTable4.Rows[l]["name"]);
+                    groupPKs.Add(groupsByParentDesc.Rows[l]["pk"]);
+                    parentPKs.Add(groupsByParentDesc.Rows[l]["parent"]);
+                    groupNames.Add(groupsByParentDesc.Rows[l]["name"]);
                 }
-                System.Data.DataTable dataTable5 = new System.Data.DataTable();
-                dataTable5.Columns.Add("c1");
-                dataTable5.Columns.Add("c2");
-                dataTable5.Columns.Add("c3");
-                System.Data.DataRow dataRow = dataTable5.NewRow();
-                for (int m = 0; m < arrayList3.Count; m++)
+                System.Data.DataTable allGroups = new System.Data.DataTable();
+                allGroups.Columns.Add("c1");
+                allGroups.Columns.Add("c2");
+                allGroups.Columns.Add("c3");
+                System.Data.DataRow newGroupRow = allGroups.NewRow();
+                for (int m = 0; m < groupNames.Count; m++)
                 {
-                    dataRow = dataTable5.NewRow();
-                    dataRow[0] = arrayList[m].ToString();
-                    dataRow[1] = arrayList3[m].ToString();
-                    dataRow[2] = arrayList2[m].ToString();
-                    dataTable5.Rows.Add(dataRow);
+                    newGroupRow = allGroups.NewRow();
+                    newGroupRow[0] = groupPKs[m].ToString();
+                    newGroupRow[1] = groupNames[m].ToString();
+                    newGroupRow[2] = parentPKs[m].ToString();
+                    allGroups.Rows.Add(newGroupRow);
                 }
                 try
                 {
-                    foreach (System.Data.DataRow dataRow2 in dataTable5.Rows)
+                    foreach (System.Data.DataRow groupRow in allGroups.Rows)
                     {
-                        System.Windows.Forms.TreeNode treeNode = new System.Windows.Forms.TreeNode(dataRow2[1].ToString());
-                        treeNode.Tag = dataRow2[0];
+                        System.Windows.Forms.TreeNode groupNode = new System.Windows.Forms.TreeNode(groupRow[1].ToString());
+                        groupNode.Tag = groupRow[0];
                         // A parent value of 0 marks a root group. A parent that is not numeric
                         // throws here, and the inner catch then stops building the rest of the
                         // tree after showing the message.
-                        long parentPK = System.Convert.ToInt64(dataRow2[2].ToString().Trim());
+                        long parentPK = System.Convert.ToInt64(groupRow[2].ToString().Trim());
                         if (parentPK != 0L)
                         {
                             foreach (System.Windows.Forms.TreeNode parentNode in this.treeView1.Nodes)
@@ -215,22 +215,22 @@ namespace CyleNia.CarDossiers
                                 // When the parent is not in the tree yet, Find attaches nothing
                                 // and the row is silently dropped for this pass. A later pass in
                                 // another order may place it.
-                                this.Find(parentNode, treeNode, parentPK.ToString());
+                                this.Find(parentNode, groupNode, parentPK.ToString());
                             }
                         }
                         else
                         {
                             bool notFound = true;
-                            foreach (System.Windows.Forms.TreeNode treeNode2 in this.treeView1.Nodes)
+                            foreach (System.Windows.Forms.TreeNode rootNode in this.treeView1.Nodes)
                             {
-                                if (treeNode2.Tag.ToString() == treeNode.Tag.ToString())
+                                if (rootNode.Tag.ToString() == groupNode.Tag.ToString())
                                 {
                                     notFound = false;
                                 }
                             }
                             if (notFound)
                             {
-                                this.treeView1.Nodes.Add(treeNode);
+                                this.treeView1.Nodes.Add(groupNode);
                             }
                         }
                     }
@@ -591,40 +591,40 @@ namespace CyleNia.CarDossiers
             this.status = "edit";
             try
             {
-                System.Data.DataTable dataTable = new System.Data.DataTable();
-                dataTable = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and PK = " + this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value?.ToString());
-                this.textBox1.Text = dataTable.Rows[0]["name"].ToString();
+                System.Data.DataTable serviceRow = new System.Data.DataTable();
+                serviceRow = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and PK = " + this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value?.ToString());
+                this.textBox1.Text = serviceRow.Rows[0]["name"].ToString();
                 this.selectedPK = System.Convert.ToInt64(this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value);
-                this.nTextBox5.Text = dataTable.Rows[0]["salePrice"].ToString();
+                this.nTextBox5.Text = serviceRow.Rows[0]["salePrice"].ToString();
                 // The loaded price is kept in oldPrice, presumably so a later save can tell
                 // whether it changed.
-                this.oldPrice = System.Convert.ToDouble(dataTable.Rows[0]["salePrice"]);
-                this.integerInput1.Value = System.Convert.ToInt32(dataTable.Rows[0]["lastForooshtime"]);
-                this.nTextBox2.Text = dataTable.Rows[0]["sahmSherkat"].ToString();
-                this.nTextBox3.Text = dataTable.Rows[0]["sahmPeymankar"].ToString();
-                this.nTextBox14.Text = dataTable.Rows[0]["maliatCode"].ToString();
-                this.publicCode1.SetPublicCode(System.Convert.ToInt64(dataTable.Rows[0]["publicCode"]), dataTable.Rows[0]["name"].ToString());
+                this.oldPrice = System.Convert.ToDouble(serviceRow.Rows[0]["salePrice"]);
+                this.integerInput1.Value = System.Convert.ToInt32(serviceRow.Rows[0]["lastForooshtime"]);
+                this.nTextBox2.Text = serviceRow.Rows[0]["sahmSherkat"].ToString();
+                this.nTextBox3.Text = serviceRow.Rows[0]["sahmPeymankar"].ToString();
+                this.nTextBox14.Text = serviceRow.Rows[0]["maliatCode"].ToString();
+                this.publicCode1.SetPublicCode(System.Convert.ToInt64(serviceRow.Rows[0]["publicCode"]), serviceRow.Rows[0]["name"].ToString());
                 // isGuarantee uses "1" for checked and "2" for unchecked. Any other value leaves
                 // the checkbox as it was for the previously shown service.
-                if (dataTable.Rows[0]["isGuarantee"].ToString() == "1")
+                if (serviceRow.Rows[0]["isGuarantee"].ToString() == "1")
                 {
                     this.checkBox1.Checked = true;
                 }
-                if (dataTable.Rows[0]["isGuarantee"].ToString() == "2")
+                if (serviceRow.Rows[0]["isGuarantee"].ToString() == "2")
                 {
                     this.checkBox1.Checked = false;
                 }
-                this.nTextBox1.Text = dataTable.Rows[0]["code"].ToString();
+                this.nTextBox1.Text = serviceRow.Rows[0]["code"].ToString();
                 // txtFind holds the group pk, and CallRecursive highlights the matching tree node
                 // and selects it.
-                this.txtFind = dataTable.Rows[0]["group"].ToString();
+                this.txtFind = serviceRow.Rows[0]["group"].ToString();
                 this.CallRecursive(this.treeView1);
                 int i = 0;
                 // Selects the workshop unit row whose pk equals vahedPK. If no row matches, the
                 // previous selection stays.
                 while (i < this.grid2.Rows.Count)
                 {
-                    if (this.grid2["pk2", i].Value.ToString() == dataTable.Rows[0]["vahedPK"].ToString())
+                    if (this.grid2["pk2", i].Value.ToString() == serviceRow.Rows[0]["vahedPK"].ToString())
                     {
                         this.grid2.CurrentCell = this.grid2["name2", i];
                         break;
@@ -638,27 +638,27 @@ namespace CyleNia.CarDossiers
                     this.grid3["price", j].Tag = string.Empty;
                     this.grid3["price", j].Value = string.Empty;
                 }
-                System.Data.DataTable dataTable2 = new System.Data.DataTable();
-                dataTable2 = Public.DBManagement.MainAction.PublicSelect(string.Concat(new string[]
+                System.Data.DataTable modelPrices = new System.Data.DataTable();
+                modelPrices = Public.DBManagement.MainAction.PublicSelect(string.Concat(new string[]
                 {
                     "select * from cyleniaKhadamatPrice where khedmatPK = ",
                     this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value?.ToString(),
                     " and fpCode =",
                     Public.PublicVars.fpCode.ToString()
                 }));
-                if (dataTable2.Rows.Count > 0)
+                if (modelPrices.Rows.Count > 0)
                 {
-                    for (int k = 0; k < dataTable2.Rows.Count; k++)
+                    for (int k = 0; k < modelPrices.Rows.Count; k++)
                     {
                         for (int l = 0; l < this.grid3.Rows.Count; l++)
                         {
-                            if (dataTable2.Rows[k]["modelPK"].ToString() == this.grid3["pk3", l].Value.ToString())
+                            if (modelPrices.Rows[k]["modelPK"].ToString() == this.grid3["pk3", l].Value.ToString())
                             {
                                 // The raw price goes in Tag and the money-formatted text goes in
                                 // Value. Only the first grid row with a matching modelPK receives
                                 // it.
-                                this.grid3["price", l].Tag = dataTable2.Rows[k]["price"];
-                                this.grid3["price", l].Value = Public.Class1.money(dataTable2.Rows[k]["price"].ToString());
+                                this.grid3["price", l].Tag = modelPrices.Rows[k]["price"];
+                                this.grid3["price", l].Value = Public.Class1.money(modelPrices.Rows[k]["price"].ToString());
                                 break;
                             }
                         }
@@ -697,7 +697,7 @@ namespace CyleNia.CarDossiers
         /// The caller clears SelectedNode once before the walk, so it stays null only when no node
         /// matches.
         /// </summary>
-        private void PrintRecursive(System.Windows.Forms.TreeNode treeNode)
+        private void HighlightNode(System.Windows.Forms.TreeNode treeNode)
         {
             treeNode.BackColor = System.Drawing.Color.Empty;
             if (treeNode.Tag.ToString() == this.txtFind)
@@ -709,9 +709,9 @@ namespace CyleNia.CarDossiers
             {
                 treeNode.BackColor = System.Drawing.Color.Empty;
             }
-            foreach (System.Windows.Forms.TreeNode treeNode2 in treeNode.Nodes)
+            foreach (System.Windows.Forms.TreeNode childNode in treeNode.Nodes)
             {
-                this.PrintRecursive(treeNode2);
+                this.HighlightNode(childNode);
             }
         }
 
@@ -721,7 +721,7 @@ namespace CyleNia.CarDossiers
             treeView.SelectedNode = null;
             foreach (System.Windows.Forms.TreeNode treeNode in nodes)
             {
-                this.PrintRecursive(treeNode);
+                this.HighlightNode(treeNode);
             }
         }
 
