@@ -17,11 +17,11 @@ namespace CyleNia
 	{
 		private void dataGridViewX1_CellValidated(global::System.Object sender, global::System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
-			global::System.Data.DataTable dataTable = new global::System.Data.DataTable();
+			global::System.Data.DataTable settingSelleTra = new global::System.Data.DataTable();
 			// Loaded on every validation and used only by the negative-stock checks further down.
 			// If this fiscal period has no settings row, a negative balance is warned about but
 			// never blocked.
-			dataTable = global::Public.DBManagement.MainAction.PublicSelect("select * from settingSelleTra where fpCode = " + global::Public.PublicVars.fpCode.ToString());
+			settingSelleTra = global::Public.DBManagement.MainAction.PublicSelect("select * from settingSelleTra where fpCode = " + global::Public.PublicVars.fpCode.ToString());
 			// Any validated cell flags its row as edited, including cells whose value did not
 			// change.
 			this.grid1["edited", this.grid1.CurrentCell.RowIndex].Value = "1";
@@ -29,12 +29,12 @@ namespace CyleNia
 			{
 				if (this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["code"].Value != null)
 				{
-					global::System.Data.DataTable dataTable2 = new global::System.Data.DataTable();
+					global::System.Data.DataTable productByCode = new global::System.Data.DataTable();
 					// The code is matched as a quoted string and limited to type = 1. The same
 					// type filter is passed to the search dialog, so both paths offer the same set
 					// of products.
-					dataTable2 = global::Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + global::Public.PublicVars.fpCode.ToString() + " and code = '" + this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["code"].Value?.ToString().Replace("'", "''") + "' and type = 1");
-					if (dataTable2.Rows.Count < 1)
+					productByCode = global::Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + global::Public.PublicVars.fpCode.ToString() + " and code = '" + this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["code"].Value?.ToString().Replace("'", "''") + "' and type = 1");
+					if (productByCode.Rows.Count < 1)
 					{
 						// The search dialog opens only after the grid has received focus (see
 						// grid1_Enter). This stops validation during form setup from popping
@@ -42,9 +42,9 @@ namespace CyleNia
 						if (this.focusToGrid)
 						{
 							this.wichFocus = "product";
-							global::System.Collections.Generic.List<global::System.Int32> list = new global::System.Collections.Generic.List<global::System.Int32>();
-							list.Add(1);
-							global::Public.ProductSearch1 eSearch = new global::Public.ProductSearch1("CarResidHavaleh", list);
+							global::System.Collections.Generic.List<global::System.Int32> productTypes = new global::System.Collections.Generic.List<global::System.Int32>();
+							productTypes.Add(1);
+							global::Public.ProductSearch1 eSearch = new global::Public.ProductSearch1("CarResidHavaleh", productTypes);
 							// ShowDialog blocks until the search closes. The chosen product comes
 							// back through static fields that ResidHavaleh_Activated copies into
 							// the row, so GetUnit here can still see the previous product.
@@ -56,11 +56,11 @@ namespace CyleNia
 					{
 						// Typed by code, the product cell shows only the name. Typed by number, it
 						// shows "code name". In both cases the Tag holds the bare code.
-						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Value = dataTable2.Rows[0]["name"].ToString();
-						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Tag = dataTable2.Rows[0]["code"].ToString();
-						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["code"].Value = dataTable2.Rows[0]["code"].ToString();
-						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["serial"].Value = dataTable2.Rows[0]["serialNo"].ToString();
-						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value = dataTable2.Rows[0]["pk"].ToString();
+						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Value = productByCode.Rows[0]["name"].ToString();
+						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Tag = productByCode.Rows[0]["code"].ToString();
+						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["code"].Value = productByCode.Rows[0]["code"].ToString();
+						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["serial"].Value = productByCode.Rows[0]["serialNo"].ToString();
+						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value = productByCode.Rows[0]["pk"].ToString();
 						this.GetUnit();
 					}
 				}
@@ -72,9 +72,9 @@ namespace CyleNia
 					this.wichFocus = "product";
 					if (this.focusToGrid)
 					{
-						global::System.Collections.Generic.List<global::System.Int32> list = new global::System.Collections.Generic.List<global::System.Int32>();
-						list.Add(1);
-						global::Public.ProductSearch1 eSearch = new global::Public.ProductSearch1("CarResidHavaleh", list);
+						global::System.Collections.Generic.List<global::System.Int32> productTypes = new global::System.Collections.Generic.List<global::System.Int32>();
+						productTypes.Add(1);
+						global::Public.ProductSearch1 eSearch = new global::Public.ProductSearch1("CarResidHavaleh", productTypes);
 						eSearch.ShowDialog();
 						this.GetUnit();
 					}
@@ -84,37 +84,37 @@ namespace CyleNia
 					if (this.focusToGrid)
 					{
 						this.wichFocus = "product";
-						global::System.Collections.Generic.List<global::System.Int32> list = new global::System.Collections.Generic.List<global::System.Int32>();
-						list.Add(1);
-						global::Public.ProductSearch1 eSearch = new global::Public.ProductSearch1("CarResidHavaleh", list);
+						global::System.Collections.Generic.List<global::System.Int32> productTypes = new global::System.Collections.Generic.List<global::System.Int32>();
+						productTypes.Add(1);
+						global::Public.ProductSearch1 eSearch = new global::Public.ProductSearch1("CarResidHavaleh", productTypes);
 						eSearch.ShowDialog();
 						this.GetUnit();
 					}
 				}
 				else if (global::Public.Class1.IsNumber(this.grid1["product", this.grid1.CurrentCell.RowIndex].Value.ToString()))
 				{
-					global::System.Data.DataTable dataTable3 = new global::System.Data.DataTable();
+					global::System.Data.DataTable productByNumber = new global::System.Data.DataTable();
 					// The value is used unquoted, which relies on the IsNumber check just above.
 					// Non-numeric text, such as an already resolved "code name", skips the lookup.
-					dataTable3 = global::Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + global::Public.PublicVars.fpCode.ToString() + " and code = " + this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Value?.ToString());
-					if (dataTable3.Rows.Count < 1)
+					productByNumber = global::Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + global::Public.PublicVars.fpCode.ToString() + " and code = " + this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Value?.ToString());
+					if (productByNumber.Rows.Count < 1)
 					{
 						if (this.focusToGrid)
 						{
 							this.wichFocus = "product";
-							global::System.Collections.Generic.List<global::System.Int32> list = new global::System.Collections.Generic.List<global::System.Int32>();
-							list.Add(1);
-							global::Public.ProductSearch1 eSearch = new global::Public.ProductSearch1("CarResidHavaleh", list);
+							global::System.Collections.Generic.List<global::System.Int32> productTypes = new global::System.Collections.Generic.List<global::System.Int32>();
+							productTypes.Add(1);
+							global::Public.ProductSearch1 eSearch = new global::Public.ProductSearch1("CarResidHavaleh", productTypes);
 							eSearch.ShowDialog();
 							this.GetUnit();
 						}
 					}
 					else
 					{
-						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Value = dataTable3.Rows[0]["code"].ToString() + " " + dataTable3.Rows[0]["name"].ToString();
-						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Tag = dataTable3.Rows[0]["code"].ToString();
-						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["serial"].Value = dataTable3.Rows[0]["serialNo"].ToString();
-						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value = dataTable3.Rows[0]["pk"].ToString();
+						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Value = productByNumber.Rows[0]["code"].ToString() + " " + productByNumber.Rows[0]["name"].ToString();
+						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["product"].Tag = productByNumber.Rows[0]["code"].ToString();
+						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["serial"].Value = productByNumber.Rows[0]["serialNo"].ToString();
+						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["kalaPK"].Value = productByNumber.Rows[0]["pk"].ToString();
 						this.GetUnit();
 					}
 				}
@@ -288,12 +288,12 @@ namespace CyleNia
 			{
 				try
 				{
-					global::System.Data.DataTable dataTable4 = new global::System.Data.DataTable();
+					global::System.Data.DataTable depoRow = new global::System.Data.DataTable();
 					// Convert.ToInt64 turns a null anbarpk into 0, which matches no warehouse. The
 					// catch covers values that cannot be converted, and both cases show the same
 					// message.
-					dataTable4 = global::Public.DBManagement.MainAction.PublicSelect("select pk from depo where pk = " + global::System.Convert.ToInt64(this.grid1["anbarPK", this.grid1.CurrentCell.RowIndex].Value).ToString() + " and fpcode = " + global::Public.PublicVars.fpCode.ToString());
-					if (dataTable4.Rows.Count == 0)
+					depoRow = global::Public.DBManagement.MainAction.PublicSelect("select pk from depo where pk = " + global::System.Convert.ToInt64(this.grid1["anbarPK", this.grid1.CurrentCell.RowIndex].Value).ToString() + " and fpcode = " + global::Public.PublicVars.fpCode.ToString());
+					if (depoRow.Rows.Count == 0)
 					{
 						global::System.Windows.Forms.MessageBox.Show("انبار صحیح وارد نشده است ", "توجه", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk);
 						this.grid1.Rows[this.grid1.CurrentCell.RowIndex].Cells["depo"].Selected = true;
@@ -320,7 +320,7 @@ namespace CyleNia
 					}
 					// Quantities are zeroed only when the setting is exactly "1" and the balance
 					// would go negative. quan itself is not recalculated here.
-					if (dataTable.Rows.Count >= 1 && dataTable.Rows[0]["noPermitMojoodiManfi"].ToString() == "1" && mojoodiManfi)
+					if (settingSelleTra.Rows.Count >= 1 && settingSelleTra.Rows[0]["noPermitMojoodiManfi"].ToString() == "1" && mojoodiManfi)
 					{
 						this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag = "0";
 						this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Value = "0";
@@ -371,12 +371,12 @@ namespace CyleNia
 						mojoodiManfi = true;
 						global::System.Windows.Forms.MessageBox.Show("موجودی این کالا منفی می شود ", "توجه", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Asterisk, global::System.Windows.Forms.MessageBoxDefaultButton.Button1, global::System.Windows.Forms.MessageBoxOptions.RightAlign);
 					}
-					if (dataTable.Rows.Count < 1)
+					if (settingSelleTra.Rows.Count < 1)
 					{
 						// With no settings row, the handler ends here and nothing is blocked.
 						return;
 					}
-					if (dataTable.Rows[0]["noPermitMojoodiManfi"].ToString() == "1" && mojoodiManfi)
+					if (settingSelleTra.Rows[0]["noPermitMojoodiManfi"].ToString() == "1" && mojoodiManfi)
 					{
 						this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Tag = "0";
 						this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Value = "0";

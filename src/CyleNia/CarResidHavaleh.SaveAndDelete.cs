@@ -18,7 +18,7 @@ namespace CyleNia
 			// stay in the database.
 			try
 			{
-				DataTable dataTable = new DataTable();
+				DataTable existingHeader = new DataTable();
 				this.nTextBox2.Focus();
 				if (this.comboBox1.SelectedIndex == -1)
 				{
@@ -150,8 +150,8 @@ namespace CyleNia
 									// If this number already exists in the current fpCode, it is
 									// replaced with the next free number for this factor type.
 									// This avoids saving a duplicate code.
-									dataTable = CarResidHavaleh.SelectTable("select * from factorHeader where code = @p0 and fpCode = @p1", this.nTextBox1.SimpleText, Public.PublicVars.fpCode);
-									if (dataTable.Rows.Count > 0)
+									existingHeader = CarResidHavaleh.SelectTable("select * from factorHeader where code = @p0 and fpCode = @p1", this.nTextBox1.SimpleText, Public.PublicVars.fpCode);
+									if (existingHeader.Rows.Count > 0)
 									{
 										this.nTextBox1.Text = Public.Class1.maxNumberRH(this.factorType).ToString();
 									}
@@ -273,7 +273,7 @@ namespace CyleNia
 									this.CheckDataEdit();
 									if (this.checkDataStatus)
 									{
-										DataTable dataTable2 = new DataTable();
+										DataTable savedHeader = new DataTable();
 										Public.DBManagement.MainDB.UsersHistory.Reset();
 										Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
 										Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "اصلاح حواله تعمیرگاه شماره " + this.nTextBox1.SimpleText;
@@ -307,8 +307,8 @@ namespace CyleNia
 											Public.PublicVars.fpCode,
 											this.firstFactorNo,
 											this.factorType);
-										dataTable2 = CarResidHavaleh.SelectTable("select pk from factorHeader where fpCode = @p0 and code = @p1 and factorType = @p2", Public.PublicVars.fpCode, this.nTextBox1.SimpleText, this.factorType);
-										long factorHeaderPK = Convert.ToInt64(dataTable2.Rows[0]["pk"]);
+										savedHeader = CarResidHavaleh.SelectTable("select pk from factorHeader where fpCode = @p0 and code = @p1 and factorType = @p2", Public.PublicVars.fpCode, this.nTextBox1.SimpleText, this.factorType);
+										long factorHeaderPK = Convert.ToInt64(savedHeader.Rows[0]["pk"]);
 										for (int l = 0; l < this.grid1.Rows.Count - 1; l++)
 										{
 											if (this.grid1["kalaPK", l].Value != null)
@@ -371,10 +371,10 @@ namespace CyleNia
 										// first so the entries are not posted twice.
 										for (int m = 0; m < this.delPK.Count; m++)
 										{
-											ArrayList arrayList = new ArrayList();
-											arrayList.Add(66);
+											ArrayList sanadTypes = new ArrayList();
+											sanadTypes.Add(66);
 											Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.delPK[m]), 66, Public.PublicVars.fpCode);
-											Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[m]), arrayList, Public.PublicVars.fpCode);
+											Public.SodooreAsnad.DeleteWithSomeType(Convert.ToInt64(this.delPK[m]), sanadTypes, Public.PublicVars.fpCode);
 										}
 										ArrayList elements = new ArrayList
 										{

@@ -514,58 +514,58 @@ namespace CyleNia
 		/// </summary>
 		private void GetInfoReception()
 		{
-			DataTable dataTable = new DataTable();
-			dataTable = MainAction.PublicSelect("select * from CarReception where fpCode = " + Public.PublicVars.fpCode + " and pk = " + receptionPK);
-			if (dataTable.Rows.Count >= 1)
+			DataTable reception = new DataTable();
+			reception = MainAction.PublicSelect("select * from CarReception where fpCode = " + Public.PublicVars.fpCode + " and pk = " + receptionPK);
+			if (reception.Rows.Count >= 1)
 			{
-				DataTable dataTable2 = new DataTable();
-				dataTable2 = MainAction.PublicSelect("select pk,HANAme,HOName,HAFamily from contacts where fpCode = " + Public.PublicVars.fpCode + " and pk = " + dataTable.Rows[0]["customerPK"]);
-				if (dataTable2.Rows.Count >= 1)
+				DataTable lookup = new DataTable();
+				lookup = MainAction.PublicSelect("select pk,HANAme,HOName,HAFamily from contacts where fpCode = " + Public.PublicVars.fpCode + " and pk = " + reception.Rows[0]["customerPK"]);
+				if (lookup.Rows.Count >= 1)
 				{
 					// The name is built as family, then first name, then the HOName field. For
 					// example "Ahmadi", "Ali" and "" give "Ahmadi Ali" after Trim.
-					this.nTextBox4.Text = (dataTable2.Rows[0]["HAFamily"].ToString() + " " + dataTable2.Rows[0]["HAName"].ToString() + " " + dataTable2.Rows[0]["HOName"].ToString()).Trim();
+					this.nTextBox4.Text = (lookup.Rows[0]["HAFamily"].ToString() + " " + lookup.Rows[0]["HAName"].ToString() + " " + lookup.Rows[0]["HOName"].ToString()).Trim();
 					// The Tag keeps the contact pk, while the Text is only for display.
-					this.nTextBox4.Tag = dataTable2.Rows[0]["pk"].ToString();
+					this.nTextBox4.Tag = lookup.Rows[0]["pk"].ToString();
 				}
-				this.nTextBox3.Text = dataTable.Rows[0]["pCode"].ToString();
-				this.nTextBox3.Tag = dataTable.Rows[0]["pk"].ToString();
-				this.nTextBox6.Text = dataTable.Rows[0]["shasiNo"].ToString();
-				this.nTextBox7.Text = dataTable.Rows[0]["motorNo"].ToString();
+				this.nTextBox3.Text = reception.Rows[0]["pCode"].ToString();
+				this.nTextBox3.Tag = reception.Rows[0]["pk"].ToString();
+				this.nTextBox6.Text = reception.Rows[0]["shasiNo"].ToString();
+				this.nTextBox7.Text = reception.Rows[0]["motorNo"].ToString();
 				// The plate parts are joined in the order 4, 3, 2, 1, and empty parts leave only
 				// trimmed spaces at the ends.
-				this.textBox1.Text = (dataTable.Rows[0]["PelakIran4"].ToString() + " " + dataTable.Rows[0]["PelakIran3"].ToString() + " " + dataTable.Rows[0]["PelakIran2"].ToString() + " " + dataTable.Rows[0]["PelakIran1"].ToString()).Trim();
+				this.textBox1.Text = (reception.Rows[0]["PelakIran4"].ToString() + " " + reception.Rows[0]["PelakIran3"].ToString() + " " + reception.Rows[0]["PelakIran2"].ToString() + " " + reception.Rows[0]["PelakIran1"].ToString()).Trim();
 				// The car description is type, brand, model, class and tip, in that order. Any
 				// lookup with no row is skipped. For example, type "Sedan" and model "2015" with
 				// the rest missing give "Sedan 2015".
-				string text = string.Empty;
-				dataTable2 = MainAction.PublicSelect("select description from cartype where fpcode = " + Public.PublicVars.fpCode + " and pk = " + dataTable.Rows[0]["typePK"]);
-				if (dataTable2.Rows.Count >= 1)
+				string carDescription = string.Empty;
+				lookup = MainAction.PublicSelect("select description from cartype where fpcode = " + Public.PublicVars.fpCode + " and pk = " + reception.Rows[0]["typePK"]);
+				if (lookup.Rows.Count >= 1)
 				{
-					text = text + " " + dataTable2.Rows[0]["description"].ToString();
+					carDescription = carDescription + " " + lookup.Rows[0]["description"].ToString();
 				}
-				dataTable2 = MainAction.PublicSelect("select description from carBrand where fpcode = " + Public.PublicVars.fpCode + " and pk = " + dataTable.Rows[0]["brandPK"]);
-				if (dataTable2.Rows.Count >= 1)
+				lookup = MainAction.PublicSelect("select description from carBrand where fpcode = " + Public.PublicVars.fpCode + " and pk = " + reception.Rows[0]["brandPK"]);
+				if (lookup.Rows.Count >= 1)
 				{
-					text = text + " " + dataTable2.Rows[0]["description"].ToString();
+					carDescription = carDescription + " " + lookup.Rows[0]["description"].ToString();
 				}
-				dataTable2 = MainAction.PublicSelect("select description from carModel where fpcode = " + Public.PublicVars.fpCode + " and pk = " + dataTable.Rows[0]["modelPK"]);
-				if (dataTable2.Rows.Count >= 1)
+				lookup = MainAction.PublicSelect("select description from carModel where fpcode = " + Public.PublicVars.fpCode + " and pk = " + reception.Rows[0]["modelPK"]);
+				if (lookup.Rows.Count >= 1)
 				{
-					text = text + " " + dataTable2.Rows[0]["description"].ToString();
+					carDescription = carDescription + " " + lookup.Rows[0]["description"].ToString();
 				}
-				dataTable2 = MainAction.PublicSelect("select description from carClass where fpcode = " + Public.PublicVars.fpCode + " and pk = " + dataTable.Rows[0]["classPK"]);
-				if (dataTable2.Rows.Count >= 1)
+				lookup = MainAction.PublicSelect("select description from carClass where fpcode = " + Public.PublicVars.fpCode + " and pk = " + reception.Rows[0]["classPK"]);
+				if (lookup.Rows.Count >= 1)
 				{
-					text = text + " " + dataTable2.Rows[0]["description"].ToString();
+					carDescription = carDescription + " " + lookup.Rows[0]["description"].ToString();
 				}
-				dataTable2 = MainAction.PublicSelect("select description from carTip where fpcode = " + Public.PublicVars.fpCode + " and pk = " + dataTable.Rows[0]["tipPK"]);
-				if (dataTable2.Rows.Count >= 1)
+				lookup = MainAction.PublicSelect("select description from carTip where fpcode = " + Public.PublicVars.fpCode + " and pk = " + reception.Rows[0]["tipPK"]);
+				if (lookup.Rows.Count >= 1)
 				{
-					text = text + " " + dataTable2.Rows[0]["description"].ToString();
+					carDescription = carDescription + " " + lookup.Rows[0]["description"].ToString();
 				}
 				// Trim removes the leading space added before the first part found.
-				this.nTextBox5.Text = text.Trim();
+				this.nTextBox5.Text = carDescription.Trim();
 			}
 		}
 
