@@ -371,10 +371,10 @@ namespace Selletra
                                             // value must match the one the rebuild method writes.
                                             // If it does not, the old entries stay next to the new
                                             // ones.
-                                            ArrayList arrayList = new ArrayList();
-                                            arrayList.Add(33);
+                                            ArrayList sanadTypes = new ArrayList();
+                                            sanadTypes.Add(33);
                                             SodooreAsnad.DeleteShenavar(this.factorPK, 33, PublicVars.fpCode);
-                                            SodooreAsnad.DeleteWithSomeType(this.factorPK, arrayList, PublicVars.fpCode);
+                                            SodooreAsnad.DeleteWithSomeType(this.factorPK, sanadTypes, PublicVars.fpCode);
                                             // The rebuild runs after the header update, so it
                                             // reads the new date and time from the table.
                                             SodooreAsnad.VosooleChequeCustomer(this.factorPK.ToString(), this.shenavarTbl, PublicVars.fpCode);
@@ -456,10 +456,10 @@ namespace Selletra
                                                     // This branch deletes by the same type value it
                                                     // passes to DeleteShenavar, before VarizNaqdi
                                                     // rebuilds the entries from shenavarTbl.
-                                                    ArrayList arrayList = new ArrayList();
-                                                    arrayList.Add(3);
+                                                    ArrayList sanadTypes = new ArrayList();
+                                                    sanadTypes.Add(3);
                                                     SodooreAsnad.DeleteShenavar(this.factorPK, 3, PublicVars.fpCode);
-                                                    SodooreAsnad.DeleteWithSomeType(this.factorPK, arrayList, PublicVars.fpCode);
+                                                    SodooreAsnad.DeleteWithSomeType(this.factorPK, sanadTypes, PublicVars.fpCode);
                                                     SodooreAsnad.VarizNaqdi(this.factorPK, this.shenavarTbl, PublicVars.fpCode);
                                                     MainDB.UsersHistory.Reset();
                                                     MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
@@ -495,10 +495,10 @@ namespace Selletra
                                                         // The delete-then-rebuild order matters: rebuilding
                                                         // first would leave the old and new entries side by
                                                         // side until the delete removed both.
-                                                        ArrayList arrayList = new ArrayList();
-                                                        arrayList.Add(48);
+                                                        ArrayList sanadTypes = new ArrayList();
+                                                        sanadTypes.Add(48);
                                                         SodooreAsnad.DeleteShenavar(this.factorPK, 48, PublicVars.fpCode);
-                                                        SodooreAsnad.DeleteWithSomeType(this.factorPK, arrayList, PublicVars.fpCode);
+                                                        SodooreAsnad.DeleteWithSomeType(this.factorPK, sanadTypes, PublicVars.fpCode);
                                                         SodooreAsnad.Daramad(this.factorPK, this.shenavarTbl, PublicVars.fpCode);
                                                         MainDB.UsersHistory.Reset();
                                                         MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
@@ -534,10 +534,10 @@ namespace Selletra
                                                             // The type value passed to both delete calls must be
                                                             // the same value Hazineh writes, or the stale
                                                             // entries survive.
-                                                            ArrayList arrayList = new ArrayList();
-                                                            arrayList.Add(37);
+                                                            ArrayList sanadTypes = new ArrayList();
+                                                            sanadTypes.Add(37);
                                                             SodooreAsnad.DeleteShenavar(this.factorPK, 37, PublicVars.fpCode);
-                                                            SodooreAsnad.DeleteWithSomeType(this.factorPK, arrayList, PublicVars.fpCode);
+                                                            SodooreAsnad.DeleteWithSomeType(this.factorPK, sanadTypes, PublicVars.fpCode);
                                                             SodooreAsnad.Hazineh(this.factorPK, this.shenavarTbl, PublicVars.fpCode);
                                                             MainDB.UsersHistory.Reset();
                                                             MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
@@ -658,10 +658,10 @@ namespace Selletra
                                                                             " and fpCode = ",
                                                                             PublicVars.fpCode.ToString()
                                                                         }));
-                                                                        ArrayList arrayList = new ArrayList();
-                                                                        arrayList.Add(42);
+                                                                        ArrayList sanadTypes = new ArrayList();
+                                                                        sanadTypes.Add(42);
                                                                         SodooreAsnad.DeleteShenavar(this.factorPK, 42, PublicVars.fpCode);
-                                                                        SodooreAsnad.DeleteWithSomeType(this.factorPK, arrayList, PublicVars.fpCode);
+                                                                        SodooreAsnad.DeleteWithSomeType(this.factorPK, sanadTypes, PublicVars.fpCode);
                                                                         // AnbarToAnbar takes the key as a string. The value
                                                                         // is the same number used in the delete calls above.
                                                                         SodooreAsnad.AnbarToAnbar(this.factorPK.ToString(), this.shenavarTbl, PublicVars.fpCode);
@@ -700,10 +700,10 @@ namespace Selletra
                                                                             }));
                                                                             // All three production types share one delete type
                                                                             // value and one Tolid rebuild.
-                                                                            ArrayList arrayList = new ArrayList();
-                                                                            arrayList.Add(64);
+                                                                            ArrayList sanadTypes = new ArrayList();
+                                                                            sanadTypes.Add(64);
                                                                             SodooreAsnad.DeleteShenavar(this.factorPK, 64, PublicVars.fpCode);
-                                                                            SodooreAsnad.DeleteWithSomeType(this.factorPK, arrayList, PublicVars.fpCode);
+                                                                            SodooreAsnad.DeleteWithSomeType(this.factorPK, sanadTypes, PublicVars.fpCode);
                                                                             SodooreAsnad.Tolid(this.factorPK.ToString(), this.shenavarTbl, PublicVars.fpCode);
                                                                             MainDB.UsersHistory.Reset();
                                                                             MainDB.UsersHistory.UsersHistory_date = Class1.GetCurrentDate();
@@ -747,12 +747,12 @@ namespace Selletra
                                                                             // factorHeaderRec runs right after the header update
                                                                             // with "update" as its mode.
                                                                             TablesRec.factorHeaderRec(this.factorPK, "update", PublicVars.fpCode);
-                                                                            DataTable dataTable = new DataTable();
+                                                                            DataTable storedFactor = new DataTable();
                                                                             // The type and code are re-read by pk and fpCode
                                                                             // only, without a factorType filter. Everything
                                                                             // below branches on the stored type, not the type
                                                                             // given to the form.
-                                                                            dataTable = MainAction.PublicSelect(string.Concat(new string[]
+                                                                            storedFactor = MainAction.PublicSelect(string.Concat(new string[]
                                                                             {
                                                                                 "select factorType,code from factorHeader where pk = ",
                                                                                 this.factorPK.ToString(),
@@ -761,7 +761,7 @@ namespace Selletra
                                                                             }));
                                                                             // If the re-read finds no row, no rebuild or history
                                                                             // is written, but the form still closes.
-                                                                            if (dataTable.Rows.Count < 1)
+                                                                            if (storedFactor.Rows.Count < 1)
                                                                             {
                                                                             }
                                                                             else
@@ -769,29 +769,29 @@ namespace Selletra
                                                                                 // Each type is checked with its own if, not else-if.
                                                                                 // At most one branch matches, since a row has only
                                                                                 // one factorType.
-                                                                                if (dataTable.Rows[0]["factorType"].ToString() == "foroosh" | dataTable.Rows[0]["factorType"].ToString() == "cylenia")
+                                                                                if (storedFactor.Rows[0]["factorType"].ToString() == "foroosh" | storedFactor.Rows[0]["factorType"].ToString() == "cylenia")
                                                                                 {
                                                                                     // "cylenia" invoices are rebuilt with the same method
                                                                                     // as "foroosh" sales.
                                                                                     sodooreAsnad.SodooreAsnadForoosh(this.factorPK, this.shenavarTbl);
                                                                                 }
-                                                                                if (dataTable.Rows[0]["factorType"].ToString() == "bforoosh")
+                                                                                if (storedFactor.Rows[0]["factorType"].ToString() == "bforoosh")
                                                                                 {
                                                                                     sodooreAsnad.SodooreAsnadBForoosh(this.factorPK, this.shenavarTbl);
                                                                                 }
-                                                                                if (dataTable.Rows[0]["factorType"].ToString() == "kharid")
+                                                                                if (storedFactor.Rows[0]["factorType"].ToString() == "kharid")
                                                                                 {
                                                                                     sodooreAsnad.SodooreAsnadKharid(this.factorPK, this.shenavarTbl);
                                                                                 }
-                                                                                if (dataTable.Rows[0]["factorType"].ToString() == "bkharid")
+                                                                                if (storedFactor.Rows[0]["factorType"].ToString() == "bkharid")
                                                                                 {
                                                                                     sodooreAsnad.SodooreAsnadBKharid(this.factorPK, this.shenavarTbl);
                                                                                 }
-                                                                                if (dataTable.Rows[0]["factorType"].ToString() == "pamani")
+                                                                                if (storedFactor.Rows[0]["factorType"].ToString() == "pamani")
                                                                                 {
                                                                                     sodooreAsnad.SodooreAsnadPAmani(this.factorPK, this.shenavarTbl);
                                                                                 }
-                                                                                if (dataTable.Rows[0]["factorType"].ToString() == "damani")
+                                                                                if (storedFactor.Rows[0]["factorType"].ToString() == "damani")
                                                                                 {
                                                                                     sodooreAsnad.SodooreAsnadDAmani(this.factorPK, this.shenavarTbl);
                                                                                 }
@@ -799,30 +799,30 @@ namespace Selletra
                                                                                 // havaleh) use a static delete-then-rebuild with
                                                                                 // their own type values. The trading types above use
                                                                                 // instance methods with no explicit delete.
-                                                                                if (dataTable.Rows[0]["factorType"].ToString() == "zayeat")
+                                                                                if (storedFactor.Rows[0]["factorType"].ToString() == "zayeat")
                                                                                 {
-                                                                                    ArrayList arrayList = new ArrayList();
-                                                                                    arrayList.Add(55);
+                                                                                    ArrayList sanadTypes = new ArrayList();
+                                                                                    sanadTypes.Add(55);
                                                                                     SodooreAsnad.DeleteShenavar(this.factorPK, 55, PublicVars.fpCode);
-                                                                                    SodooreAsnad.DeleteWithSomeType(this.factorPK, arrayList, PublicVars.fpCode);
+                                                                                    SodooreAsnad.DeleteWithSomeType(this.factorPK, sanadTypes, PublicVars.fpCode);
                                                                                     SodooreAsnad.ZayeatHazineh(this.factorPK, this.shenavarTbl, PublicVars.fpCode);
                                                                                 }
-                                                                                if (dataTable.Rows[0]["factorType"].ToString() == "resid")
+                                                                                if (storedFactor.Rows[0]["factorType"].ToString() == "resid")
                                                                                 {
-                                                                                    ArrayList arrayList = new ArrayList();
-                                                                                    arrayList.Add(65);
+                                                                                    ArrayList sanadTypes = new ArrayList();
+                                                                                    sanadTypes.Add(65);
                                                                                     SodooreAsnad.DeleteShenavar(this.factorPK, 65, PublicVars.fpCode);
-                                                                                    SodooreAsnad.DeleteWithSomeType(this.factorPK, arrayList, PublicVars.fpCode);
+                                                                                    SodooreAsnad.DeleteWithSomeType(this.factorPK, sanadTypes, PublicVars.fpCode);
                                                                                     SodooreAsnad.ResidAnbar(this.factorPK, this.shenavarTbl, PublicVars.fpCode);
                                                                                 }
                                                                                 // "havalehcarfix" shares the havaleh type value and
                                                                                 // rebuild.
-                                                                                if (dataTable.Rows[0]["factorType"].ToString() == "havaleh" | dataTable.Rows[0]["factorType"].ToString() == "havalehcarfix")
+                                                                                if (storedFactor.Rows[0]["factorType"].ToString() == "havaleh" | storedFactor.Rows[0]["factorType"].ToString() == "havalehcarfix")
                                                                                 {
-                                                                                    ArrayList arrayList = new ArrayList();
-                                                                                    arrayList.Add(66);
+                                                                                    ArrayList sanadTypes = new ArrayList();
+                                                                                    sanadTypes.Add(66);
                                                                                     SodooreAsnad.DeleteShenavar(this.factorPK, 66, PublicVars.fpCode);
-                                                                                    SodooreAsnad.DeleteWithSomeType(this.factorPK, arrayList, PublicVars.fpCode);
+                                                                                    SodooreAsnad.DeleteWithSomeType(this.factorPK, sanadTypes, PublicVars.fpCode);
                                                                                     SodooreAsnad.HavalehAnbar(this.factorPK, this.shenavarTbl, PublicVars.fpCode);
                                                                                 }
                                                                                 MainDB.UsersHistory.Reset();
@@ -834,7 +834,7 @@ namespace Selletra
                                                                                     "تغییر تاریخ و ساعت فاکتور ",
                                                                                     this.factorType,
                                                                                     " به شماره  ",
-                                                                                    dataTable.Rows[0]["code"].ToString()
+                                                                                    storedFactor.Rows[0]["code"].ToString()
                                                                                 });
                                                                                 MainDB.UsersHistory.UsersHistory_time = Class1.GetCurrentTime();
                                                                                 MainDB.UsersHistory.UsersHistory_userName = PublicVars.userName;
