@@ -66,58 +66,58 @@ namespace CyleNia.Reports1
             try
             {
                 this.grid1.Rows.Clear();
-                DataTable dataTable1 = new DataTable();
-                dataTable1.Columns.Add("pk", typeof(long));
-                dataTable1.Columns.Add("name", typeof(string));
-                dataTable1.Columns.Add("family", typeof(string));
-                DataTable dataTable2 = new DataTable();
-                dataTable2.Columns.Add("userPK", typeof(long));
-                dataTable2.Columns.Add("userName", typeof(string));
-                dataTable2.Columns.Add("khadamatPrice", typeof(double));
-                dataTable2.Columns.Add("sahmPeymankarPrice", typeof(double));
-                dataTable2.Columns.Add("lavazemPrice", typeof(double));
-                dataTable2.Columns.Add("carTableKarkard", typeof(double));
-                dataTable2.Columns.Add("tm", typeof(double));
-                dataTable2.Columns.Add("reception", typeof(long));
-                dataTable2.Columns.Add("factor", typeof(long));
+                DataTable selectedUsers = new DataTable();
+                selectedUsers.Columns.Add("pk", typeof(long));
+                selectedUsers.Columns.Add("name", typeof(string));
+                selectedUsers.Columns.Add("family", typeof(string));
+                DataTable userTotals = new DataTable();
+                userTotals.Columns.Add("userPK", typeof(long));
+                userTotals.Columns.Add("userName", typeof(string));
+                userTotals.Columns.Add("khadamatPrice", typeof(double));
+                userTotals.Columns.Add("sahmPeymankarPrice", typeof(double));
+                userTotals.Columns.Add("lavazemPrice", typeof(double));
+                userTotals.Columns.Add("carTableKarkard", typeof(double));
+                userTotals.Columns.Add("tm", typeof(double));
+                userTotals.Columns.Add("reception", typeof(long));
+                userTotals.Columns.Add("factor", typeof(long));
                 for (int index = 0; index < this.usersPK.Count; ++index)
                 {
-                    DataRow row = dataTable1.NewRow();
+                    DataRow row = selectedUsers.NewRow();
                     row["pk"] = this.usersPK[index].Users_pk;
                     row["name"] = this.usersPK[index].name;
                     row["family"] = this.usersPK[index].family;
-                    dataTable1.Rows.Add(row);
+                    selectedUsers.Rows.Add(row);
                 }
                 // Drops duplicate users chosen more than once. The "PK" lookup still finds the
                 // "pk" column, because DataTable column names match without regard to case. A user
                 // given twice keeps one row only when pk, name and family are all equal.
-                DataTable dataTable3 = dataTable1.DefaultView.ToTable(true, "PK", "name", "family");
-                if (dataTable3.Rows.Count > 0)
+                DataTable distinctUsers = selectedUsers.DefaultView.ToTable(true, "PK", "name", "family");
+                if (distinctUsers.Rows.Count > 0)
                 {
                     // The progress bar goes up one step per distinct user. Value is set to the
                     // zero-based index, so it reaches Maximum - 1 at most before the bar is
                     // hidden.
-                    this.progressBar1.Maximum = dataTable3.Rows.Count;
-                    for (int index1 = 0; index1 < dataTable3.Rows.Count; ++index1)
+                    this.progressBar1.Maximum = distinctUsers.Rows.Count;
+                    for (int index1 = 0; index1 < distinctUsers.Rows.Count; ++index1)
                     {
-                        DataRow row1 = dataTable2.NewRow();
-                        row1["userName"] = (object)(dataTable3.Rows[index1]["family"].ToString() + " " + dataTable3.Rows[index1]["name"].ToString());
-                        row1["userPK"] = dataTable3.Rows[index1]["PK"].ToString();
+                        DataRow row1 = userTotals.NewRow();
+                        row1["userName"] = (object)(distinctUsers.Rows[index1]["family"].ToString() + " " + distinctUsers.Rows[index1]["name"].ToString());
+                        row1["userPK"] = distinctUsers.Rows[index1]["PK"].ToString();
                         // Sums totalPrice3 over invoice lines credited to this user through
                         // cyleniaUserPK, inside the current fpCode and date range. The dates are
                         // compared as strings, so both bounds need the same fixed format for the
                         // range to work. SqlText doubles single quotes so that a date value stays
                         // inside its literal.
-                        DataTable dataTable4 = MainAction.PublicSelect("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorHeader.fpCode = " + PublicVars.fpCode.ToString() + " and factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.cyleniaUserPK = " + dataTable3.Rows[index1]["PK"]);
-                        if (dataTable4.Rows.Count >= 1)
+                        DataTable khadamatTotal = MainAction.PublicSelect("select sum(totalPrice3) as totalPrice from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode where factorHeader.fpCode = " + PublicVars.fpCode.ToString() + " and factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.cyleniaUserPK = " + distinctUsers.Rows[index1]["PK"]);
+                        if (khadamatTotal.Rows.Count >= 1)
                         {
-                            if (dataTable4.Rows[0]["totalPrice"] != DBNull.Value)
+                            if (khadamatTotal.Rows[0]["totalPrice"] != DBNull.Value)
                             {
-                                row1["khadamatPrice"] = dataTable4.Rows[0]["totalPrice"];
+                                row1["khadamatPrice"] = khadamatTotal.Rows[0]["totalPrice"];
                                 // label1.Tag collects the same service total across calls. Its
                                 // text is later overwritten with totalSahmPeymankarPrice, the repair-worker share, so
                                 // this Tag is never shown here.
-                                this.label1.Tag = (object)(Convert.ToDouble(this.label1.Tag) + Convert.ToDouble(dataTable4.Rows[0]["totalPrice"]));
+                                this.label1.Tag = (object)(Convert.ToDouble(this.label1.Tag) + Convert.ToDouble(khadamatTotal.Rows[0]["totalPrice"]));
                             }
                             else
                                 row1["khadamatPrice"] = 0;
@@ -126,11 +126,11 @@ namespace CyleNia.Reports1
                         // The repair-worker share is cyleniaTamirkarPercent percent of totalPrice2
                         // on each line. A 2,000,000 line at 30 gives 600,000. The SQL expression
                         // decides the integer versus decimal division, not C#.
-                        DataTable dataTable6 = MainAction.PublicSelect("select sum((cyleniaTamirkarPercent *  totalPrice2) / 100) as sahmPeymankarPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.cyleniaUserPK = " + dataTable3.Rows[index1]["pk"] + " and factorHeader.fpCode = " + PublicVars.fpCode.ToString());
-                        if (dataTable6.Rows.Count > 0)
+                        DataTable sahmPeymankarTotal = MainAction.PublicSelect("select sum((cyleniaTamirkarPercent *  totalPrice2) / 100) as sahmPeymankarPrice from factorBody inner join factorHeader on factorBody.headerCode = factorHeader.pk where factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.cyleniaUserPK = " + distinctUsers.Rows[index1]["pk"] + " and factorHeader.fpCode = " + PublicVars.fpCode.ToString());
+                        if (sahmPeymankarTotal.Rows.Count > 0)
                         {
-                            if (dataTable6.Rows[0]["sahmPeymankarPrice"] != DBNull.Value)
-                                row1["sahmPeymankarPrice"] = Convert.ToDouble(dataTable6.Rows[0]["sahmPeymankarPrice"]);
+                            if (sahmPeymankarTotal.Rows[0]["sahmPeymankarPrice"] != DBNull.Value)
+                                row1["sahmPeymankarPrice"] = Convert.ToDouble(sahmPeymankarTotal.Rows[0]["sahmPeymankarPrice"]);
                             else
                                 row1["sahmPeymankarPrice"] = 0;
                         }
@@ -150,81 +150,81 @@ namespace CyleNia.Reports1
                         // Parts used: lines of 'havaleh' invoices that have a FactorRH link,
                         // limited to products of type 1 and attributed to factorBody.userPK, not
                         // cyleniaUserPK.
-                        DataTable dataTable7 = MainAction.PublicSelect("SELECT factorBody.totalPrice3,factorHeader.pk as factorPK,factorBody.productPK,factorHeader.carReceptionPK,factorHeader.date as factorDate,products.Name as productName,factorHeader.code as factorCode FROM FactorHeader INNER JOIN FactorRH ON FactorHeader.pk = FactorRH.factorPK INNER JOIN  FactorBody ON FactorHeader.pk = FactorBody.headerCode  inner join products on products.pk = factorBody.productPK  WHERE products.type = 1 and (FactorHeader.date >= '" + SqlText(this.date1) + "') AND (FactorHeader.date <= '" + SqlText(this.date2) + "') AND (FactorHeader.fpCode = " + PublicVars.fpCode.ToString() + ") AND (factorHeader.factorType = 'havaleh') AND factorBody.userPK = " + dataTable3.Rows[index1]["pk"]);
-                        DataView defaultView = new DataView(dataTable7);
+                        DataTable lavazemLines = MainAction.PublicSelect("SELECT factorBody.totalPrice3,factorHeader.pk as factorPK,factorBody.productPK,factorHeader.carReceptionPK,factorHeader.date as factorDate,products.Name as productName,factorHeader.code as factorCode FROM FactorHeader INNER JOIN FactorRH ON FactorHeader.pk = FactorRH.factorPK INNER JOIN  FactorBody ON FactorHeader.pk = FactorBody.headerCode  inner join products on products.pk = factorBody.productPK  WHERE products.type = 1 and (FactorHeader.date >= '" + SqlText(this.date1) + "') AND (FactorHeader.date <= '" + SqlText(this.date2) + "') AND (FactorHeader.fpCode = " + PublicVars.fpCode.ToString() + ") AND (factorHeader.factorType = 'havaleh') AND factorBody.userPK = " + distinctUsers.Rows[index1]["pk"]);
+                        DataView defaultView = new DataView(lavazemLines);
                         // The distinct projection counts each identical line (same date, product,
                         // invoice and price) once. This protects against rows repeated by the
                         // FactorRH join, but it also merges real duplicate lines that have equal
                         // prices.
-                        DataTable dataTable8 = defaultView.ToTable(true, "factorDate", "productPK", "productName", "factorPK", "factorCode", "totalPrice3");
-                        if (dataTable8.Rows.Count > 0)
+                        DataTable distinctLavazemLines = defaultView.ToTable(true, "factorDate", "productPK", "productName", "factorPK", "factorCode", "totalPrice3");
+                        if (distinctLavazemLines.Rows.Count > 0)
                         {
-                            for (int index2 = 0; index2 < dataTable8.Rows.Count; ++index2)
-                                userLavazemPrice += Convert.ToDouble(dataTable8.Rows[index2]["totalPrice3"]);
+                            for (int index2 = 0; index2 < distinctLavazemLines.Rows.Count; ++index2)
+                                userLavazemPrice += Convert.ToDouble(distinctLavazemLines.Rows[index2]["totalPrice3"]);
                         }
                         else
                             userLavazemPrice = 0.0;
                         row1["lavazemPrice"] = userLavazemPrice;
                         // Desk-time is read through Class1 for the same range. The grid header
                         // gives it in minutes.
-                        row1["carTableKarkard"] = Class1.GetCyleNiaCarTableUserKarkard(this.date1, this.date2, Convert.ToInt64(dataTable3.Rows[index1]["pk"]));
+                        row1["carTableKarkard"] = Class1.GetCyleNiaCarTableUserKarkard(this.date1, this.date2, Convert.ToInt64(distinctUsers.Rows[index1]["pk"]));
                         // Gathers the service lines and each car's model for this user, so that TM
                         // can be worked out per service and model pair.
-                        DataTable dataTable10 = MainAction.PublicSelect("select factorBody.productpk,carreception.modelPK from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode inner join carreception on carreception.pk = factorHeader.carreceptionPK where factorHeader.fpCode = " + PublicVars.fpCode.ToString() + " and factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.recordType = 'khadamat' and factorBody.cyleniaUserPK = " + dataTable3.Rows[index1]["PK"]);
+                        DataTable khadamatModels = MainAction.PublicSelect("select factorBody.productpk,carreception.modelPK from factorBody inner join factorHeader on factorHeader.pk = factorBody.headerCode inner join carreception on carreception.pk = factorHeader.carreceptionPK where factorHeader.fpCode = " + PublicVars.fpCode.ToString() + " and factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and factorBody.recordType = 'khadamat' and factorBody.cyleniaUserPK = " + distinctUsers.Rows[index1]["PK"]);
                         DataTable table = new DataTable();
                         table.Columns.Add("khedmatpk", typeof(long));
                         table.Columns.Add("modelPK", typeof(long));
-                        for (int index2 = 0; index2 < dataTable10.Rows.Count; ++index2)
+                        for (int index2 = 0; index2 < khadamatModels.Rows.Count; ++index2)
                         {
                             DataRow row2 = table.NewRow();
-                            row2["khedmatpk"] = Convert.ToInt64(dataTable10.Rows[index2]["productPK"]);
+                            row2["khedmatpk"] = Convert.ToInt64(khadamatModels.Rows[index2]["productPK"]);
                             // "modelpk" resolves to the "modelPK" column without regard to case. A
                             // null productPK or modelPK makes Convert.ToInt64 throw, and the catch
                             // below then aborts the whole report.
-                            row2["modelpk"] = Convert.ToInt64(dataTable10.Rows[index2]["modelPK"]);
+                            row2["modelpk"] = Convert.ToInt64(khadamatModels.Rows[index2]["modelPK"]);
                             table.Rows.Add(row2);
                         }
                         row1["tm"] = Class1.GetCyleNiaTMKhadamat(table);
                         // Receptions are filtered on pdate, using only the first 10 characters of
                         // each bound. A date string shorter than 10 characters makes Substring
                         // throw.
-                        DataTable dataTable12 = MainAction.PublicSelect("select count(pk) as co from carreception where pdate >= '" + SqlText(this.date1.Substring(0, 10)) + "' and pdate <= '" + SqlText(this.date2.Substring(0, 10)) + "' and userPK = " + dataTable3.Rows[index1]["PK"] + " and fpCode = " + PublicVars.fpCode.ToString());
+                        DataTable receptionCount = MainAction.PublicSelect("select count(pk) as co from carreception where pdate >= '" + SqlText(this.date1.Substring(0, 10)) + "' and pdate <= '" + SqlText(this.date2.Substring(0, 10)) + "' and userPK = " + distinctUsers.Rows[index1]["PK"] + " and fpCode = " + PublicVars.fpCode.ToString());
                         // If the count is missing, reception stays DBNull and the grid cell shows
                         // empty, not 0.
-                        if (dataTable12.Rows.Count > 0 && dataTable12.Rows[0]["co"] != DBNull.Value)
-                            row1["reception"] = Convert.ToInt64(dataTable12.Rows[0]["co"]);
+                        if (receptionCount.Rows.Count > 0 && receptionCount.Rows[0]["co"] != DBNull.Value)
+                            row1["reception"] = Convert.ToInt64(receptionCount.Rows[0]["co"]);
                         // Counts invoices of type 'cylenia' registered by this user, based on
                         // userPK of the header, within the range.
-                        DataTable dataTable13 = MainAction.PublicSelect("select count(pk) as co from factorHeader where factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and userPK = " + dataTable3.Rows[index1]["PK"] + " and factorType = 'cylenia' and fpCode = " + PublicVars.fpCode.ToString());
-                        if (dataTable13.Rows.Count > 0 && dataTable13.Rows[0]["co"] != DBNull.Value)
-                            row1["factor"] = Convert.ToInt64(dataTable13.Rows[0]["co"]);
-                        dataTable2.Rows.Add(row1);
+                        DataTable factorCount = MainAction.PublicSelect("select count(pk) as co from factorHeader where factorHeader.date >= '" + SqlText(this.date1) + "' and factorHeader.date <= '" + SqlText(this.date2) + "' and userPK = " + distinctUsers.Rows[index1]["PK"] + " and factorType = 'cylenia' and fpCode = " + PublicVars.fpCode.ToString());
+                        if (factorCount.Rows.Count > 0 && factorCount.Rows[0]["co"] != DBNull.Value)
+                            row1["factor"] = Convert.ToInt64(factorCount.Rows[0]["co"]);
+                        userTotals.Rows.Add(row1);
                         totalLavazemPrice += Convert.ToDouble(row1["lavazemPrice"]);
                     }
                     // Adds all rows in one call and then fills them by index. This relies on grid1
                     // having been cleared at the top and on AllowUserToAddRows being false.
-                    this.grid1.Rows.Add(dataTable2.Rows.Count);
-                    for (int index = 0; index < dataTable2.Rows.Count; ++index)
+                    this.grid1.Rows.Add(userTotals.Rows.Count);
+                    for (int index = 0; index < userTotals.Rows.Count; ++index)
                     {
                         // The hidden pk column and the Tag of the user cell both hold userPK. The
                         // chart button reads the first, and the detail view reads the second.
-                        this.grid1["pk", index].Value = dataTable2.Rows[index]["userPK"];
-                        this.grid1["user", index].Tag = dataTable2.Rows[index]["userPK"];
-                        this.grid1["user", index].Value = dataTable2.Rows[index]["userName"];
+                        this.grid1["pk", index].Value = userTotals.Rows[index]["userPK"];
+                        this.grid1["user", index].Tag = userTotals.Rows[index]["userPK"];
+                        this.grid1["user", index].Value = userTotals.Rows[index]["userName"];
                         // Tags keep the raw numbers. The Values hold the money-formatted text used
                         // for display and search.
-                        this.grid1["khadamatPrice", index].Tag = dataTable2.Rows[index]["khadamatPrice"];
-                        this.grid1["khadamatPrice", index].Value = Class1.money(dataTable2.Rows[index]["khadamatPrice"].ToString());
+                        this.grid1["khadamatPrice", index].Tag = userTotals.Rows[index]["khadamatPrice"];
+                        this.grid1["khadamatPrice", index].Value = Class1.money(userTotals.Rows[index]["khadamatPrice"].ToString());
                         // "cartableKarkard" matches the data column "carTableKarkard" without
                         // regard to case.
-                        this.grid1["carTableKarkard", index].Value = Class1.money(dataTable2.Rows[index]["cartableKarkard"].ToString());
-                        this.grid1["tm", index].Value = Class1.money(dataTable2.Rows[index]["tm"].ToString());
-                        this.grid1["Price", index].Tag = dataTable2.Rows[index]["sahmPeymankarPrice"];
-                        this.grid1["Price", index].Value = Class1.money(dataTable2.Rows[index]["sahmPeymankarPrice"].ToString());
-                        this.grid1["lavazemPrice", index].Tag = dataTable2.Rows[index]["lavazemPrice"];
-                        this.grid1["lavazemPrice", index].Value = Class1.money(dataTable2.Rows[index]["lavazemPrice"].ToString());
-                        this.grid1["factor", index].Value = dataTable2.Rows[index]["factor"];
-                        this.grid1["reception", index].Value = dataTable2.Rows[index]["reception"];
+                        this.grid1["carTableKarkard", index].Value = Class1.money(userTotals.Rows[index]["cartableKarkard"].ToString());
+                        this.grid1["tm", index].Value = Class1.money(userTotals.Rows[index]["tm"].ToString());
+                        this.grid1["Price", index].Tag = userTotals.Rows[index]["sahmPeymankarPrice"];
+                        this.grid1["Price", index].Value = Class1.money(userTotals.Rows[index]["sahmPeymankarPrice"].ToString());
+                        this.grid1["lavazemPrice", index].Tag = userTotals.Rows[index]["lavazemPrice"];
+                        this.grid1["lavazemPrice", index].Value = Class1.money(userTotals.Rows[index]["lavazemPrice"].ToString());
+                        this.grid1["factor", index].Value = userTotals.Rows[index]["factor"];
+                        this.grid1["reception", index].Value = userTotals.Rows[index]["reception"];
                     }
                     this.txt1.Text = Class1.money(totalKhadamatPrice.ToString());
                     this.label1.Text = Class1.money(totalSahmPeymankarPrice.ToString());
