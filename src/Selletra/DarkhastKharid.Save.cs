@@ -15,12 +15,12 @@ namespace Selletra
             try
             {
                 DataTable dataTable = new DataTable();
-                DataTable dataTable2 = new DataTable();
+                DataTable prevDateUsers = new DataTable();
                 // If PrevDateUsers has a row for this fpCode and the user may not modify the
                 // chosen earlier date, the date is cleared. The empty-date check below then stops
                 // the save.
-                dataTable2 = Public.DBManagement.MainAction.PublicSelect("select * from PrevDateUsers where fpCode = " + Public.PublicVars.fpCode);
-                if (dataTable2.Rows.Count == 0)
+                prevDateUsers = Public.DBManagement.MainAction.PublicSelect("select * from PrevDateUsers where fpCode = " + Public.PublicVars.fpCode);
+                if (prevDateUsers.Rows.Count == 0)
                 {
                     calendar2.Enabled = true;
                 }
@@ -156,16 +156,16 @@ namespace Selletra
                         // For each item line, one DarkhastKharidCols row is written per extra cost
                         // column, with the price taken from the cell Tag. For example, 3 lines and
                         // 2 columns give 6 rows.
-                        List<long> list = new List<long>(GetColsinGrid());
+                        List<long> costCols = new List<long>(GetColsinGrid());
                         for (int i = 0; i < grid1.Rows.Count - 1; i++)
                         {
-                            for (int j = 0; j < list.Count; j++)
+                            for (int j = 0; j < costCols.Count; j++)
                             {
                                 Public.DBManagement.MainDB.DarkhastKharidCols.Reset();
-                                Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_colName = grid1.Columns[list[j].ToString()].HeaderText;
-                                Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_colPK = Convert.ToInt64(grid1.Columns[list[j].ToString()].Name);
+                                Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_colName = grid1.Columns[costCols[j].ToString()].HeaderText;
+                                Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_colPK = Convert.ToInt64(grid1.Columns[costCols[j].ToString()].Name);
                                 Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_fpCode = Public.PublicVars.fpCode;
-                                Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_price = Convert.ToDouble(grid1[list[j].ToString(), i].Tag);
+                                Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_price = Convert.ToDouble(grid1[costCols[j].ToString(), i].Tag);
                                 Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
                                 Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_sanadPK = dkHeaderPK;
                                 Public.DBManagement.MainDB.DarkhastKharidCols.Insert(Public.PublicVars.publicConString);
@@ -175,12 +175,12 @@ namespace Selletra
                         // Each manager gets one NoteBook entry.
                         if (!Public.Class1.UserHasAccessDarkhastKharidManager(Convert.ToInt64(Public.PublicVars.userPK)))
                         {
-                            DataTable dataTable3 = new DataTable();
-                            dataTable3 = Public.Class1.GetDarkhastKharidManagers();
-                            if (dataTable3.Rows.Count > 0)
+                            DataTable managers = new DataTable();
+                            managers = Public.Class1.GetDarkhastKharidManagers();
+                            if (managers.Rows.Count > 0)
                             {
                                 Public.DBManagement.MainDB.NoteBook noteBook = new Public.DBManagement.MainDB.NoteBook();
-                                for (int j = 0; j < dataTable3.Rows.Count; j++)
+                                for (int j = 0; j < managers.Rows.Count; j++)
                                 {
                                     noteBook.Reset();
                                     noteBook.alert = 1L;
@@ -189,7 +189,7 @@ namespace Selletra
                                     noteBook.description = "درخواست خرید جدید با شماره " + nTextBox1.SimpleText + " توسط " + Public.PublicVars.userName + " در تاریخ " + Public.Class1.GetCurrentDate() + " و ساعت " + Public.Class1.GetCurrentTime() + " ثبت گردید";
                                     noteBook.fpCode = Public.PublicVars.fpCode;
                                     noteBook.subject = "ثبت درخواست خرید جدید با شماره " + nTextBox1.SimpleText;
-                                    noteBook.userPK = Convert.ToInt64(dataTable3.Rows[j]["userPK"]);
+                                    noteBook.userPK = Convert.ToInt64(managers.Rows[j]["userPK"]);
                                     noteBook.Insert(Public.PublicVars.publicConString);
                                 }
                             }
@@ -216,22 +216,22 @@ namespace Selletra
                         MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    DataTable dataTable4 = new DataTable();
+                    DataTable dkHeader = new DataTable();
                     // The header is found by firstFactorNo, the code it had when loaded, because
                     // the update at the header below may change the code. This lookup must come
                     // before that update. If no header matches, Rows[0] throws and the outer catch
                     // shows the message.
-                    dataTable4 = Public.DBManagement.MainAction.PublicSelect("select pk from DKHeader where fpCode = " + Public.PublicVars.fpCode + " and code = " + firstFactorNo);
-                    dkHeaderPK = Convert.ToInt64(dataTable4.Rows[0]["pk"]);
+                    dkHeader = Public.DBManagement.MainAction.PublicSelect("select pk from DKHeader where fpCode = " + Public.PublicVars.fpCode + " and code = " + firstFactorNo);
+                    dkHeaderPK = Convert.ToInt64(dkHeader.Rows[0]["pk"]);
 
                     // Users without the manager right may not change a request once any of its
                     // lines has a managerCol entry. For them the manager buttons are also disabled
                     // or hidden.
                     if (!Public.Class1.UserHasAccessDarkhastKharidManager(Convert.ToInt64(Public.PublicVars.userPK)))
                     {
-                        DataTable dataTable5 = new DataTable();
-                        dataTable5 = Public.DBManagement.MainAction.PublicSelect("select managerCol from dkbody where fpCode = " + Public.PublicVars.fpCode + " and managerCol <> '' and headerPK = " + dkHeaderPK);
-                        if (dataTable5.Rows.Count > 0)
+                        DataTable managerCols = new DataTable();
+                        managerCols = Public.DBManagement.MainAction.PublicSelect("select managerCol from dkbody where fpCode = " + Public.PublicVars.fpCode + " and managerCol <> '' and headerPK = " + dkHeaderPK);
+                        if (managerCols.Rows.Count > 0)
                         {
                             MessageBox.Show("کاربر گرامی ، شما اجازه تغییر این سند را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
                             return;
@@ -347,16 +347,16 @@ namespace Selletra
                     // grid. Columns or lines that were removed leave nothing behind, and the
                     // rebuild covers every line, not only the edited ones.
                     Public.DBManagement.MainAction.PublicIUD("delete from darkhastkharidCols where fpCode = " + Public.PublicVars.fpCode + " and sanadPK = " + dkHeaderPK);
-                    List<long> list2 = new List<long>(GetColsinGrid());
+                    List<long> editCostCols = new List<long>(GetColsinGrid());
                     for (int i = 0; i < grid1.Rows.Count - 1; i++)
                     {
-                        for (int j = 0; j < list2.Count; j++)
+                        for (int j = 0; j < editCostCols.Count; j++)
                         {
                             Public.DBManagement.MainDB.DarkhastKharidCols.Reset();
-                            Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_colName = grid1.Columns[list2[j].ToString()].HeaderText;
-                            Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_colPK = Convert.ToInt64(grid1.Columns[list2[j].ToString()].Name);
+                            Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_colName = grid1.Columns[editCostCols[j].ToString()].HeaderText;
+                            Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_colPK = Convert.ToInt64(grid1.Columns[editCostCols[j].ToString()].Name);
                             Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_fpCode = Public.PublicVars.fpCode;
-                            Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_price = Convert.ToDouble(grid1[list2[j].ToString(), i].Tag);
+                            Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_price = Convert.ToDouble(grid1[editCostCols[j].ToString(), i].Tag);
                             Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_productPK = Convert.ToInt64(grid1["kalaPK", i].Value);
                             Public.DBManagement.MainDB.DarkhastKharidCols.DarkhastKharidCols_sanadPK = dkHeaderPK;
                             Public.DBManagement.MainDB.DarkhastKharidCols.Insert(Public.PublicVars.publicConString);
@@ -422,13 +422,13 @@ namespace Selletra
             {
                 if (MessageBox.Show("آیا مطمئن هستید که می خواهید این خط را حذف کنید?", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    DataRow dataRow = deletedRows.NewRow();
-                    dataRow["pk"] = grid1["pk", grid1.CurrentCell.RowIndex].Value ?? DBNull.Value;
-                    dataRow["productpk"] = grid1["kalaPK", grid1.CurrentCell.RowIndex].Value ?? DBNull.Value;
+                    DataRow deletedRow = deletedRows.NewRow();
+                    deletedRow["pk"] = grid1["pk", grid1.CurrentCell.RowIndex].Value ?? DBNull.Value;
+                    deletedRow["productpk"] = grid1["kalaPK", grid1.CurrentCell.RowIndex].Value ?? DBNull.Value;
                     // headerPK is recorded as sanadpk, the key the edit save uses to delete this
                     // line's cost columns.
-                    dataRow["sanadpk"] = headerPK;
-                    deletedRows.Rows.Add(dataRow);
+                    deletedRow["sanadpk"] = headerPK;
+                    deletedRows.Rows.Add(deletedRow);
                     grid1.Rows.RemoveAt(grid1.CurrentCell.RowIndex);
                 }
             }
