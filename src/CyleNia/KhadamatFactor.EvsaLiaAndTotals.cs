@@ -402,18 +402,18 @@ namespace CyleNia
                 }
 
 
-                string result1 = string.Empty;
+                string updateJson = string.Empty;
                 // Serialising object[] of object[] of Hashtable gives an array of arrays of
                 // objects, for example [[{...},{...}]].
-                result1 = JsonConvert.SerializeObject(result);
+                updateJson = JsonConvert.SerializeObject(result);
                 #region boolShart         
                 if (lastData == string.Empty)
                 {
-                    result1 = JsonConvert.SerializeObject(result);
+                    updateJson = JsonConvert.SerializeObject(result);
                 }
                 else if (result.Length == 0)
                 {
-                    result1 = lastData;
+                    updateJson = lastData;
                 }
                 else
                 {
@@ -422,8 +422,8 @@ namespace CyleNia
                     // This only holds if both strings are bracketed arrays with no trailing
                     // whitespace.
                     lastData = lastData.Remove(lastData.Length - 1, 1) + ",";
-                    result1 = result1.Remove(0, 1);
-                    result1 = lastData + result1;
+                    updateJson = updateJson.Remove(0, 1);
+                    updateJson = lastData + updateJson;
                 }
                 #endregion
                 if (saveMode == "network")
@@ -432,7 +432,7 @@ namespace CyleNia
                     ww11.Credentials = new NetworkCredential("CRM_FTP_USER", "CRM_FTP_PASSWORD");
                     ww11.Encoding = System.Text.Encoding.UTF8;
                     var uri11 = "ftp://192.168.5.5/factor/factor-update/factor-update.txt";
-                    ww11.UploadString(uri11, result1);
+                    ww11.UploadString(uri11, updateJson);
                 }
                 // The local file is rewritten in full with the merged text, not appended to.
                 if (saveMode == "local")
@@ -441,13 +441,13 @@ namespace CyleNia
                     {
                         File.Create(savePath);
                         TextWriter tw = new StreamWriter(savePath);
-                        tw.WriteLine(result1);
+                        tw.WriteLine(updateJson);
                         tw.Close();
                     }
                     else if (File.Exists(savePath))
                     {
                         TextWriter tw = new StreamWriter(savePath);
-                        tw.WriteLine(result1);
+                        tw.WriteLine(updateJson);
                         tw.Close();
                     }
                 }
@@ -808,10 +808,10 @@ namespace CyleNia
                 {
                     if (header.Rows.Count == 1)
                     {
-                        System.Data.DataRow dataRow1 = takhfifatTbl.NewRow();
-                        dataRow1["pk"] = header.Rows[0]["pk"].ToString();
-                        dataRow1["name"] = header.Rows[0]["name"].ToString();
-                        takhfifatTbl.Rows.Add(dataRow1);
+                        System.Data.DataRow takhfifRow = takhfifatTbl.NewRow();
+                        takhfifRow["pk"] = header.Rows[0]["pk"].ToString();
+                        takhfifRow["name"] = header.Rows[0]["name"].ToString();
+                        takhfifatTbl.Rows.Add(takhfifRow);
                     }
                     // label33 collects the scheme names, each with a leading "-". For example, two
                     // schemes A and B give "-A-B".
@@ -825,11 +825,11 @@ namespace CyleNia
                     {
                         for (int j = 0; j < takhfifatBodyProduct.Rows.Count; j++)
                         {
-                            System.Data.DataRow dataRow1 = takhfifatProductTbl.NewRow();
-                            dataRow1["headerPK"] = header.Rows[0]["PK"];
-                            dataRow1["pk"] = takhfifatBodyProduct.Rows[j]["productPK"];
-                            dataRow1["percent"] = takhfifatBodyProduct.Rows[j]["takhfifpercent"];
-                            takhfifatProductTbl.Rows.Add(dataRow1);
+                            System.Data.DataRow productTakhfifRow = takhfifatProductTbl.NewRow();
+                            productTakhfifRow["headerPK"] = header.Rows[0]["PK"];
+                            productTakhfifRow["pk"] = takhfifatBodyProduct.Rows[j]["productPK"];
+                            productTakhfifRow["percent"] = takhfifatBodyProduct.Rows[j]["takhfifpercent"];
+                            takhfifatProductTbl.Rows.Add(productTakhfifRow);
                         }
                     }
                     System.Data.DataTable takhfifatBodyKhadamat = new System.Data.DataTable();
@@ -838,11 +838,11 @@ namespace CyleNia
                     {
                         for (int j = 0; j < takhfifatBodyKhadamat.Rows.Count; j++)
                         {
-                            System.Data.DataRow dataRow1 = takhfifatKhadamatTbl.NewRow();
-                            dataRow1["headerPK"] = header.Rows[0]["PK"];
-                            dataRow1["pk"] = takhfifatBodyKhadamat.Rows[j]["productPK"];
-                            dataRow1["percent"] = takhfifatBodyKhadamat.Rows[j]["takhfifpercent"];
-                            takhfifatKhadamatTbl.Rows.Add(dataRow1);
+                            System.Data.DataRow khadamatTakhfifRow = takhfifatKhadamatTbl.NewRow();
+                            khadamatTakhfifRow["headerPK"] = header.Rows[0]["PK"];
+                            khadamatTakhfifRow["pk"] = takhfifatBodyKhadamat.Rows[j]["productPK"];
+                            khadamatTakhfifRow["percent"] = takhfifatBodyKhadamat.Rows[j]["takhfifpercent"];
+                            takhfifatKhadamatTbl.Rows.Add(khadamatTakhfifRow);
                         }
                     }
                 }

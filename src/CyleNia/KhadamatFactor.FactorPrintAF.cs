@@ -206,25 +206,25 @@ namespace CyleNia
                 else if (Convert.ToInt16(table3.Rows[0]["printshowBedehi"]) == 1)
                 {
                     Class1 class3 = new Class1();
-                    Hashtable hashtable = new Hashtable();
+                    Hashtable balances = new Hashtable();
                     // Balance is asked for over a date range wide enough to cover every recorded
                     // entry for the contact picked in comboBox1; combo1PK must stay index-aligned
                     // with the combo items, and no selection (index -1) throws.
-                    hashtable = class3.BedBesQuickFromRoot(Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex]), Public.PublicVars.fpCode, Public.PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
+                    balances = class3.BedBesQuickFromRoot(Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex]), Public.PublicVars.fpCode, Public.PublicVars.publicConString, "1300/01/01 00:00:00", "1450/01/01 00:00:00");
                     // The sign picks the suffix: negative prints the absolute amount with "بس",
                     // positive with "بد", zero with "تسویه". For example -1500 prints the
                     // money-formatted 1500 followed by "بس".
-                    if (Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])]) < 0.0)
+                    if (Convert.ToDouble(balances[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])]) < 0.0)
                     {
-                        bedehi = Class1.money(Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " بس";
+                        bedehi = Class1.money(Math.Abs(Convert.ToDouble(balances[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " بس";
                     }
-                    if (Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])]) > 0.0)
+                    if (Convert.ToDouble(balances[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])]) > 0.0)
                     {
-                        bedehi = Class1.money(Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " بد";
+                        bedehi = Class1.money(Math.Abs(Convert.ToDouble(balances[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " بد";
                     }
-                    if (Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])]) == 0.0)
+                    if (Convert.ToDouble(balances[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])]) == 0.0)
                     {
-                        bedehi = Class1.money(Math.Abs(Convert.ToDouble(hashtable[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " تسویه";
+                        bedehi = Class1.money(Math.Abs(Convert.ToDouble(balances[Convert.ToInt64(this.combo1PK[this.comboBox1.SelectedIndex])])).ToString()) + " تسویه";
                     }
                 }
                 else
