@@ -297,12 +297,12 @@ namespace MainForm
         {
             try
             {
-                System.Data.DataTable dataTable = new System.Data.DataTable();
-                dataTable = Public.DBManagement.MainAction.PublicSelect(
+                System.Data.DataTable backupSetting = new System.Data.DataTable();
+                backupSetting = Public.DBManagement.MainAction.PublicSelect(
                     "select * from SettingBackRestore where fpCode = " + Public.PublicVars.fpCode.ToString());
                 // With no settings row, no backup and no prompt happen, and the application exits
                 // directly.
-                if (dataTable.Rows.Count >= 1)
+                if (backupSetting.Rows.Count >= 1)
                 {
                     // Refreshes isServer before it is tested, so the value reflects the current
                     // machine rather than an earlier read.
@@ -312,23 +312,23 @@ namespace MainForm
                         // Automatic mode runs a backup with no question asked. This branch and the
                         // prompt below both need isServer == 1 and exclude each other through
                         // doAutoBackup.
-                        if (System.Convert.ToInt16(dataTable.Rows[0]["doAutoBackup"]) == 1)
+                        if (System.Convert.ToInt16(backupSetting.Rows[0]["doAutoBackup"]) == 1)
                         {
                             System.Globalization.PersianCalendar persianCalendar = new System.Globalization.PersianCalendar()
                                 ;
                             // Day and month are padded to two digits, so the date part is always
                             // yyyyMMdd in the Persian calendar.
                             System.DateTime backupTime = System.DateTime.Now;
-                            string value = persianCalendar.GetDayOfMonth(backupTime).ToString();
-                            if (value.Length == 1)
+                            string day = persianCalendar.GetDayOfMonth(backupTime).ToString();
+                            if (day.Length == 1)
                             {
-                                value = "0" + value;
+                                day = "0" + day;
                             }
 
-                            string value2 = persianCalendar.GetMonth(backupTime).ToString();
-                            if (value2.Length == 1)
+                            string month = persianCalendar.GetMonth(backupTime).ToString();
+                            if (month.Length == 1)
                             {
-                                value2 = "0" + value2;
+                                month = "0" + month;
                             }
 
                             // Hour, minute and second are padded to two digits. With database "Acc",
@@ -336,26 +336,26 @@ namespace MainForm
                             // parts come from a single clock read.
                             string note = Public.PublicVars.publicDBName + "-"
                                                             + persianCalendar.GetYear(backupTime).ToString() +
-                                                            value2 + value + "-"
+                                                            month + day + "-"
                                                             + backupTime.Hour.ToString("00") +
                                                             backupTime.Minute.ToString("00") +
                                                             backupTime.Second.ToString("00");
-                            System.Data.DataTable dataTable2 = new System.Data.DataTable();
-                            dataTable2 = Public.DBManagement.MainAction.PublicSelect(
+                            System.Data.DataTable backupPaths = new System.Data.DataTable();
+                            backupPaths = Public.DBManagement.MainAction.PublicSelect(
                                 "select * from backupPath where fpCode = " + Public.PublicVars.fpCode.ToString());
-                            if (dataTable2.Rows.Count >= 0)
+                            if (backupPaths.Rows.Count >= 0)
                             {
                                 // Runs one backup per configured path, and all of them use the
                                 // same name. Paths whose directory does not exist are skipped
                                 // silently. An empty backupPath table means no backup at all.
-                                for (int i = 0; i < dataTable2.Rows.Count; i++)
+                                for (int i = 0; i < backupPaths.Rows.Count; i++)
                                 {
-                                    if (System.IO.Directory.Exists(dataTable2.Rows[i]["Path"].ToString()))
+                                    if (System.IO.Directory.Exists(backupPaths.Rows[i]["Path"].ToString()))
                                     {
                                         // Shown modally, so each backup dialog closes before the
                                         // next path is tried and before the application exits.
                                         Public.GetBackUP getBackUP = new Public.GetBackUP(
-                                            dataTable2.Rows[i]["Path"].ToString(), note);
+                                            backupPaths.Rows[i]["Path"].ToString(), note);
                                         getBackUP.ShowDialog();
                                     }
                                 }
@@ -364,26 +364,26 @@ namespace MainForm
 
                         // Prompt mode: the user is offered a backup under the same kind of dated
                         // name. Any other pair of flag values does nothing.
-                        if (System.Convert.ToInt16(dataTable.Rows[0]["doAutoBackup"]) == 0
-                            && System.Convert.ToInt16(dataTable.Rows[0]["backupMsg"]) == 1)
+                        if (System.Convert.ToInt16(backupSetting.Rows[0]["doAutoBackup"]) == 0
+                            && System.Convert.ToInt16(backupSetting.Rows[0]["backupMsg"]) == 1)
                         {
                             System.Globalization.PersianCalendar persianCalendar2 = new System.Globalization.PersianCalendar()
                                 ;
-                            string value3 = persianCalendar2.GetDayOfMonth(System.DateTime.Now).ToString();
-                            if (value3.Length == 1)
+                            string promptDay = persianCalendar2.GetDayOfMonth(System.DateTime.Now).ToString();
+                            if (promptDay.Length == 1)
                             {
-                                value3 = "0" + value3;
+                                promptDay = "0" + promptDay;
                             }
 
-                            string value4 = persianCalendar2.GetMonth(System.DateTime.Now).ToString();
-                            if (value4.Length == 1)
+                            string promptMonth = persianCalendar2.GetMonth(System.DateTime.Now).ToString();
+                            if (promptMonth.Length == 1)
                             {
-                                value4 = "0" + value4;
+                                promptMonth = "0" + promptMonth;
                             }
 
                             string noteName = Public.PublicVars.publicDBName + "-"
                                                                + persianCalendar2.GetYear(System.DateTime.Now)
-                                                                   .ToString() + value4 + value3 + "-"
+                                                                   .ToString() + promptMonth + promptDay + "-"
                                                                + System.DateTime.Now.Hour.ToString("00") +
                                                                System.DateTime.Now.Minute.ToString("00") +
                                                                System.DateTime.Now.Second.ToString("00");
