@@ -323,11 +323,11 @@ namespace Customization.CylaNo
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive5(n);
+                UncheckNodes(n);
             }
         }
 
-        private void PrintRecursive5(TreeNode treeNode)
+        private void UncheckNodes(TreeNode treeNode)
         {
             if (treeNode.Checked)
             {
@@ -335,7 +335,7 @@ namespace Customization.CylaNo
             }
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive5(tn);
+                UncheckNodes(tn);
             }
         }
 
@@ -348,7 +348,7 @@ namespace Customization.CylaNo
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive(n);
+                HighlightNode(n);
             }
         }
 
@@ -357,11 +357,11 @@ namespace Customization.CylaNo
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive1(n);
+                ReadHighlightedGroupCode(n);
             }
         }
 
-        private void PrintRecursive(TreeNode treeNode)
+        private void HighlightNode(TreeNode treeNode)
         {
             treeNode.BackColor = Color.Empty;
             if (treeNode.Tag.ToString()==txtFind)
@@ -375,11 +375,11 @@ namespace Customization.CylaNo
             }
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive(tn);
+                HighlightNode(tn);
             }
         }
 
-        private void PrintRecursive1(TreeNode treeNode)
+        private void ReadHighlightedGroupCode(TreeNode treeNode)
         {
             if (treeNode.BackColor==Color.Yellow)
             {
@@ -391,7 +391,7 @@ namespace Customization.CylaNo
             }
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive1(tn);
+                ReadHighlightedGroupCode(tn);
             }
         }
         #endregion

@@ -471,7 +471,7 @@ namespace Customization.CylaNo
         /// Walks a node and all of its descendants. The Tag of each checked node is added to
         /// mfGroupCode, and the Tag of each unchecked node is removed from it.
         /// </summary>
-        private void PrintRecursive4(TreeNode treeNode)
+        private void SyncCheckedGroupCodes(TreeNode treeNode)
         {
 
             if (treeNode.Checked)
@@ -492,7 +492,7 @@ namespace Customization.CylaNo
             }
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive4(tn);
+                SyncCheckedGroupCodes(tn);
             }
 
         }
@@ -505,7 +505,7 @@ namespace Customization.CylaNo
             mfGroupCode.Clear();
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive4(n);
+                SyncCheckedGroupCodes(n);
             }
         }
 

@@ -108,7 +108,7 @@ namespace Customization.CylaNo
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive2(n, placePK);
+                CheckPlaceNode(n, placePK);
             }
 
         }
@@ -118,7 +118,7 @@ namespace Customization.CylaNo
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                PrintRecursive3(n);
+                CollectCheckedGroupCodes(n);
             }
         }
 
@@ -126,7 +126,7 @@ namespace Customization.CylaNo
         /// Walks the whole subtree, because a place can sit at any depth. It compares Tag as a
         /// string, so the PK text must match exactly.
         /// </summary>
-        private void PrintRecursive2(TreeNode treeNode, string placePK)
+        private void CheckPlaceNode(TreeNode treeNode, string placePK)
         {
             if (treeNode.Tag.ToString() == placePK)
             {
@@ -138,7 +138,7 @@ namespace Customization.CylaNo
             }
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive2(tn, placePK);
+                CheckPlaceNode(tn, placePK);
             }
         }
 
@@ -146,7 +146,7 @@ namespace Customization.CylaNo
         /// Appends the Tag of every checked node in the subtree to mfGroupCode. The list is not
         /// cleared here, so repeated calls keep earlier entries and can add duplicates.
         /// </summary>
-        private void PrintRecursive3(TreeNode treeNode)
+        private void CollectCheckedGroupCodes(TreeNode treeNode)
         {
             if (treeNode.Checked == true)
             {
@@ -158,7 +158,7 @@ namespace Customization.CylaNo
             }
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                PrintRecursive3(tn);
+                CollectCheckedGroupCodes(tn);
             }
         }
 
