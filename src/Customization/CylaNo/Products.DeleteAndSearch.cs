@@ -348,7 +348,7 @@ namespace Customization.CylaNo
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                HighlightNode(n);
+                HighlightFoundNode(n);
             }
         }
 
@@ -361,7 +361,7 @@ namespace Customization.CylaNo
             }
         }
 
-        private void HighlightNode(TreeNode treeNode)
+        private void HighlightFoundNode(TreeNode treeNode)
         {
             treeNode.BackColor = Color.Empty;
             if (treeNode.Tag.ToString()==txtFind)
@@ -375,7 +375,7 @@ namespace Customization.CylaNo
             }
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                HighlightNode(tn);
+                HighlightFoundNode(tn);
             }
         }
 

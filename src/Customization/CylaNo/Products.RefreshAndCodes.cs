@@ -108,7 +108,7 @@ namespace Customization.CylaNo
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                CheckPlaceNode(n, placePK);
+                CheckPlaceNodes(n, placePK);
             }
 
         }
@@ -126,7 +126,7 @@ namespace Customization.CylaNo
         /// Walks the whole subtree, because a place can sit at any depth. It compares Tag as a
         /// string, so the PK text must match exactly.
         /// </summary>
-        private void CheckPlaceNode(TreeNode treeNode, string placePK)
+        private void CheckPlaceNodes(TreeNode treeNode, string placePK)
         {
             if (treeNode.Tag.ToString() == placePK)
             {
@@ -138,7 +138,7 @@ namespace Customization.CylaNo
             }
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                CheckPlaceNode(tn, placePK);
+                CheckPlaceNodes(tn, placePK);
             }
         }
 

@@ -697,7 +697,7 @@ namespace CyleNia.CarDossiers
         /// The caller clears SelectedNode once before the walk, so it stays null only when no node
         /// matches.
         /// </summary>
-        private void HighlightNode(System.Windows.Forms.TreeNode treeNode)
+        private void HighlightFoundNode(System.Windows.Forms.TreeNode treeNode)
         {
             treeNode.BackColor = System.Drawing.Color.Empty;
             if (treeNode.Tag.ToString() == this.txtFind)
@@ -711,7 +711,7 @@ namespace CyleNia.CarDossiers
             }
             foreach (System.Windows.Forms.TreeNode childNode in treeNode.Nodes)
             {
-                this.HighlightNode(childNode);
+                this.HighlightFoundNode(childNode);
             }
         }
 
@@ -721,7 +721,7 @@ namespace CyleNia.CarDossiers
             treeView.SelectedNode = null;
             foreach (System.Windows.Forms.TreeNode treeNode in nodes)
             {
-                this.HighlightNode(treeNode);
+                this.HighlightFoundNode(treeNode);
             }
         }
 
