@@ -42,8 +42,8 @@ namespace CRM
                 {
                     // Convert.ToInt16 throws OverflowException for a stored value outside
                     // -32768..32767, and Load stops there.
-                    this.Width = (int)Convert.ToInt16(dt.Rows[0]["WIDTH"]);
-                    this.Height = (int)Convert.ToInt16(dt.Rows[0]["height"]);
+                    this.Width = Convert.ToInt16(dt.Rows[0]["WIDTH"]);
+                    this.Height = Convert.ToInt16(dt.Rows[0]["height"]);
                     // Re-centres because the new size moves the window away from the designer's
                     // CenterScreen position.
                     CenterToScreen();

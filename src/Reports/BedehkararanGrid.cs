@@ -241,7 +241,7 @@ namespace Reports
                 {
                     if (grid1.Columns[j].Name == formList.Rows[i]["colName"].ToString())
                     {
-                        grid1.Columns[grid1.Columns[j].Name].Width = (int)Convert.ToInt16(formList.Rows[i]["size"]);
+                        grid1.Columns[grid1.Columns[j].Name].Width = Convert.ToInt16(formList.Rows[i]["size"]);
                         break;
                     }
                 }

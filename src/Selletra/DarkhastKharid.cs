@@ -273,7 +273,7 @@ namespace Selletra
                         // Saved widths are matched by column name, and names with no matching
                         // column are ignored. A stored size above 32767 makes Convert.ToInt16
                         // throw, and nothing in this method catches that.
-                        grid1.Columns[grid1.Columns[j].Name].Width = (int)Convert.ToInt16(dt.Rows[i]["size"]);
+                        grid1.Columns[grid1.Columns[j].Name].Width = Convert.ToInt16(dt.Rows[i]["size"]);
                     }
                 }
             }

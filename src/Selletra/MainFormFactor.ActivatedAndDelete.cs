@@ -835,27 +835,27 @@ namespace Selletra
             if (tabbw.Rows.Count > 0)
             {
                 // Convert.ToInt16 throws for widths above 32767 or for DBNull values.
-                grid1.Columns["product"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["product"]);
-                grid1.Columns["depo"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["depo"]);
-                grid1.Columns["unit"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["unit"]);
-                grid1.Columns["bigUnitQuantity"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["bigUnitQuantity"]);
-                grid1.Columns["littleUnitQuantity"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["littleUnitQuantity"]);
-                grid1.Columns["uniqPrice"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["uniqPrice"]);
-                grid1.Columns["totalPrice1"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["totalPrice1"]);
-                grid1.Columns["takhfifPrice"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["takhfifPrice"]);
-                grid1.Columns["totalPrice2"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["totalPrice2"]);
-                grid1.Columns["af"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["af"]);
-                grid1.Columns["afPrice"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["afPrice"]);
-                grid1.Columns["totalPrice3"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["totalPrice3"]);
-                grid1.Columns["description"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["description"]);
-                grid1.Columns["hazineh"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["hazineh"]);
-                grid1.Columns["serial"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["serial"]);
-                grid1.Columns["uniqPriceArzi"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["uniqPriceArzi"]);
-                grid1.Columns["arzPrice"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["arzPrice"]);
-                grid1.Columns["btUniqPrice"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["btUniqPrice"]);
-                grid1.Columns["quan"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["totalQuantity"]);
-                grid1.Columns["kalaCode"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["productCode"]);
-                grid1.Columns["mostarName"].Width = (int)Convert.ToInt16(tabbw.Rows[0]["mostarName"]);
+                grid1.Columns["product"].Width = Convert.ToInt16(tabbw.Rows[0]["product"]);
+                grid1.Columns["depo"].Width = Convert.ToInt16(tabbw.Rows[0]["depo"]);
+                grid1.Columns["unit"].Width = Convert.ToInt16(tabbw.Rows[0]["unit"]);
+                grid1.Columns["bigUnitQuantity"].Width = Convert.ToInt16(tabbw.Rows[0]["bigUnitQuantity"]);
+                grid1.Columns["littleUnitQuantity"].Width = Convert.ToInt16(tabbw.Rows[0]["littleUnitQuantity"]);
+                grid1.Columns["uniqPrice"].Width = Convert.ToInt16(tabbw.Rows[0]["uniqPrice"]);
+                grid1.Columns["totalPrice1"].Width = Convert.ToInt16(tabbw.Rows[0]["totalPrice1"]);
+                grid1.Columns["takhfifPrice"].Width = Convert.ToInt16(tabbw.Rows[0]["takhfifPrice"]);
+                grid1.Columns["totalPrice2"].Width = Convert.ToInt16(tabbw.Rows[0]["totalPrice2"]);
+                grid1.Columns["af"].Width = Convert.ToInt16(tabbw.Rows[0]["af"]);
+                grid1.Columns["afPrice"].Width = Convert.ToInt16(tabbw.Rows[0]["afPrice"]);
+                grid1.Columns["totalPrice3"].Width = Convert.ToInt16(tabbw.Rows[0]["totalPrice3"]);
+                grid1.Columns["description"].Width = Convert.ToInt16(tabbw.Rows[0]["description"]);
+                grid1.Columns["hazineh"].Width = Convert.ToInt16(tabbw.Rows[0]["hazineh"]);
+                grid1.Columns["serial"].Width = Convert.ToInt16(tabbw.Rows[0]["serial"]);
+                grid1.Columns["uniqPriceArzi"].Width = Convert.ToInt16(tabbw.Rows[0]["uniqPriceArzi"]);
+                grid1.Columns["arzPrice"].Width = Convert.ToInt16(tabbw.Rows[0]["arzPrice"]);
+                grid1.Columns["btUniqPrice"].Width = Convert.ToInt16(tabbw.Rows[0]["btUniqPrice"]);
+                grid1.Columns["quan"].Width = Convert.ToInt16(tabbw.Rows[0]["totalQuantity"]);
+                grid1.Columns["kalaCode"].Width = Convert.ToInt16(tabbw.Rows[0]["productCode"]);
+                grid1.Columns["mostarName"].Width = Convert.ToInt16(tabbw.Rows[0]["mostarName"]);
             }
 
             // Cleared on every activation, whether or not a product or depot was applied.

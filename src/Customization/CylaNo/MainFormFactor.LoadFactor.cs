@@ -193,7 +193,7 @@ INNER JOIN  ProductsUnits ON ProductsScale.littleUnit = ProductsUnits.pk
                     textBox1.Text = tt.Rows[0]["description"].ToString();
                     // The stored discount type is used directly as a list index, so the order of
                     // comboBox3 items must match the stored values.
-                    comboBox3.SelectedIndex = (int)Convert.ToInt16(tt.Rows[0]["takhfifTypeAll"]);
+                    comboBox3.SelectedIndex = Convert.ToInt16(tt.Rows[0]["takhfifTypeAll"]);
                     nTextBox2.Text = tt.Rows[0]["takhfifPriceAll"].ToString();
 
                     grid3.Rows.Clear();
@@ -363,7 +363,7 @@ INNER JOIN  ProductsUnits ON ProductsScale.littleUnit = ProductsUnits.pk
                     label25.Text = Public.Class1.money(tt.Rows[0]["hazinehPrice"].ToString());
                     // The stored cost type is used as an index into comboBox5, so the item order
                     // must match.
-                    comboBox5.SelectedIndex = (int)Convert.ToInt16(tt.Rows[0]["hazinehType"]);
+                    comboBox5.SelectedIndex = Convert.ToInt16(tt.Rows[0]["hazinehType"]);
                     hazinehDescription = tt.Rows[0]["hazinehDescription"].ToString();
                     nTextBox4.Text = tt.Rows[0]["hazinehValue"].ToString();
 

@@ -456,7 +456,7 @@ namespace Hesabdari.CytaRo
                 {
                     if (grid1.Columns[j].Name == dt.Rows[i]["colName"].ToString())
                     {
-                        grid1.Columns[grid1.Columns[j].Name].Width = (int)Convert.ToInt16(dt.Rows[i]["size"]);
+                        grid1.Columns[grid1.Columns[j].Name].Width = Convert.ToInt16(dt.Rows[i]["size"]);
                     }
                 }
             }
@@ -589,8 +589,8 @@ namespace Hesabdari.CytaRo
                 dtWidth = MainAction.PublicSelect("select * from formSize where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'Tafsili1'");
                 if (dtWidth.Rows.Count > 0)
                 {
-                    Width = (int)Convert.ToInt16(dtWidth.Rows[0]["WIDTH"]);
-                    Height = (int)Convert.ToInt16(dtWidth.Rows[0]["height"]);
+                    Width = Convert.ToInt16(dtWidth.Rows[0]["WIDTH"]);
+                    Height = Convert.ToInt16(dtWidth.Rows[0]["height"]);
                     CenterToScreen();
                 }
                 dtWidth.Dispose();

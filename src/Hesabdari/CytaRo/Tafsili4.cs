@@ -511,8 +511,8 @@ namespace Hesabdari.CytaRo
                 data = Public.DBManagement.MainAction.PublicSelect("select * from formSize where fpCode = " + PublicVars.fpCode.ToString() + " and source = 'Tafsili4'");
                 if (data.Rows.Count > 0)
                 {
-                    this.Width = (int)Convert.ToInt16(data.Rows[0]["WIDTH"]);
-                    this.Height = (int)Convert.ToInt16(data.Rows[0]["height"]);
+                    this.Width = Convert.ToInt16(data.Rows[0]["WIDTH"]);
+                    this.Height = Convert.ToInt16(data.Rows[0]["height"]);
                     this.CenterToScreen();
                 }
                 data.Dispose();
@@ -906,7 +906,7 @@ namespace Hesabdari.CytaRo
                 {
                     if (grid1.Columns[k].Name == dt.Rows[i]["colName"].ToString())
                     {
-                        grid1.Columns[grid1.Columns[k].Name].Width = (int)Convert.ToInt16(dt.Rows[i]["size"]);
+                        grid1.Columns[grid1.Columns[k].Name].Width = Convert.ToInt16(dt.Rows[i]["size"]);
                     }
                 }
             }

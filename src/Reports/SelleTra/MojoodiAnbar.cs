@@ -561,8 +561,8 @@ namespace Reports.SelleTra
                 if (dtt.Rows.Count > 0)
                 {
                     // Restores this user's saved window size for this form, then recentres it.
-                    Width = (int)Convert.ToInt16(dtt.Rows[0]["WIDTH"]);
-                    Height = (int)Convert.ToInt16(dtt.Rows[0]["height"]);
+                    Width = Convert.ToInt16(dtt.Rows[0]["WIDTH"]);
+                    Height = Convert.ToInt16(dtt.Rows[0]["height"]);
                     CenterToScreen();
                 }
                 #endregion
@@ -681,7 +681,7 @@ namespace Reports.SelleTra
                 {
                     if (grid1.Columns[j].Name == dt.Rows[i]["colName"].ToString())
                     {
-                        grid1.Columns[grid1.Columns[j].Name].Width = (int)Convert.ToInt16(dt.Rows[i]["size"]);
+                        grid1.Columns[grid1.Columns[j].Name].Width = Convert.ToInt16(dt.Rows[i]["size"]);
                     }
                 }
             }

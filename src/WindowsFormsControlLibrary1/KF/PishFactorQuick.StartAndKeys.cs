@@ -96,21 +96,21 @@ namespace WindowsFormsControlLibrary1.KF
             dtWidthes = MainAction.PublicSelect("select * from kfcolswidth where userPK = " + PublicVars.userPK + " and fpCode = " + fpCode1);
             if(dtWidthes.Rows.Count > 0)
             {
-                grid1.Columns["product"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["product"]);
-                grid1.Columns["unit"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["unit"]);
-                grid1.Columns["bigUnitQuantity"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["bigUnitQuantity"]);
-                grid1.Columns["littleUnitQuantity"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["littleUnitQuantity"]);
-                grid1.Columns["uniqPrice"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["uniqPrice"]);
-                grid1.Columns["totalPrice1"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["totalPrice1"]);
-                grid1.Columns["takhfifPrice"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["takhfifPrice"]);
-                grid1.Columns["totalPrice2"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["totalPrice2"]);
-                grid1.Columns["af"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["af"]);
-                grid1.Columns["afPrice"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["afPrice"]);
-                grid1.Columns["totalPrice3"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["totalPrice3"]);
-                grid1.Columns["description"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["description"]);
-                grid1.Columns["serial"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["serial"]);
-                grid1.Columns["quan"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["totalQuantity"]);
-                grid1.Columns["kalaCode"].Width = (int)Convert.ToInt16(dtWidthes.Rows[0]["productCode"]);
+                grid1.Columns["product"].Width = Convert.ToInt16(dtWidthes.Rows[0]["product"]);
+                grid1.Columns["unit"].Width = Convert.ToInt16(dtWidthes.Rows[0]["unit"]);
+                grid1.Columns["bigUnitQuantity"].Width = Convert.ToInt16(dtWidthes.Rows[0]["bigUnitQuantity"]);
+                grid1.Columns["littleUnitQuantity"].Width = Convert.ToInt16(dtWidthes.Rows[0]["littleUnitQuantity"]);
+                grid1.Columns["uniqPrice"].Width = Convert.ToInt16(dtWidthes.Rows[0]["uniqPrice"]);
+                grid1.Columns["totalPrice1"].Width = Convert.ToInt16(dtWidthes.Rows[0]["totalPrice1"]);
+                grid1.Columns["takhfifPrice"].Width = Convert.ToInt16(dtWidthes.Rows[0]["takhfifPrice"]);
+                grid1.Columns["totalPrice2"].Width = Convert.ToInt16(dtWidthes.Rows[0]["totalPrice2"]);
+                grid1.Columns["af"].Width = Convert.ToInt16(dtWidthes.Rows[0]["af"]);
+                grid1.Columns["afPrice"].Width = Convert.ToInt16(dtWidthes.Rows[0]["afPrice"]);
+                grid1.Columns["totalPrice3"].Width = Convert.ToInt16(dtWidthes.Rows[0]["totalPrice3"]);
+                grid1.Columns["description"].Width = Convert.ToInt16(dtWidthes.Rows[0]["description"]);
+                grid1.Columns["serial"].Width = Convert.ToInt16(dtWidthes.Rows[0]["serial"]);
+                grid1.Columns["quan"].Width = Convert.ToInt16(dtWidthes.Rows[0]["totalQuantity"]);
+                grid1.Columns["kalaCode"].Width = Convert.ToInt16(dtWidthes.Rows[0]["productCode"]);
             }
             tabControl1.SelectedTab = tabControl1.Tabs["tabItem1"];
         }
