@@ -353,12 +353,12 @@ namespace Public.Tax
                         JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
                         if (jsnResult["result"] != null)
                         {
-                            List<ServiceStuffModel> resualt = new List<ServiceStuffModel>();
+                            List<ServiceStuffModel> serviceStuffs = new List<ServiceStuffModel>();
                             // Only itemId and tax are kept from each item. A missing "result" list
                             // throws and is reported as a failure.
                             foreach (JObject item in jsnResult["result"]["data"]["result"])
                             {
-                                resualt.Add(new ServiceStuffModel()
+                                serviceStuffs.Add(new ServiceStuffModel()
                                 {
                                     itemId = item["itemId"].Value<long>(),
                                     tax = item["tax"].Value<double>(),
@@ -368,7 +368,7 @@ namespace Public.Tax
                             {
                                 erorr = "",
                                 success = true,
-                                result = resualt
+                                result = serviceStuffs
                             };
                         }
                         else
@@ -555,7 +555,7 @@ namespace Public.Tax
                             {
                                 erorr = "",
                                 success = true,
-                                result = parseInQuiryResualt(jsnResult)
+                                result = parseInQuiryResult(jsnResult)
                             };
                         }
                         else
@@ -636,7 +636,7 @@ namespace Public.Tax
                             {
                                 erorr = "",
                                 success = true,
-                                result = parseInQuiryResualt(jsnResult)
+                                result = parseInQuiryResult(jsnResult)
                             };
                         }
                         else
@@ -716,7 +716,7 @@ namespace Public.Tax
                             {
                                 erorr = "",
                                 success = true,
-                                result = parseInQuiryResualt(jsnResult)
+                                result = parseInQuiryResult(jsnResult)
                             };
                         }
                         else
@@ -797,7 +797,7 @@ namespace Public.Tax
                             {
                                 erorr = "",
                                 success = true,
-                                result = parseInQuiryResualt(jsnResult)
+                                result = parseInQuiryResult(jsnResult)
                             };
                         }
                         else
@@ -819,15 +819,15 @@ namespace Public.Tax
         /// confirmationReferenceId, taxResult, error and warning lists. Missing optional parts
         /// leave empty strings or empty lists.
         /// </summary>
-        List<TaxCollectorINQUIRYModel> parseInQuiryResualt(JToken jsnResult)
+        List<TaxCollectorINQUIRYModel> parseInQuiryResult(JToken jsnResult)
         {
-            List<TaxCollectorINQUIRYModel> resualt = new List<TaxCollectorINQUIRYModel>();
-            foreach (JObject jsnResualtItem in jsnResult["result"]["data"])
+            List<TaxCollectorINQUIRYModel> inquiries = new List<TaxCollectorINQUIRYModel>();
+            foreach (JObject jsnResultItem in jsnResult["result"]["data"])
             {
 
                 JToken data = null;
-                if (jsnResualtItem["data"] != null)
-                    data = jsnResualtItem["data"];
+                if (jsnResultItem["data"] != null)
+                    data = jsnResultItem["data"];
 
                 List<TaxCollectorINQUIRYDataModel> erorrs = new List<TaxCollectorINQUIRYDataModel>();
                 List<TaxCollectorINQUIRYDataModel> warnings = new List<TaxCollectorINQUIRYDataModel>();
@@ -987,21 +987,21 @@ namespace Public.Tax
 
 
 
-                resualt.Add(new TaxCollectorINQUIRYModel()
+                inquiries.Add(new TaxCollectorINQUIRYModel()
                 {
                     confirmationReferenceId = confirmationReferenceId,
                     taxResult = taxResult,
                     erorrs = erorrs,
                     warnings = warnings,
 
-                    status = jsnResualtItem["status"].Value<string>(),
-                    fiscalId = jsnResualtItem["fiscalId"].Value<string>(),
-                    packetType = jsnResualtItem["packetType"].Value<string>(),
-                    referenceNumber = jsnResualtItem["referenceNumber"].Value<string>(),
-                    uid = jsnResualtItem["uid"].Value<string>(),
+                    status = jsnResultItem["status"].Value<string>(),
+                    fiscalId = jsnResultItem["fiscalId"].Value<string>(),
+                    packetType = jsnResultItem["packetType"].Value<string>(),
+                    referenceNumber = jsnResultItem["referenceNumber"].Value<string>(),
+                    uid = jsnResultItem["uid"].Value<string>(),
                 });
             }
-            return resualt;
+            return inquiries;
         }
 
         public async Task<TaxCollectorENQUEUEResponseModel> ENQUEUE(string token, string serverPublicKey,
@@ -1113,14 +1113,14 @@ namespace Public.Tax
                    
                             // Only the first entry of the result array is read, because this
                             // method always sends a single packet.
-                            var resualt = jsnResult["result"][0];
+                            var firstResult = jsnResult["result"][0];
 
                             // A null errorCode means the packet was accepted and a referenceNumber
                             // is present. A missing errorCode field throws here and is returned as
                             // a failure through the catch.
-                            if (resualt["errorCode"].Value<int?>() == null)
+                            if (firstResult["errorCode"].Value<int?>() == null)
                             {
-                                var referenceNumber = resualt["referenceNumber"].Value<string>();
+                                var referenceNumber = firstResult["referenceNumber"].Value<string>();
 
                                 return new TaxCollectorENQUEUEResponseModel()
                                 {
@@ -1131,7 +1131,7 @@ namespace Public.Tax
                             }
                             else
                             { 
-                                return new TaxCollectorENQUEUEResponseModel() { erorr = resualt["errorDetail"].Value<string>(), success = false, };
+                                return new TaxCollectorENQUEUEResponseModel() { erorr = firstResult["errorDetail"].Value<string>(), success = false, };
                             }
                         }
                         else
@@ -1260,27 +1260,27 @@ namespace Public.Tax
 
                         }
                         JObject jsnResult = JsonConvert.DeserializeObject<JObject>(responseBody);
-                        List<TaxCollectorENQUEUEResponseModel> methodResualt = new List<TaxCollectorENQUEUEResponseModel>();
+                        List<TaxCollectorENQUEUEResponseModel> methodResult = new List<TaxCollectorENQUEUEResponseModel>();
 
 
                         if (jsnResult["result"] != null)
                         {
                             // There is one result per packet. A uid is copied when present, so
                             // callers match outcomes by uid rather than by position.
-                            foreach (var resualt in jsnResult["result"])
+                            foreach (var resultItem in jsnResult["result"])
                             {
                        
                                 string uid = "";
                                 try
                                 {
-                                    uid = resualt["uid"].Value<string>();
+                                    uid = resultItem["uid"].Value<string>();
                                 }
                                 catch { }
-                                if (resualt["errorCode"].Value<int?>() == null)
+                                if (resultItem["errorCode"].Value<int?>() == null)
                                 {
-                                    var referenceNumber = resualt["referenceNumber"].Value<string>();
+                                    var referenceNumber = resultItem["referenceNumber"].Value<string>();
 
-                                    methodResualt.Add(new TaxCollectorENQUEUEResponseModel()
+                                    methodResult.Add(new TaxCollectorENQUEUEResponseModel()
                                     {
                                         erorr = "",
                                         success = true,
@@ -1290,7 +1290,7 @@ namespace Public.Tax
                                 }
                                 else
                                 {
-                                    methodResualt.Add(new TaxCollectorENQUEUEResponseModel() { erorr = resualt["errorDetail"].Value<string>(), success = false, uid = uid, });
+                                    methodResult.Add(new TaxCollectorENQUEUEResponseModel() { erorr = resultItem["errorDetail"].Value<string>(), success = false, uid = uid, });
 
                                 }
                             }
@@ -1298,11 +1298,11 @@ namespace Public.Tax
                         else
                         {
                             // A top-level error also yields a single entry with no uid.
-                            methodResualt.Add(new TaxCollectorENQUEUEResponseModel() { erorr = erorrsParse(jsnResult), success = false });
+                            methodResult.Add(new TaxCollectorENQUEUEResponseModel() { erorr = erorrsParse(jsnResult), success = false });
 
                         }
 
-                        return methodResualt;
+                        return methodResult;
                     }
                 }
             }
@@ -1339,11 +1339,11 @@ namespace Public.Tax
             var len = gcm.ProcessBytes(payload, 0, payload.Length, encrypted, 0);
             gcm.DoFinal(encrypted, len);
             // Base64 encode the result
-            string resualt = Convert.ToBase64String(encrypted);
+            string encryptedBase64 = Convert.ToBase64String(encrypted);
 
 
            
-            return resualt;
+            return encryptedBase64;
         }
         /// <summary>
         /// Repeats the shorter array across the longer one. The result always has the longer
@@ -1410,11 +1410,11 @@ namespace Public.Tax
                 byte[] encryptedData = rsaCryptoServiceProvider.Encrypt(System.Text.Encoding.UTF8.GetBytes(stringToBeEncrypted), System.Security.Cryptography.RSAEncryptionPadding.OaepSHA256);
 
                 // Convert the encrypted data to Base64 string
-                string resualt = Convert.ToBase64String(encryptedData);
+                string encryptedBase64 = Convert.ToBase64String(encryptedData);
 
              
 
-                return resualt;
+                return encryptedBase64;
             }
             catch
             {
@@ -1509,8 +1509,8 @@ namespace Public.Tax
                     dict.Add(hdr.Key, hdr.Value);
 
             var dictionary = new Dictionary<string, object>();
-            string resualt = JsonConvert.SerializeObject(dict);
-            dictionary = JsonHelper.DeserializeAndFlatten(resualt);
+            string dictJson = JsonConvert.SerializeObject(dict);
+            dictionary = JsonHelper.DeserializeAndFlatten(dictJson);
             StringBuilder builder = new StringBuilder();
             var keySet = new HashSet<string>(dictionary.Keys);
             if (keySet != null && keySet.Any())
