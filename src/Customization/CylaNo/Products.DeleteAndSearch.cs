@@ -342,7 +342,7 @@ namespace Customization.CylaNo
 
         #region Recursive Search for finde PK In treeVoew1
 
-        void CallRecursive(TreeView treeView)
+        void HighlightFoundNodeInTree(TreeView treeView)
         {
             treeView.SelectedNode = null;
             TreeNodeCollection nodes = treeView.Nodes;
@@ -352,7 +352,7 @@ namespace Customization.CylaNo
             }
         }
 
-        void CallRecursive1(TreeView treeView)
+        void ReadHighlightedGroupCodeInTree(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)

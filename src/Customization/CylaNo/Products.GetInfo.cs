@@ -151,7 +151,7 @@ namespace Customization.CylaNo
                     comboBox2.Text = dtScaleBig.Rows[0]["name"].ToString() + "(" + dtScale.Rows[0]["bigScale"].ToString() + ")" + " - " + dtScaleLittle.Rows[0]["name"].ToString() + "(" + dtScale.Rows[0]["littleScale"].ToString() + ")";
 
                     txtFind = dt.Rows[0]["group"].ToString();
-                    CallRecursive(treeView1);
+                    HighlightFoundNodeInTree(treeView1);
 
                     SetMF();
                     nTextBox1.Text = dt.Rows[0]["code"].ToString();

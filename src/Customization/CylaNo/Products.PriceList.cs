@@ -499,7 +499,7 @@ namespace Customization.CylaNo
         /// <summary>
         /// Starts the walk from every root node, so the list is rebuilt across the whole tree.
         /// </summary>
-        private void CallRecursive4(TreeView treeView)
+        private void SyncCheckedGroupCodesInTree(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
             mfGroupCode.Clear();
@@ -518,7 +518,7 @@ namespace Customization.CylaNo
         {
             try
             {
-                CallRecursive4(treeView2);
+                SyncCheckedGroupCodesInTree(treeView2);
             }
             catch
             {

@@ -93,7 +93,7 @@ namespace Customization.CylaNo
                 {
                     for (int i = 0; i < dt_mf.Rows.Count; i++)
                     {
-                        CallRecursive2(treeView2, dt_mf.Rows[i]["placePK"].ToString());
+                        CheckPlaceNodesInTree(treeView2, dt_mf.Rows[i]["placePK"].ToString());
                     }
                 }
             }
@@ -103,7 +103,7 @@ namespace Customization.CylaNo
         string wichCol = string.Empty;
         ArrayList mfGroupCode = new ArrayList();
 
-        private void CallRecursive2(TreeView treeView, string placePK)
+        private void CheckPlaceNodesInTree(TreeView treeView, string placePK)
         {
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
@@ -113,7 +113,7 @@ namespace Customization.CylaNo
 
         }
 
-        private void CallRecursive3(TreeView treeView)
+        private void CollectCheckedGroupCodesInTree(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)

@@ -559,7 +559,7 @@ namespace Customization.CylaNo
                         }
                         else
                         {
-                            CallRecursive1(treeView1);
+                            ReadHighlightedGroupCodeInTree(treeView1);
                             groupCode1 = groupCode;
 
                         }

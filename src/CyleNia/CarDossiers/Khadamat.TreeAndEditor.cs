@@ -615,10 +615,10 @@ namespace CyleNia.CarDossiers
                     this.checkBox1.Checked = false;
                 }
                 this.nTextBox1.Text = serviceRow.Rows[0]["code"].ToString();
-                // txtFind holds the group pk, and CallRecursive highlights the matching tree node
+                // txtFind holds the group pk, and HighlightFoundNodeInTree highlights the matching tree node
                 // and selects it.
                 this.txtFind = serviceRow.Rows[0]["group"].ToString();
-                this.CallRecursive(this.treeView1);
+                this.HighlightFoundNodeInTree(this.treeView1);
                 int i = 0;
                 // Selects the workshop unit row whose pk equals vahedPK. If no row matches, the
                 // previous selection stays.
@@ -715,7 +715,7 @@ namespace CyleNia.CarDossiers
             }
         }
 
-        private void CallRecursive(System.Windows.Forms.TreeView treeView)
+        private void HighlightFoundNodeInTree(System.Windows.Forms.TreeView treeView)
         {
             System.Windows.Forms.TreeNodeCollection nodes = treeView.Nodes;
             treeView.SelectedNode = null;

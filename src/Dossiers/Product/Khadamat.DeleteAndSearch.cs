@@ -438,7 +438,7 @@ namespace Dossiers.Product
                 UncheckNodes(tn);
             }
         }
-        void CallRecursive(TreeView treeView)
+        void HighlightFoundNodeInTree(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
             treeView.SelectedNode = null;
@@ -447,7 +447,7 @@ namespace Dossiers.Product
                 HighlightFoundNode(n);
             }
         }
-        void CallRecursive1(TreeView treeView)
+        void ReadHighlightedGroupCodeInTree(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)

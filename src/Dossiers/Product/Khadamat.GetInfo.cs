@@ -158,10 +158,10 @@ namespace Dossiers.Product
                 }
                 catch
                 { comboBox2.Text = string.Empty; }
-                // txtFind is set before CallRecursive, which reads it to find the service's group
+                // txtFind is set before HighlightFoundNodeInTree, which reads it to find the service's group
                 // in treeView1.
                 txtFind = dtpt.Rows[0]["group"].ToString();
-                CallRecursive(treeView1);
+                HighlightFoundNodeInTree(treeView1);
 
                 // grid2 is cleared before prices are written, so price types with no row for this
                 // product stay empty rather than keeping old values.

@@ -347,7 +347,7 @@ namespace Dossiers.Product
                         if (this.afterSelect == true) { des = this.groupCode; }
                         else
                         {
-                            this.CallRecursive1(this.treeView1);
+                            this.ReadHighlightedGroupCodeInTree(this.treeView1);
 
                             des = this.groupCode;
                         }

@@ -107,7 +107,7 @@ namespace Dossiers.Product
         /// <summary>
         /// Syncs mfGroupCode with the check state of the whole tree, starting from each root node.
         /// </summary>
-        private void CallRecursive4(System.Windows.Forms.TreeView treeView)
+        private void SyncCheckedGroupCodesInTree(System.Windows.Forms.TreeView treeView)
         {
             System.Windows.Forms.TreeNodeCollection nodes = treeView.Nodes;
             this.mfGroupCode.Clear();

@@ -239,7 +239,7 @@ namespace Dossiers.Product
         /// Walks every root of the tree and checks each node whose Tag text equals placePK, at any
         /// depth.
         /// </summary>
-        private void CallRecursive2(TreeView treeView, string placePK)
+        private void CheckPlaceNodesInTree(TreeView treeView, string placePK)
         {
             // Visit each node recursively.
             TreeNodeCollection nodes = treeView.Nodes;
@@ -252,7 +252,7 @@ namespace Dossiers.Product
         /// Fills mfGroupCode with the Tag text of every checked node in the tree. The list is only
         /// appended to, so earlier entries stay unless it is cleared first.
         /// </summary>
-        private void CallRecursive3(TreeView treeView)
+        private void CollectCheckedGroupCodesInTree(TreeView treeView)
         {
             // Visit each node recursively.
             TreeNodeCollection nodes = treeView.Nodes;

@@ -463,7 +463,7 @@ namespace Dossiers.Product
                 UncheckNodes(tn);
             }
         }
-        private void CallRecursive(TreeView treeView)
+        private void HighlightFoundNodeInTree(TreeView treeView)
         {
             treeView.SelectedNode = null;
             TreeNodeCollection nodes = treeView.Nodes;
@@ -472,7 +472,7 @@ namespace Dossiers.Product
                 HighlightFoundNode(n);
             }
         }
-        private void CallRecursive1(TreeView treeView)
+        private void ReadHighlightedGroupCodeInTree(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)

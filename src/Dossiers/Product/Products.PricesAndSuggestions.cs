@@ -422,7 +422,7 @@ namespace Dossiers.Product
             }
         }
 
-        private void CallRecursive4(TreeView treeView)
+        private void SyncCheckedGroupCodesInTree(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
             mfGroupCode.Clear();
@@ -436,7 +436,7 @@ namespace Dossiers.Product
         {
             try
             {
-                CallRecursive4(treeView2);
+                SyncCheckedGroupCodesInTree(treeView2);
             }
             catch
             {

@@ -189,7 +189,7 @@ namespace Dossiers.Product
             // mfGroupCode is cleared and then refilled by walking treeView2. It later supplies the
             // place rows for the depot chosen in comboBox5.
             mfGroupCode.Clear();
-            CallRecursive3(treeView2);
+            CollectCheckedGroupCodesInTree(treeView2);
 
             // The duplicate-name warning applies only when the period's setting tekrariProduct is
             // "1". If there is no settings row, no check is made.
@@ -662,7 +662,7 @@ namespace Dossiers.Product
                   }
                   else
                   {
-                    CallRecursive1(treeView1);
+                    ReadHighlightedGroupCodeInTree(treeView1);
                     groupCode = this.groupCode;
                   }
 

@@ -442,7 +442,7 @@ namespace Dossiers.Product {
                     this.comboBox2.SelectedIndex = -1;
                 }
                 this.txtFind = productTable.Rows[0]["group"].ToString();
-                CallRecursive(treeView1);
+                HighlightFoundNodeInTree(treeView1);
                 SetMF();
                 this.ClearGrid2();
                 DataTable priceTypePrices = new DataTable();

@@ -416,7 +416,7 @@ namespace Dossiers.Product
                 // effect.
                 for (int i = 0; i < tbl.Rows.Count; i++)
                 {
-                    CallRecursive2(treeView2, tbl.Rows[i]["placePK"].ToString());
+                    CheckPlaceNodesInTree(treeView2, tbl.Rows[i]["placePK"].ToString());
                 }
             }
         }
@@ -424,7 +424,7 @@ namespace Dossiers.Product
         /// <summary>
         /// Walks every root node of the tree and ticks each node whose Tag text equals placePK.
         /// </summary>
-        private void CallRecursive2(TreeView treeView, string placePK)
+        private void CheckPlaceNodesInTree(TreeView treeView, string placePK)
         {
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
@@ -438,7 +438,7 @@ namespace Dossiers.Product
         /// clears the list here, so the caller must clear it first to avoid keeping entries from a
         /// previous walk.
         /// </summary>
-        private void CallRecursive3(TreeView treeView)
+        private void CollectCheckedGroupCodesInTree(TreeView treeView)
         {
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
