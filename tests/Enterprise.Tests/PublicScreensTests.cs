@@ -665,6 +665,33 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "مهره 100", "واشر 300" }, rows.Select(r => r.Cells["product"].Value + " " + ((string)r.Cells[2].Value).Split('\n')[0].Trim()).OrderBy(t => t).ToArray());
             Assert.All(messages.Concat(Hand.Shown), m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
         }
+
+        /// <summary>The login, into the first period, of a new user whose one group may open the forms given and do nothing else.</summary>
+        private static MainForm.MainForm LogInAs(string user, long code, params string[] forms)
+        {
+            Public.ParamSql.Execute("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'سارا', N'کریمی', @p0, @p1, '1', 0, 1, @p2)", user, new Security.HashPassword().GetHash("1"), code);
+            Public.ParamSql.Execute("insert into userGroups (fpCode, name) values (1, @p0)", user);
+            Public.ParamSql.Execute("insert into UsersToGroups (fpCode, groupPK, userPK) select 1, (select max(pk) from userGroups), pk from users where UserName = @p0", user);
+            foreach (string form in forms)
+                Public.ParamSql.Execute("insert into AccessForms (fpCode, groupPK, form) select 1, max(pk), @p0 from userGroups", form);
+            return Hand.LogIn(user, "1", "1405");
+        }
+
+        [Fact]
+        public void A_user_who_may_see_the_price_list_types_but_not_delete_one_is_refused_and_the_type_stays()
+        {
+            MainAction.PublicIUD("delete from PriceListType");
+            MainAction.PublicIUD("insert into PriceListType (fpCode, code, name) values (1, 1, N'عمده')");
+            var main = LogInAs("sara", 21, "pricelist");
+            Hand.Shown.Clear();
+            var messages = Driving<Public.PriceList.PriceListMain>(list => Hand.Driving<Public.PriceList.PriceListType>(types =>
+            {
+                Hand.Click(Field<ListBox>(types, "listBox1"), "عمده");
+                Hand.Press(types, "toolStripButton3");
+            }, () => Hand.Press(list, "buttonX2"), DialogResult.Yes), () => Hand.Press(main, "buttonItem69"), answer: DialogResult.Yes);
+            Assert.Equal(new[] { "کاربر گرامی ، شما مجاز به انجام این عمل نیستید" }, messages.Concat(Hand.Shown).Distinct());
+            Assert.Equal(1L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from PriceListType").Rows[0][0]));
+        }
     }
 
     // The invoice lists (Public.FactorsList) opened from the main window after the login, on a database seeded as the

@@ -146,6 +146,11 @@ namespace Public.PriceList
         {
             if (listBox1.SelectedIndex == -1)
                 return;
+            if (!Class1.HasAccessIUD("pricelisttypedel"))
+            {
+                MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             if (MessageBox.Show("آیا مطمئن هستید که می خواهید این گزینه را حذف کنید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // The fiscal period filter keeps a delete from reaching a row of another period
