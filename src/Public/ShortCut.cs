@@ -91,8 +91,15 @@ namespace Public
 
         private void buttonX2_Click(object sender, EventArgs e)
         {
-            Hesabdari.HesabToHesab hesabToHesab = new Hesabdari.HesabToHesab();
-            hesabToHesab.ShowDialog();
+            if (Class1.HasAccess("hesabToHesab"))
+            {
+                Hesabdari.HesabToHesab hesabToHesab = new Hesabdari.HesabToHesab();
+                hesabToHesab.ShowDialog();
+            }
+            else
+            {
+                MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         private void buttonX18_Click(object sender, EventArgs e)

@@ -692,6 +692,15 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "کاربر گرامی ، شما مجاز به انجام این عمل نیستید" }, messages.Concat(Hand.Shown).Distinct());
             Assert.Equal(1L, Convert.ToInt64(MainAction.PublicSelect("select count(*) from PriceListType").Rows[0][0]));
         }
+
+        [Fact]
+        public void A_user_who_may_not_move_money_between_accounts_is_refused_the_transfer_on_the_shortcuts_window()
+        {
+            var main = LogInAs("nima", 22);
+            Hand.Shown.Clear();
+            var messages = Driving<Public.ShortCut>(shortcuts => Hand.Press(shortcuts, "buttonX2"), () => Hand.Key(main, Keys.F11));
+            Assert.Equal(new[] { "کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید" }, messages.Concat(Hand.Shown).Distinct());
+        }
     }
 
     // The invoice lists (Public.FactorsList) opened from the main window after the login, on a database seeded as the
