@@ -582,6 +582,31 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "شناور الف: خط نو" }, stored(full));
         }
 
+        // A user who may only see the floating accounts presses delete on one and confirms: he is refused and it stays.
+        [Fact]
+        public void A_user_who_may_only_see_the_floating_accounts_is_refused_their_delete_and_the_account_stays()
+        {
+            MainAction.PublicIUD("insert into tafsiliShenavarHeader (fpCode, name) values (1, N'شناور ج')");
+            long account = Scalar("select pk from tafsiliShenavarHeader where name = N'شناور ج'");
+            MainAction.PublicIUD("insert into tafsiliShenavarBody (fpCode, headerPK, name) values (1, " + account + ", N'خط ج')");
+            Public.ParamSql.Execute("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'سارا', N'کاظمی', 'sara', @p0, '1', 0, 1, 4)", new Security.HashPassword().GetHash("1"));
+            MainAction.PublicIUD("insert into userGroups (fpCode, name) values (1, N'بینندگان')");
+            MainAction.PublicIUD("insert into UsersToGroups (fpCode, groupPK, userPK) select 1, (select max(pk) from userGroups), pk from users where UserName = 'sara'");
+            MainAction.PublicIUD("insert into AccessForms (fpCode, groupPK, form) select 1, max(pk), 'tafsilishenavar' from userGroups");
+            var viewer = Hand.LogIn<MainForm.MainForm>("sara", "1");
+
+            Hand.Shown.Clear();
+            Hand.Driving<Dossiers.Mali.TafsiliShenavar>(screen =>
+            {
+                var headers = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(screen, "grid1");
+                Hand.Click(headers, Enumerable.Range(0, headers.Rows.Count).Single(i => Equals(Convert.ToString(headers["name", i].Value), "شناور ج")), "name");
+                Hand.Press(screen, "toolStripButton3");
+            }, () => Hand.Press(viewer, "buttonItem120"), DialogResult.Yes);
+
+            Assert.Equal(new[] { "کاربر گرامی ، شما مجاز به انجام این عمل نیستید" }, Hand.Shown);
+            Assert.Equal(2L, Scalar("select (select count(*) from tafsiliShenavarHeader where pk = " + account + ") + (select count(*) from tafsiliShenavarBody where headerPK = " + account + ")"));
+        }
+
         [Fact]
         public void A_voucher_of_several_lines_saved_on_the_voucher_screen_is_stored_with_its_lines_and_the_status_chosen()
         {

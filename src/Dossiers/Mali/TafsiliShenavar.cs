@@ -316,6 +316,11 @@ namespace Dossiers.Mali
         /// </summary>
         private void toolStripButton3_Click(object sender, System.EventArgs e)
         {
+            if (!Class1.HasAccessIUD("tafsilishenavardel"))
+            {
+                System.Windows.Forms.MessageBox.Show("کاربر گرامی ، شما مجاز به انجام این عمل نیستید", "توجه", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                return;
+            }
             if (grid1.Rows.Count > 0)
             {
                 if (System.Windows.Forms.MessageBox.Show("آیا مطمئن به حذف هستید", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.Yes)
