@@ -950,15 +950,20 @@ namespace Reports
                     }
                     if (grid1["type", grid1.CurrentCell.RowIndex].Value.ToString() == "zayeat")
                     {
-                        currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
-                        refresh = true;
-                        Selletra.Zayeat ff = new Selletra.Zayeat();
-                        // Zayeat takes its key only through the static dPK, which is set after the
-                        // form is built and before ShowDialog.
-                        Selletra.Zayeat.dPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
-                        ff.ShowDialog();
-                        gotoCurrentPosition();
-                        return;
+                        if (Public.Class1.HasAccess("mainFormZayeat"))
+                        {
+                            currentPosition = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
+                            refresh = true;
+                            Selletra.Zayeat ff = new Selletra.Zayeat();
+                            // Zayeat takes its key only through the static dPK, which is set after the
+                            // form is built and before ShowDialog.
+                            Selletra.Zayeat.dPK = Convert.ToInt64(grid1["pk", grid1.CurrentCell.RowIndex].Value);
+                            ff.ShowDialog();
+                            gotoCurrentPosition();
+                            return;
+                        }
+                        else
+                            MessageBox.Show("کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     if (grid1["type", grid1.CurrentCell.RowIndex].Value.ToString() == "kharid")
                     {

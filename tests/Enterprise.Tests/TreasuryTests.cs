@@ -940,5 +940,33 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { 100000.0, 250000.0 }, cheques.OrderBy(c => c));
             Assert.Empty(Hand.Shown);
         }
+
+        // A user who may see the movements of a range but not the waste documents double-clicks a waste row: he is refused and it stays shut.
+        [Fact]
+        public void A_waste_row_double_clicked_in_the_movements_of_a_range_by_a_user_without_the_waste_screen_does_not_open_it()
+        {
+            Sql("insert into factorHeader (fpCode, factorType, code, date, time) values (1, 'zayeat', 71, '1405/04/01', '10:00:00')");
+            Public.ParamSql.Execute("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'مینا', N'صادقی', 'mina', @p0, '1', 0, 1, 5)", new Security.HashPassword().GetHash("1"));
+            Sql("insert into userGroups (fpCode, name) values (1, N'گزارش')");
+            Sql("insert into UsersToGroups (fpCode, groupPK, userPK) select 1, (select max(pk) from userGroups), pk from users where UserName = 'mina'");
+            Sql("insert into AccessForms (fpCode, groupPK, form) select 1, max(pk), 'cardexadate' from userGroups");
+            var reader = Hand.LogIn<MainForm.MainForm>("mina", "1");
+            bool opened = false;
+            Hand.Shown.Clear();
+            Hand.FromMenu<Reports.CardexADate>(reader, "buttonItem70", range =>
+            {
+                Hand.Date(Field<Control>(range, "calendar1"), "1300/01/01");
+                Hand.Date(Field<Control>(range, "calendar2"), "1450/01/01");
+                Hand.Driving<Reports.CardexADateGrid>(report =>
+                {
+                    var grid = Field<DataGridView>(report, "grid1");
+                    int row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["type"].Value?.ToString() == "zayeat").Index;
+                    Hand.Driving<Selletra.Zayeat>(waste => { opened = true; waste.Close(); }, () => Hand.Click(grid, row, "sanadNo", 2));
+                    report.Close();
+                }, () => Hand.Press(range, "buttonX1"));
+            });
+            Assert.False(opened);
+            Assert.Equal(new[] { "کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید" }, Hand.Shown);
+        }
     }
 }
