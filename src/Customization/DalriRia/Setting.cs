@@ -540,11 +540,11 @@ namespace Customization.DalriRia
 				{
 					ftpFolder = "httpdocs";
 					ftpHost = System.Configuration.ConfigurationManager.AppSettings["webShopFtpHost"];
-					ftpUserName = "webshop";
-					ftpPassword = "<FTP_PASSWORD>";
+					ftpUserName = System.Configuration.ConfigurationManager.AppSettings["webShopFtpUserName"];
+					ftpPassword = System.Configuration.ConfigurationManager.AppSettings["webShopFtpPassword"];
 					dbIP = ".";
-					dbPassword = "<DB_PASSWORD>";
-					dbUserName = "webshop";
+					dbPassword = System.Configuration.ConfigurationManager.AppSettings["webShopDbPassword"];
+					dbUserName = System.Configuration.ConfigurationManager.AppSettings["webShopDbUserName"];
 					dbName = "webshop";
 					textBox1.Text = dataTable.Rows[0]["userName"].ToString();
 					textBox2.Text = dataTable.Rows[0]["password"].ToString();
