@@ -172,7 +172,7 @@ namespace CyleNia
                 if (type == "one")
                 {
                     System.Net.WebClient clientAuto = new System.Net.WebClient();
-                    clientAuto.Credentials = new System.Net.NetworkCredential("FTP_USER", "FTP_PASSWORD");
+                    clientAuto.Credentials = new System.Net.NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["evsaLiaFtpUserName"], System.Configuration.ConfigurationManager.AppSettings["evsaLiaFtpPassword"]);
                     clientAuto.Encoding = System.Text.Encoding.UTF8;
 
                     string URI = "ftp://ftp.example/factor/factor-insert/factor-insert.txt";
@@ -307,7 +307,7 @@ namespace CyleNia
                 if (saveMode == "network")
                 {
                     System.Net.WebClient client = new System.Net.WebClient();
-                    client.Credentials = new System.Net.NetworkCredential("FTP_USER", "FTP_PASSWORD");
+                    client.Credentials = new System.Net.NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["evsaLiaFtpUserName"], System.Configuration.ConfigurationManager.AppSettings["evsaLiaFtpPassword"]);
                     client.Encoding = System.Text.Encoding.UTF8;
                     string URI1 = "ftp://ftp.example/factor/factor-insert/factor-insert.txt";
                     descFilesContent = client.DownloadString(URI1);
@@ -340,7 +340,7 @@ namespace CyleNia
                 if (saveMode == "network")
                 {
                     System.Net.WebClient clientAuto = new System.Net.WebClient();
-                    clientAuto.Credentials = new System.Net.NetworkCredential("FTP_USER", "FTP_PASSWORD");
+                    clientAuto.Credentials = new System.Net.NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["evsaLiaFtpUserName"], System.Configuration.ConfigurationManager.AppSettings["evsaLiaFtpPassword"]);
                     clientAuto.Encoding = System.Text.Encoding.UTF8;
                     string URI = "ftp://ftp.example/factor/factor-insert/factor-insert.txt";
                     clientAuto.UploadString(URI, temp);
@@ -597,7 +597,7 @@ namespace CyleNia
                 string temp1 = JsonConvert.SerializeObject(result);
 
                 System.Net.WebClient client = new System.Net.WebClient();
-                client.Credentials = new System.Net.NetworkCredential("FTP_USER", "FTP_PASSWORD");
+                client.Credentials = new System.Net.NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["evsaLiaFtpUserName"], System.Configuration.ConfigurationManager.AppSettings["evsaLiaFtpPassword"]);
                 client.Encoding = System.Text.Encoding.UTF8;
 
                 string URI = "ftp://ftp.example/reception/reception-insert/reception-insert.txt";
