@@ -249,7 +249,7 @@ namespace CyleNia
                     for (int i = 0; i < grid1.Rows.Count - 1; i++)
                     {
                         WebClient ww = new WebClient();
-                        ww.Credentials = new NetworkCredential("CRM_FTP_USER", "CRM_FTP_PASSWORD");
+                        ww.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["evsaLiaCrmFtpUserName"], System.Configuration.ConfigurationManager.AppSettings["evsaLiaCrmFtpPassword"]);
                         // A row with a null pk throws here. The rows after it are not sent, and
                         // the error appears only as a message box.
                         var urir = "ftp://192.168.5.5/factor/factor-delete/" + grid1["pk", i].Value.ToString();
@@ -261,7 +261,7 @@ namespace CyleNia
                     for (int i = 0; i < grid2.Rows.Count - 1; i++)
                     {
                         WebClient ww = new WebClient();
-                        ww.Credentials = new NetworkCredential("CRM_FTP_USER", "CRM_FTP_PASSWORD");
+                        ww.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["evsaLiaCrmFtpUserName"], System.Configuration.ConfigurationManager.AppSettings["evsaLiaCrmFtpPassword"]);
                         var urir = "ftp://192.168.5.5/factor/factor-delete/" + grid2["pk1", i].Value.ToString();
                         ww.UploadString(urir, "");
                     }
@@ -387,7 +387,7 @@ namespace CyleNia
                 if (saveMode == "network")
                 {
                     WebClient ww1 = new WebClient();
-                    ww1.Credentials = new NetworkCredential("CRM_FTP_USER", "CRM_FTP_PASSWORD");
+                    ww1.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["evsaLiaCrmFtpUserName"], System.Configuration.ConfigurationManager.AppSettings["evsaLiaCrmFtpPassword"]);
                     ww1.Encoding = System.Text.Encoding.UTF8;
                     var uri1 = "ftp://192.168.5.5/factor/factor-update/factor-update.txt";
                     lastData = ww1.DownloadString(uri1);
@@ -429,7 +429,7 @@ namespace CyleNia
                 if (saveMode == "network")
                 {
                     WebClient ww11 = new WebClient();
-                    ww11.Credentials = new NetworkCredential("CRM_FTP_USER", "CRM_FTP_PASSWORD");
+                    ww11.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["evsaLiaCrmFtpUserName"], System.Configuration.ConfigurationManager.AppSettings["evsaLiaCrmFtpPassword"]);
                     ww11.Encoding = System.Text.Encoding.UTF8;
                     var uri11 = "ftp://192.168.5.5/factor/factor-update/factor-update.txt";
                     ww11.UploadString(uri11, updateJson);
