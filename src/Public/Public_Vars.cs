@@ -514,10 +514,10 @@ namespace Public
             if (dt.Rows.Count > 0)
             {
                 // Only this exact value, compared case-sensitively after ToString, selects the
-                // fixed connection string below.
+                // connection string below, with the shop's login from App.config.
                 if (dt.Rows[0]["senf"].ToString() == "caryadaki")
                 {
-                    publicConStringDalriRia = @"password = <password>;User ID= <user>;database=dalririadb;server=203.0.113.10,2019";
+                    publicConStringDalriRia = @"password = " + System.Configuration.ConfigurationManager.AppSettings["dalririaDbPassword"] + ";User ID= " + System.Configuration.ConfigurationManager.AppSettings["dalririaDbUserName"] + ";database=dalririadb;server=203.0.113.10,2019";
                     publicDalriRiaSenf = dt.Rows[0]["senf"].ToString();
                 }
             }
