@@ -58,7 +58,7 @@ namespace Public
         public static string publicConStringDalriRia;
         public static string publicDalriRiaSenf;
         public static string publicConStringLY;
-        public static string publicConStringTordaDex = "password = <password> ;User ID=<user>  ;database=maindb ;server=203.0.113.20 ";
+        public static string publicConStringTordaDex = "password = " + System.Configuration.ConfigurationManager.AppSettings["tordaDexDbPassword"] + " ;User ID=" + System.Configuration.ConfigurationManager.AppSettings["tordaDexDbUserName"] + "  ;database=maindb ;server=203.0.113.20 ";
         public static string test;
 
         public static double appRandomCode;
