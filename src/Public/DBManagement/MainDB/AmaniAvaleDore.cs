@@ -32,7 +32,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into AmaniAvaleDore(productPK,quantity,contactPK,date,fpCode,price,status,depoPK) values(" + this.productPK + "," + this.quantity + "," + this.contactPK + ",'" + this.date + "'," + this.fpCode + "," + this.price + ",'" + this.status + "'," + this.depoPK + ")");
+            Public.ParamSql.Execute("insert into AmaniAvaleDore(productPK,quantity,contactPK,date,fpCode,price,status,depoPK) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)", this.productPK, this.quantity, this.contactPK, this.date, this.fpCode, this.price, this.status, this.depoPK);
         }
 
 
