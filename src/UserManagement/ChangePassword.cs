@@ -209,7 +209,7 @@ namespace UserManagement
 			}
 			else
 			{
-				Public.DBManagement.MainAction.PublicIUD("update users set password = '" + textBox4.Text.Trim().GetHashCode() + "',passwordText = '" + textBox4.Text.Trim().Replace("\\", "\\\\").Replace("'", "''") + "' where pk = " + grid2["pk", grid2.CurrentCell.RowIndex].Value?.ToString() + " and fpCode = " + Public.PublicVars.fpCode);
+				Public.ParamSql.Execute("update users set password = @p0,passwordText = '' where pk = @p1 and fpCode = @p2", new Security.HashPassword().GetHash(textBox4.Text.Trim()), grid2["pk", grid2.CurrentCell.RowIndex].Value, Public.PublicVars.fpCode);
 				int rowIndex = grid2.CurrentCell.RowIndex;
 				GetInfo();
 				if (rowIndex < grid2.Rows.Count)

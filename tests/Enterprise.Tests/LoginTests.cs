@@ -141,7 +141,7 @@ namespace Enterprise.Tests
         [Fact]
         public void A_user_enters_with_the_password_ChangePassword_stored()
         {
-            // ChangePassword stores the new password as its GetHashCode.
+            // A password kept as its GetHashCode, as older rows hold it, still lets its user in.
             FreshDatabase.Execute(FreshDatabase.Server + db.Name, "insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'علی', N'رضایی', 'ali', '"
                 + "5678".GetHashCode() + "', '5678', 0, 1, 2)");
             Public.PublicVars.multiUserOrSingleUser = "multiuser";

@@ -91,10 +91,20 @@ namespace Enterprise.Tests
             Assert.Null(failed);
         }
 
-        /// <summary>The user's password as ChangePassword keeps it (an earlier test changes the administrator's).</summary>
-        private static string Password(string user)
+        /// <summary>The administrator's password: the fresh database's, until a test changes it in ChangePassword.</summary>
+        private static string adminPassword = "admin";
+
+        /// <summary>A column of the user's row; password holds the hash that the login checks.</summary>
+        private static string Stored(string user, string column = "password")
         {
-            return Public.DBManagement.MainAction.PublicSelect("select passwordText from users where UserName = '" + user + "'").Rows[0][0].ToString();
+            return Public.DBManagement.MainAction.PublicSelect("select " + column + " from users where UserName = '" + user + "'").Rows[0][0].ToString();
+        }
+
+        /// <summary>Whether the stored hash is the password's; a value that is no such hash is not.</summary>
+        private static bool Matches(string stored, string password)
+        {
+            try { return new Security.HashPassword().VerifyPassword(password, stored); }
+            catch (FormatException) { return false; }
         }
 
         /// <summary>Enters the program through its login with the user and password; the main window opens.</summary>
@@ -156,7 +166,7 @@ namespace Enterprise.Tests
             // The administrator ticks (or unticks) the password change for the group in the access screen and saves.
             void Grant(bool granted)
             {
-                LogIn("admin", Password("admin"));
+                LogIn("admin", adminPassword);
                 Press("buttonItem106", new Dictionary<Type, Action<Form>>
                 {
                     [typeof(UserManagement.DefineAccesses)] = accesses =>
@@ -190,7 +200,7 @@ namespace Enterprise.Tests
             Execute("insert into userGroups (fpCode, name) values (1, N'حسابداری')");
             long groupPK = Key("select max(pk) from userGroups");
             Execute("insert into UsersToGroups (fpCode, groupPK, userPK) values (1, " + groupPK + ", " + Key("select pk from users where UserName = 'nader'") + ")");
-            LogIn("admin", Password("admin"));
+            LogIn("admin", adminPassword);
             Press("buttonItem106", new Dictionary<Type, Action<Form>>
             {
                 [typeof(UserManagement.DefineAccesses)] = accesses =>
@@ -208,7 +218,7 @@ namespace Enterprise.Tests
         [Fact]
         public void A_group_made_in_the_users_screen_and_granted_a_screen_lets_its_new_user_open_that_screen_and_no_other()
         {
-            LogIn("admin", Password("admin"));
+            LogIn("admin", adminPassword);
             Press("buttonItem54", new Dictionary<Type, Action<Form>>
             {
                 [typeof(UserManagement.Users)] = users =>
@@ -254,7 +264,7 @@ namespace Enterprise.Tests
         {
             Execute("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'رضا', N'کریمی', 'reza', '1', 'r1', 0, 1, 5), (1, N'مینا', N'نوری', 'mina', '1', 'm2', 0, 1, 6)");
             DataTable users = Public.DBManagement.MainAction.PublicSelect("select * from users where fpCode = 1");
-            LogIn("admin", Password("admin"));
+            LogIn("admin", adminPassword);
             var listed = new List<string>();
             Press("buttonItem55", new Dictionary<Type, Action<Form>>
             {
@@ -274,8 +284,8 @@ namespace Enterprise.Tests
         public void The_administrator_saving_a_users_password_twice_changes_that_users_only()
         {
             Execute("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) values (1, N'سعید', N'مرادی', 'saeed', '1', 's1', 0, 1, 8)");
-            LogIn("admin", Password("admin"));
-            string admin = Password("admin");
+            LogIn("admin", adminPassword);
+            string admin = Stored("admin");
             var stored = new List<string>();
             Press("buttonItem55", new Dictionary<Type, Action<Form>>
             {
@@ -288,20 +298,20 @@ namespace Enterprise.Tests
                         Find<TextBox>(screen, "textBox4").Text = password;
                         Find<TextBox>(screen, "textBox5").Text = password;
                         Find<DevComponents.DotNetBar.ButtonX>(screen, "buttonX1").PerformClick();
-                        stored.Add(Password("saeed"));
+                        stored.Add(Stored("saeed"));
                     }
                 },
             });
-            Assert.Equal(new[] { "4321", "8765" }, stored);
-            Assert.Equal(admin, Password("admin"));
+            Assert.True(Matches(stored[0], "4321") && Matches(stored[1], "8765"));
+            Assert.Equal(admin, Stored("admin"));
             Assert.Equal(2, messages.Count);
         }
 
         [Fact]
         public void A_password_changes_only_when_the_old_one_matches()
         {
-            LogIn("admin", Password("admin"));
-            string before = Password("admin");
+            LogIn("admin", adminPassword);
+            string before = adminPassword;
             var stored = new List<string>();
             Press("buttonItem55", new Dictionary<Type, Action<Form>>
             {
@@ -313,11 +323,12 @@ namespace Enterprise.Tests
                         Find<TextBox>(screen, "textBox4").Text = change[1];
                         Find<TextBox>(screen, "textBox5").Text = change[1];
                         Find<DevComponents.DotNetBar.ButtonX>(screen, "buttonX1").PerformClick();
-                        stored.Add(Password("admin"));
+                        stored.Add(Stored("admin"));
                     }
                 },
             });
-            Assert.Equal(new[] { before, "5678", "5678", "9999" }, stored);
+            adminPassword = "9999";
+            Assert.True(stored.Zip(new[] { before, "5678", "5678", "9999" }, Matches).All(m => m));
             Assert.Equal(4, messages.Count);
         }
     }
