@@ -148,7 +148,6 @@ namespace UserManagement
                 user.family = textBox2.Text.Trim();
                 user.UserName = textBox3.Text.Trim();
                 user.password = new Security.HashPassword().GetHash(textBox4.Text.Trim());
-                user.passwordText = textBox4.Text.Trim();
                 user.mobile = textBox5.Text.Trim();
                 user.active = checkBox1.Checked ? 1 : 0;
                 user.admin = checkBox2.Checked ? 1 : 0;
@@ -161,7 +160,7 @@ namespace UserManagement
                 Public.ParamSql.Execute("update users set name = @p0, family = @p1, UserName = @p2, mobile = @p3, active = @p4, admin = @p5 where pk = @p6",
                     textBox1.Text.Trim(), textBox2.Text.Trim(), textBox3.Text.Trim(), textBox5.Text.Trim(), checkBox1.Checked ? 1 : 0, checkBox2.Checked ? 1 : 0, userPK);
                 if (textBox4.Text.Trim() != string.Empty)
-                    Public.ParamSql.Execute("update users set password = @p0, passwordText = @p1 where pk = @p2", new Security.HashPassword().GetHash(textBox4.Text.Trim()), textBox4.Text.Trim(), userPK);
+                    Public.ParamSql.Execute("update users set password = @p0, passwordText = '' where pk = @p1", new Security.HashPassword().GetHash(textBox4.Text.Trim()), userPK);
             }
 
             Public.ParamSql.Execute("delete from UsersToGroups where userPK = @p0 and fpCode = @p1", userPK, Public.PublicVars.fpCode);

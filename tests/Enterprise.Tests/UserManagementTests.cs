@@ -331,5 +331,39 @@ namespace Enterprise.Tests
             Assert.True(stored.Zip(new[] { before, "5678", "5678", "9999" }, Matches).All(m => m));
             Assert.Equal(4, messages.Count);
         }
+
+        [Fact]
+        public void A_password_given_in_the_users_screen_or_changed_in_ChangePassword_is_kept_as_its_hash_alone()
+        {
+            LogIn("admin", adminPassword);
+            var kept = new List<string>();
+            Press("buttonItem54", new Dictionary<Type, Action<Form>>
+            {
+                [typeof(UserManagement.Users)] = users =>
+                {
+                    Find<TextBox>(users, "textBox1").Text = "نیما";
+                    Find<TextBox>(users, "textBox2").Text = "صادقی";
+                    Find<TextBox>(users, "textBox3").Text = "nima";
+                    Find<TextBox>(users, "textBox4").Text = "1234";
+                    Find<Button>(users, "button1").PerformClick();
+                    kept.Add(Stored("nima", "passwordText"));
+                },
+            });
+            Press("buttonItem55", new Dictionary<Type, Action<Form>>
+            {
+                [typeof(UserManagement.ChangePassword)] = screen =>
+                {
+                    var grid = Find<DataGridView>(screen, "grid2");
+                    Hand.Click(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == "صادقی نیما").Index, "name");
+                    Find<TextBox>(screen, "textBox4").Text = "4321";
+                    Find<TextBox>(screen, "textBox5").Text = "4321";
+                    Find<DevComponents.DotNetBar.ButtonX>(screen, "buttonX1").PerformClick();
+                    kept.Add(Stored("nima", "passwordText"));
+                },
+            });
+            Assert.Equal(new[] { "", "" }, kept);
+            Assert.Equal(Enumerable.Repeat("عملیات با موفقیت انجام شد", 2), messages);
+            LogIn("nima", "4321");
+        }
     }
 }
