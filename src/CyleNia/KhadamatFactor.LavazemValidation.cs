@@ -40,8 +40,7 @@ namespace CyleNia
             dtSettingForooshGet = DBManagement.MainAction.PublicSelect("select * from settingselletra where fpCode = " + PublicVars.fpCode.ToString());
             DataTable dtProduct = new DataTable();
             // This lookup uses the kalaPK that was in the cell before this edit. When the product
-            // cell is being changed, dtProduct still describes the old product, or is empty for a
-            // new line, until the next validation.
+            // cell is being changed, it is read again once the new product is known.
             dtProduct = SelectWithParameters("select * from products where pk = @pk and fpCode = @fpCode",
                 QueryParameter("@pk", grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), QueryParameter("@fpCode", PublicVars.fpCode));
             try
@@ -169,6 +168,8 @@ namespace CyleNia
                                     }
                                 }
                             }
+                            dtProduct = SelectWithParameters("select * from products where pk = @pk and fpCode = @fpCode",
+                                QueryParameter("@pk", grid1["kalaPK", grid1.CurrentCell.RowIndex].Value), QueryParameter("@fpCode", PublicVars.fpCode));
                         }
                     }
 

@@ -877,6 +877,34 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_part_typed_by_its_code_on_a_service_invoice_is_stored_with_its_products_zero_price_permission()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("delete from settingSelleTra");
+            Sql("insert into settingSelleTra (fpCode) values (1)");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (4551, 1, N'نادر', N'کاظمی', 'customer', 4551)");
+            Sql("insert into productsUnits (pk, name, fpCode) values (4555, N'عدد', 1)");
+            Sql("insert into productsScale (pk, littleUnit, fpCode) values (4556, 4555, 1)");
+            // A part that may be sold at a zero price.
+            Sql("insert into products (pk, code, name, type, scale, fpCode, defualtDepo, canSaveZeroPrice) values (4557, 45570, N'پیچ چرخ', 1, 4556, 1, 0, 1)");
+            Sql("insert into depo (pk, code, name, fpCode) values (4553, 45530, N'انبار پیچ', 1)");
+
+            Press("cyleniaFactorBtn");
+            var form = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+            Hand.Choose(Field<ComboBox>(form, "comboBox1"), "4551 - کاظمی نادر ");
+            foreach (var cell in new[] { new[] { "product", "45570" }, new[] { "depo", "45530" }, new[] { "littleUnitQuantity", "1" }, new[] { "uniqPrice", "20000" } })
+                Hand.Type(Field<DataGridView>(form, "grid1"), 0, cell[0], cell[1]);
+            Assert.Equal(new List<string> { "عملیات با موفقیت انجام شد" }, Hand.Answering(() => Hand.Press(form, "toolStripButton2")));
+            form.Close();
+            Sql("delete from settingSelleTra");
+            // Its depot goes again, so that it is no other test's default depot.
+            Sql("delete from depo where pk = 4553");
+
+            Assert.Equal(1L, Convert.ToInt64(Select("select canSaveZeroPrice from factorBody").Rows.Cast<DataRow>().Single()[0]));
+        }
+
+        [Fact]
         public void A_receipt_taken_on_saving_a_new_service_invoice_is_tied_to_that_invoice()
         {
             Sql("delete from factorBody");
