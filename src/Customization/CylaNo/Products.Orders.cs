@@ -26,7 +26,7 @@ namespace Customization.CylaNo
 				// up with the loaded or computed value, not with whatever OrderClear set.
 				OrderClear();
 				revisionCode = Convert.ToInt64(dt.Rows[0]["revisionCode"]);
-				revisionDate = dt.Rows[0]["revisionCode"].ToString();
+				revisionDate = dt.Rows[0]["revisionDate"].ToString();
 				nTextBox81.Text = dt.Rows[0]["euro"].ToString();
 				nTextBox26.Text = dt.Rows[0]["length"].ToString();
 				// This stored area is only a fallback. The check below replaces it with the
