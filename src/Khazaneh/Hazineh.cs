@@ -241,26 +241,15 @@ namespace Khazaneh
                                 MessageBox.Show("طرف حساب مورد نظر در این دوره مالی یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
                             }
-                            // The old record and its postings are removed before the
-                            // duplicate-code check below. Because of this, an edit that keeps its
-                            // own code finds no clash and keeps that number.
-                            if (grid1.Rows.Count > 0)
-                            {
-                                SodooreAsnad.DeleteShenavar(Convert.ToInt64(grid1["pk1", grid1.CurrentCell.RowIndex].Value), 37, PublicVars.fpCode);
-                                SodooreAsnad.Delete(Convert.ToInt64(grid1["pk1", grid1.CurrentCell.RowIndex].Value), 37, PublicVars.fpCode);
-                                // The delete runs separately from the insert that follows. If the
-                                // insert throws, the catch only shows the message, and the old
-                                // record and its postings are already gone.
-                                MainAction.PublicIUD("delete from hazineh where pk = " + grid1["pk1", grid1.CurrentCell.RowIndex].Value?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
-                            }
                             Class1 class2 = new Class1();
                             long num2 = 0L;
                             System.Data.DataTable dataTable5 = new System.Data.DataTable();
                             // Same numbering rule as the new branch: keep the typed code when it
                             // is free in this fiscal period, otherwise replace it with maxNumber's
                             // result. The new value is written back to nTextBox2 so the later
-                            // messages and the print use it.
-                            dataTable5 = MainAction.PublicSelect("select code from hazineh where code = " + Convert.ToInt64(nTextBox2.SimpleText).ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                            // messages and the print use it. The old record is left out of the
+                            // check, so an edit that keeps its own code keeps that number.
+                            dataTable5 = Public.ParamSql.Select("select code from hazineh where code = @p0 and fpCode = @p1 and pk <> @p2", Convert.ToInt64(nTextBox2.SimpleText), PublicVars.fpCode, grid1.Rows.Count > 0 ? Convert.ToInt64(grid1["pk1", grid1.CurrentCell.RowIndex].Value) : 0L);
                             if (dataTable5.Rows.Count < 1)
                             {
                                 num2 = Convert.ToInt64(nTextBox2.SimpleText);
@@ -376,9 +365,17 @@ namespace Khazaneh
                                     MainDB.UsersHistory.Insert(PublicVars.publicConString);
                                 }
                             }
+                            // The old record and its postings are removed only now that the
+                            // replacement is in, so a save that fails above leaves them as they were.
+                            if (grid1.Rows.Count > 0)
+                            {
+                                SodooreAsnad.DeleteShenavar(Convert.ToInt64(grid1["pk1", grid1.CurrentCell.RowIndex].Value), 37, PublicVars.fpCode);
+                                SodooreAsnad.Delete(Convert.ToInt64(grid1["pk1", grid1.CurrentCell.RowIndex].Value), 37, PublicVars.fpCode);
+                                MainAction.PublicIUD("delete from hazineh where pk = " + grid1["pk1", grid1.CurrentCell.RowIndex].Value?.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
+                            }
                             // Edit mode reuses the posting step from the new branch. The old
-                            // postings for the deleted record were removed above under its own pk,
-                            // and this loop posts again for every record under the final code.
+                            // postings for the deleted record were removed just above under its
+                            // own pk, and this loop posts again for every record under the final code.
                             System.Data.DataTable dataTable7 = new System.Data.DataTable();
                             dataTable7 = MainAction.PublicSelect("select pk from hazineh where code = " + num2.ToString() + " and fpCode = " + PublicVars.fpCode.ToString());
                             for (int j = 0; j < dataTable7.Rows.Count; j++)
