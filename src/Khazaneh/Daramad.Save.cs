@@ -273,25 +273,12 @@ namespace Khazaneh
                                 MessageBox.Show("طرف حساب مورد نظر در این دوره مالی یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
                             }
-                            // In edit mode the selected row and its vouchers are deleted before
-                            // anything else. That frees its own code, so the lookup below does not
-                            // treat the record's unchanged code as taken. The delete has already
-                            // happened if a later step throws.
-                            if (grid1.Rows.Count > 0)
-                            {
-                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.grid1["pk1", grid1.CurrentCell.RowIndex].Value), 48, Public.PublicVars.fpCode);
-                                Public.SodooreAsnad.Delete(Convert.ToInt64(this.grid1["pk1", grid1.CurrentCell.RowIndex].Value), 48, Public.PublicVars.fpCode);
-                                // The row is deleted by pk and fiscal period. The same pk is read
-                                // from grid1's current row as in the two calls above.
-                                Public.DBManagement.MainAction.PublicIUD("delete from daramad where pk = " + Convert.ToInt64(this.grid1["pk1", grid1.CurrentCell.RowIndex].Value).ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
-                            }
-
                             long code = 0;
                             DataTable dtCode = new DataTable();
 
-                            // This lookup runs after the old row is deleted, so keeping the same
-                            // code in edit mode normally reuses it.
-                            dtCode = Public.DBManagement.MainAction.PublicSelect("select code from daramad where code = " + Convert.ToInt64(nTextBox2.SimpleText).ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
+                            // This lookup leaves the old row out, so keeping the same code in edit
+                            // mode normally reuses it.
+                            dtCode = Public.ParamSql.Select("select code from daramad where code = @p0 and fpCode = @p1 and pk <> @p2", Convert.ToInt64(nTextBox2.SimpleText), Public.PublicVars.fpCode, grid1.Rows.Count > 0 ? Convert.ToInt64(this.grid1["pk1", grid1.CurrentCell.RowIndex].Value) : 0L);
 
                             if (dtCode.Rows.Count < 1)
                             {
@@ -391,6 +378,17 @@ namespace Khazaneh
                                     Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "daramad";
                                     Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
                                 }
+                            }
+
+                            // The selected row and its vouchers are deleted only now that the
+                            // replacement is in, so a save that fails above leaves them as they were.
+                            if (grid1.Rows.Count > 0)
+                            {
+                                Public.SodooreAsnad.DeleteShenavar(Convert.ToInt64(this.grid1["pk1", grid1.CurrentCell.RowIndex].Value), 48, Public.PublicVars.fpCode);
+                                Public.SodooreAsnad.Delete(Convert.ToInt64(this.grid1["pk1", grid1.CurrentCell.RowIndex].Value), 48, Public.PublicVars.fpCode);
+                                // The row is deleted by pk and fiscal period. The same pk is read
+                                // from grid1's current row as in the two calls above.
+                                Public.DBManagement.MainAction.PublicIUD("delete from daramad where pk = " + Convert.ToInt64(this.grid1["pk1", grid1.CurrentCell.RowIndex].Value).ToString() + " and fpCode = " + Public.PublicVars.fpCode.ToString());
                             }
 
                             DataTable dt = new DataTable();

@@ -867,22 +867,28 @@ namespace Enterprise.Tests
             Assert.Equal(0, Public.ParamSql.Select("select pk from hazineh union all select pk from daramad").Rows.Count);
         }
 
-        // An expense paid from the cash box under a heading since removed, opened from the list and saved again: with no
-        // heading to take, the new copy can't be made, and the expense stays as it was.
+        // An expense and an income of the cash box under a heading since removed, each opened from its list and saved
+        // again: with no heading to take, the new copy can't be made, and each stays as it was.
         [Fact]
-        public void An_expense_whose_edit_can_not_be_saved_is_kept()
+        public void An_expense_and_an_income_whose_edit_can_not_be_saved_are_kept()
         {
             Headings("hazinehDefCodes");
+            Sql("insert into sayerDaramadhaDefCodes (fpCode, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (1, 8, 0, 0, 0, 0, 0)");
             Sql("insert into hazineh (fpCode, code, date, time, price, description, hazinehPK, hazinehName, bedKol, bedMoeen, besKol, besMoeen, besTafsili1, bardashtPK) values (1, 7, '1405/03/10 10:00', '10:00', 800000, N'اجاره خرداد', 81, N'اجاره', 8, 81, 1, 1, 1, 1)");
+            Sql("insert into daramad (fpCode, code, date, time, price, description, daramadPK, daramadName, besKol, besMoeen, bedKol, bedMoeen, bedTafsili1, varizPK) values (1, 7, '1405/03/10', '10:00', 800000, N'اجاره خرداد', 81, N'اجاره', 8, 81, 1, 1, 1, 1)");
             Sql("delete from moeen");
             var messages = new List<string>();
             var form = Open<Khazaneh.Hazineh>("buttonItem33", messages);
             Hand.Click(Field<DataGridView>(form, "grid1"), 0, "code1");
             messages.AddRange(ClosingMessages(() => Hand.Press(form, "buttonX1")));
+            Hand.Driving<Khazaneh.Daramad>(income => { Hand.Click(Field<DataGridView>(income, "grid1"), 0, "code1"); Hand.Press(income, "buttonX1"); income.Close(); }, () => Hand.Press(main, "buttonItem56"));
 
-            DataTable hazineh = Public.ParamSql.Select("select code, price from hazineh");
-            Assert.True(hazineh.Rows.Count == 1, string.Join(" | ", messages));
-            Assert.Equal(new object[] { 7L, 800000.0 }, Line(hazineh.Rows[0]));
+            foreach (string table in new[] { "hazineh", "daramad" })
+            {
+                DataTable kept = Public.ParamSql.Select("select code, price from " + table);
+                Assert.True(kept.Rows.Count == 1, table + ": " + string.Join(" | ", messages));
+                Assert.Equal(new object[] { 7L, 800000.0 }, Line(kept.Rows[0]));
+            }
         }
 
         // On the expense (or income) screen: the date, description and amount typed, the heading clicked, the cheque
