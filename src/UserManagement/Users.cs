@@ -148,6 +148,7 @@ namespace UserManagement
                 user.family = textBox2.Text.Trim();
                 user.UserName = textBox3.Text.Trim();
                 user.password = new Security.HashPassword().GetHash(textBox4.Text.Trim());
+                user.passwordText = string.Empty;
                 user.mobile = textBox5.Text.Trim();
                 user.active = checkBox1.Checked ? 1 : 0;
                 user.admin = checkBox2.Checked ? 1 : 0;
