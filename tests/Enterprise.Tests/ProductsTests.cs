@@ -363,6 +363,28 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_feature_that_a_product_has_is_kept_on_delete_and_an_unused_one_is_deleted()
+        {
+            Basics();
+            Sql("delete from featuresHeader"); Sql("delete from features"); Sql("delete from productFeatures");
+            Sql("insert into featuresHeader (pk, name, fpCode) values (1, N'رنگ', 1)");
+            Sql("insert into features (pk, name, headerPK, fpCode) values (1, N'آبی', 1, 1), (2, N'قرمز', 1, 1)");
+            Sql("insert into productFeatures (productPk, featurePK, active, fpCode) values (801, '-2', 1, 1)");
+            var form = Card();
+            Hand.Shown.Clear();
+            // The red one, which a product has, is chosen and deleted first, then the blue one.
+            InScreen<Dossiers.Products.Features>(() => Hand.Press(form, "toolStripDropDownButton2"), features =>
+            {
+                Hand.Click(Field<DataGridView>(features, "grid1"), 1, "feature");
+                Hand.Press(features, "toolStripButton3");
+                Hand.Click(Field<DataGridView>(features, "grid1"), 0, "feature");
+                Hand.Press(features, "toolStripButton3");
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "قرمز" }, Select("select name from features").Rows.Cast<DataRow>().Select(r => r["name"].ToString()).ToArray());
+            Assert.Contains(Hand.Shown, m => m.Contains("قابل حذف نیست"));
+        }
+
+        [Fact]
         public void A_place_defined_in_a_depot_holds_the_products_ticked_for_it()
         {
             Basics();

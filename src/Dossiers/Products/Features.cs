@@ -258,7 +258,8 @@ namespace Dossiers.Products
             }
 
             var dt1 = new DataTable();
-            dt1 = Public.DBManagement.MainAction.PublicSelect("select * from features where group2pk = ");
+            dt1 = Public.ParamSql.Select("select * from productFeatures where concat(featurePK, '-') like @p0",
+                "%-" + this.grid1["pk", this.grid1.CurrentCell.RowIndex].Value + "-%");
             if (dt1.Rows.Count < 1)
             {
                 if (MessageBox.Show("آیا مطمئن به حذف هستید", "توجه", MessageBoxButtons.YesNo,
