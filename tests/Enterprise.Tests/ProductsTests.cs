@@ -385,6 +385,21 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_product_with_fractional_prices_is_stored_whole_where_the_decimal_separator_is_a_comma()
+        {
+            var product = new Public.DBManagement.MainDB.Products();
+            product.Reset();
+            product.code = 71; product.name = "پیچ"; product.fpCode = 1; product.buyPrice = 12.5; product.afMaliat = 1.5;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { product.Insert(Public.PublicVars.publicConString); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            DataTable stored = Select("select buyPrice, afMaliat from products where code = 71");
+            Assert.Equal(12.5, Convert.ToDouble(stored.Rows[0]["buyPrice"]));
+            Assert.Equal(1.5, Convert.ToDouble(stored.Rows[0]["afMaliat"]));
+        }
+
+        [Fact]
         public void A_place_defined_in_a_depot_holds_the_products_ticked_for_it()
         {
             Basics();

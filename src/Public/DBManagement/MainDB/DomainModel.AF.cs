@@ -2,6 +2,7 @@ using Public.DBManagement.MainDB;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using static NumericTextBox.CustomTextBox;
 using Telerik.WinControls;
 namespace Public.DBManagement.MainDB
@@ -117,12 +118,11 @@ namespace Public.DBManagement.MainDB
         {
             MainAction action = new MainAction();
             // Every string column is wrapped in quotes and passed through SqlLiteral.Escape;
-            // numeric columns are written with ToString() unquoted. A double such as buyPrice
-            // formats under the thread's current culture, so 12.5 can come out as "12,5" where the
-            // decimal separator is a comma, which adds a column to the values list and breaks the
-            // insert. The column list and the values list must stay in the same order and length;
+            // numeric columns are written with ToString() unquoted, the doubles such as buyPrice
+            // with the invariant culture, so 12.5 is "12.5" whatever the thread's culture.
+            // The column list and the values list must stay in the same order and length;
             // here both have thirty-seven entries.
-            action.PublicIUDThread("insert into Products(code,name,depo,scale,[group],fpCode,avaleDoreQuantity,avaleDoreUniqPrice,serialNo,buyPrice,salePrice,ns,type,sahmSherkat,sahmPeymankar,isGuarantee,vahedPK,brandPK,defualtDepo,af,description,barCode,minForooshPrice,brand2PK,canSaveZeroPrice,lastForooshTime,forooshPercentLastKharid,visitorType,publicCode,lastKharidProductSood,minForooshPriceArz,arzPK,afAvarez,afMaliat,mfProductTypeCode,maliatCode,lastKharidProductSoodArzi) values(" + code.ToString() + ",'" + SqlLiteral.Escape(name) + "'," + depo.ToString() + "," + scale.ToString() + "," + group.ToString() + "," + fpCode.ToString() + "," + avaleDoreQuantity.ToString() + "," + avaleDoreUniqPrice.ToString() + ",'" + SqlLiteral.Escape(serialNo) + "'," + buyPrice.ToString() + "," + salePrice.ToString() + "," + ns.ToString() + "," + type.ToString() + "," + sahmSherkat.ToString() + "," + sahmPeymankar.ToString() + "," + isGuarantee.ToString() + "," + vahedPK.ToString() + "," + brandPK.ToString() + "," + defualtDepo.ToString() + "," + af.ToString() + ",'" + SqlLiteral.Escape(description) + "','" + SqlLiteral.Escape(barCode) + "'," + minForooshPrice.ToString() + "," + brand2PK.ToString() + "," + canSaveZeroPrice.ToString() + "," + lastForooshTime.ToString() + "," + forooshPercentLastKharid.ToString() + ",'" + SqlLiteral.Escape(visitorType) + "'," + publicCode.ToString() + "," + lastKharidProductSood.ToString() + "," + minForooshPriceArz.ToString() + "," + arzPK.ToString() + "," + afAvarez.ToString() + "," + afMaliat.ToString() + "," + mfProductTypeCode.ToString() + "," + maliatCode.ToString() + "," + lastKharidProductSoodArzi.ToString() + ")", ConnectionString);
+            action.PublicIUDThread("insert into Products(code,name,depo,scale,[group],fpCode,avaleDoreQuantity,avaleDoreUniqPrice,serialNo,buyPrice,salePrice,ns,type,sahmSherkat,sahmPeymankar,isGuarantee,vahedPK,brandPK,defualtDepo,af,description,barCode,minForooshPrice,brand2PK,canSaveZeroPrice,lastForooshTime,forooshPercentLastKharid,visitorType,publicCode,lastKharidProductSood,minForooshPriceArz,arzPK,afAvarez,afMaliat,mfProductTypeCode,maliatCode,lastKharidProductSoodArzi) values(" + code.ToString() + ",'" + SqlLiteral.Escape(name) + "'," + depo.ToString() + "," + scale.ToString() + "," + group.ToString() + "," + fpCode.ToString() + "," + avaleDoreQuantity.ToString(CultureInfo.InvariantCulture) + "," + avaleDoreUniqPrice.ToString(CultureInfo.InvariantCulture) + ",'" + SqlLiteral.Escape(serialNo) + "'," + buyPrice.ToString(CultureInfo.InvariantCulture) + "," + salePrice.ToString(CultureInfo.InvariantCulture) + "," + ns.ToString(CultureInfo.InvariantCulture) + "," + type.ToString() + "," + sahmSherkat.ToString(CultureInfo.InvariantCulture) + "," + sahmPeymankar.ToString(CultureInfo.InvariantCulture) + "," + isGuarantee.ToString() + "," + vahedPK.ToString() + "," + brandPK.ToString() + "," + defualtDepo.ToString() + "," + af.ToString() + ",'" + SqlLiteral.Escape(description) + "','" + SqlLiteral.Escape(barCode) + "'," + minForooshPrice.ToString(CultureInfo.InvariantCulture) + "," + brand2PK.ToString() + "," + canSaveZeroPrice.ToString() + "," + lastForooshTime.ToString() + "," + forooshPercentLastKharid.ToString(CultureInfo.InvariantCulture) + ",'" + SqlLiteral.Escape(visitorType) + "'," + publicCode.ToString() + "," + lastKharidProductSood.ToString(CultureInfo.InvariantCulture) + "," + minForooshPriceArz.ToString(CultureInfo.InvariantCulture) + "," + arzPK.ToString() + "," + afAvarez.ToString(CultureInfo.InvariantCulture) + "," + afMaliat.ToString(CultureInfo.InvariantCulture) + "," + mfProductTypeCode.ToString() + "," + maliatCode.ToString() + "," + lastKharidProductSoodArzi.ToString(CultureInfo.InvariantCulture) + ")", ConnectionString);
         }
 
         #endregion
@@ -173,7 +173,7 @@ namespace Public.DBManagement.MainDB
             // The values list follows the column list order (bigUnit, littleUnit, bigScale,
             // littleScale, fpCode, thirdScale, thirdunit), not the property order.
             // littthirdUnitleUnit and pk are not written.
-            action.PublicIUDThread("insert into ProductsScale(bigUnit,littleUnit,bigScale,littleScale,fpCode,thirdScale,thirdunit) values(" + bigUnit.ToString() + "," + littleUnit.ToString() + "," + bigScale.ToString() + "," + littleScale.ToString() + "," + fpCode.ToString() + "," + thirdScale.ToString() + "," + thirdUnit.ToString() + ")", ConnectionString);
+            action.PublicIUDThread("insert into ProductsScale(bigUnit,littleUnit,bigScale,littleScale,fpCode,thirdScale,thirdunit) values(" + bigUnit.ToString() + "," + littleUnit.ToString() + "," + bigScale.ToString(CultureInfo.InvariantCulture) + "," + littleScale.ToString(CultureInfo.InvariantCulture) + "," + fpCode.ToString() + "," + thirdScale.ToString(CultureInfo.InvariantCulture) + "," + thirdUnit.ToString() + ")", ConnectionString);
         }
         #endregion
     }
@@ -236,8 +236,8 @@ namespace Public.DBManagement.MainDB
         static Int64 fpCode;
         static Int64 relatedPK;
         /// <summary>
-        /// Double formatted with ToString() in Insert, so the current culture's decimal separator
-        /// ends up in the SQL.
+        /// Double formatted with ToString(InvariantCulture) in Insert, so its decimal point is a
+        /// dot in the SQL whatever the current culture.
         /// </summary>
         static double avaleDorePrice;
         static Int64 priority;
@@ -352,9 +352,9 @@ namespace Public.DBManagement.MainDB
         {
             // Unlike the other records, this insert goes through MainAction.PublicSelect and
             // ignores the ConnectionString argument, so it runs against whatever connection that
-            // method uses. Numbers are formatted with the current culture, as in the other
+            // method uses. The double is formatted with the invariant culture, as in the other
             // inserts.
-            MainAction.PublicSelect("insert into Evbera(name,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,fpCode,relatedPK,avaleDorePrice,code,priority,avaleDoreStatus) values('" + SqlLiteral.Escape(name) + "'," + kol.ToString() + "," + moeen.ToString() + "," + tafsili1.ToString() + "," + tafsili2.ToString() + "," + tafsili3.ToString() + "," + tafsili4.ToString() + "," + fpCode.ToString() + "," + relatedPK.ToString() + "," + avaleDorePrice.ToString() + "," + code.ToString() + "," + priority.ToString() + ",'" + SqlLiteral.Escape(avaleDoreStatus) + "')");
+            MainAction.PublicSelect("insert into Evbera(name,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,fpCode,relatedPK,avaleDorePrice,code,priority,avaleDoreStatus) values('" + SqlLiteral.Escape(name) + "'," + kol.ToString() + "," + moeen.ToString() + "," + tafsili1.ToString() + "," + tafsili2.ToString() + "," + tafsili3.ToString() + "," + tafsili4.ToString() + "," + fpCode.ToString() + "," + relatedPK.ToString() + "," + avaleDorePrice.ToString(CultureInfo.InvariantCulture) + "," + code.ToString() + "," + priority.ToString() + ",'" + SqlLiteral.Escape(avaleDoreStatus) + "')");
         }
 
         #endregion
@@ -984,9 +984,9 @@ namespace Public.DBManagement.MainDB
             // them are strings: description, atf, shenavar, shenavarTitle, chequeNumber,
             // relatedSanadDes, relatedSanadType and baseSanadDate, plus the two quoted blocks
             // around them. baseSanadDate is stored as quoted text, not as a date literal.
-            // bedehkar, bestankar and relatedSanadVal are doubles, formatted with the current
+            // bedehkar, bestankar and relatedSanadVal are doubles, formatted with the invariant
             // culture. ConnectionString is not used.
-            MainAction.PublicIUD("insert into SHBody(headerPK,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,description,atf,bedehkar,bestankar,status,type,fpCode,sourcePK,sourceState,bedBes,shenavar,shenavarTitle,chequeNumber,radif,contactPK,relatedSanadDes,relatedSanadType,relatedSanadVal,baseSanadDate) values(" + headerPK.ToString() + "," + kol.ToString() + "," + moeen.ToString() + "," + tafsili1.ToString() + "," + tafsili2.ToString() + "," + tafsili3.ToString() + "," + tafsili4.ToString() + ",'" + SqlLiteral.Escape(description) + "','" + SqlLiteral.Escape(atf) + "'," + bedehkar.ToString() + "," + bestankar.ToString() + "," + status.ToString() + "," + type.ToString() + "," + fpCode.ToString() + "," + sourcePK.ToString() + "," + sourceState.ToString() + "," + bedBes.ToString() + ",'" + SqlLiteral.Escape(shenavar) + "','" + SqlLiteral.Escape(shenavarTitle) + "','" + SqlLiteral.Escape(chequeNumber) + "'," + radif.ToString() + "," + contactPK.ToString() + ",'" + SqlLiteral.Escape(relatedSanadDes) + "','" + SqlLiteral.Escape(relatedSanadType) + "'," + relatedSanadVal.ToString() + ",'" + SqlLiteral.Escape(baseSanadDate) + "')");
+            MainAction.PublicIUD("insert into SHBody(headerPK,kol,moeen,tafsili1,tafsili2,tafsili3,tafsili4,description,atf,bedehkar,bestankar,status,type,fpCode,sourcePK,sourceState,bedBes,shenavar,shenavarTitle,chequeNumber,radif,contactPK,relatedSanadDes,relatedSanadType,relatedSanadVal,baseSanadDate) values(" + headerPK.ToString() + "," + kol.ToString() + "," + moeen.ToString() + "," + tafsili1.ToString() + "," + tafsili2.ToString() + "," + tafsili3.ToString() + "," + tafsili4.ToString() + ",'" + SqlLiteral.Escape(description) + "','" + SqlLiteral.Escape(atf) + "'," + bedehkar.ToString(CultureInfo.InvariantCulture) + "," + bestankar.ToString(CultureInfo.InvariantCulture) + "," + status.ToString() + "," + type.ToString() + "," + fpCode.ToString() + "," + sourcePK.ToString() + "," + sourceState.ToString() + "," + bedBes.ToString() + ",'" + SqlLiteral.Escape(shenavar) + "','" + SqlLiteral.Escape(shenavarTitle) + "','" + SqlLiteral.Escape(chequeNumber) + "'," + radif.ToString() + "," + contactPK.ToString() + ",'" + SqlLiteral.Escape(relatedSanadDes) + "','" + SqlLiteral.Escape(relatedSanadType) + "'," + relatedSanadVal.ToString(CultureInfo.InvariantCulture) + ",'" + SqlLiteral.Escape(baseSanadDate) + "')");
         }
 
         #endregion
