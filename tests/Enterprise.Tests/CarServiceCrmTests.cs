@@ -766,6 +766,21 @@ namespace Enterprise.Tests
             Assert.Equal("تعویض لامپ", works);
             Assert.Equal(new List<string> { "عملیات با موفقیت انجام شد" }, Hand.Shown);
         }
+
+        [Fact]
+        public void A_QC_with_a_fractional_price_is_stored_whole_where_the_decimal_separator_is_a_comma()
+        {
+            Sql("delete from carQC");
+            Public.DBManagement.MainDB.CarQC.Reset();
+            Public.DBManagement.MainDB.CarQC.CarQC_receptionPK = 904;
+            Public.DBManagement.MainDB.CarQC.CarQC_fpCode = 1;
+            Public.DBManagement.MainDB.CarQC.CarQC_anotherPrice = 12.5;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Public.DBManagement.MainDB.CarQC.Insert(Public.PublicVars.publicConString); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(12.5, Convert.ToDouble(Select("select anotherPrice from carQC where receptionPK = 904").Rows[0][0]));
+        }
     
 
         [Fact]
