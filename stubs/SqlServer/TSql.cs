@@ -7,6 +7,7 @@
 //   a > = b, a < = b                      -> a >= b, a <= b
 //   SUBSTRING(s, 0, n)                    -> SUBSTRING(s, 1, n - 1) (SQL Server counts from 0 here)
 //   IDENTITY (1, 1)                       -> AUTO_INCREMENT PRIMARY KEY
+//   SCOPE_IDENTITY()                      -> LAST_INSERT_ID() (the key this connection inserted last)
 //   nvarchar(MAX), varchar(MAX)           -> longtext; varbinary(MAX) -> longblob
 //   float                                 -> double (SQL Server's float has 8 bytes)
 //   show, ssl, lock, read (column names)  -> `show`, ... (reserved words in MariaDB only)
@@ -64,6 +65,8 @@ namespace System.Data.SqlClient
                     k.Text = "||";
                 else if (k.Is("identity") && n >= 0 && t[n].Text == "(")
                     Replace(t, i, Close(t, n), "AUTO_INCREMENT PRIMARY KEY");
+                else if (k.Is("scope_identity") && n >= 0 && t[n].Text == "(")
+                    k.Text = "LAST_INSERT_ID";
                 else if ((k.Is("nvarchar") || k.Is("varchar") || k.Is("varbinary")) && n >= 0 && t[n].Text == "(" && Next(t, n) >= 0 && t[Next(t, n)].Is("max"))
                     Replace(t, i, Close(t, n), k.Is("varbinary") ? "longblob" : "longtext");
                 else if ((k.Text == "<" || k.Text == ">" || k.Text == "!") && k.Kind == Kind.Sym && n > i + 1 && t[n].Text == "=")

@@ -107,11 +107,8 @@ namespace Customization.Web.Models
                     MainDB.Web.ImagesLink.Reset();
                     MainDB.Web.ImagesLink.ImagesLink_linkType = item.imageLink.linkType;
                     MainDB.Web.ImagesLink.ImagesLink_linkValue = item.imageLink.linkValue;
-                    MainDB.Web.ImagesLink.Insert(conString);
-                    // The new link key is derived from the next-number helper minus one. This
-                    // assumes no other insert into ImagesLink happens between the Insert and this
-                    // read.
-                    linkPK = Class1.maxNumberWithConString("pk", "ImagesLink", conString) - 1;
+                    // Insert hands back the key of the link row it made itself.
+                    linkPK = MainDB.Web.ImagesLink.Insert(conString);
                 }
 
                 // Reset clears values left on the shared MainDB record by the previous item, so

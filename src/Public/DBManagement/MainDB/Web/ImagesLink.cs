@@ -1,3 +1,5 @@
+using System.Data.SqlClient;
+
 namespace Public.DBManagement.MainDB.Web
 {
     /// <summary>
@@ -41,14 +43,17 @@ namespace Public.DBManagement.MainDB.Web
         }
 
         /// <summary>
-        /// Uses a new MainAction instance and passes the connection string to PublicIUDThread.
+        /// Inserts the row on the given connection string and returns its new key, read with
+        /// SCOPE_IDENTITY in the same statement, so another insert into ImagesLink cannot change it.
         /// </summary>
-        public static void Insert(string ConnectionString)
+        public static long Insert(string ConnectionString)
         {
-            MainAction action = new MainAction();
-
-            action.PublicIUDThread("insert into ImagesLink(linkType,linkValue) values('" + Escape(ImagesLink.linkType) + "','" + Escape(ImagesLink.linkValue) + "')", ConnectionString);
-
+            using (SqlConnection cnn = new SqlConnection(ConnectionString))
+            using (SqlCommand cmd = new SqlCommand("insert into ImagesLink(linkType,linkValue) values('" + Escape(ImagesLink.linkType) + "','" + Escape(ImagesLink.linkValue) + "'); select SCOPE_IDENTITY()", cnn))
+            {
+                cnn.Open();
+                return System.Convert.ToInt64(cmd.ExecuteScalar());
+            }
         }
 
 
