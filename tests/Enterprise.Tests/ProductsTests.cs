@@ -740,6 +740,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_product_that_does_not_load_says_so_and_Save_writes_nothing_of_the_product_shown_before_over_it()
+        {
+            Basics();
+            Sql("insert into products (pk, code, name, type, fpCode, scale, buyPrice, brandPK, brand2PK) select 741, 1, N'پیچ', 1, 1, 1, 1500, brand.pk, brand2.pk from brand, brand2");
+            // The nut's sale period is empty (null), as in a row an earlier version left.
+            Sql("insert into products (pk, code, name, type, fpCode, scale, buyPrice, brandPK, brand2PK, lastForooshTime) select 742, 2, N'مهره', 1, 1, 1, 200, brand.pk, brand2.pk, null from brand, brand2");
+            var card = Card();
+            var list = Field<DataGridView>(card, "grid1");
+            Func<string, int> row = name => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == name).Index;
+            Assert.Empty(Hand.Answering(() => Hand.Click(list, row("پیچ"), "name")));
+            List<string> loaded = Hand.Answering(() => Hand.Click(list, row("مهره"), "name"));
+            List<string> saved = Hand.Answering(() => Hand.Press(card, "toolStripButton2"));
+            Assert.NotEmpty(loaded);
+            Assert.Empty(saved);
+            Assert.Equal(200.0, Convert.ToDouble(Select("select buyPrice from products where pk = 742").Rows[0][0]));
+        }
+
+        [Fact]
         public void Without_a_dongle_the_seventeenth_product_is_not_stored()
         {
             Basics();

@@ -130,6 +130,10 @@ namespace Dossiers.Product {
             }
         }
         private void getInfo() {
+            // With no row current in the list there is no product to load, and the form stays as it was.
+            if ((this.grid1.CurrentCell == null)) {
+                return;
+            }
             this.toolStripStatusLabel1.Text = string.Empty;
             this.afterSelect = false;
             this.status = "edit";
@@ -499,7 +503,11 @@ namespace Dossiers.Product {
                     this.label36.Text = string.Empty;
                 }
             }
-            catch {
+            catch (Exception ex) {
+                // A product that did not load whole is not left in edit, so Save writes nothing of the
+                // product shown before over it.
+                this.status = string.Empty;
+                MessageBox.Show(ex.Message);
             }
         }
     }
