@@ -808,6 +808,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_service_that_does_not_load_says_so_and_Save_writes_nothing_of_the_service_shown_before_over_it()
+        {
+            Basics();
+            Sql("insert into products (pk, code, name, type, fpCode, scale, minForooshPrice) values (761, 1, N'نصب', 4, 1, 1, 500)");
+            // The repair's sale period is empty (null), as in a row an earlier version left.
+            Sql("insert into products (pk, code, name, type, fpCode, scale, minForooshPrice, lastForooshTime) values (762, 2, N'تعمیر', 4, 1, 1, 80, null)");
+            List<string> loaded = null, saved = null;
+            InScreen<Dossiers.Product.Khadamat>(() => Hand.Press(main, "buttonItem14"), form =>
+            {
+                var list = Field<DataGridView>(form, "grid1");
+                Func<string, int> row = name => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == name).Index;
+                Hand.Click(list, row("نصب"), "name");
+                Hand.Shown.Clear();
+                Hand.Click(list, row("تعمیر"), "name");
+                Application.DoEvents();
+                loaded = Hand.Shown.ToList();
+                Hand.Shown.Clear();
+                Hand.Press(form, "toolStripButton2");
+                saved = Hand.Shown.ToList();
+            });
+            Assert.NotEmpty(loaded);
+            Assert.Empty(saved);
+            Assert.Equal(80.0, Convert.ToDouble(Select("select minForooshPrice from products where pk = 762").Rows[0][0]));
+        }
+
+        [Fact]
         public void On_an_empty_service_list_the_at_a_glance_item_and_Delete_in_the_barcodes_do_nothing()
         {
             Basics();

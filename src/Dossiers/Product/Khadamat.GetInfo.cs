@@ -9,14 +9,16 @@ namespace Dossiers.Product
 
         /// <summary>
         /// Loads the service selected in grid1 into every editor on the form and switches it to
-        /// edit mode. The whole body sits in one try with an empty catch, so any failure, including
-        /// no selected row, stops loading silently and leaves the fields partly filled.
+        /// edit mode. With no selected row nothing is loaded. Any failure stops loading, says so and
+        /// leaves the form out of edit mode, as its fields are partly filled.
         /// </summary>
         void getInfo ()
         {
+            if (grid1.CurrentCell == null)
+                return;
             toolStripStatusLabel1.Text = string.Empty;
-            // afterSelect and status are set before anything is read, so they change even when
-            // loading fails part way.
+            // afterSelect and status are set before anything is read; a load that fails part way
+            // empties status again in the catch below.
             afterSelect = false;
             status = "edit";
             try
@@ -26,7 +28,7 @@ namespace Dossiers.Product
 
                 DataTable dtpt = new DataTable();
                 // Only the first row is used; if no product matches this pk and fpCode, Rows[0]
-                // throws and the empty outer catch ends the load here.
+                // throws and the outer catch ends the load here.
                 dtpt = Public.DBManagement.MainAction.PublicSelect("select * from products where fpCode = " + Public.PublicVars.fpCode.ToString() + " and PK = " + Convert.ToInt64(grid1.Rows[grid1.CurrentCell.RowIndex].Cells["pk"].Value).ToString());
 
 
@@ -247,8 +249,13 @@ namespace Dossiers.Product
 
 
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                // A service that did not load whole is not left in edit, so Save writes nothing of
+                // the service shown before over it.
+                status = string.Empty;
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
