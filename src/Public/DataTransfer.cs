@@ -2131,13 +2131,13 @@ namespace Public
                                 itemCH.fpCode = fp2;
                                 for (int item = 0; item < gr1PK1.Count; item++)
                                 {
-                                    if (gr2.Rows[j]["group1PK"].ToString() == gr1PK1[item].ToString())
+                                    if (ach.Rows[j]["group1PK"].ToString() == gr1PK1[item].ToString())
                                     { newPK = Convert.ToInt64(gr1PK2[item]); }
                                 }
                                 itemCH.Group1PK = newPK;
                                 for (int item = 0; item < gr2PK1.Count; item++)
                                 {
-                                    if (gr2.Rows[j]["group2PK"].ToString() == gr2PK1[item].ToString())
+                                    if (ach.Rows[j]["group2PK"].ToString() == gr2PK1[item].ToString())
                                     { newPK = Convert.ToInt64(gr2PK2[item]); }
                                 }
                                 itemCH.Group2PK = newPK;

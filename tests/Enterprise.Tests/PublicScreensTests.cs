@@ -542,6 +542,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Data_transfer_puts_each_contact_into_the_new_years_copies_of_its_own_groups()
+        {
+            MainAction.PublicIUD("insert into companyFp (name, code, companyid) values (N'1410', 7, 1)");
+            MainAction.PublicIUD("insert into contactsGroups1 (fpCode, name) values (1, N'مشتریان'), (1, N'تامین کنندگان')");
+            MainAction.PublicIUD("insert into contactsGroups2 (fpCode, name, group1PK) select 1, N'تهران', pk from contactsGroups1 where fpCode = 1 and name = N'مشتریان'");
+            MainAction.PublicIUD("insert into contactsGroups2 (fpCode, name, group1PK) select 1, N'اصفهان', pk from contactsGroups1 where fpCode = 1 and name = N'تامین کنندگان'");
+            MainAction.PublicIUD("insert into contacts (fpCode, code, type, haName, haFamily, group1PK, group2PK) select 1, 9801, 'supplier', N'حسن', N'صالحی', group1PK, pk from contactsGroups2 where fpCode = 1 and name = N'اصفهان'");
+
+            var transfer = new Public.DataTransfer();
+            transfer.Show();
+            Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(transfer, "comboBoxEx1").SelectedIndex = 0;
+            Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(transfer, "comboBoxEx2").SelectedIndex = 0;
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid1");
+            var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid2");
+            grid1.CurrentCell = grid1["name1", 0];
+            grid2.CurrentCell = grid2["name2", grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fpCode2"].Value == "7").Index];
+            Hand.Tick(Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid3"), "tik3", r => r.Cells["ename3"].Value.ToString() == "ashkhas");
+            var messages = Answering(DialogResult.OK, () => Hand.Press(transfer, "buttonX1"));
+            Assert.Empty(messages);
+
+            var row = Assert.Single(MainAction.PublicSelect("select contactsGroups1.name as group1, contactsGroups2.name as group2 from contacts inner join contactsGroups1 on contactsGroups1.pk = contacts.group1PK and contactsGroups1.fpCode = 7 inner join contactsGroups2 on contactsGroups2.pk = contacts.group2PK and contactsGroups2.fpCode = 7 where contacts.fpCode = 7 and contacts.haFamily = N'صالحی'").Rows.Cast<DataRow>());
+            Assert.Equal("تامین کنندگان", row["group1"]);
+            Assert.Equal("اصفهان", row["group2"]);
+        }
+
+        [Fact]
         public void Default_codes_give_a_fiscal_year_its_chart_of_accounts_and_the_cash_box_codes()
         {
             MainAction.PublicIUD("insert into companyFp (name, code, companyid, dateStart, dateEnd) values (N'1407', 3, 9, N'1407/01/01', N'1407/12/29')");
