@@ -172,10 +172,13 @@ namespace Public
                     }
                 }
                 DepoSearch1 depoSearch1 = new DepoSearch1("dataimport", proFirm);
+                depoPk = null;
                 depoSearch1.ShowDialog();
                 depoSearch1.Dispose();
-                // depoName and depoPk are read once the dialog closes. Value gets the display text
-                // and Tag gets the key.
+                // depoName and depoPk are read once the dialog closes; the picker sets them only
+                // when a depot is chosen, else the cell stays as it was. Value gets the display
+                // text and Tag gets the key.
+                if (depoPk == null) return;
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "deposource")
                 {
                     grid1["depoSource", grid1.CurrentCell.RowIndex].Value = depoName;
@@ -195,10 +198,12 @@ namespace Public
                 ProductSearch1 productSearch1 = new ProductSearch1("dataimport", cah);
                 // This static date is set before the dialog is shown.
                 ProductSearch1.factorDate = Class1.GetCurrentDate();
+                productPk = null;
                 productSearch1.ShowDialog();
                 productSearch1.Dispose();
                 // Only the cell in the current column is filled, and productPk always goes to its
-                // Tag.
+                // Tag; the picker sets it only when a product is chosen, else the cell stays as it was.
+                if (productPk == null) return;
                 if (grid1.Columns[grid1.CurrentCell.ColumnIndex].Name.ToLower() == "code")
                 {
                     grid1["code", grid1.CurrentCell.RowIndex].Value = productCode;

@@ -358,6 +358,37 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Closing_the_depot_picker_of_a_transfers_import_without_a_choice_leaves_the_cells_depot_as_it_was()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Sheet1");
+                string[][] cells = { new[] { "تاریخ", "کد", "مبدا", "مقصد", "تعداد" }, new[] { "1405/03/01", "7701", "انبار مبدا", "انبار مقصد", "4" } };
+                for (int row = 0; row < 2; row++)
+                    for (int column = 0; column < 5; column++)
+                        sheet.Cell(row + 1, column + 1).Value = cells[row][column];
+                book.SaveAs(file);
+            }
+
+            // The source depot's cell chosen, its picker opened from the screen's button and closed with no depot chosen.
+            var transfer = Hand.Open<Selletra.AnbarToAnbar>(LogIn(), "buttonItem105");
+            object depot = null;
+            var messages = Driving<Public.DataImport>(import =>
+            {
+                Hand.Press(import, "toolStripButton11");
+                Mark(import, 3, "depoSource");
+                var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid1");
+                Hand.Click(grid1, 0, "depoSource");
+                Hand.Press(import, "toolStripButton10");
+                depot = grid1["depoSource", 0].Value;
+            }, () => Hand.Press(transfer, "ورودیچندسندToolStripMenuItem"), file, DialogResult.Cancel);
+            System.IO.File.Delete(file);
+
+            Assert.Equal("انبار مبدا", depot);
+        }
+
+        [Fact]
         public void Settings_saved_on_the_settings_screen_come_back_when_it_is_opened_again()
         {
             MainAction.PublicIUD("delete from settingSelleTra");
