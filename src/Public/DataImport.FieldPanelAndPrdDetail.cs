@@ -73,13 +73,15 @@ namespace Public
         {
             Grid2_Select();
         }
+        // The row where Enter went down in grid2, kept by grid2_KeyDown.
+        private int grid2EnterRow;
         private void grid2_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                // By KeyUp, Enter has usually moved the current cell down one row already, so
-                // stepping back one row selects the row where Enter was pressed.
-                grid2.CurrentCell = grid2["colTitle", grid2.CurrentCell.RowIndex - 1];
+                // By KeyUp, Enter has moved the current cell down one row already, except on the
+                // last row, so the row kept when the key went down is selected.
+                grid2.CurrentCell = grid2["colTitle", grid2EnterRow];
                 Grid2_Select();
             }
         }

@@ -79,6 +79,10 @@ namespace Public
 
         private void grid2_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Return)
+            {
+                grid2EnterRow = grid2.CurrentCell.RowIndex;
+            }
             if (e.KeyCode == Keys.Escape)
             {
                 panelEx7.Visible = false;

@@ -264,6 +264,30 @@ namespace Enterprise.Tests
             Assert.All(messages, m => Assert.True(m.StartsWith("آیا مطمئن هستید") || m.StartsWith("عملیات با موفقیت انجام شد"), m));
         }
 
+        [Fact]
+        public void A_field_chosen_with_Enter_on_the_last_row_of_the_field_list_names_the_column()
+        {
+            MainAction.PublicIUD("delete from products");
+            string file = ProductsWorkbook();
+            string chosen = null, named = null;
+            ImportProducts(file, import =>
+            {
+                var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid1");
+                grid1.CurrentCell = grid1[2, 0];
+                Hand.Press(import, "toolStripButton3");
+                var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(import, "grid2");
+                DataGridViewRow last = grid2.Rows[grid2.Rows.Count - 1];
+                chosen = (string)last.Cells["colName"].Value;
+                grid2.CurrentCell = last.Cells["colTitle"];
+                Hand.Key(grid2, Keys.Return);
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid2, new object[] { Message.Create(grid2.Handle, 0x101, (IntPtr)Keys.Return, IntPtr.Zero) });
+                named = grid1.Columns[2].Name;
+            });
+            System.IO.File.Delete(file);
+
+            Assert.Equal(chosen, named);
+        }
+
         /// <summary>Marks the grid's column at the given index as the import field of that name.</summary>
         private static void Mark(Public.DataImport import, int column, string field)
         {
