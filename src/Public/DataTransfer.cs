@@ -2129,12 +2129,15 @@ namespace Public
                             {
                                 DBManagement.MainDB.Contacts itemCH = new DBManagement.MainDB.Contacts();
                                 itemCH.fpCode = fp2;
+                                // A contact with no group keeps 0, not a key left from the rows before.
+                                newPK = 0;
                                 for (int item = 0; item < gr1PK1.Count; item++)
                                 {
                                     if (ach.Rows[j]["group1PK"].ToString() == gr1PK1[item].ToString())
                                     { newPK = Convert.ToInt64(gr1PK2[item]); }
                                 }
                                 itemCH.Group1PK = newPK;
+                                newPK = 0;
                                 for (int item = 0; item < gr2PK1.Count; item++)
                                 {
                                     if (ach.Rows[j]["group2PK"].ToString() == gr2PK1[item].ToString())

@@ -604,6 +604,7 @@ namespace Enterprise.Tests
             MainAction.PublicIUD("insert into contactsGroups2 (fpCode, name, group1PK) select 1, N'تهران', pk from contactsGroups1 where fpCode = 1 and name = N'مشتریان'");
             MainAction.PublicIUD("insert into contactsGroups2 (fpCode, name, group1PK) select 1, N'اصفهان', pk from contactsGroups1 where fpCode = 1 and name = N'تامین کنندگان'");
             MainAction.PublicIUD("insert into contacts (fpCode, code, type, haName, haFamily, group1PK, group2PK) select 1, 9801, 'supplier', N'حسن', N'صالحی', group1PK, pk from contactsGroups2 where fpCode = 1 and name = N'اصفهان'");
+            MainAction.PublicIUD("insert into contacts (fpCode, code, type, haName, haFamily) values (1, 9802, 'customer', N'نرگس', N'امینی')");
 
             var transfer = new Public.DataTransfer();
             transfer.Show();
@@ -620,6 +621,8 @@ namespace Enterprise.Tests
             var row = Assert.Single(MainAction.PublicSelect("select contactsGroups1.name as group1, contactsGroups2.name as group2 from contacts inner join contactsGroups1 on contactsGroups1.pk = contacts.group1PK and contactsGroups1.fpCode = 7 inner join contactsGroups2 on contactsGroups2.pk = contacts.group2PK and contactsGroups2.fpCode = 7 where contacts.fpCode = 7 and contacts.haFamily = N'صالحی'").Rows.Cast<DataRow>());
             Assert.Equal("تامین کنندگان", row["group1"]);
             Assert.Equal("اصفهان", row["group2"]);
+            var ungrouped = Assert.Single(MainAction.PublicSelect("select group1PK, group2PK from contacts where fpCode = 7 and haFamily = N'امینی'").Rows.Cast<DataRow>());
+            Assert.Equal(new[] { 0L, 0L }, new[] { Convert.ToInt64(ungrouped["group1PK"]), Convert.ToInt64(ungrouped["group2PK"]) });
         }
 
         [Fact]
