@@ -24,8 +24,8 @@ namespace Public
         /// </summary>
         long[] combo1PK, combo2PK;
         /// <summary>
-        /// This field is shared by every key lookup in buttonX1_Click. A lookup that finds no match
-        /// leaves in place whatever value the last lookup set.
+        /// This field is shared by every key lookup in buttonX1_Click. Each lookup sets it to 0 first,
+        /// so a key with no match (0: no such level) is copied as 0.
         /// </summary>
         long newPK = 0;
         private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx1;
@@ -348,6 +348,7 @@ namespace Public
                                 itemKl.fpCode = fp2;
                                 // Maps the source groupPK of this kol row to the new group key
                                 // through groupPK1 and groupPK2.
+                                newPK = 0;
                                 for (int item = 0; item < groupPK1.Count; item++)
                                 {
                                     if (groupPK1[item].ToString() == kl1.Rows[j]["groupPK"].ToString())
@@ -433,6 +434,7 @@ namespace Public
                                 // This scans every link gathered so far, not just the current row.
                                 // The match found last wins, so for row j the result depends on
                                 // all entries up to j.
+                                newPK = 0;
                                 for (int item = 0; item < tf11Related.Count; item++)
                                 {
                                     for (int index = 0; index < tafsili11.Count; index++)
@@ -496,6 +498,7 @@ namespace Public
                                 tf21Related.Add(tf21RelatedInfo.Rows[j]["tafsili2PK"]);
                                 tf11Item.Add(tf21RelatedInfo.Rows[j]["tafsili1PK"]);
                                 DBManagement.MainDB.Tafsili2Related.Reset();
+                                newPK = 0;
                                 for (int item = 0; item < tf21Related.Count; item++)
                                 {
                                     for (int index = 0; index < tafsili21.Count; index++)
@@ -558,6 +561,7 @@ namespace Public
                                 tf31Related.Add(tf31RelatedInfo.Rows[j]["tafsili3PK"]);
                                 tf21Item.Add(tf31RelatedInfo.Rows[j]["tafsili2PK"]);
                                 DBManagement.MainDB.Tafsili3Related.Reset();
+                                newPK = 0;
                                 for (int item = 0; item < tf31Related.Count; item++)
                                 {
                                     for (int index = 0; index < tafsili31.Count; index++)
@@ -758,12 +762,14 @@ namespace Public
                                 itemScales.fpCode = fp2;
                                 // Both bigUnit and littleUnit are resolved through the unit key
                                 // pairs built above.
+                                newPK = 0;
                                 for (int item = 0; item < unitPK1.Count; item++)
                                 {
                                     if (unitPK1[item].ToString() == scales1.Rows[j]["bigUnit"].ToString())
                                     { newPK = Convert.ToInt64(unitPK2[item]); break; }
                                 }
                                 itemScales.bigUnit = newPK;
+                                newPK = 0;
                                 for (int item = 0; item < unitPK1.Count; item++)
                                 {
                                     if (unitPK1[item].ToString() == scales1.Rows[j]["littleUnit"].ToString())
@@ -790,6 +796,7 @@ namespace Public
                                 productPK1.Add(products.Rows[j]["pk"]);
                                 DBManagement.MainDB.Products itemProduct = new DBManagement.MainDB.Products();
                                 itemProduct.code = Convert.ToInt64(products.Rows[j]["code"]);
+                                newPK = 0;
                                 for (int item = 0; item < depoPK1.Count; item++)
                                 {
                                     if (depoPK1[item].ToString() == products.Rows[j]["depo"].ToString())
@@ -797,6 +804,7 @@ namespace Public
                                 }
                                 itemProduct.depo = newPK;
                                 itemProduct.fpCode = fp2;
+                                newPK = 0;
                                 for (int item = 0; item < groupLvlPK1.Count; item++)
                                 {
                                     if (groupLvlPK1[item].ToString() == products.Rows[j]["group"].ToString())
@@ -804,6 +812,7 @@ namespace Public
                                 }
                                 itemProduct.group = newPK;
                                 itemProduct.name = products.Rows[j]["name"].ToString();
+                                newPK = 0;
                                 for (int item = 0; item < scalePK1.Count; item++)
                                 {
                                     if (scalePK1[item].ToString() == products.Rows[j]["scale"].ToString())
@@ -841,6 +850,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.AFBForooshDefCodes.Reset();
                                 DBManagement.MainDB.AFBForooshDefCodes.AFBForooshDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -849,6 +859,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFBForooshDefCodes.AFBForooshDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -857,6 +868,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFBForooshDefCodes.AFBForooshDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -865,6 +877,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFBForooshDefCodes.AFBForooshDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -873,6 +886,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFBForooshDefCodes.AFBForooshDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -881,6 +895,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFBForooshDefCodes.AFBForooshDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -901,6 +916,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.AFBKharidDefCodes.Reset();
                                 DBManagement.MainDB.AFBKharidDefCodes.AFBKharidDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -909,6 +925,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFBKharidDefCodes.AFBKharidDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -917,6 +934,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFBKharidDefCodes.AFBKharidDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -925,6 +943,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFBKharidDefCodes.AFBKharidDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -933,6 +952,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFBKharidDefCodes.AFBKharidDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -941,6 +961,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFBKharidDefCodes.AFBKharidDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -960,6 +981,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.AFForooshDefCodes.Reset();
                                 DBManagement.MainDB.AFForooshDefCodes.AFForooshDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -968,6 +990,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFForooshDefCodes.AFForooshDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -976,6 +999,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFForooshDefCodes.AFForooshDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -984,6 +1008,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFForooshDefCodes.AFForooshDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -992,6 +1017,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFForooshDefCodes.AFForooshDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1000,6 +1026,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFForooshDefCodes.AFForooshDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1019,6 +1046,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.AFKharidDefCodes.Reset();
                                 DBManagement.MainDB.AFKharidDefCodes.AFKharidDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1027,6 +1055,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFKharidDefCodes.AFKharidDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1035,6 +1064,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFKharidDefCodes.AFKharidDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1043,6 +1073,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFKharidDefCodes.AFKharidDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1051,6 +1082,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFKharidDefCodes.AFKharidDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1059,6 +1091,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AFKharidDefCodes.AFKharidDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1078,6 +1111,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.AsnadDarJaryanDefCodes.Reset();
                                 DBManagement.MainDB.AsnadDarJaryanDefCodes.AsnadDarJaryanDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1086,6 +1120,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadDarJaryanDefCodes.AsnadDarJaryanDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1094,6 +1129,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadDarJaryanDefCodes.AsnadDarJaryanDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1102,6 +1138,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadDarJaryanDefCodes.AsnadDarJaryanDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1110,6 +1147,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadDarJaryanDefCodes.AsnadDarJaryanDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1118,6 +1156,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadDarJaryanDefCodes.AsnadDarJaryanDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1137,6 +1176,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.AsnadDaryaftaniDefCodes.Reset();
                                 DBManagement.MainDB.AsnadDaryaftaniDefCodes.AsnadDaryaftaniDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1145,6 +1185,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadDaryaftaniDefCodes.AsnadDaryaftaniDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1153,6 +1194,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadDaryaftaniDefCodes.AsnadDaryaftaniDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1161,6 +1203,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadDaryaftaniDefCodes.AsnadDaryaftaniDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1169,6 +1212,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadDaryaftaniDefCodes.AsnadDaryaftaniDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1177,6 +1221,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadDaryaftaniDefCodes.AsnadDaryaftaniDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1196,6 +1241,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.AsnadPardakhtaniDefCodes.Reset();
                                 DBManagement.MainDB.AsnadPardakhtaniDefCodes.AsnadPardakhtaniDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1204,6 +1250,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadPardakhtaniDefCodes.AsnadPardakhtaniDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1212,6 +1259,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadPardakhtaniDefCodes.AsnadPardakhtaniDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1220,6 +1268,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadPardakhtaniDefCodes.AsnadPardakhtaniDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1228,6 +1277,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadPardakhtaniDefCodes.AsnadPardakhtaniDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1236,6 +1286,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.AsnadPardakhtaniDefCodes.AsnadPardakhtaniDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1255,6 +1306,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.ContactsDefCodes.Reset();
                                 DBManagement.MainDB.ContactsDefCodes.ContactsDefCodes_FPCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1263,6 +1315,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.ContactsDefCodes.ContactsDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1271,6 +1324,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.ContactsDefCodes.ContactsDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1279,6 +1333,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.ContactsDefCodes.ContactsDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1287,6 +1342,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.ContactsDefCodes.ContactsDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1295,6 +1351,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.ContactsDefCodes.ContactsDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1314,6 +1371,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.HazinehDefCodes.Reset();
                                 DBManagement.MainDB.HazinehDefCodes.HazinehDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1322,6 +1380,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HazinehDefCodes.HazinehDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1330,6 +1389,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HazinehDefCodes.HazinehDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1338,6 +1398,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HazinehDefCodes.HazinehDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1346,6 +1407,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HazinehDefCodes.HazinehDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1354,6 +1416,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HazinehDefCodes.HazinehDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1373,6 +1436,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.HesabhayeDaryaftaniDefCodes.Reset();
                                 DBManagement.MainDB.HesabhayeDaryaftaniDefCodes.HesabhayeDaryaftaniDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1381,6 +1445,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HesabhayeDaryaftaniDefCodes.HesabhayeDaryaftaniDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1389,6 +1454,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HesabhayeDaryaftaniDefCodes.HesabhayeDaryaftaniDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1397,6 +1463,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HesabhayeDaryaftaniDefCodes.HesabhayeDaryaftaniDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1405,6 +1472,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HesabhayeDaryaftaniDefCodes.HesabhayeDaryaftaniDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1413,6 +1481,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HesabhayeDaryaftaniDefCodes.HesabhayeDaryaftaniDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1432,6 +1501,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.HesabhayePardakhtaniDefCodes.Reset();
                                 DBManagement.MainDB.HesabhayePardakhtaniDefCodes.HesabhayePardakhtaniDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1440,6 +1510,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HesabhayePardakhtaniDefCodes.HesabhayePardakhtaniDefCodes_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1448,6 +1519,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HesabhayePardakhtaniDefCodes.HesabhayePardakhtaniDefCodes_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1456,6 +1528,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HesabhayePardakhtaniDefCodes.HesabhayePardakhtaniDefCodes_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1464,6 +1537,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HesabhayePardakhtaniDefCodes.HesabhayePardakhtaniDefCodes_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1472,6 +1546,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.HesabhayePardakhtaniDefCodes.HesabhayePardakhtaniDefCodes_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1491,6 +1566,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.TakhfifatBForooshDefCodes.Reset();
                                 DBManagement.MainDB.TakhfifatBForooshDefCodes.TakhfifatBForooshDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1499,6 +1575,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatBForooshDefCodes.TakhfifatBForooshDefCodes_tbForooshKol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1507,6 +1584,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatBForooshDefCodes.TakhfifatBForooshDefCodes_tbForooshMoeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1515,6 +1593,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatBForooshDefCodes.TakhfifatBForooshDefCodes_tbForooshTafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1523,6 +1602,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatBForooshDefCodes.TakhfifatBForooshDefCodes_tbForooshTafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1531,6 +1611,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatBForooshDefCodes.TakhfifatBForooshDefCodes_tbForooshTafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1550,6 +1631,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.TakhfifatBKharidDefCodes.Reset();
                                 DBManagement.MainDB.TakhfifatBKharidDefCodes.TakhfifatBKharidDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1558,6 +1640,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatBKharidDefCodes.TakhfifatBKharidDefCodes_tbKharidKol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1566,6 +1649,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatBKharidDefCodes.TakhfifatBKharidDefCodes_tbKharidMoeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1574,6 +1658,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatBKharidDefCodes.TakhfifatBKharidDefCodes_tbKharidTafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1582,6 +1667,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatBKharidDefCodes.TakhfifatBKharidDefCodes_tbKharidTafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1590,6 +1676,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatBKharidDefCodes.TakhfifatBKharidDefCodes_tbKharidTafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1610,6 +1697,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.TakhfifatForooshDefCodes.Reset();
                                 DBManagement.MainDB.TakhfifatForooshDefCodes.TakhfifatForooshDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1618,6 +1706,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatForooshDefCodes.TakhfifatForooshDefCodes_tforooshKol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1626,6 +1715,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatForooshDefCodes.TakhfifatForooshDefCodes_tforooshMoeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1634,6 +1724,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatForooshDefCodes.TakhfifatForooshDefCodes_tforooshTafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1642,6 +1733,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatForooshDefCodes.TakhfifatForooshDefCodes_tforooshTafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1650,6 +1742,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatForooshDefCodes.TakhfifatForooshDefCodes_tforooshTafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1669,6 +1762,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.TakhfifatKharidDefCodes.Reset();
                                 DBManagement.MainDB.TakhfifatKharidDefCodes.TakhfifatKharidDefCodes_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1677,6 +1771,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatKharidDefCodes.TakhfifatKharidDefCodes_tKharidKol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -1685,6 +1780,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatKharidDefCodes.TakhfifatKharidDefCodes_tKharidMoeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -1693,6 +1789,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatKharidDefCodes.TakhfifatKharidDefCodes_tKharidTafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -1701,6 +1798,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatKharidDefCodes.TakhfifatKharidDefCodes_tKharidTafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -1709,6 +1807,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatKharidDefCodes.TakhfifatKharidDefCodes_tKharidTafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -1731,6 +1830,7 @@ namespace Public
                             {
                                 DBManagement.MainDB.TakhfifatVarCoding.Reset();
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_fpCode = fp2;
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["bforooshKol"].ToString() == kol1[index].ToString())
@@ -1739,6 +1839,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_bforooshKol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["bforooshmoeen"].ToString() == moeen1[index].ToString())
@@ -1747,6 +1848,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_bforooshMoeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["bforooshtafsili1"].ToString() == tafsili11[index].ToString())
@@ -1755,6 +1857,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_bforooshTafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["bforooshtafsili2"].ToString() == tafsili21[index].ToString())
@@ -1763,6 +1866,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_bforooshTafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["bforooshtafsili3"].ToString() == tafsili31[index].ToString())
@@ -1771,6 +1875,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_bforooshTafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["bforooshtafsili4"].ToString() == tafsili41[index].ToString())
@@ -1782,6 +1887,7 @@ namespace Public
 
 
 
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["bkharidKol"].ToString() == kol1[index].ToString())
@@ -1790,6 +1896,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_bkharidKol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["bkharidMoeen"].ToString() == moeen1[index].ToString())
@@ -1798,6 +1905,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_bkharidMoeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["bkharidtafsili1"].ToString() == tafsili11[index].ToString())
@@ -1806,6 +1914,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_bkharidTafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["bkharidtafsili2"].ToString() == tafsili21[index].ToString())
@@ -1814,6 +1923,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_bkharidTafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["bkharidtafsili3"].ToString() == tafsili31[index].ToString())
@@ -1822,6 +1932,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_bkharidTafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["bkharidtafsili4"].ToString() == tafsili41[index].ToString())
@@ -1836,6 +1947,7 @@ namespace Public
 
 
 
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["forooshKol"].ToString() == kol1[index].ToString())
@@ -1844,6 +1956,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_forooshKol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["forooshmoeen"].ToString() == moeen1[index].ToString())
@@ -1852,6 +1965,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_forooshMoeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["forooshtafsili1"].ToString() == tafsili11[index].ToString())
@@ -1860,6 +1974,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_forooshTafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["forooshtafsili2"].ToString() == tafsili21[index].ToString())
@@ -1868,6 +1983,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_forooshTafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["forooshtafsili3"].ToString() == tafsili31[index].ToString())
@@ -1876,6 +1992,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_forooshTafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["forooshtafsili4"].ToString() == tafsili41[index].ToString())
@@ -1887,6 +2004,7 @@ namespace Public
 
 
 
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kharidKol"].ToString() == kol1[index].ToString())
@@ -1895,6 +2013,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_kharidKol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (dc.Rows[j]["kharidmoeen"].ToString() == moeen1[index].ToString())
@@ -1903,6 +2022,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_kharidMoeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (dc.Rows[j]["kharidtafsili1"].ToString() == tafsili11[index].ToString())
@@ -1911,6 +2031,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_kharidTafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (dc.Rows[j]["kharidtafsili2"].ToString() == tafsili21[index].ToString())
@@ -1919,6 +2040,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_kharidTafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (dc.Rows[j]["kharidtafsili3"].ToString() == tafsili31[index].ToString())
@@ -1927,6 +2049,7 @@ namespace Public
                                     }
                                 }
                                 DBManagement.MainDB.TakhfifatVarCoding.TakhfifatVarCoding_kharidTafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (dc.Rows[j]["kharidtafsili4"].ToString() == tafsili41[index].ToString())
@@ -1985,6 +2108,7 @@ namespace Public
 
 
 
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (bank1.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -1994,6 +2118,7 @@ namespace Public
                                 }
                                 if (Convert.ToInt64(bank1.Rows[j]["kol"]) != 0) { relatedPK = newPK; }
                                 DBManagement.MainDB.Bank1.Bank1_kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (bank1.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -2003,6 +2128,7 @@ namespace Public
                                 }
                                 if (Convert.ToInt64(bank1.Rows[j]["moeen"]) != 0) { relatedPK = newPK; }
                                 DBManagement.MainDB.Bank1.Bank1_moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (bank1.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -2012,6 +2138,7 @@ namespace Public
                                 }
                                 if (Convert.ToInt64(bank1.Rows[j]["tafsili1"]) != 0) { relatedPK = newPK; }
                                 DBManagement.MainDB.Bank1.Bank1_tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (bank1.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -2021,6 +2148,7 @@ namespace Public
                                 }
                                 if (Convert.ToInt64(bank1.Rows[j]["tafsili2"]) != 0) { relatedPK = newPK; }
                                 DBManagement.MainDB.Bank1.Bank1_tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (bank1.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -2030,6 +2158,7 @@ namespace Public
                                 }
                                 if (Convert.ToInt64(bank1.Rows[j]["tafsili3"]) != 0) { relatedPK = newPK; }
                                 DBManagement.MainDB.Bank1.Bank1_tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (bank1.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -2104,6 +2233,7 @@ namespace Public
                                 itemGr2.Reset();
                                 itemGr2.fpCode = fp2;
                                 itemGr2.name = gr2.Rows[j]["name"].ToString();
+                                newPK = 0;
                                 for (int item = 0; item < gr1PK1.Count; item++)
                                 {
                                     if (gr2.Rows[j]["group1PK"].ToString() == gr1PK1[item].ToString())
@@ -2153,6 +2283,7 @@ namespace Public
                                 itemCH.HAWorkTel = ach.Rows[j]["HAWorkTel"].ToString();
                                 itemCH.HOName = ach.Rows[j]["HOName"].ToString();
                                 itemCH.mahiatCodes = ach.Rows[j]["mahiatCodes"].ToString();
+                                newPK = 0;
                                 for (int index = 0; index < kol1.Count; index++)
                                 {
                                     if (ach.Rows[j]["kol"].ToString() == kol1[index].ToString())
@@ -2161,6 +2292,7 @@ namespace Public
                                     }
                                 }
                                 itemCH.kol = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < moeen1.Count; index++)
                                 {
                                     if (ach.Rows[j]["moeen"].ToString() == moeen1[index].ToString())
@@ -2169,6 +2301,7 @@ namespace Public
                                     }
                                 }
                                 itemCH.moeen = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili11.Count; index++)
                                 {
                                     if (ach.Rows[j]["tafsili1"].ToString() == tafsili11[index].ToString())
@@ -2177,6 +2310,7 @@ namespace Public
                                     }
                                 }
                                 itemCH.tafsili1 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili21.Count; index++)
                                 {
                                     if (ach.Rows[j]["tafsili2"].ToString() == tafsili21[index].ToString())
@@ -2185,6 +2319,7 @@ namespace Public
                                     }
                                 }
                                 itemCH.tafsili2 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili31.Count; index++)
                                 {
                                     if (ach.Rows[j]["tafsili3"].ToString() == tafsili31[index].ToString())
@@ -2193,6 +2328,7 @@ namespace Public
                                     }
                                 }
                                 itemCH.tafsili3 = newPK;
+                                newPK = 0;
                                 for (int index = 0; index < tafsili41.Count; index++)
                                 {
                                     if (ach.Rows[j]["tafsili4"].ToString() == tafsili41[index].ToString())
@@ -2385,6 +2521,7 @@ namespace Public
                                 DBManagement.MainDB.UsersToGroups.Reset();
                                 // Like the tafsili link loops, this scans all gathered user keys
                                 // and keeps the last match.
+                                newPK = 0;
                                 for (int item = 0; item < usTogPK1.Count; item++)
                                 {
                                     for (int item1 = 0; item1 < usPK1.Count; item1++)

@@ -626,6 +626,31 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Data_transfer_copies_a_default_code_at_moeen_level_with_no_tafsili()
+        {
+            // The sales VAT code as the default codes make it: a kol and a moeen, every tafsili level 0.
+            MainAction.PublicIUD("insert into companyFp (name, code, companyid) values (N'1411', 9, 1)");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (31, 1, N'بدهی های جاری')");
+            MainAction.PublicIUD("insert into moeen (code, fpCode, name, kolPK) select 3105, 1, N'مالیات بر ارزش افزوده فروش', max(pk) from kol where fpCode = 1 and code = 31");
+            MainAction.PublicIUD("insert into afForooshDefCodes (fpCode, kol, moeen) select 1, kolPK, pk from moeen where fpCode = 1 and code = 3105");
+
+            var transfer = new Public.DataTransfer();
+            transfer.Show();
+            Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(transfer, "comboBoxEx1").SelectedIndex = 0;
+            Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(transfer, "comboBoxEx2").SelectedIndex = 0;
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid1");
+            var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid2");
+            grid1.CurrentCell = grid1["name1", 0];
+            grid2.CurrentCell = grid2["name2", grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fpCode2"].Value == "9").Index];
+            Hand.Tick(Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid3"), "tik3", r => r.Cells["ename3"].Value.ToString() == "hesabdaricodes" || r.Cells["ename3"].Value.ToString() == "defcodes");
+            var messages = Answering(DialogResult.OK, () => Hand.Press(transfer, "buttonX1"));
+            Assert.Empty(messages);
+
+            var row = Assert.Single(MainAction.PublicSelect("select afForooshDefCodes.tafsili1, afForooshDefCodes.tafsili2, afForooshDefCodes.tafsili3, afForooshDefCodes.tafsili4 from afForooshDefCodes inner join moeen on moeen.pk = afForooshDefCodes.moeen and moeen.fpCode = 9 and moeen.code = 3105 where afForooshDefCodes.fpCode = 9").Rows.Cast<DataRow>());
+            Assert.Equal(new[] { 0L, 0L, 0L, 0L }, new[] { "tafsili1", "tafsili2", "tafsili3", "tafsili4" }.Select(c => Convert.ToInt64(row[c])));
+        }
+
+        [Fact]
         public void Default_codes_give_a_fiscal_year_its_chart_of_accounts_and_the_cash_box_codes()
         {
             MainAction.PublicIUD("insert into companyFp (name, code, companyid, dateStart, dateEnd) values (N'1407', 3, 9, N'1407/01/01', N'1407/12/29')");
