@@ -213,6 +213,35 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_sales_and_average_purchase_report_keeps_a_move_between_depots_out_of_the_stock_at_its_end()
+        {
+            // Bought 10 into the first depot, 4 of them moved to the second, 3 sold: 7 left in all.
+            Sql("insert into productsScale (pk, thirdScale, fpCode) values (6, 1, 1)");
+            Sql("insert into products (pk, scale, fpCode, code, name, type) values (13, 6, 1, 105, N'لوله', 1)");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values" +
+                " (16, 'kharid', 1, 21, '10:00:00', 8, '1405/11/01', 1), (17, 'foroosh', 1, 22, '11:00:00', 8, '1405/11/05', 1)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3, recordType) values" +
+                " (16, 13, 1, 1, 10, 1000, 10000, 10000, 10000, 'factor'), (17, 13, 1, 1, 3, 1500, 4500, 4500, 4500, 'factor')");
+            Sql("insert into anbartoanbar (fpCode, productPK, depoSource, depoDestination, date, quantity, time, sanadNo, uniqPrice) values (1, 13, 1, 2, '1405/11/03', 4, '09:00:00', 1, 1000)");
+
+            // «آمار فروش و متوسط خرید» of the month: the stock at its end.
+            string stock = null;
+            Hand.Shown.Clear();
+            FromMenu<CyleNia.Reports1.ForooshReportDate>("ForooshReport1Btn", form =>
+            {
+                Dates(form, "1405/11/01", "1405/11/30");
+                Hand.Driving<CyleNia.Reports1.ForooshReport>(report =>
+                {
+                    var grid = Hand.Find<DataGridView>(report, "grid1");
+                    stock = grid["pk", 0].Value + "|" + grid["mojoodiToReport", 0].Tag;
+                    report.Close();
+                }, () => Hand.Press(form, "buttonX1"));
+            });
+            Assert.Equal("13|7", stock);
+            Assert.Empty(Hand.Shown);
+        }
+
+        [Fact]
         public void The_receipt_and_delivery_report_lists_each_note_with_what_came_in_or_went_out()
         {
             Sql("insert into productsScale (pk, thirdScale, fpCode) values (4, 1, 1)");

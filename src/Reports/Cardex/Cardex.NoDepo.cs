@@ -9,8 +9,8 @@ namespace Reports.Cardex
         /// <summary>
         /// Builds the stock card rows for one product across every depo between two dates, then
         /// fills running balances in the sorted order. Each source row becomes one "input" or
-        /// "output" row. The returned view is sorted by date, time, code and type, and an empty
-        /// result gives an empty view rather than null.
+        /// "output" row, and a transfer between depos one of each. The returned view is sorted
+        /// by date, time, code and type, and an empty result gives an empty view rather than null.
         /// </summary>
         public static DataView proccessNoDepo(long product, string firstDate, string secondDate, long fpCode, long tolidRowsCount)
         {
@@ -434,6 +434,13 @@ namespace Reports.Cardex
                     drc["time"] = dr["time"].ToString();
                     drc["code"] = Convert.ToInt64(dr["sanadNo"]);
                     cardex.Rows.Add(drc);
+                    // The same quantity leaves the source depo, so across all depos a transfer
+                    // moves nothing.
+                    DataRow drcOut = cardex.NewRow();
+                    drcOut.ItemArray = drc.ItemArray;
+                    drcOut["type"] = "output";
+                    drcOut["depo"] = Convert.ToInt64(dr["depoSource"]);
+                    cardex.Rows.Add(drcOut);
                 }
             }
 

@@ -461,6 +461,13 @@ namespace Reports.Cardex
                     drNew["code"] = Convert.ToInt64(dr["sanadNo"]);
 
                     dtCardex.Rows.Add(drNew);
+                    // The same quantity leaves the source depot, so across all depots a transfer
+                    // moves nothing.
+                    DataRow drOut = dtCardex.NewRow();
+                    drOut.ItemArray = drNew.ItemArray;
+                    drOut["type"] = "output";
+                    drOut["depo"] = Convert.ToInt64(dr["depoSource"]);
+                    dtCardex.Rows.Add(drOut);
                 }
             }
 
