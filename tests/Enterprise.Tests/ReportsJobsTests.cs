@@ -376,6 +376,41 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_good_sold_by_the_box_on_a_service_invoice_shows_on_its_card_at_the_price_of_one_piece()
+        {
+            // A box of 12 washers, 2 boxes sold to Rezaei on a service invoice at 1,200 a box; taken away again for the other tests.
+            List<string> card = null;
+            Hand.Shown.Clear();
+            try
+            {
+                Sql("insert into productsScale (pk, thirdScale, fpCode) values (2, 12, 1)");
+                Sql("insert into products (pk, scale, fpCode, code, name, type, brandPK) values (10, 2, 1, 102, N'واشر', 1, 1)");
+                Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active) values (5, 'cylenia', 1, 21, '12:00:00', 2, '1405/02/07', 1)");
+                Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3, recordType) values (5, 10, 1, 1, 2, 1200, 2400, 2400, 2400, 'factor')");
+                FromGoods<Reports.SelleTra.MojoodiAnbar>("buttonItem98", new long[] { 10 }, report =>
+                {
+                    DataGridView grid = Find<DataGridView>(report, "grid1");
+                    grid.CurrentCell = grid["code", RowOf(grid, "code", 10, true)];
+                    Hand.Driving<Reports.SelleTra.CardexOneProductGrid>(one =>
+                    {
+                        card = Find<DataGridView>(one, "grid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["outQuantity"].Value + "|" + r.Cells["uniqPrice"].Value).ToList();
+                        one.Close();
+                    }, () => Hand.Key(grid, Keys.Return));
+                });
+            }
+            finally
+            {
+                Sql("delete from factorBody where headerCode = 5");
+                Sql("delete from factorHeader where pk = 5");
+                Sql("delete from products where pk = 10");
+                Sql("delete from productsScale where pk = 2");
+            }
+            // 24 washers out, at 100 each.
+            Assert.Equal(new List<string> { "24|100" }, card);
+            Assert.Empty(Hand.Shown);
+        }
+
+        [Fact]
         public void The_turnover_of_the_goods_ticked_in_the_goods_list_sums_their_purchases_and_sales()
         {
             System.Data.DataTable shown = null;

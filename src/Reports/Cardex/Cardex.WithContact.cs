@@ -307,7 +307,6 @@ namespace Reports.Cardex
                                 sourceRow["product"] = Convert.ToInt64(row["productPK"]);
                                 sourceRow["quantity"] = Convert.ToDouble(row["quantity"]) * Convert.ToDouble(row["thirdscale"]);
                                 sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]) / Convert.ToDouble(row["thirdscale"]);
-                                sourceRow["uniqPrice"] = Convert.ToDouble(row["uniqPrice"]);
                                 sourceRow["totalPrice2"] = Convert.ToInt64(row["totalPrice2"]);
                                 sourceRow["date"] = row["factorDate"].ToString();
                                 sourceRow["time"] = row["factortime"].ToString();
