@@ -242,6 +242,34 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_sales_and_average_purchase_report_keeps_waste_moved_to_another_depot_out_of_the_stock_at_its_end()
+        {
+            // Bought 10 into the first depot, 2 of them moved to the second on a waste note that is no expense, 3 sold: 7 left in all.
+            Sql("insert into productsScale (pk, thirdScale, fpCode) values (7, 1, 1)");
+            Sql("insert into products (pk, scale, fpCode, code, name, type) values (14, 7, 1, 106, N'شیلنگ', 1)");
+            Sql("insert into factorHeader (pk, factorType, fpCode, customerPK, time, Code, date, active, iszayeatHazineh) values" +
+                " (18, 'kharid', 1, 21, '10:00:00', 9, '1405/12/01', 1, 0), (19, 'zayeat', 1, 0, '10:30:00', 1, '1405/12/03', 1, 0), (20, 'foroosh', 1, 22, '11:00:00', 9, '1405/12/05', 1, 0)");
+            Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, depo2PK, quantity, uniqprice, totalPrice1, totalPrice2, totalPrice3, recordType) values" +
+                " (18, 14, 1, 1, 0, 10, 1000, 10000, 10000, 10000, 'factor'), (19, 14, 1, 1, 2, 2, 0, 0, 0, 0, ''), (20, 14, 1, 1, 0, 3, 1500, 4500, 4500, 4500, 'factor')");
+
+            // «آمار فروش و متوسط خرید» of the month: the stock at its end.
+            string stock = null;
+            Hand.Shown.Clear();
+            FromMenu<CyleNia.Reports1.ForooshReportDate>("ForooshReport1Btn", form =>
+            {
+                Dates(form, "1405/12/01", "1405/12/29");
+                Hand.Driving<CyleNia.Reports1.ForooshReport>(report =>
+                {
+                    var grid = Hand.Find<DataGridView>(report, "grid1");
+                    stock = grid["pk", 0].Value + "|" + grid["mojoodiToReport", 0].Tag;
+                    report.Close();
+                }, () => Hand.Press(form, "buttonX1"));
+            });
+            Assert.Equal("14|7", stock);
+            Assert.Empty(Hand.Shown);
+        }
+
+        [Fact]
         public void The_receipt_and_delivery_report_lists_each_note_with_what_came_in_or_went_out()
         {
             Sql("insert into productsScale (pk, thirdScale, fpCode) values (4, 1, 1)");

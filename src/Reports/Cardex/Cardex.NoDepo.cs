@@ -404,7 +404,7 @@ namespace Reports.Cardex
                     drc["factorPK"] = Convert.ToInt64(dr["factorPK"]);
                     drc["type"] = "input";
                     drc["factorType"] = "zayeat";
-                    drc["depo"] = Convert.ToInt64(dr["depoPK"]);
+                    drc["depo"] = Convert.ToInt64(dr["depo2PK"]);
                     drc["product"] = Convert.ToInt64(dr["productPK"]);
                     drc["quantity"] = Convert.ToDouble(dr["quantity"]);
                     drc["uniqPrice"] = Convert.ToDouble(dr["uniqPrice"]) ;
@@ -412,6 +412,13 @@ namespace Reports.Cardex
                     drc["time"] = dr["factortime"].ToString();
                     drc["code"] = Convert.ToInt64(dr["factorCode"]);
                     cardex.Rows.Add(drc);
+                    // A waste note that is not an expense moves the goods from depoPK to depo2PK,
+                    // so across all depos it moves nothing.
+                    DataRow drcOut = cardex.NewRow();
+                    drcOut.ItemArray = drc.ItemArray;
+                    drcOut["type"] = "output";
+                    drcOut["depo"] = Convert.ToInt64(dr["depoPK"]);
+                    cardex.Rows.Add(drcOut);
                 }
             }
             //********************************** Anbar be Anbar *****************************************

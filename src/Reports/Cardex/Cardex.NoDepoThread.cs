@@ -427,7 +427,7 @@ namespace Reports.Cardex
                     drNew["factorPK"] = Convert.ToInt64(dr["factorPK"]);
                     drNew["type"] = "input";
                     drNew["factorType"] = "zayeat";
-                    drNew["depo"] = Convert.ToInt64(dr["depoPK"]);
+                    drNew["depo"] = Convert.ToInt64(dr["depo2PK"]);
                     drNew["product"] = Convert.ToInt64(dr["productPK"]);
                     drNew["quantity"] = Convert.ToDouble(dr["quantity"]);
                     drNew["uniqPrice"] = Convert.ToDouble(dr["uniqPrice"]);
@@ -436,6 +436,13 @@ namespace Reports.Cardex
                     drNew["code"] = Convert.ToInt64(dr["factorCode"]);
 
                     dtCardex.Rows.Add(drNew);
+                    // A waste note that is not an expense moves the goods from depoPK to depo2PK,
+                    // so across all depots it moves nothing.
+                    DataRow drOut = dtCardex.NewRow();
+                    drOut.ItemArray = drNew.ItemArray;
+                    drOut["type"] = "output";
+                    drOut["depo"] = Convert.ToInt64(dr["depoPK"]);
+                    dtCardex.Rows.Add(drOut);
                 }
             }
             //انبار به انبار
