@@ -111,9 +111,10 @@ namespace WindowsFormsControlLibrary1
                         grid1["visitorPrice", i].Value = string.Empty;
                     }
 
-                    // A row is saved only when calc type, price and price type are all filled in.
-                    // Rows with any of them blank are skipped without a message.
-                    if (grid1["visitorCalcType", i].Value.ToString() != string.Empty && grid1["visitorPrice", i].Value.ToString() != string.Empty && grid1["visitorPriceType", i].Value.ToString() != string.Empty)
+                    // A row is saved only when calc type, price and price type are all filled in;
+                    // a quantity row has no price type. Rows with any of them blank are skipped
+                    // without a message.
+                    if (grid1["visitorCalcType", i].Value.ToString() != string.Empty && grid1["visitorPrice", i].Value.ToString() != string.Empty && (grid1["visitorPriceType", i].Value.ToString() != string.Empty || grid1["visitorCalcType", i].Tag.ToString() == "quantity"))
                     {
                         // ShowData puts display labels into this column. They are turned back into
                         // the stored codes totalprice1, totalprice2 and totalprice3 before the

@@ -90,5 +90,50 @@ namespace Enterprise.Tests
             Assert.True(Convert.ToBoolean(grid["tik", row].Value));
             Assert.Equal("5 %", grid["visitorPrice", row].Value.ToString());
         }
+
+        [Fact]
+        public void A_visitors_commission_per_unit_is_kept_when_the_product_is_opened_again_and_saved()
+        {
+            foreach (string statement in new[] { "insert into users (fpCode, name, family, UserName, password, admin, active, code) values (1, N'سارا', N'احمدی', 'sara', '1', 0, 1, 3)",
+                "insert into productsUnits (name, fpCode, code) values (N'عدد', 1, 1)", "insert into productsScale (bigUnit, littleUnit, thirdUnit, bigScale, littleScale, thirdScale, fpCode) values (1, 1, 1, 1, 1, 1, 1)",
+                "insert into brand (name, fpCode, code) values (N'عمومی', 1, 1)", "insert into brand2 (name, fpCode, code) values (N'عمومی', 1, 1)", "insert into depo (code, name, fpCode) values (1, N'انبار مرکزی', 1)" })
+                Public.DBManagement.MainAction.PublicIUD(statement);
+            long sara = Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select pk from users where UserName = 'sara'").Rows[0][0]);
+
+            // A new product whose visitor gets 2,000 for each unit sold.
+            var card = Hand.Open<Dossiers.Product.Products>(main, "buttonItem15");
+            Hand.Press(card, "toolStripButton1");
+            Hand.Write(Hand.Find<Control>(card, "textBox1"), "کالای تعدادی");
+            VisitorsTab(card);
+            var setting = Hand.Find<WindowsFormsControlLibrary1.ProductsVisitorSetting>(card, "productsVisitorSetting1");
+            var grid = Hand.Find<DataGridView>(setting, "grid1");
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["pk"].Value.ToString() == sara.ToString()).Index;
+            Hand.Find<RadioButton>(setting, "radioButton3").Checked = true;
+            Hand.Tick(grid, "tik", r => r.Index == row);
+            Hand.Choose(Hand.Find<ComboBox>(setting, "radDropDownList1"), "مبلغ به ازای هر عدد");
+            var share = Hand.Find<TextBox>(setting, "nTextBox1");
+            share.SelectAll();
+            Hand.Write(share, "2000");
+            var shown = Hand.Answering(() =>
+            {
+                Hand.Press(setting, "buttonX2");
+                Hand.Press(card, "toolStripButton2");
+            });
+            long productPK = Convert.ToInt64(Public.DBManagement.MainAction.PublicSelect("select pk from products where name = N'کالای تعدادی'").Rows[0][0]);
+
+            // The card opened again, the product clicked in its list and saved unchanged.
+            card.Close();
+            card = Hand.Open<Dossiers.Product.Products>(main, "buttonItem15");
+            VisitorsTab(card);
+            var products = Hand.Find<DataGridView>(card, "grid1");
+            Hand.Click(products, products.Rows.Cast<DataGridViewRow>().First(r => r.Cells["pk"].Value.ToString() == productPK.ToString()).Index, "name");
+            shown.AddRange(Hand.Answering(() => Hand.Press(card, "toolStripButton2")));
+
+            DataTable saved = Public.DBManagement.MainAction.PublicSelect("select * from visitors where productPK = " + productPK);
+            Assert.True(saved.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal(sara, Convert.ToInt64(saved.Rows[0]["userPK"]));
+            Assert.Equal("quantity", saved.Rows[0]["visitorCalcType"].ToString());
+            Assert.Equal(2000.0, Convert.ToDouble(saved.Rows[0]["visitorPrice"]));
+        }
     }
 }
