@@ -1629,6 +1629,39 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_monthly_sales_chart_of_a_brand_with_no_model_ticked_lists_the_services_of_all_its_models()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            // A brand with two models, a car of each received, and in Azar a service invoice on each reception: 25,000 and 15,000.
+            Sql("insert into carBrand (pk, description, fpCode) values (4411, N'هایما', 1)");
+            Sql("insert into carModel (pk, description, brandPK, fpCode) values (4412, N'S5', 4411, 1), (4413, N'S7', 4411, 1)");
+            Sql("insert into carreception (pk, fpCode, brandPK, modelPk) values (4414, 1, 4411, 4412), (4415, 1, 4411, 4413)");
+            Sql("insert into factorHeader (pk, fpCode, factorType, code, date, time, carreceptionPK) values (4416, 1, 'cylenia', 1, '1405/09/10', '10:00', 4414), (4417, 1, 'cylenia', 2, '1405/09/20', '11:00', 4415)");
+            Sql("insert into factorBody (headerCode, fpCode, productPK, recordType, quantity, uniqPrice, totalPrice1, totalPrice2, totalPrice3) values"
+                + " (4416, 1, 4418, 'khadamat', 1, 25000, 25000, 25000, 25000), (4417, 1, 4418, 'khadamat', 1, 15000, 15000, 15000, 15000)");
+
+            var errors = new List<string>();
+            string listed = null;
+            Hand.Driving<CyleNia.Reports1.ForooshKPChart1>(window =>
+            {
+                var report = Field<WindowsFormsControlLibrary1.Cylenia.ForooshKPChart>(window, "forooshKPChart1");
+                Hand.Choose(Field<ComboBox>(report, "comboBoxEx1"), "1405");
+                // The brand chosen, none of its models ticked.
+                Hand.Choose(Field<ComboBox>(report, "radDropDownList1"), "هایما");
+                Hand.Choose(Field<ComboBox>(report, "radDropDownList4"), "مبلغ خالص");
+                Hand.Choose(Field<ComboBox>(report, "radDropDownList3"), "فروش خدمات(کلی)");
+                errors.AddRange(Hand.Answering(() => Hand.Press(report, "buttonX47")));
+                var grid = Field<DataGridView>(report, "grid1");
+                listed = grid["name", 8].Value + "|" + grid["khadamat", 8].Value;
+                window.Close();
+            }, () => Press("forooshKPChartBtn"));
+
+            Assert.Empty(errors);
+            Assert.Equal("آذر|40,000", listed);
+        }
+
+        [Fact]
         public void A_part_left_empty_in_a_service_invoice_is_chosen_from_the_product_list()
         {
             Sql("insert into productsUnits (pk, name, fpCode) values (795, N'عدد', 1)");

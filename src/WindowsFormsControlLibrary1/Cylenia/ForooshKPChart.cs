@@ -127,7 +127,8 @@ namespace WindowsFormsControlLibrary1.Cylenia
         /// This fills the grid with one row per month for the given year (12 rows) plus a totals
         /// row, then draws the chart. Three selectors decide the query. radDropDownList1 is the
         /// scope: 0 means all invoices, 1 means only invoices joined to a car reception, and 2 or
-        /// more means only the models ticked in radDropDownList2. radDropDownList3 is the measure:
+        /// more means only the models ticked in radDropDownList2, or all when none is ticked.
+        /// radDropDownList3 is the measure:
         /// 0 is services, 1 is company share, 2 is technician share, 3 is parts sales, 4 is parts
         /// profit. radDropDownList4 gives the Tag of the price column to sum. Any exception leaves
         /// the grid partly filled and is ignored.
@@ -807,14 +808,14 @@ namespace WindowsFormsControlLibrary1.Cylenia
                     }
                     // Indexes 2 and up are the brands that RC1_Refresh appends after the two fixed
                     // items. The filter itself uses the models ticked in radDropDownList2, not the
-                    // brand key.
+                    // brand key; with none ticked, every model of the brand.
                     if (radDropDownList1.SelectedIndex > 1)
                     {
                         string brand = string.Empty;
                         List<long> li = new List<long>();
                         for (int i1 = 0; i1 < radDropDownList2.Items.Count; i1++)
                         {
-                            if (radDropDownList2.Items[i1].Checked)
+                            if (radDropDownList2.Items[i1].Checked || radDropDownList2.CheckedItems.Count == 0)
                             {
                                 // The model key comes from the item Tag, which RC2_Refresh sets to
                                 // carModel.pk as a string.
