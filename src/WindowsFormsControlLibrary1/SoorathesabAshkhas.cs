@@ -534,10 +534,10 @@ namespace WindowsFormsControlLibrary1
                 if (viewMode == 2)
                 {
                     DataTable tblFactoravaleDore = new DataTable();
-                    tblFactoravaleDore = Public.DBManagement.MainAction.PublicSelect("select distinct factorHeader.pk,factorHeader.code,factorHeader.date ,sum(factorBody.totalPrice3) as totalPrice from " +
+                    tblFactoravaleDore = Public.DBManagement.MainAction.PublicSelect("select distinct factorHeader.pk,factorHeader.code,factorHeader.date,factorHeader.time ,sum(factorBody.totalPrice3) as totalPrice from " +
                         "factorHeader inner join factorBody on factorHeader.pk = factorBody.headercode " +
                         " where factorHeader.fpCode = " + Public.PublicVars.fpCode.ToString() +
-                        " and factorHeader.date >='" + firstDate + "' and factorHeader.date <= '" + secondDate + "' and factorType = 'avaledore' and factorHeader.customerPK = " + contactPK + " GROUP BY FactorHeader.pk, FactorHeader.code, FactorHeader.date");
+                        " and factorHeader.date >='" + firstDate + "' and factorHeader.date <= '" + secondDate + "' and factorType = 'avaledore' and factorHeader.customerPK = " + contactPK + " GROUP BY FactorHeader.pk, FactorHeader.code, FactorHeader.date, FactorHeader.time");
                     if (tblFactoravaleDore.Rows.Count > 0)
                     {
                         ProgressBar1.Maximum = tblFactoravaleDore.Rows.Count;

@@ -112,6 +112,23 @@ namespace Enterprise.Tests
             Assert.Equal("300000", debit);
         }
 
+        [Fact]
+        public void The_opening_stock_invoice_of_the_person_it_is_made_for_shows_in_the_statement()
+        {
+            MainAction.PublicIUD("insert into contacts (fpCode, haName, haFamily, code, type) values (1, N'افتتاحیه', N'حساب', 9504, 'eftetahiyeh')");
+            long contact = Convert.ToInt64(MainAction.PublicSelect("select max(pk) from contacts").Rows[0][0]);
+            MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, 9504, N'کالا')");
+            long product = Convert.ToInt64(MainAction.PublicSelect("select max(pk) from products").Rows[0][0]);
+            // The period's opening stock of 250,000, made for the opening contact.
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time, active) values ('avaledore', 1, " + contact + ", 1, '1403/02/05 00:00:00', '00:00:00', 1)");
+            MainAction.PublicIUD("insert into factorBody (headerCode, fpCode, productPK, quantity, totalPrice3) select pk, 1, " + product + ", 5, 250000 from factorHeader where customerPK = " + contact);
+            var credits = new List<string>();
+            OnStatement(contact, (statement, account) => credits.AddRange(Hand.Find<DataGridView>(statement, "grid1").Rows.Cast<DataGridViewRow>()
+                .Where(r => r.Cells["source"].Value?.ToString() == "avaledore").Select(r => r.Cells["bestankar"].Tag?.ToString())));
+
+            Assert.Equal(new[] { "250000" }, credits);
+        }
+
         /// <summary>A person with sales of 700,000 and 300,000 in the range, the first ticked earlier.</summary>
         private static long TwoSalesTheFirstTicked(int code)
         {
