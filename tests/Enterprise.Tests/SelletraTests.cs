@@ -1019,6 +1019,40 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void An_addition_taken_back_on_a_quick_pro_forma_leaves_the_payable_amount_and_is_not_stored()
+        {
+            long customer = Start(7701);
+            List<string> shown = null;
+            string payable = null;
+            Driving<CRM.PishFactorForoosh>(form =>
+            {
+                var quick = Hand.Find<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
+                var grid = Hand.Find<DataGridView>(quick, "grid1");
+                var addition = Hand.Find<ComboBox>(quick, "comboBox5");
+                var amount = Hand.Find<TextBox>(quick, "nTextBox4");
+                shown = Answering(DialogResult.OK, () =>
+                {
+                    QuickProFormaCustomer(quick, customer);
+                    QuickProFormaLine(quick, "7701", "2", "15000");
+                    // An addition of 5,000 («مبلغی»), counted in as the quantity is typed again, then taken back («بدون هزینه»).
+                    Hand.Choose(addition, "مبلغی");
+                    amount.SelectAll();
+                    Hand.Write(amount, "5000");
+                    Hand.Type(grid, 0, "littleUnitQuantity", "2");
+                    Hand.Choose(addition, "بدون هزینه");
+                    Hand.Type(grid, 0, "littleUnitQuantity", "2");
+                    payable = Hand.Find<Label>(quick, "label9").Text;
+                    Hand.Press(quick, "toolStripButton2");
+                });
+                Answering(DialogResult.Yes, form.Close);
+            }, () => Hand.Press(main, "buttonItem125"));
+
+            Assert.Equal(new[] { "MessageBoxForm: فاکتور با شماره 1 ثبت شد" }, shown);
+            Assert.Equal("30,000", payable);
+            Assert.Equal("0 0", string.Join(" ", MainAction.PublicSelect("select hazinehType, hazinehPrice from factorHeader where factorType = 'pishfactorquick'").Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToDouble)));
+        }
+
+        [Fact]
         public void A_quick_pro_forma_sent_for_follow_up_with_an_apostrophe_in_its_text_opens_a_request_with_that_text()
         {
             long customer = Start(7711);

@@ -199,8 +199,8 @@ namespace WindowsFormsControlLibrary1.KF
             totalPriceWithoutTakhfifandAf -= Convert.ToDouble(label7.Tag);
 
             // Index 1 adds a fixed amount and index 2 a percent of the already-discounted total.
-            // For example, 9 percent of 190000 adds 17100. Any other index leaves label25
-            // unchanged from the previous call.
+            // For example, 9 percent of 190000 adds 17100. Any other index (no addition) sets
+            // label25 to 0.
             if (comboBox5.SelectedIndex == 1)
             {
                 try
@@ -247,6 +247,11 @@ namespace WindowsFormsControlLibrary1.KF
                     label25.Tag = "0";
                     label25.Text = "0";
                 }
+            }
+            else
+            {
+                label25.Tag = "0";
+                label25.Text = "0";
             }
 
             // Whichever branch ran, the addition is applied once here. label9 is overwritten with
