@@ -155,6 +155,7 @@ namespace WindowsFormsControlLibrary1.KF
             {
                 label8.Tag = "0";
                 label8.Text = "0";
+                label7.Tag = "0";
             }
             else if (comboBox3.SelectedIndex == 1)
             {
@@ -194,8 +195,8 @@ namespace WindowsFormsControlLibrary1.KF
                     label8.Text = label6.Text;
                 }
             }
-            // label7.Tag is not set when index 0 is chosen or when parsing fails. In those cases
-            // the value left from an earlier call, or the designer default, is subtracted here.
+            // label7.Tag is 0 when index 0 is chosen. It is not set when parsing fails; then the
+            // value left from an earlier call, or the designer default, is subtracted here.
             totalPriceWithoutTakhfifandAf -= Convert.ToDouble(label7.Tag);
 
             // Index 1 adds a fixed amount and index 2 a percent of the already-discounted total.
