@@ -120,9 +120,9 @@ namespace WindowsFormsControlLibrary1.KF
                     }
                 }
             }
-            // A discount of takhfiftype "1" accepts whole numbers only. The cell value is read
-            // with ToString without a null check, so an empty takhfiftype cell throws here.
-            if (wichCol == "takhfifprice" && grid1["takhfifType", grid1.CurrentCell.RowIndex].Value.ToString() == "1")
+            // A discount of takhfiftype "1" accepts whole numbers only. An empty takhfiftype
+            // cell reads as empty text, so it puts no filter on takhfifprice.
+            if (wichCol == "takhfifprice" && Convert.ToString(grid1["takhfifType", grid1.CurrentCell.RowIndex].Value) == "1")
             {
                 if (d)
                 {
@@ -134,7 +134,7 @@ namespace WindowsFormsControlLibrary1.KF
             }
             // A discount of takhfiftype "2" also accepts a decimal point. Any other takhfiftype
             // puts no filter on takhfifprice.
-            if (wichCol == "takhfifprice" && grid1["takhfifType", grid1.CurrentCell.RowIndex].Value.ToString() == "2")
+            if (wichCol == "takhfifprice" && Convert.ToString(grid1["takhfifType", grid1.CurrentCell.RowIndex].Value) == "2")
             {
                 if (d)
                 {
