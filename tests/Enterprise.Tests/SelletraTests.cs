@@ -795,6 +795,39 @@ namespace Enterprise.Tests
             Assert.Equal(depo, Convert.ToInt64(invoice.Rows[0]["depoPK"]));
             Assert.Equal("factor", invoice.Rows[0]["recordType"]);
         }
+        [Fact]
+        public void A_product_typed_on_the_order_screen_gives_its_line_the_product_s_own_leave_to_a_zero_price()
+        {
+            long customer = Start(7411);
+            long product = ProductPK(7411), depo = Count("select max(pk) from depo");
+            MainAction.PublicIUD("update products set canSaveZeroPrice = 1 where pk = " + product);
+            // An earlier order of the customer, which the customer's statement lists.
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time, exPK, exType) values ('order', 1, " + customer + ", 1, '1405/02/01 10:00:00', '10:00:00', 0, '')");
+            long earlier = Count("select max(pk) from factorHeader");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, unitPK, littleUnitQuantity, bigUnitQuantity, quantity, uniqPrice, totalPrice3, fpCode) values (" + earlier + ", " + product + ", " + depo + ", " + Count("select scale from products where pk = " + product) + ", 1, 0, 1, 2500, 2500, 1)");
+
+            // Enter on the order's row of the customer's statement opens it; "جدید" starts a new one, where the product is typed on a line.
+            List<string> shown = null;
+            string leave = null;
+            InStatement(customer, earlier, "order", (statement, rows) => Driving<Selletra.Orders>(orders =>
+            {
+                var order = Hand.Find<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
+                var grid = Hand.Find<DataGridView>(order, "grid1");
+                shown = Answering(DialogResult.OK, () =>
+                {
+                    Hand.Press(order, "toolStripButton1");
+                    grid.CurrentCell = grid["product", 0];
+                    Hand.Press(order, "toolStripButton34");
+                    Hand.Type(grid, 0, "product", "7411");
+                });
+                leave = Convert.ToString(grid["canSaveZeroPrice", 0].Value);
+                orders.Close();
+            }, () => Hand.Key(rows, Keys.Return)));
+
+            Assert.Empty(shown);
+            Assert.Equal("1", leave);
+        }
+
             [Fact]
         public void A_transfer_typed_on_the_transfer_screen_moves_the_stock_from_one_depot_to_the_other()
         {

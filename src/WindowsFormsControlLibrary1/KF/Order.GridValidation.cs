@@ -16,9 +16,6 @@ namespace WindowsFormsControlLibrary1.KF
             {
                 DataTable dtSettings = new DataTable();
                 dtSettings = MainAction.PublicSelect("select * from settingSelleTra where fpCode = " + fpCode1);
-                DataTable dssk = new DataTable();
-                dssk = MainAction.PublicSelect("select * from products where pk = " + grid1["kalaPK", grid1.CurrentCell.RowIndex].Value + " and " +
-                            " fpCode = " + fpCode1);
 
                 if (!dontDoActions)
                 {
@@ -206,6 +203,9 @@ namespace WindowsFormsControlLibrary1.KF
                         }
                         }
                         catch { }
+                        DataTable dssk = new DataTable();
+                        dssk = MainAction.PublicSelect("select * from products where pk = " + grid1["kalaPK", grid1.CurrentCell.RowIndex].Value + " and " +
+                                    " fpCode = " + fpCode1);
 
                         if (grid1["takhfifPrice", grid1.CurrentCell.RowIndex].Value != null)
                         {
