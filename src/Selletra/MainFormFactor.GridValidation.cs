@@ -41,16 +41,12 @@ namespace Selletra
             {
                 try
                 {
-                    // The product and feature lookups below run on every pass. The branches
-                    // further down read their columns without checking that a row came back.
+                    // The product (after the product cell is resolved) and feature lookups run on
+                    // every pass. The branches further down read their columns without checking
+                    // that a row came back.
                     Public.Class1 Class1 = new Public.Class1();
                     System.Data.DataTable tbl = new System.Data.DataTable();
                     System.Data.DataTable tblProductFeatures = new System.Data.DataTable();
-                    // If the row has no product key, tbl stays empty. Later code that reads
-                    // tbl.Rows[0] without a Rows.Count check then throws and the inner catch ends
-                    // the pass.
-                    if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
-                        tbl = Public.DBManagement.MainAction.PublicSelect(@"select ns,lastForooshTime,minforooshPrice,buyPrice,afavarez,afMaliat,forooshPercentLastKharid,visitorType,defualtDepo,af,canSaveZeroPrice from products where pk = " + SqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + fpCode1);
 
 
 
@@ -265,6 +261,12 @@ namespace Selletra
                                         }
                                     }
                                 }
+                                // The product's row is read once the product cell is resolved above.
+                                // If the row has no product key, tbl stays empty. Later code that reads
+                                // tbl.Rows[0] without a Rows.Count check then throws and the inner catch ends
+                                // the pass.
+                                if (grid1["kalaPK", grid1.CurrentCell.RowIndex].Value != null)
+                                    tbl = Public.DBManagement.MainAction.PublicSelect(@"select ns,lastForooshTime,minforooshPrice,buyPrice,afavarez,afMaliat,forooshPercentLastKharid,visitorType,defualtDepo,af,canSaveZeroPrice from products where pk = " + SqlNumber(grid1["kalaPK", grid1.CurrentCell.RowIndex].Value) + " and fpCode = " + fpCode1);
 
                                 #region depo
 

@@ -185,6 +185,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_product_typed_into_a_line_gives_it_the_product_s_own_leave_to_a_zero_price()
+        {
+            long customer = Start(7603);
+            MainAction.PublicIUD("update products set canSaveZeroPrice = 1");
+            var form = NewLine(customer, 7603, 2);
+            Hand.Type(Hand.Find<DataGridView>(form, "grid1"), 0, "uniqPrice", "15000");
+            Hand.Press(form, "toolStripButton2");
+
+            Assert.Equal(1L, Convert.ToInt64(Select("select canSaveZeroPrice from factorBody").Rows.Cast<DataRow>().Single()[0]));
+        }
+
+        [Fact]
         public void A_product_enquiry_with_two_suppliers_and_two_products_is_stored_and_listed_again()
         {
             long customer = Start(7701, 7702);
