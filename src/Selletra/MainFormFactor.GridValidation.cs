@@ -1907,9 +1907,10 @@ namespace Selletra
                                                             }
                                                             dtVisitor.Dispose();
                                                         }
-                                                        // For "many", the Tag and the name come from the
-                                                        // first visitor row only. Having no rows throws into
-                                                        // the catch.
+                                                        // For "many" with several rows, the Tag is "%" then each
+                                                        // visitor's entry followed by "%", and the Value lists their
+                                                        // names ending in "-". A single row is stored as for "one".
+                                                        // Having no rows throws into the catch.
                                                         if (tbl.Rows[0]["visitorType"].ToString() == "many")
                                                         {
                                                             string ch1 = string.Empty;
@@ -1927,11 +1928,15 @@ namespace Selletra
                                                                     ch1 = ch1 + dtVisitor.Rows[z]["userPK"] + "-" + dtVisitor.Rows[z]["visitorCalcType"] + "-" + dtVisitor.Rows[z]["visitorPriceType"] + "-" + dtVisitor.Rows[z]["visitorPrice"] + "%";
                                                                     n1 = n1 + Class1.GetUserName(Convert.ToInt64(dtVisitor.Rows[z]["userPK"]), Public.PublicVars.publicConString) + "-";
                                                                 }
-
+                                                                grid1["visitor", grid1.CurrentCell.RowIndex].Tag = ch1;
+                                                                grid1["visitor", grid1.CurrentCell.RowIndex].Value = n1;
                                                             }
-                                                            grid1["visitor", grid1.CurrentCell.RowIndex].Tag = dtVisitor.Rows[0]["userPK"] + "-" + dtVisitor.Rows[0]["visitorCalcType"] + "-" + dtVisitor.Rows[0]["visitorPriceType"] + "-" + dtVisitor.Rows[0]["visitorPrice"];
+                                                            else
+                                                            {
+                                                                grid1["visitor", grid1.CurrentCell.RowIndex].Tag = dtVisitor.Rows[0]["userPK"] + "-" + dtVisitor.Rows[0]["visitorCalcType"] + "-" + dtVisitor.Rows[0]["visitorPriceType"] + "-" + dtVisitor.Rows[0]["visitorPrice"];
                                                            
-                                                            grid1["visitor", grid1.CurrentCell.RowIndex].Value =  Class1.GetUserName(Convert.ToInt64(dtVisitor.Rows[0]["userPK"]), Public.PublicVars.publicConString);
+                                                                grid1["visitor", grid1.CurrentCell.RowIndex].Value =  Class1.GetUserName(Convert.ToInt64(dtVisitor.Rows[0]["userPK"]), Public.PublicVars.publicConString);
+                                                            }
                                                             dtVisitor.Dispose();
                                                         }
                                                     }

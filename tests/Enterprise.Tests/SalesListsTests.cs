@@ -185,6 +185,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Every_visitor_of_a_product_shared_among_its_visitors_is_stored_with_the_line()
+        {
+            long customer = Start(7602);
+            // Two users set on the product card as its visitors, all of them sharing each line, at 5% of the line.
+            MainAction.PublicIUD("insert into users (fpCode, name, family, UserName, password, admin, active, code) values (1, N'نرگس', N'کریمی', 'narges', '1', 0, 1, 23), (1, N'رضا', N'نوری', 'reza', '1', 0, 1, 24)");
+            long narges = Count("select pk from users where UserName = 'narges'"), reza = Count("select pk from users where UserName = 'reza'");
+            MainAction.PublicIUD("update products set visitorType = 'many'");
+            MainAction.PublicIUD("insert into visitors (fpCode, productPK, userPK, visitorCalcType, visitorPriceType, visitorPrice) select 1, p.pk, u.pk, 'price', 'totalprice2', 5 from products p, users u where u.UserName in ('narges', 'reza')");
+            var form = NewLine(customer, 7602, 2);
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            Hand.Type(grid, 0, "uniqPrice", "15000");
+            Hand.Press(form, "toolStripButton2");
+
+            string visitors = Select("select visitors from factorBody").Rows.Cast<DataRow>().Single()[0].ToString();
+            Assert.Equal(new[] { narges + "-price-totalprice2-5", reza + "-price-totalprice2-5" }.OrderBy(v => v), visitors.Split(new[] { '%' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(v => v));
+        }
+
+        [Fact]
         public void A_product_typed_into_a_line_gives_it_the_product_s_own_leave_to_a_zero_price()
         {
             long customer = Start(7603);
