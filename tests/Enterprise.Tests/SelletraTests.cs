@@ -1196,5 +1196,23 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "MessageBoxForm: آیا مطمئن هستید؟" }, asked);
             Assert.Equal(1, Count("select count(*) from factorHeader where factorType = 'foroosh'"));
         }
+
+        [Fact]
+        public void A_history_line_with_a_fractional_quantity_is_stored_whole_where_the_decimal_separator_is_a_comma()
+        {
+            MainAction.PublicIUD("delete from factorBodyRec");
+            Public.DBManagement.MainDB.FactorBodyRec.Reset();
+            Public.DBManagement.MainDB.FactorBodyRec.FactorBody_headerCode = 905;
+            Public.DBManagement.MainDB.FactorBodyRec.FactorBody_fpCode = 1;
+            Public.DBManagement.MainDB.FactorBodyRec.FactorBody_quantity = 2.5;
+            Public.DBManagement.MainDB.FactorBodyRec.FactorBody_afPercent = 9.5;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Public.DBManagement.MainDB.FactorBodyRec.Insert(PublicVars.publicConString); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            DataTable line = MainAction.PublicSelect("select quantity, afPercent from factorBodyRec where headerCode = 905");
+            Assert.Equal(2.5, Convert.ToDouble(line.Rows[0]["quantity"]));
+            Assert.Equal(9.5, Convert.ToDouble(line.Rows[0]["afPercent"]));
+        }
     }
 }
