@@ -1214,5 +1214,23 @@ namespace Enterprise.Tests
             Assert.Equal(2.5, Convert.ToDouble(line.Rows[0]["quantity"]));
             Assert.Equal(9.5, Convert.ToDouble(line.Rows[0]["afPercent"]));
         }
+
+        [Fact]
+        public void A_history_header_with_a_fractional_percent_is_stored_whole_where_the_decimal_separator_is_a_comma()
+        {
+            MainAction.PublicIUD("delete from factorHeaderRec");
+            Public.DBManagement.MainDB.FactorHeaderRec.Reset();
+            Public.DBManagement.MainDB.FactorHeaderRec.FactorHeaderRec_code = 906;
+            Public.DBManagement.MainDB.FactorHeaderRec.FactorHeaderRec_fpCode = 1;
+            Public.DBManagement.MainDB.FactorHeaderRec.FactorHeaderRec_afPercent = 9.5;
+            Public.DBManagement.MainDB.FactorHeaderRec.FactorHeaderRec_hamlPrice = 1250.75;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Public.DBManagement.MainDB.FactorHeaderRec.Insert(PublicVars.publicConString); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            DataTable header = MainAction.PublicSelect("select afPercent, hamlPrice from factorHeaderRec where code = 906");
+            Assert.Equal(9.5, Convert.ToDouble(header.Rows[0]["afPercent"]));
+            Assert.Equal(1250.75, Convert.ToDouble(header.Rows[0]["hamlPrice"]));
+        }
     }
 }
