@@ -211,5 +211,29 @@ namespace Enterprise.Tests
                 Assert.Equal("1234", message["bot"].ToString());
             }
         }
+
+        [Fact]
+        public void The_modem_s_protocol_and_mode_are_stored_with_the_SMS_settings()
+        {
+            string con = FreshDatabase.Server + db.Name;
+            FreshDatabase.Execute(con, "delete from settingSMS");
+            DataTable row;
+            try
+            {
+                Public.DBManagement.MainDB.SettingSMS.Reset();
+                Public.DBManagement.MainDB.SettingSMS.SettingSMS_fpCode = 1;
+                Public.DBManagement.MainDB.SettingSMS.SettingSMS_modemCompany = "GSMModem";
+                Public.DBManagement.MainDB.SettingSMS.SettingSMS_protocol = "AT Command";
+                Public.DBManagement.MainDB.SettingSMS.SettingSMS_mode = "USB";
+                Public.DBManagement.MainDB.SettingSMS.Insert(con);
+                row = new Public.DBManagement.MainAction().PublicSelectThread("select protocol, mode from settingSMS where fpCode = 1", con);
+            }
+            finally
+            {
+                // The setting would be used by the next test's SMS server.
+                FreshDatabase.Execute(con, "delete from settingSMS");
+            }
+            Assert.Equal("AT Command|USB", string.Join("|", row.Rows.Cast<DataRow>().Single().ItemArray));
+        }
     }
 }
