@@ -810,6 +810,20 @@ namespace Enterprise.Tests
             var messages = Driving<Public.ShortCut>(shortcuts => Hand.Press(shortcuts, "buttonX2"), () => Hand.Key(main, Keys.F11));
             Assert.Equal(new[] { "کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید" }, messages.Concat(Hand.Shown).Distinct());
         }
+
+        [Fact]
+        public void A_new_period_s_first_codes_go_to_the_database_whose_connection_string_is_given()
+        {
+            using (var other = new FreshDatabase())
+            {
+                Public.DBManagement.MainDB.FirstTime.Reset();
+                Public.DBManagement.MainDB.FirstTime.FirstTime_fpCode = 7;
+                Public.DBManagement.MainDB.FirstTime.FirstTime_forooshCodingKol = 41;
+                Public.DBManagement.MainDB.FirstTime.Insert(FreshDatabase.Server + other.Name);
+                Assert.Equal("41", new MainAction().PublicSelectThread("select forooshCodingKol from firstTime where fpCode = 7", FreshDatabase.Server + other.Name).Rows.Cast<DataRow>().Single()[0].ToString());
+                Assert.Empty(MainAction.PublicSelect("select pk from firstTime where fpCode = 7").Rows);
+            }
+        }
     }
 
     // The invoice lists (Public.FactorsList) opened from the main window after the login, on a database seeded as the

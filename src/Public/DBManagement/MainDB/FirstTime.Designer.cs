@@ -598,7 +598,7 @@ namespace Public.DBManagement.MainDB
 
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into FirstTime" +
+            MainAction.PublicIUDWithConString("insert into FirstTime" +
             		"(forooshCodingKol,forooshCodingMoeen,forooshCodingTafsili1,forooshCodingTafsili2,forooshCodingTafsili3,forooshCodingTafsili4," +
             		"kharidCodingKol,kharidCodingMoeen,kharidCodingTafsili1,kharidCodingTafsili2,kharidCodingTafsili3,kharidCodingTafsili4,bForooshCodingKol," +
             		"bForooshCodingMoeen,bForooshCodingTafsili1,bForooshCodingTafsili2,bForooshCodingTafsili3,bForooshCodingTafsili4,bKharidCodingKol," +
@@ -683,7 +683,7 @@ namespace Public.DBManagement.MainDB
             		afbKharidCodingTafsili2.ToString()+"," +
             		afbKharidCodingTafsili3.ToString()+"," +
             		afbKharidCodingTafsili4.ToString() +","+
-            		fpCode.ToString()+")");
+            		fpCode.ToString()+")", ConnectionString);
         }
     }
 }
