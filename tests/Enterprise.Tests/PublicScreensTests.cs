@@ -824,6 +824,20 @@ namespace Enterprise.Tests
                 Assert.Empty(MainAction.PublicSelect("select pk from firstTime where fpCode = 7").Rows);
             }
         }
+
+        [Fact]
+        public void A_new_period_s_stock_entry_setting_goes_to_the_database_whose_connection_string_is_given()
+        {
+            using (var other = new FreshDatabase())
+            {
+                Public.DBManagement.MainDB.SettingSabtMojoodi.Reset();
+                Public.DBManagement.MainDB.SettingSabtMojoodi.SettingSabtMojoodi_fpCode = 7;
+                Public.DBManagement.MainDB.SettingSabtMojoodi.SettingSabtMojoodi_type = "2";
+                Public.DBManagement.MainDB.SettingSabtMojoodi.Insert(FreshDatabase.Server + other.Name);
+                Assert.Equal("2", new MainAction().PublicSelectThread("select type from settingSabtMojoodi where fpCode = 7", FreshDatabase.Server + other.Name).Rows.Cast<DataRow>().Single()[0].ToString());
+                Assert.Empty(MainAction.PublicSelect("select fpCode from settingSabtMojoodi where fpCode = 7").Rows);
+            }
+        }
     }
 
     // The invoice lists (Public.FactorsList) opened from the main window after the login, on a database seeded as the

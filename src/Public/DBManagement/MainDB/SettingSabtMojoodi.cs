@@ -41,9 +41,9 @@ namespace Public.DBManagement.MainDB
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into SettingSabtMojoodi(fpCode,type) values(" + 
+            MainAction.PublicIUDWithConString("insert into SettingSabtMojoodi(fpCode,type) values(" + 
                     SettingSabtMojoodi.fpCode + ",\'"
-                    + SettingSabtMojoodi.type?.Replace("\'", "\'\'") + "\')");
+                    + SettingSabtMojoodi.type?.Replace("\'", "\'\'") + "\')", ConnectionString);
         }
     }
 }
