@@ -365,5 +365,18 @@ namespace Enterprise.Tests
             Assert.Equal(Enumerable.Repeat("عملیات با موفقیت انجام شد", 2), messages);
             LogIn("nima", "4321");
         }
+
+        [Fact]
+        public void A_user_s_picture_is_stored_as_its_bytes()
+        {
+            var picture = new byte[] { 0x89, 0x50, 0x4E, 0x47, 0xFF, 0x10 };
+            var user = new Public.DBManagement.MainDB.Users();
+            user.Reset();
+            user.fpCode = 1;
+            user.UserName = "pictured";
+            user.userImage = picture;
+            user.Insert(Public.PublicVars.publicConString);
+            Assert.Equal(picture, (byte[])Public.DBManagement.MainAction.PublicSelect("select userImage from users where UserName = 'pictured'").Rows[0][0]);
+        }
     }
 }

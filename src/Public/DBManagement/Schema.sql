@@ -5373,7 +5373,7 @@ CREATE TABLE [users] (
     [UserName] nvarchar(max) NULL,
     [gender] bigint NULL DEFAULT 0,
     [passwordText] nvarchar(max) NULL,
-    [userImage] nvarchar(max) NULL,
+    [userImage] varbinary(max) NULL,
     [telegramID] nvarchar(max) NULL
 );
 

@@ -241,7 +241,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into Users(name,family,UserName,password,fpCode,gender,admin,active,code,mobile,customerPK,passwordText,userImage,publicCode,telegramID) values('" + SqlText.Escape(this.name) + "','" + SqlText.Escape(this.family) + "','" + SqlText.Escape(this.UserName) + "','" + SqlText.Escape(this.password) + "'," + this.fpCode.ToString() + "," + this.gender.ToString() + "," + this.admin.ToString() + "," + this.active.ToString() + "," + this.code.ToString() + ",'" + SqlText.Escape(this.mobile) + "'," + this.customerPK.ToString() + ",'" + SqlText.Escape(this.passwordText) + "','"+userImage?.ToString()+"'," + this.publicCode.ToString() + ",'" + SqlText.Escape(this.telegramID) + "')");
+            ParamSql.Execute("insert into Users(name,family,UserName,password,fpCode,gender,admin,active,code,mobile,customerPK,passwordText,userImage,publicCode,telegramID) values('" + SqlText.Escape(this.name) + "','" + SqlText.Escape(this.family) + "','" + SqlText.Escape(this.UserName) + "','" + SqlText.Escape(this.password) + "'," + this.fpCode.ToString() + "," + this.gender.ToString() + "," + this.admin.ToString() + "," + this.active.ToString() + "," + this.code.ToString() + ",'" + SqlText.Escape(this.mobile) + "'," + this.customerPK.ToString() + ",'" + SqlText.Escape(this.passwordText) + "',@p0," + this.publicCode.ToString() + ",'" + SqlText.Escape(this.telegramID) + "')", (object)this.userImage ?? "");
         }
     }
 
