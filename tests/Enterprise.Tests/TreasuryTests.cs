@@ -992,5 +992,34 @@ namespace Enterprise.Tests
             Assert.False(opened);
             Assert.Equal(new[] { "کاربر گرامی ، شما اجازه ورود به این صفحه را ندارید" }, Hand.Shown);
         }
+
+        [Fact]
+        public void An_expense_with_a_fractional_price_is_stored_whole_where_the_decimal_separator_is_a_comma()
+        {
+            Public.DBManagement.MainDB.Hazineh.Reset();
+            Public.DBManagement.MainDB.Hazineh.Hazineh_fpCode = 1;
+            Public.DBManagement.MainDB.Hazineh.Hazineh_code = 907;
+            Public.DBManagement.MainDB.Hazineh.Hazineh_price = 1250.5;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Public.DBManagement.MainDB.Hazineh.Insert(Public.PublicVars.publicConString); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(1250.5, System.Convert.ToDouble(Public.DBManagement.MainAction.PublicSelect("select price from hazineh where code = 907").Rows[0][0]));
+        }
+
+        [Fact]
+        public void A_bank_interest_deposit_with_a_fractional_price_is_stored_whole_where_the_decimal_separator_is_a_comma()
+        {
+            Sql("delete from varizSoodeBanki");
+            Public.DBManagement.MainDB.VarizSoodeBanki.Reset();
+            Public.DBManagement.MainDB.VarizSoodeBanki.VarizSoodeBanki_fpCode = 1;
+            Public.DBManagement.MainDB.VarizSoodeBanki.VarizSoodeBanki_code = 908;
+            Public.DBManagement.MainDB.VarizSoodeBanki.VarizSoodeBanki_price = 1250.5;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Public.DBManagement.MainDB.VarizSoodeBanki.Insert(Public.PublicVars.publicConString); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(1250.5, System.Convert.ToDouble(Public.DBManagement.MainAction.PublicSelect("select price from varizSoodeBanki where code = 908").Rows[0][0]));
+        }
     }
 }
