@@ -342,8 +342,7 @@ namespace Public
                         MainDB.SHBody.SHBody_relatedSanadDes = "حواله انبار " + HA.Rows[0]["sanadCode"].ToString();
 
                         MainDB.SHBody.Insert(PublicVars.publicConString);
-                        // This passes 65, unlike the other ShenavarToSH calls, which pass 66.
-                        Class1.ShenavarToSH(shenavar, sanadPK, cl.maxNumber("pk", "shbody", fpCode, PublicVars.publicConString) - 1, 65, "havaleh", "حواله انبار");
+                        Class1.ShenavarToSH(shenavar, sanadPK, cl.maxNumber("pk", "shbody", fpCode, PublicVars.publicConString) - 1, 66, "havaleh", "حواله انبار");
                         MainDB.SHBody.Reset();
 
                         MainDB.SHBody.SHBody_bedehkar = Math.Round(BTSPRTMP);

@@ -150,6 +150,29 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void With_one_voucher_a_day_the_tags_of_the_first_issue_slip_of_the_day_are_recorded_as_an_issue()
+        {
+            foreach (string table in new[] { "depo", "products", "settingForoosh", "settingSabtMojoodi", "anbarToAnbarDefCodes", "HesabdariDefCodes", "factorHeader", "factorBody", "shenavarToSH" })
+                MainAction.PublicIUD("delete from " + table);
+            // One issue voucher a day, stock kept periodically; slip 51 issues two of a product from the store, tagged with a cost centre.
+            MainAction.PublicIUD("insert into settingForoosh (fpCode, sanadHesabdariType) values (1, 2)");
+            MainAction.PublicIUD("insert into settingSabtMojoodi (fpCode, type) values (1, N'advari')");
+            MainAction.PublicIUD("insert into depo (fpCode, code, name) values (1, 1, N'انبار')");
+            MainAction.PublicIUD("insert into products (fpCode, code, name) values (1, 1, N'کالا')");
+            MainAction.PublicIUD("insert into factorHeader (fpCode, code, date, time, customerPK, active) select 1, 51, N'1403/02/10', N'10:00', max(pk), 1 from contacts");
+            MainAction.PublicIUD("insert into factorBody (fpCode, headerCode, productPK, depoPK, quantity) select 1, (select max(pk) from factorHeader), (select max(pk) from products), (select max(pk) from depo), 2");
+            var tags = new DataTable();
+            tags.Columns.Add("group", typeof(string));
+            tags.Columns.Add("pk", typeof(long));
+            tags.Rows.Add("costCenter", 3L);
+
+            Public.SodooreAsnad.HavalehAnbar(Convert.ToInt64(MainAction.PublicSelect("select max(pk) from factorHeader").Rows[0][0]), tags, 1);
+
+            var types = MainAction.PublicSelect("select sanadType from shenavarToSH where fpCode = 1 order by pk").Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])).ToList();
+            Assert.Equal(new[] { 66L, 66L }, types);
+        }
+
+        [Fact]
         public void With_one_freight_voucher_a_day_the_second_invoice_of_the_day_debits_the_freight_account_too()
         {
             foreach (string table in new[] { "factorHeader", "SettingHazinehHamlTotal", "HazinehHamlDefCodes" })
