@@ -8,7 +8,7 @@ namespace Public
     /// Accounting helpers: the shenavar (floating) tags of voucher lines and the chart of
     /// accounts the vouchers post to. A shenavar set is a table of (group, groupFarsi, name, pk)
     /// rows, as TShenavar.GetData gives it, and is stored as text "group^pk^name" items joined by
-    /// "|", so a filter "shenavar like '%group^pk%'" finds it.
+    /// "|", so a filter "shenavar like '%group^pk^%'" finds it.
     /// </summary>
     public partial class Class1
     {

@@ -371,5 +371,31 @@ namespace Enterprise.Tests
             Assert.Equal(1, Scalar("select count(*) from shbody where headerPK = " + source));
             Assert.Equal(2, Scalar("select count(*) from shbody where headerPK = " + target));
         }
+
+        // The floating-items report («گزارش اشخاص», opened from the button main window as the login opens it) with
+        // cost centre 1 ticked sums the lines tagged with it, not those of cost centre 12 too.
+        [Fact]
+        public void The_floating_items_report_sums_the_lines_of_the_tag_ticked_and_not_those_of_a_key_it_begins()
+        {
+            foreach (string table in new[] { "costCenter", "shenavarToSH" })
+                MainAction.PublicIUD("delete from " + table);
+            MainAction.PublicIUD("insert into costCenter (pk, name, fpCode) values (1, N'اداری', 1), (12, N'تولید', 1)");
+            long sanad = NewSanad(1, 1, 2, new object[] { 0, 0, 700, 0 }, new object[] { 0, 0, 300, 0 }, new object[] { 0, 0, 0, 1000 });
+            MainAction.PublicIUD("update shbody set shenavarTitle = 'sanad', shenavar = N'costCenter^1^اداری' where bedehkar = 700 and headerPK = " + sanad);
+            MainAction.PublicIUD("update shbody set shenavarTitle = 'sanad', shenavar = N'costCenter^12^تولید' where bedehkar = 300 and headerPK = " + sanad);
+            MainAction.PublicIUD("insert into shenavarToSH (fpCode, shenavarGroup, shenavarPK, shBodyPK, shHeaderPK, sanadType, titleEnglish, titleFarsi) select 1, 'costCenter', 1, pk, headerPK, 1, 'sanad', N'سند' from shbody where bedehkar = 700");
+            MainAction.PublicIUD("insert into shenavarToSH (fpCode, shenavarGroup, shenavarPK, shBodyPK, shHeaderPK, sanadType, titleEnglish, titleFarsi) select 1, 'costCenter', 12, pk, headerPK, 1, 'sanad', N'سند' from shbody where bedehkar = 300");
+
+            var buttons = new MainForm.ButtonForm.ButtonMain();
+            buttons.Show();
+            Application.DoEvents();
+            var report = Hand.Open<Reports.CRM.ShenavarReport1>(buttons, "گزارشاشخاصToolStripMenuItem");
+            Hand.Tick(Field<DataGridView>(Field<Control>(report, "tShenavar1"), "grid1"), "tik", r => Convert.ToString(r.Cells["groupEnglish"].Value) == "costCenter" && Convert.ToInt64(r.Cells["pk"].Value) == 1);
+            var shown = Hand.Answering(() => Hand.Press(report, "buttonX1"));
+
+            Assert.Empty(shown);
+            var rows = Field<DataGridView>(report, "grid1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["titleFarsi"].Value) + "|" + Convert.ToDouble(r.Cells["bedehkar"].Value)).ToList();
+            Assert.Equal(new[] { "سند|700" }, rows);
+        }
     }
 }

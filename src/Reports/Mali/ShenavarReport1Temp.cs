@@ -84,14 +84,14 @@ namespace Reports.Mali
                     {
                         var shenavarQuery = string.Empty;
                         // Unlike the title query, these terms are joined with AND, so a body row
-                        // must carry every picked tag; each tag is matched as "Group^PK" anywhere
-                        // inside shbody.shenavar.
+                        // must carry every picked tag; each tag is matched as "Group^PK^" anywhere
+                        // inside shbody.shenavar, the "^" after the key keeping key 1 from matching 12.
                         for (var j = 0; j < shenavars.Rows.Count; j++)
                             shenavarQuery = j == 0
                                 ? "(shbody.shenavar like ('%" + shenavars.Rows[j]["Group"].ToString().Replace("'", "''") + "^" +
-                                  shenavars.Rows[j]["PK"].ToString().Replace("'", "''") + "%')"
+                                  shenavars.Rows[j]["PK"].ToString().Replace("'", "''") + "^%')"
                                 : shenavarQuery + " and shbody.shenavar like ('%" + shenavars.Rows[j]["Group"].ToString().Replace("'", "''") + "^" +
-                                  shenavars.Rows[j]["PK"].ToString().Replace("'", "''") + "%')";
+                                  shenavars.Rows[j]["PK"].ToString().Replace("'", "''") + "^%')";
                         // Same as above: this closes the "(" opened by the first term, and with no
                         // tags the string is a lone ")".
                         shenavarQuery += ")";
