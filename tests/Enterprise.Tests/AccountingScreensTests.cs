@@ -230,6 +230,30 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "11", "21" }, MoeensReported(browser).OrderBy(c => c).ToArray());
         }
 
+        // Cost centre 1 ticked in the browser's floating items: its moeen report covers the lines tagged with it, not
+        // those of cost centre 12.
+        [Fact]
+        public void The_account_browser_with_a_tag_ticked_reports_its_lines_and_not_those_of_a_key_it_begins()
+        {
+            MainAction.PublicIUD("delete from costCenter");
+            MainAction.PublicIUD("insert into costCenter (pk, name, fpCode) values (1, N'اداری', 1), (12, N'تولید', 1)");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (1, 1, N'صندوق')");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (2, 1, N'بانک')");
+            long kol1 = Scalar("select pk from kol where code = 1"), kol2 = Scalar("select pk from kol where code = 2");
+            MainAction.PublicIUD("insert into moeen (code, kolPK, fpCode, name) values (11, " + kol1 + ", 1, N'صندوق مرکزی')");
+            MainAction.PublicIUD("insert into moeen (code, kolPK, fpCode, name) values (21, " + kol2 + ", 1, N'بانک ملت')");
+            long moeen1 = Scalar("select pk from moeen where code = 11"), moeen2 = Scalar("select pk from moeen where code = 21");
+            long sanad = NewSanad(1, 1, 2, new object[] { kol1, moeen1, 700, 0 }, new object[] { kol2, moeen2, 0, 700 });
+            MainAction.PublicIUD("update shbody set shenavar = N'costCenter^1^اداری' where moeen = " + moeen1 + " and headerPK = " + sanad);
+            MainAction.PublicIUD("update shbody set shenavar = N'costCenter^12^تولید' where moeen = " + moeen2 + " and headerPK = " + sanad);
+
+            Hand.Press(main, "buttonItem22");
+            var browser = Application.OpenForms.OfType<Hesabdari.CytaRo.TarazMain>().Single();
+            Field<Telerik.WinControls.UI.RadToggleSwitch>(browser, "radToggleSwitch1").Value = true;
+            Hand.Tick(Field<DataGridView>(Field<Control>(browser, "tShenavar1"), "grid1"), "tik", r => Convert.ToString(r.Cells["groupEnglish"].Value) == "costCenter" && Convert.ToInt64(r.Cells["pk"].Value) == 1);
+            Assert.Equal(new[] { "11" }, MoeensReported(browser));
+        }
+
         // An article whose detail account is gone is listed as such at the browser's detail level (kol, moeen, then
         // detail account, each opened with Enter), where Delete removes such articles: once the user confirms, and
         // only those of the kol and moeen browsed.

@@ -205,11 +205,11 @@ namespace Hesabdari.CytaRo
                 {
                     // The selected items are joined with "and", so a line must carry every one of
                     // them. A row with Group 2 and PK 15 becomes "shbody.shenavar like
-                    // ('%2^15%')". The opening parenthesis is added only on the first row.
+                    // ('%2^15^%')". The opening parenthesis is added only on the first row.
                     if (i == 0)
-                        shenavarQuery1 = "(shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "%')";
+                        shenavarQuery1 = "(shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "^%')";
                     else
-                        shenavarQuery1 += " and shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "%')";
+                        shenavarQuery1 += " and shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "^%')";
                 }
                 shenavarQuery1 += ")";
                 // With no selected items only the closing parenthesis is left, and it is cleared
@@ -690,9 +690,9 @@ namespace Hesabdari.CytaRo
                     for (int i = 0; i < dtShenavar.Rows.Count; i++)
                     {
                         if (i == 0)
-                            shenavarQuery1 = "(shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "%')";
+                            shenavarQuery1 = "(shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "^%')";
                         else
-                            shenavarQuery1 += " and shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "%')";
+                            shenavarQuery1 += " and shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "^%')";
                     }
                     shenavarQuery1 += ")";
                     if (shenavarQuery1 == ")")
@@ -872,9 +872,9 @@ namespace Hesabdari.CytaRo
                     for (int i = 0; i < dtShenavar.Rows.Count; i++)
                     {
                         if (i == 0)
-                            shenavarQuery1 = "(shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "%')";
+                            shenavarQuery1 = "(shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "^%')";
                         else
-                            shenavarQuery1 += " and shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "%')";
+                            shenavarQuery1 += " and shbody.shenavar like ('%" + dtShenavar.Rows[i]["Group"]?.ToString() + "^" + dtShenavar.Rows[i]["PK"]?.ToString() + "^%')";
                     }
                     shenavarQuery1 += ")";
                     if (shenavarQuery1 == ")")
