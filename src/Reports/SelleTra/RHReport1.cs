@@ -236,11 +236,11 @@ namespace Reports.SelleTra
                     {
                         if (i == 0)
                         {
-                            shenavarFilter = shenavarFilter + " shenavar like('%" + shenavarTable.Rows[i]["group"] + "^" + shenavarTable.Rows[i]["pk"] + "%')";
+                            shenavarFilter = shenavarFilter + " shenavar like('%" + shenavarTable.Rows[i]["group"] + "^" + shenavarTable.Rows[i]["pk"] + "^%')";
                         }
                         else
                         {
-                            shenavarFilter = shenavarFilter + " and shenavar like('%" + shenavarTable.Rows[i]["group"] + "^" + shenavarTable.Rows[i]["pk"] + "%')";
+                            shenavarFilter = shenavarFilter + " and shenavar like('%" + shenavarTable.Rows[i]["group"] + "^" + shenavarTable.Rows[i]["pk"] + "^%')";
                         }
                     }
 
