@@ -55,6 +55,8 @@ namespace System.Data.SqlClient
                 Database = database,
                 UserID = "root",
                 CharacterSet = "utf8mb4",
+                // Open sets NO_BACKSLASH_ESCAPES, so parameters are sent with no backslash escapes either.
+                NoBackslashEscapes = true,
             };
             return target.ConnectionString;
         }

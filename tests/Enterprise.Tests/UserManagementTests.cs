@@ -369,7 +369,7 @@ namespace Enterprise.Tests
         [Fact]
         public void A_user_s_picture_is_stored_as_its_bytes()
         {
-            var picture = new byte[] { 0x89, 0x50, 0x4E, 0x47, 0xFF, 0x10 };
+            var picture = new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A, 0x00, 0x00, 0x00, 0x0D, 0x49, 0x48, 0x44, 0x52 }; // a PNG's first bytes
             var user = new Public.DBManagement.MainDB.Users();
             user.Reset();
             user.fpCode = 1;
