@@ -300,17 +300,17 @@ namespace Enterprise.Tests
         {
             Sql("delete from costCenter");
             Sql("insert into costCenter (pk, name, fpCode) values (1, N'اداری', 1), (12, N'تولید', 1)");
-            Sql("insert into productsScale (pk, thirdScale, fpCode) values (6, 1, 1)");
-            Sql("insert into products (pk, scale, fpCode, code, name, type) values (16, 6, 1, 106, N'پیچ', 1)");
+            Sql("insert into productsScale (pk, thirdScale, fpCode) values (8, 1, 1)");
+            Sql("insert into products (pk, scale, fpCode, code, name, type) values (16, 8, 1, 107, N'پیچ', 1)");
             Sql("insert into depo (pk, fpCode, code, name) values (5, 1, 5, N'انبار')");
             Sql("insert into factorHeader (pk, factorType, fpCode, time, Code, date, active, shenavar) values" +
-                " (22, 'resid', 1, '10:00:00', 2, '1405/11/01', 1, N'costCenter^1^اداری'), (23, 'resid', 1, '11:00:00', 3, '1405/11/02', 1, N'costCenter^12^تولید')");
+                " (22, 'resid', 1, '10:00:00', 2, '1405/09/01', 1, N'costCenter^1^اداری'), (23, 'resid', 1, '11:00:00', 3, '1405/09/02', 1, N'costCenter^12^تولید')");
             Sql("insert into factorBody (headerCode, productPK, fpCode, depoPK, quantity) values (22, 16, 1, 5, 4), (23, 16, 1, 5, 9)");
 
             List<string> rows = null;
             FromMenu<Reports.SelleTra.RHReport1>("buttonItem170", report =>
             {
-                Dates(report, "1405/11/01", "1405/11/30");
+                Dates(report, "1405/09/01", "1405/09/30");
                 Hand.Tick(Hand.Find<DataGridView>(Hand.Find<Control>(report, "tShenavar1"), "grid1"), "tik", r => Convert.ToString(r.Cells["groupEnglish"].Value) == "costCenter" && Convert.ToInt64(r.Cells["pk"].Value) == 1);
                 Hand.Press(report, "buttonX2");
                 rows = Rows(report, "rhCode", "input");
