@@ -230,8 +230,8 @@ namespace Reports
                                 }
                             }
                             // Cheques due after the selected end date adjust the net. For the
-                            // receiver side, state 6 is subtracted and state 10 added. The state
-                            // 10 sum is applied only when the state 6 sum is not NULL.
+                            // receiver side, state 6 is subtracted and state 10 added, each when
+                            // its sum is not NULL.
                             if (!(state6Sum.Rows[0]["price"] is DBNull))
                             {
                                 if (!(state10Sum.Rows[0]["price"] is DBNull))
@@ -243,9 +243,12 @@ namespace Reports
                                     mandeh -= Convert.ToDouble(state6Sum.Rows[0]["price"]);
                                 }
                             }
-                            // For the giver side, states 1 and 2 are added and state 7 subtracted.
-                            // The state 7 sum is applied only when the states 1 and 2 sum is not
-                            // NULL.
+                            else if (!(state10Sum.Rows[0]["price"] is DBNull))
+                            {
+                                mandeh += Convert.ToDouble(state10Sum.Rows[0]["price"]);
+                            }
+                            // For the giver side, states 1 and 2 are added and state 7 subtracted,
+                            // each when its sum is not NULL.
                             if (!(state1And2Sum.Rows[0]["price"] is DBNull))
                             {
                                 if (!(state7Sum.Rows[0]["price"] is DBNull))
@@ -256,6 +259,10 @@ namespace Reports
                                 {
                                     mandeh += Convert.ToDouble(state1And2Sum.Rows[0]["price"]);
                                 }
+                            }
+                            else if (!(state7Sum.Rows[0]["price"] is DBNull))
+                            {
+                                mandeh -= Convert.ToDouble(state7Sum.Rows[0]["price"]);
                             }
                             // Negative nets go to the table shown in grid6 and positive nets to
                             // grid5. A net of exactly zero appears in neither.

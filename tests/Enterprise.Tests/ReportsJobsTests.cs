@@ -188,6 +188,42 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "21|4500", "22|10000", "5500" }, shown);
         }
 
+        [Fact]
+        public void Liquidity_takes_in_a_bounced_cheque_due_later_of_a_customer_with_no_other_cheque_on_its_side()
+        {
+            // Our cheque to Ahmadi came back (state 10), Saberi's to us came back (state 7), both due after the dates;
+            // neither has a cheque in another state. Taken away again for the other tests.
+            Sql("insert into contacts (pk, fpCode, haname, haFamily, type, code, kol, moeen, tafsili1) values" +
+                " (82101, 1, N'رضا', N'احمدی', 'customer', 82101, 1, 1, 82101), (82102, 1, N'مریم', N'صابری', 'customer', 82102, 1, 1, 82102)");
+            Sql("insert into cheque (pk, price, state, girandeh, dahandeh, number, sarresidDate, fpCode) values" +
+                " (82101, 82110, 10, 82101, 0, '82101', '1406/02/01', 1), (82102, 82120, 7, 0, 82102, '82102', '1406/02/01', 1)");
+            var shown = new List<string>();
+            Hand.Shown.Clear();
+            try
+            {
+                FromMenu<Reports.Naqdinegi>("buttonItem171", form =>
+                {
+                    Dates(form, "1405/01/01", "1405/12/29");
+                    Hand.Press(form, "buttonX1");
+                    foreach (string side in new[] { "5", "6" })
+                    {
+                        DataGridView grid = Find<DataGridView>(form, "grid" + side);
+                        for (int i = 0; i < grid.Rows.Count; i++)
+                            if (Convert.ToInt64(grid["pk" + side, i].Value) > 82100)
+                                shown.Add(side + "|" + grid["pk" + side, i].Value + "|" + grid["price" + side, i].Tag);
+                    }
+                });
+            }
+            finally
+            {
+                Sql("delete from cheque where pk in (82101, 82102)");
+                Sql("delete from contacts where pk in (82101, 82102)");
+            }
+            // State 10 is added to the net, so Ahmadi is a debtor; state 7 is taken from it, so Saberi is a creditor.
+            Assert.Equal(new List<string> { "5|82101|82110", "6|82102|82120" }, shown);
+            Assert.Empty(Hand.Shown);
+        }
+
         /// <summary>The capital report's «موجودی کالا».</summary>
         private static double Stock(Form form)
         {
