@@ -657,6 +657,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_new_product_with_automatic_barcodes_ticked_and_a_barcode_typed_is_stored_with_its_own_key_after_that_barcode()
+        {
+            Basics();
+            var form = Card();
+            var messages = Hand.Answering(() =>
+            {
+                Hand.Press(form, "toolStripButton1");
+                Field<Control>(form, "textBox1").Text = "واشر";
+                Field<CheckBox>(form, "checkBox4").Checked = true;
+                Hand.Write(Field<TextBox>(form, "textBox3"), "81801");
+                Hand.Press(form, "buttonX10");
+                Hand.Press(form, "toolStripButton2");
+                form.Close();
+            });
+            Assert.All(messages, m => Assert.Contains("ثبت شد", m));
+            DataTable stored = Select("select pk, barcode from products");
+            Assert.Equal("81801%" + stored.Rows[0]["pk"], stored.Rows[0]["barcode"].ToString());
+        }
+
+        [Fact]
         public void On_a_product_card_with_empty_lists_their_keys_and_items_show_no_error()
         {
             Basics();

@@ -456,7 +456,7 @@ namespace Dossiers.Product
                   }
                   else
                   {
-                    si = si + "%" + stacode.ToString();
+                    si = si + "%" + (stacode - 1).ToString();
                   }
 
 
