@@ -1686,7 +1686,7 @@ namespace Selletra
                                             if (tbl.Rows.Count < 1) { }
                                             else
                                             {
-                                                if (Convert.ToDouble(tbl.Rows[0]["minForooshPrice"]) > 0)
+                                                if (Convert.ToDouble(tbl.Rows[0]["minForooshPrice"]) > 0 || (tblProductFeatures.Rows.Count > 0 && Convert.ToDouble(tblProductFeatures.Rows[0]["minForooshPrice"]) > 0))
                                                 {
                                                     try
                                                     {
@@ -1695,7 +1695,7 @@ namespace Selletra
                                                         if (grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag.ToString() == "")
                                                         { grid1["uniqPrice", grid1.CurrentCell.RowIndex].Tag = "0"; }
                                                         double minPriceFoo = 0;
-                                                        if (tblProductFeatures.Rows.Count > 0)
+                                                        if (tblProductFeatures.Rows.Count > 0 && Convert.ToDouble(tblProductFeatures.Rows[0]["minForooshPrice"]) > 0)
                                                         {
                                                             minPriceFoo = Convert.ToDouble(tblProductFeatures.Rows[0]["minForooshPrice"]);
 
