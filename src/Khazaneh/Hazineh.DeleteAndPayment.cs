@@ -155,15 +155,13 @@ namespace Khazaneh
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
                                             // For batch deletes the history text is taken from the
                                             // grid1 row itself, because the edit controls only
-                                            // hold the current record. This text and the source
-                                            // "daramad" differ from the single-row branch above,
-                                            // which uses "hazineh".
-                                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف درآمد فیش شماره " + grid1["fishcode1", r].Value + " تاریخ " + grid1["date1", r].Value + " شرح " + grid1["description1", r].Value;
+                                            // hold the current record.
+                                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف هزینه فیش شماره " + grid1["fishcode1", r].Value + " تاریخ " + grid1["date1", r].Value + " شرح " + grid1["description1", r].Value;
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(Public.PublicVars.userPK);
                                             Public.DBManagement.MainDB.UsersHistory.UsersHistory_fpCode = Public.PublicVars.fpCode;
-                                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "daramad";
+                                            Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "hazineh";
 
                                             Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
 
@@ -177,12 +175,12 @@ namespace Khazaneh
                                     {
                                         Public.DBManagement.MainDB.UsersHistory.Reset();
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_date = Public.Class1.GetCurrentDate();
-                                        Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف درآمد فیش شماره " + grid1["fishcode1", r].Value + " تاریخ " + grid1["date1", r].Value + " شرح " + grid1["description1", r].Value;
+                                        Public.DBManagement.MainDB.UsersHistory.UsersHistory_description = "حذف هزینه فیش شماره " + grid1["fishcode1", r].Value + " تاریخ " + grid1["date1", r].Value + " شرح " + grid1["description1", r].Value;
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_time = Public.Class1.GetCurrentTime();
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_userName = Public.PublicVars.userName;
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_userPK = Convert.ToInt64(Public.PublicVars.userPK);
                                         Public.DBManagement.MainDB.UsersHistory.UsersHistory_fpCode = Public.PublicVars.fpCode;
-                                        Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "daramad";
+                                        Public.DBManagement.MainDB.UsersHistory.UsersHistory_source = "hazineh";
 
                                         Public.DBManagement.MainDB.UsersHistory.Insert(Public.PublicVars.publicConString);
 

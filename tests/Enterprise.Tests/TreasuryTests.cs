@@ -928,6 +928,26 @@ namespace Enterprise.Tests
             Assert.Equal(0.0, System.Convert.ToDouble(total));
         }
 
+        // Two expenses ticked and deleted together, one of them paid by cheque: each is logged as an expense deleted.
+        [Fact]
+        public void Expenses_ticked_and_deleted_together_are_logged_as_expenses_deleted()
+        {
+            Headings("hazinehDefCodes");
+            Sql("insert into hazineh (fpCode, code, date, time, price, description, fishCode, hazinehPK, hazinehName, bedKol, bedMoeen, besKol, besMoeen, besTafsili1, bardashtPK, pardakhtPK) values (1, 81901, '1405/04/12 10:00', '10:00', 300000, N'اجاره تیر', 81911, 81, N'اجاره', 8, 81, 1, 1, 1, 1, 0), (1, 81902, '1405/04/13 10:00', '10:00', 400000, N'اجاره انبار', 81912, 81, N'اجاره', 8, 81, 1, 1, 1, 1, 81903)");
+            Sql("delete from usersHistory");
+            var messages = new List<string>();
+            var form = Open<Khazaneh.Hazineh>("buttonItem33", messages);
+            var list = Field<DataGridView>(form, "grid1");
+            Hand.Click(list, 0, "code1");
+            Hand.Tick(list, "tik", r => true);
+            messages.AddRange(Hand.Answering(() => Hand.Press(form, "toolStripButton2"), DialogResult.Yes));
+
+            Assert.True(Public.ParamSql.Select("select pk from hazineh").Rows.Count == 0, string.Join(" | ", messages));
+            DataTable history = Public.ParamSql.Select("select source, description from usersHistory order by pk");
+            Assert.Equal(new[] { "hazineh", "hazineh" }, history.Rows.Cast<DataRow>().Select(r => r["source"].ToString()));
+            Assert.All(history.Rows.Cast<DataRow>(), r => Assert.StartsWith("حذف هزینه فیش شماره 8191", r["description"].ToString()));
+        }
+
         // The login opens the main window that the settings name («mainWindow» in the program's config file, which Mono
         // reads once per run): the button main window is opened as the login opens it.
         [Fact]
