@@ -715,9 +715,7 @@ namespace Khazaneh
         {
             try
             {
-                // The price Tag is converted to Int32. Any amount above 2,147,483,647 fails the
-                // conversion, and the error is shown by the catch below.
-                Class1.SendToPos(Convert.ToInt64(grid2["bank2", grid2.CurrentCell.RowIndex].Tag), Convert.ToInt32(grid2["price2", grid2.CurrentCell.RowIndex].Tag), textBox5.Text.Trim());
+                Class1.SendToPos(Convert.ToInt64(grid2["bank2", grid2.CurrentCell.RowIndex].Tag), Convert.ToInt64(grid2["price2", grid2.CurrentCell.RowIndex].Tag), textBox5.Text.Trim());
             }
             catch (Exception e1)
             {
