@@ -155,8 +155,11 @@ namespace Public
 
             // Rows are sorted by the shown label, so grid3 order, and with it the order in which
             // the kinds are copied, follows fname and not the order in which rows are added here.
+            // The chart of accounts comes first: the default codes, banks and persons map their
+            // account links through the keys that it copies.
+            dt.Columns.Add("first", typeof(bool), "ename = 'hesabdaricodes'");
             DataView dv = new DataView(dt);
-            dv.Sort = "fname";
+            dv.Sort = "first desc, fname";
             grid3.Rows.Add(dv.Count);
             for (int i = 0; i < dv.Count; i++)
             {

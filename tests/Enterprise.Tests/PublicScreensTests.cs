@@ -651,6 +651,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Data_transfer_links_a_bank_to_the_new_years_copy_of_its_account_though_the_banks_are_listed_before_the_chart()
+        {
+            MainAction.PublicIUD("insert into companyFp (name, code, companyid) values (N'1412', 82001, 1)");
+            MainAction.PublicIUD("insert into kol (code, fpCode, name) values (82002, 1, N'موجودی نقد و بانک')");
+            MainAction.PublicIUD("insert into moeen (code, fpCode, name, kolPK) select 82003, 1, N'بانک ملت', max(pk) from kol where fpCode = 1 and code = 82002");
+            MainAction.PublicIUD("insert into bank1 (fpCode, name, kol, moeen) select 1, N'ملت مرکزی', kolPK, pk from moeen where fpCode = 1 and code = 82003");
+
+            var transfer = new Public.DataTransfer();
+            transfer.Show();
+            Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(transfer, "comboBoxEx1").SelectedIndex = 0;
+            Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(transfer, "comboBoxEx2").SelectedIndex = 0;
+            var grid1 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid1");
+            var grid2 = Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid2");
+            grid1.CurrentCell = grid1["name1", 0];
+            grid2.CurrentCell = grid2["name2", grid2.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["fpCode2"].Value == "82001").Index];
+            Hand.Tick(Field<DevComponents.DotNetBar.Controls.DataGridViewX>(transfer, "grid3"), "tik3", r => r.Cells["ename3"].Value.ToString() == "hesabdaricodes" || r.Cells["ename3"].Value.ToString() == "bank1");
+            var messages = Answering(DialogResult.OK, () => Hand.Press(transfer, "buttonX1"));
+            Assert.Empty(messages);
+
+            var row = Assert.Single(MainAction.PublicSelect("select kol.code as kolCode, moeen.code as moeenCode from bank1 inner join kol on kol.pk = bank1.kol and kol.fpCode = 82001 inner join moeen on moeen.pk = bank1.moeen and moeen.fpCode = 82001 where bank1.fpCode = 82001 and bank1.name = N'ملت مرکزی'").Rows.Cast<DataRow>());
+            Assert.Equal(new[] { 82002L, 82003L }, new[] { Convert.ToInt64(row["kolCode"]), Convert.ToInt64(row["moeenCode"]) });
+        }
+
+        [Fact]
         public void Default_codes_give_a_fiscal_year_its_chart_of_accounts_and_the_cash_box_codes()
         {
             MainAction.PublicIUD("insert into companyFp (name, code, companyid, dateStart, dateEnd) values (N'1407', 3, 9, N'1407/01/01', N'1407/12/29')");
