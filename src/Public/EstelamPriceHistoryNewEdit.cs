@@ -213,6 +213,8 @@ namespace Public
         {
             if (textBox1.Enabled)
             {
+                // Typed text names no product until one is picked from the list again.
+                textBox1.Tag = null;
                 grid3.Visible = true;
                 Grid3_Refresh(textBox1.Text.Trim());
             }

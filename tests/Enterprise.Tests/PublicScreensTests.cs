@@ -799,6 +799,33 @@ namespace Enterprise.Tests
             Assert.All(messages.Concat(Hand.Shown), m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
         }
 
+        [Fact]
+        public void A_product_picked_from_the_list_and_renamed_in_its_box_is_asked_for_under_a_product_of_the_new_name()
+        {
+            MainAction.PublicIUD("delete from estelamPriceHistory");
+            MainAction.PublicIUD("insert into products (fpCode, code, name, type) values (1, 82010, N'مهره خروسکی', 1)");
+            // The product picked from the list under the entry's box, then its name typed over.
+            Hand.Shown.Clear();
+            var messages = Driving<Public.EstelamPriceHistory>(history =>
+            {
+                Field<WindowsFormsControlLibrary1.Calendar>(history, "calendar2").SetDate("1403/04/01");
+                Hand.Driving<Public.EstelamPriceHistoryNewEdit>(entry =>
+                {
+                    var box = Field<TextBox>(entry, "textBox1");
+                    Hand.Write(box, "مهره خروسکی");
+                    Hand.Key(Field<DataGridView>(entry, "grid3"), Keys.Return);
+                    box.SelectAll();
+                    Hand.Write(box, "پرچ آلومینیومی");
+                    Hand.Write(Field<TextBox>(entry, "textBox2"), "علی");
+                    Hand.Write(Field<NumericTextBox.NTextBox>(entry, "nTextBox1"), "500");
+                    Hand.Press(entry, "buttonX1");
+                }, () => Hand.Press(history, "toolStripButton3"));
+            }, () => Hand.Press(LogIn(), "buttonItem173"));
+            var row = Assert.Single(MainAction.PublicSelect("select estelamPriceHistory.productName, products.name from estelamPriceHistory left join products on products.pk = estelamPriceHistory.productPK").Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "پرچ آلومینیومی", "پرچ آلومینیومی" }, new[] { row["productName"], row["name"] });
+            Assert.All(messages.Concat(Hand.Shown), m => Assert.StartsWith("عملیات با موفقیت انجام شد", m));
+        }
+
         /// <summary>The login, into the first period, of a new user whose one group may open the forms given and do nothing else.</summary>
         private static MainForm.MainForm LogInAs(string user, long code, params string[] forms)
         {
