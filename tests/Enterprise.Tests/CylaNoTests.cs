@@ -280,6 +280,25 @@ namespace Enterprise.Tests
             Assert.Empty(boxes);
         }
 
+        // The saved order chosen in the list, a subject typed on its quote tab and the order saved again: its one quote
+        // header holds the subject.
+        [Fact]
+        public void An_edited_order_keeps_one_quote_header_with_the_typed_subject()
+        {
+            var shown = new List<string>();
+            var form = SaveOrder(shown, out _);
+            shown.AddRange(Answering(DialogResult.Yes, () =>
+            {
+                Hand.Choose(Hand.Find<ComboBox>(form, "comboBox2"), Hand.Find<ComboBox>(form, "comboBox2").Items[0].ToString());
+                Hand.Write(Hand.Find<TextBox>(form, "textBox8"), "سایبان حیاط");
+                Hand.Press(form, "toolStripButton2");
+            }));
+            form.Dispose();
+            string headers = string.Join("|", Public.DBManagement.MainAction.PublicSelect("select subject from cylaNoFactorHeader").Rows.Cast<DataRow>().Select(r => r[0]));
+
+            Assert.True(headers == "سایبان حیاط", headers + " " + string.Join(" | ", shown));
+        }
+
         // On a new order screen the saved order is chosen in the list, then an order of the same customer that has no
         // lines: the first order's lines are no longer shown.
         [Fact]
