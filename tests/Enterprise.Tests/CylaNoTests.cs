@@ -299,6 +299,26 @@ namespace Enterprise.Tests
             Assert.True(headers == "سایبان حیاط", headers + " " + string.Join(" | ", shown));
         }
 
+        [Fact]
+        public void A_quote_header_with_fractional_figures_is_stored_whole_where_the_decimal_separator_is_a_comma()
+        {
+            Public.DBManagement.MainDB.CylaNoFactorHeader.Reset();
+            Public.DBManagement.MainDB.CylaNoFactorHeader.CylaNoFactorHeader_fpCode = 1;
+            Public.DBManagement.MainDB.CylaNoFactorHeader.CylaNoFactorHeader_headerPK = 81700;
+            Public.DBManagement.MainDB.CylaNoFactorHeader.CylaNoFactorHeader_hamlNasb = 1250.75;
+            Public.DBManagement.MainDB.CylaNoFactorHeader.CylaNoFactorHeader_hnZaribSood = 1.3;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Public.DBManagement.MainDB.CylaNoFactorHeader.Insert(Public.PublicVars.publicConString); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            DataTable header = Public.DBManagement.MainAction.PublicSelect("select hamlNasb, hnZaribSood from cylaNoFactorHeader where headerPK = 81700");
+            Public.DBManagement.MainAction.PublicIUD("delete from cylaNoFactorHeader where headerPK = 81700");
+
+            Assert.Equal(1, header.Rows.Count);
+            Assert.Equal(1250.75, Convert.ToDouble(header.Rows[0]["hamlNasb"]));
+            Assert.Equal(1.3, Convert.ToDouble(header.Rows[0]["hnZaribSood"]));
+        }
+
         // On a new order screen the saved order is chosen in the list, then an order of the same customer that has no
         // lines: the first order's lines are no longer shown.
         [Fact]

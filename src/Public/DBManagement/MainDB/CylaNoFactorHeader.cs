@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Data.SqlClient;
@@ -15,8 +16,8 @@ namespace Public.DBManagement.MainDB
     {
 
         /// <summary>
-        /// Numeric fields are written into the SQL text without quotes. String fields are wrapped
-        /// in single quotes after Escape.
+        /// Numeric fields are written into the SQL text without quotes, the doubles with the invariant
+        /// culture. String fields are wrapped in single quotes after Escape.
         /// </summary>
         static Int64 fpCode;
         static Int64 headerPK;
@@ -301,7 +302,7 @@ namespace Public.DBManagement.MainDB
         public static void Insert(string ConnectionString)
         {
 
-            MainAction.PublicIUD("insert into CylaNoFactorHeader(fpCode,headerPK,noorPardazi,hamlNasb,information,pardakht,tahvil,taahod,zemanat,pishFactorCode,pCode,subject,mPerson,tahiyeh,taeed,picture1Code,picture2Code,picture3Code,poosheshSazeh,parcheType,factorType,noorPardaziB,hnPerson,hnDay,hnSalary,hnFood,hnTransport,hnJarsaqil,hnBar,hnOther,hnZaribSood,khadamatDescription) values(" + fpCode.ToString() + "," + headerPK.ToString() + "," + noorPardazi.ToString() + "," + hamlNasb.ToString() + ",'" + Escape(information) + "','" + Escape(pardakht) + "','" + Escape(tahvil) + "','" + Escape(taahod) + "','" + Escape(zemanat) + "','" + Escape(pishFactorCode) + "','" + Escape(pCode) + "','" + Escape(subject) + "','" + Escape(mPerson) + "','" + Escape(tahiyeh) + "','" + Escape(taeed) + "'," + picture1Code.ToString() + "," + picture2Code.ToString() + "," + picture3Code.ToString() + ",'" + Escape(poosheshSazeh) + "','" + Escape(parcheType) + "','" + Escape(factorType) + "'," + noorPardaziB.ToString() + "," + hnPerson.ToString() + "," + hnDay.ToString() + "," + hnSalary.ToString() + "," + hnFood.ToString() + "," + hnTransport.ToString() + "," + hnJarsaqil.ToString() + "," + hnBar.ToString() + "," + hnOther.ToString() + "," + hnZaribSood.ToString() + ",'" + Escape(khadamatDescription) + "')");
+            MainAction.PublicIUD("insert into CylaNoFactorHeader(fpCode,headerPK,noorPardazi,hamlNasb,information,pardakht,tahvil,taahod,zemanat,pishFactorCode,pCode,subject,mPerson,tahiyeh,taeed,picture1Code,picture2Code,picture3Code,poosheshSazeh,parcheType,factorType,noorPardaziB,hnPerson,hnDay,hnSalary,hnFood,hnTransport,hnJarsaqil,hnBar,hnOther,hnZaribSood,khadamatDescription) values(" + fpCode.ToString() + "," + headerPK.ToString() + "," + noorPardazi.ToString(CultureInfo.InvariantCulture) + "," + hamlNasb.ToString(CultureInfo.InvariantCulture) + ",'" + Escape(information) + "','" + Escape(pardakht) + "','" + Escape(tahvil) + "','" + Escape(taahod) + "','" + Escape(zemanat) + "','" + Escape(pishFactorCode) + "','" + Escape(pCode) + "','" + Escape(subject) + "','" + Escape(mPerson) + "','" + Escape(tahiyeh) + "','" + Escape(taeed) + "'," + picture1Code.ToString() + "," + picture2Code.ToString() + "," + picture3Code.ToString() + ",'" + Escape(poosheshSazeh) + "','" + Escape(parcheType) + "','" + Escape(factorType) + "'," + noorPardaziB.ToString(CultureInfo.InvariantCulture) + "," + hnPerson.ToString(CultureInfo.InvariantCulture) + "," + hnDay.ToString(CultureInfo.InvariantCulture) + "," + hnSalary.ToString(CultureInfo.InvariantCulture) + "," + hnFood.ToString(CultureInfo.InvariantCulture) + "," + hnTransport.ToString(CultureInfo.InvariantCulture) + "," + hnJarsaqil.ToString(CultureInfo.InvariantCulture) + "," + hnBar.ToString(CultureInfo.InvariantCulture) + "," + hnOther.ToString(CultureInfo.InvariantCulture) + "," + hnZaribSood.ToString(CultureInfo.InvariantCulture) + ",'" + Escape(khadamatDescription) + "')");
 
         }
     }
