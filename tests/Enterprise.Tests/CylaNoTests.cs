@@ -140,6 +140,26 @@ namespace Enterprise.Tests
             Assert.Equal("3", height);
         }
 
+        // A saved product with an order revision stored for it (3 x 4 m, 2 kg of iron per square metre, no accessories
+        // factor), chosen in the list: its order figures are numbers, with no accessories.
+        [Fact]
+        public void A_chosen_product_with_no_accessories_factor_shows_no_accessories_and_a_price_per_square_metre()
+        {
+            string[] figures = OnProducts(screen =>
+            {
+                Hand.Write(Hand.Find<TextBox>(screen, "textBox1"), "سایبان");
+                Hand.Answering(() => Hand.Press(screen, "toolStripButton2"));
+                Public.DBManagement.MainAction.PublicIUD("insert into cylaNoProductsOrders (productPK, fpCode, revisionCode, revisionDate, width, length, area, ironWeightKilooSQ) select pk, 1, 81700, '1405/01/01', 3, 4, 12, 2 from products");
+                Hand.Answering(() => Hand.Click(Hand.Find<DataGridView>(screen, "grid1"), 0, "name"));
+                return new[] { "nTextBox50", "nTextBox54", "nTextBox55", "nTextBox71" }.Select(box => Hand.Find<TextBox>(screen, box).Text).ToArray();
+            });
+            Public.DBManagement.MainAction.PublicIUD("delete from products");
+            Public.DBManagement.MainAction.PublicIUD("delete from cylaNoProductsOrders");
+
+            Assert.Equal(new[] { "24", "0", "0" }, figures.Take(3));
+            Assert.True(double.TryParse(figures[3], out double perSquareMetre) && !double.IsNaN(perSquareMetre) && !double.IsInfinity(perSquareMetre), figures[3]);
+        }
+
         // As A_product_is_saved_with_its_form_type_unit_and_brands, on no product: the form type, unit, brands, depot, a
         // fabric and the factors of Order_price_takes_area_fabric_iron_and_accessories_with_the_stored_factors made once in
         // the class's database, the settings' customization chosen as CylaNo's and CylaNo's products screen opened from the

@@ -528,7 +528,7 @@ namespace Customization.CylaNo
 
         /// <summary>
         /// The accessories figure is the iron weight divided by the accessories weight, both per
-        /// square metre. Its result is then priced like steel.
+        /// square metre; with no accessories weight it is 0. Its result is then priced like steel.
         /// </summary>
         public static double OrdersAccessoriesKilooSQCalc(long productPK, double length, double width, long revisionCode)
         {
@@ -536,7 +536,7 @@ namespace Customization.CylaNo
             dt = Public.DBManagement.MainAction.PublicSelect("select ironWeightKilooSQ,AccessoriesWeightKilooSQ from cylaNoProductsOrders where fpCode = " + Public.PublicVars.fpCode + " and revisionCode = " + revisionCode + " and productPK = " + productPK);
             if (dt.Rows.Count > 0)
             {
-                return Convert.ToDouble(dt.Rows[0]["ironWeightKilooSQ"]) / Convert.ToDouble(dt.Rows[0]["AccessoriesWeightKilooSQ"]);
+                return Convert.ToDouble(dt.Rows[0]["AccessoriesWeightKilooSQ"]) == 0 ? 0 : Convert.ToDouble(dt.Rows[0]["ironWeightKilooSQ"]) / Convert.ToDouble(dt.Rows[0]["AccessoriesWeightKilooSQ"]);
             }
 
             else { return 0; }
