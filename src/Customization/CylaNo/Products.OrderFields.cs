@@ -397,10 +397,9 @@ namespace Customization.CylaNo
 
 		private void grid6_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			// The handler is wired to grid6 but reads the check column of grid7 at grid7's current
-			// cell. It needs grid7 to have a current cell, or it throws. Only a ticked row is
+			// Reads the check column of grid7 at the row whose value changed. Only a ticked row is
 			// painted yellow; unticking never resets the colour here.
-			if (Convert.ToBoolean(grid7["tik7", grid7.CurrentCell.RowIndex].Value)) grid7.Rows[grid7.CurrentCell.RowIndex].DefaultCellStyle.BackColor = Color.Yellow;
+			if (Convert.ToBoolean(grid7["tik7", e.RowIndex].Value)) grid7.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.Yellow;
 		}
 
 		private void textBox6_TextChanged(object sender, EventArgs e)
