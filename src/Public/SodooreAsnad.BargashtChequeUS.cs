@@ -16,9 +16,8 @@ namespace Public
         /// <summary>
         /// Posts the voucher for a returned cheque the business itself issued. Two lines are
         /// written under one header: a credit of the cheque price to the payee's accounts and a
-        /// debit of the same price to the default payables accounts. Any exception is caught at the
-        /// end of the method and shown in a message box, so callers never see it, and rows inserted
-        /// before the failure stay in place.
+        /// debit of the same price to the default payables accounts. On any exception the rows
+        /// inserted before the failure are deleted and the exception is passed on to the caller.
         /// </summary>
         public static void BargashtChequeUS(string bargashtChequePK, DataTable shenavar,long fpCode)
         {
@@ -120,8 +119,8 @@ namespace Public
                     DBManagement.MainDB.SHBody.SHBody_FPCode = fpCode;
                     DBManagement.MainDB.SHBody.SHBody_headerPK = id;
                     // The debit goes to the default payables codes for this fiscal period. If no
-                    // default row exists, these reads throw and the credit line already inserted
-                    // is left without its matching debit.
+                    // default row exists, these reads throw and the catch deletes the credit line
+                    // already inserted.
                     DBManagement.MainDB.SHBody.SHBody_kol = Convert.ToInt64(tafsiliasnd.Rows[0]["kol"]);
                     DBManagement.MainDB.SHBody.SHBody_moeen = Convert.ToInt64(tafsiliasnd.Rows[0]["moeen"]);
                     DBManagement.MainDB.SHBody.SHBody_status = 2;
@@ -266,11 +265,13 @@ namespace Public
                     }
                 }
             }
-            catch(Exception ex)
+            catch(Exception)
             {
-                // The message shows only the exception text. The caller gets no signal that
-                // posting failed.
-                System.Windows.Forms.MessageBox.Show(ex.Message);
+                // The lines already posted for this return are taken out again, so no half
+                // voucher stays, and the failure goes on to the caller, which then leaves the
+                // cheque as it was, as it does when its other postings fail.
+                Delete(Convert.ToInt64(bargashtChequePK), 36, fpCode);
+                throw;
             }
         }
         #endregion

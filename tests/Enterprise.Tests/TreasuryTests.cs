@@ -687,6 +687,26 @@ namespace Enterprise.Tests
             Assert.Equal(2, Public.ParamSql.Select("select * from bargashtChequeCustomer").Rows.Count);
         }
 
+        // One of our cheques given (6) bounces in a period with no default payables accounts: the return fails, the cheque
+        // stays given, none of the return's voucher lines is left and no success is shown.
+        [Fact]
+        public void Our_cheque_bounced_with_no_payables_accounts_stays_given_and_leaves_no_voucher_line()
+        {
+            Basics();
+            Sql("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code, kol, moeen, tafsili1, tafsili2, tafsili3, tafsili4) values (81601, 1, N'رضا', N'صالحی', 'customer', 81601, 2, 4, 81601, 0, 0, 0)");
+            Sql("insert into cheque (price, state, dahandeh, girandeh, number, sarresidDate, fpCode, source, bank, date) select 300000, 6, 0, 81601, '81602', '1405/10/01', 1, 'pardakht', max(pk), '1405/01/10' from bank1");
+            var messages = new List<string>();
+            var bounce = Open<Khazaneh.BargashtChequeUs>("buttonItem35", messages);
+            Hand.Tick(Field<DataGridView>(bounce, "grid1"), "tik", r => (string)r.Cells["number"].Value == "81602");
+            Hand.Date(Field<Control>(bounce, "calendar1"), "1405/09/25");
+            // A failure that leaves the button's handler is shown by the message loop, as the window's error.
+            messages.AddRange(ClosingMessages(() => { try { Hand.Press(bounce, "buttonX1"); } catch (System.Exception e) { messages.Add(e.Message); } }));
+            Assert.True(Public.ParamSql.Select("select state from cheque where number = '81602'").Rows[0][0].ToString() == "6", string.Join(" | ", messages));
+            Assert.Equal(0, Public.ParamSql.Select("select * from shBody where type = 36").Rows.Count);
+            Assert.DoesNotContain("عملیات با موفقیت انجام شد", messages);
+        }
+
         // A customer's cheque passed to our bank account, its deposit cancelled: the cheque is back in the cash box (1) and
         // the deposits' count and total show none left.
         [Fact]
