@@ -11,7 +11,7 @@ namespace Public
         /// Returns a two-element array: index 0 holds the total of cheques posted as received
         /// entries, index 1 the total posted as paid entries. Both stay 0 when there are no opening
         /// cheques, when the treasury setting row is missing, when sanadHesabdariType is neither
-        /// "1" nor "2", or when an exception is caught before any entry is added.
+        /// "1" nor "2". An exception is passed on to the caller.
         /// </summary>
         public double[] DaryaftChequeAvaleDoreTajmiee(long fpCode)
         {
@@ -49,7 +49,7 @@ namespace Public
                 {
                     // CreateTitr returns the header key that every body line below is tied to.
                     // This reads row 0 of the SettingPublic result with no count check, so a
-                    // missing row throws and is reported by the catch below.
+                    // missing row throws and the catch below passes it on.
                     SHBODY_headerPK = CreateTitr(tablEftetahieTTable.Rows[0]["eftetahiyehDate"].ToString(), "سند افتتاحیه", "2", "41", "00:00:01", fpCode);
 
                     DataTable dtHSenadModatmar = new DataTable();
@@ -545,20 +545,18 @@ namespace Public
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure, such as a missing settings or code-table row, a non-numeric price
-                // or account code, or a database error, is shown to the user and not rethrown.
-                // Lines inserted before the failure are not rolled back here, so a voucher can be
-                // left partly posted.
-                MessageBox.Show(ex.Message);
+                // or account code, or a database error, goes on to the caller, which shows it and
+                // tells no success. Lines inserted before the failure are not rolled back here;
+                // issuing the opening voucher again deletes them first.
+                throw;
 
 
             }
 
 
-            // These totals are filled even after a caught exception, so they hold only what was
-            // added before the failure, while the rows already inserted stay in the database.
             t[0] = daryaftCheque;
             t[1] = pardakhtCheque;
             return t;

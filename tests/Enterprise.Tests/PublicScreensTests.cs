@@ -512,6 +512,46 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void The_opening_voucher_issued_again_when_its_cheques_can_not_be_posted_tells_the_error_and_no_success()
+        {
+            // A year with its accounts as the program makes them for a new period, but no default receivables
+            // accounts, and a customer's cheque among its opening balances.
+            MainAction.PublicIUD("insert into companyFp (name, code, companyid, dateStart) values (N'81601', 81601, 1, '1416/01/01')");
+            Public.CreateDefaultCodes.fpc = 81601;
+            Public.CreateDefaultCodes.Create();
+            MainAction.PublicIUD("delete from asnadDaryaftaniDefCodes where fpCode = 81601");
+            MainAction.PublicIUD("insert into cheque (price, state, dahandeh, girandeh, number, sarresidDate, fpCode, source, bank, date) values (250000, 1, 0, 0, '81602', '1416/03/01', 81601, 'avaledore', 0, '1416/01/01')");
+            MainAction.PublicIUD("insert into users (fpCode, name, family, UserName, password, passwordText, admin, active, code) select 81601, name, family, UserName, password, passwordText, admin, active, code from users where fpCode = 1");
+            MainForm.MainForm main = Hand.LogIn(period: "81601");
+
+            // From the main window: the opening balances screen, its «issue the opening voucher again» answered Yes.
+            var driven = new HashSet<Form>();
+            var shown = new List<string>();
+            EventHandler drive = (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !driven.Contains(f));
+                if (form == null)
+                    return;
+                driven.Add(form);
+                if (form is Public.AvaleDore)
+                {
+                    Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2").PerformClick();
+                    form.Close();
+                    return;
+                }
+                shown.Add(MessageText(form));
+                form.DialogResult = DialogResult.Yes;
+            };
+            var timers = Enumerable.Range(0, 3).Select(i => new Timer { Interval = 200 }).ToList();
+            timers.ForEach(t => { t.Tick += drive; t.Start(); });
+            Hand.Press(main, "buttonItem84");
+            timers.ForEach(t => t.Stop());
+
+            Assert.Contains("There is no row at position 0.", shown);
+            Assert.DoesNotContain("عملیات با موفقیت انجام شد", shown);
+        }
+
+        [Fact]
         public void Two_prices_asked_for_a_product_on_a_day_are_listed_side_by_side_on_its_row()
         {
             MainAction.PublicIUD("delete from estelamPriceHistory");
