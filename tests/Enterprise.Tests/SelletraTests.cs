@@ -1232,5 +1232,31 @@ namespace Enterprise.Tests
             Assert.Equal(9.5, Convert.ToDouble(header.Rows[0]["afPercent"]));
             Assert.Equal(1250.75, Convert.ToDouble(header.Rows[0]["hamlPrice"]));
         }
+
+        [Fact]
+        public void A_server_header_with_a_fractional_price_and_percent_is_stored_whole_where_the_decimal_separator_is_a_comma()
+        {
+            // The server's database is this one.
+            string server = PublicVars.publicConStringServer, serverType = PublicVars.tServerDB;
+            PublicVars.publicConStringServer = PublicVars.publicConString;
+            PublicVars.tServerDB = PublicVars.databaseType;
+            Public.DBManagementServer.MainDB.FactorHeader.Reset();
+            Public.DBManagementServer.MainDB.FactorHeader.FACTORHEADER_code = 81501;
+            Public.DBManagementServer.MainDB.FactorHeader.FACTORHEADER_fpCode = 1;
+            Public.DBManagementServer.MainDB.FactorHeader.FACTORHEADER_afPercent = 9.5;
+            Public.DBManagementServer.MainDB.FactorHeader.FACTORHEADER_hamlPrice = 1250.75;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Public.DBManagementServer.MainDB.FactorHeader.Insert(PublicVars.publicConStringServer); }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                PublicVars.publicConStringServer = server;
+                PublicVars.tServerDB = serverType;
+            }
+            DataTable header = MainAction.PublicSelect("select afPercent, hamlPrice from factorHeader where code = 81501");
+            Assert.Equal(9.5, Convert.ToDouble(header.Rows[0]["afPercent"]));
+            Assert.Equal(1250.75, Convert.ToDouble(header.Rows[0]["hamlPrice"]));
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Public.DBManagement;
 
 namespace Public.DBManagementServer.MainDB
@@ -281,10 +282,9 @@ namespace Public.DBManagementServer.MainDB
         /// </summary>
         public static void Insert(string ConnectionString)
         {
-            // Numbers are written with ToString under the current culture, so in a culture whose
-            // decimal separator is a comma a price such as 12.5 becomes 12,5 and splits into two
-            // SQL values.
-            MainAction.PublicIUD("insert into FACTORHEADER(code,customerPK,date,fpCode,factorType,description,takhfifTypeAll,takhfifPriceAll,afTypeAll,afPercent,afPrice,time,nationalCode,eqtesadiCode,address,tel,baseCode,hamlPrice,servicePrice,dailyCode,ashkhasName,carReceptionPK,hazinehPrice,hazinehType,hazinehDescription,hazinehValue,sourceID,destinationID,active) values(" + code.ToString () + "," + customerPK.ToString() + ",'" + Q(date) + "'," + fpCode.ToString() + ",'" + Q(factorType) + "','" + Q(description) + "'," + takhfifTypeAll.ToString () + "," + takhfifPriceAll.ToString() + "," + afTypeAll.ToString() + "," + afPercent.ToString() + "," + afPrice.ToString() + ",'" + Q(time) + "','" + Q(nationalCode) + "','" + Q(eqtesadiCode) + "','" + Q(address) + "','" + Q(tel) + "','" + Q(baseCode) + "'," + hamlPrice.ToString() + "," + servicePrice.ToString () + "," + dailyCode.ToString () + ",'" + Q(ashkhasName) + "'," + carReceptionPK.ToString () + "," + hazinehPrice.ToString () + "," + hazinehType.ToString () + ",'" + Q(hazinehDescription) + "'," + hazinehValue.ToString () + ",'" + Q(sourceID) + "','" + Q(destinationID) + "'," + active.ToString () + ")");
+            // Numbers are written with ToString; the doubles with the invariant culture, so a price
+            // such as 12.5 is written as 12.5 whatever the current culture.
+            MainAction.PublicIUD("insert into FACTORHEADER(code,customerPK,date,fpCode,factorType,description,takhfifTypeAll,takhfifPriceAll,afTypeAll,afPercent,afPrice,time,nationalCode,eqtesadiCode,address,tel,baseCode,hamlPrice,servicePrice,dailyCode,ashkhasName,carReceptionPK,hazinehPrice,hazinehType,hazinehDescription,hazinehValue,sourceID,destinationID,active) values(" + code.ToString () + "," + customerPK.ToString() + ",'" + Q(date) + "'," + fpCode.ToString() + ",'" + Q(factorType) + "','" + Q(description) + "'," + takhfifTypeAll.ToString () + "," + takhfifPriceAll.ToString(CultureInfo.InvariantCulture) + "," + afTypeAll.ToString() + "," + afPercent.ToString(CultureInfo.InvariantCulture) + "," + afPrice.ToString(CultureInfo.InvariantCulture) + ",'" + Q(time) + "','" + Q(nationalCode) + "','" + Q(eqtesadiCode) + "','" + Q(address) + "','" + Q(tel) + "','" + Q(baseCode) + "'," + hamlPrice.ToString(CultureInfo.InvariantCulture) + "," + servicePrice.ToString(CultureInfo.InvariantCulture) + "," + dailyCode.ToString () + ",'" + Q(ashkhasName) + "'," + carReceptionPK.ToString () + "," + hazinehPrice.ToString(CultureInfo.InvariantCulture) + "," + hazinehType.ToString () + ",'" + Q(hazinehDescription) + "'," + hazinehValue.ToString(CultureInfo.InvariantCulture) + ",'" + Q(sourceID) + "','" + Q(destinationID) + "'," + active.ToString () + ")");
         }
     }
 }
