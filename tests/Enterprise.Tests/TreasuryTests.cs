@@ -230,6 +230,18 @@ namespace Enterprise.Tests
             return Application.OpenForms.OfType<T>().Single();
         }
 
+        [Fact]
+        public void The_first_receipt_asked_for_while_the_database_server_cannot_be_reached_fails_instead_of_showing_none()
+        {
+            Sql("insert into daryaft (fpCode, code, date, time, customerPK, naqd) values (1, 81503, '1405/02/10 11:00:00', '11:00:00', 0, 600000)");
+            var form = Open<Khazaneh.Daryaft>("buttonItem31", new List<string>());
+            // The database server stops answering: connections go to a port where nothing listens.
+            string port = System.Environment.GetEnvironmentVariable("ENTERPRISE_DB_PORT");
+            System.Environment.SetEnvironmentVariable("ENTERPRISE_DB_PORT", "1");
+            try { Assert.ThrowsAny<System.Data.Common.DbException>(() => Hand.Press(form, "buttonX13")); }
+            finally { System.Environment.SetEnvironmentVariable("ENTERPRISE_DB_PORT", port); }
+        }
+
         // Cheques 777 (250,000) and 778 (100,000) typed into a receipt, each ended with Enter in its amount.
         private void TypeTwoCheques(Form form, List<string> messages)
         {

@@ -150,6 +150,9 @@ namespace Public.DBManagement
                     cnn.Open();
                 }
                 catch { 
+                    // A connection that can't be opened (the server can't be reached) is the
+                    // caller's error, not an empty table.
+                    throw;
                  }
                 SqlCommand cmd = new SqlCommand(query, cnn);
                 cmd.CommandTimeout = 0;
