@@ -372,6 +372,7 @@ namespace Khazaneh
                                 else if (BargashtChequeCustomer.chequeStatus == 2)
                                     Public.DBManagement.MainAction.PublicIUD("update cheque set state = 7 where pk = " + this.grid1["pk", index1].Value?.ToString());
                             }
+                            bool posted = false;
                             try
                             {
                                 // Wipes every type 34 voucher header and body for the fiscal
@@ -397,14 +398,19 @@ namespace Khazaneh
                                         }
                                     }
                                 }
+                                posted = true;
                             }
                             catch (Exception ex)
                             {
+                                // The returns stay recorded, so the list is still cleared, but no
+                                // success is told: the vouchers not rebuilt are missing until the
+                                // next posting rebuilds them all.
                                 MessageBox.Show(ex.Message);
                             }
                             this.grid2_Refresh();
                             this.grid1.Rows.Clear();
-                            Public.Class1.SuccessMessage();
+                            if (posted)
+                                Public.Class1.SuccessMessage();
                         }
                     }
                 }

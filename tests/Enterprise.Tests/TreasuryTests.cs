@@ -699,6 +699,41 @@ namespace Enterprise.Tests
             Assert.Equal(2, Public.ParamSql.Select("select * from bargashtChequeCustomer").Rows.Count);
         }
 
+        // A customer's cheque in the bank bounces against the customer in a period with no default in-collection accounts:
+        // its voucher can't be posted, so the error is shown and no success; the return stays recorded.
+        [Fact]
+        public void A_customers_cheque_bounced_with_no_in_collection_accounts_tells_its_error_and_no_success()
+        {
+            Basics();
+            Sql("insert into settingKhazaneh (fpCode, sanadHesabdariType) values (1, 1)");
+            Sql("insert into asnadDaryaftaniDefCodes (fpCode, kol, moeen, tafsili1) values (1, 1, 2, 91701)");
+            Sql("delete from asnadDarJaryanDefCodes");
+            string bank = Public.ParamSql.Select("select pk from bank2").Rows[0][0].ToString();
+            Sql("insert into cheque (price, state, dahandeh, girandeh, number, hesab, sarresidDate, fpCode, source, bank, date) values (91700, 2, 21, 0, '91701', '11', '1405/10/01', 1, 'daryaft', " + bank + ", '1405/01/10')");
+            Sql("insert into daryaft (code, customerPK, fpCode, asnad, date, time) values (91701, 21, 1, 91700, '1405/01/10 10:00:00', '10:00:00')");
+            Sql("insert into daryaftCheque (daryaftPK, chequePK, fpCode) select max(daryaft.pk), max(cheque.pk), 1 from daryaft, cheque");
+            Sql("insert into chequeToHesab (chequePK, date, fpCode, bank) select max(cheque.pk), '1405/09/20', 1, max(bank1.pk) from cheque, bank1");
+            var messages = new List<string>();
+            var bounce = Open<Khazaneh.BargashtChequeCustomer>("buttonItem34", messages);
+            TypeCheque(bounce, "91701");
+            Hand.Date(Field<Control>(bounce, "calendar1"), "1405/09/25");
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var status in Application.OpenForms.OfType<Khazaneh.BargashtChequeCustomerStatus>().ToList())
+                {
+                    Field<RadioButton>(status, "radioButton2").PerformClick();
+                    Field<Button>(status, "buttonOK").PerformClick();
+                }
+            };
+            answer.Start();
+            messages.AddRange(ClosingMessages(() => Hand.Press(bounce, "buttonX1")));
+            answer.Stop();
+            Assert.True(Public.ParamSql.Select("select state from cheque where number = '91701'").Rows[0][0].ToString() == "7", string.Join(" | ", messages));
+            Assert.NotEmpty(messages);
+            Assert.DoesNotContain("عملیات با موفقیت انجام شد", messages);
+        }
+
         // One of our cheques given (6) bounces in a period with no default payables accounts: the return fails, the cheque
         // stays given, none of the return's voucher lines is left and no success is shown.
         [Fact]
