@@ -13,7 +13,7 @@ namespace Public
         /// then one debit line for the customer equal to the sum of those credits. It does nothing
         /// if the invoice has no rows, the settings row for fpCode is missing, or
         /// sanadHesabdariType is neither "1" nor "2". Any exception is shown in a message box and
-        /// swallowed, so lines inserted before the failure stay in place.
+        /// swallowed, and the lines inserted for this invoice before the failure are deleted.
         /// </summary>
         public static void PAmani(string pAmaniPK, DataTable shenavar, long fpCode)
         {
@@ -63,8 +63,8 @@ namespace Public
                             {
                                 productDtTable.Rows.Clear();
                                 // If no scale row matches the product for this fpCode, Rows[0]
-                                // below throws. Lines already inserted for earlier items are not
-                                // removed.
+                                // below throws. The catch deletes the lines already inserted for
+                                // earlier items.
                                 productDtTable = DBManagement.MainAction.PublicSelect("select products.scale,productsScale.littleScale,productsUnits.name as unitName from products inner join productsScale on products.scale = productsScale.pk inner join productsUnits on productsUnits.pk = productsScale.littleUnit where productsScale.fpCode = " + fpCode + " and products.pk = " + amanaiHD.Rows[i]["productpk"]);
 
                                 // The quantity is expressed in the small unit: bigUnitQuantity
@@ -557,9 +557,12 @@ namespace Public
             catch
                 (Exception ax)
             {
-                // Errors reach the user only as this message. The caller gets no exception and
-                // cannot tell that posting stopped partway.
+                // Errors reach the user only as this message. The caller gets no exception; the
+                // lines already posted for this invoice are taken out again, so no half voucher
+                // stays.
                 System.Windows.Forms.MessageBox.Show(ax.Message);
+                DeleteShenavar(Convert.ToInt64(pAmaniPK), 38, fpCode);
+                Delete(Convert.ToInt64(pAmaniPK), 38, fpCode);
             }
         }
 
