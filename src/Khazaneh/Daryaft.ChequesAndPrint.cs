@@ -424,9 +424,9 @@ namespace Khazaneh
                     }
 
                     report["chequeQuantity"] = chequeQuantity.ToString();
-                    // The total comes from the form's nTextBox6 text as displayed, not from the
-                    // loaded dtDaryaft row.
-                    report["totalPrice"] = nTextBox6.Text.Trim();
+                    // The total is the printed receipt's own cash, documents, card and discount,
+                    // from the loaded dtDaryaft row, not the form's nTextBox6.
+                    report["totalPrice"] = Class1.money((Convert.ToDouble(dtDaryaft.Rows[0]["naqd"]) + Convert.ToDouble(dtDaryaft.Rows[0]["asnad"]) + Convert.ToDouble(dtDaryaft.Rows[0]["bankPrice"]) + Convert.ToDouble(dtDaryaft.Rows[0]["takhfifPrice"])).ToString());
 
                     viewerControl.Report.Show(this);
                 }

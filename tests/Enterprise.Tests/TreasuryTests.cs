@@ -289,6 +289,26 @@ namespace Enterprise.Tests
             Assert.Equal(250000.0, System.Convert.ToDouble(Public.ParamSql.Select("select asnad from daryaft where pk = " + link.Rows[0]["daryaftPK"]).Rows[0][0]));
         }
 
+        // On a new receipt, an earlier receipt's number typed in the number box and «چاپ»: the printed total is that
+        // receipt's own, not the new receipt's.
+        [Fact]
+        public void A_receipt_printed_by_its_number_from_a_new_receipt_shows_its_own_total()
+        {
+            Basics();
+            Sql("insert into daryaft (code, customerPK, fpCode, naqd, asnad, bankPrice, takhfifPrice, date, time, createDate, userPKCreate, bankbank, naqdDescription) values" +
+                " (91702, 21, 1, 150000, 0, 50000, 0, '1405/02/01 10:00:00', '10:00:00', '1405/02/01 10:00:00', 1, '0', N'')");
+            var messages = new List<string>();
+            var form = Open<Khazaneh.Daryaft>("buttonItem31", messages);
+            Retype(Field<Control>(form, "nTextBox5"), "91702");
+            messages.AddRange(ClosingMessages(() => Hand.Press(form, "toolStripButton5")));
+            Form viewer = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Any());
+            Stimulsoft.Report.StiReport report = viewer.Controls.OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Single().Report;
+            viewer.Close();
+
+            Assert.True("91702" == (string)report["sanadNo"], string.Join(" | ", messages));
+            Assert.Equal("200,000", report["totalPrice"]);
+        }
+
         // Of two cheques entered in a receipt, the one removed again with «حذف» leaves the receipt's cheques' total at the one kept.
         [Fact]
         public void A_receipt_with_a_cheque_removed_stores_the_cheque_kept_and_its_total()
