@@ -778,6 +778,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_product_whose_code_is_changed_on_its_card_is_stored_under_the_new_code()
+        {
+            Basics();
+            Sql("insert into products (pk, code, name, type, fpCode, scale, brandPK, brand2PK) select 91901, 91901, N'پیچ', 1, 1, 1, brand.pk, brand2.pk from brand, brand2");
+            var card = Card();
+            var list = Field<DataGridView>(card, "grid1");
+            var messages = Hand.Answering(() =>
+            {
+                Hand.Click(list, list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == "پیچ").Index, "name");
+                Field<Control>(card, "nTextBox1").Text = "91902";
+                Hand.Press(card, "toolStripButton2");
+            });
+            Assert.All(messages, m => Assert.Contains("عملیات با موفقیت انجام شد", m));
+            Assert.Equal(91902L, Convert.ToInt64(Select("select code from products where pk = 91901").Rows[0][0]));
+        }
+
+        [Fact]
         public void Without_a_dongle_the_seventeenth_product_is_not_stored()
         {
             Basics();
