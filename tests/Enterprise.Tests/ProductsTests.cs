@@ -871,6 +871,25 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_service_whose_code_is_changed_on_its_card_is_stored_under_the_new_code()
+        {
+            Basics();
+            Sql("insert into products (pk, code, name, type, fpCode, scale) values (91904, 91904, N'نصب', 4, 1, 1)");
+            List<string> saved = null;
+            InScreen<Dossiers.Product.Khadamat>(() => Hand.Press(main, "buttonItem14"), form =>
+            {
+                var list = Field<DataGridView>(form, "grid1");
+                Hand.Click(list, list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["name"].Value.ToString() == "نصب").Index, "name");
+                Field<Control>(form, "nTextBox1").Text = "91905";
+                Hand.Shown.Clear();
+                Hand.Press(form, "toolStripButton2");
+                saved = Hand.Shown.ToList();
+            });
+            Assert.All(saved, m => Assert.Contains("عملیات با موفقیت انجام شد", m));
+            Assert.Equal(91905L, Convert.ToInt64(Select("select code from products where pk = 91904").Rows[0][0]));
+        }
+
+        [Fact]
         public void On_an_empty_service_list_the_at_a_glance_item_and_Delete_in_the_barcodes_do_nothing()
         {
             Basics();

@@ -411,7 +411,7 @@ namespace Dossiers.Product
                         UsersHistory.UsersHistory_source = "khadamat";
                         UsersHistory.Insert(Public.publicConString);
                         MainAction.PublicIUD(
-                            "update products set name ='" + this.textBox1.Text.Trim().Replace("'", "''") + "',serialNo = '"
+                            "update products set code = " + Convert.ToInt64(this.nTextBox1.SimpleText) + ",name ='" + this.textBox1.Text.Trim().Replace("'", "''") + "',serialNo = '"
                             + this.textBox2.Text.Trim().Replace("'", "''") + "',scale = "
                             + Convert.ToInt64(this.combo2PK[this.comboBox2.SelectedIndex]) + ",[group] = " + groupCode
                             + ",publicCode = " + this.publicCode1.SavePublicCode(
