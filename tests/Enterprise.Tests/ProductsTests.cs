@@ -400,6 +400,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_product_feature_with_fractional_prices_is_stored_whole_where_the_decimal_separator_is_a_comma()
+        {
+            Sql("delete from productFeatures");
+            var feature = new Public.DBManagement.MainDB.ProductFeatures();
+            feature.Reset();
+            feature.active = 1; feature.fpCode = 1; feature.featurePK = "-91903"; feature.productPK = 91903; feature.minForooshPrice = 12.5; feature.arzPrice = 1.5;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { feature.Insert(Public.PublicVars.publicConString); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            DataTable stored = Select("select minForooshPrice, arzPrice from productFeatures where productPK = 91903");
+            Assert.Equal(12.5, Convert.ToDouble(stored.Rows[0]["minForooshPrice"]));
+            Assert.Equal(1.5, Convert.ToDouble(stored.Rows[0]["arzPrice"]));
+        }
+
+        [Fact]
         public void A_place_defined_in_a_depot_holds_the_products_ticked_for_it()
         {
             Basics();

@@ -30,7 +30,7 @@ namespace Public.DBManagement.MainDB
         }
         public void Insert(string ConnectionString)
         {
-            MainAction.PublicIUD("insert into productFeatures(active,minForooshPrice,arzPrice,arzPK,fpCode,featurePK,productPK) values(" + this.active + "," + this.minForooshPrice.ToString() + "," + this.arzPrice.ToString() + "," + this.arzPK + "," + this.fpCode + " ,'" + this.featurePK + "'," + this.productPK.ToString() + ")");
+            MainAction.PublicIUD("insert into productFeatures(active,minForooshPrice,arzPrice,arzPK,fpCode,featurePK,productPK) values(" + this.active + "," + this.minForooshPrice.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + this.arzPrice.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + this.arzPK + "," + this.fpCode + " ,'" + this.featurePK + "'," + this.productPK.ToString() + ")");
         }
 
 
