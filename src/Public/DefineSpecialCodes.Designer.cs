@@ -83,9 +83,13 @@ namespace Public
                     }
 
                     long newCode = 0L;
-                    if (newCodeLevel == "tafsili4" && newCode == 0L)
+                    if (newCodeLevel == "tafsili4")
                     {
-                        newCode = 1L;
+                        newCode = Class.maxNumberTafsili4(PublicVars.fpCode, PublicVars.publicConString);
+                        if (newCode == 0L)
+                        {
+                            newCode = 1L;
+                        }
                     }
 
                     if (newCodeLevel == "tafsili3")

@@ -300,6 +300,37 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Two_cash_boxes_whose_default_account_leaves_only_the_fourth_detail_level_get_detail_codes_of_their_own()
+        {
+            // The cash boxes' default account taken down to a third detail level, so each new box is a fourth-level detail.
+            DataRow defaults = Select("select pk, tafsili1, tafsili2, tafsili3 from evberaDefCodes where fpCode = 1").Rows[0];
+            for (int level = 1; level <= 3; level++)
+                Public.DBManagement.MainAction.PublicIUD("insert into tafsili" + level + " (code, fpCode, name) values (9180" + level + ", 1, N'صندوقها hvo " + level + "')");
+            Public.DBManagement.MainAction.PublicIUD("update evberaDefCodes set tafsili1 = (select max(pk) from tafsili1 where code = 91801), tafsili2 = (select max(pk) from tafsili2 where code = 91802), tafsili3 = (select max(pk) from tafsili3 where code = 91803) where pk = " + defaults["pk"]);
+            try
+            {
+                foreach (string name in new[] { "صندوق hvo 1", "صندوق hvo 2" })
+                {
+                    var screen = Open<Public.DefineSpecialCodes>("buttonItem19");
+                    shown.Clear();
+                    Type(Field<TextBox>(screen, "textBox1"), name);
+                    Type(Field<Control>(screen, "nTextBox1"), "0");
+                    Hand.Press(screen, "buttonX1");
+                    screen.Dispose();
+                    Assert.Equal(new[] { "عملیات با موفقیت انجام شد" }, shown);
+                }
+
+                var codes = Select("select e.pk, t.code from evbera e inner join tafsili4 t on t.pk = e.tafsili4 where e.name like N'صندوق hvo %' order by e.pk").Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["code"])).ToArray();
+                Assert.Equal(2, codes.Length);
+                Assert.Equal(codes[0] + 1, codes[1]);
+            }
+            finally
+            {
+                Public.DBManagement.MainAction.PublicIUD("update evberaDefCodes set tafsili1 = " + defaults["tafsili1"] + ", tafsili2 = " + defaults["tafsili2"] + ", tafsili3 = " + defaults["tafsili3"] + " where pk = " + defaults["pk"]);
+            }
+        }
+
+        [Fact]
         public void The_repairmens_accounts_saved_after_their_returned_services_accounts_keep_those_accounts()
         {
             Public.DBManagement.MainAction.PublicIUD("delete from CyleniaTamirkarDefCodes");
