@@ -121,7 +121,7 @@ namespace Public
 
                     if (newCodeLevel == "moeen")
                     {
-                        newCode = Class.maxNumber("code", "moeen", PublicVars.fpCode, PublicVars.publicConString) - 1;
+                        newCode = Class.maxNumberMoeen(Convert.ToInt64(LKol.Tag), PublicVars.fpCode, PublicVars.publicConString);
                         if (newCode == 0L)
                         {
                             newCode = 1L;

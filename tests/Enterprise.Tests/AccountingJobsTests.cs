@@ -331,6 +331,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_cash_box_whose_default_account_is_a_kol_alone_gets_the_next_moeen_code_of_that_kol()
+        {
+            // A kol of its own whose moeen holds the highest moeen code of the year, as the cash boxes' default account.
+            DataRow defaults = Select("select pk, kol, moeen from evberaDefCodes where fpCode = 1").Rows[0];
+            Public.DBManagement.MainAction.PublicIUD("insert into kol (code, fpCode, name) values (91810, 1, N'صندوقها hvo')");
+            Public.DBManagement.MainAction.PublicIUD("insert into moeen (code, fpCode, name, kolPK) select 91898, 1, N'صندوق hvo قدیم', max(pk) from kol where fpCode = 1 and code = 91810");
+            Public.DBManagement.MainAction.PublicIUD("update evberaDefCodes set kol = (select max(pk) from kol where fpCode = 1 and code = 91810), moeen = 0 where pk = " + defaults["pk"]);
+            try
+            {
+                var screen = Open<Public.DefineSpecialCodes>("buttonItem19");
+                shown.Clear();
+                Type(Field<TextBox>(screen, "textBox1"), "صندوق hvo جدید");
+                Type(Field<Control>(screen, "nTextBox1"), "0");
+                Hand.Press(screen, "buttonX1");
+                screen.Dispose();
+
+                Assert.Equal(new[] { "عملیات با موفقیت انجام شد" }, shown);
+                Assert.Equal(new[] { 91898L, 91899L }, Select("select m.pk, m.code from moeen m inner join kol k on k.pk = m.kolPK where k.code = 91810 order by m.pk").Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["code"])).ToArray());
+            }
+            finally
+            {
+                Public.DBManagement.MainAction.PublicIUD("update evberaDefCodes set kol = " + defaults["kol"] + ", moeen = " + defaults["moeen"] + " where pk = " + defaults["pk"]);
+            }
+        }
+
+        [Fact]
         public void The_repairmens_accounts_saved_after_their_returned_services_accounts_keep_those_accounts()
         {
             Public.DBManagement.MainAction.PublicIUD("delete from CyleniaTamirkarDefCodes");
