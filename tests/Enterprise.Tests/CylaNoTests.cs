@@ -319,6 +319,26 @@ namespace Enterprise.Tests
             Assert.True(headers == "سایبان حیاط", headers + " " + string.Join(" | ", shown));
         }
 
+        // The saved order chosen in the list, its first row's quantity typed anew and the order saved again: each line
+        // still has one row of its size.
+        [Fact]
+        public void An_edited_order_line_keeps_one_row_of_its_size()
+        {
+            var shown = new List<string>();
+            var form = SaveOrder(shown, out _);
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            shown.AddRange(Answering(DialogResult.Yes, () =>
+            {
+                Hand.Choose(Hand.Find<ComboBox>(form, "comboBox2"), Hand.Find<ComboBox>(form, "comboBox2").Items[0].ToString());
+                Hand.Type(grid, 0, "littleUnitQuantity", "3");
+                Hand.Press(form, "toolStripButton2");
+            }));
+            form.Dispose();
+            string sizes = string.Join("|", Public.DBManagement.MainAction.PublicSelect("select b.quantity, count(c.pk) from factorBody b left join cylaNoFactorBody c on c.bodyPK = b.pk group by b.pk, b.quantity order by b.pk").Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0]) + ":" + r[1]));
+
+            Assert.True(sizes == "3:1|1:1", sizes + " " + string.Join(" | ", shown));
+        }
+
         [Fact]
         public void A_quote_header_with_fractional_figures_is_stored_whole_where_the_decimal_separator_is_a_comma()
         {
