@@ -1115,6 +1115,28 @@ namespace Enterprise.Tests
             Assert.Equal(250000.0, Convert.ToDouble(shown.Rows[0]["price"]));
         }
 
+        // The list of visitors over a month: a customer's service invoice with a discount on the whole invoice and none
+        // on its lines shows that discount. The list's menu item opens nothing, so the list is made here.
+        [Fact]
+        public void The_visitors_list_shows_the_discount_on_a_whole_invoice_whose_lines_have_none()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (91601, 1, N'hcy', N'کریمی', 'customer', 91601)");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, customerPK) values (91602, 91602, 1, N'hcy کریمی', '1405/06/10', 91601)");
+            Sql("insert into factorHeader (pk, code, factorType, date, customerPK, carReceptionPK, takhfifTypeAll, takhfifPriceAll, fpCode) values (91603, 91603, 'cylenia', '1405/06/10', 91601, 91602, 1, 5000, 1)");
+            Sql("insert into factorBody (pk, headerCode, productPK, quantity, totalPrice1, totalPrice3, takhfifType, fpCode) values (91604, 91603, 0, 1, 100000, 100000, 0, 1)");
+
+            var list = new CyleNia.Reports1.CustomersList1("1405/06/01", "1405/06/30");
+            List<string> boxes = Hand.Answering(() => { list.Show(); Application.DoEvents(); });
+            var grid = Field<DataGridView>(list, "grid1");
+            string takhfif = grid.Rows.Count == 1 ? Convert.ToString(grid["takhfif", 0].Tag) : grid.Rows.Count + " rows";
+            list.Close();
+
+            Assert.Empty(boxes);
+            Assert.Equal("5000", takhfif);
+        }
+
         [Fact]
         public void A_service_invoices_services_are_summed_in_its_services_total()
         {

@@ -391,10 +391,10 @@ namespace CyleNia.Reports1
                                 }
                             }
                             // The invoice-wide discount is read from the first returned row only,
-                            // and only when at least one line also has takhfifType > 0. Type 1
+                            // and only when the invoice has takhfifTypeAll > 0. Type 1
                             // adds takhfifPriceAll as a fixed amount. Type 2 adds takhfifPriceAll
                             // percent of the dtAfPrice sum. Example: 1000000 at 5 gives 50000.
-                            dtTamirkar = Public.DBManagement.MainAction.PublicSelect("select takhfifTypeAll,takhfifPriceAll from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode where factorBody.takhfifType > 0 and factorHeader.fpCode = " + PublicVars.fpCode.ToString() + " and factorHeader.pk = " + dtCarReception.Rows[j]["pk"]?.ToString());
+                            dtTamirkar = Public.DBManagement.MainAction.PublicSelect("select takhfifTypeAll,takhfifPriceAll from factorHeader inner join factorBody on factorHeader.pk = factorBody.headerCode where factorHeader.takhfifTypeAll > 0 and factorHeader.fpCode = " + PublicVars.fpCode.ToString() + " and factorHeader.pk = " + dtCarReception.Rows[j]["pk"]?.ToString());
                             if (dtTamirkar.Rows.Count < 1)
                             {
                             }
