@@ -241,7 +241,7 @@ namespace CyleNia
 				{
 					// Compared against the displayed Value. "0" passes through the money
 					// formatting unchanged, so this test still holds.
-					if (this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+					if (this.grid1["littleUnitQuantity", this.grid1.CurrentCell.RowIndex].Value?.ToString() != "0")
 					{
 						global::System.Data.DataTable scaleTable = new global::System.Data.DataTable();
 						// A product cell holding a single space counts as no product, and quan is

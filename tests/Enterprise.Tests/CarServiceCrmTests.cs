@@ -1049,6 +1049,43 @@ namespace Enterprise.Tests
             Assert.Equal(5.0, Convert.ToDouble(Select("select quantity from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0]["quantity"]));
         }
 
+        // A part given by the box, with none in its depot: its code and depot typed, then only its count of boxes (12
+        // pieces a box). The line's pieces follow at once, and so does the warning that the stock goes below zero.
+        [Fact]
+        public void A_delivery_note_line_with_only_its_boxes_typed_counts_its_pieces_and_warns_of_the_stock()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (91632, 1, N'hcy', N'توکلی', 'customer', 91632)");
+            Sql("insert into carreception (pk, pcode, fpCode, name, pdate, customerPK) values (91633, 91633, 1, N'hcy توکلی', '1405/05/01', 91632)");
+            Sql("insert into productsUnits (pk, name, fpCode) values (91635, N'عدد', 1), (91636, N'جعبه', 1)");
+            Sql("insert into productsScale (pk, littleUnit, bigUnit, littleScale, bigScale, fpCode) values (91637, 91635, 91636, 12, 1, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode) values (91638, 91638, N'پیچ چرخ', 1, 91637, 1)");
+            Sql("insert into depo (pk, code, name, fpCode) values (91634, 91634, N'انبار پیچ', 1)");
+
+            CyleNia.CarResidHavaleh form = null;
+            // The reception is picked in the list that the button beside its box opens.
+            Driving(DialogResult.OK, Picking<CyleNia.ReceptionList>("pk", 91633), () =>
+            {
+                Press("CyleNiaHavalehBtn");
+                form = Application.OpenForms.OfType<CyleNia.CarResidHavaleh>().Single();
+                Field<DevComponents.DotNetBar.ButtonX>(form, "buttonX2").PerformClick();
+            });
+            Hand.Activate(form);
+            var grid = Field<DataGridView>(form, "grid1");
+            grid.Focus();
+            Hand.Type(grid, 0, "code", "91638");
+            Hand.Type(grid, 0, "depo", "91634");
+            List<string> boxes = Hand.Answering(() => Hand.Type(grid, 0, "bigUnitQuantity", "2"));
+            string pieces = Convert.ToString(grid["quan", 0].Value);
+            form.Close();
+            // The depot is taken away again: another test's screen defaults to the first depot of the list.
+            Sql("delete from depo where pk = 91634");
+
+            Assert.Equal("24", pieces);
+            Assert.Equal(new List<string> { "موجودی این کالا منفی می شود " }, boxes);
+        }
+
         [Fact]
         public void A_delivery_notes_printout_gives_the_receptions_chassis_and_engine_numbers_each_under_its_own_name()
         {
