@@ -775,7 +775,7 @@ namespace CyleNia
                     {
                         if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
                         {
-                            if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value.ToString() != "0")
+                            if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value?.ToString() != "0")
                             {
                                 // " " (a single space) is compared here rather than empty, so a
                                 // product cell that is empty or null is not excluded. A null Value

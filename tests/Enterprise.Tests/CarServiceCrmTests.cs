@@ -866,6 +866,39 @@ namespace Enterprise.Tests
             Assert.Equal(400000.0, Convert.ToDouble(lines.Rows[1]["totalPrice3"]));
         }
 
+        // A part sold by the box: its code, depot and price typed, then only its count of boxes (12 pieces a box). The
+        // line's pieces and the invoice's total follow at once; the count of pieces is asked for on saving.
+        [Fact]
+        public void A_part_with_only_its_boxes_typed_on_a_service_invoice_shows_its_pieces_and_their_total()
+        {
+            Sql("delete from factorBody");
+            Sql("delete from factorHeader");
+            Sql("insert into contacts (pk, fpCode, HAName, HAFamily, type, code) values (91621, 1, N'hcy', N'صالحی', 'customer', 91621)");
+            Sql("insert into productsUnits (pk, name, fpCode) values (91625, N'عدد', 1), (91626, N'جعبه', 1)");
+            Sql("insert into productsScale (pk, littleUnit, bigUnit, littleScale, bigScale, fpCode) values (91627, 91625, 91626, 12, 1, 1)");
+            Sql("insert into products (pk, code, name, type, scale, fpCode, defualtDepo) values (91628, 91628, N'پیچ چرخ', 1, 91627, 1, 0)");
+            Sql("insert into depo (pk, code, name, fpCode) values (91623, 91623, N'انبار پیچ', 1)");
+
+            Press("cyleniaFactorBtn");
+            var form = Application.OpenForms.OfType<CyleNia.KhadamatFactor>().Single();
+            var customer = Field<ComboBox>(form, "comboBox1");
+            customer.SelectedIndex = customer.Items.Cast<object>().ToList().FindIndex(c => c.ToString().StartsWith("91621 - "));
+            var parts = Field<DataGridView>(form, "grid1");
+            List<string> boxes = Hand.Answering(() =>
+            {
+                foreach (var cell in new[] { new[] { "product", "91628" }, new[] { "depo", "91623" }, new[] { "uniqPrice", "1000" }, new[] { "bigUnitQuantity", "2" } })
+                    Hand.Type(parts, 0, cell[0], cell[1]);
+            });
+            string pieces = Convert.ToString(parts["quan", 0].Value), total = Field<Label>(form, "label6").Text;
+            form.Close();
+            // The depot is taken away again: another test's screen defaults to the first depot of the list.
+            Sql("delete from depo where pk = 91623");
+
+            Assert.Empty(boxes);
+            Assert.Equal("24", pieces);
+            Assert.Equal("24,000", total);
+        }
+
         [Fact]
         public void A_service_invoice_dated_outside_the_fiscal_period_is_refused_with_a_message_and_keeps_its_lines()
         {
