@@ -1116,6 +1116,37 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_fixed_discount_whose_amount_is_emptied_on_a_quick_pro_forma_leaves_the_payable_amount_whole()
+        {
+            long customer = Start(91501);
+            string payable = null;
+            Driving<CRM.PishFactorForoosh>(form =>
+            {
+                var quick = Hand.Find<WindowsFormsControlLibrary1.KF.PishFactorQuick>(form, "pishFactorQuick1");
+                var grid = Hand.Find<DataGridView>(quick, "grid1");
+                var discount = Hand.Find<ComboBox>(quick, "comboBox3");
+                var amount = Hand.Find<TextBox>(quick, "nTextBox2");
+                Answering(DialogResult.OK, () =>
+                {
+                    QuickProFormaCustomer(quick, customer);
+                    QuickProFormaLine(quick, "91501", "2", "15000");
+                    // A discount of 1,000 on the whole («مبلغی»), counted in as the quantity is typed again; then its amount is emptied.
+                    Hand.Choose(discount, "مبلغی");
+                    amount.SelectAll();
+                    Hand.Write(amount, "1000");
+                    Hand.Type(grid, 0, "littleUnitQuantity", "2");
+                    amount.SelectAll();
+                    Hand.Key(amount, Keys.Delete);
+                    Hand.Type(grid, 0, "littleUnitQuantity", "2");
+                    payable = Hand.Find<Label>(quick, "label9").Text;
+                });
+                Answering(DialogResult.Yes, form.Close);
+            }, () => Hand.Press(main, "buttonItem125"));
+
+            Assert.Equal("30,000", payable);
+        }
+
+        [Fact]
         public void A_quick_pro_forma_sent_for_follow_up_with_an_apostrophe_in_its_text_opens_a_request_with_that_text()
         {
             long customer = Start(7711);

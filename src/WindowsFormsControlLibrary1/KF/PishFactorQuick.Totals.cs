@@ -171,6 +171,7 @@ namespace WindowsFormsControlLibrary1.KF
                 {
                     label8.Tag = label6.Tag;
                     label8.Text = label6.Text;
+                    label7.Tag = "0";
                 }
             }
             else if (comboBox3.SelectedIndex == 2)
@@ -187,16 +188,18 @@ namespace WindowsFormsControlLibrary1.KF
                     {
                         label8.Tag = label6.Tag;
                         label8.Text = label6.Text;
+                        label7.Tag = "0";
                     }
                 }
                 else
                 {
                     label8.Tag = label6.Tag;
                     label8.Text = label6.Text;
+                    label7.Tag = "0";
                 }
             }
-            // label7.Tag is 0 when index 0 is chosen. It is not set when parsing fails; then the
-            // value left from an earlier call, or the designer default, is subtracted here.
+            // label7.Tag is 0 when index 0 is chosen, when the amount is empty and when parsing
+            // fails, so no earlier discount is subtracted here.
             totalPriceWithoutTakhfifandAf -= Convert.ToDouble(label7.Tag);
 
             // Index 1 adds a fixed amount and index 2 a percent of the already-discounted total.
