@@ -182,14 +182,18 @@ namespace Selletra
                         dt = am.PublicSelectThread("select * from arz where fpCode = " + PublicVars.fpCode, PublicVars.publicConString);
                         // The currency picker opens only if currencies exist for this fpCode. The
                         // picked arzPK and arzName fields are copied into the cell after the
-                        // dialog closes, so if it is closed without a pick, whatever those fields
-                        // held before is written.
+                        // dialog closes; arzPK stays -1 when it is closed without a pick, and the
+                        // cell keeps its currency.
                         if (dt.Rows.Count > 0)
                         {
+                            arzPK = -1;
                             ArzSelect s = new ArzSelect("mainformfactor");
                             s.ShowDialog();
-                            grid1["arz", grid1.CurrentCell.RowIndex].Tag = arzPK;
-                            grid1["arz", grid1.CurrentCell.RowIndex].Value = arzName;
+                            if (arzPK > -1)
+                            {
+                                grid1["arz", grid1.CurrentCell.RowIndex].Tag = arzPK;
+                                grid1["arz", grid1.CurrentCell.RowIndex].Value = arzName;
+                            }
                             s.Dispose();
                         }
                         dt.Dispose();

@@ -250,6 +250,42 @@ namespace Enterprise.Tests
             Assert.Equal(42000.0, Convert.ToDouble(MainAction.PublicSelect("select sum(totalPrice3) from factorBody where headerCode = " + header.Rows[0]["pk"]).Rows[0][0]));
         }
 
+        [Fact]
+        public void A_currency_picker_closed_without_a_pick_leaves_the_invoice_line_without_the_currency_picked_on_the_line_before()
+        {
+            long contactPK = Start(91502, 91503);
+            MainAction.PublicIUD("delete from arz");
+            MainAction.PublicIUD("insert into arz (name, fpCode) values (N'دلار hsk', 1)");
+            var form = OpenInvoices("foroosh");
+            var grid = Hand.Find<DataGridView>(form, "grid1");
+            string first = null, second = null;
+            Answering(DialogResult.OK, () =>
+            {
+                Hand.Press(form, "toolStripButton1");
+                PickCustomer(form, contactPK);
+                Hand.Type(grid, 0, "product", "91502");
+                Hand.Type(grid, 0, "depo", "1");
+                Hand.Type(grid, 0, "littleUnitQuantity", "2");
+                Hand.Type(grid, 0, "uniqPrice", "1000");
+                // F5 on the line's currency opens the picker, where the dollar is chosen with Enter.
+                Pick<ArzSelect>(form, "name", "دلار hsk", () => { grid.CurrentCell = grid["arz", 0]; Hand.Key(grid, Keys.F5); });
+                // "درج سطر": a second line above, whose currency picker is closed with Escape.
+                Hand.Press(form, "toolStripButton34");
+                Hand.Type(grid, 0, "product", "91503");
+                Hand.Type(grid, 0, "depo", "1");
+                Hand.Type(grid, 0, "littleUnitQuantity", "3");
+                Hand.Type(grid, 0, "uniqPrice", "1000");
+                Driving<ArzSelect>(picker => { Hand.Key(Hand.Find<DataGridView>(picker, "grid1"), Keys.Escape); Hand.Activate(form); },
+                    () => { grid.CurrentCell = grid["arz", 0]; Hand.Key(grid, Keys.F5); });
+                first = Convert.ToString(grid["arz", 1].Value);
+                second = Convert.ToString(grid["arz", 0].Value);
+            });
+            Answering(DialogResult.Yes, form.Close);
+
+            Assert.Equal("دلار hsk", first);
+            Assert.NotEqual("دلار hsk", second);
+        }
+
         /// <summary>
         /// A clean start: no invoices or products; one customer (its pk returned), the products of
         /// the codes given, each counted by the piece, and the central warehouse (code 1).
