@@ -832,6 +832,51 @@ namespace Enterprise.Tests
             Assert.Equal("factor", invoice.Rows[0]["recordType"]);
         }
         [Fact]
+        public void An_order_line_whose_quantity_cell_is_emptied_is_counted_on_the_quantity_left()
+        {
+            long customer = Start(91511);
+            long product = ProductPK(91511), depo = Count("select max(pk) from depo");
+            // An earlier order of the customer, which the customer's statement lists.
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time, exPK, exType) values ('order', 1, " + customer + ", 1, '1405/02/01 10:00:00', '10:00:00', 0, '')");
+            long earlier = Count("select max(pk) from factorHeader");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, unitPK, littleUnitQuantity, bigUnitQuantity, quantity, uniqPrice, totalPrice3, fpCode) values (" + earlier + ", " + product + ", " + depo + ", " + Count("select scale from products where pk = " + product) + ", 1, 0, 1, 2500, 2500, 1)");
+
+            // A line of 2 big and 4 small units at 2,500 (a big unit holds one small one); then the small units' cell is
+            // emptied, and later, with 3 small units typed again, the big units' cell.
+            List<string> shown = null;
+            string afterSmall = null, afterBig = null;
+            InStatement(customer, earlier, "order", (statement, rows) => Driving<Selletra.Orders>(orders =>
+            {
+                var order = Hand.Find<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
+                var grid = Hand.Find<DataGridView>(order, "grid1");
+                Func<string> line = () => grid["quan", 0].Value + " " + grid["totalPrice3", 0].Value + " " + Hand.Find<Control>(order, "totalPriceLbl").Text;
+                shown = Answering(DialogResult.OK, () =>
+                {
+                    Hand.Press(order, "toolStripButton1");
+                    grid.CurrentCell = grid["product", 0];
+                    Hand.Press(order, "toolStripButton34");
+                    Hand.Type(grid, 0, "product", "91511");
+                    Hand.Type(grid, 0, "depo", "1");
+                    Hand.Type(grid, 0, "littleUnitQuantity", "4");
+                    Hand.Type(grid, 0, "bigUnitQuantity", "2");
+                    Hand.Type(grid, 0, "uniqPrice", "2500");
+                    Hand.Type(grid, 0, "littleUnitQuantity", "");
+                    Hand.Type(grid, 0, "description", "فوری");
+                    afterSmall = line();
+                    Hand.Type(grid, 0, "littleUnitQuantity", "3");
+                    Hand.Type(grid, 0, "bigUnitQuantity", "");
+                    Hand.Type(grid, 0, "description", "فوری");
+                    afterBig = line();
+                });
+                orders.Close();
+            }, () => Hand.Key(rows, Keys.Return)));
+
+            Assert.Empty(shown);
+            Assert.Equal("2 5,000 5,000", afterSmall);
+            Assert.Equal("3 7,500 7,500", afterBig);
+        }
+
+        [Fact]
         public void A_product_typed_on_the_order_screen_gives_its_line_the_product_s_own_leave_to_a_zero_price()
         {
             long customer = Start(7411);

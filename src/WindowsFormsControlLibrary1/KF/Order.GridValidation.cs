@@ -731,14 +731,15 @@ namespace WindowsFormsControlLibrary1.KF
                         }
 
 
-                        if (grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                        if (Convert.ToString(grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value) == string.Empty)
                         {
+                            grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
                             grid1["littleUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
                         }
 
                         try
                         {
-                            if (grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value == null)
+                            if (Convert.ToString(grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value) == string.Empty)
                             {
                                 grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Tag = "0";
                                 grid1["bigUnitQuantity", grid1.CurrentCell.RowIndex].Value = "0";
