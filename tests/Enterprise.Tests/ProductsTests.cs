@@ -630,6 +630,33 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void A_currency_picker_closed_without_a_pick_leaves_the_opening_stock_line_without_the_currency_picked_on_the_line_before()
+        {
+            Basics();
+            Sql("insert into depo (pk, code, name, fpCode) values (91521, 91521, N'انبار hsk', 1)");
+            Sql("delete from arz");
+            Sql("insert into arz (name, fpCode) values (N'دلار hsk', 1)");
+            var form = Card();
+            string first = null, second = null;
+            Answering(DialogResult.OK, () =>
+            {
+                Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
+                var stock = Field<DataGridView>(form, "grid3");
+                // F5 on the first depot's line opens the currency picker, where the dollar is chosen with Enter;
+                // on the second depot's line the picker is closed with Escape.
+                Hand.Pick<Public.ArzSelect>(form, "name", "دلار hsk", () => { stock.CurrentCell = stock["arz", 0]; Hand.Key(stock, Keys.F5); });
+                Hand.Driving<Public.ArzSelect>(picker => { Hand.Key(Field<DataGridView>(picker, "grid1"), Keys.Escape); Hand.Activate(form); },
+                    () => { stock.CurrentCell = stock["arz", 1]; Hand.Key(stock, Keys.F5); });
+                first = Convert.ToString(stock["arz", 0].Value);
+                second = Convert.ToString(stock["arz", 1].Value);
+                form.Close();
+            });
+
+            Assert.Equal("دلار hsk", first);
+            Assert.NotEqual("دلار hsk", second);
+        }
+
+        [Fact]
         public void A_new_product_is_stored_with_the_similar_product_picked_for_it_and_no_description()
         {
             Basics();

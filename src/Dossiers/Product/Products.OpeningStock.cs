@@ -147,28 +147,41 @@ namespace Dossiers.Product
                             {
                                 if (grid3.Rows[e.RowIndex].Cells["arz"].Tag == null)
                                 {
+                                    arzPK = -1;
                                     Public.ArzSelect a = new Public.ArzSelect("productsavaledore");
                                     a.ShowDialog();
                                     // The chosen key and name are read from the static fields
-                                    // right after the dialog closes.
-                                    grid3.Rows[e.RowIndex].Cells["arz"].Tag = arzPK;
-                                    grid3.Rows[e.RowIndex].Cells["arz"].Value = arzName;
+                                    // right after the dialog closes; arzPK stays -1 when it is
+                                    // closed without a pick, and the cell is left as it was.
+                                    if (arzPK > -1)
+                                    {
+                                        grid3.Rows[e.RowIndex].Cells["arz"].Tag = arzPK;
+                                        grid3.Rows[e.RowIndex].Cells["arz"].Value = arzName;
+                                    }
                                 }
 
                                 if (grid3.Rows[e.RowIndex].Cells["arz"].Tag.ToString() == string.Empty)
                                 {
+                                    arzPK = -1;
                                     Public.ArzSelect a = new Public.ArzSelect("productsavaledore");
                                     a.ShowDialog();
-                                    grid3.Rows[e.RowIndex].Cells["arz"].Tag = arzPK;
-                                    grid3.Rows[e.RowIndex].Cells["arz"].Value = arzName;
+                                    if (arzPK > -1)
+                                    {
+                                        grid3.Rows[e.RowIndex].Cells["arz"].Tag = arzPK;
+                                        grid3.Rows[e.RowIndex].Cells["arz"].Value = arzName;
+                                    }
                                 }
 
                                 if (grid3.Rows[e.RowIndex].Cells["arz"].Tag.ToString() == "0")
                                 {
+                                    arzPK = -1;
                                     Public.ArzSelect a = new Public.ArzSelect("productsavaledore");
                                     a.ShowDialog();
-                                    grid3.Rows[e.RowIndex].Cells["arz"].Tag = arzPK;
-                                    grid3.Rows[e.RowIndex].Cells["arz"].Value = arzName;
+                                    if (arzPK > -1)
+                                    {
+                                        grid3.Rows[e.RowIndex].Cells["arz"].Tag = arzPK;
+                                        grid3.Rows[e.RowIndex].Cells["arz"].Value = arzName;
+                                    }
                                 }
                             }
                         }
@@ -437,10 +450,14 @@ namespace Dossiers.Product
 
             if (e.KeyCode == Keys.F5)
             {
+                arzPK = -1;
                 Public.ArzSelect a = new Public.ArzSelect("productsavaledore");
                 a.ShowDialog();
-                grid3.Rows[grid3.CurrentCell.RowIndex].Cells["arz"].Tag = arzPK;
-                grid3.Rows[grid3.CurrentCell.RowIndex].Cells["arz"].Value = arzName;
+                if (arzPK > -1)
+                {
+                    grid3.Rows[grid3.CurrentCell.RowIndex].Cells["arz"].Tag = arzPK;
+                    grid3.Rows[grid3.CurrentCell.RowIndex].Cells["arz"].Value = arzName;
+                }
             }
 
 
