@@ -877,6 +877,53 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void With_repeated_products_warned_of_an_order_line_s_new_quantity_is_totalled_though_an_empty_line_was_inserted_above()
+        {
+            long customer = Start(91531);
+            long product = ProductPK(91531), depo = Count("select max(pk) from depo");
+            // An earlier order of the customer, which the customer's statement lists.
+            MainAction.PublicIUD("insert into factorHeader (factorType, fpCode, customerPK, code, date, time, exPK, exType) values ('order', 1, " + customer + ", 1, '1405/02/01 10:00:00', '10:00:00', 0, '')");
+            long earlier = Count("select max(pk) from factorHeader");
+            MainAction.PublicIUD("insert into factorBody (headerCode, productPK, depoPK, unitPK, littleUnitQuantity, bigUnitQuantity, quantity, uniqPrice, totalPrice3, fpCode) values (" + earlier + ", " + product + ", " + depo + ", " + Count("select scale from products where pk = " + product) + ", 1, 0, 1, 2500, 2500, 1)");
+            long warned = Count("select kalatekrari from settingSelleTra where fpCode = 1");
+            MainAction.PublicIUD("update settingSelleTra set kalatekrari = 1 where fpCode = 1");
+
+            // A line of 2 at 1,000; "درج سطر" inserts an empty line above it, and then the line's quantity is made 5.
+            List<string> shown = null;
+            string line = null;
+            try
+            {
+                InStatement(customer, earlier, "order", (statement, rows) => Driving<Selletra.Orders>(orders =>
+                {
+                    var order = Hand.Find<WindowsFormsControlLibrary1.KF.Order>(orders, "order1");
+                    var grid = Hand.Find<DataGridView>(order, "grid1");
+                    shown = Answering(DialogResult.OK, () =>
+                    {
+                        Hand.Press(order, "toolStripButton1");
+                        grid.CurrentCell = grid["product", 0];
+                        Hand.Press(order, "toolStripButton34");
+                        Hand.Type(grid, 0, "product", "91531");
+                        Hand.Type(grid, 0, "depo", "1");
+                        Hand.Type(grid, 0, "littleUnitQuantity", "2");
+                        Hand.Type(grid, 0, "uniqPrice", "1000");
+                        Hand.Type(grid, 0, "description", "فوری");
+                        grid.CurrentCell = grid["product", 0];
+                        Hand.Press(order, "toolStripButton34");
+                        Hand.Type(grid, 1, "littleUnitQuantity", "5");
+                        line = grid["quan", 1].Value + " " + grid["totalPrice3", 1].Value + " " + Hand.Find<Control>(order, "totalPriceLbl").Text;
+                    });
+                    orders.Close();
+                }, () => Hand.Key(rows, Keys.Return)));
+            }
+            finally
+            {
+                MainAction.PublicIUD("update settingSelleTra set kalatekrari = " + warned + " where fpCode = 1");
+            }
+
+            Assert.Equal("5 5,000 5,000", line);
+        }
+
+        [Fact]
         public void A_product_typed_on_the_order_screen_gives_its_line_the_product_s_own_leave_to_a_zero_price()
         {
             long customer = Start(7411);

@@ -843,7 +843,7 @@ namespace WindowsFormsControlLibrary1.KF
                                     {
                                         for (int i = 0; i < grid1.Rows.Count - 1; i++)
                                         {
-                                            if (grid1["kalaPK", i].Value.ToString() == grid1["kalaPK",
+                                            if (Convert.ToString(grid1["kalaPK", i].Value) == grid1["kalaPK",
                                                 grid1.CurrentCell.RowIndex].Value.ToString())
                                             {
                                                 if (!(i == grid1.CurrentCell.RowIndex))
